@@ -1,0 +1,82 @@
+namespace Query
+{
+    using System;
+    using System.Windows.Forms;
+    using Common;
+    using Parameters;
+
+    public partial class FrmQ_采购查询 : Frame.FrmBaseFrame
+    {
+        private void btn_序列号_Click(object sender, EventArgs e)
+        {
+            if (dgv_全部明细.Rows.Count < 1)
+                return;
+            if (dgv_全部明细.CurrentRow == null)
+                return;
+
+            FrmD_QuerySerial frm = new FrmD_QuerySerial();
+            frm._str_序列号 = dgv_全部明细.CurrentRow.Cells["_Obj"].Value.ToString();
+            frm.ShowDialog();
+        }
+
+        private void btn_打印_Click(object sender, EventArgs e)
+        {
+            if (dgv_票.CurrentRow == null)
+                return;
+
+            string id = ((o_Piao_In)dgv_票.CurrentRow.Cells["_Obj"].Value).id.ToString();//获得流水号， 
+
+            // Reload the receipt by its id so printing uses the stored record rather than the
+            // grid's copy; null means the record no longer exists.
+            o_Piao_In a = (o_Piao_In)Data_Access.sqlAccess.LoadOneData(typeof(o_Piao_In), id);
+
+            if( a == null )
+            {
+                MessageBox.Show("采购单数据丢失");
+                return;
+            }
+            // The grouping choice selects the print layout.
+            a.Show_print(a, cb_分组查询.SelectedIndex);  
+        }
+
+
+        private void btn_评价_Click(object sender, EventArgs e)
+        {
+            if (dgv_票.SelectedRows.Count < 1)
+                return;
+
+            o_Piao_In  a = (o_Piao_In)dgv_票.SelectedRows[0].Cells["_Obj"].Value;
+            if (a == null)
+                return;
+
+            // A null rating becomes empty so the dialog always starts from a string.
+            if (a.Temp == null)
+                a.Temp = "";
+
+            Frame.Frm_InputDialog frm = new Frame.Frm_InputDialog();
+            frm.CaptionText = "供应商提供的库存评价";
+            frm.returnText = a.Temp; //传递值
+
+            if (frm.ShowDialog() == DialogResult.Cancel)
+                return;
+
+            string str = frm.returnText; //传回值
+
+            // Over 40 characters cancels the edit and keeps the previous rating.
+            if (str.Length > 40)
+            {
+                MessageBox.Show("超出库存评价最大值,本次评价无效，目前评价保持前面评价。");
+                return;
+            }
+
+            a.Temp = str;
+
+            a.SaveLoad(typeof(o_Piao_In), a);
+
+            // Reload so the grid shows the saved rating.
+            RefreshData_Piao();
+
+
+        }
+    }
+}

@@ -1,0 +1,254 @@
+using System;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using Frame;
+using Common;
+using Parameters;
+using DevComponents.DotNetBar.Controls;
+using Finance;
+
+namespace Query
+{
+    public partial class FrmQ_销售查询 : FrmBaseFrame
+    {
+        public FrmQ_销售查询()
+        {
+            _flowType = -1;
+            InitializeComponent();
+        }
+
+        #region 初始化
+
+        private void FrmQ_销售查询_Load(object sender, EventArgs e)
+        {
+            this.cb_票状态.SelectedIndex = 0;
+            this.cb_票明细状态.SelectedIndex = 0;
+
+            if (Frame.global_Set.Is_启用副单位 != "1")
+            {
+                Common.DataGridViewUnit.EnableOnce(this.dgv_明细, Parameters.p_Text_Tip.purchase_管理采购);
+                Common.DataGridViewUnit.EnableOnce(this.dgv_明细, Parameters.p_Text_Tip.Query_擦门);
+                Common.DataGridViewUnit.EnableOnce(this.dgv_全部明细, Parameters.p_Text_Tip.Query_全部明细);
+                Common.DataGridViewUnit.EnableOnce(this.dgv_全部明细, Parameters.p_Text_Tip.Purchase_全部采购);
+            }
+
+            if (!Frame.global_Set.Is_启用有效期)
+            {
+                Common.DataGridViewUnit.EnableOnce(this.dgv_明细, Parameters.p_Text_Tip.Query_门擦);
+                Common.DataGridViewUnit.EnableOnce(this.dgv_全部明细, Parameters.p_Text_Tip.Query_全部明细_有效期);
+            }
+
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.searchRight(Parameters.public_Right.ID_Query, Parameters.public_Right.ID_Query_进销存_进价利润);
+            _ISHave_全仓库查询权 = Parameters.biz_Right.os_NowOperatorRights.searchRight(Parameters.public_Right.ID_Query, Parameters.public_Right.ID_Query_销售_全仓库);
+
+            if (Frame.global_Set.is_连锁模式)
+            {
+                if (_ISHave_全仓库查询权)
+                {
+                    this.cb_仓库_票.Visible = true;
+                    this.lb_仓库_票.Visible = true;
+                }
+            }
+        }
+
+        private void FrmQ_销售查询_Shown(object sender, EventArgs e)
+        {
+            Common.DataGridViewUnit.InitializeDataGridView(dgvToolButton_销售明细);
+            this.myInit();
+        }
+
+        private void myInit()
+        {
+            this.cb_仓库_明细.Text = "全部";
+            this.cb_仓库_票.Text = "全部";
+
+            if (!_ISHave_全仓库查询权 && Frame.global_Set.is_连锁模式 && Frame.global_Set.LimitLibID != 0)
+            {
+                this.cb_仓库_明细.Enabled = false;
+                this.cb_仓库_明细.SelectedValue = Frame.global_Set.LimitLibID;
+            }
+
+            if (!_IsHave_进价利润查看权)
+            {
+                Common.DataGridViewUnit.EnableOnce(this.dgv_票, Parameters.p_Text_Tip.Piao_管理销售单);
+                Common.DataGridViewUnit.EnableOnce(this.dgv_票, Parameters.p_Text_Tip.Query_删除明细);
+                Common.DataGridViewUnit.EnableOnce(this.dgv_票, Parameters.p_Text_Tip.Query_结算明细);
+                Common.DataGridViewUnit.EnableOnce(this.dgv_全部明细, Parameters.p_Text_Tip.Purchase_agent);
+                Common.DataGridViewUnit.EnableOnce(this.dgv_全部明细, Parameters.p_Text_Tip.Piao_管理触摸屏);
+                Common.DataGridViewUnit.EnableOnce(this.dgv_全部明细, Parameters.p_Text_Tip.Query_明细进价);
+            }
+
+            string functionName = base.FunctionName.Trim();
+            if (functionName != "")
+            {
+                _flowType = Common.OtherUnit.BizTypeToFlowType(functionName);
+            }
+
+            Show_分组查询(_flowType);
+
+            this.dgv_票.AllowUserToAddRows = false;
+            this.dgv_明细.AllowUserToAddRows = false;
+            this.dgv_全部明细.AllowUserToAddRows = false;
+
+            this.cb_按赠品查询.SelectedIndex = 0;
+            this.panel_网络版.Visible = !Frame.global_Set.isAccessDatabase;
+
+            DateTime endValue = Convert.ToDateTime(DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59");
+            this.dtp_日期_采购明细.EndValue = endValue;
+            this.dtp_日期1.EndValue = endValue;
+            DateTime beginValue = DateTime.Today;
+            this.dtp_日期_采购明细.BeginValue = beginValue;
+            this.dtp_日期1.BeginValue = beginValue;
+
+            this.RefreshData_Piao();
+            this.RefreshData_AllMingXi();
+
+            Common.DataGridViewUnit.EnableOnce((Control)this.Query_销售单);
+            Common.DataGridViewUnit.EnableOnce((Control)this.Query_销售明细);
+        }
+
+
+        #endregion
+
+        #region 分组查询
+        private string getPiaoCond()
+        {
+            string text = " and datetime>='" + this.dtp_日期1.BeginValue.ToString("yyyy-MM-dd HH:mm:ss") + "' and datetime<='" + this.dtp_日期1.EndValue.ToString("yyyy-MM-dd HH:mm:ss") + "'";
+
+            if (this.chk_顾客.Checked)
+            {
+                if (this.txt_顾客.Text.Trim() != "")
+                {
+                    text = text + " and basFCompany=" + this._oCustomer.FID.ToString();
+                }
+            }
+            if (this.txt_拼音码.Text.Trim() != "")
+            {
+                text = text + " and pym='" + this.txt_拼音码.Text.Replace("'", "''") + "'";
+            }
+            if (this.panel_网络版.Visible)
+            {
+                if (this.cb_销售机号.Text.Trim() != "")
+                {
+                    text += " and sysID='" + this.cb_销售机号.Text.Trim().Replace("'", "''") + "'";
+                }
+            }
+            if (Frame.global_Set.is_连锁模式 && Frame.global_Set.LimitLibID != 0)
+            {
+                if (_ISHave_全仓库查询权)
+                {
+                    if (this.cb_仓库_票.Text != "全部")
+                    {
+                        text = text + " and libid=" + this.cb_仓库_票.SelectedValue.ToString();
+                    }
+                }
+                else
+                {
+                    text = text + " and libid=" + Frame.global_Set.LimitLibID.ToString();
+                }
+            }
+
+            switch (_flowType)
+            {
+                case 6:
+                    text += " and stkOutPutCheck<>30";
+                    base.lb_Caption.Text = "销售查询";
+                    break;
+                case 7:
+                    text += " and BillType =7 ";
+                    base.lb_Caption.Text = "销售记录";
+                    break;
+                case 8:
+                    text += " and BillType =8 ";
+                    base.lb_Caption.Text = "销售退货查询";
+                    break;
+            }
+
+            text = text + " and " + this.Query_销售单.SearchConditionStr;
+
+            if (this.cb_票状态.SelectedValue != null)
+            {
+                if (this.cb_票状态.SelectedValue.ToString() != "全部")
+                {
+                    text += " and basDeleteMark=" + this.cb_票状态.SelectedValue.ToString();
+                }
+            }
+            return text;
+        }
+
+
+        private string getPiaoCond_日期()
+        {
+            string text = " and basBillDate>='" + this.dtp_日期1.BeginValue.ToString("yyyy-MM-dd HH:mm:ss") + "' and basBillDate<='" + this.dtp_日期1.EndValue.ToString("yyyy-MM-dd HH:mm:ss") + "'";
+
+            return text;
+        }
+
+        #endregion
+
+
+        #region 全部明细
+
+        private string getMingXiCond()
+        {
+            string text = " and datetime>='" + this.dtp_日期_采购明细.BeginValue.ToString("yyyy-MM-dd HH:mm:ss") + "' and datetime<='" + this.dtp_日期_采购明细.EndValue.ToString("yyyy-MM-dd HH:mm:ss") + "'";
+
+            if (this.chk_顾客_采购明细.Checked)
+            {
+                if (this.txt_顾客_采购明细.Text.Trim() != "")
+                {
+                    text = text + " and basFCompany=" + this._oCustomer.FID.ToString();
+                }
+            }
+            if (this.txt_拼音码_销售明细.Text.Trim() != "")
+            {
+                text = text + " and pym='" + this.txt_拼音码_销售明细.Text.Trim().Replace("'", "''") + "'";
+            }
+            if (this.cb_仓库_明细.Text.Trim() != "全部")
+            {
+                text += " and mStkID=" + Convert.ToInt32(this.cb_仓库_明细.SelectedValue);
+            }
+
+            switch (_flowType)
+            {
+                case 6:
+                    text += " and stkOutPutCheck<>30";
+                    base.lb_Caption.Text = "销售查询";
+                    break;
+                case 7:
+                    text += " and BillType =7 ";
+                    base.lb_Caption.Text = "销售记录";
+                    break;
+                case 8:
+                    text += " and BillType =8 ";
+                    base.lb_Caption.Text = "销售退货查询";
+                    break;
+            }
+
+            string svalue = this.cb_按赠品查询.Text;
+            if (svalue != null)
+            {
+                if (svalue == "赠品")
+                {
+                    text += " and basType=1";
+                }
+                else if (svalue == "非赠品")
+                {
+                    text += " and basType=0";
+                }
+            }
+
+            text = text + " and " + this.Query_销售明细.SearchConditionStr;
+
+            if (this.cb_票明细状态.SelectedValue != null)
+            {
+                if (this.cb_票明细状态.SelectedValue.ToString() != "全部")
+                {
+                    text += " and basDeleteMark=" + this.cb_票明细状态.SelectedValue.ToString();
+                }
+            }
+            return text;
+        }
+        #endregion
+    }
+}

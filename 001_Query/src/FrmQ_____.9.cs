@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+using Frame;
+using DevComponents.DotNetBar.SuperGrid;
+using Common;
+using DevComponents.DotNetBar;
+using Parameters;
+using Finance;
+using Library;
+using Library.DataControl;
+
+namespace Query
+{
+    /// <summary>
+    /// 销售查询
+    /// </summary>
+    public partial class FrmQ_网店销售查询 : FrmBaseFrame
+    {
+    }
+}

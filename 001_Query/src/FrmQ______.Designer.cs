@@ -1,0 +1,6 @@
+namespace Query
+{
+    partial class FrmQ_销售排行榜
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+
+using Parameters;
+using Frame;
+using Frame.MyControls;
+using Frame.MyControls.MySpeedBar;
+using Frame.MyControls.MyPanelEx;
+using Frame.MyControls.MyDataGridView;
+using Frame.MyControls.MyMessageBox;
+
+using DevComponents.DotNetBar;
+
+namespace Common
+{
+    /// <summary>
+    ///选择商品
+    /// </summary>
+    public partial class FrmD_SelectGoodsX : FrmBaseDialog
+    {
+    }
+}

@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+
+using Parameters;
+using Frame;
+using Frame.MyControls;
+using Frame.MyControls.MyPanelEx;
+using Frame.MyControls.MyDataGridView;
+using Frame.MyControls.MySpeedBar;
+
+using DevComponents.DotNetBar;
+
+namespace Common
+{
+    /// <summary>
+    /// 选择商品
+    /// </summary>
+    public partial class FrmD_SelectGoodsX : FrmBaseDialog
+    {
+        /// <summary>
+        ///   加载商品选择器
+        /// </summary>
+        private void LoadGoodsForm()
+        {
+            // Builds the tree first, then applies the column layout. Neither step loads the goods
+            // list itself.
+            this.Do_载入商品分类视图();
+            this.Arrange_ColumnInformationLastSave();
+ 
+        }
+    }
+}

@@ -1,0 +1,262 @@
+using System;
+using System.Windows.Forms;
+using Frame;
+using Parameters;
+
+namespace Common
+{
+    public partial class FrmD_合并 : FrmBaseDialog
+    {
+        /// <summary>
+        /// 当前商品的 配置库存信息
+        /// </summary>
+        public Parameters.o_Goods _oGoods_当前商品;
+
+        /// <summary>
+        /// 当前商品 所在仓库的 信息
+        /// </summary>
+        public Parameters.o_Lib _oLib;
+        /// <summary>
+        /// 当前商品 所在仓库的库存量
+        /// </summary>
+        public Parameters.o_NowLib nowLib;
+        Frame.MyControls.LableLine txt_合并后数量;
+        MyComboBox cb_选择上级商品;
+        MyComboBox cb_单位_上级商品;
+        Frame.TextNumBox txt_拆分比例;
+        Frame.TextNumBox txt_合并数量;
+        Frame.TextNumBox txt_售价_上级商品;
+        Frame.TextNumBox txt_规格_上级商品;
+        Frame.MyControls.LableLine lb_售价_上级商品;
+        Frame.MyControls.LableLine lb_售价_当前商品;
+        Frame.MyControls.LableLine lb_单位_当前商品;
+        Frame.MyControls.LableLine lb_规格_当前商品;
+        System.Windows.Forms.Label lb_品名_当前商品;
+        Frame.MyControls.LableLine lb_单位_上级商品;
+        Frame.MyControls.LableLine lb_规格_上级商品;
+        System.Windows.Forms.Label lb_换算说明_上级商品;
+        btn_SmallDoc btn_编辑单位_下级商品;
+        Frame.MyControls.LableLine txt_数量_当前商品;
+        MyComboBox cb_仓库_当前商品;
+        Frame.MyControls.LableLine txt_仓库_当前商品;
+        System.Windows.Forms.Label lb_说明_选择上级商品;
+        Frame.MyControls.LableLine lb_拆分比例;
+        DevComponents.DotNetBar.ButtonX btn_编辑上级商品;
+        System.Windows.Forms.Label lb_当前商品_单位;
+        System.Windows.Forms.CheckBox chk_指定批次;
+        private Parameters.o_GoodsBili _oGoodsBili;//当前商品所对应的上级商品
+        private Parameters.o_Goods _oGoods_上级商品;//当前选择的 上级商品
+
+        private bool _IsHave_进价利润查看权 = false;
+
+        public FrmD_合并()
+        {
+            InitializeComponent();
+
+        }
+        private void FrmD_合并数量_Load(object sender, EventArgs e)
+        {
+            // Without a current item, nothing can be shown, so loading stops after the message.
+            if (_oGoods_当前商品 == null)
+            {
+                MessageBox.Show(GetString(44354));
+                return;
+            }
+            // A given stock record means the batch option starts checked.
+            if (nowLib != null) { chk_指定批次.Checked = true; }
+            // The result is stored in _IsHave_进价利润查看权.
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.IsHaveOne(GetString(41406), GetString(41448));
+
+            lb_品名_当前商品.Text = _oGoods_当前商品.货品;
+            lb_规格_当前商品.Text = _oGoods_当前商品.规格;
+            lb_单位_当前商品.Text = _oGoods_当前商品.单位;
+            lb_售价_当前商品.Text = _oGoods_当前商品.售价.ToString(GetString(2480));
+
+            // In chain mode with a limited warehouse, that warehouse is forced and cannot be
+            // changed.
+            if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
+            {
+                cb_仓库_当前商品.SelectedValue = Frame.global_Set.LimitLibID;
+                txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
+                cb_仓库_当前商品.Enabled = false;
+            }
+            else if (_oLib != null)
+            {
+                cb_仓库_当前商品.SelectedValue = _oLib.nid;
+                txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
+                cb_仓库_当前商品.Enabled = false;
+            }
+            // The stock shown is read for whichever warehouse is selected at this point.
+            int v当前选中的库 = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
+
+            decimal v当前选中的库库存量;
+
+            v当前选中的库库存量 = (new db_NowLib()).GetNum(_oGoods_当前商品.nid, v当前选中的库);
+
+            txt_数量_当前商品.Text = v当前选中的库库存量.ToString(GetString(3592));
+
+            o_Goods[] 上级商品数组 = (o_Goods[])biz_Goods.Get上级商品(_oGoods_当前商品.货品, _oGoods_当前商品.nid);
+            cb_选择上级商品.DataSource = 上级商品数组;
+            cb_选择上级商品.DisplayMember = GetString(3542);
+            cb_选择上级商品.ValueMember = GetString(6056);
+            // Selecting the last parent raises SelectedIndexChanged, which fills the parent's
+            // fields before any stored ratio overrides the choice.
+            cb_选择上级商品.SelectedIndex = cb_选择上级商品.Items.Count - 1;
+
+            if (cb_单位_上级商品.Items.Count > 0) { cb_单位_上级商品.SelectedIndex = cb_单位_上级商品.Items.Count - 1; }
+
+            // When a ratio is already stored for this item, its parent and factor are shown and
+            // locked. Only btn_编辑上级商品 unlocks them again.
+            this._oGoodsBili = (o_GoodsBili)biz_Goods.onlyGetBili(GetString(44500) + _oGoods_当前商品.nid.ToString());
+            if (this._oGoodsBili != null)
+            {
+                txt_拆分比例.Text = this._oGoodsBili.合并系数.ToString(GetString(2480));
+                cb_选择上级商品.SelectedValue = this._oGoodsBili.GYS_ID;
+                cb_选择上级商品.Enabled = lb_说明_选择上级商品.Enabled = txt_拆分比例.Enabled = false;
+                btn_编辑上级商品.Enabled = true;
+            }
+
+            refresh_上级商品信息();
+        }
+
+        private void btn_编辑上级商品_Click(object sender, EventArgs e)
+        {
+            // Unlocks the parent choice and ratio that a stored ratio had locked.
+            cb_选择上级商品.Enabled = lb_说明_选择上级商品.Enabled = txt_拆分比例.Enabled = true;
+            btn_编辑上级商品.Enabled = false;
+        }
+
+        private void FrmD_合并_Shown(object sender, System.EventArgs e)
+        {
+            this.txt_合并数量.Focus();
+        }
+
+        private void refresh_上级商品信息()
+        {
+            int v = Convert.ToInt32(cb_选择上级商品.SelectedValue);
+            // A selected value of 0 means no existing parent is chosen. Only then are the unit,
+            // spec, price and unit-edit inputs enabled, so a new parent can be defined.
+            bool is批发合成 = v == 0;
+
+            if (!is批发合成)
+            {
+                _oGoods_上级商品 = (o_Goods)biz_Goods.GetObj(v.ToString());
+                if (_oGoods_上级商品 != null)
+                {
+                    lb_规格_上级商品.Text = _oGoods_上级商品.规格;
+                    lb_单位_上级商品.Text = _oGoods_上级商品.单位;
+                    lb_售价_上级商品.Text = _oGoods_上级商品.售价.ToString(GetString(2480));
+                    cb_选择上级商品.SelectedValue = _oGoods_上级商品.nid;
+                    cb_单位_上级商品.Text = _oGoods_上级商品.单位;
+
+                    lb_换算说明_上级商品.Text = GetString(51144) + _oGoods_上级商品.单位 + GetString(44396);
+                    lb_当前商品_单位.Text = _oGoods_当前商品.单位;
+                }
+            }
+            btn_编辑单位_下级商品.Enabled = txt_售价_上级商品.Enabled = txt_规格_上级商品.Enabled = cb_单位_上级商品.Enabled = is批发合成;
+        }
+
+
+        private void cb_选择上级商品_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            refresh_上级商品信息();
+        }
+
+        private void txt_合并数量_TextChanged(object sender, EventArgs e)
+        {
+            Do_计算拆后数量();
+        }
+
+        private void txt_拆分比例_TextChanged(object sender, EventArgs e)
+        {
+            // Mirrors the typed ratio into the label next to the unit explanation.
+            lb_拆分比例.Text = txt_拆分比例.Text;
+            Do_计算拆后数量();
+        }
+
+        /// <summary>
+        /// The merged quantity is the quantity divided by the ratio. For example, merging 24 with a
+        /// ratio of 12 shows 2. An empty or zero ratio leaves the result blank.
+        /// </summary>
+        private void Do_计算拆后数量()
+        {
+            decimal v拆分比例;
+            // Cleared first so a stale result never remains when the ratio is empty or zero.
+            txt_合并后数量.Text = "";
+            if (txt_拆分比例.Text.Trim() != "")
+            {
+                v拆分比例 = decimal.Parse(txt_拆分比例.Text);
+            }
+            else
+            {
+                return;
+            }
+
+            decimal v保留小数 = 0;
+            if (v拆分比例 != 0)
+            {
+                decimal v合并数量 = Convert.ToDecimal(txt_合并数量.Text.Trim());
+                v保留小数 = v合并数量 / v拆分比例;
+                txt_合并后数量.Text = v保留小数.ToString(GetString(3592));
+            }
+        }
+
+        /// <summary>
+        /// Returns an empty string on success, or a message text on the first failure.
+        /// </summary>
+        private string save_合并比例()
+        {
+            int v供应上级ID = Convert.ToInt32(cb_选择上级商品.SelectedValue);
+
+            int v商品id;
+            o_Goods temp_Goods = (o_Goods)biz_Goods.GetObj(v供应上级ID.ToString());
+
+            // No existing parent with this ID, so a new item is created from the typed inputs. It
+            // copies the current item's name and stock limits, and its short code is taken from
+            // the name and upper-cased.
+            if (temp_Goods == null)
+            {
+                temp_Goods = new o_Goods();
+
+                temp_Goods.货品 = _oGoods_当前商品.货品;
+                temp_Goods.单位 = cb_单位_上级商品.Text;
+                temp_Goods.规格 = txt_规格_上级商品.Text;
+                temp_Goods.售价 = Convert.ToDecimal(txt_售价_上级商品.Text);
+                temp_Goods.库存上限 = _oGoods_当前商品.库存上限;
+                temp_Goods.库存下限 = _oGoods_当前商品.库存下限;
+                string v助记码 = (string)Frame.PinYin.GetShortCode(_oGoods_当前商品.货品);
+                temp_Goods.助记码 = v助记码.ToUpper();
+                v商品id = 0;
+                if (!biz_Goods.Add(temp_Goods, ref v商品id))
+                {
+                    return GetString(51154);
+                }
+
+                // The generated ID is needed so the ratio row below points at the new parent.
+                temp_Goods.nid = v商品id;
+            }
+
+            os_GoodsBili temp_Bilis = (os_GoodsBili)biz_Goods.GetBilis(GetString(44500) + _oGoods_当前商品.nid.ToString());
+            // Any existing ratio row for this item whose GYS_ID differs from its QLSL_ID stops the
+            // save before a new row is added.
+            if (temp_Bilis != null)
+            {
+                foreach (o_GoodsBili item in temp_Bilis.objs)
+                {
+                    if (!string.Equals(item.GYS_ID.ToString(), item.QLSL_ID.ToString()))
+                    {
+                        return GetString(44446);
+                    }
+                }
+            }
+
+            o_GoodsBili temp_objGoodsBili = new o_GoodsBili();
+
+            // QLSL_ID holds the current (smaller-unit) item and GYS_ID holds its parent.
+            temp_objGoodsBili.QLSL_ID = _oGoods_当前商品.nid;
+            temp_objGoodsBili.GYS_ID = temp_Goods.nid;
+            temp_objGoodsBili.合并系数 = Convert.ToDecimal(txt_拆分比例.Text);
+            return biz_Goods.Add(temp_objGoodsBili) ? "" : GetString(44466);
+        }
+    }
+}

@@ -1,0 +1,336 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using Parameters;
+
+namespace Common
+{
+    /// <summary>
+    /// 商品拆分
+    /// </summary>
+    public partial class FrmD_拆分 : Frame.FrmBaseDialog
+    {
+        public FrmD_拆分()
+        {
+            InitializeComponent();
+        }
+
+        #region 变量 o_Goods
+        /// <summary>
+        /// 当前商品
+        /// </summary>
+        public Parameters.o_Goods _oGoods_当前商品;
+        /// <summary>
+        /// 库房
+        /// </summary>
+        public Parameters.o_Lib _oLib;
+        /// <summary>
+        /// 下级商品比例
+        /// </summary>
+        o_GoodsBili _oGoodsBili_下级;
+        /// <summary>
+        /// 下级商品
+        /// </summary>
+        Parameters.o_Goods _oGoods_下级商品;
+        #endregion
+
+        //权限
+        bool _IsHave_进价利润查看权 = false;
+
+        /// <summary>
+        /// 现在用户的库存
+        /// </summary>
+        public o_NowLib nowLib;
+
+        #region 控件
+        private System.ComponentModel.IContainer components;
+        private MyComboBox cb_选择下级商品;
+        private MyComboBox cb_单位_下级商品;
+        private Frame.TextNumBox txt_售价_下级商品;
+        private Frame.TextNumBox txt_规格_下级商品;
+        private Frame.MyControls.LableLine lb_售价_下级商品;
+        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel_当前商品;
+        private Frame.MyControls.LableLine lb_售价_当前商品;
+        private Frame.MyControls.LableLine lb_单位_当前商品;
+        private Frame.MyControls.LableLine lb_规格_当前商品;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label lb_品名_当前商品;
+        private Frame.MyControls.LableLine lb_单位_下级商品;
+        private Frame.MyControls.LableLine lb_规格_下级商品;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Label lb_换算说明_下级商品;
+        private System.Windows.Forms.Label label22;
+        private btn_SmallDoc btn_编辑单位_下级商品;
+        private System.Windows.Forms.Label lb_拆分数量;
+        private Frame.TextNumBox txt_拆分数量;
+        private DevComponents.DotNetBar.LabelX lb_箭头标志;
+        private Frame.MyControls.LableLine txt_拆后数量;
+        private System.Windows.Forms.Label lb_拆后数量说明;
+        private DevComponents.DotNetBar.PanelEx panel_商品转换;
+        private Frame.MyControls.LableLine txt_仓库_当前商品;
+        private System.Windows.Forms.Label label1;
+        private Frame.MyControls.LableLine txt_数量_当前商品;
+        private System.Windows.Forms.Label label2;
+        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel_下级商品;
+        private MyComboBox cb_仓库_当前商品;
+        private System.Windows.Forms.Label lb_说明_选择下级商品;
+        private System.Windows.Forms.Label lb_换算说明_下级单位;
+        private Frame.MyControls.LableLine lb_换算比例;
+        private DevComponents.DotNetBar.ButtonX btn_编辑下级商品;
+        private System.Windows.Forms.CheckBox chk_指定批次;
+        private Frame.TextNumBox txt_拆分比例;
+        #endregion
+
+        /// <summary>
+        /// Load handler. Without a current product it shows a message and returns, so the labels,
+        /// stock and sub-product list stay unfilled.
+        /// </summary>
+        private void FrmD_拆分数量_Load(object sender, EventArgs e)
+        {
+            if (_oGoods_当前商品 == null)
+            {
+                MessageBox.Show("未指定要拆分的商品！");
+                return;
+            }
+            // Passing a stock record checks the batch option on.
+            if (nowLib != null)
+            {
+                chk_指定批次.Checked = true;
+            }
+
+            this._IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.ReadRight("进价利润菜单", "进价利润菜单_查看进价利润");
+
+            #region 显示指定商品
+            lb_品名_当前商品.Text = _oGoods_当前商品.GoodsName;
+            lb_规格_当前商品.Text = _oGoods_当前商品.规格;
+            lb_单位_当前商品.Text = _oGoods_当前商品.单位;
+            lb_售价_当前商品.Text = _oGoods_当前商品.售价.ToString("0.###");
+            lb_换算说明_下级商品.Text = string.Concat("说明：1", _oGoods_当前商品.单位, "= [比例数]");
+            #endregion
+
+            #region 仓库
+            // In chain mode a nonzero LimitLibID takes priority over _oLib, and the warehouse
+            // combo is locked so stock is always read for that warehouse.
+            if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
+            {
+                cb_仓库_当前商品.SelectedValue = Frame.global_Set.LimitLibID;
+                txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
+                //仓库显示
+                cb_仓库_当前商品.Enabled = false;
+            }
+            else if (_oLib != null)
+            {
+                //入库单、生产单的直接采购
+                cb_仓库_当前商品.SelectedValue = _oLib.LibID;
+                txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
+                cb_仓库_当前商品.Enabled = false;
+            }
+            // The warehouse ID must be settled before the stock query; if nothing is selected,
+            // Convert.ToInt32 of null gives 0.
+            int fint_库房ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
+            decimal fstr_小数_库存 = new Parameters.db_NowLib().li_某库房的库存(_oGoods_当前商品.GoodsID, fint_库房ID);
+            txt_数量_当前商品.Text = fstr_小数_库存.ToString("0.####");
+            #endregion
+
+            //下级商品
+            Parameters.o_Goods[] objs = Common.global_Buffer.Goods_下级商品(_oGoods_当前商品.GoodsName, _oGoods_当前商品.GoodsID);
+            cb_选择下级商品.DataSource = objs;
+            cb_选择下级商品.DisplayMember = "GoodsName";
+            cb_选择下级商品.ValueMember = "GoodsID";
+            // Selects the last entry of the sub-product list by default; with an empty list this
+            // sets index -1.
+            cb_选择下级商品.SelectedIndex = cb_选择下级商品.Items.Count - 1;
+            if (cb_单位_下级商品.Items.Count > 0)
+            {
+                cb_单位_下级商品.SelectedIndex = cb_单位_下级商品.Items.Count - 1;
+            }
+
+            // A saved ratio is keyed "GoodsBili_" plus the current GoodsID, so product 12 reads
+            // "GoodsBili_12"; save_拆分比例 reads the same key.
+            _oGoodsBili_下级 = (Parameters.o_GoodsBili)Common.global_Buffer.GoodsBili_Get("GoodsBili_" + _oGoods_当前商品.GoodsID.ToString());
+
+            #region 指定批次或商品
+            // With a saved ratio the sub-product and ratio are preset and locked until the edit
+            // button unlocks them.
+            if (_oGoodsBili_下级 != null)
+            {
+                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.GoodsBiliID;
+                txt_拆分比例.Text = _oGoodsBili_下级.拆分比例.ToString("0.###");
+
+                lb_说明_选择下级商品.Enabled = cb_选择下级商品.Enabled = txt_拆分比例.Enabled = false;
+                btn_编辑下级商品.Enabled = true;
+            }
+            #endregion
+
+            // Runs last, so the sub-product fields reflect the final selection, whether it is the
+            // default or the saved one.
+            refresh_下级商品信息();
+        }
+
+        //编辑比例
+        private void btn_编辑下级商品_Click(object sender, EventArgs e)
+        {
+            // Unlocks the sub-product choice and ratio for editing; the button turns off until the
+            // form is reopened.
+            lb_说明_选择下级商品.Enabled = cb_选择下级商品.Enabled = txt_拆分比例.Enabled = true;
+            btn_编辑下级商品.Enabled = false;
+        }
+
+        private void FrmD_拆分_Shown(object sender, EventArgs e)
+        {
+            txt_拆分数量.Select();
+        }
+
+        #region 对象
+
+        /// <summary>
+        /// SelectedValue 0 means no existing sub-product, so the new-product fields (price, spec,
+        /// unit, unit edit) are enabled; any other ID fills them from the buffer and disables them.
+        /// </summary>
+        private void refresh_下级商品信息()
+        {
+            #region 刷新下级商品信息
+            bool fbool_Enable = Convert.ToInt32(cb_选择下级商品.SelectedValue) == 0;
+            if (!fbool_Enable)
+            {
+                int fint_下级商品ID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
+                _oGoods_下级商品 = (o_Goods)Common.global_Buffer.Goods_Desc(fint_下级商品ID.ToString());
+                if (_oGoods_下级商品 != null)
+                {
+                    lb_规格_下级商品.Text = _oGoods_下级商品.规格;
+                    lb_换算说明_下级单位.Text = lb_单位_下级商品.Text = _oGoods_下级商品.单位;
+                    lb_售价_下级商品.Text = _oGoods_下级商品.售价.ToString("0.###");
+                    // Sets the combo's value again inside its own refresh, which can raise
+                    // SelectedIndexChanged again.
+                    cb_选择下级商品.SelectedValue = _oGoods_下级商品.GoodsID;
+                    cb_单位_下级商品.Text = _oGoods_下级商品.单位;
+                }
+            }
+            txt_售价_下级商品.Enabled =
+             txt_规格_下级商品.Enabled =
+             cb_单位_下级商品.Enabled =
+             btn_编辑单位_下级商品.Enabled =
+                fbool_Enable;
+            #endregion
+        }
+
+
+        private void cb_选择下级商品_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            refresh_下级商品信息();
+        }
+        #endregion
+
+
+        #region 拆后数量
+
+        private void txt_拆分数量_TextChanged(object sender, EventArgs e)
+        {
+            Do_计算拆后数量();
+        }
+        private void txt_拆分比例_TextChanged(object sender, EventArgs e)
+        {
+            lb_换算比例.Text = this.txt_拆分比例.Text;
+            Do_计算拆后数量();
+        }
+        /// <summary>
+        /// Result is the split quantity divided by the ratio, e.g. quantity 12 with ratio 4 gives
+        /// 3. The result is cleared first, so it stays blank when the ratio is empty or 0, which
+        /// also avoids dividing by zero.
+        /// </summary>
+        void Do_计算拆后数量()
+        {
+            this.txt_拆后数量.Text = "";
+            if (txt_拆分比例.Text.Trim() == "")
+            {
+                return;
+            }
+            decimal fd_比例 = CommonHelper.HelpType.ToDecimal(this.txt_拆分比例.Text);
+            if (fd_比例 == 0)
+            {
+                return;
+            }
+            // An empty quantity is passed to ToDecimal as is; with ratio 4 and quantity 10 the
+            // result shows 2.5 in "0.####".
+            decimal fd_数量_比例 = CommonHelper.HelpType.ToDecimal(this.txt_拆分数量.Text.Trim());
+
+            this.txt_拆后数量.Text = (fd_数量_比例 / fd_比例).ToString("0.####");
+        }
+
+
+        #endregion
+
+        /// <summary>
+        /// 保存拆分比例
+        /// </summary>
+        /// <returns>错误信息，成功时为空</returns>
+        string save_拆分比例()
+        {
+            // An ID the buffer cannot find, including 0, is treated as a new sub-product and added
+            // to the goods table first.
+            int fint_下级商品ID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
+            Parameters.o_Goods ogoods拆下商品 = (Parameters.o_Goods)Common.global_Buffer.Goods_Desc(fint_下级商品ID.ToString());
+            if (ogoods拆下商品 == null)
+            {
+                #region 把拆下商品写入商品表
+                ogoods拆下商品 = new Parameters.o_Goods();
+                // The new sub-product takes the current product's name, category, origin and
+                // pinyin code, and only unit, spec and price from the form.
+                ogoods拆下商品.GoodsName = _oGoods_当前商品.GoodsName;
+                ogoods拆下商品.单位 = cb_单位_下级商品.Text;
+                ogoods拆下商品.规格 = txt_规格_下级商品.Text;
+                ogoods拆下商品.售价 = CommonHelper.HelpType.ToDecimal(txt_售价_下级商品.Text);
+                ogoods拆下商品.类别ID = _oGoods_当前商品.类别ID;
+                ogoods拆下商品.产地 = _oGoods_当前商品.产地;
+                string fstr_拼音 = Common.global_appear.Get拼音(_oGoods_当前商品.GoodsName);
+                ogoods拆下商品.拼音码 = fstr_拼音.ToUpper();
+                int fint_拆下商品ID = 0;
+                // Add failing here is reported as a name and spec clash with an existing product.
+                if (!Parameters.biz_Goods.Add(ogoods拆下商品, ref fint_拆下商品ID))
+                {
+                    return "拆下的商品名、规格完全相等，请修改商品名或规格";
+                }
+                // The new ID is needed below as GoodsBiliID of the ratio record.
+                ogoods拆下商品.GoodsID = fint_拆下商品ID;
+                #endregion
+            }
+
+            //获得原来的组合商品比例
+            Parameters.os_GoodsBili oGoodsBili原来 = (Parameters.os_GoodsBili)Common.global_Buffer.GoodsBili_Desc("GoodsBili_" + _oGoods_当前商品.GoodsID.ToString());
+            if (oGoodsBili原来 != null)
+            {
+                foreach (o_GoodsBili obj in oGoodsBili原来.objs)
+                {
+                    // This compares each record's GoodsID with its own GoodsBiliID, not with the
+                    // chosen sub-product.
+                    if (obj.GoodsID.ToString() == obj.GoodsBiliID.ToString())
+                    {
+                        return "拆分比例已存在，请检查拆下的商品";
+                    }
+                }
+            }
+
+            #region 修改商品比例
+            // Stores one ratio linking the current product (GoodsID) to the sub-product
+            // (GoodsBiliID); an unparsable ratio text is passed through ToDecimal as is.
+            o_GoodsBili ogl = new o_GoodsBili();
+            ogl.GoodsID = _oGoods_当前商品.GoodsID;
+            ogl.GoodsBiliID = ogoods拆下商品.GoodsID;
+            ogl.拆分比例 = CommonHelper.HelpType.ToDecimal(txt_拆分比例.Text);
+            if (!ogl.Add())
+            {
+                return "保存拆分比例失败";
+            }
+            #endregion
+
+            // An empty string means success; every failure returns a message instead.
+            return "";
+        }
+    }
+}

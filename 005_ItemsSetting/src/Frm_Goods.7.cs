@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+using Frame;
+using Parameters;
+namespace ItemsSetting
+{
+    /// <summary>
+    /// 商品设置
+    /// </summary>
+    public partial class Frm_Goods : Frame.FrmBaseFrame
+    {
+        private DataGridViewTextBoxColumn 拼音码;
+        /// <summary>
+        /// Product filter groups; 全部 is first, so zero and the default.
+        /// </summary>
+        enum enum_特定商品 { 全部, 特价, 非特价, 停用, 非停用 }
+    }
+}

@@ -1,0 +1,163 @@
+namespace Parameters{
+using System;
+using System.Data;
+using Frame;
+using Frame.Database;
+
+    public class db_Gongyi : base_db
+	{
+        //工艺视图
+        public DataSet Select_工艺(string cond)
+        {
+            string strSql = "select * from V_Gongyi where "+cond+" order by 分类ID";
+			return(DataSet)base_db.dbFunction.GetDataSet(strSql);
+        }
+
+        //工艺视图
+        public DataSet Select_工艺_数量(string cond)
+        {
+            string strSql = "select 工艺ID,分类ID,分类,工艺名称 from V_Gongyi_数量 where " + cond;
+            return (DataSet)base_db.dbFunction.GetDataSet(strSql);
+        }
+
+        public DataSet SelectByCond_工艺(string str_ID, string type)
+        {
+            string strSql;
+            strSql = "select * from V_Gongyi where 工艺ID=#ID#";
+            int id;
+            if (int.TryParse(str_ID, out id))
+            {
+                strSql = strSql.Replace("#ID#", id.ToString());
+            }
+            else
+            {
+                strSql = strSql.Replace("工艺ID=#ID#", "1=2");
+            }
+            strSql = strSql.Replace("#TableName#", type);
+			return(DataSet)base_db.dbFunction.GetDataSet(strSql);
+        }
+
+        static db_Gongyi()
+        {
+            o_Gongyi obj1 = new o_Gongyi();
+            initFieldList(obj1);
+        }
+
+        public bool Insert(o_Gongyi obj1)
+        {
+            SqlBuilder objSql;
+			objSql = new SqlBuilder();
+			objSql.SetTableName("tbl_Gongyi");
+			
+			objSql.AddField("工艺名称", obj1.工艺名称);
+			objSql.AddField("分类", obj1.分类);
+			objSql.AddField("备注", obj1.备注);
+			objSql.AddField("是否停用", obj1.是否停用);
+			string sql = objSql.GetSql_Insert();
+
+			return base_db.dbFunction.ExecuteSQL(sql);
+        }
+
+        public bool Insert(o_Gongyi obj1, ref int autoID)
+        {
+            SqlBuilder objSql;
+			objSql = new SqlBuilder();
+			objSql.SetTableName("tbl_Gongyi");
+			
+			objSql.AddField("工艺名称", obj1.工艺名称);
+			objSql.AddField("分类", obj1.分类);
+			objSql.AddField("备注", obj1.备注);
+			objSql.AddField("是否停用", obj1.是否停用);
+			string sql = objSql.GetSql_Insert();
+
+			return base_db.dbFunction.ExecuteSQL(sql, ref autoID);
+        }
+
+        public bool Update(o_Gongyi obj1)
+        {
+            SqlBuilder objSql;
+			objSql = new SqlBuilder();
+			objSql.SetTableName("tbl_Gongyi");
+			
+			objSql.AddField("工艺名称", obj1.工艺名称);
+			objSql.AddField("分类", obj1.分类);
+			objSql.AddField("备注", obj1.备注);
+			objSql.AddField("是否停用", obj1.是否停用);
+			
+			objSql.SetUpdateWhere("工艺ID", obj1.工艺ID);
+			string sql = objSql.GetSql_Update();
+
+			return base_db.dbFunction.ExecuteSQL(sql);
+        }
+
+        public bool Update(o_Gongyi obj1, string fieldList)
+		{
+            SqlBuilder objSql;
+            objSql = new SqlBuilder();
+            objSql.SetTableName("tbl_Gongyi");
+
+			string[] sp = fieldList.Split(',');
+			for(int ii=0; ii<sp.Length; ii++)
+			{
+				if(!objSql.AddField(sp[ii].Trim(), CommonX.ReturnPropertyResult(obj1, sp[ii].Trim())))
+				{
+					return false;
+				}
+			}
+
+			objSql.SetUpdateWhere("工艺ID", obj1.工艺ID);
+
+			string sql = objSql.GetSql_Update();
+
+			return base_db.dbFunction.ExecuteSQL(sql);
+		}
+
+        public bool Delete(string str_工艺ID)
+        {
+            string strSql;
+
+            int id;
+            if (!int.TryParse(str_工艺ID, out id))
+            {
+                return false;
+            }
+            strSql = "delete from tbl_Gongyi";
+            strSql += " where 工艺ID="+id;
+
+			return base_db.dbFunction.ExecuteSQL(strSql);
+        }
+
+		public DataSet SelectAll()
+		{
+            string strSql;
+
+            strSql = "select * from tbl_Gongyi";
+            strSql += " order by 分类ID";
+
+			return(DataSet)base_db.dbFunction.GetDataSet(strSql);
+		}
+
+		public DataSet SelectByID(string str_工艺ID)
+        {
+			string strSql = "select * from tbl_Gongyi";
+            int id;
+            if (int.TryParse(str_工艺ID, out id))
+            {
+                strSql += " where 工艺ID="+id;
+            }
+            else
+            {
+                strSql += " where 1=2";
+            }
+
+			return(DataSet)base_db.dbFunction.GetDataSet(strSql);
+        }
+
+		public DataSet SelectByCond(string cond)
+        {
+			string strSql = "select * from tbl_Gongyi where 1=1 "+cond;
+
+			return(DataSet)base_db.dbFunction.GetDataSet(strSql);
+        }
+	}
+}

@@ -1,0 +1,37 @@
+namespace Parameters {
+    using System;
+    using System.Linq;
+    using System.Data;
+
+    public class os_Soldalix_In {
+        public o_Soldalix_In[] objs;
+        public bool isValid;
+
+        public os_Soldalix_In() {
+            if (true) {
+                isValid = false;
+            }
+        }
+
+        /// <summary>
+        /// Returns false, leaving isValid false and objs null, for a null set, no tables or an
+        /// empty first table.
+        /// </summary>
+        public bool Mapping(DataSet ds) {
+            if (ds == null) { return false; }
+            if (ds.Tables.Count == 0) { return false; }
+            if (ds.Tables[0].Rows.Count < 1) { return false; }
+            isValid = true;
+            // Only the first table is read; any further tables are ignored.
+            DataTable dt = (DataTable)ds.Tables[0];
+            objs = new o_Soldalix_In[dt.Rows.Count];
+            for (int i = 0; i < dt.Rows.Count; i++) {
+                objs[i] = new o_Soldalix_In();
+                objs[i].Mapping(dt.Rows[i]);
+            }
+            return true;
+        }
+
+    }
+
+}

@@ -1,0 +1,230 @@
+using System;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using Parameters;
+using Parameters.My_System;
+using Frame;
+
+namespace Stock
+{
+    /// <summary>
+    /// 添加入库票的子窗体
+    /// </summary>
+    public partial class Frm_InLib : Frame.FrmBaseFrame
+    {
+        /// <summary>
+        /// 刷新列表－已入库
+        /// </summary>
+        private void refresh_List已入库()
+        {
+            lstv_已入库.Items.Clear();
+
+            string strSQL = " select * " +
+                            " from os_Piao_In " +
+                            " where txt_功能 = '" + FunctionName + "'";
+            strSQL += " and is_作废 = " + 0 + " and is_开单 = " + 1 + " ";
+
+            if (rb_今天.Checked)
+            {
+                DateTime dt = DateTime.Now;
+                strSQL += " and tm_Check >= '" + dt.ToString("yyyy-MM-dd") + "'";
+            }
+            else if (rb_昨天.Checked)
+            {
+                DateTime dt = DateTime.Now;
+                dt = dt.AddDays(-1);
+                // This is only a lower bound, so "yesterday" also takes in today's receipts.
+                strSQL += " and tm_Check >= '" + dt.ToString("yyyy-MM-dd") + "'";
+            }
+            else if (rb_指定日期.Checked)
+            {
+                DateTime dt = dtp_日期.Value;
+                strSQL += " and tm_Check >= '" + dt.ToString("yyyy-MM-dd") + "'";
+            }
+
+            // The location limit applies only when a limit id is set and chain mode is on;
+            // otherwise every location is listed.
+            if (Frame.global_Set.LimitLibID != 0)
+            {
+                if (global_Set.is_连锁模式)
+                    strSQL += " and id_Lib = " + Frame.global_Set.LimitLibID;
+            }
+
+            strSQL += " order by tm_Check desc";
+
+            os_Piao_In oPiao_in =
+                (os_Piao_In)m_AccessData.GetObjs(strSQL);
+            // The list was already cleared, so a null result leaves it empty.
+            if (oPiao_in == null)
+                return;
+
+            for (int n = 0; n < oPiao_in.objs.Length; n++)
+            {
+                string supplier = "";		// 供应商或仓库
+                // The label comes from the supplier for purchase and return slips, and from the
+                // location for transfer and stocktake slips. Any other function name leaves it
+                // empty.
+                if (FunctionName == "采购入库" || FunctionName == "采购退货")
+                {
+                    int id_supplier = int.Parse(oPiao_in.objs[n].id_Supplier.ToString());
+                    o_Supplier os = (o_Supplier)m_AccessData.GetObj(id_supplier.ToString());
+                    if (os != null)
+                        supplier = os.txt_名称.ToString();
+                    else
+                        supplier = "未知";
+                }
+                else if (FunctionName == "调拨入库" || FunctionName == "盘点入库")
+                {
+                    int id_Lib = int.Parse(oPiao_in.objs[n].id_Lib.ToString());
+                    o_Lib ol = (o_Lib)m_AccessData.GetObj(id_Lib.ToString());
+                    if (ol != null)
+                        supplier = ol.txt_名称.ToString();
+                    else
+                        supplier = "未知";
+                }
+
+                string[] str = new string[5];
+                str[0] = supplier;
+                str[1] = "";
+                str[2] = "单号 : " + oPiao_in.objs[n].txt_单号;
+                str[3] = "";
+                // The total is shown with two decimals, for example 12.5 becomes "12.50".
+                str[4] = "数量 : " + oPiao_in.objs[n].num_Count.ToString() + " 总额 : " + oPiao_in.objs[n].num_PiaoValue.ToString("0.00");
+
+                ListViewItem lvi = new ListViewItem(str);
+                lvi.Tag = oPiao_in.objs[n];
+                lvi.ImageKey = "入库票";
+                // Every row goes into the first group, so the list must define at least one group.
+                lvi.Group = lstv_已入库.Groups[0];
+                lstv_已入库.Items.Add(lvi);
+            }
+        }
+      
+        #region 窗体及控件基本事件
+        /// <summary>
+        /// 打开草稿票
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btn_打开_Click(object sender, EventArgs e)
+        {
+            Open_草稿票();
+        }
+
+        /// <summary>
+        /// 设置票的日期
+        /// </summary>
+        /// <param name="oPiaoIn"></param>
+        private void setPiaoDate(o_Piao_In oPiaoIn)
+        {
+            // Detach the date handlers while the controls are set from the slip, so that checking
+            // a radio button or changing the date does not fire a list refresh part-way through.
+            // They are re-attached at the end whatever branch runs, so each handler is added back
+            // exactly once.
+            rb_今天.CheckedChanged -= new EventHandler(rb_日期_CheckedChanged);
+            rb_昨天.CheckedChanged -= new EventHandler(rb_日期_CheckedChanged);
+            rb_指定日期.CheckedChanged -= new EventHandler(rb_日期_CheckedChanged);
+            dtp_日期.ValueChanged -= new EventHandler(dtp_日期_ValueChanged);
+
+            // Only drafts move the date controls; for a finished slip they keep their current
+            // setting.
+            if (oPiaoIn.is_开单.ToString() == "0")
+            {
+                if (oPiaoIn.dt_Input.Date == DateTime.Now.Date)      // 今天
+                    rb_今天.Checked = true;
+                else if (oPiaoIn.dt_Input.Date == DateTime.Now.AddDays(-1).Date)
+                    rb_昨天.Checked = true;
+                else
+                {
+                    rb_指定日期.Checked = true;
+                    // Enable the picker so the chosen day can be changed afterwards.
+                    dtp_日期.Enabled = true;
+                    dtp_日期.Value = oPiaoIn.dt_Input;
+                }
+            }
+
+            rb_今天.CheckedChanged += new EventHandler(rb_日期_CheckedChanged);
+            rb_昨天.CheckedChanged += new EventHandler(rb_日期_CheckedChanged);
+            rb_指定日期.CheckedChanged += new EventHandler(rb_日期_CheckedChanged);
+            dtp_日期.ValueChanged += new EventHandler(dtp_日期_ValueChanged);
+        }
+        #endregion
+
+        private void lstv_草稿_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            btn_打开.PerformClick();
+        }
+
+        private void btn_查看_Click(object sender, EventArgs e)
+        {
+            Open_已审核的票();
+        }
+
+        private void lstv_已入库_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            btn_查看.PerformClick();
+        }
+
+        private void btn_删除_Click(object sender, EventArgs e)
+        {
+            if (lstv_草稿.Items.Count < 1)
+                return;
+
+            if (lstv_草稿.SelectedItems.Count < 1)
+            {
+                MessageBox.Show("请选择要删除的入库票");
+                return;
+            }
+
+            string s = "这将抹去草稿说有资料，包括配货资料，确认抹去吗？";
+            if (MessageBox.Show(s, "确认操作",
+                MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
+                return;
+
+            int nPiaoCnt = 0;
+            // Each selected slip is handled on its own; a failure shows a message and moves on to
+            // the next one.
+            foreach (ListViewItem lvi in lstv_草稿.SelectedItems)
+            {
+                if (lvi.Tag == null)
+                {
+                    MessageBox.Show("所选项目没有入库票资料");
+                    continue;
+                }
+
+                int nID = ((o_Piao_In)lvi.Tag).id;
+                o_Piao_In oPiaoIn = (o_Piao_In)m_AccessData.GetObj(nID.ToString());
+                // Re-read the slip by id instead of trusting the list item's Tag, since it may
+                // have been finalized or removed after the list was filled; only slips whose is_开单
+                // is still 0 may be deleted.
+                if (oPiaoIn == null || oPiaoIn.is_开单.ToString() != "0")
+                {
+                    MessageBox.Show("该入库票已不存在或已开单，不能删除");
+                    continue;
+                }
+
+                int nUser = 0;
+                // A slip another user currently has open is skipped, and nUser is filled with that
+                // user for the message.
+                if (忙状态控制.TestBusy_票(_myBusyState, nID, ref nUser))
+                {
+                    MessageBox.Show("入库票 " + oPiaoIn.txt_单号 + " 正在被用户 " + nUser + " 使用，不能删除");
+                    continue;
+                }
+
+                string strErr = Delete_草稿票(nID.ToString());
+                if (strErr != "")
+                {
+                    MessageBox.Show(strErr, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    continue;
+                }
+
+                nPiaoCnt++;
+            }
+
+            // Reload the drafts only if at least one slip was actually deleted.
+            if (nPiaoCnt > 0)
+                refresh_List草稿();
+        }
+    }
+}

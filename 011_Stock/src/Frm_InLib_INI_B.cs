@@ -1,0 +1,321 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using System.Linq;
+
+using Common;
+using Frame;
+using Frame.Class;
+using Frame.Database;
+using Frame.MyControls;
+using Frame.Winform;
+using Parameters;
+using DataQuery;
+
+namespace Stock
+{
+    public partial class Frm_InLib_INI_B : FrmBaseSizeFrame
+    {
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.Panel panel_Bottom;
+        private DevComponents.DotNetBar.ButtonX btn_删除单据;
+        private DevComponents.DotNetBar.ButtonX btn_打印入库单;
+        private DevComponents.DotNetBar.ButtonX btn_审核入库;
+        private Frame.MyControls.dgvToolButton dgvToolButton_表格设置;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip_商品菜单;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_显示图片;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel ImgPanel_Center;
+        private System.Windows.Forms.DataGridView dgv_Main;
+        private System.Windows.Forms.Panel panel_PicTop;
+        private Frame.TextNumBox txt_单据号;
+        private System.Windows.Forms.Label lb_单据号标示;
+        private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_日期;
+        private System.Windows.Forms.Label label4;
+        private Frame.MyControls.LableLine txt_票号;
+        private Frame.MyControls.LableLine txt_日期;
+        private Frame.MyControls.LableLine lb_单据号;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private Common.MyComboBox cb_仓库;
+        private Frame.MyControls.LableLine txt_仓库;
+        private System.Windows.Forms.Panel panel10;
+        private System.Windows.Forms.PictureBox pic_Left;
+        private System.Windows.Forms.Panel panel7;
+        private System.Windows.Forms.PictureBox pic_Right;
+        private System.Windows.Forms.Panel panel14;
+        private Frame.MyControls.LableLine txt_金额;
+        private DevComponents.DotNetBar.ButtonX btn_商品菜单;
+        private Common.btn_SmallDoc btn_小资料;
+        private Common.MyComboBox cb_备注;
+        private System.Windows.Forms.PictureBox pic_RightBottom;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.PictureBox pic_LeftBottom;
+        private Frame.MyControls.LableLine txt_备注;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label3;
+        private Frame.MyControls.LableLine txt_数量;
+        private Frame.MyControls.LableLine txt_品种;
+        private System.Windows.Forms.Label lb_金额;
+        private System.Windows.Forms.PictureBox pic_Bottom;
+        private System.Windows.Forms.Panel panel13;
+        private System.Windows.Forms.Label lb_PiaoTitle;
+        private Frame.MyControls.LableLine lableLine2;
+        private Frame.MyControls.LableLine lableLine1;
+        private System.Windows.Forms.PictureBox pic_RightTop;
+        private System.Windows.Forms.PictureBox pic_LeftTop;
+        private System.Windows.Forms.PictureBox pic_Top;
+        private DevComponents.DotNetBar.ButtonX btn_打印价签;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_按金额计算单价;
+        private System.Windows.Forms.ToolStripMenuItem 上移ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 下移ToolStripMenuItem;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 入库帐ID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 入库票ID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 商品ID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 商家编码;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 品名;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 分类;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 规格;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 数量;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 单位;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 进价;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 金额;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 副数量;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 副单位;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 品牌;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 条码;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 商品备注;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 备注;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 空白;
+        private System.Windows.Forms.DataGridViewButtonColumn btn_删除行;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 序号;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 要保存吗;
+
+        public string _WindowState = "Normal";
+        public string _PiaoInID = "";
+        o_Piao_In _oPiaoIn = new o_Piao_In();
+        bool _isDel = false;
+        bool _IsHave_进价利润查看权 = false;
+        bool _IsHave_日期修改权 = false;
+        bool _IsHave_单据审核权 = false;
+        bool _Is_InitOk = false;
+        private string _PiaoType = "";
+        My_System.BusyState_功能 _myBusyState;
+        /// <summary>
+        /// -1 means no row is being edited.
+        /// </summary>
+        int _iCurrentEditRowIndex = -1;
+
+        #region  F U N C
+        private Common.FrmD_商品图片 _FrmD_商品图片;
+        /// <summary>
+        /// Replaces the grid contents with the receipt's line rows. If no DataSet or table comes
+        /// back, the grid is left unchanged.
+        /// </summary>
+        private void Read_Soldalix_To_Dgv(int inPiaoID)
+        {
+            DataSet ds = (System.Data.DataSet)(new db_Soldalix_In()).GetDataSet(inPiaoID.ToString());
+            if (ds == null)
+            {
+                return;
+            }
+            if (ds.Tables.Count < 1)
+            {
+                return;
+            }
+            // The grid is cleared only after the data has loaded, so a failed load keeps the old
+            // rows.
+            dgv_Main.Rows.Clear();
+
+            for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+            {
+                Add_NewRow(ds.Tables[0].Rows[i]);
+            }
+        }
+        /// <summary>
+        /// Copies one stored line into a new grid row, then fills in the category name looked up
+        /// from the goods.
+        /// </summary>
+        private void Add_NewRow(System.Data.DataRow DataRow)
+        {
+            int index = dgv_Main.Rows.Add();
+            DataGridViewRow dgvrow = dgv_Main.Rows[index];
+            dgvrow.Cells["入库帐ID"].Value = DataRow["入库帐ID"];
+            dgvrow.Cells["入库票ID"].Value = DataRow["入库票ID"];
+            dgvrow.Cells["商品ID"].Value = DataRow["商品ID"];
+            dgvrow.Cells["商家编码"].Value = DataRow["商家编码"];
+            dgvrow.Cells["品名"].Value = DataRow["品名"];
+            dgvrow.Cells["规格"].Value = DataRow["规格"];
+            dgvrow.Cells["数量"].Value = DataRow["数量"];
+            dgvrow.Cells["单位"].Value = DataRow["单位"];
+            dgvrow.Cells["进价"].Value = DataRow["进价"];
+            dgvrow.Cells["金额"].Value = DataRow["金额"];
+            dgvrow.Cells["副数量"].Value = DataRow["副数量"];
+            dgvrow.Cells["副单位"].Value = DataRow["副单位"];
+            dgvrow.Cells["序号"].Value = DataRow["序号"];
+            dgvrow.Cells["品牌"].Value = DataRow["品牌"];
+            dgvrow.Cells["条码"].Value = DataRow["条码"];
+            dgvrow.Cells["备注"].Value = DataRow["备注"];
+            dgvrow.Cells["商品备注"].Value = DataRow["商品备注"];
+            // Rows loaded from the database are marked "已审核", meaning unchanged, so the save skips
+            // them unless renumbering marks them.
+            dgvrow.Cells["空白"].Value = "已审核";
+
+            // If the goods or its category cannot be found, a message is shown. The row stays in
+            // the grid with 分类 left empty.
+            Parameters.o_Goods goods = Parameters.biz_Goods.getGoodsByGoodsID(DataRow["商品ID"].ToString());
+            if (goods == null)
+            {
+                MessageBox.Show("商品资料不存在！");
+                return;
+            }
+            Parameters.o_GoodsType cateModel = Parameters.biz_GoodsType.getGoods_TypeByTypeID(goods.商品类别ID + ",");
+            if (cateModel == null)
+            {
+                MessageBox.Show("商品【" + goods.name + "】的类别不存在！");
+                return;
+            }
+            dgvrow.Cells["分类"].Value = cateModel.Name;
+        }
+        /// <summary>
+        /// Saves the receipt header for SaveState "新单" (insert) or "原处updata" (update), then
+        /// renumbers, saves and reprices its lines. Returns "" on success or the error message.
+        /// </summary>
+        public string Save_PiaoSoldalix_采购入库(o_Piao_In oPiaoIn, string SaveState)
+        {
+            // Everything from the header insert or update to the price recalculation commits or
+            // rolls back as one unit.
+            base_db.dbFunction.BeginTransaction();
+            try
+            {
+                // Only "新单" and "原处updata" touch the header. Any other SaveState skips the header
+                // but still renumbers and saves the lines.
+                switch (SaveState)
+                {
+                    case "新单":
+                        oPiaoIn.采购员 = BusinessData.CurrentLoginUser;
+                        int id = 0;
+                        if (biz_Piao_In.Add(oPiaoIn, ref id) == false)
+                        {
+                            throw new Exception("增加票失败！");
+                        }
+                        // The new ID must be set before the row loop, because every line row is
+                        // stamped with it.
+                        oPiaoIn.入库票ID = id;
+                        if (PubFunction.BillNoControl.BillNoAdd(_myBusyState, _oPiaoIn.入库票ID) == false)
+                        {
+                            throw new Exception("BillNoContrl.BillNoAdd出错");
+                        }
+                        break;
+                    case "原处updata":
+                        if (Parameters.biz_Piao_In.Update(oPiaoIn) == false)
+                        {
+                            throw new Exception("修改票失败！");
+                        }
+                        break;
+                }
+                int index = 1;
+                foreach (DataGridViewRow dr in dgv_Main.Rows)
+                {
+                    // The grid's placeholder row for new entries holds no data and must not be
+                    // numbered or saved.
+                    if (dr.IsNewRow)
+                    {
+                        continue;
+                    }
+                    // Every non-placeholder row is stamped with the receipt ID, including rows
+                    // that are skipped for renumbering.
+                    dr.Cells["入库票ID"].Value = oPiaoIn.入库票ID;
+                    // A row whose 序号 is DBNull, or already equals its position, keeps its number
+                    // and is not marked for saving. The counter still advances, so later rows are
+                    // numbered by grid position. For example, stored numbers 1, 3, 4 become 1, 2,
+                    // 3, and only the last two rows change.
+                    if (dr.Cells["序号"].Value == System.DBNull.Value || Convert.ToInt32(dr.Cells["序号"].Value) == index)
+                    {
+                        index++;
+                        continue;
+                    }
+                    // Only rows loaded unchanged ("已审核") are switched to "原处updata" after
+                    // renumbering. Rows in any other state keep their state, so that state decides
+                    // whether save_all_soldalix writes them.
+                    dr.Cells["序号"].Value = index++;
+                    if (dr.Cells["空白"].Value == null)
+                    {
+                        continue;
+                    }
+                    if (dr.Cells["空白"].Value.ToString() != "已审核")
+                    {
+                        continue;
+                    }
+                    dr.Cells["空白"].Value = "原处updata";
+                }
+                // Line rows are written inside the same transaction as the receipt header. A
+                // non-empty result aborts the whole save, including a newly added header.
+                string result = save_all_soldalix();
+                if (result != "")
+                {
+                    throw new Exception("调用save_all_soldalix（）出错--" + result);
+                }
+
+                // Prices are recalculated only after all line rows are saved, so the recalculation
+                // reads the new line data in the same transaction.
+                string ret = (new db_Piao_In()).UpdataPrice(oPiaoIn.入库票ID);
+                if (ret != "")
+                {
+                    throw new Exception(ret);
+                }
+
+                base_db.dbFunction.CommitTransaction();
+                return "";
+            }
+            catch (System.Exception error)
+            {
+                // Any failure above lands here, and the transaction is rolled back. The caller
+                // gets the message; an empty string means success.
+                base_db.dbFunction.RollbackTransaction(error);
+                return error.Message;
+            }
+        }
+        /// <summary>
+        /// Saves only rows marked "原处updata"; rows still "已审核" are left as they are. The first
+        /// failing row stops the loop. Returns "" on success and an error message otherwise.
+        /// </summary>
+        private string save_all_soldalix()
+        {
+            try
+            {
+                foreach (DataGridViewRow dr in dgv_Main.Rows)
+                {
+                    if (dr.IsNewRow)
+                    {
+                        continue;
+                    }
+                    string _state = getCellText(dr.Cells["空白"]);
+                    if (_state == "已审核")
+                    {
+                        continue;
+                    }
+                    if (_state != "原处updata")
+                    {
+                        continue;
+                    }
+                    string r = null;
+
+                    r = saveRow(dr, "原处updata");
+                    if (r != "")
+                    {
+                        throw new Exception("save_all_soldalix()出错--" + r);
+                    }
+                }
+
+                return "";
+            }
+            catch (System.Exception error)
+            {
+                return error.Message;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,261 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Frame;
+using DevComponents.DotNetBar;
+using Parameters;
+using DBOpt;
+using DataQuery;
+using Common;
+using Frame.MyControls;
+
+namespace Stock
+{
+    public partial class Frm_OutLib_Edit : FrmBaseSizeFrame
+    {
+        #region 功能： 保存
+        /// <summary>
+        /// Returns "" on success, otherwise a message for the user. Audited slips are refused
+        /// before anything is written, and a saved slip is re-read so its stored state, not the
+        /// in-memory one, decides whether editing is still allowed.
+        /// </summary>
+        private string SavePiaoSoldalixData()
+        {
+            if (_state_PiaoOut.State == Enum_State.已审核)
+            {
+                return "单据已审核，不能修改！";
+            }
+
+            if (_state_PiaoOut.State == Enum_State.已保存)
+            {
+                int iPiaoID_DB = _state_PiaoOut.I_PiaoID;
+                o_Piao_Out oPiao_DB = o_Piao_Out.Load(iPiaoID_DB.ToString());
+                if (oPiao_DB == null)
+                {
+                    return "单据(" + _state_PiaoOut.I_PiaoID.ToString() + ")不存在！";
+                }
+                if (oPiao_DB.S_State != "未审核")
+                {
+                    return "单据状态为：" + oPiao_DB.S_State + "，不能修改！";
+                }
+            }
+
+            // Line totals are recomputed first because the slip's sums below are read back from
+            // the 总价格 and 总成本 columns.
+            refresh_dgv_金额_成本_利润();
+
+            _oPiaoOut.D_Date_Out = this.dtp_日期.Value.Date;
+            _oPiaoOut.S_BZ = this.cb_备注.Text;
+            _oPiaoOut.S_Name_Piao = this.cb_业务员.Text;
+            _oPiaoOut.S_Operator = global_Set.sNowOperatorName;
+            _oPiaoOut.I_CustomerID = _oCustomer.I_ID;
+            _oPiaoOut.D_Date_Edit = DateTime.Now;
+            // Subtracts the grid's trailing new-entry row, so an empty grid gives zero items.
+            _oPiaoOut.I_Count = dgv_Main.Rows.Count - 1;
+            _oPiaoOut.N_SumMoney = GFun.Round(GFun.Sum_Column(dgv_Main, "总价格", ""), 2);
+            _oPiaoOut.N_SumCost = GFun.Round(GFun.Sum_Column(dgv_Main, "总成本", ""), 2);
+            _oPiaoOut.S_OutLibType = _strOutLibType;
+            // Profit comes from the already rounded sums, e.g. 10.00 - 7.35 = 2.65.
+            _oPiaoOut.N_Profit = GFun.Round(_oPiaoOut.N_SumMoney - _oPiaoOut.N_SumCost, 2);
+            _oPiaoOut.S_DanjuNO = this.txt_单据号.Text;
+
+            // The post warehouse is set only in chain mode with a limited warehouse, otherwise it
+            // keeps its earlier value.
+            if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
+            {
+                _oPiaoOut.I_PostLibID = global_Set.LimitLibID;
+            }
+            if (_strOutLibType == Frame.Const.strOrderOut)
+            {
+                _oPiaoOut.I_OrderLibID = GFun.toInt(this.cb_仓库.SelectedValue);
+            }
+            if (_strOutLibType == Frame.Const.strSellOut)
+            {
+                _oPiaoOut.I_LimitLibID = GFun.toInt(this.cb_仓库.SelectedValue);
+            }
+
+            // Returned only if the state is none of the handled ones.
+            string err = "未知的单据状态：" + _state_PiaoOut.State.ToString();
+
+            int iID = 0;
+            if (_state_PiaoOut.State == Enum_State.未保存)
+            {
+                Write_用户操作("新增销售出库单");
+                // Begin_保存, Cancel_保存 and End_保存 frame the insert so that a failed save puts the
+                // state back and a new slip is not left half-saved.
+                if (!_state_PiaoOut.Begin_保存()) return "保存失败！";
+
+                err = Save_PiaoSoldalix_销售出库(_oPiaoOut, out iID);   //保存票
+                if (err != "")
+                {
+                    _state_PiaoOut.Cancel_保存();
+                    return err;
+                }
+
+                if (!_state_PiaoOut.End_保存(iID)) return "保存失败！";
+
+                o_Piao_Out oData = null;
+                o_Customer oCustomer = null;
+                o_CustomerType oCustomerType = null;
+                // The new slip is reloaded by its assigned ID so the form holds what was stored,
+                // along with the customer and customer type.
+                string strErr = do_加载销售票和顾客(iID,
+                    out oData, out oCustomer, out oCustomerType);    //重新加载销售出库票
+                if (strErr != "") return strErr;
+
+                _oPiaoOut = oData;
+                _oCustomer = oCustomer;
+                _oCustomerType = oCustomerType;
+                return "";
+            }
+
+            if (_state_PiaoOut.State == Enum_State.已保存)
+            {
+                Write_用户操作("修改销售出库单");
+                err = Save_PiaoSoldalix_销售出库(_oPiaoOut, out iID);   //保存票
+                if (err != "") return err;
+
+                o_Piao_Out oData = null;
+                o_Customer oCustomer = null;
+                o_CustomerType oCustomerType = null;
+                // An existing slip keeps its ID, so it is reloaded by the ID already held in the
+                // state object.
+                string strErr = do_加载销售票和顾客(_state_PiaoOut.I_PiaoID,
+                    out oData, out oCustomer, out oCustomerType);    //重新加载销售出库票
+                if (strErr != "") return strErr;
+
+                _oPiaoOut = oData;
+                _oCustomer = oCustomer;
+                _oCustomerType = oCustomerType;
+                return "";
+            }
+
+            return err;
+        }
+
+        #endregion
+
+        #region 功能： 设置红色行
+        private void setRedColorRow_赠品()
+        {
+            foreach (DataGridViewRow row in dgv_Main.Rows)
+            {
+                if (row.IsNewRow) continue;
+
+                // A value of 1 marks a gift row. Gift prices are always locked, whatever the
+                // user's rights.
+                if (GFun.toInt(row.Cells["s_security"].Value) == 1)
+                {
+                    row.DefaultCellStyle.ForeColor = Color.Red;
+                    row.DefaultCellStyle.SelectionForeColor = Color.Red;
+                    row.Cells["销售单价"].ReadOnly = true;
+                    row.Cells["销售单价"].Style.BackColor = Color.FromArgb(224, 224, 224);
+                }
+                else if (_IsHave_修改销售价权)
+                {
+                    row.DefaultCellStyle.ForeColor = Color.Black;
+                    row.DefaultCellStyle.SelectionForeColor = Color.Black;
+                    row.Cells["销售单价"].ReadOnly = false; //非赠品可输入
+                    row.Cells["销售单价"].Style.BackColor = Color.White;
+                }
+                else
+                {
+                    row.DefaultCellStyle.ForeColor = Color.Black;
+                    row.DefaultCellStyle.SelectionForeColor = Color.Black;
+                    row.Cells["销售单价"].ReadOnly = true;
+                    row.Cells["销售单价"].Style.BackColor = Color.FromArgb(224, 224, 224);
+                }
+            }
+        }
+        #endregion
+
+        #region 功能： 刷新票的数据
+        private void refresh_销售票和顾客(o_Piao_Out oPiaoOut, o_Customer oCustomer, o_CustomerType oCustomerType)
+        {
+            #region 内存 -> 界面
+            // oCustomer is dereferenced without a check below, so callers pass a customer whenever
+            // they pass a slip.
+            if (oPiaoOut == null) return;
+
+            this.dtp_日期.Value = oPiaoOut.D_Date_Out;
+            this.txt_票号.Text = oPiaoOut.S_PiaoNO;
+            this.cb_业务员.Text = oPiaoOut.S_Name_Piao;
+            this.cb_备注.Text = oPiaoOut.S_BZ;
+            this.txt_备注.Text = oPiaoOut.S_BZ;
+            this.txt_单据号.Text = oPiaoOut.S_DanjuNO;
+            this.txt_业务员.Text = this.cb_业务员.Text;
+            this.txt_日期.Text = this.dtp_日期.Value.ToString("yyyy-MM-dd");
+            this.txt_顾客.Text = oCustomer.S_Name + Get_顾客_折扣(oCustomer, oCustomerType);
+
+            // Order shipments use the order warehouse and sales shipments use the limit warehouse,
+            // matching how SavePiaoSoldalixData stores them.
+            this.cb_仓库.SelectedValue = (_strOutLibType == Frame.Const.strOrderOut ? oPiaoOut.I_OrderLibID : oPiaoOut.I_LimitLibID);
+            this.txt_仓库.Text = this.cb_仓库.Text;
+            #endregion
+
+            // An unsaved slip has ID 0 and no ledger rows to look up.
+            if (oPiaoOut.I_PiaoID == 0) return;
+
+            string strFormula = "";
+            if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
+            {
+                strFormula = " where N_Post_LibID=" + global_Set.LimitLibID.ToString();
+            }
+
+            DataSet ds = (DataSet)DB_PDA.Data_Solve(new db_Soldalix_Out_Order(), oPiaoOut.I_PiaoID.ToString(), strFormula);
+            if (ds == null) return;
+
+            if (ds.Tables[0] == null) return;
+
+            if (ds.Tables[0].Rows.Count <= 0) return;
+
+            // The button is shown only when order ledger rows exist for this slip, filtered to the
+            // post warehouse in chain mode.
+            this.btn_订单无批次单品.Visible = true;
+        }
+        #endregion
+
+        #region 功能： 刷新票的金额和利润
+        private void refresh_dgv_金额_成本_利润()
+        {
+            decimal 数量 = 0, 销售价 = 0, 加权平均成本 = 0;
+            // Every row is processed, including the new-entry row, whose blank cells convert to
+            // zero.
+            for (int i = 0; i < dgv_Main.Rows.Count; i++ )
+            {
+                销售价 = GFun.toDecimal(dgv_Main.Rows[i].Cells["销售单价"].Value);
+                加权平均成本 = GFun.toDecimal(dgv_Main.Rows[i].Cells["加权平均成本"].Value);
+                数量 = GFun.toDecimal(dgv_Main.Rows[i].Cells["数量"].Value);
+
+                dgv_Main.Rows[i].Cells["总价格"].Value = GFun.Round(数量 * 销售价, 2);
+                dgv_Main.Rows[i].Cells["总成本"].Value = GFun.Round(数量 * 加权平均成本, 2);
+                // Profit is rounded once from unrounded products, so it can differ by a cent from
+                // 总价格 minus 总成本.
+                dgv_Main.Rows[i].Cells["利润"].Value = GFun.Round(数量 * 销售价 - 数量 * 加权平均成本, 2);
+            }
+        }
+        #endregion
+
+        #region 功能： 加载结果
+        private string Get_顾客_折扣(o_Customer oCustomer, o_CustomerType oCustomerType)
+        {
+            // Customers with an ID below 1 get no suffix.
+            if (oCustomer.I_ID < 1) return "";
+
+            // When 售价方案 is "0", the customer's price type is shown instead of a discount.
+            if (global_Set.is_售价方案 == "0")
+            {
+                return "  售价方案：" + oCustomer.S_PriceType;
+            }
+
+            if (oCustomerType == null) return "0";
+
+            // Stored as a fraction, so 0.95 is shown as "95.00%".
+            decimal 折扣 = oCustomerType.N_Zhekou * 100;
+            return "  折扣：" + 折扣.ToString("N2") + "%";
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,317 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+using Common;
+
+using Frame;
+using DevComponents.DotNetBar;
+using Finance;
+namespace Stock
+{
+    public partial class Frm_OutLib_Edit : FrmBaseSizeFrame
+    {
+        #region 模式进入点
+        #region 商品编码
+        /// <summary>
+        /// Opens the goods picker for the current grid row and adds the chosen goods as a line. It
+        /// needs a customer (_ID of 1 or more) and a current row. Without either it returns before
+        /// the dialog opens.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void SelectGoods(string strCode)
+        {
+            //如果用户没选择顾客，提示要选顾客
+            if (_oCustomer == null || _oCustomer._ID < 1)
+            {
+                ShowMsg.ShowHand("单据必须完整，请选择客户");
+                txt_顾客IME.Focus();
+                return;
+            }
+            if (dgv_Main.CurrentRow == null) return;
+
+            FrmD_SelectGoodsX frmD_Select = new FrmD_SelectGoodsX();
+            // The grid is passed by ref so the picker can add several lines to it directly,
+            // besides the single goods it hands back.
+            frmD_Select.set_批量添加(ref dgv_Main, _strOutLibType);
+            frmD_Select._IniCode = strCode;
+            // The picker raises Boiled, and setRedColorRow_赠品 handles it for lines that are 赠品.
+            frmD_Select.Boiled += new FrmD_SelectGoodsX.BoiledEventHandler(setRedColorRow_赠品);
+            if (_strOutLibType.Equals(_str_OutLibType.销售_出库))
+            {
+                frmD_Select.set_选择商品类型(Common.enum_选择商品类型.选择商品_显示当前库存);
+                frmD_Select._顾客ID = _oCustomer._ID;
+                // A warehouse key of 0 or less leaves _仓库ID unset on the picker.
+                int rukid = Convert.ToInt32(cb_仓库.get_SelectKeyID());
+                if (rukid > 0)
+                {
+                    frmD_Select._仓库ID = rukid;
+                }
+            }
+            if (_strOutLibType.Equals(_str_OutLibType.采购_入库))
+            {
+                frmD_Select.set_选择商品类型(Common.enum_选择商品类型.选择商品_不显示当前库存);
+                frmD_Select._顾客ID = _oCustomer._ID;
+            }
+            #region 当商品选择时
+            if (frmD_Select.ShowDialog() == DialogResult.OK)
+            {
+                Write_用户操作("点击【选择商品】 ");
+                Parameters.o_Goods goods = frmD_Select._oGoods;
+                Parameters.o_NowLib nowLib = frmD_Select._oNowLib;
+                Add_一行商品_用商品选择窗口(goods, nowLib);
+                // When the picked goods has _ID 0, the 赠品 column becomes read-only and grey for
+                // the whole grid, not just this row.
+                if (goods._ID == 0)
+                {
+                    dgv_Main.Columns["赠品"].ReadOnly = true;
+                    dgv_Main.Columns["赠品"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                }
+
+                // Runs the quantity-cell validation on the new row so that row amounts are
+                // computed before the totals refresh below.
+                dgv_Main_CellValidated(dgv_Main.CurrentRow.Index, 数量.Index);
+                if (dgv_Main.CurrentRow.Cells[num.Name].Visible)
+                {
+                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells[num.Name];
+                }
+            }
+            else if (dgv_Main.CurrentRow.Cells[code.Name].Visible)
+            {
+                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells[code.Name];
+            }
+            #endregion
+            // This runs whether the picker was confirmed or cancelled, so the grid is always left
+            // editing its current cell.
+            dgv_Main.BeginEdit(true);
+            set_刷新合计();
+            ShowMsg.ShowStatus("商品已添加", true);
+        }
+        #endregion
+        #region 检查单据完整性
+
+        /// <summary>
+        /// Order matters: check, save, reload, price check, receivable check (sales only),
+        /// price-change prompt (purchases only), payment, approve, print, close. Any failure before
+        /// approval returns with the bill saved but unapproved.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void btn_销售收款_Click(object sender, EventArgs e)
+        {
+            if (Common.testSomething._testHenHao == false) return;
+            if (!isOk_收款前检查()) return;
+
+            Write_用户操作("点击【保存票据】 ");
+            string cs = SavePiaoSoldalixData();
+            if (cs != "")
+            {
+                MessageBox.Show(cs, _oPiaoOut._str_BillType);
+                dgv_Main.Focus();
+                return;
+            }
+
+            // Reloads the bill from the saved id so the checks and payment below read stored data,
+            // not the grid.
+            _oPiaoOut = new Parameters.o_Piao_Out(_state_PiaoOut._PiaoID.ToString());
+
+            // Sales bills are checked against the sale price and purchase bills against the buy
+            // price.
+            cs = Common.Net.check_价格(_oPiaoOut._dt_mxb, _oPiaoOut._str_BillType == _str_OutLibType.销售_出库 ? _str_PrictType.卖价 : _str_PrictType.进价);
+            if (cs != "")
+            {
+                MessageBox.Show(cs, _oPiaoOut._str_BillType);
+                dgv_Main.Focus();
+                return;
+            }
+
+            if (_strOutLibType.Equals(_str_OutLibType.销售_出库))
+            {
+                int piaoid = _state_PiaoOut._PiaoID;
+                if (!Common.Net.isOk_收款(piaoid.ToString()))
+                {
+                    dgv_Main.Focus();
+                    return;
+                }
+            }
+
+            if (_strOutLibType.Equals(_str_OutLibType.采购_入库))
+            {
+                DataTable dt = _oPiaoOut.get_价格变动();
+                if (dt != null && dt.Rows.Count > 0)
+                {
+                    FrmD_整单提示 frm = new FrmD_整单提示();
+                    frm._str_提示 = "存在价格变动的商品，是否继续？";
+                    frm._dt = dt;
+                    if (frm.ShowDialog() != DialogResult.OK) return;
+                }
+            }
+
+            bool isPrint = false;
+            FrmD_销售_Pay frmD_Pay = new FrmD_销售_Pay();
+            frmD_Pay._PiaoType = this._strOutLibType;
+            frmD_Pay._YingShouFuJinE = _oPiaoOut._应收款;
+            frmD_Pay._oCustomer = this._oCustomer;
+            frmD_Pay._日期 = _oPiaoOut._日期.Date;
+            frmD_Pay._票ID = _state_PiaoOut._PiaoID;
+            frmD_Pay._IS_POS销售 = false;
+            // Cancelling the payment dialog leaves the bill saved but not approved.
+            if (frmD_Pay.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+            {
+                return;
+            }
+            isPrint = frmD_Pay._IsPrint;
+
+            // Payment is judged by the state object, not the dialog result, so an OK without a
+            // completed payment still stops here.
+            if (!_state_PiaoOut._IsPay)
+            {
+                ShowMsg.ShowHand("收款未完成！");
+                return;
+            }
+
+            // A non-empty receipt message stores the bill as unapproved (set_审核(false)) and keeps
+            // the form open. An empty one goes on to approve and close.
+            string strInfo = frmD_Pay.stru_销售收款.strReturn_收款信息;
+            if (strInfo != "")
+            {
+                MessageBox.Show(strInfo, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                Write_用户操作("点击【确认收款】 ");
+                if (!_state_PiaoOut.set_审核(false))
+                {
+                    ShowMsg.ShowHand("保存失败！");
+                }
+                dgv_Main.Focus();
+                return;
+            }
+
+            Common.PrintInfo.set_表头("销售单据", "打印", "业务员", cb_业务员.Text);
+            #region 判断是否是已审核状态
+            // A failed approval only shows a message. The form is still locked, printed and closed
+            // after it.
+            if (!_state_PiaoOut.set_审核(true))
+            {
+                ShowMsg.ShowHand("保存失败！");
+            }
+            set_销售单不可编辑();
+            #endregion
+
+            // Reloads again after approval so the print details show the approved figures.
+            _oPiaoOut = new Parameters.o_Piao_Out(_state_PiaoOut._PiaoID.ToString());
+            if (_strOutLibType.Equals(_str_OutLibType.销售_出库))
+            {
+                Common.PrintInfo.set_标题("销售单");
+                Common.PrintInfo.add_项目("原应收：", _oPiaoOut._原应收款.ToString());
+                if (_oPiaoOut._订金 != 0)
+                {
+                    Common.PrintInfo.add_项目("订金：", _oPiaoOut._订金.ToString("0.00"));
+                }
+            }
+            else
+            {
+                Common.PrintInfo.set_标题("采购单");
+                // Purchase bills take their "payable" value from the same _原应收款 field.
+                Common.PrintInfo.add_项目("原应付：", _oPiaoOut._原应收款.ToString());
+                if (_oPiaoOut._订金 != 0)
+                {
+                    Common.PrintInfo.add_项目("订金：", _oPiaoOut._订金.ToString("0.00"));
+                }
+            }
+            if (isPrint)
+            {
+                _oPiaoOut.Print(Common.printType.正常打印);
+            }
+
+            btn_选择商品.Enabled = false;
+            this.Close();
+        }
+
+
+        /// <summary>
+        /// 在保存前做检查
+        /// </summary>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        bool isOk_收款前检查()
+        {
+            // An approved bill returns false without any message.
+            if (_state_PiaoOut._State == Enum_State.已审核) return false;
+            if (_oPiaoOut == null)
+            {
+                ShowMsg.ShowHand("票据不存在！");
+                return false;
+            }
+
+            int rowsCount = dgv_Main.Rows.Count;
+            // The grid always keeps a blank new-entry row, so a count of 1 or less means no goods.
+            if (rowsCount <= 1)
+            {
+                MessageBox.Show("请先添加商品！", _oPiaoOut._str_BillType);
+                dgv_Main.Focus();
+                return false;
+            }
+            if (!Common.Net.IsDate(dtp_日期.Text)) return false;
+
+            string r = null;
+            r = check_PiaoInfo();
+            if (r != "")
+            {
+                MessageBox.Show(r + "，请检查！", _oPiaoOut._str_BillType);
+                // Focus moves according to the words found in the message text, so changing those
+                // message strings changes where focus goes.
+                if (r.Contains("业务员")) cb_业务员.Focus();
+                if (r.Contains("顾客")) txt_顾客IME.Focus();
+                return false;
+            }
+            r = check_SoldalixInfo();
+            if (r != "")
+            {
+                MessageBox.Show("账务信息不完整，请检查！", _oPiaoOut._str_BillType);
+                dgv_Main.Focus();
+                return false;
+            }
+            r = check_PriceOut();
+            if (r != "")
+            {
+                MessageBox.Show(r, _oPiaoOut._str_BillType);
+                dgv_Main.Focus();
+                return false;
+            }
+
+            // Rows returned here block saving outright. The dialog gives no choice.
+            DataTable dt = check_低价销售_退货必须负数量();
+            if (dt.Rows.Count > 0)
+            {
+                FrmD_整单提示 win = new FrmD_整单提示();
+                win._dt = dt;
+                win._str_提示 = "负数量必须大于售价，" + _oPiaoOut._str_BillType + "------";
+                win._is_询问 = false;
+                win.ShowDialog();
+                dgv_Main.Focus();
+                return false;
+            }
+
+            // Rows below the buy price only warn. Cancel stops the save, and any other result
+            // continues.
+            dt = check_有低价销售权_检查是否低于进价();
+            if (dt.Rows.Count > 0)
+            {
+                FrmD_整单提示 win = new FrmD_整单提示();
+                win._dt = dt;
+                win._str_提示 = "存在低于进价的交易，" + _oPiaoOut._str_BillType + "请吓清楚下一步-----";
+                win._is_询问 = true;
+                if (win.ShowDialog() == DialogResult.Cancel)
+                {
+                    dgv_Main.Focus();
+                    return false;
+                }
+            }
+
+            return true;
+        }
+        #endregion
+        #endregion
+    }
+}

@@ -1,0 +1,12 @@
+using Frame;
+using Object;
+using DataSetStockTableAdapters;
+using DevComponents.DotNetBar;
+using RightManage;
+
+namespace Stock
+{
+    public partial class Frm_分批盘点 : FrmBaseSizeFrame
+    {
+    }
+}
