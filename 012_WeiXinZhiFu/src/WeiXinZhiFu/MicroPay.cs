@@ -324,7 +324,7 @@ namespace WeiXinZhiFu
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LookupString(int P_0)
         {
-            return Lookup.ResourceLookup.ol99ukmDA(P_0);
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(P_0);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static decimal Multiply(decimal P_0, decimal P_1)

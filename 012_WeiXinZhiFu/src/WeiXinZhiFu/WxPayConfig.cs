@@ -47,7 +47,7 @@ namespace WeiXinZhiFu
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LookupValue(int e)
         {
-            return Lookup.ResourceLookup.GetString(e);
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(e);
         }
     }
 }

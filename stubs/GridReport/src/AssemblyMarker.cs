@@ -1,0 +1,1 @@
+// placeholder; replaced by the stand-in's code
