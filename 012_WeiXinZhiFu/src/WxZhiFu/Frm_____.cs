@@ -165,9 +165,9 @@ namespace WxZhiFu
 
         private void btn_退款_Click(object sender, EventArgs e)
         {
-            // Credentials come from static fields on Frm_Main, so a refund sent from this form
-            // uses whatever merchant settings the main form holds at click time.
-            Frame.API_WxPay wxPay = new Frame.API_WxPay(Frm_Main._AppID, Frm_Main._MCHID, Frm_Main._KEY, Frm_Main._SUBMCHID);
+            // Credentials come from the static fields of WxPayConfig, so a refund sent from this
+            // form uses whatever merchant settings were last set at click time.
+            Frame.API_WxPay wxPay = new Frame.API_WxPay(WeiXinZhiFu.WxPayConfig.APPID, WeiXinZhiFu.WxPayConfig.MCHID, WeiXinZhiFu.WxPayConfig.KEY, WeiXinZhiFu.WxPayConfig.SUBMCHID);
             // Throws FormatException on empty or non-numeric text and OverflowException past int
             // range; the value is in cents, e.g. "150" means 1.50.
             int totalAmount = int.Parse(txt_退款金额.Text);
