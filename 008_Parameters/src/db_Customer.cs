@@ -65,7 +65,7 @@ namespace Parameters
             var_sb.AddField("已停用", obj1.已停用);
             var_sb.AddField("默认资产分类ID", obj1.默认资产分类ID);
             var_sb.AddField("默认业务员ID", obj1.默认业务员ID);
-            var_sb.AddField("预收额", obj1.期初预收额);
+            var_sb.AddField("期初预收额", obj1.期初预收额);
             string sql = (string)(var_sb.GetSql_Insert());
             return dbFunction.ExecuteSQL(sql);
         }
@@ -116,7 +116,7 @@ namespace Parameters
             var_sb.AddField("已停用", obj1.已停用);
             var_sb.AddField("默认资产分类ID", obj1.默认资产分类ID);
             var_sb.AddField("默认业务员ID", obj1.默认业务员ID);
-            var_sb.AddField("预收额", obj1.期初预收额);
+            var_sb.AddField("期初预收额", obj1.期初预收额);
             string sql = (string)(var_sb.GetSql_Insert());
             return dbFunction.ExecuteSQL(sql, ref autoID);
         }
@@ -166,7 +166,7 @@ namespace Parameters
             var_sb.AddField("已停用", obj1.已停用);
             var_sb.AddField("默认资产分类ID", obj1.默认资产分类ID);
             var_sb.AddField("默认业务员ID", obj1.默认业务员ID);
-            var_sb.AddField("预收额", obj1.期初预收额);
+            var_sb.AddField("期初预收额", obj1.期初预收额);
             var_sb.SetUpdateWhere("顾客ID", obj1.顾客ID);
             string sql = (string)(var_sb.GetSql_Update());
             return dbFunction.ExecuteSQL(sql);
@@ -218,7 +218,7 @@ namespace Parameters
             var_sb.AddField("已停用", obj1.已停用);
             var_sb.AddField("默认资产分类ID", obj1.默认资产分类ID);
             var_sb.AddField("默认业务员ID", obj1.默认业务员ID);
-            var_sb.AddField("预收额", obj1.期初预收额);
+            var_sb.AddField("期初预收额", obj1.期初预收额);
             return var_sb.GetSql_Insert();
         }
         /// <summary>
@@ -267,7 +267,7 @@ namespace Parameters
             var_sb.AddField("已停用", obj1.已停用);
             var_sb.AddField("默认资产分类ID", obj1.默认资产分类ID);
             var_sb.AddField("默认业务员ID", obj1.默认业务员ID);
-            var_sb.AddField("预收额", obj1.期初预收额);
+            var_sb.AddField("期初预收额", obj1.期初预收额);
             var_sb.SetUpdateWhere("顾客ID", obj1.顾客ID);
             return var_sb.GetSql_Update();
         }

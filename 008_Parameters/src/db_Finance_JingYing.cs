@@ -88,7 +88,7 @@ namespace Parameters
             f.AddField("付款默认", obj1.付款默认);
             f.AddField("是否统计为费用", obj1.是否统计为费用);
 
-            f.SetUpdateWhere("经营分类ID=", obj1.经营分类ID);
+            f.SetUpdateWhere("经营分类ID", obj1.经营分类ID);
 
             string updateSql = f.GetSql_Update();
             return dbFunction.ExecuteSQL(updateSql);
@@ -104,7 +104,7 @@ namespace Parameters
             SqlBuilder f = new SqlBuilder();
 
             f.SetTableName("t_Finance_JingYing");
-            f.SetUpdateWhere("经营分类ID=", obj1.经营分类ID);
+            f.SetUpdateWhere("经营分类ID", obj1.经营分类ID);
 
             string[] fieldArray = fieldList.Split(',');
             for (int listIndex = 0; listIndex < fieldArray.Length; listIndex++)

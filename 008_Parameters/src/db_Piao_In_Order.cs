@@ -232,7 +232,7 @@ namespace Parameters
 			sb.AddField ("备注" , obj1.备注);
 			sb.AddField ("状态" , obj1.状态);
 			sb.AddField ("单据号" , obj1.单据号);
-			sb.SetUpdateWhere ("订单票ID = @old_订单票ID" , obj1.订单票ID);
+			sb.SetUpdateWhere ("订单票ID" , obj1.订单票ID);
 
 			string sql = sb.GetSql_Update ();
 			return dbFunction.ExecuteSQL (sql );
@@ -253,7 +253,7 @@ namespace Parameters
 				if (!sb.AddField(fields[i].Trim(), Frame.CommonX.ReturnPropertyResult(obj1, fields[i].Trim())))
 					return false;
 			}
-			sb.SetUpdateWhere ("订单票ID = @old_订单票ID" , obj1.订单票ID);
+			sb.SetUpdateWhere ("订单票ID" , obj1.订单票ID);
           	string sql = sb.GetSql_Update();
 			return dbFunction.ExecuteSQL (sql );
 		}

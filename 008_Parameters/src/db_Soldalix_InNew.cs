@@ -338,7 +338,7 @@ namespace Parameters
 
 			oSB.AddField("ckzdjj", obj1.最低限价);
 
-			oSB.SetUpdateWhere("入库帐ID = @入库帐ID", obj1.入库帐ID);
+			oSB.SetUpdateWhere("入库帐ID", obj1.入库帐ID);
 
 			string sql = oSB.GetSql_Update();
 			return dbFunction.ExecuteSQL(sql);			
@@ -406,7 +406,7 @@ namespace Parameters
 
 			oSB.AddField("ckzdjj", obj1.最低限价);
 
-			oSB.SetUpdateWhere("入库帐ID = @入库帐ID", obj1.入库帐ID);
+			oSB.SetUpdateWhere("入库帐ID", obj1.入库帐ID);
 
 			return oSB.GetSql_Update();
 		}
@@ -423,7 +423,7 @@ namespace Parameters
 				{return false;}
 			}
 			
-			oSB.SetUpdateWhere("入库帐ID = @入库帐ID", obj1.入库帐ID);
+			oSB.SetUpdateWhere("入库帐ID", obj1.入库帐ID);
 
 			string sql = oSB.GetSql_Update();
 			return dbFunction.ExecuteSQL(sql);

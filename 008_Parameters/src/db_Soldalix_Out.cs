@@ -131,9 +131,9 @@ namespace Parameters
             string sql;
             sql = @"   insert into 
                   hg_Soldalix_Out(销售票ID,序号,商品ID,仓库ID,时间,序列号,数量,副数量,卖价,成本金额,赠品标志, 利润,进价,项目,
-                   责任人名,操作员,账备注,客人存帐ID, 销售帐ID, 销售单ID, 标记,折前售价,退入仓库ID)select "
+                   责任人名,操作员,帐备注,客人存帐ID, 销售帐ID, 销售单ID, 标记,折前售价,退入仓库ID)select "
                 + "{new票ID},序号,商品ID,仓库ID,'{时间}',序列号,数量*{正负值},副数量*{正负值},卖价,成本金额*{正负值},赠品标志, "
-                + "利润,进价,项目, 责任人名,操作员,账备注,客人存帐ID, 销售帐ID, 销售单ID, 标记,折前售价,退入仓库ID   from hg_Soldalix_Out   "
+                + "利润,进价,项目, 责任人名,操作员,帐备注,客人存帐ID, 销售帐ID, 销售单ID, 标记,折前售价,退入仓库ID   from hg_Soldalix_Out   "
                 + "  where 销售票ID  = {old票ID}";
             sql = sql.Replace("{new票ID}", QuoteSql(str_new票ID));
             sql = sql.Replace("{old票ID}", QuoteSql(str_Old票ID));
@@ -193,7 +193,7 @@ namespace Parameters
 			sqlB.AddField("进价", obj1.进价);
 			sqlB.AddField("批号", obj1.批号);
 			sqlB.AddField("帐供应商ID", obj1.帐供应商ID);
-			sqlB.AddField("账备注", obj1.帐备注);
+			sqlB.AddField("帐备注", obj1.帐备注);
 			sqlB.AddField("是否积分", obj1.是否积分);
 			sqlB.AddField("有效期", obj1.有效期);
             sqlB.AddField("折前售价", obj1.折前售价);//为计算折扣而加的字段
@@ -227,7 +227,7 @@ namespace Parameters
 			sqlB.AddField("进价", obj1.进价);
 			sqlB.AddField("批号", obj1.批号);
 			sqlB.AddField("帐供应商ID", obj1.帐供应商ID);
-			sqlB.AddField("账备注", obj1.帐备注);
+			sqlB.AddField("帐备注", obj1.帐备注);
 			sqlB.AddField("是否积分", obj1.是否积分);
 			sqlB.AddField("有效期", obj1.有效期);
             sqlB.AddField("折前售价", obj1.折前售价);//为计算折扣而加的字段
@@ -264,7 +264,7 @@ namespace Parameters
 			sqlB.AddField("进价", obj1.进价 );
 			sqlB.AddField("批号", obj1.批号 );
 			sqlB.AddField("帐供应商ID", obj1.帐供应商ID );
-			sqlB.AddField("账备注", obj1.帐备注 );
+			sqlB.AddField("帐备注", obj1.帐备注 );
 			sqlB.AddField("是否积分", obj1.是否积分 );
 			sqlB.AddField("有效期", obj1.有效期 );
             sqlB.AddField("折前售价", obj1.折前售价);//为计算折扣而加的字段
@@ -302,7 +302,7 @@ namespace Parameters
 			sqlB.AddField("进价", obj1.进价 );
 			sqlB.AddField("批号", obj1.批号 );
 			sqlB.AddField("帐供应商ID", obj1.帐供应商ID );
-			sqlB.AddField("账备注", obj1.帐备注 );
+			sqlB.AddField("帐备注", obj1.帐备注 );
 			sqlB.AddField("是否积分", obj1.是否积分 );
 			sqlB.AddField("有效期", obj1.有效期 );
             sqlB.AddField("折前售价", obj1.折前售价);//为计算折扣而加的字段
@@ -341,7 +341,7 @@ namespace Parameters
 			sqlB.AddField("进价", obj1.进价 );
 			sqlB.AddField("批号", obj1.批号 );
 			sqlB.AddField("帐供应商ID", obj1.帐供应商ID );
-			sqlB.AddField("账备注", obj1.帐备注 );
+			sqlB.AddField("帐备注", obj1.帐备注 );
 			sqlB.AddField("是否积分", obj1.是否积分 );
 			sqlB.AddField("有效期", obj1.有效期 );
             sqlB.AddField("折前售价", obj1.折前售价);//为计算折扣而加的字段

@@ -82,7 +82,7 @@ namespace Parameters
             sqlHelper.AddField("序列号", obj1.序列号);
             sqlHelper.AddField("帐供应商ID", obj1.帐供应商ID);
 
-            sqlHelper.SetUpdateWhere("调库帐ID=", obj1.调库帐ID);
+            sqlHelper.SetUpdateWhere("调库帐ID", obj1.调库帐ID);
 
             String strSql_Update = (String)sqlHelper.GetSql_Update();
 
@@ -108,7 +108,7 @@ namespace Parameters
                 }
             }
 
-            sqlHelper.SetUpdateWhere("调库帐ID=", obj1.调库帐ID);
+            sqlHelper.SetUpdateWhere("调库帐ID", obj1.调库帐ID);
 
             String strSql_Update = (String)sqlHelper.GetSql_Update();
 

@@ -1,0 +1,760 @@
+-- Database.sql: schema of the single-machine edition on SQLite, with the rows the program
+-- needs to start. The build creates bin/Database.db from this file with the sqlite3 tool when
+-- the file is missing; the tests build their own copy from it.
+-- Table and column names are those the entity's own db_ class gives to SqlBuilder.SetTableName
+-- and AddField (one name per table and column). A name written as a SQL Server cross-database
+-- name (parameters_data..BusyState) is the table BusyState here.
+
+-- ---------------------------------------------------------------- Frame's system tables
+-- globalset: IniSetting (group, name, text in value, number in data)
+CREATE TABLE "globalset" (
+  "group" TEXT,
+  "name" TEXT,
+  "value" TEXT,
+  "data" NUMERIC DEFAULT 0
+);
+
+-- sys_version: DBConnect's upgrade check (select ver from sys_version)
+CREATE TABLE "sys_version" (
+  "ver" TEXT
+);
+
+-- ---------------------------------------------------------------- 008_Parameters' entities
+-- BusyState (db_BusyState)
+CREATE TABLE "BusyState" (
+  "本机号" INTEGER DEFAULT 0,
+  "功能" TEXT,
+  "打开票ID" INTEGER DEFAULT 0
+);
+
+-- ChangeGroup (db_ChangeGroup)
+CREATE TABLE "ChangeGroup" (
+  "班组ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "交班时间" DATETIME,
+  "交班操作员" TEXT,
+  "接班操作员" TEXT,
+  "收款金额" NUMERIC DEFAULT 0,
+  "交班金额" NUMERIC DEFAULT 0,
+  "备注" TEXT
+);
+
+-- tb_ComputerLogin (db_ComputerLogin)
+CREATE TABLE "tb_ComputerLogin" (
+  "是否上线" INTEGER DEFAULT 0,
+  "登录时间" DATETIME,
+  "退出时间" DATETIME,
+  "机器编号" TEXT,
+  "本机号" INTEGER DEFAULT 0
+);
+
+-- customer (db_Customer)
+CREATE TABLE "customer" (
+  "顾客ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "分类编号" TEXT,
+  "证件号码" TEXT,
+  "顾客名称" TEXT,
+  "拼音码" TEXT,
+  "条码" TEXT,
+  "顾客类型ID" INTEGER DEFAULT 0,
+  "联系人" TEXT,
+  "联系电话" TEXT,
+  "传真号" TEXT,
+  "Email" TEXT,
+  "QQ" TEXT,
+  "联系方式2" TEXT,
+  "生日" DATETIME,
+  "开户日期" DATETIME,
+  "顾客地址" TEXT,
+  "积分" NUMERIC DEFAULT 0,
+  "期初应收额" NUMERIC DEFAULT 0,
+  "期初已收额" NUMERIC DEFAULT 0,
+  "期初欠款额" NUMERIC DEFAULT 0,
+  "期初优惠额" NUMERIC DEFAULT 0,
+  "应收额" NUMERIC DEFAULT 0,
+  "预收款" NUMERIC DEFAULT 0,
+  "储值金额" NUMERIC DEFAULT 0,
+  "所属区域" TEXT,
+  "欠款限额" NUMERIC DEFAULT 0,
+  "选定价格" TEXT,
+  "上次积分兑现" TEXT,
+  "上次兑现内容" TEXT,
+  "累计消费金额" NUMERIC DEFAULT 0,
+  "累计积分" NUMERIC DEFAULT 0,
+  "顾客备注" TEXT,
+  "是否允许欠款" INTEGER DEFAULT 0,
+  "是否正式会员" INTEGER DEFAULT 0,
+  "是否默认顾客" INTEGER DEFAULT 0,
+  "已停用" INTEGER DEFAULT 0,
+  "默认资产分类ID" INTEGER DEFAULT 0,
+  "默认业务员ID" INTEGER DEFAULT 0,
+  "期初预收额" NUMERIC DEFAULT 0
+);
+
+-- CustomerAppend (db_CustomerAppend)
+CREATE TABLE "CustomerAppend" (
+  "信息ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "顾客ID" INTEGER DEFAULT 0,
+  "名称" TEXT,
+  "信息" TEXT
+);
+
+-- CustomerTree (db_CustomerTree)
+CREATE TABLE "CustomerTree" (
+  "分类ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "上级ID" INTEGER DEFAULT 0,
+  "分类编号" TEXT,
+  "名称" TEXT,
+  "序号" INTEGER DEFAULT 0
+);
+
+-- CustomerType (db_CustomerType)
+CREATE TABLE "CustomerType" (
+  "顾客类型ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "类型名称" TEXT,
+  "折扣" NUMERIC DEFAULT 0,
+  "备注" TEXT
+);
+
+-- 员工 (db_Employee)
+CREATE TABLE "员工" (
+  "员工ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "姓名" TEXT,
+  "性别" TEXT,
+  "职务" TEXT,
+  "身份证号" TEXT,
+  "联系电话" TEXT,
+  "住址" TEXT,
+  "出生日期" DATETIME,
+  "采购管理权" INTEGER DEFAULT 0,
+  "销售管理权" INTEGER DEFAULT 0,
+  "库存管理权" INTEGER DEFAULT 0,
+  "提成比例" NUMERIC DEFAULT 0,
+  "备注" TEXT
+);
+
+-- t_Finance_JingYing (db_Finance_JingYing)
+CREATE TABLE "t_Finance_JingYing" (
+  "经营分类ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "名称" TEXT,
+  "收入或支出" TEXT,
+  "系统字段" TEXT,
+  "备注" TEXT,
+  "付款默认" TEXT,
+  "是否统计为费用" INTEGER DEFAULT 0
+);
+
+-- 资产信息 (db_Finance_ZiChan)
+CREATE TABLE "资产信息" (
+  "资产分类ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "名称" TEXT,
+  "金额" NUMERIC DEFAULT 0,
+  "资产类别" TEXT,
+  "图片编号" TEXT,
+  "备注" TEXT,
+  "停用" INTEGER DEFAULT 0
+);
+
+-- GongYi_Detail (db_GongYi_Detail)
+CREATE TABLE "GongYi_Detail" (
+  "工艺明细ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "工艺ID" INTEGER DEFAULT 0,
+  "商品ID" INTEGER DEFAULT 0,
+  "数量" NUMERIC DEFAULT 0,
+  "原料或产品" TEXT,
+  "仓库ID" INTEGER DEFAULT 0
+);
+
+-- tbl_Gongyi (db_Gongyi)
+CREATE TABLE "tbl_Gongyi" (
+  "工艺ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "工艺名称" TEXT,
+  "分类" TEXT,
+  "备注" TEXT,
+  "是否停用" TEXT
+);
+
+-- Goods (db_Goods)
+CREATE TABLE "Goods" (
+  "商品ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "分类1ID" INTEGER DEFAULT 0,
+  "分类2ID" INTEGER DEFAULT 0,
+  "拼音码" TEXT,
+  "条码" TEXT,
+  "品名" TEXT,
+  "规格" TEXT,
+  "单位" TEXT,
+  "零售价" NUMERIC DEFAULT 0,
+  "参考售价" NUMERIC DEFAULT 0,
+  "是否特价商品" INTEGER DEFAULT 0,
+  "特价" NUMERIC DEFAULT 0,
+  "预警下限" NUMERIC DEFAULT 0,
+  "品牌" TEXT,
+  "已停用" INTEGER DEFAULT 0,
+  "商品备注" TEXT,
+  "分类编号" TEXT,
+  "副单位" TEXT,
+  "副单位比率" NUMERIC DEFAULT 0,
+  "普通限价" NUMERIC DEFAULT 0,
+  "最低限价" NUMERIC DEFAULT 0,
+  "默认进价" NUMERIC DEFAULT 0,
+  "商品折扣" NUMERIC DEFAULT 0,
+  "参考价2" NUMERIC DEFAULT 0,
+  "参考价3" NUMERIC DEFAULT 0,
+  "库存总金额" NUMERIC DEFAULT 0,
+  "不计算库存" INTEGER DEFAULT 0,
+  "积分金额" NUMERIC DEFAULT 0,
+  "商家编码" TEXT,
+  "启用序列号" INTEGER DEFAULT 0
+);
+
+-- GoodsBili (db_GoodsBili)
+CREATE TABLE "GoodsBili" (
+  "上级ID" INTEGER DEFAULT 0,
+  "下级ID" INTEGER DEFAULT 0,
+  "拆分比例" NUMERIC DEFAULT 0
+);
+
+-- tbl_GoodsType_4 (db_GoodsType)
+CREATE TABLE "tbl_GoodsType_4" (
+  "分类ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "上级ID" INTEGER DEFAULT 0,
+  "分类编号" TEXT,
+  "名称" TEXT,
+  "序号" INTEGER DEFAULT 0
+);
+
+-- T_HistoryPrice (db_HistoryPrice)
+CREATE TABLE "T_HistoryPrice" (
+  "商品ID" INTEGER DEFAULT 0,
+  "顾客ID" INTEGER DEFAULT 0,
+  "购买价格" NUMERIC DEFAULT 0,
+  "购买时间" DATETIME
+);
+
+-- tb_JiFen_DuiXian (db_JiFen_DuiXian)
+CREATE TABLE "tb_JiFen_DuiXian" (
+  "兑现记录ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "顾客ID" INTEGER DEFAULT 0,
+  "日期" DATETIME,
+  "消耗积分" NUMERIC DEFAULT 0,
+  "积分余额" NUMERIC DEFAULT 0,
+  "兑现商品" TEXT,
+  "兑现商品ID" INTEGER DEFAULT 0,
+  "操作员" TEXT,
+  "备注" TEXT,
+  "积分兑现或积分调整" TEXT,
+  "销售票ID" INTEGER DEFAULT 0
+);
+
+-- Lib (db_Lib)
+CREATE TABLE "Lib" (
+  "仓库ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "仓库名称" TEXT,
+  "图片编号" TEXT,
+  "备注" TEXT,
+  "已停用" INTEGER DEFAULT 0
+);
+
+-- o_NowLib (db_NowLib_GeneratedPart)
+CREATE TABLE "o_NowLib" (
+  "库存ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "商品ID" INTEGER DEFAULT 0,
+  "仓库ID" INTEGER DEFAULT 0,
+  "批号" TEXT,
+  "进价" NUMERIC DEFAULT 0,
+  "数量" NUMERIC DEFAULT 0,
+  "入库日期" DATETIME,
+  "销完日期" DATETIME,
+  "备注" TEXT,
+  "副数量" NUMERIC DEFAULT 0,
+  "序列号" TEXT,
+  "有效期" DATETIME,
+  "供应商ID" INTEGER DEFAULT 0
+);
+
+-- d_NowLib_serial (db_NowLib_serial)
+CREATE TABLE "d_NowLib_serial" (
+  "序列号" TEXT,
+  "商品ID" INTEGER DEFAULT 0,
+  "仓库ID" INTEGER DEFAULT 0,
+  "状态" TEXT,
+  "进价" NUMERIC DEFAULT 0,
+  "备注" TEXT
+);
+
+-- t_panDian (db_PanDian)
+CREATE TABLE "t_panDian" (
+  "盘点ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "开始日期" DATETIME,
+  "完成日期" DATETIME,
+  "差异数量" NUMERIC DEFAULT 0,
+  "差异金额" NUMERIC DEFAULT 0,
+  "盘点结束" TEXT,
+  "备注" TEXT,
+  "区分批号" TEXT,
+  "区分供应商" TEXT
+);
+
+-- 盘点明细表 (db_PanDianDetail)
+CREATE TABLE "盘点明细表" (
+  "盘点明细ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "盘点批ID" INTEGER DEFAULT 0,
+  "商品ID" INTEGER DEFAULT 0,
+  "批号" TEXT,
+  "库存数量" NUMERIC DEFAULT 0,
+  "盘点数量" NUMERIC DEFAULT 0,
+  "差异数量" NUMERIC DEFAULT 0,
+  "操作员" TEXT,
+  "供应商ID" INTEGER DEFAULT 0
+);
+
+-- bs_pandianPi (db_PanDianPi)
+CREATE TABLE "bs_pandianPi" (
+  "盘点批ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "盘点ID" INTEGER DEFAULT 0,
+  "仓库ID" INTEGER DEFAULT 0,
+  "批名称" TEXT,
+  "开始时间" DATETIME,
+  "盘点人员" TEXT,
+  "商品条件" TEXT,
+  "盘点进度" TEXT,
+  "备注" TEXT
+);
+
+-- T_Piao_转换票 (db_Piao_Change)
+CREATE TABLE "T_Piao_转换票" (
+  "转换票ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "商品ID" INTEGER DEFAULT 0,
+  "数量" NUMERIC DEFAULT 0,
+  "备注" TEXT,
+  "票供应商ID" INTEGER DEFAULT 0,
+  "日期" DATETIME,
+  "时间" DATETIME,
+  "票号" TEXT,
+  "操作员" TEXT,
+  "经办人" TEXT,
+  "仓库ID" INTEGER DEFAULT 0,
+  "单价" NUMERIC DEFAULT 0,
+  "金额" NUMERIC DEFAULT 0,
+  "批号" TEXT,
+  "拆分或合并" TEXT
+);
+
+-- Piao_In (db_Piao_In)
+CREATE TABLE "Piao_In" (
+  "入库票ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "备注" TEXT,
+  "仓库ID" INTEGER DEFAULT 0,
+  "品种数" INTEGER DEFAULT 0,
+  "入库方式" TEXT,
+  "入库金额" NUMERIC DEFAULT 0,
+  "单据号" TEXT,
+  "日期" DATETIME,
+  "操作员" TEXT,
+  "时间" DATETIME,
+  "票号" TEXT,
+  "票状态" TEXT,
+  "优惠额" NUMERIC DEFAULT 0,
+  "付款方式" TEXT,
+  "付款额" NUMERIC DEFAULT 0,
+  "欠款额" NUMERIC DEFAULT 0,
+  "评价" TEXT,
+  "采购员" TEXT,
+  "供应商ID" INTEGER DEFAULT 0,
+  "订单票ID" INTEGER DEFAULT 0,
+  "新商品标志" INTEGER DEFAULT 0
+);
+
+-- Piao_In_Order (db_Piao_In_Order)
+CREATE TABLE "Piao_In_Order" (
+  "订单票ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "票号" TEXT,
+  "供应商ID" INTEGER DEFAULT 0,
+  "交货日期" DATETIME,
+  "录入日期" DATETIME,
+  "经办人" TEXT,
+  "品种数" TEXT,
+  "订单金额" NUMERIC DEFAULT 0,
+  "仓库ID" INTEGER DEFAULT 0,
+  "操作员" TEXT,
+  "备注" TEXT,
+  "状态" TEXT,
+  "单据号" TEXT
+);
+
+-- Piao_Out (db_Piao_Out)
+CREATE TABLE "Piao_Out" (
+  "销售票ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "顾客ID" INTEGER DEFAULT 0,
+  "班组ID" INTEGER DEFAULT 0,
+  "强制仓库ID" INTEGER DEFAULT 0,
+  "销售方式" TEXT,
+  "日期" DATETIME,
+  "票号" TEXT,
+  "时间" DATETIME,
+  "操作员" TEXT,
+  "业务员" TEXT,
+  "收款员" TEXT,
+  "品种数" INTEGER DEFAULT 0,
+  "付款方式" TEXT,
+  "收银" NUMERIC DEFAULT 0,
+  "收款额" NUMERIC DEFAULT 0,
+  "欠款额" NUMERIC DEFAULT 0,
+  "优惠额" NUMERIC DEFAULT 0,
+  "销售金额" NUMERIC DEFAULT 0,
+  "成本金额" NUMERIC DEFAULT 0,
+  "利润" NUMERIC DEFAULT 0,
+  "票状态" TEXT,
+  "备注" TEXT,
+  "单据号" TEXT,
+  "订单票ID" INTEGER DEFAULT 0,
+  "付款说明" TEXT,
+  "评价" TEXT,
+  "退入仓库ID" INTEGER DEFAULT 0,
+  "仓库ID" INTEGER DEFAULT 0,
+  "本次积分" NUMERIC DEFAULT 0
+);
+
+-- Piao_Out_Order (db_Piao_Out_Order)
+CREATE TABLE "Piao_Out_Order" (
+  "订单票ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "顾客ID" INTEGER DEFAULT 0,
+  "票号" TEXT,
+  "交货日期" DATETIME,
+  "录入日期" DATETIME,
+  "经办人" TEXT,
+  "强制仓库ID" INTEGER DEFAULT 0,
+  "品种数" INTEGER DEFAULT 0,
+  "订单金额" NUMERIC DEFAULT 0,
+  "操作员" TEXT,
+  "备注" TEXT,
+  "状态" TEXT,
+  "单据号" TEXT
+);
+
+-- Piao_To (db_Piao_To)
+CREATE TABLE "Piao_To" (
+  "调库票ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "操作员" TEXT,
+  "票号" TEXT,
+  "时间" DATETIME,
+  "日期" DATETIME,
+  "品种数" TEXT,
+  "从仓库ID" INTEGER DEFAULT 0,
+  "到仓库ID" INTEGER DEFAULT 0,
+  "调库金额" NUMERIC DEFAULT 0,
+  "票状态" TEXT,
+  "备注" TEXT
+);
+
+-- P_进价变动表 (db_PriceChange)
+CREATE TABLE "P_进价变动表" (
+  "ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "商品ID" INTEGER DEFAULT 0,
+  "操作员" TEXT,
+  "日期" DATETIME,
+  "时间" DATETIME,
+  "当时金额" NUMERIC DEFAULT 0,
+  "当时数量" NUMERIC DEFAULT 0,
+  "调前进价" NUMERIC DEFAULT 0,
+  "调后进价" NUMERIC DEFAULT 0,
+  "备注" TEXT
+);
+
+-- t_积分设置 (db_SetJiFen)
+CREATE TABLE "t_积分设置" (
+  "设置ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "兑现商品ID" INTEGER DEFAULT 0,
+  "兑现商品" TEXT,
+  "消耗积分" NUMERIC DEFAULT 0,
+  "备注" TEXT
+);
+
+-- Soldalix_Change (db_Soldalix_Change)
+CREATE TABLE "Soldalix_Change" (
+  "转换帐ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "帐供应商ID" INTEGER DEFAULT 0,
+  "转换票ID" INTEGER DEFAULT 0,
+  "商品ID" INTEGER DEFAULT 0,
+  "仓库ID" INTEGER DEFAULT 0,
+  "数量" NUMERIC DEFAULT 0,
+  "批号" TEXT,
+  "单价" NUMERIC DEFAULT 0,
+  "金额" NUMERIC DEFAULT 0
+);
+
+-- 入库帐 (db_Soldalix_In)
+CREATE TABLE "入库帐" (
+  "入库帐ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "入库票ID" INTEGER DEFAULT 0,
+  "序号" INTEGER DEFAULT 0,
+  "时间" DATETIME,
+  "商品ID" INTEGER DEFAULT 0,
+  "数量" NUMERIC DEFAULT 0,
+  "进价" NUMERIC DEFAULT 0,
+  "金额" NUMERIC DEFAULT 0,
+  "批号" TEXT,
+  "副数量" NUMERIC DEFAULT 0,
+  "序列号" TEXT,
+  "有效期" DATETIME,
+  "帐备注" TEXT,
+  "帐供应商ID" INTEGER DEFAULT 0
+);
+
+-- Soldalix_InShangHao (db_Soldalix_InNew)
+CREATE TABLE "Soldalix_InShangHao" (
+  "入库帐ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "InPiaoID" INTEGER DEFAULT 0,
+  "Goods_ID" INTEGER DEFAULT 0,
+  "XH" TEXT,
+  "SJ" TEXT,
+  "SL" TEXT,
+  "FSL" TEXT,
+  "PRICE" TEXT,
+  "JE" TEXT,
+  "PM" TEXT,
+  "GG" TEXT,
+  "JLDW" TEXT,
+  "fJLDW" TEXT,
+  "SPJ" TEXT,
+  "FLBH" TEXT,
+  "TM" TEXT,
+  "PiHao" TEXT,
+  "BZ" TEXT,
+  "PinPai" TEXT,
+  "XuLie" TEXT,
+  "StockBZ" TEXT,
+  "YouXQ" TEXT,
+  "Shangjbm" TEXT,
+  "XiaXsx" TEXT,
+  "Morjinj" TEXT,
+  "ckspj1" TEXT,
+  "ckspj2" TEXT,
+  "ckspj3" TEXT,
+  "ckzdjj" TEXT
+);
+
+-- Soldalix_In_Order (db_Soldalix_In_Order)
+CREATE TABLE "Soldalix_In_Order" (
+  "订单帐ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "订单票ID" INTEGER DEFAULT 0,
+  "商品ID" INTEGER DEFAULT 0,
+  "数量" NUMERIC DEFAULT 0,
+  "进价" NUMERIC DEFAULT 0,
+  "帐备注" TEXT
+);
+
+-- hg_Soldalix_Out (db_Soldalix_Out)
+CREATE TABLE "hg_Soldalix_Out" (
+  "销售帐ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "销售票ID" INTEGER DEFAULT 0,
+  "序号" INTEGER DEFAULT 0,
+  "商品ID" INTEGER DEFAULT 0,
+  "仓库ID" INTEGER DEFAULT 0,
+  "时间" DATETIME,
+  "序列号" TEXT,
+  "数量" NUMERIC DEFAULT 0,
+  "副数量" NUMERIC DEFAULT 0,
+  "卖价" NUMERIC DEFAULT 0,
+  "成本金额" NUMERIC DEFAULT 0,
+  "销售金额" NUMERIC DEFAULT 0,
+  "赠品标志" INTEGER DEFAULT 0,
+  "利润" NUMERIC DEFAULT 0,
+  "进价" NUMERIC DEFAULT 0,
+  "批号" TEXT,
+  "帐供应商ID" INTEGER DEFAULT 0,
+  "帐备注" TEXT,
+  "是否积分" TEXT,
+  "有效期" DATETIME,
+  "折前售价" NUMERIC DEFAULT 0,
+  "折扣" NUMERIC DEFAULT 0,
+  "退入仓库ID" INTEGER DEFAULT 0,
+  "项目" TEXT,
+  "责任人名" TEXT,
+  "操作员" TEXT,
+  "客人存帐ID" INTEGER DEFAULT 0,
+  "销售单ID" INTEGER DEFAULT 0,
+  "标记" TEXT
+);
+
+-- db_Soldalix_Out_Order (db_Soldalix_Out_Order)
+CREATE TABLE "db_Soldalix_Out_Order" (
+  "订单帐ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "订单票ID" INTEGER DEFAULT 0,
+  "商品ID" INTEGER DEFAULT 0,
+  "数量" NUMERIC DEFAULT 0,
+  "售价" NUMERIC DEFAULT 0,
+  "帐备注" TEXT,
+  "折扣" NUMERIC DEFAULT 0
+);
+
+-- 调库 (db_Soldalix_To)
+CREATE TABLE "调库" (
+  "调库帐ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "调库票ID" INTEGER DEFAULT 0,
+  "商品ID" INTEGER DEFAULT 0,
+  "序号" INTEGER DEFAULT 0,
+  "时间" DATETIME,
+  "数量" NUMERIC DEFAULT 0,
+  "进价" NUMERIC DEFAULT 0,
+  "金额" NUMERIC DEFAULT 0,
+  "批号" TEXT,
+  "副数量" NUMERIC DEFAULT 0,
+  "序列号" TEXT,
+  "帐供应商ID" INTEGER DEFAULT 0
+);
+
+-- 供应商表 (db_Supplier)
+CREATE TABLE "供应商表" (
+  "供应商ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "供应商分类" TEXT,
+  "拼音码" TEXT,
+  "名称" TEXT,
+  "地址" TEXT,
+  "联系人" TEXT,
+  "联系电话" TEXT,
+  "期初应付额" NUMERIC DEFAULT 0,
+  "期初已付额" NUMERIC DEFAULT 0,
+  "期初欠款额" NUMERIC DEFAULT 0,
+  "期初优惠额" NUMERIC DEFAULT 0,
+  "应付额" NUMERIC DEFAULT 0,
+  "已停用" INTEGER DEFAULT 0,
+  "默认供应商" INTEGER DEFAULT 0,
+  "供应商备注" TEXT,
+  "账号" TEXT,
+  "税号" TEXT,
+  "预付款" NUMERIC DEFAULT 0,
+  "期初预付额" NUMERIC DEFAULT 0,
+  "默认资产分类ID" INTEGER DEFAULT 0,
+  "联系电话2" TEXT,
+  "采购折扣" NUMERIC DEFAULT 0
+);
+
+-- Comp_TiCheng_Setting (db_TiCheng_Setting)
+CREATE TABLE "Comp_TiCheng_Setting" (
+  "商品ID" INTEGER DEFAULT 0,
+  "百分比提成" NUMERIC DEFAULT 0,
+  "单品提成" NUMERIC DEFAULT 0,
+  "备注" TEXT
+);
+
+-- pl_应付款_sr (db_YingSF_rec)
+CREATE TABLE "pl_应付款_sr" (
+  "付款记录ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "来源" TEXT,
+  "单据号" TEXT,
+  "日期" DATETIME,
+  "金额" NUMERIC DEFAULT 0,
+  "优惠额" NUMERIC DEFAULT 0,
+  "付款方式" TEXT,
+  "付款人" TEXT,
+  "收款人" TEXT,
+  "操作员" TEXT,
+  "收款或付款" TEXT,
+  "已红冲" INTEGER DEFAULT 0,
+  "备注" TEXT,
+  "单位ID" INTEGER DEFAULT 0,
+  "作废人员" TEXT,
+  "作废时间" DATETIME
+);
+
+-- doc_small_items (db_doc_small_items)
+CREATE TABLE "doc_small_items" (
+  "MainID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "类别" TEXT,
+  "名称" TEXT,
+  "序号" INTEGER DEFAULT 0,
+  "备注" TEXT
+);
+-- FinanceRecord (db_FinanceRecord: tableName, NAME_ columns)
+CREATE TABLE "FinanceRecord" (
+  "费用记录ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "资产分类ID" INTEGER DEFAULT 0,
+  "收入或支出" TEXT,
+  "日期" DATETIME,
+  "金额" NUMERIC DEFAULT 0,
+  "余额" NUMERIC DEFAULT 0,
+  "经营分类ID" INTEGER DEFAULT 0,
+  "经办人" TEXT,
+  "操作员" TEXT,
+  "已作废" INTEGER DEFAULT 0,
+  "备注" TEXT,
+  "自动记录" INTEGER DEFAULT 0,
+  "付款记录ID" INTEGER DEFAULT 0,
+  "移动支付交易号" TEXT,
+  "移动支付商户订单号" TEXT
+);
+
+-- v_FinanceRecord (queried by db_FinanceRecord.SelectFinanceRecordByCond)
+CREATE VIEW "v_FinanceRecord" AS
+  SELECT f.*, z."名称" AS "资产名称", j."名称" AS "经营分类名称"
+  FROM "FinanceRecord" f
+  LEFT JOIN "资产信息" z ON f."资产分类ID" = z."资产分类ID"
+  LEFT JOIN "t_Finance_JingYing" j ON f."经营分类ID" = j."经营分类ID";
+
+-- pl_YingSF_detail (db_YingSF_rec_detail.Table)
+CREATE TABLE "pl_YingSF_detail" (
+  "明细ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "付款记录ID" INTEGER DEFAULT 0,
+  "关联票ID" INTEGER DEFAULT 0,
+  "修改金额" NUMERIC DEFAULT 0,
+  "修改优惠额" NUMERIC DEFAULT 0
+);
+
+-- SupplierAppend (db_SupplierAppend through AppDB)
+CREATE TABLE "SupplierAppend" (
+  "信息ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "供应商ID" INTEGER DEFAULT 0,
+  "名称" TEXT,
+  "信息" TEXT
+);
+
+-- t_UsedInfo (db_UsedInfo through Base_t_UsedInfo)
+CREATE TABLE "t_UsedInfo" (
+  "日期" DATETIME,
+  "模块名称" TEXT,
+  "频率" INTEGER DEFAULT 0
+);
+
+-- Picture (db_Picture)
+CREATE TABLE "Picture" (
+  "PIC_ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "分组" TEXT,
+  "名称" TEXT,
+  "状态" TEXT,
+  "长度" INTEGER DEFAULT 0,
+  "数据" BLOB,
+  "图片格式" TEXT,
+  "备注" TEXT
+);
+
+-- setting (db_Piao_Out reads P_商品类别 of row id=1)
+CREATE TABLE "setting" (
+  "id" INTEGER PRIMARY KEY,
+  "P_商品类别" TEXT
+);
+
+-- y_Operator (009's db_Operator: select ... from y_Operator; columns of o_Operator)
+CREATE TABLE "y_Operator" (
+  "操作员ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "科室ID" INTEGER DEFAULT 0,
+  "输入码" TEXT,
+  "权限类别" TEXT,
+  "姓名" TEXT,
+  "性别" TEXT,
+  "有效日期" DATETIME,
+  "联系方式" TEXT,
+  "密码" TEXT,
+  "是否停用" TEXT,
+  "销售优惠限额" NUMERIC DEFAULT 0,
+  "备注" TEXT
+);
+
+-- ---------------------------------------------------------------- rows the program needs to start
+-- The operator to log in with: an empty password, stored as Frame.SymmetryCrypt.MD5_Encrypt("")
+-- computes it in this build (its byte format is a hidden string, so bytes print as decimals).
+INSERT INTO "y_Operator" ("操作员ID", "科室ID", "输入码", "权限类别", "姓名", "密码", "是否停用", "销售优惠限额")
+  VALUES (1, 0, 'admin', '系统权限', 'admin', '2122914021714300178042331280915223624866126', '0', 0);
+INSERT INTO "Lib" ("仓库ID", "仓库名称", "已停用") VALUES (1, '总仓库', 0);
+INSERT INTO "setting" ("id") VALUES (1);
+INSERT INTO "sys_version" ("ver") VALUES ('');
