@@ -23,7 +23,7 @@ namespace Frame
         public static string save_log_Path = AppStartPath + "/Log/";
         public static string ReportPath = AppStartPath + "/Report/";
         public static string xml_RightFile = "";
-        public static string DB_备份路径 = AppStartPath + "/Backup";
+        public static string DB_备份路径 = "";
         public static string lgsExtensionDirString = "*.log";
         public static string sCateglory_File = "";
         public static string DatabaseAssembly = "";

@@ -126,7 +126,8 @@ namespace Frame {
 	public enum Type_IP获取方式 {
 		通过主机名称 = 1,
 		通过新海账号,
-		租用服务器
+		租用服务器,
+		远程连接
 	}
 
 	public enum Type_成本核算 {
@@ -138,7 +139,23 @@ namespace Frame {
 		ver_精简版 = 1,
 		ver_标准版,
 		ver_增强版,
-		ver_旗舰版
+		ver_旗舰版,
+		Is_服务器,
+		Is_本地,
+		Is_联网,
+		F版本,
+		JXC2,
+		JXC3,
+		专业版,
+		简易版,
+		零售,
+		连锁版,
+		餐饮版,
+		个人版,
+		单机版,
+		标准单机版,
+		疾病管理系统,
+		省级
 	}
 
 	public enum enum_Exception {
