@@ -194,8 +194,11 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>A row of tabs drawn at the top; clicking one selects it and shows its attached control.</summary>
-    public abstract class TabHost : Control
+    public abstract class TabHost : Control, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         protected const int HeaderHeight = 24;
         private TabItem selected;
 
@@ -434,8 +437,11 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>Tool or status bar: a strip that shows its items' texts.</summary>
-    public class Bar : Control
+    public class Bar : Control, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         public SubItemsCollection Items { get; } = new SubItemsCollection();
         public eDotNetBarStyle Style { get; set; }
         public eDockSide DockSide { get; set; }

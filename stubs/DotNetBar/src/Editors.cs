@@ -2,6 +2,7 @@
 // DevComponents.Editors.DateTimeAdv): input controls derived from the Windows Forms ones
 // (NumericUpDown, DateTimePicker, MonthCalendar), with only the members the program's code uses.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -107,8 +108,11 @@ namespace DevComponents.Editors.DateTimeAdv
     }
 
     /// <summary>Date input on a DateTimePicker.</summary>
-    public class DateTimeInput : DateTimePicker, VisualControlBase
+    public class DateTimeInput : DateTimePicker, VisualControlBase, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();
         public InputButtonSettings ButtonClear { get; } = new InputButtonSettings();
