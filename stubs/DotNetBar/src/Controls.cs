@@ -138,7 +138,12 @@ namespace DevComponents.DotNetBar
         public bool CloseButtonVisible { get; set; }
         public Rectangle CloseButtonBounds { get; internal set; }
         public Rectangle DisplayRectangle { get; internal set; }
-        public Control AttachedControl { get; set; }
+        public Control AttachedControl
+        {
+            get { return attached; }
+            set { attached = value; Owner?.ShowSelected(); }
+        }
+        private Control attached;
         public bool IsSelected { get { return Owner != null && Owner.SelectedTab == this; } }
         public override bool Visible
         {
@@ -230,31 +235,44 @@ namespace DevComponents.DotNetBar
         public TabItem SelectedTab
         {
             get { return selected; }
-            set { Select(value, eEventSource.Code); }
+            set { Select(value, eEventSource.Code, true); }
         }
 
+        /// <summary>An index set before its tab is added (as designer code does) applies once the tabs are there.</summary>
         public int SelectedTabIndex
         {
             get { return selected == null ? -1 : Tabs.IndexOf(selected); }
-            set { SelectedTab = value >= 0 && value < Tabs.Count ? Tabs[value] : null; }
+            set
+            {
+                pendingIndex = value;
+                if (value >= 0 && value < Tabs.Count) { pendingIndex = -1; SelectedTab = Tabs[value]; }
+            }
         }
+        private int pendingIndex = -1;
 
-        protected void Select(TabItem tab, eEventSource source)
+        protected void Select(TabItem tab, eEventSource source, bool raise)
         {
             if (tab == selected) return;
             TabItem old = selected;
             selected = tab;
-            foreach (TabItem t in Tabs)
-                if (t.AttachedControl != null) t.AttachedControl.Visible = t == tab;
-            tab?.AttachedControl?.BringToFront();
-            Invalidate();
-            SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(old, tab, source));
+            ShowSelected();
+            if (raise) SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(old, tab, source));
         }
 
+        /// <summary>Keeps a tab selected while tabs are added and removed; this raises no event.</summary>
         internal void TabsChanged()
         {
-            if (selected != null && !Tabs.Contains(selected)) { selected = null; Select(Tabs.Count > 0 ? Tabs[0] : null, eEventSource.Code); }
-            else if (selected == null && Tabs.Count > 0) Select(Tabs[0], eEventSource.Code);
+            if (pendingIndex >= 0 && pendingIndex < Tabs.Count) { Select(Tabs[pendingIndex], eEventSource.Code, false); pendingIndex = -1; }
+            else if (selected == null || !Tabs.Contains(selected)) Select(Tabs.Count > 0 ? Tabs[0] : null, eEventSource.Code, false);
+            ShowSelected();
+        }
+
+        /// <summary>Shows the selected tab's attached control and hides the others'.</summary>
+        internal void ShowSelected()
+        {
+            foreach (TabItem t in Tabs)
+                if (t.AttachedControl != null) t.AttachedControl.Visible = t == selected;
+            selected?.AttachedControl?.BringToFront();
             Invalidate();
         }
 
@@ -296,7 +314,7 @@ namespace DevComponents.DotNetBar
             {
                 if (t.Visible && t.DisplayRectangle.Contains(e.Location))
                 {
-                    Select(t, eEventSource.Mouse);
+                    Select(t, eEventSource.Mouse, true);
                     t.OnMouseDown(e);
                     break;
                 }
@@ -312,12 +330,6 @@ namespace DevComponents.DotNetBar
         public eTabStripStyle TabStyle { get { return Style; } set { Style = value; } }
         public int SelectedIndex { get { return SelectedTabIndex; } set { SelectedTabIndex = value; } }
         public void DispControlContainer() { }
-
-        protected override void OnControlAdded(ControlEventArgs e)
-        {
-            base.OnControlAdded(e);
-            if (e.Control is TabControlPanel p && p.TabItem != null && p.TabItem != SelectedTab) p.Visible = false;
-        }
     }
 
     /// <summary>The close and menu buttons of a tab control.</summary>
@@ -512,6 +524,14 @@ namespace DevComponents.DotNetBar
     public class Office2007Form : Form
     {
         public bool EnableGlass { get; set; }
+    }
+
+    public class Office2007RibbonForm : Office2007Form
+    {
+    }
+
+    public class SelectedTabChangedEventArgs : EventArgs
+    {
     }
 
     public class StyleManager : Component
