@@ -185,17 +185,8 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public enum eEventSource { Code, Mouse, Keyboard }
-
     public class TabStripTabChangedEventArgs : EventArgs
     {
-        public TabStripTabChangedEventArgs(TabItem oldTab, TabItem newTab, eEventSource source)
-        {
-            OldTab = oldTab; NewTab = newTab; EventSource = source;
-        }
-        public TabItem OldTab { get; }
-        public TabItem NewTab { get; }
-        public eEventSource EventSource { get; }
     }
 
     /// <summary>A row of tabs drawn at the top; clicking one selects it and shows its attached control.</summary>
@@ -235,7 +226,7 @@ namespace DevComponents.DotNetBar
         public TabItem SelectedTab
         {
             get { return selected; }
-            set { Select(value, eEventSource.Code, true); }
+            set { Select(value, true); }
         }
 
         /// <summary>An index set before its tab is added (as designer code does) applies once the tabs are there.</summary>
@@ -250,20 +241,19 @@ namespace DevComponents.DotNetBar
         }
         private int pendingIndex = -1;
 
-        protected void Select(TabItem tab, eEventSource source, bool raise)
+        protected void Select(TabItem tab, bool raise)
         {
             if (tab == selected) return;
-            TabItem old = selected;
             selected = tab;
             ShowSelected();
-            if (raise) SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(old, tab, source));
+            if (raise) SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs());
         }
 
         /// <summary>Keeps a tab selected while tabs are added and removed; this raises no event.</summary>
         internal void TabsChanged()
         {
-            if (pendingIndex >= 0 && pendingIndex < Tabs.Count) { Select(Tabs[pendingIndex], eEventSource.Code, false); pendingIndex = -1; }
-            else if (selected == null || !Tabs.Contains(selected)) Select(Tabs.Count > 0 ? Tabs[0] : null, eEventSource.Code, false);
+            if (pendingIndex >= 0 && pendingIndex < Tabs.Count) { Select(Tabs[pendingIndex], false); pendingIndex = -1; }
+            else if (selected == null || !Tabs.Contains(selected)) Select(Tabs.Count > 0 ? Tabs[0] : null, false);
             ShowSelected();
         }
 
@@ -314,7 +304,7 @@ namespace DevComponents.DotNetBar
             {
                 if (t.Visible && t.DisplayRectangle.Contains(e.Location))
                 {
-                    Select(t, eEventSource.Mouse, true);
+                    Select(t, true);
                     t.OnMouseDown(e);
                     break;
                 }
@@ -394,7 +384,6 @@ namespace DevComponents.DotNetBar
 
         public void SetBalloonCaption(Control control, string caption) { tip.ToolTipTitle = caption ?? ""; }
         public void SetBalloonText(Control control, string text) { tip.SetToolTip(control, text); }
-        public string GetBalloonText(Control control) { return tip.GetToolTip(control); }
 
         /// <summary>Shows a message next to a control at once.</summary>
         public void ShowAlert(string text, Control control) { tip.Show(text ?? "", control, 0, control.Height, 3000); }
@@ -496,8 +485,6 @@ namespace DevComponents.DotNetBar
         public eColorSchemePart HotExpandLineColorSchemePart { get; set; }
         public Color HotGripDarkColor { get; set; }
         public eColorSchemePart HotGripDarkColorSchemePart { get; set; }
-        public Color HotGripLightColor { get; set; }
-        public eColorSchemePart HotGripLightColorSchemePart { get; set; }
     }
 
     /// <summary>Panel with styles that holds a batch of item controls.</summary>

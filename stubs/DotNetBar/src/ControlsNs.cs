@@ -28,9 +28,6 @@ namespace DevComponents.DotNetBar.Controls
     public class DataGridViewX : DataGridView
     {
         public bool HighlightSelectedColumnHeaders { get; set; }
-        public bool SelectAllSignVisible { get; set; }
-        public bool PaintEnhancedSelection { get; set; }
-        public bool UseCustomBackgroundColor { get; set; }
     }
 
     /// <summary>Panel with a caption drawn at its top.</summary>
@@ -40,7 +37,6 @@ namespace DevComponents.DotNetBar.Controls
 
         public GroupPanel() { SetStyle(ControlStyles.ResizeRedraw, true); }
 
-        public bool DrawTitleBox { get; set; } = true;
 
         public override string Text { get { return base.Text; } set { base.Text = value; Invalidate(); } }
 
@@ -75,7 +71,6 @@ namespace DevComponents.DotNetBar.Controls
         public eDotNetBarStyle Style { get; set; }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public bool FocusCuesEnabled { get; set; } = true;
-        public bool TextVisible { get; set; }
     }
 
     public class ReflectionImage : PictureBox, BaseItemControl

@@ -63,7 +63,6 @@ namespace DevComponents.Editors
         public eDotNetBarStyle Style { get; set; }
         public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();
         public InputButtonSettings ButtonCustom { get; } = new InputButtonSettings();
-        public InputButtonSettings ButtonClear { get; } = new InputButtonSettings();
     }
 
     public class IntegerInput : NumericInputBase
@@ -71,14 +70,6 @@ namespace DevComponents.Editors
         public new int Value { get { return (int)base.Value; } set { base.Value = value; } }
         public int MinValue { get { return (int)Math.Max(Minimum, int.MinValue); } set { Minimum = value; } }
         public int MaxValue { get { return (int)Math.Min(Maximum, int.MaxValue); } set { Maximum = value; } }
-    }
-
-    public class DoubleInput : NumericInputBase
-    {
-        public DoubleInput() { DecimalPlaces = 2; }
-        public new double Value { get { return (double)base.Value; } set { base.Value = (decimal)value; } }
-        public double MinValue { get { return (double)Minimum; } set { Minimum = (decimal)value; } }
-        public double MaxValue { get { return (double)Maximum; } set { Maximum = (decimal)value; } }
     }
 }
 
@@ -115,7 +106,6 @@ namespace DevComponents.Editors.DateTimeAdv
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();
-        public InputButtonSettings ButtonClear { get; } = new InputButtonSettings();
         public MonthCalendarItem MonthCalendar { get; } = new MonthCalendarItem();
         public bool AllowEmptyState { get; set; }
         public bool FocusHighlightEnabled { get; set; }
@@ -158,9 +148,6 @@ namespace DevComponents.Editors.DateTimeAdv
 
     public class DayPaintEventArgs : EventArgs
     {
-        public DayPaintEventArgs(Graphics graphics, Rectangle bounds) { Graphics = graphics; ClipRectangle = bounds; }
-        public Graphics Graphics { get; }
-        public Rectangle ClipRectangle { get; }
         public eDayPaintParts RenderParts { get; set; } = eDayPaintParts.All;
         public void PaintBackground() { }
         public void PaintText(Color color) { }

@@ -39,11 +39,8 @@ namespace DevComponents.DotNetBar
         public Color BorderColor { get; set; } = Color.Empty;
         public Color BorderTopColor { get; set; } = Color.Empty;
         public Color BorderBottomColor { get; set; } = Color.Empty;
-        public Color BorderLeftColor { get; set; } = Color.Empty;
-        public Color BorderRightColor { get; set; } = Color.Empty;
         public eColorSchemePart BorderColorSchemePart { get; set; }
         public eColorSchemePart BorderTopColorSchemePart { get; set; }
-        public eColorSchemePart BorderBottomColorSchemePart { get; set; }
         public int BorderWidth { get; set; }
         public int BorderTopWidth { get; set; }
         public int BorderBottomWidth { get; set; }
@@ -127,14 +124,6 @@ namespace DevComponents.DotNetBar
         public TabColorScheme(eTabStripStyle style) { }
         public Color TabBackground { get; set; }
         public Color TabBackground2 { get; set; }
-        public int TabBackgroundGradientAngle { get; set; }
-        public Color TabBorder { get; set; }
-        public Color TabItemBorder { get; set; }
-        public Color TabItemText { get; set; }
-        public Color TabItemSelectedText { get; set; }
-        public Color TabItemHotText { get; set; }
-        public Color TabPanelBackground { get; set; }
-        public Color TabPanelBorder { get; set; }
         public BackgroundColorBlendCollection TabItemBackgroundColorBlend { get; } = new BackgroundColorBlendCollection();
         public BackgroundColorBlendCollection TabItemHotBackgroundColorBlend { get; } = new BackgroundColorBlendCollection();
         public BackgroundColorBlendCollection TabItemSelectedBackgroundColorBlend { get; } = new BackgroundColorBlendCollection();
