@@ -692,13 +692,19 @@ CREATE VIEW "v_FinanceRecord" AS
   LEFT JOIN "资产信息" z ON f."资产分类ID" = z."资产分类ID"
   LEFT JOIN "t_Finance_JingYing" j ON f."经营分类ID" = j."经营分类ID";
 
--- pl_YingSF_detail (db_YingSF_rec_detail.Table)
-CREATE TABLE "pl_YingSF_detail" (
+-- 应收收付款明细 (db_YingSF_rec_detail.Table)
+CREATE TABLE "应收收付款明细" (
   "明细ID" INTEGER PRIMARY KEY AUTOINCREMENT,
   "付款记录ID" INTEGER DEFAULT 0,
   "关联票ID" INTEGER DEFAULT 0,
   "修改金额" NUMERIC DEFAULT 0,
-  "修改优惠额" NUMERIC DEFAULT 0
+  "修改优惠额" NUMERIC DEFAULT 0,
+  "修改时间" DATETIME,
+  "记账方式" TEXT,
+  "记录类型" TEXT,
+  "收付款方式" TEXT,
+  "关联票类型" TEXT,
+  "摘要" TEXT
 );
 
 -- SupplierAppend (db_SupplierAppend through AppDB)

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using 数据库操作;
 ///<summary>
 ///功能：Biz_Soldalix_Out的摘要说明
 ///</summary>

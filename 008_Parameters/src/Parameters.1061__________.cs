@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Frame.Db.Provider;
 
 namespace Parameters
 {

@@ -1,4 +1,3 @@
-using Frame.Db.Provider;
 using System.Data;
 
 namespace Parameters

@@ -5,7 +5,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using UniversalData;
 namespace Parameters
 {
     /// <summary>

@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using Frame;
-using Frame.Function;
 using Frame.Database;
-using Frame.Exception;
-using Frame.Print;
 
 namespace Parameters
 {

@@ -1,7 +1,5 @@
 using Parameters;
-using Frame.Message;
 using System.Data;
-using Frame.Common;
 namespace Parameters
 {
     public class biz_CustomerAppend

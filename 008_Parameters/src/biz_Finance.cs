@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Frame;
 using Frame.Database;
-using ProjectBase.BizRule;
 using Parameters;
  
 
@@ -201,7 +200,7 @@ namespace Parameters
                 return "";
 
             //1 获取对应的财务记录
-            o_FinanceRecord oRecord = (o_FinanceRecord)biz_FinanceRecord.Query_oByCond("WHERE 付款记录ID=" + int_付款记录ID.ToString());
+            o_FinanceRecord oRecord = (o_FinanceRecord)biz_FinanceRecord.Query_oByCond("cwwo.付款记录ID=" + int_付款记录ID.ToString());
 
             if (oRecord == null)
                 return "";

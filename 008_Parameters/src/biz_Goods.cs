@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
-using Frame.Biz;
-using Frame.Sql;
-using Frame.Common;
-using Frame.Dao;
 using Parameters;
-using Frame.Dao.SqlAccess;
 
 
 namespace Parameters

@@ -1,5 +1,4 @@
 using System.Data;
-using Frame045;
 using Parameters;
 
 namespace Parameters

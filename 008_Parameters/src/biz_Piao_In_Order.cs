@@ -1,6 +1,5 @@
 using System.Data;
 using System.Collections.Generic;
-using Frame045;
 using Parameters;
 
 namespace Parameters

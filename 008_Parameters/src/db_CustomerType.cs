@@ -1,6 +1,5 @@
 using System;
 using Frame.Database;
-using Frame.Function;
 using System.Data;
 using System.Data.SqlClient;
 

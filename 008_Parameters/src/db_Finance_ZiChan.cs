@@ -3,7 +3,6 @@ using System.Data;
 using System.Globalization;
 using Frame;
 using Frame.Database;
-using hc_Report;
 
 namespace Parameters
 {
@@ -68,6 +67,16 @@ namespace Parameters
         {
             string sql = "select sum(金额) as '金额' from " + TableName + " where 1 = 1 and 停用=0 " + cond;
             return dbFunction.GetDecimalValue(sql);
+        }
+
+        /// <summary>
+        /// 资产信息: the table the constructor names.
+        /// </summary>
+        private string TableName;
+
+        private void SetTableName(string tableName)
+        {
+            TableName = tableName;
         }
 
         /// <summary> 构造函数

@@ -1,6 +1,5 @@
 using System.Data;
 using Frame.Database;
-using Frame.Exception;
 
 namespace Parameters
 {

@@ -1,4 +1,3 @@
-using Frame.Utility;
 using Frame.Database;
 using System.Data;
 

@@ -8,6 +8,14 @@ public class db_YingSF_rec_detail : base_db
 	public db_YingSF_rec_detail()
 	{
 	}
+
+	/// <summary>
+	/// 应收收付款明细: the table this class's own SQL names.
+	/// </summary>
+	private string Table
+	{
+		get { return "应收收付款明细"; }
+	}
 	
 	
 	/// <summary>

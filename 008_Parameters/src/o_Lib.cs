@@ -1,7 +1,5 @@
 using System;
-using Frame.Configuration;
 using System.Data;
-using Frame.Map;
 
 namespace Parameters
 {

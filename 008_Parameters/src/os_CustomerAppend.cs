@@ -1,7 +1,6 @@
 using System.Data;
 using System;
 using System.Linq;
-using Frame.Common;
 
 namespace Parameters
 {

@@ -4,8 +4,6 @@ using System.Data;
 using System.Web;
 using System.Xml.XPath;
 
-using Frame.Utility.Db;
-using Frame.Utility;
 
 namespace Parameters
 {

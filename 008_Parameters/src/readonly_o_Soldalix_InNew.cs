@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using Frame.Database;
-using System.Comm;
 
 namespace Parameters 
 {
@@ -23,14 +22,14 @@ namespace Parameters
 
 
 		/// <summary>
-		/// 入库帐ID(数据库表字段英文名是： RK_ID)
+		/// 入库帐ID(数据库表字段英文名是： 入库帐ID)
 		/// (数据库表字段中文名是： 入库帐ID)
 		/// </summary>
 		/// <value>System.Int32</value>
 		public System.Int32 入库帐ID
 		{
-			get {return (System.Int32)drTmp["RK_ID"];}
-			set { drTmp["RK_ID"] = value; }
+			get {return (System.Int32)drTmp["入库帐ID"];}
+			set { drTmp["入库帐ID"] = value; }
 		}		 
 		/// <summary>
 		/// 入库帐号(数据库表字段英文名是： RKZH)

@@ -3,7 +3,6 @@ using System;
 using Frame;
 
 using Frame.Database;
-using Frame.RegEx;
 
 using Parameters.My_System;
 using Parameters.KuCun;

@@ -5,13 +5,10 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using Frame.Common;
-using Frame.Message;
 using Parameters;
 using Frame.Database;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using Frame.Database.Tools;
 
 namespace Parameters.CaiWu
 {

@@ -1,13 +1,9 @@
 using System;
 using System.Windows.Forms;
-using Frame.Interface;
-using Frame.classFun;
 using Frame.Database;
-using Frame.OperationLog;
 using Parameters.KuCun;
 using Parameters.CaiWu;
 using Parameters.ZiLiao;
-using ObjResource;
 
 namespace Parameters.CaiWu
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Frame;
-using Frame.Data;
 using Frame.Database;
 using Parameters.ShangPin;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Windows.Forms ;
-using Frame.Sql;
 using Frame ;
 using Frame.Database;
 using Parameters.ShangPin;

@@ -4,7 +4,6 @@ using System.Collections;
 using Frame;
 using System.Data.Odbc;
 using Frame.Database;
-using Parameters.Data_Type;
 
 
 

@@ -4,7 +4,6 @@ using System.Data;
 using Frame;
 using Frame.Database;
 using Parameters.My_System;
-using Parameters.Custom;
 
 namespace Parameters.My_System
 {

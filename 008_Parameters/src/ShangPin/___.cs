@@ -10,7 +10,7 @@ namespace Parameters.ShangPin
          /// This checks against all warehouses, because warehouse ID 0 disables the warehouse
          /// filter.
          /// </summary>
-         private static string check_序列号(List<Frame.Biz_Common.stru_多序列号检查> lst_多序列号信息, object str_增加或删除)
+         private static string check_序列号(List<Parameters.ShangPin.stru_多序列号检查> lst_多序列号信息, object str_增加或删除)
         {
             return check_序列号_仓库(lst_多序列号信息, str_增加或删除, 0);
 
@@ -19,14 +19,14 @@ namespace Parameters.ShangPin
         /// Returns "" on success, otherwise the first message found. Checks run in this order:
         /// counts and duplicates, then whether each goods item uses serials, then existence.
         /// </summary>
-        private static string check_序列号_仓库(List<Frame.Biz_Common.stru_多序列号检查> lst_多序列号信息,  object str_增加或删除,int int仓库ID)
+        private static string check_序列号_仓库(List<Parameters.ShangPin.stru_多序列号检查> lst_多序列号信息,  object str_增加或删除,int int仓库ID)
         { 
             if (lst_多序列号信息 == null)
             {
                 return "";
             }
             Dictionary<string, int> dic_序列号 = new Dictionary<string, int>();
-            foreach (Frame.Biz_Common.stru_多序列号检查 x in lst_多序列号信息)
+            foreach (Parameters.ShangPin.stru_多序列号检查 x in lst_多序列号信息)
             {
                 if (x.str_多序列号.Length < 1)
                 {
@@ -67,7 +67,7 @@ namespace Parameters.ShangPin
             // This builds a list like "3,5,". The trailing comma is trimmed before it goes into
             // the IN clause.
             string 需查询的商品ID="";
-            foreach (Frame.Biz_Common.stru_多序列号检查 x in lst_多序列号信息)
+            foreach (Parameters.ShangPin.stru_多序列号检查 x in lst_多序列号信息)
             {
                 需查询的商品ID = 需查询的商品ID + x.Int_商品ID.ToString () + ",";
             }
@@ -84,7 +84,7 @@ namespace Parameters.ShangPin
                     }
                 }
             }
-            foreach (Frame.Biz_Common.stru_多序列号检查 x in lst_多序列号信息)
+            foreach (Parameters.ShangPin.stru_多序列号检查 x in lst_多序列号信息)
             {
              // The dictionary indexer throws KeyNotFoundException when a goods ID was not returned
              // by the query. The catch below reports it as a missing goods ID.
@@ -154,7 +154,7 @@ namespace Parameters.ShangPin
         
         public static string Check_InLib_序列号(int int_入库票ID, string str入库方式,bool is_反审核)
         {
-            List<Frame.Biz_Common.stru_多序列号检查> lst_多序列号检查 = new List<Frame.Biz_Common.stru_多序列号检查>();
+            List<Parameters.ShangPin.stru_多序列号检查> lst_多序列号检查 = new List<Parameters.ShangPin.stru_多序列号检查>();
             string str_增加或删除 = "";
             os_Soldalix_In os_soldalix_in = biz_Soldalix_In.Query_osByCond("入库票ID=" + int_入库票ID.ToString());
             if (os_soldalix_in == null || os_soldalix_in.objs == null || os_soldalix_in.objs.Length < 1)
@@ -163,7 +163,7 @@ namespace Parameters.ShangPin
             }
             foreach (o_Soldalix_In x in os_soldalix_in.objs)
             {
-                Frame.Biz_Common.stru_多序列号检查 temp_ = new Frame.Biz_Common.stru_多序列号检查();
+                Parameters.ShangPin.stru_多序列号检查 temp_ = new Parameters.ShangPin.stru_多序列号检查();
                 temp_.Int_商品ID = x.商品ID;
                 temp_.str_多序列号 = (string)x.序列号;
                 temp_.deci_数量 = x.数量;
@@ -265,16 +265,16 @@ namespace Parameters.ShangPin
 public static string Check_OutLib_序列号(int int销售票ID, string str_增加或删除)
 {
 os_Soldalix_Out os_out = null; 
-List<Frame.Biz_Common.stru_多序列号检查> lst_多序列号检查= null;
+List<Parameters.ShangPin.stru_多序列号检查> lst_多序列号检查= null;
 os_out= biz_Soldalix_Out.Query_osByCond("销售票ID="+int销售票ID.ToString());
 if(os_out==null){
 return "没有增加销售商品";
 }
- lst_多序列号检查  = new List<Frame.Biz_Common.stru_多序列号检查>();
+ lst_多序列号检查  = new List<Parameters.ShangPin.stru_多序列号检查>();
 
 foreach(o_Soldalix_Out x in os_out.objs){
 
-Frame.Biz_Common.stru_多序列号检查 temp_=new Frame.Biz_Common.stru_多序列号检查();
+Parameters.ShangPin.stru_多序列号检查 temp_=new Parameters.ShangPin.stru_多序列号检查();
 temp_.Int_商品ID = x.商品ID;
 temp_.str_多序列号 = (string)x.序列号;
 temp_.deci_数量 = x.数量;
@@ -337,11 +337,11 @@ return ret;
 
         public static string Check_ToLib_序列号(int int调库票ID, string s调库方式, int 从仓库ID, int 到仓库ID)
         {
-            List<Frame.Biz_Common.stru_多序列号检查> lst_多序列号检查 = null;
+            List<Parameters.ShangPin.stru_多序列号检查> lst_多序列号检查 = null;
             string s_ = "";
             os_Soldalix_To os_out = null;
 
-            lst_多序列号检查 = new List<Frame.Biz_Common.stru_多序列号检查>();
+            lst_多序列号检查 = new List<Parameters.ShangPin.stru_多序列号检查>();
             os_out = biz_Soldalix_To.Query_osByCond("调库票ID=" + int调库票ID.ToString());
             if (os_out == null || os_out.objs == null || os_out.objs.Length < 1)
             {
@@ -351,7 +351,7 @@ return ret;
             foreach (o_Soldalix_To x in os_out.objs)
             {
 
-                Frame.Biz_Common.stru_多序列号检查 temp_ = new Frame.Biz_Common.stru_多序列号检查();
+                Parameters.ShangPin.stru_多序列号检查 temp_ = new Parameters.ShangPin.stru_多序列号检查();
                 temp_.Int_商品ID = x.商品ID;
                 temp_.str_多序列号 = (string)x.序列号;
                 temp_.deci_数量 = x.数量;

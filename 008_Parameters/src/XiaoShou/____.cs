@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
 
-using Frame.CRUD;
-using Frame.Factory;
 
 namespace Parameters.XiaoShou
 {

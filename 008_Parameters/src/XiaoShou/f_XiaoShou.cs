@@ -2,10 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Web;
 using Frame.Database;
-using Fu4_Object;
-using Fu4_DataBase;
 using Frame;
-using Parameters.Finance;
 
 namespace Parameters.XiaoShou
 {

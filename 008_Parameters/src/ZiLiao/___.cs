@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Frame.Customer;
 using Frame.Database;
-using Frame.Business.person;
-using Frame.Person;
 using Frame;
 
 

@@ -1,0 +1,33 @@
+namespace Parameters {
+    using System;
+    using System.Data;
+
+    public class os_Piao_To {
+        public o_Piao_To[] objs;
+        public bool isValid;
+
+        public os_Piao_To() {
+            isValid = false;
+        }
+
+        /// <summary>
+        /// Returns false, leaving isValid false and objs null, for a null set, no tables or an
+        /// empty first table.
+        /// </summary>
+        public bool Mapping(DataSet ds) {
+            if (ds == null) { return false; }
+            if (ds.Tables.Count == 0) { return false; }
+            if (ds.Tables[0].Rows.Count < 1) { return false; }
+            isValid = true;
+            DataTable dt = (DataTable)ds.Tables[0];
+            objs = new o_Piao_To[dt.Rows.Count];
+            for (int i = 0; i < dt.Rows.Count; i++) {
+                objs[i] = new o_Piao_To();
+                objs[i].Mapping(dt.Rows[i]);
+            }
+            return true;
+        }
+
+    }
+
+}
