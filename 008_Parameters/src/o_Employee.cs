@@ -124,14 +124,13 @@ namespace Parameters
 
         public void Mapping(DataRow dr) {
 
-            // Column names differ from the property names (员工编号 to 员工ID, 身份证号码 to 身份证号, 家庭住址 to
-            // 住址). Renaming a column needs a change here, and a missing column makes the DataRow
-            // indexer throw ArgumentException.
-            if(dr["员工编号"] != DBNull.Value)
+            // Column names are those db_Employee writes. A missing column makes the DataRow indexer
+            // throw ArgumentException.
+            if(dr["员工ID"] != DBNull.Value)
             {
                     // The value goes through ToString and int.Parse, so non-numeric text throws
                     // FormatException instead of being skipped.
-                    this._员工ID = int.Parse(dr["员工编号"].ToString());
+                    this._员工ID = int.Parse(dr["员工ID"].ToString());
             }
 
             if(dr["姓名"] != DBNull.Value)
@@ -149,9 +148,9 @@ namespace Parameters
                     this._职务 = dr["职务"].ToString();
             }
 
-            if(dr["身份证号码"] != DBNull.Value)
+            if(dr["身份证号"] != DBNull.Value)
             {
-                    this._身份证号 = dr["身份证号码"].ToString();
+                    this._身份证号 = dr["身份证号"].ToString();
             }
 
             if(dr["联系电话"] != DBNull.Value)
@@ -159,15 +158,15 @@ namespace Parameters
                     this._联系电话 = dr["联系电话"].ToString();
             }
 
-            if(dr["家庭住址"] != DBNull.Value)
+            if(dr["住址"] != DBNull.Value)
             {
-                    this._住址 = dr["家庭住址"].ToString();
+                    this._住址 = dr["住址"].ToString();
             }
 
 
-			if(dr["生效日期"] != DBNull.Value)
+			if(dr["出生日期"] != DBNull.Value)
 			{
-                    this._出生日期 = DateTime.Parse(dr["生效日期"].ToString());
+                    this._出生日期 = DateTime.Parse(dr["出生日期"].ToString());
 			}
 
 			// The three access flags are stored as ints. Each is parsed from text and keeps 0 when

@@ -126,48 +126,48 @@ namespace Parameters
             // Values go through ToString and Parse, so a non-numeric value throws FormatException
             // and a number beyond int range throws OverflowException, stopping the mapping part
             // way.
-            if(dr["BH"] != DBNull.Value)
-                _库存ID = int.Parse(dr["BH"].ToString());
+            if(dr["库存ID"] != DBNull.Value)
+                _库存ID = int.Parse(dr["库存ID"].ToString());
 
-            if(dr["CP_CPBH"] != DBNull.Value)
-                _商品ID = int.Parse(dr["CP_CPBH"].ToString());
+            if(dr["商品ID"] != DBNull.Value)
+                _商品ID = int.Parse(dr["商品ID"].ToString());
 
-            if(dr["apart"] != DBNull.Value)
-                _仓库ID = int.Parse(dr["apart"].ToString());
+            if(dr["仓库ID"] != DBNull.Value)
+                _仓库ID = int.Parse(dr["仓库ID"].ToString());
 
-            if(dr["ph"] != DBNull.Value)
-                _批号 = dr["ph"].ToString();
+            if(dr["批号"] != DBNull.Value)
+                _批号 = dr["批号"].ToString();
 
-            if(dr["dj"] != DBNull.Value)
-                _进价 = decimal.Parse(dr["dj"].ToString());
+            if(dr["进价"] != DBNull.Value)
+                _进价 = decimal.Parse(dr["进价"].ToString());
 
-            if(dr["sl"] != DBNull.Value)
-                _数量 = decimal.Parse(dr["sl"].ToString());
+            if(dr["数量"] != DBNull.Value)
+                _数量 = decimal.Parse(dr["数量"].ToString());
 
             // DateTime.Parse uses the current culture, so a date read as text must match that
             // culture's format.
-            if(dr["rq"] != DBNull.Value)
-                _入库日期 = DateTime.Parse(dr["rq"].ToString());
+            if(dr["入库日期"] != DBNull.Value)
+                _入库日期 = DateTime.Parse(dr["入库日期"].ToString());
 
-            if(dr["xd"] != DBNull.Value)
-                _销完日期 = DateTime.Parse(dr["xd"].ToString());
+            if(dr["销完日期"] != DBNull.Value)
+                _销完日期 = DateTime.Parse(dr["销完日期"].ToString());
 
-            if(dr["BZ"] != DBNull.Value)
-                _备注 = dr["BZ"].ToString();
+            if(dr["备注"] != DBNull.Value)
+                _备注 = dr["备注"].ToString();
 
             // Filled independently of the main quantity; a NULL here keeps 0 even when the main
             // quantity is set.
-            if(dr["sl2"] != DBNull.Value)
-                _副数量 = decimal.Parse(dr["sl2"].ToString());
+            if(dr["副数量"] != DBNull.Value)
+                _副数量 = decimal.Parse(dr["副数量"].ToString());
 
-            if(dr["txm4"] != DBNull.Value)
-                _序列号 = dr["txm4"].ToString();
+            if(dr["序列号"] != DBNull.Value)
+                _序列号 = dr["序列号"].ToString();
 
-            if(dr["xe"] != DBNull.Value)
-                _有效期 = DateTime.Parse(dr["xe"].ToString());
+            if(dr["有效期"] != DBNull.Value)
+                _有效期 = DateTime.Parse(dr["有效期"].ToString());
 
-            if(dr["CS_GYSM"] != DBNull.Value)
-                _供应商ID = int.Parse(dr["CS_GYSM"].ToString());
+            if(dr["供应商ID"] != DBNull.Value)
+                _供应商ID = int.Parse(dr["供应商ID"].ToString());
         }
 
 		#endregion

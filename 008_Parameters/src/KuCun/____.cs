@@ -325,14 +325,14 @@ namespace Parameters.KuCun
             // call.
             list_批次库存 = new List<o_NowLib>();
 
-            str_sql = " cond @库存.商品ID=" + int_商品ID.ToString();
+            str_sql = " and 商品ID=" + int_商品ID.ToString();
             if (int_仓库ID > 0)
             {
                 str_sql += " and 仓库ID=" + int_仓库ID.ToString();
             }
             // Rows come oldest first by 入库日期, so the loop drains the earliest batches before newer
             // ones.
-            str_sql += " order by @库存.入库日期 ";
+            str_sql += " order by 入库日期 ";
 
             //再查出有没有库存和批次,如果有多个批次的,要做循环处理
             os_NowLib = (os_NowLib)biz_NowLib.Query_osByCond(str_sql);
@@ -435,25 +435,25 @@ namespace Parameters.KuCun
             string str_Cond;
             o_NowLib oNowLib_return;
 
-            str_Cond = " cond @库存.商品ID=" + oNowLib.商品ID.ToString() + " and @库存.仓库ID=" + oNowLib.仓库ID.ToString();
+            str_Cond = " and 商品ID=" + oNowLib.商品ID.ToString() + " and 仓库ID=" + oNowLib.仓库ID.ToString();
             // A non-empty batch number is quoted as a Unicode literal with its single quotes
             // doubled.
             if (oNowLib.批号 != "")
-                str_Cond += " and @库存.批号=N'" + (oNowLib.批号 ?? "").Replace("'", "''") + "' ";
+                str_Cond += " and 批号=N'" + (oNowLib.批号 ?? "").Replace("'", "''") + "' ";
             else
-                str_Cond += " and @库存.批号='" + oNowLib.批号 + "' ";
+                str_Cond += " and 批号='" + oNowLib.批号 + "' ";
 
             // Price is part of the stock key only under first-in-first-out. It is formatted to 4
             // decimals to match the rounding applied when entries are merged.
             if (Frame.global_Set.str_成本核算 == (Frame.Type_成本核算.先进先出法).ToString())
             {
-                str_Cond += " and @库存.进价=" + oNowLib.进价.ToString("0.0000");
+                str_Cond += " and 进价=" + oNowLib.进价.ToString("0.0000");
             }
             // Supplier is part of the key only when stock is kept per supplier. Otherwise, rows
             // from all suppliers share one record.
             if (Frame.global_Set.Is_启用库存区分供应商)
             {
-                str_Cond += " and @库存.供应商ID=" + oNowLib.供应商ID + " ";
+                str_Cond += " and 供应商ID=" + oNowLib.供应商ID + " ";
             }
             oNowLib_return = (o_NowLib)biz_NowLib.Query_oByCond(str_Cond);
             return oNowLib_return;

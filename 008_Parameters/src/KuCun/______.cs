@@ -342,7 +342,7 @@ namespace Parameters.KuCun
             }
             else
             {
-                os_NowLib osNowLib = (os_NowLib)biz_NowLib.Query_osByCond("where id=" + int库存ID);
+                os_NowLib osNowLib = (os_NowLib)biz_NowLib.Query_osByCond(" and 库存ID=" + int库存ID);
 
                 if (osNowLib == null || osNowLib.objs.Length == 0)
                 {
@@ -572,7 +572,7 @@ namespace Parameters.KuCun
             }
             else
             {
-                os_NowLib osNowLib = (os_NowLib)biz_NowLib.Query_osByCond(" where id=" + 库存ID.ToString());
+                os_NowLib osNowLib = (os_NowLib)biz_NowLib.Query_osByCond(" and 库存ID=" + 库存ID.ToString());
                 if (osNowLib == null || osNowLib.objs.Length == 0)
                 {
                     // Unlike the split, a missing stock row throws here. Because this is still

@@ -34,7 +34,7 @@ namespace Parameters.ShangPin
                 // returns 0 and never reaches the query.
                 if (!int.TryParse(str_商品ID, out int_商品ID))
                     return deci_平均成本价;
-                o_NowLib o库存 = (o_NowLib)biz_NowLib.Query_oByCond("商品ID=" + int_商品ID.ToString());
+                o_NowLib o库存 = (o_NowLib)biz_NowLib.Query_oByCond(" and 商品ID=" + int_商品ID.ToString());
                 if (o库存 != null)
                     deci_平均成本价 = o库存.进价;
             }

@@ -776,7 +776,7 @@ namespace Parameters.XiaoShou
 
             #region//写帐后库存
             string ret = Parameters.KuCun.库存管理.SaveNowLib(o_NowLib,
-                bl_使用退入仓库 ? Parameters.KuCun.库存管理.Enum是否允许新增库存.允许 : Parameters.KuCun.库存管理.Enum是否允许新增库存.不允许,
+                bl_使用退入仓库 ? Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存 : Parameters.KuCun.库存管理.Enum是否允许新增库存.禁止新增库存,
                 Frame.global_Set.Allow产生负库存);
             if (ret.Trim() != "")
             {
