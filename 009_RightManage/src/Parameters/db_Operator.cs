@@ -134,7 +134,7 @@ namespace Parameters
             sSQL = sSQL + " where " + cn_IsOpenYesNo + "='" + EscapeSql(strYesNo) + "'";
             sSQL = sSQL + " and " + cn_RoleID + "='" + EscapeSql(strRoleID) + "'";
 
-            sSQL = sSQL + " order by " + cn_OperatorID + ",傩 asc";   //添加排序功能
+            sSQL = sSQL + " order by " + cn_OperatorID + " asc";   //添加排序功能
 
             return dbFunction.GetDataSet(sSQL);
         }
@@ -146,7 +146,7 @@ namespace Parameters
         public DataSet SelectOperatorByCond(string cond)
         {
 
-            string str_sql = "select * from y_yh where 1=1 " + cond;
+            string str_sql = "select * from " + cn_Operator_DB + " where 1=1 " + cond;
             return dbFunction.GetDataSet(str_sql);
         }
 
@@ -157,7 +157,7 @@ namespace Parameters
         public DataSet SelectAllByCond(string cond)
         {
 
-            string str_sql = "select * from v_yjy_yh where 1=1 " + cond;
+            string str_sql = "select * from " + cn_Operator_DB + " where 1=1 " + cond;
             return dbFunction.GetDataSet(str_sql);
         }
 

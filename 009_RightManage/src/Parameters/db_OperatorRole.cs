@@ -78,9 +78,9 @@ namespace Parameters
 
             // Inner joins drop any link whose role or operator row no longer exists, so such links
             // never show up in the list.
-            strSQL = "SELECT t1.*, t2.角色名称, t3.姓名  FROM ((T_OR_Operator_Role t1 ";
-            strSQL = strSQL + "INNER JOIN T_OR_Roles t2 ON t1.[角色ID]=t2.[角色ID]) ";
-            strSQL = strSQL + "INNER JOIN T_OR_Operator t3 ON t3.[操作员ID]=t1.[操作员ID]) ";
+            strSQL = "SELECT t1.*, t2.名称, t3.姓名  FROM ((T_OR_Operator_Role t1 ";
+            strSQL = strSQL + "INNER JOIN BASE_Role t2 ON t1.[角色ID]=t2.[角色ID]) ";
+            strSQL = strSQL + "INNER JOIN y_Operator t3 ON t3.[操作员ID]=t1.[操作员ID]) ";
 
             return dbFunction.GetDataSet(strSQL);
         }

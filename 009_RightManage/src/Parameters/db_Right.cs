@@ -175,9 +175,7 @@ namespace Parameters
 
                 string strWord;
                 doc = ReadRight();
-                // The node is matched on a 权限ID attribute of ROOT elements, while Insert stores
-                // the ID as a child element of 权限设定信息.
-                objDelNode = doc.DocumentElement.SelectSingleNode("//ROOT[@权限ID='" + obj1.权限ID.ToString() + "']");
+                objDelNode = doc.DocumentElement.SelectSingleNode("//权限设定信息[权限ID='" + obj1.权限ID.ToString() + "']");
 
                 if (objDelNode == null)
                 {
@@ -230,7 +228,7 @@ namespace Parameters
                 XmlDocument doc = ReadRight();
                 XmlNode objNode;
                 string strSQL;
-                objNode = doc.DocumentElement.SelectSingleNode("//ROOT[@权限ID='" + str_ID_Value + "']");
+                objNode = doc.DocumentElement.SelectSingleNode("//权限设定信息[权限ID='" + str_ID_Value + "']");
                 if (objNode == null)
                     return false;
 
@@ -275,12 +273,12 @@ namespace Parameters
             {
                 XmlDocument doc = ReadRight();
                 XmlNode objNode;
-                objNode = doc.DocumentElement.SelectSingleNode("//ROOT[@权限ID='" + sRightID + "']");
+                objNode = doc.DocumentElement.SelectSingleNode("//权限设定信息[权限ID='" + sRightID + "']");
                 if (objNode == null)
                     return false;
 
-                XmlNode nodeX = objNode.SelectSingleNode("X");
-                XmlNode nodeY = objNode.SelectSingleNode("Y");
+                XmlNode nodeX = objNode.SelectSingleNode("按钮坐标_X");
+                XmlNode nodeY = objNode.SelectSingleNode("按钮坐标_Y");
                 if (nodeX == null || nodeY == null)
                     return false;
 
@@ -341,13 +339,13 @@ namespace Parameters
         {
             if (strRoleID == null || strRoleID == "")
             {
-                string strCond = "[类型]='" + strType + "'";
+                string strCond = "[权限类别]='" + strType + "'";
                 System.Data.DataSet dsOutput = this.AllMenuInXML(strCond);
                 return dsOutput;
             }
             else
             {
-                string strCond = "[类型]='" + strType + "'";
+                string strCond = "[权限类别]='" + strType + "'";
                 return this.SelectRoleRightByCond(strRoleID, strCond);
             }
         }
@@ -360,7 +358,7 @@ namespace Parameters
         /// <param name="strType">类型</param>
         public System.Data.DataSet SelectByType(string strType)
         {
-            string strCond = "[类型]='" + strType + "'";
+            string strCond = "[权限类别]='" + strType + "'";
             System.Data.DataSet dsOutput = this.AllMenuInXML(strCond);
             return dsOutput;
 
@@ -386,13 +384,13 @@ namespace Parameters
         {
             if (strOperatorID == null || strOperatorID == "")
             {
-                string strCond = "[类型]='" + strType + "'";
+                string strCond = "[权限类别]='" + strType + "'";
                 System.Data.DataSet dsOutput = this.AllMenuInXML(strCond);
                 return dsOutput;
             }
             else
             {
-                string strCond = "[类型]='" + strType + "'";
+                string strCond = "[权限类别]='" + strType + "'";
                 return this.SelectOnlyOperatorRightByCond(strOperatorID, strCond);
             }
 
@@ -428,9 +426,9 @@ namespace Parameters
                 stream.Position = 0;
                 dsAll = new System.Data.DataSet();
                 // The schema is read before the data so that columns get their declared types.
-                // Without it every column is a string, and numeric filters and the sort on 排序
+                // Without it every column is a string, and numeric filters and the sort on 菜单顺序
                 // would compare text.
-                dsAll.ReadXmlSchema(Frame.global_Set.AppStartPath + @"设定信息\菜单定义.xsd");
+                dsAll.ReadXmlSchema(System.IO.Path.Combine(Frame.global_Set.AppStartPath, "设定信息", "菜单定义.xsd"));
                 dsAll.ReadXml(stream);
                 if (dsAll == null || dsAll.Tables[0].Rows.Count < 1)
                 {
@@ -447,7 +445,7 @@ namespace Parameters
                     str_Cond = "1=1";
                 }
                 dtaOutput = dsAll.Tables[0].Clone();
-                drResult = dsAll.Tables[0].Select(str_Cond, "排序");
+                drResult = dsAll.Tables[0].Select(str_Cond, "菜单顺序");
 
                 if (drResult == null || drResult.Length < 1)
                     return null;
@@ -531,9 +529,9 @@ namespace Parameters
         {
             string strCond;
             string[] temp = new string[5];
-            temp[0] = "级数=";
+            temp[0] = "菜单层次=";
             temp[1] = iLevel.ToString();
-            temp[2] = (string)" and 程序集  ='";
+            temp[2] = (string)" and DLL名称  ='";
             temp[3] = programName;
             temp[4] = (string)"'";
             strCond = string.Concat(temp);
@@ -550,8 +548,8 @@ namespace Parameters
         /// <returns>如果成功返回System.Data.DataSet,否则返回null</returns>
         public System.Data.DataSet SelectMenuByParent(string strOperatorID, int iParentID)
         {
-            // Example: iParentID 5 gives the filter 父菜单ID=5.
-            string strCond = (string)"父菜单ID=" + iParentID;
+            // Example: iParentID 5 gives the filter 上级菜单ID=5.
+            string strCond = (string)"上级菜单ID=" + iParentID;
             return this.SelectOperatorRightByCond(strOperatorID, strCond);
         }
         #endregion
@@ -597,7 +595,7 @@ namespace Parameters
                 return OperatorAllRight;
 
             dtaOutput = OperatorAllRight.Tables[0].Clone();
-            drResult = OperatorAllRight.Tables[0].Select(str_Cond, "排序");
+            drResult = OperatorAllRight.Tables[0].Select(str_Cond, "菜单顺序");
             if (drResult == null || drResult.Length < 1)
                 return null;
 
@@ -657,7 +655,7 @@ namespace Parameters
             }
 
             dtaOutput = dstAllRight.Tables[0].Clone();
-            drResult = dstAllRight.Tables[0].Select(str_Cond, "排序");
+            drResult = dstAllRight.Tables[0].Select(str_Cond, "菜单顺序");
 
             if (drResult == null || drResult.Length < 1)
                 return null;
@@ -705,7 +703,7 @@ namespace Parameters
             }
 
             dtaOutput = dstAllRight.Tables[0].Clone();
-            drResult = dstAllRight.Tables[0].Select(str_Cond, "排序");
+            drResult = dstAllRight.Tables[0].Select(str_Cond, "菜单顺序");
             if (drResult == null || drResult.Length < 1)
                 return null;
 
@@ -747,7 +745,7 @@ namespace Parameters
             }
 
             dtaOutput = dstAllRight.Tables[0].Clone();
-            drResult = dstAllRight.Tables[0].Select(str_Cond, "排序");
+            drResult = dstAllRight.Tables[0].Select(str_Cond, "菜单顺序");
             if (drResult == null || drResult.Length < 1)
                 return null;
 
@@ -785,7 +783,7 @@ namespace Parameters
             {
                 return "";
             }
-            return dstOutput.Tables[0].Rows[0][(string)"表单限制文件"].ToString();
+            return dstOutput.Tables[0].Rows[0][(string)"多窗口限制"].ToString();
         }
         #endregion
 
@@ -865,7 +863,7 @@ namespace Parameters
                 return null;
 
             dsFullMenu.Tables.Add(dtaResult);
-            return this.Sort(dsFullMenu, "排序");
+            return this.Sort(dsFullMenu, "菜单顺序");
         }
         #endregion
 
@@ -896,13 +894,14 @@ namespace Parameters
 
         #region 选择某一用户使用的全部权限ID
         /// <summary>
-        /// 选择某一用户使用的全部权限ID
+        /// 选择某一用户使用的全部权限ID: the operator's own rights (BASE_OperatorRight) and those of
+        /// the roles given to the operator (T_OR_Operator_Role, Role_Right).
         /// </summary>
         /// <param name="strOperatorID">操作员ID</param>
         private System.Data.DataSet SelectAllMenuID(string strOperatorID)
         {
-            string strSQL = (string)"select mencell.权限ID  from    S_SYS_OPERATOR_ALL_RIGHT  as   menucell,  (æ.权限ID) and any nodes ö/权限设定信息/权限ID) as mencell  where menucell.权限ID = mencell.权限ID and (含.权限ID) and any nodes  /权限设定信息/菜单权限所属的操作员.操作员ID = '" + SqlText(strOperatorID) + "')";
-            return (System.Data.DataSet)Frame.Database.base_db.dbFunction.GetDataSet(strSQL);
+            string strSQL = "select mencell.权限ID from S_SYS_OPERATOR_ALL_RIGHT as menucell, (select 操作员ID, 权限ID from BASE_OperatorRight union select T_OR_Operator_Role.操作员ID, Role_Right.权限ID from Role_Right inner join T_OR_Operator_Role on Role_Right.角色ID = T_OR_Operator_Role.角色ID) as mencell where menucell.权限ID = mencell.权限ID and mencell.操作员ID = @ID";
+            return SelectByID(strSQL, strOperatorID);
         }
         #endregion
 
@@ -910,11 +909,11 @@ namespace Parameters
         /// <summary>
         /// 选择某一角色使用的全部权限ID
         /// </summary>
-        /// <param name="strOperatorID">操作员ID</param>
+        /// <param name="strOperatorID">角色ID</param>
         private System.Data.DataSet SelectRightRoleMenuID(string strOperatorID)
         {
-            string strSQL = (string)@"select mencell.权限ID  from   S_SYS_OPERATOR_ALL_RIGHT  as   menucell,  (select menucell.权限ID from 菜单权限文档('' + ''|''+ *) as mencell  where menucell.权限ID = mencell.权限ID and (含.菜单权限所属的角色/角色ID) and any nodes /权限设定信息/菜单权限所属的角色/角色ID = '" + SqlText(strOperatorID) + "')";
-            return (System.Data.DataSet)Frame.Database.base_db.dbFunction.GetDataSet(strSQL);
+            string strSQL = "select mencell.权限ID from S_SYS_OPERATOR_ALL_RIGHT as menucell, Role_Right as mencell where menucell.权限ID = mencell.权限ID and mencell.角色ID = @ID";
+            return SelectByID(strSQL, strOperatorID);
         }
         #endregion
 
@@ -925,8 +924,7 @@ namespace Parameters
         /// <param name="strOperatorID">操作员ID</param>
         private System.Data.DataSet SelectOperatorMenuID(string strOperatorID)
         {
-            string strSQL = "select 权限ID from 菜单权限文档('权限设定信息/菜单权限所属的操作员[操作员ID=" + SqlText(strOperatorID);
-            return (System.Data.DataSet)Frame.Database.base_db.dbFunction.GetDataSet(strSQL);
+            return SelectByID("select 权限ID from BASE_OperatorRight where 操作员ID = @ID", strOperatorID);
         }
         #endregion
 
@@ -937,10 +935,44 @@ namespace Parameters
         /// <param name="strRoleID">角色ID</param>
         private System.Data.DataSet SelectRoleMenuID(string strRoleID)
         {
-            string strSQL = "select 权限ID from 菜单权限文档('权限设定信息/菜单权限所属的角色[角色ID=" + SqlText(strRoleID);
-            return (System.Data.DataSet)Frame.Database.base_db.dbFunction.GetDataSet(strSQL);
+            return SelectByID("select 权限ID from Role_Right where 角色ID = @ID", strRoleID);
         }
         #endregion
+
+        /// <summary>
+        /// Runs a query whose one value, the ID, is passed as the parameter @ID. Like GetDataSet it
+        /// gives null when nothing is found or the query fails.
+        /// </summary>
+        private static System.Data.DataSet SelectByID(string strSQL, string strID)
+        {
+            Frame.Database.DBConnect db = Frame.Database.base_db.dbFunction;
+            int iID;
+            if (!int.TryParse(strID, out iID) || !db.IniConnect(db.conMsg))
+                return null;
+            IDbCommand cmd = db.iMakeCommand();
+            cmd.Connection = db.DbConnect1;
+            cmd.CommandText = strSQL;
+            IDbDataParameter par = cmd.CreateParameter();
+            par.ParameterName = "@ID";
+            par.Value = iID;
+            cmd.Parameters.Add(par);
+            IDbDataAdapter adapter = db.iMakeAdapter();
+            adapter.SelectCommand = cmd;
+            System.Data.DataSet ds = new System.Data.DataSet();
+            try
+            {
+                adapter.Fill(ds);
+            }
+            catch
+            {
+                return null;
+            }
+            finally
+            {
+                db.CloseConnect();
+            }
+            return ds.Tables.Count < 1 || ds.Tables[0].Rows.Count < 1 ? null : ds;
+        }
 
         /// <summary>
         /// 转义SQL字符串中的单引号

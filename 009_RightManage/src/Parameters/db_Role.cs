@@ -68,7 +68,7 @@ namespace Parameters
 				return false;
 			
 			 {
-				strSql+="delete from VIEW_Operator_Right ";
+				strSql+="delete from BASE_Role ";
 			}
 			//WHERE条件	
 			 { strSql+=" Where 角色ID="+str_ID_Value;}
@@ -88,7 +88,7 @@ namespace Parameters
 		{
 			string strSql="";
 
-			 {strSql+="select * from VIEW_Role ";
+			 {strSql+="select * from BASE_Role ";
 			  strSql+=" order by 角色ID";
 			  return dbFunction.GetDataSet(strSql);}
 

@@ -35,7 +35,7 @@ namespace RightManage
 
             // Reads the view saved by the table and graphics buttons. The default is "TableView"
             // when nothing has been stored yet.
-            string strValue = GetCustomConfig("Custom", "View", "", "TableView");
+            string strValue = CommonX.LoadReg("Custom", "View", "", "TableView");
 
             if (strValue == "TableView")
             {
@@ -129,7 +129,7 @@ namespace RightManage
                     // The column key is built from _strObjectName, so changing that name also
                     // changes which grid column is read. Value.ToString() throws if the cell is
                     // empty.
-                    strOperCode = dgv_Main.SelectedRows[0].Cells[_strObjectName + "代码"].Value.ToString();
+                    strOperCode = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
                 }
                 else if (tabControl1.SelectedTab == tabItem_图形)
                 {
@@ -149,11 +149,11 @@ namespace RightManage
                 // The record is read again by code instead of being taken from the row, so the
                 // copy starts from what is stored now. It comes back null if the operator was
                 // removed after the list was loaded.
-                oOperator = (Parameters.o_Operator)Configs.ps.GetSQLSingle(strOperCode);
+                oOperator = Parameters.biz_Operator.Query_oByID(strOperCode);
 
                 if (oOperator == null)
                 {
-                    Configs.showErr("指定的" + _strObjectName + "没有找到,可能已经被其他操作删除了,请查看!");
+                    MessageBox.Show("指定的" + _strObjectName + "没有找到,可能已经被其他操作删除了,请查看!");
                     return;
                 }
                 #endregion
@@ -194,8 +194,8 @@ namespace RightManage
                     return;
                 }
 
-                strOperCode = dgv_Main.SelectedRows[0].Cells[_strObjectName + "代码"].Value.ToString();
-                oOperator = (Parameters.o_Operator)Configs.ps.GetSQLSingle(strOperCode);
+                strOperCode = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
+                oOperator = Parameters.biz_Operator.Query_oByID(strOperCode);
             }
             else if (tabControl1.SelectedTab == tabItem_图形)
             {
@@ -210,13 +210,13 @@ namespace RightManage
                 }
 
                 strOperCode = lstv_顾客.SelectedItems[0].Tag.ToString();
-                oOperator = (Parameters.o_Operator)Configs.ps.GetSQLSingle(strOperCode);
+                oOperator = Parameters.biz_Operator.Query_oByID(strOperCode);
             }
             #endregion
 
             if (oOperator == null)
             {
-                Configs.showErr("指定的" + _strObjectName + "没有找到,可能已经被其他操作删除了,请查看!");
+                MessageBox.Show("指定的" + _strObjectName + "没有找到,可能已经被其他操作删除了,请查看!");
                 return;
             }
 
@@ -252,8 +252,8 @@ namespace RightManage
                     return;
                 }
 
-                strOperCode = dgv_Main.SelectedRows[0].Cells[_strObjectName + "代码"].Value.ToString();
-                oOperator = (Parameters.o_Operator)Configs.ps.GetSQLSingle(strOperCode);
+                strOperCode = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
+                oOperator = Parameters.biz_Operator.Query_oByID(strOperCode);
             }
             else if (tabControl1.SelectedTab == tabItem_图形)
             {
@@ -268,7 +268,7 @@ namespace RightManage
                 }
 
                 strOperCode = lstv_顾客.SelectedItems[0].Tag.ToString();
-                oOperator = (Parameters.o_Operator)Configs.ps.GetSQLSingle(strOperCode);
+                oOperator = Parameters.biz_Operator.Query_oByID(strOperCode);
             }
             #endregion
 
@@ -279,20 +279,20 @@ namespace RightManage
             }
 
             // The name in the prompt comes from the freshly read record, not from the list.
-            if (Configs.showQuest("真的要删除" + _strObjectName + oOperator.NAME + "?", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBox.Show("真的要删除" + _strObjectName + oOperator.姓名 + "?", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
                 return;
             }
 
             // Deletion is by code. The list is reloaded only when the delete succeeds, so after a
             // failure the row stays visible.
-            if (Parameters.db_Operator.Delete(strOperCode))
+            if (Parameters.biz_Operator.Delete(strOperCode))
             {
                 setListViewAndcount();
             }
             else
             {
-                Configs.showErr("删除失败!");
+                MessageBox.Show("删除失败!");
             }
         }
         #endregion
@@ -328,7 +328,7 @@ namespace RightManage
             #endregion
 
             #region 3.执行SQL语句,取数据集
-            DataSet ds = db_Operator.Gets_DataSet(strSQLWhere);
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(strSQLWhere);
             #endregion
 
             //4.返回数据集
@@ -372,7 +372,7 @@ namespace RightManage
 
             // "1=1" lets each filter below be appended as " AND ...". With both boxes empty, every
             // operator is returned.
-            strSQL = "SELECT * FROM OPERATOR WHERE 1=1";
+            strSQL = "SELECT * FROM y_Operator WHERE 1=1";
 
             #region 姓名
             if (txt_姓名.Text.Trim() != "")
@@ -380,7 +380,7 @@ namespace RightManage
                 // Single quotes are doubled so the text stays inside the SQL literal: O'Neil
                 // becomes 'O''Neil'. The LIKE wildcards % and _ are left as typed, so they still
                 // act as patterns.
-                strSQL = strSQL + " AND 名称 LIKE '%" + txt_姓名.Text.Trim().Replace("'", "''") + "%'";
+                strSQL = strSQL + " AND 姓名 LIKE '%" + txt_姓名.Text.Trim().Replace("'", "''") + "%'";
             }
             #endregion 姓名
 
@@ -444,7 +444,7 @@ namespace RightManage
             btn_表格.Visible = !btn_图形.Checked;
 
             // This value is what Load reads on the next opening to choose the starting tab.
-            Configs.SetCustomConfig("Custom", "View", "", btn_图形.Checked ? "TableView" : "GraphicalView");
+            CommonX.SaveReg("Custom", "View", "", btn_图形.Checked ? "TableView" : "GraphicalView");
         }
         /// <summary>
         /// 图形按钮
@@ -460,7 +460,7 @@ namespace RightManage
 
             // Saved under the same key as the table button, so whichever button was used last
             // decides the next opening.
-            Configs.SetCustomConfig("Custom", "View", "", btn_图形.Checked ? "TableView" : "GraphicalView");
+            CommonX.SaveReg("Custom", "View", "", btn_图形.Checked ? "TableView" : "GraphicalView");
         }
     }
 }

@@ -3,9 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using Frame;
-using C_BLl;
 using Parameters;
-using BLL;
 using DevComponents.DotNetBar;
 
 namespace RightManage
@@ -31,10 +29,10 @@ namespace RightManage
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
                     ListViewItem item;
-                    string BM = ds.Tables[0].Rows[i]["code"].ToString();
-                    string xm = ds.Tables[0].Rows[i]["Name"].ToString();
-                    string SFZ = ds.Tables[0].Rows[i]["SFZ"].ToString();
-                    string ID = ds.Tables[0].Rows[i]["ID"].ToString();
+                    string BM = ds.Tables[0].Rows[i]["姓名"].ToString();
+                    string xm = ds.Tables[0].Rows[i]["权限类别"].ToString();
+                    string SFZ = ds.Tables[0].Rows[i]["是否停用"].ToString();
+                    string ID = ds.Tables[0].Rows[i]["操作员ID"].ToString();
                     item = new ListViewItem(BM);
                     // The Tag keeps the ID as a string; the password reset parses it back with
                     // Convert.ToInt32.
@@ -87,7 +85,7 @@ namespace RightManage
             // read second.
             if (btn_表格.Checked && dgv_Main.CurrentRow != null)
             {
-                ID = Convert.ToInt32(dgv_Main.CurrentRow.Cells["ID"].Value.ToString());
+                ID = Convert.ToInt32(dgv_Main.CurrentRow.Cells["操作员ID"].Value.ToString());
             }
             // An ID of 0 means nothing is selected, so the method returns without any message.
             if (ID == 0)
@@ -95,26 +93,26 @@ namespace RightManage
                 return;
             }
 
-            o_Operator m_Operator = (o_Operator)b_Operator.SelectBy_ID(ID.ToString());
+            o_Operator m_Operator = biz_Operator.Query_oByID(ID.ToString());
             if (m_Operator == null)
             {
-                ShowInfo("没有选择");
+                MessageBox.Show("没有选择");
                 return;
             }
 
             // The password is set to a single space, not an empty string; this runs before the
             // confirmation, but nothing is saved unless OK is chosen.
-            m_Operator.PassWord = " ";
+            m_Operator.密码 = " ";
             if (DialogResult.OK == MessageBox.Show("你确定将选中操作员密码置空吗？", "提问", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk))
             {
-                if (b_Operator.Update(m_Operator))
+                if (biz_Operator.Modify(m_Operator))
                 {
-                    ShowInfo("成功");
+                    MessageBox.Show("成功");
                     setListViewAndcount();
                 }
                 else
                 {
-                    ShowInfo("失败");
+                    MessageBox.Show("失败");
                 }
             }
         }

@@ -1,4 +1,3 @@
-using Data.SQLite;
 using System.Windows.Forms;
 using Frame.MyControls;
 
