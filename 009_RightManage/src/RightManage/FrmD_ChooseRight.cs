@@ -50,15 +50,15 @@ namespace RightManage
         private void ReadAll_BizRights(string strRightType,string strNoShowRight)
         {
             new Parameters.db_Right();
-            string strSql = @"SELECT * FROM os_Right where state=1 ";
-            // An empty or blank field adds no filter, so every active right is listed.
+            string strSql = @"1=1 ";
+            // An empty or blank field adds no filter, so every right is listed.
             if (this._strRightType.Trim() != "")
             {
-                strSql += @"  and RightType not in (" + strRightType + ") ";
+                strSql += @"  and 权限类别 not in (" + strRightType + ") ";
             }
             if (this._strNoShowRights.Trim() != "")
             {
-                strSql += @" and RightID  not in(" + _strNoShowRights + ")";
+                strSql += @" and 权限ID  not in(" + _strNoShowRights + ")";
             }
 
             // A null or invalid result leaves the grid unbound and empty, with no message shown.
@@ -110,7 +110,7 @@ namespace RightManage
 
               // The check passes as long as any ticked ID still matches a row. It does not require
               // every ID to match.
-              Parameters.os_Right r = Parameters.biz_Right.QueryByCondition(" where RightID in("+this._strRightIDs+")");
+              Parameters.os_Right r = Parameters.biz_Right.QueryByCondition("权限ID in("+this._strRightIDs+")");
                 if(r==null)
                 {
                    MessageBox.Show ("选择的权限无效，请重新选择！");

@@ -7,8 +7,8 @@ using System.Windows.Forms;
 namespace RightManage
 {
     /// <summary>
-    /// Dialog for adding a special operator or editing an existing one; _strOperatorType decides
-    /// which ("特殊操作员" adds, "" edits).
+    /// Dialog for adding an operator or editing an existing one; _strOperatorType decides
+    /// which ("新增" adds, "修改" edits, as FrmQ_Operator sets it).
     /// </summary>
     public class FrmD_InputOperator : Frame.FrmBaseDialog
     {
@@ -173,15 +173,15 @@ namespace RightManage
 
             // When editing with 停用 checked, another enabled operator holding the 系统管理 right must
             // remain. A null result from the query also blocks the save.
-            if (_strOperatorType == "" && chk_是否停用.Checked)
+            if (_strOperatorType == "修改" && chk_是否停用.Checked)
             {
                 Parameters.o_Right nowOperatorRight = (Parameters.o_Right)Parameters.biz_Right.os_NowOperatorRights.getRight("权限设置", "系统管理");
                 if (nowOperatorRight != null)
                 {
-                    sSql = "select * from t_Operator where 操作员ID<>" + Frame.DataType.strToInt(txt_操作员ID.Text)
-                        + " and 是否停用='否' and 操作员ID in (select 操作员ID from t_OperatorRight where 权限ID="
+                    sSql = "select * from y_Operator where 操作员ID<>" + Frame.DataType.strToInt(txt_操作员ID.Text)
+                        + " and 是否停用='否' and 操作员ID in (select 操作员ID from BASE_OperatorRight where 权限ID="
                         + nowOperatorRight.权限ID + ")";
-                    ds = new Parameters.db_Operator().SelectByCond(sSql);
+                    ds = Frame.Database.base_db.dbFunction.GetDataSet(sSql);
                     if (ds == null || ds.Tables[0].Rows.Count == 0)
                     {
                         MessageBox.Show("该操作员停用后将没有可用的系统管理员，不能保存！");
@@ -196,7 +196,7 @@ namespace RightManage
             sCond = "姓名='" + txt_姓名.Text.Trim().Replace("'", "''") + "'";
             // When editing, the operator's own row is excluded, so keeping the same name is not
             // reported as a duplicate.
-            if (_strOperatorType == "")
+            if (_strOperatorType == "修改")
                 sCond = sCond + " and 操作员ID<>" + Frame.DataType.strToInt(txt_操作员ID.Text);
 
             os_oDestination = Parameters.biz_Operator.QueryAllByCond(sCond);
@@ -217,7 +217,7 @@ namespace RightManage
             try
             {
                 // The ID is taken from the hidden ID box only when editing.
-                if (_strOperatorType == "")
+                if (_strOperatorType == "修改")
                 {
                     sErrInfo = "操作员ID";
                     _oOperator.操作员ID = Frame.DataType.strToInt(txt_操作员ID.Text);
@@ -261,9 +261,9 @@ namespace RightManage
 
             flag = false;
 
-            // A special operator is always saved with a fixed initial password, whatever the
+            // A new operator is always saved with a fixed initial password, whatever the
             // password box holds.
-            if (_strOperatorType == "特殊操作员")
+            if (_strOperatorType == "新增")
             {
                 _oOperator.密码 = "INITIAL_PASSWORD";
                 flag = Parameters.biz_Operator.Add(_oOperator);
@@ -273,10 +273,10 @@ namespace RightManage
                 }
             }
 
-            if (_strOperatorType == "")
+            if (_strOperatorType == "修改")
                 flag = Parameters.biz_Operator.Modify(_oOperator);
 
-            // Only the "特殊操作员" and "" types save anything. Any other type returns false.
+            // Only the "新增" and "修改" types save anything. Any other type returns false.
             return flag;
 
             #endregion
@@ -303,7 +303,7 @@ namespace RightManage
 
             this.lb_Caption.Text = _strOperatorType + _strObjectName + "输入 ";
 
-            if (_strOperatorType == "" && _oOperator == null)
+            if (_strOperatorType == "修改" && _oOperator == null)
             {
                 lb_Msg.Text = "未指定要修改的操作员！";
                 panel_Main.Enabled = false;

@@ -50,7 +50,7 @@ namespace RightManage
         /// </summary>
         private void load_tree_菜单按钮()
         {
-            DataSet myds = new Parameters.db_Right().SelectByCond("可视=true", "");
+            DataSet myds = new Parameters.db_Right().SelectByCondition("是否显示菜单=1");
             DataView dv;
             if (myds != null)
             {
@@ -58,8 +58,8 @@ namespace RightManage
                 {
                     dv = myds.Tables[0].DefaultView;
 
-                    dv.Sort = "右侧 asc,排序 asc";
-                    // FindRows matches on the first sort column, 右侧. Rows whose 右侧 is 0 become the
+                    dv.Sort = "上级菜单ID asc,菜单顺序 asc";
+                    // FindRows matches on the first sort column, 上级菜单ID. Rows whose 上级菜单ID is 0 become the
                     // top-level items under the blank root node.
                     DataRowView[] drs = dv.FindRows(0);
                     TreeNode tn = null;
@@ -68,7 +68,7 @@ namespace RightManage
 
                     foreach (DataRowView dr in drs)
                     {
-                        string rightid = dr.Row["rightid"].ToString();
+                        string rightid = dr.Row["菜单标题"].ToString();
                         if (rightid == "0009000000")
                         {
                             continue;
@@ -81,10 +81,10 @@ namespace RightManage
                         {
                             if (rightid == "0001000000") continue;
                         }
-                        // Node text is rightid, but Tag is 菜单名. Tag is what gets matched against
-                        // idsList and what gets returned, so ids holds 菜单名 values.
-                        tn = (System.Windows.Forms.TreeNode)tree_Menu.Nodes[0].Nodes.Add(dr.Row["rightid"].ToString());
-                        tn.Tag = dr.Row["菜单名"].ToString();
+                        // Node text is 菜单标题, but Tag is 权限ID. Tag is what gets matched against
+                        // idsList and what gets returned, so ids holds 权限ID values.
+                        tn = (System.Windows.Forms.TreeNode)tree_Menu.Nodes[0].Nodes.Add(dr.Row["菜单标题"].ToString());
+                        tn.Tag = dr.Row["权限ID"].ToString();
                         // Top-level items always start unchecked. They are checked later only if
                         // one of their children is pre-checked.
                         tn.Checked = false;
@@ -98,7 +98,7 @@ namespace RightManage
         }
 
         /// <summary>
-        /// Adds children recursively. A child row's 右侧 must equal the parent's 菜单名, because
+        /// Adds children recursively. A child row's 上级菜单ID must equal the parent's 权限ID, because
         /// FindRows looks them up by the parent's Tag.
         /// </summary>
         private void CreateTreeNode(DataView dv, TreeNode tnParent)
@@ -113,9 +113,9 @@ namespace RightManage
                 // These rightids are left out unless the build uses an Access database.
                 if (!Frame.global_Set.isAccessDatabase)
                 {
-                    if (dr.Row["rightid"].ToString() == "0008")
+                    if (dr.Row["菜单标题"].ToString() == "0008")
                         continue;
-                    if (dr.Row["rightid"].ToString() == "0009")
+                    if (dr.Row["菜单标题"].ToString() == "0009")
                         continue;
                 }
 
@@ -123,18 +123,18 @@ namespace RightManage
                 // together with its whole subtree.
                 if (Frame.global_Set.en_版本名称 == Frame.en_软件版本.标准版)
                 {
-                    if (dr.Row["rightid"].ToString() == "0001")
+                    if (dr.Row["菜单标题"].ToString() == "0001")
                         continue;
-                    if (dr.Row["rightid"].ToString().Contains("000100"))
+                    if (dr.Row["菜单标题"].ToString().Contains("000100"))
                         continue;
-                    if (dr.Row["rightid"].ToString().Contains("000200"))
+                    if (dr.Row["菜单标题"].ToString().Contains("000200"))
                         continue;
-                    if (dr.Row["rightid"].ToString().Contains("000300"))
+                    if (dr.Row["菜单标题"].ToString().Contains("000300"))
                         continue;
                 }
 
-                tn = (TreeNode)tnParent.Nodes.Add(dr.Row["rightid"].ToString());
-                tn.Tag = dr.Row["菜单名"].ToString();
+                tn = (TreeNode)tnParent.Nodes.Add(dr.Row["菜单标题"].ToString());
+                tn.Tag = dr.Row["权限ID"].ToString();
 
                 tn.Checked = setNodeSelectState(tn.Tag.ToString());
 

@@ -459,7 +459,7 @@ namespace RightManage
             String str_Operate;
 
             oRight = os1.objs[iNowPoint_base];
-            str_Operate = "append";//增加
+            str_Operate = "Add";//增加
 
             if (sender.GetType() == typeof(ToolStripMenuItem))
             {
@@ -504,7 +504,7 @@ namespace RightManage
         {
             Frm_RightManage frm_RightManage = new Frm_RightManage();
             frm_RightManage.oRight = os1.objs[iNowPoint_base];
-            frm_RightManage.str_Operate = "edit";
+            frm_RightManage.str_Operate = "Edit";
 
             frm_RightManage.ShowDialog();
 

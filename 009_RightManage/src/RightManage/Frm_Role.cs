@@ -215,7 +215,7 @@ namespace RightManage
                 return false;
             }
 
-            if (strOperate == "Append")
+            if (strOperate == "Edit")
                 return biz_Role.Modify(entity);
             else
                 return biz_Role.Add(entity);
