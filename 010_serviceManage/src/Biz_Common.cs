@@ -90,9 +90,9 @@ namespace service_Manage
             {
                 // The header must be set before each call, because the identity is recomputed from
                 // the current global rental ID every time.
-                com.norvovan.www.ServerRent.CertificationProxy myProxy = new com.norvovan.www.ServerRent.CertificationProxy();
+                com.norvovan.www.CertificationProxy myProxy = new com.norvovan.www.CertificationProxy();
                 myProxy.CardName = global_Set.int_ServerRentID.ToString();
-                myProxy.Key = com.norvovan.www.ServerRent.KeyManage.CreateKey(global_Set.int_ServerRentID.ToString());
+                myProxy.Key = KeyManage.CreateKey(global_Set.int_ServerRentID.ToString());
                 (myService_ServerRent as com.norvovan.www.ServerRent.ServerRent).CertificationProxyValue = myProxy;
 
                 // A null array here throws inside the loop and ends as a null result, not an empty
@@ -139,9 +139,9 @@ namespace service_Manage
         {
             try
             {
-                com.norvovan.www.ServerRent.CertificationProxy myProxy = new com.norvovan.www.ServerRent.CertificationProxy();
+                com.norvovan.www.CertificationProxy myProxy = new com.norvovan.www.CertificationProxy();
                 myProxy.CardName = global_Set.int_ServerRentID.ToString();
-                myProxy.Key = com.norvovan.www.ServerRent.KeyManage.CreateKey(global_Set.int_ServerRentID.ToString());
+                myProxy.Key = KeyManage.CreateKey(global_Set.int_ServerRentID.ToString());
                 (myService_ServerRent as com.norvovan.www.ServerRent.ServerRent).CertificationProxyValue = myProxy;
                 // The condition is passed as a string; any other type arrives as null.
                 com.norvovan.www.ServerRent.os_ALiYunServer data = (myService_ServerRent as com.norvovan.www.ServerRent.ServerRent).ServerDoc_Query(cond as string);
@@ -150,7 +150,7 @@ namespace service_Manage
                 List<o_ALiYunServer> objs = new List<o_ALiYunServer>();
 
                 // A null result or null objs array throws and ends as a null return.
-                foreach (com.norvovan.www.ServerRent.o_ALiYunServer cobj in data.objs)
+                foreach (o_ALiYunServer cobj in data.objs)
                 {
                     o_ALiYunServer obj = new o_ALiYunServer();
 

@@ -218,7 +218,7 @@ namespace service_Manage
             // means the statistics were sent.
             try
             {
-                service_Manage.com.norvovan.www.ServerRent.CertificationProxy PassText = new service_Manage.com.norvovan.www.ServerRent.CertificationProxy();
+                service_Manage.com.norvovan.www.CertificationProxy PassText = new service_Manage.com.norvovan.www.CertificationProxy();
                 PassText.CardName = global_Set.int_ServerRentID.ToString();
                 PassText.Key = KeyManage.CreateKey(global_Set.int_ServerRentID.ToString());
                 _myService_ServerRent.CertificationProxyValue = PassText;

@@ -134,7 +134,7 @@ namespace service_Manage
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static Icon GetImageResource(string sName)
         {
-            return (Icon)Resource.ResourceManager.GetObject(sName);
+            return (Icon)Properties.Resources.ResourceManager.GetObject(sName);
         }
 
         #endregion

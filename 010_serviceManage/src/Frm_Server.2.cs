@@ -1,8 +1,4 @@
-using ClassLibrary_Common;
-using service_DataBaseConnect;
-using service_Method;
-using service_Method_动态IP;
-using service_Method_云备份;
+using MyExtension;
 using System;
 using System.IO;
 using System.Net.Sockets;

@@ -329,7 +329,7 @@ namespace service_Manage
                 }
                
                 // The log entry is written only when a new worker run actually starts.
-                Write_运行日志("动态IP服务启动", false);
+                SaveLog.Write_App("动态IP服务启动", false);
                 backgroundWorker_发送动态IP.RunWorkerAsync();
                 #endregion
             }
@@ -427,7 +427,7 @@ namespace service_Manage
                     return;
                 }
 
-                Write_运行日志("云备份服务启动", false);
+                SaveLog.Write_App("云备份服务启动", false);
                 backgroundWorker_执行云备份.RunWorkerAsync();
 
                 #endregion

@@ -32,7 +32,7 @@ namespace service_Manage
             if (str_err != "")
             {
                 str_当前IP = "";
-                WriteLog(str_err, false);
+                SaveLog.Write_App(str_err, false);
                 string str_状态 = "";
                 // Certain account errors set _isNeed_关闭定时检测 instead of stopping the service here.
                 if (isNeed_关闭定时检测(str_err))
@@ -53,40 +53,40 @@ namespace service_Manage
             AddLog(txt_日志_动态IP, "");
             // Each lookup is logged separately. A failure is recorded but does not end the run, so
             // later lookups still happen.
-            str_IP2 = GetIP_方式2();
-            if (IsIP(str_IP2))
+            str_IP2 = CommonX.return_本机外网IP_获取方式2();
+            if (CommonX.IsIP(str_IP2))
             {
                 AppendLog(txt_日志_动态IP, "" + str_IP2 + "");
             }
             else
             {
-                WriteLog("", false);
+                SaveLog.Write_App("", false);
                 AppendLog(txt_日志_动态IP, "");
                 AppendLog(txt_日志_动态IP, "");
             }
 
             AddLog(txt_日志_动态IP, "");
-            str_IP3 = GetIP_方式3();
-            if (IsIP(str_IP3))
+            str_IP3 = CommonX.return_本机外网IP_获取方式3();
+            if (CommonX.IsIP(str_IP3))
             {
                 AppendLog(txt_日志_动态IP, "" + str_IP3 + "");
             }
             else
             {
-                WriteLog("", false);
+                SaveLog.Write_App("", false);
                 AppendLog(txt_日志_动态IP, "");
                 AppendLog(txt_日志_动态IP, "");
             }
 
             AddLog(txt_日志_动态IP, "");
-            str_IP4 = GetIP_方式4();
-            if (IsIP(str_IP4))
+            str_IP4 = CommonX.return_本机外网IP_获取方式4();
+            if (CommonX.IsIP(str_IP4))
             {
                 AppendLog(txt_日志_动态IP, "" + str_IP4 + "");
             }
             else
             {
-                WriteLog("", false);
+                SaveLog.Write_App("", false);
                 AppendLog(txt_日志_动态IP, "");
                 AppendLog(txt_日志_动态IP, "");
             }
@@ -96,15 +96,15 @@ namespace service_Manage
             // their own lookup. Any other value leaves this false, so the address is always sent.
             bool is_IP未变化 = false;
             if (global_Set.sIP获取方式 == 1)
-                is_IP未变化 = (str_IP2 == str_当前IP && IsIP(str_IP2))
-                    || (str_IP3 == str_当前IP && IsIP(str_IP3))
-                    || (str_IP4 == str_当前IP && IsIP(str_IP4));
+                is_IP未变化 = (str_IP2 == str_当前IP && CommonX.IsIP(str_IP2))
+                    || (str_IP3 == str_当前IP && CommonX.IsIP(str_IP3))
+                    || (str_IP4 == str_当前IP && CommonX.IsIP(str_IP4));
             else if (global_Set.sIP获取方式 == 2)
-                is_IP未变化 = str_IP2 == str_当前IP && IsIP(str_IP2);
+                is_IP未变化 = str_IP2 == str_当前IP && CommonX.IsIP(str_IP2);
             else if (global_Set.sIP获取方式 == 3)
-                is_IP未变化 = str_IP3 == str_当前IP && IsIP(str_IP3);
+                is_IP未变化 = str_IP3 == str_当前IP && CommonX.IsIP(str_IP3);
             else if (global_Set.sIP获取方式 == 4)
-                is_IP未变化 = str_IP4 == str_当前IP && IsIP(str_IP4);
+                is_IP未变化 = str_IP4 == str_当前IP && CommonX.IsIP(str_IP4);
 
             if (is_IP未变化)
             {
@@ -125,12 +125,12 @@ namespace service_Manage
             AddLog(txt_日志_动态IP, str_账号前缀 + "" + str_发送IP + "");
 
             string str_结果 = "";
-            // Mode 1 passes no address, so the other side of SendIP_新海账号 picks it. The other modes
+            // Mode 1 passes no address, so the service side of Common.SetIP_新海账号 picks it. The other modes
             // send the chosen local lookup explicitly.
             if (global_Set.sIP获取方式 == 1)
-                str_结果 = SendIP_新海账号(str_新海账号, str_新海密码);
+                str_结果 = Common.SetIP_新海账号(str_新海账号, str_新海密码);
             else
-                str_结果 = SendIP_新海账号(str_新海账号, str_新海密码, str_发送IP);
+                str_结果 = Common.SetIP_SendIP(str_新海账号, str_新海密码, str_发送IP);
 
             // An empty result means the send succeeded. Any other text is the error, written to
             // both logs.
@@ -140,7 +140,7 @@ namespace service_Manage
                 return;
             }
 
-            WriteLog(str_结果, false);
+            SaveLog.Write_App(str_结果, false);
             AddLog(txt_日志_动态IP, "", str_结果);
 
             #endregion
@@ -167,18 +167,18 @@ namespace service_Manage
             AddLog(txt_日志_动态IP, "动态IP，发送停止命令中...\r\n");
             // Waits only 100 ms, then marks the service stopped regardless of whether it
             // acknowledged.
-            Common.WaitMs(100);
+            SleepMilliseconds(100);
             AppendLog(txt_日志_动态IP, "停止超时，可能已经出现了异常\r\n");
-            WriteLog("", false);
+            SaveLog.Write_App("", false);
             StateNow_动态IP = enum_State.停止;
         }
 
         private void Do_停止云备份服务()
         {
             AddLog(txt_日志_云备份, "云备份，发送停止命令中...\r\n");
-            Common.WaitMs(100);
+            SleepMilliseconds(100);
             AppendLog(txt_日志_云备份, "停止超时，可能已经出现了异常\r\n");
-            WriteLog("", false);
+            SaveLog.Write_App("", false);
             StateNow_云备份 = enum_State.停止;
         }
 

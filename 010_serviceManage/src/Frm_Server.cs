@@ -129,11 +129,11 @@ namespace service_Manage {
             //--------------------
 
             if (File.Exists(global_Set.xmlFileName) == false) {
-                // Writes a configuration file when none exists, so that Initial_Config always has
+                // Writes a configuration file when none exists, so that LoadAll_LocalSetting always has
                 // a file to read.
-                global_Set.Write_XMLfile(); //生成配置文件
+                global_Set.SaveAll_LocalSetting(); //生成配置文件
             }
-            string str_初始化结果 = global_Set.Initial_Config();
+            string str_初始化结果 = global_Set.LoadAll_LocalSetting();
             // Any text other than "" is an error. The form is disabled and no timer is started, so
             // neither service can run.
             if (str_初始化结果 != "") {
@@ -153,12 +153,12 @@ namespace service_Manage {
             }
             this.WindowState = FormWindowState.Minimized;
 
-            string str_开机启动 = (string)commonFun.Read_Setting("Config", "System", "AutoRun", "1");
+            string str_开机启动 = (string)CommonX.LoadReg("Config", "System", "AutoRun", "1");
             chk_开机启动.Checked = str_开机启动 == "1";
             // Writes the value back at once. A missing setting defaults to "1", so it is stored
             // and the startup registration below follows it.
-            commonFun.Write_Setting("Config", "System", "AutoRun", chk_开机启动.Checked ? "1" : "0");
-            commonFun.Set_开机启动(Application.ExecutablePath, chk_开机启动.Checked);
+            CommonX.SaveReg("Config", "System", "AutoRun", chk_开机启动.Checked ? "1" : "0");
+            CommonX.SetAutoRun(Application.ExecutablePath, chk_开机启动.Checked);
 
             MenuItem_动态IP.Checked = global_Set.Is_启用服务_动态IP;
             MenuItem_云备份.Checked = global_Set.Is_启用服务_云备份;
@@ -344,7 +344,7 @@ namespace service_Manage {
                     default:
                         {
                             txt_日志_动态IP.Add_Log("动态IP服务未能正常启动。", str_检查配置参数结果);
-                            commonFun.WriteLog(str_检查配置参数结果, false);
+                            SaveLog.Write_App(str_检查配置参数结果, false);
                             // The state is set to 停止 before returning. The completion handler
                             // still restarts the countdown, but the tick will not send while the
                             // state is not 启动.
@@ -359,7 +359,7 @@ namespace service_Manage {
             } catch (Exception ex) {
                 // The password is always masked as "******" in the log.
                 string str_Log_生成Text = string.Concat(new [] {"发送失败", global_Set.str_新海账号, " ,密码:", "******", "。失败原因：", ex.Message});
-                commonFun.WriteLog(str_Log_生成Text, false);
+                SaveLog.Write_App(str_Log_生成Text, false);
             }
         }
         //后台完成
@@ -383,7 +383,7 @@ namespace service_Manage {
                 list_Log[4] = " ";
 
                 strLog = string.Concat(list_Log);
-                commonFun.WriteLog(strLog, false);
+                SaveLog.Write_App(strLog, false);
                 return;
             }
 

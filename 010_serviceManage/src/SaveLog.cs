@@ -77,7 +77,7 @@ namespace service_Manage
                 // An unknown SqlType leaves this prefix empty but is still written to the file.
                 string empty = "";
 
-                if (SqlType == SqlLogType.ERR)
+                if (SqlType == SqlLogType.Error)
                 {
                     empty = "ERR :";
                 }
@@ -137,7 +137,7 @@ namespace service_Manage
 
                 // Each outcome gets its own 80-character marker line, '*', '-' or '?', so errors,
                 // edits and zero-row edits stand apart when reading the file.
-                if (SqlType == SqlLogType.ERR)
+                if (SqlType == SqlLogType.Error)
                 {
                     text2 += new string('*', 80);
                     text2 += "\r\n";

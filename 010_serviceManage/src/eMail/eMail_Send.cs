@@ -399,12 +399,12 @@ namespace eMail
         }
 
         /// <summary>
-        /// Returns the text stored under the numeric id in 按i读指定字符串. Callers cast the result to
+        /// Returns the hidden text stored under the numeric id (the obfuscator's string table). Callers cast the result to
         /// string.
         /// </summary>
         private static object 读该字符串(int i)
         {
-            return 按i读指定字符串.Get_Msg_基础提示(i);
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(i);
         }
 
         /// <summary>

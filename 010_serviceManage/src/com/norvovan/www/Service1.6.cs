@@ -11,11 +11,11 @@ namespace service_Manage.com.norvovan.www {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the result, and any error or cancellation with it, is
             // dropped without notice.
-            if ((this.AddWEJxcCompleted != null)) {
+            if ((this.ar != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The raw results array is wrapped unchanged. Error and Cancelled are passed
                 // through rather than raised, so handlers must check them before reading results.
-                this.AddWEJxcCompleted(this, new AddWEJxcCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ar(this, new AddWEJxcCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -63,9 +63,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnEditWEJxcOperationCompleted(object arg) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the updated error text is discarded.
-            if ((this.EditWEJxcCompleted != null)) {
+            if ((this.at != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.EditWEJxcCompleted(this, new EditWEJxcCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.at(this, new EditWEJxcCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -105,9 +105,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnWebJxc_Client_QueryItemsOperationCompleted(object arg) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the query result is discarded.
-            if ((this.WebJxc_Client_QueryItemsCompleted != null)) {
+            if ((this.au != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.WebJxc_Client_QueryItemsCompleted(this, new WebJxc_Client_QueryItemsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.au(this, new WebJxc_Client_QueryItemsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -149,9 +149,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnWebJxc_Client_RemoveItemOperationCompleted(object arg) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the removal result is discarded.
-            if ((this.WebJxc_Client_RemoveItemCompleted != null)) {
+            if ((this.av != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.WebJxc_Client_RemoveItemCompleted(this, new WebJxc_Client_RemoveItemCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.av(this, new WebJxc_Client_RemoveItemCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -206,9 +206,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnMobileServiceInformationOperationCompleted(object arg) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the returned error, IP and port are discarded.
-            if ((this.MobileServiceInformationCompleted != null)) {
+            if ((this.aw != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.MobileServiceInformationCompleted(this, new MobileServiceInformationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.aw(this, new MobileServiceInformationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -248,9 +248,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnWebJxc_Client_LoginOperationCompleted(object arg) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the login reply is discarded.
-            if ((this.WebJxc_Client_LoginCompleted != null)) {
+            if ((this.ax != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.WebJxc_Client_LoginCompleted(this, new WebJxc_Client_LoginCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ax(this, new WebJxc_Client_LoginCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -295,9 +295,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnWebJxc_ConnectInfoOperationCompleted(object arg) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the connection details are discarded.
-            if ((this.WebJxc_ConnectInfoCompleted != null)) {
+            if ((this.ay != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.WebJxc_ConnectInfoCompleted(this, new WebJxc_ConnectInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ay(this, new WebJxc_ConnectInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -335,9 +335,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnGet_DownLoadURLOperationCompleted(object arg) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the link is discarded.
-            if ((this.Get_DownLoadURLCompleted != null)) {
+            if ((this.az != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Get_DownLoadURLCompleted(this, new Get_DownLoadURLCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.az(this, new Get_DownLoadURLCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
