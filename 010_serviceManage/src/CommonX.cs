@@ -50,6 +50,18 @@ namespace service_Manage
 				try
 				{
 					string strProccessPath = pro.MainModule.FileName.ToLower();
+					// Under Mono the main module of every program is the runtime itself; the
+					// program is the first argument of the process's command line, so a copy is
+					// known by that file's name.
+					string cmdlineFile = "/proc/" + pro.Id + "/cmdline";
+					if (Type.GetType("Mono.Runtime") != null && strProccessPath == Process.GetCurrentProcess().MainModule.FileName.ToLower() && File.Exists(cmdlineFile))
+					{
+						string[] args = File.ReadAllText(cmdlineFile).Split('\0');
+						if (args.Length > 1 && Path.GetFileName(args[1]).ToLower() == Path.GetFileName(strName))
+						{
+							strProccessPath = strName;
+						}
+					}
 
 					if (strProccessPath == strName)
 					{
@@ -291,7 +303,9 @@ namespace service_Manage
             {
                 WebRequest webRequest;
                 WebResponse webResult;
-                webRequest = WebRequest.Create("http://203.0.113.10/Query.aspx");
+                // The vendor's address lookup page is a setting of the program's .config file, like the
+                // address of its web service.
+                webRequest = WebRequest.Create(System.Configuration.ConfigurationSettings.AppSettings["service_Manage.IP获取方式3"]);
                 webResult = webRequest.GetResponse();
                 StreamReader reader = new StreamReader(webResult.GetResponseStream(), Encoding.GetEncoding("gb2312"));
 
