@@ -126,7 +126,7 @@ namespace Common
             // The new sequence number comes from the row with the highest 分类ID in the whole table,
             // not from siblings under the same parent. With no rows it starts at 1; otherwise, if
             // that row has 序号 5, the new category gets 6.
-            oTmpGoodsType = (Parameters.o_GoodsType)Parameters.biz_GoodsType.Query_oByCond(" 分类ID = (SELECT max(\"分类ID\") FROM \"分类表\" ) ");
+            oTmpGoodsType = (Parameters.o_GoodsType)Parameters.biz_GoodsType.Query_oByCond(" 分类ID = (SELECT max(\"分类ID\") FROM \"tbl_GoodsType_4\" ) ");
 
             if (oTmpGoodsType == null)
             {

@@ -1,10 +1,7 @@
 using System;
 using Frame;
-using Frame.Class;
 using System.Windows.Forms;
 using Parameters;
-using BLL;
-using BLL.TableBLL;
 namespace Common
 {
     /// <summary>

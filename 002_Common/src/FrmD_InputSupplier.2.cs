@@ -141,7 +141,7 @@ namespace Common
                 this.txt_期初预付额.BackColor = SystemColors.Control;
             }
 
-            txt_供应商分类.LoadItems("供应商分类");
+            txt_供应商分类.option = "供应商分类";
 
             // Input with no supplier leaves every field blank after the category list is loaded.
             if (_oSupplier == null)

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using Frame.Controlers;
 using DevComponents.DotNetBar.Controls;
 
 namespace Common

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using Common_Function;
 using Frame;
 using DevComponents.DotNetBar;
 using RightManage;
@@ -277,7 +276,7 @@ namespace Common
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void _Refresh_商品树()
         {
-            Tree_Goods.Refresh();
+            Tree_Goods.Refresh_Tree();
 
             // Nodes[0] throws if the tree has no nodes, so the null check below never sees an
             // empty tree.

@@ -3,11 +3,6 @@ using System.Windows.Forms;
 using Parameters;
 using Frame;
 using Frame.MyControls;
-using Frame.MyControls.MySpeedBar;
-using Frame.MyControls.MyPanelEx;
-using Frame.MyControls.MyDataGridView;
-using Frame.MyControls.MyMessageBox;
-
 using DevComponents.DotNetBar;
 
 namespace Common

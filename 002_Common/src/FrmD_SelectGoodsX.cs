@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using Frame;
 using Frame.MyControls;
 using Parameters;
-using Parameters.Form;
-using Parameters.Tags;
 using RightManage;
-using Common.Other;
 using DevComponents.DotNetBar.Metro;
 
 namespace Common

@@ -5,10 +5,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Parameters;
 using Frame;
-using Frame.Interfaces;
 using Frame.MyControls;
-using Common.Tools;
-
 namespace Common
 {
     /// <summary>

@@ -243,8 +243,6 @@ namespace Common
             // 
             // cb_仓库_当前商品
             // 
-            this.cb_仓库_当前商品.BlurBackground = false;
-            this.cb_仓库_当前商品.CanEditText = true;
             this.cb_仓库_当前商品.ContentType = EnumContentType.Libs;
             this.cb_仓库_当前商品.DisplayMember = "商品条码";
             this.cb_仓库_当前商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
@@ -654,8 +652,6 @@ namespace Common
             // 
             // cb_单位_下级商品
             // 
-            this.cb_单位_下级商品.BlurBackground = false;
-            this.cb_单位_下级商品.CanEditText = true;
             this.cb_单位_下级商品.ContentType = EnumContentType.SmallDoc;
             this.cb_单位_下级商品.DisplayMember = "商品条码";
             this.cb_单位_下级商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
@@ -679,8 +675,6 @@ namespace Common
             // 
             // cb_选择下级商品
             // 
-            this.cb_选择下级商品.BlurBackground = false;
-            this.cb_选择下级商品.CanEditText = true;
             this.cb_选择下级商品.ContentType = EnumContentType.none;
             this.cb_选择下级商品.DisplayMember = "商品条码";
             this.cb_选择下级商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Parameters;
-using sz_Function;
-
 namespace Common
 {
     public partial class FrmD_批量添加商品 : Frame.FrmBaseDialog

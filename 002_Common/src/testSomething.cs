@@ -33,6 +33,18 @@ namespace Common
                 return !gou_cuo_wu3();
             }
         }
+        /// <summary>Whether this copy is registered (registration code or dongle).</summary>
+        public static bool Show()
+        {
+            return dai_ma_right();
+        }
+
+        /// <summary>Whether the unregistered copy's use, counted from now, is over.</summary>
+        public static bool testSoldalix(Parameters.db_Soldalix_In db, DateTime now)
+        {
+            return db.isOverMonthSix(now);
+        }
+
         private static bool gou_cuo_wu3()
         {
             bool b = false;
