@@ -23,51 +23,6 @@ namespace ItemsSetting
         Dictionary<string, string> _dicCheckTableComp; //CheckBox和关联表格控件映射
 
         private System.ComponentModel.IContainer components;
-        private DevComponents.DotNetBar.Controls.GroupPanel group_Doc;
-        private System.Windows.Forms.CheckBox chk_基本资料;
-        private System.Windows.Forms.CheckBox chk_商品历史价;
-        private System.Windows.Forms.CheckBox chk_仓库;
-        private System.Windows.Forms.CheckBox chk_商品;
-        private DevComponents.DotNetBar.Controls.GroupPanel group_Rec;
-        private DevComponents.DotNetBar.ButtonX btn_Delete;
-        private System.Windows.Forms.CheckBox chk_积分设置;
-        private System.Windows.Forms.CheckBox chk_库存;
-        private System.Windows.Forms.CheckBox chk_调库票_调库帐;
-        private System.Windows.Forms.CheckBox chk_销售票_销售帐;
-        private System.Windows.Forms.CheckBox chk_供应商;
-        private System.Windows.Forms.CheckBox chk_费用记录;
-        private System.Windows.Forms.CheckBox chk_积分兑现记录;
-        private System.Windows.Forms.CheckBox chk_交接班记录;
-        private System.Windows.Forms.CheckBox chk_盘点_盘点批次_盘点明细;
-        private DevComponents.DotNetBar.ButtonX btn_ClearAllSelectedMed;
-        private DevComponents.DotNetBar.ButtonX btn_SelectAllMed;
-        private DevComponents.DotNetBar.ButtonX btn_ClearAllSelectInf;
-        private DevComponents.DotNetBar.ButtonX btn_SelectAllInf;
-        private DevComponents.DotNetBar.Controls.GroupPanel group_Finance;
-        private DevComponents.DotNetBar.ButtonX btn_ClearAllSelectedMoney;
-        private DevComponents.DotNetBar.ButtonX btn_SelectAllMoney;
-        private System.Windows.Forms.CheckBox chk_付款记录_付款记录明细;
-        private System.Windows.Forms.CheckBox chk_转换票_转换帐;
-        private System.Windows.Forms.CheckBox chk_银行设置;
-        private System.Windows.Forms.CheckBox chk_经营分类;
-        private System.Windows.Forms.CheckBox chk_顾客类型;
-        private System.Windows.Forms.CheckBox chk_商品分类;
-        private System.Windows.Forms.CheckBox chk_入库票_入库帐;
-        private System.Windows.Forms.CheckBox chk_员工;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.CheckBox chk_顾客;
-        private System.Windows.Forms.CheckBox chk_调价记录;
-        private System.Windows.Forms.CheckBox chk_忙状态;
-        private System.Windows.Forms.CheckBox chk_部门资料;
-        private System.Windows.Forms.CheckBox chk_部门出入库记录;
-        private System.Windows.Forms.Label label2;
-        private DevComponents.DotNetBar.ButtonX btn_积分清零;
-        private System.Windows.Forms.CheckBox chk_快递公司;
-        private System.Windows.Forms.CheckBox chk_地区;
-        private System.Windows.Forms.CheckBox chk_店铺;
-        private System.Windows.Forms.CheckBox chk_出货单;
-        private System.Windows.Forms.CheckBox chk_网店订单;
-        private System.Windows.Forms.CheckBox chk_取消订单;
 
         #endregion
 

@@ -101,11 +101,6 @@ namespace ItemsSetting
 			((Form)target).ClientSize = value;
 		}
 
-		internal static void SetControlName(object target, object value)
-		{
-			((Control)target).Name = (string)value;
-		}
-
 		/// <summary>
 		/// Each call adds another subscription, so calling it twice runs the handler twice on every
 		/// Load.

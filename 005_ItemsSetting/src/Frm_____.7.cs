@@ -22,7 +22,6 @@ namespace ItemsSetting
         #region 字段、属性
 
 
-        private bool bl_是否修改 = false;
         #endregion
 
         #region 加载事件

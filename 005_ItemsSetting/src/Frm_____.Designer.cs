@@ -2,24 +2,6 @@ namespace ItemsSetting
 {
     partial class Frm_提成设置
     {
-        /// <summary>
-        /// 必需的设计器变量。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
-        /// 清理所有正在使用的资源。
-        /// </summary>
-        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows 窗体设计器生成的代码
 
         /// <summary>
@@ -214,16 +196,6 @@ namespace ItemsSetting
 
         #endregion
 
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_Main;
-        private Common.MagicQuery btn_查询;
-        private Frame.TextBoxLine txt_合计;
-        private DevComponents.DotNetBar.ButtonX btn_保存;
-        private Frame.TextNumBox txt_品名;
-        private Frame.TextNumBox txt_拼音码;
-        private System.Windows.Forms.CheckBox chk_仅显示设置商品;
-        private Common.GoodsTree GoodsTypeTree;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_业务员;
-        private DevComponents.DotNetBar.ButtonX btn_查询业务员;
 
     }
 }
