@@ -42,11 +42,11 @@ namespace ItemsSetting
         private void RegisterEvent_CheckBox()
         {
             CheckBox CheckedBox;
-            // Only check boxes nested one level inside a CheckBox-typed control of panel_Main are
+            // Only check boxes nested one level inside a GroupPanel of panel_Main are
             // wired. Boxes placed directly on the panel get no handler.
             foreach (Control c in panel_Main.Controls)
             {
-                if ((c.GetType().ToString() == "System.Windows.Forms.CheckBox"))
+                if ((c.GetType().ToString() == "DevComponents.DotNetBar.Controls.GroupPanel"))
                 {
                     foreach (Control ccc in c.Controls)
                     {     
@@ -144,7 +144,7 @@ namespace ItemsSetting
             CheckBox CheckedBox;
             foreach (Control c in panel_Main.Controls)
             {
-                if ((c.GetType().ToString() == "System.Windows.Forms.CheckBox"))
+                if ((c.GetType().ToString() == "DevComponents.DotNetBar.Controls.GroupPanel"))
                 {
                     foreach (Control ccc in c.Controls)
                     {

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using PS_D = Parameters.D;
-using PS_R = Parameters.R;
 
 namespace ItemsSetting
 {
@@ -273,7 +271,7 @@ namespace ItemsSetting
             }
 
             // A null return means success; any other value is shown to the user as the error text.
-            string sErr = PS_R.g_ccl.Delete_Tables(list_TableName);
+            string sErr = Parameters.My_System.数据库.DeleteData(list_TableName);
             if (sErr != null) {
                 MessageBox.Show("操作失败!失败原因没记录失败原因:" + sErr);
                 return;

@@ -36,7 +36,7 @@ namespace ItemsSetting
             DataTable dt = new DataTable();
             dt.Columns.Add("名称", typeof(string));
 
-            Dictionary<string, string> vDe_Ini = Frame.CommonX.LoadRegDictionary("RegistryRoot", "RegistrySection");
+            Dictionary<string, string> vDe_Ini = Frame.CommonX.LoadRegDictionary("短信助手文件", "文件名");
             if (vDe_Ini.Count == 0)
             {
                 // An empty table is still bound, so the grid keeps its column and shows no rows.
@@ -85,7 +85,7 @@ namespace ItemsSetting
             if (MessageBox.Show("是否要删除该短信内容？", "删除", MessageBoxButtons.OKCancel) != DialogResult.OK)
                 return;
 
-            if (Frame.CommonX.DeleteReg("RegistryRoot", "RegistrySection", this.dgv_Main.CurrentRow.Cells["名称"].Value.ToString()))
+            if (Frame.CommonX.DeleteReg("短信助手文件", "文件名", this.dgv_Main.CurrentRow.Cells["名称"].Value.ToString()))
             {
                 // Reloading clears the text box, so the deleted template's text is no longer
                 // shown.
@@ -102,7 +102,7 @@ namespace ItemsSetting
 
             // The text is read fresh from the registry for the selected name. A missing value
             // yields "", which the OK check then rejects.
-            this.txt_短信内容.Text = (string)Frame.CommonX.LoadReg("RegistryRoot", "RegistrySection", this.dgv_Main.CurrentRow.Cells["名称"].Value.ToString(), "");
+            this.txt_短信内容.Text = (string)Frame.CommonX.LoadReg("短信助手文件", "文件名", this.dgv_Main.CurrentRow.Cells["名称"].Value.ToString(), "");
         }
 
         private void dgv_Main_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -29,34 +29,21 @@ namespace ItemsSetting
 			{
 				return;
 			}
+			// The ticked items become the SET list of one update over every customer row.
 			string text = "";
 			if (this.chk_积分.Checked)
 			{
-				text = "清空项：清空所有顾客的积分";
-			}
-			else
-			{
-				text = "清空项：\n顾客是否可用；所有顾客的积分";
+				text = "积分=0";
 			}
 			if (this.chk_累计积分.Checked)
 			{
-				text += "顾客可用";
-			}
-			else
-			{
-				text += "累计积分、";
+				text += (text == "" ? "" : ",") + "累计积分=0";
 			}
 			if (this.chk_累计消费额.Checked)
 			{
-				text += "以及正在使用的储值卡\\超市卡内剩余金额。";
+				text += (text == "" ? "" : ",") + "累计消费金额=0";
 			}
-			else
-			{
-				text += "累计消费额";
-			}
-			// The ticked choice reaches Update_顾客 only through text; on failure the dialog stays
-			// open for another try.
-			if (!local.Update_顾客(text, " "))
+			if (!local.Update_顾客(text, "顾客ID"))
 			{
 				MessageBox.Show("操作失败！");
 				return;

@@ -18,7 +18,7 @@ namespace ItemsSetting {
         public Frm_Lib() {
             InitializeComponent();
 
-            _strObjectName = "仓库管理";
+            _strObjectName = "仓库";
         }
 
         void FrmQ_Lib_Load(object sender, EventArgs e) {
@@ -122,7 +122,7 @@ namespace ItemsSetting {
 
             // A warehouse that still has rows in nowlib is treated as in use, so any non-empty
             // result blocks the delete before the stock check runs.
-            Parameters.os_NowLib _os_NowLib = (Parameters.os_NowLib)biz_NowLib.Query_osByCond("Select 名称,备注 from nowlib where " + _strObjectName + "ID = " + _o_Lib.仓库ID.ToString());
+            Parameters.os_NowLib _os_NowLib = (Parameters.os_NowLib)biz_NowLib.Query_osByCond(_strObjectName + "ID = " + _o_Lib.仓库ID.ToString());
             if (_os_NowLib != null && _os_NowLib.objs != null && _os_NowLib.objs.Length > 0)  {
                 MessageBox.Show("该" + _strObjectName + "正在使用，不能删除");
                 return;

@@ -105,9 +105,9 @@ namespace ItemsSetting
                             }
                             else
                             {
-                                // Non-fixed mode adds dec_浮动比例 as an amount, e.g. 10.50 with 0.5
-                                // becomes 11.00; it is not applied as a percentage.
-                                row.Cells[str].Value = Convert.ToDecimal(row.Cells[str].Value.ToString()) + num;
+                                // Non-fixed mode applies dec_浮动比例 as a share, e.g. 10.00 with 0.15
+                                // (15%) becomes 11.50.
+                                row.Cells[str].Value = Convert.ToDecimal(row.Cells[str].Value.ToString()) * (1 + num);
                             }
                             flag = true;
                         }
