@@ -160,7 +160,14 @@ namespace DevComponents.DotNetBar
         private readonly TabHost owner;
         internal TabsCollection(TabHost owner) { this.owner = owner; }
 
+        public new int Add(TabItem tab) { base.Add(tab); return Count - 1; }
         public void AddRange(BaseItem[] tabs) { foreach (BaseItem t in tabs) Add((TabItem)t); }
+
+        /// <summary>The tab of the given name, or null.</summary>
+        public TabItem this[string name]
+        {
+            get { foreach (TabItem t in this) if (t.Name == name) return t; return null; }
+        }
 
         protected override void InsertItem(int index, TabItem item)
         {
@@ -216,7 +223,7 @@ namespace DevComponents.DotNetBar
         public eTabCloseButtonPosition CloseButtonPosition { get; set; }
         public bool AutoHideSystemBox { get; set; }
         public bool ThemeAware { get; set; }
-        public int FixedTabSize { get; set; }
+        public Size FixedTabSize { get; set; }
         public Font SelectedTabFont { get; set; }
         public Font TabFont { get { return Font; } set { Font = value; } }
         public bool ShowToolTips { get; set; }
@@ -400,8 +407,11 @@ namespace DevComponents.DotNetBar
     /// <summary>Item of a Bar.</summary>
     public class BaseItem : Component
     {
+        internal Control Host;
+        private string text = "";
+
         public string Name { get; set; }
-        public virtual string Text { get; set; } = "";
+        public virtual string Text { get { return text; } set { text = value ?? ""; Host?.Invalidate(); } }
         public object Tag { get; set; }
         public string Tooltip { get; set; }
         public virtual bool Visible { get; set; } = true;
@@ -417,7 +427,18 @@ namespace DevComponents.DotNetBar
 
     public class SubItemsCollection : Collection<BaseItem>
     {
+        private readonly Control host;
+        public SubItemsCollection() { }
+        internal SubItemsCollection(Control host) { this.host = host; }
+
         public void AddRange(BaseItem[] items) { foreach (BaseItem i in items) Add(i); }
+
+        protected override void InsertItem(int index, BaseItem item)
+        {
+            item.Host = host;
+            base.InsertItem(index, item);
+            host?.Invalidate();
+        }
     }
 
     public class LabelItem : BaseItem
@@ -426,7 +447,7 @@ namespace DevComponents.DotNetBar
         public int Width { get; set; }
         public Size FixedSize { get; set; }
         public Size MinSize { get; set; }
-        public Size MinScaleSize { get; set; }
+        public int MinScaleSize { get; set; }
         public int PaddingHorizontal { get; set; }
         public int PaddingTop { get; set; }
     }
@@ -443,13 +464,19 @@ namespace DevComponents.DotNetBar
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
-        public SubItemsCollection Items { get; } = new SubItemsCollection();
+        public Bar()
+        {
+            Items = new SubItemsCollection(this);
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+        }
+
+        public SubItemsCollection Items { get; }
         public eDotNetBarStyle Style { get; set; }
         public eDockSide DockSide { get; set; }
         public eGrabHandleStyle GrabHandleStyle { get; set; }
         public eBarType BarType { get; set; }
         public Image GrabImage { get; set; }
-        public Size GrabImageSize { get; set; }
+        public int GrabImageSize { get; set; }
         public bool AntiAlias { get; set; }
         public bool Stretch { get; set; }
         public int ItemSpacing { get; set; }
@@ -458,6 +485,21 @@ namespace DevComponents.DotNetBar
         public int PaddingRight { get; set; }
         public int PaddingTop { get; set; }
         public int SelectedDockTab { get; set; }
+
+        /// <summary>Shows the visible items' texts side by side (label items keep their width).</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            int x = PaddingLeft;
+            foreach (BaseItem item in Items)
+            {
+                if (!item.Visible) continue;
+                int w = item is LabelItem l && l.Width > 0 ? l.Width : TextRenderer.MeasureText(item.Text, Font).Width + 8;
+                TextRenderer.DrawText(e.Graphics, item.Text, Font, new Rectangle(x, 0, w, Height), ForeColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                x += w + ItemSpacing;
+            }
+        }
     }
 
     public class ExpandableSplitter : Splitter

@@ -95,7 +95,7 @@ namespace DevComponents.Editors.DateTimeAdv
         public DateTime DisplayMonth { get; set; }
         public Size CalendarDimensions { get; set; } = new Size(1, 1);
         public bool TodayButtonVisible { get; set; }
-        public MonthCalendarItem MonthItem { get { return this; } }
+        public MonthCalendarItem MonthItem { get; set; }
     }
 
     /// <summary>Date input on a DateTimePicker.</summary>
