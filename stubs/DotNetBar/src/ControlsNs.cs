@@ -23,6 +23,17 @@ namespace DevComponents.DotNetBar.Controls
         public int PopupHeight { get; set; }
         public string WatermarkText { get; set; } = "";
         public bool FocusHighlightEnabled { get; set; }
+
+        /// <summary>Designer code makes the box owner-drawn; it draws its items' texts itself.</summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font ?? Font, e.Bounds, e.ForeColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
     }
 
     public class DataGridViewX : DataGridView
