@@ -305,7 +305,7 @@ namespace service_Manage
                 WebResponse webResult;
                 // The vendor's address lookup page is a setting of the program's .config file, like the
                 // address of its web service.
-                webRequest = WebRequest.Create(System.Configuration.ConfigurationSettings.AppSettings["service_Manage.IP获取方式3"]);
+                webRequest = WebRequest.Create(System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings["service_Manage.IP获取方式3"]?.Value);
                 webResult = webRequest.GetResponse();
                 StreamReader reader = new StreamReader(webResult.GetResponseStream(), Encoding.GetEncoding("gb2312"));
 

@@ -120,7 +120,9 @@ namespace service_Manage.com.norvovan.www {
         /// <remarks/>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Service1() {
-            this.Url = ((string)(System.String.Concat(System.Configuration.ConfigurationSettings.AppSettings["service_Manage.com.norvovan.www.Service1"])));
+            // Read from the program's .config file itself: under Mono, once a web-service proxy
+            // exists, AppSettings come from the web configuration system and miss it.
+            this.Url = ((string)(System.String.Concat(System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings["service_Manage.com.norvovan.www.Service1"]?.Value)));
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 this.useDefaultCredentialsSetExplicitly = false;

@@ -21,7 +21,7 @@ namespace service_Manage.com.norvovan.www.ServerRent {
         
         /// <remarks/>
         public ServerRent() {
-            this.Url = ((string)(System.String.Concat(System.Configuration.ConfigurationSettings.AppSettings["service_Manage.com.norvovan.www.ServerRent.ServerRent"])));
+            this.Url = ((string)(System.String.Concat(System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings["service_Manage.com.norvovan.www.ServerRent.ServerRent"]?.Value)));
         }
         
         /// <remarks/>
