@@ -100,6 +100,7 @@ namespace Enterprise.Tests
             try
             {
                 for (int i = 0; i < data.Length; i++) d.SetData("in" + i, data[i]);
+                d.DoCallBack(LogToTemp);
                 d.DoCallBack(job);
                 return (string)d.GetData("result");
             }
@@ -109,6 +110,9 @@ namespace Enterprise.Tests
                 File.Delete(cfg);
             }
         }
+
+        // The log folder's name is a hidden string: the program's log lines go to the temp folder.
+        static void LogToTemp() { SM.global_Set.save_log_Path = Path.GetTempPath(); }
 
         static string In(int i) { return (string)AppDomain.CurrentDomain.GetData("in" + i); }
 
