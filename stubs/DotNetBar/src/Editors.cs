@@ -112,6 +112,28 @@ namespace DevComponents.Editors.DateTimeAdv
         public eDotNetBarStyle Style { get; set; }
         public bool IsPopupCalendarOpen { get; set; }
 
+        /// <summary>The value in the format shown (also before the control is on screen); setting it takes
+        /// any date text the culture can parse.</summary>
+        public override string Text
+        {
+            get
+            {
+                if (ShowCheckBox && !Checked) return "";
+                switch (base.Format)
+                {
+                    case DateTimePickerFormat.Short: return Value.ToShortDateString();
+                    case DateTimePickerFormat.Time: return Value.ToLongTimeString();
+                    case DateTimePickerFormat.Custom: return Value.ToString(CustomFormat ?? "");
+                    default: return Value.ToLongDateString();
+                }
+            }
+            set
+            {
+                if (!string.IsNullOrEmpty(value) && DateTime.TryParse(value, out DateTime date)) Value = date;
+                else base.Text = value;
+            }
+        }
+
         public new eDateTimePickerFormat Format
         {
             get
