@@ -137,7 +137,7 @@ namespace DevComponents.DotNetBar
         public eTabItemColor PredefinedColor { get; set; }
         public bool CloseButtonVisible { get; set; }
         public Rectangle CloseButtonBounds { get; internal set; }
-        public Rectangle DisplayRectangle { get; internal set; }
+        internal Rectangle DisplayRectangle { get; set; }
         public Control AttachedControl
         {
             get { return attached; }
@@ -540,8 +540,6 @@ namespace DevComponents.DotNetBar
     /// <summary>Tool tips for controls, shown through a Windows Forms tool tip.</summary>
     public class SuperTooltip : ToolTip
     {
-        public SuperTooltip() { }
-        public SuperTooltip(IContainer container) : base(container) { }
     }
 
     /// <summary>Button that lets the user pick a colour.</summary>

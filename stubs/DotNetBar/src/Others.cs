@@ -10,7 +10,6 @@ namespace DevComponents.AdvTree
     /// <summary>Lines drawn between tree nodes.</summary>
     public class NodeConnector
     {
-        public Color LineColor { get; set; }
     }
 
     /// <summary>Tree on the Windows Forms TreeView.</summary>
