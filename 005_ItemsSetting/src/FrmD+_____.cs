@@ -107,7 +107,7 @@ namespace ItemsSetting
             this.txt_姓名.Border.Class = "TextBoxBorder";
             this.txt_姓名.DecimalPlaces = 0;
             this.txt_姓名.FocusHighlightEnabled = true;
-            this.txt_姓名.InputType = TextNumBox.enumInputType.Text;
+            this.txt_姓名.InputType = TextNumBox.enumInputType.不限制;
             this.txt_姓名.Location = new Point(61, 18);
             this.txt_姓名.MaxLength = 40;
             this.txt_姓名.Name = "txt_姓名";
@@ -141,7 +141,7 @@ namespace ItemsSetting
             this.txt_手机号.Border.Class = "TextBoxBorder";
             this.txt_手机号.DecimalPlaces = 0;
             this.txt_手机号.FocusHighlightEnabled = true;
-            this.txt_手机号.InputType = TextNumBox.enumInputType.Text;
+            this.txt_手机号.InputType = TextNumBox.enumInputType.不限制;
             this.txt_手机号.Location = new Point(61, 44);
             this.txt_手机号.MaxLength = 50;
             this.txt_手机号.Name = "txt_手机号";

@@ -234,7 +234,7 @@ namespace ItemsSetting
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void DisposeFrame(object frame, bool disposing)
 		{
-			((Frame.FrmBaseFrame)frame).Dispose(disposing);
+			((Frame.FrmBaseFrame)frame).Dispose();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -101,8 +101,8 @@ namespace ItemsSetting
             this.txt_预警下限.allowUp = true;
             this.txt_预警下限.Border.Class = "TextBoxBorder";
             this.txt_预警下限.DecimalPlaces = 4;
-            this.txt_预警下限.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不控制;
-            this.txt_预警下限.InputType = TextNumBox.enumInputType.带小数值;
+            this.txt_预警下限.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不限制;
+            this.txt_预警下限.InputType = TextNumBox.enumInputType.小数;
             this.txt_预警下限.Location = new System.Drawing.Point(90, 37);
             this.txt_预警下限.Name = "txt_预警下限";
             this.txt_预警下限.Size = new System.Drawing.Size(229, 23);

@@ -113,9 +113,9 @@ namespace ItemsSetting
             this.chk_禁止重复导入商品资料 = new System.Windows.Forms.CheckBox();
             this.panel_Bottom.SuspendLayout();
             this.panel_BottomBtn.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Close.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Top.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Main.SuspendLayout();
+            this.panel_Close.SuspendLayout();
+            this.panel_Top.SuspendLayout();
+            this.panel_Main.SuspendLayout();
             base.SuspendLayout();
             // 
             // btn_Ok
@@ -133,41 +133,41 @@ namespace ItemsSetting
             // 
             // lb_Caption
             // 
-            ((Frame.FrmBaseFrame)this).lb_Caption.Size = new System.Drawing.Size(415, 40);
-            ((Frame.FrmBaseFrame)this).lb_Caption.Text = "当前选择禁止Excel导入字段";
+            this.lb_Caption.Size = new System.Drawing.Size(415, 40);
+            this.lb_Caption.Text = "当前选择禁止Excel导入字段";
             // 
             // panel_Close
             // 
-            ((Frame.FrmBaseFrame)this).panel_Close.Location = new System.Drawing.Point(318, 0);
+            this.panel_Close.Location = new System.Drawing.Point(318, 0);
             // 
             // panel_Top
             // 
-            ((Frame.FrmBaseFrame)this).panel_Top.Size = new System.Drawing.Size(415, 40);
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.GradientAngle = 90;
+            this.panel_Top.Size = new System.Drawing.Size(415, 40);
+            this.panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
+            this.panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
+            this.panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_Top.Style.GradientAngle = 90;
             // 
             // panel_Main
             // 
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.chk_自动生成拼音码);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.chk_禁止重复导入商品资料);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.lb_说明);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.list_字段列表);
-            ((Frame.FrmBaseFrame)this).panel_Main.Size = new System.Drawing.Size(415, 271);
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.GradientAngle = 90;
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.list_字段列表, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.lb_说明, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.chk_禁止重复导入商品资料, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.chk_自动生成拼音码, 0);
+            this.panel_Main.Controls.Add(this.chk_自动生成拼音码);
+            this.panel_Main.Controls.Add(this.chk_禁止重复导入商品资料);
+            this.panel_Main.Controls.Add(this.lb_说明);
+            this.panel_Main.Controls.Add(this.list_字段列表);
+            this.panel_Main.Size = new System.Drawing.Size(415, 271);
+            this.panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_Main.Style.GradientAngle = 90;
+            this.panel_Main.Controls.SetChildIndex(this.list_字段列表, 0);
+            this.panel_Main.Controls.SetChildIndex(this.lb_说明, 0);
+            this.panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
+            this.panel_Main.Controls.SetChildIndex(this.chk_禁止重复导入商品资料, 0);
+            this.panel_Main.Controls.SetChildIndex(this.chk_自动生成拼音码, 0);
             // 
             // list_字段列表
             // 
@@ -222,10 +222,10 @@ namespace ItemsSetting
             this.Load += new System.EventHandler(this.FrmD_LoadExcel_防重复字段_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Close.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Top.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Main.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Main.PerformLayout();
+            this.panel_Close.ResumeLayout(false);
+            this.panel_Top.ResumeLayout(false);
+            this.panel_Main.ResumeLayout(false);
+            this.panel_Main.PerformLayout();
             base.ResumeLayout(false);
 
         }

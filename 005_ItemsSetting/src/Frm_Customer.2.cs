@@ -8,7 +8,6 @@ using Common;
 using System.Data.SqlClient;
 using Parameters;
 using RightManage;
-using Frame.My;
 
 
 namespace ItemsSetting
@@ -31,7 +30,7 @@ namespace ItemsSetting
             {
                 dgv_Main.Columns.Remove("顾客积分自定义");
             }
-            Query_销售单.Init();
+            Query_销售单.refresh_Dgv所有列();
             this.InitImageList();
 
             // The view mode is read from the ini file and defaults to the picture view. Any other
@@ -91,7 +90,7 @@ namespace ItemsSetting
         }
         private void Frm_Customer_Shown(object sender, EventArgs e)
         {
-            custTree.InitTree();
+            custTree.Refresh_Tree();
             refresh_列表和头像_并合计();
         }
 

@@ -83,7 +83,7 @@ namespace ItemsSetting
                 }
             }
 
-            SqlWhere = SqlWhere + " " + Query_销售单.AfterQuerySQL();
+            SqlWhere = SqlWhere + " " + " and " + Query_销售单.getWhere();
 
             if (txt_顾客名称.Text.Trim() != "")
             {
@@ -134,7 +134,7 @@ namespace ItemsSetting
                     if (custTree.SelectedNode.Level > 0)
                     {
                         frm._CustomerTreeNumber = ((Parameters.o_CustomerTree)custTree.SelectedNode.Tag).编号ID;
-                        frm._CustomerTreeText = custTree.getNodeText(custTree.SelectedNode);
+                        frm._CustomerTreeText = custTree.getFullPathName(custTree.SelectedNode);
                     }
                 }
                 frm._strOperatorType = "保存";

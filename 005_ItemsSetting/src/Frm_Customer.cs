@@ -7,9 +7,7 @@ namespace ItemsSetting
 
     using Common;
     using DevComponents.DotNetBar;
-    using PS_UsualMethod;
     using DevComponents.Editors;
-    using PRM;
     using Frame;
     
     public partial class Frm_Customer : FrmBaseFrame

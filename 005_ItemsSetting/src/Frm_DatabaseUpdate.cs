@@ -121,7 +121,7 @@ namespace ItemsSetting
                 if (new_ver == "1.7")
                 {
                     MessageBox.Show("下面执行脚本UpdateData16_17，请稍候");
-                    String msg1 = My_System.数据库.UpdateData16_17();
+                    String msg1 = Parameters.My_System.数据库.UpdateData16_17();
                     if (msg1 != "")
                         MessageBox.Show("执行脚本UpdateData16_17失败！" + msg1);
                     else
@@ -136,7 +136,7 @@ namespace ItemsSetting
                     if (objs != null && objs.objs.Length > 0)
                     {
                         MessageBox.Show("下面执行脚本UpdatePOS销售To应付_23To24升级，请稍候");
-                        string msg2 = My_System.数据库.UpdatePOS销售To应付_23To24升级(objs);
+                        string msg2 = Parameters.My_System.数据库.UpdatePOS销售To应付_23To24升级(objs);
                         if (msg2 != "")
                             MessageBox.Show("执行脚本UpdatePOS销售To应付_23To24升级失败！" + msg2);
                         else
@@ -146,7 +146,7 @@ namespace ItemsSetting
 
                 if (new_ver == "2.6")
                 {
-                    string msg3 = My_System.数据库.UpdateData25_26();
+                    string msg3 = Parameters.My_System.数据库.UpdateData25_26();
                     if (msg3 != "")
                         MessageBox.Show("执行脚本UpdateData25_26失败！" + msg3);
                     else

@@ -76,9 +76,9 @@ namespace ItemsSetting
                     break;
             }
 
-            if (Query_商品.SqlWhere != @"")
+            if (Query_商品.getWhere() != @"")
             {
-                where = where + @" and " + Query_商品.SqlWhere;
+                where = where + @" and " + Query_商品.getWhere();
             }
 
             where = where + @" order by Goods_商品ID";
@@ -260,7 +260,7 @@ namespace ItemsSetting
             Frm_LoadExcel_商品资料 frm_LoadExcel_商品资料 = new Frm_LoadExcel_商品资料();
             if (frm_LoadExcel_商品资料.ShowDialog() == DialogResult.OK)
             {
-                GoodsTypeTree.Fill();
+                GoodsTypeTree.Refresh_Tree();
                 RefreshData(); //再更新一次，避免分類被刪除後，還是停留在同分類
             }
         }

@@ -34,7 +34,7 @@ namespace ItemsSetting
             this.AddOwnedForm(_FrmD_商品图片);
             _FrmD_商品图片._groupName = this.GetType().FullName;
             _FrmD_商品图片.TopMost = false;
-            Query_商品.SetGoodsSearchColumn();
+            Query_商品.refresh_Dgv所有列();
             if (!_IsAllowShow)
                 this.WindowState = FormWindowState.Minimized;
             if (global_Set.en_版本名称 == en_软件版本.餐饮版)
@@ -79,8 +79,8 @@ namespace ItemsSetting
                 this.Close();
                 return;
             }
-            GoodsTypeTree.ConvertDataSource();
-            this.cb_数量显示类型.SetInitValue(0);
+            GoodsTypeTree.Refresh_Tree();
+            this.cb_数量显示类型.SelectedIndex = 0;
             // RefreshData runs only after the flag is set and the stopped-item filter defaults to
             // not-stopped, so the first load lists only active items.
             isloaded = true;
@@ -149,7 +149,7 @@ namespace ItemsSetting
             if (GoodsTypeTree.SelectedNode != null && GoodsTypeTree.SelectedNode.Level >= 1)
             {
                 FrmD._GoodsTypeNumber = ((o_GoodsType)GoodsTypeTree.SelectedNode.Tag).类别编码;
-                FrmD._GoodsTypeName = GoodsTypeTree.GetContent(GoodsTypeTree.SelectedNode);
+                FrmD._GoodsTypeName = GoodsTypeTree.getFullPathName(GoodsTypeTree.SelectedNode);
             }
             if (FrmD.ShowDialog() != DialogResult.Cancel)
                 RefreshData();

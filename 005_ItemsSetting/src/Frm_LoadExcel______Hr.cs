@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using DevComponents.DotNetBar;
 using System.Web.Services;
 using Common;
-using SalesOrder;
 
 
 namespace ItemsSetting

@@ -4,8 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Parameters;
 using Frame;
-using VelbeVel.RightManage;
-using VelbeVel.RightManage.wsRightManage;
 using Common;
 using DevComponents.DotNetBar;
 

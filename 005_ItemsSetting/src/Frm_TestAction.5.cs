@@ -7,7 +7,6 @@ using Frame;
 using Common;
 using Frame.Database;
 using DevComponents.DotNetBar.SuperGrid;
-using Parameter;
 
 
 namespace ItemsSetting

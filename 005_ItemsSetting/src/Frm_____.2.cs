@@ -93,7 +93,7 @@ namespace ItemsSetting
 
             cb_是否特价.Text = "全部商品";
 
-            Class_BaseFrame.SourceTree_Goods(Tree_售价);
+            Tree_售价.Refresh_Tree();
 
             // The first query runs only after the tree is filled and the special-offer box is set
             // to all goods, so both filters are ready.
@@ -251,12 +251,12 @@ namespace ItemsSetting
 
             if (_dt_售价 != null)
             {
-                dgv_售价.dgv数据绑定(_dt_售价);
+                dgv_售价.DataSource = _dt_售价;
                 txt_合计售价.Text = "商品总数:" + _dt_售价.Rows.Count.ToString();
             }
             else
             {
-                dgv_售价.dgv数据绑定(null);
+                dgv_售价.DataSource = null;
                 txt_合计售价.Text = "";
             }
         }

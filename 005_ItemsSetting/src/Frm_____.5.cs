@@ -31,7 +31,7 @@ namespace ItemsSetting
             }
 
             cb_是否特价.Text = "全部";
-            Tree_售价.Folder_load();
+            Tree_售价.Refresh_Tree();
             // Runs the initial query once the tree and the special-offer filter are set, so the
             // first load matches the default filter "全部".
             btn_查询售价.PerformClick();

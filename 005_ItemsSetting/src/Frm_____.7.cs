@@ -46,7 +46,7 @@ namespace ItemsSetting
             this.dgv_业务员.SetBasicTable(false);
 
             //初始化商品系列树
-            this.GoodsTypeTree.Load_商品一级类别();
+            this.GoodsTypeTree.Refresh_Tree();
 
             this.btn_查询.Focus();
             this.refresh_Dgv();
@@ -99,7 +99,7 @@ namespace ItemsSetting
                 str_Sql = str_Sql + " and b.InputCode like  '%" + txt_拼音码.Text.Trim().Replace("'", "''") + "%'";
             }
 
-            str_Sql = str_Sql + " " + btn_查询.str_查询条件;
+            str_Sql = str_Sql + " " + " and " + btn_查询.getWhere();
 
             if (chk_仅显示设置商品.Checked)
             {

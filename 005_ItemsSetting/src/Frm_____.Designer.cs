@@ -207,7 +207,6 @@ namespace ItemsSetting
             this.dgv_业务员.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_业务员_CellValueChanged);
             this.dgv_业务员.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv_业务员_DataError);
             this.btn_保存业务员提成.Click += new System.EventHandler(this.btn_保存业务员提成_Click);
-            this.btn_查询.MagicQuery查询事件 += new global::Common.MagicQuery.NewCondQueryHanlder(this.btn_查询_MagicQuery查询事件);
             this.GoodsTypeTree = new Common.GoodsTree();
             this.dgv_Main = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.btn_查询 = new Common.MagicQuery();
@@ -257,7 +256,7 @@ namespace ItemsSetting
             this.btn_查询.Name = "btn_查询";
             this.btn_查询.Size = new System.Drawing.Size(23, 19);
             this.btn_查询.TabIndex = 116;
-            this.btn_查询.MagicQuery查询事件 += new Common.MagicQueryHandle(this.btn_查询_MagicQuery查询事件);
+            this.btn_查询.MagicQuery查询事件 += new Common.MagicQuery.NewCondQueryHanlder(this.btn_查询_MagicQuery查询事件);
             // 
             // txt_合计
             // 

@@ -5,8 +5,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Data.SqlClient;
 using System.Data;
-using Parameter;
-using Function;
 using Frame;
 namespace ItemsSetting
 {
