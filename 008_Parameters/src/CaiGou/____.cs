@@ -55,7 +55,7 @@ namespace Parameters.CaiGou
                 // unaudited again.
                 p.票状态 = "U4";
 
-                if (biz_Piao_In.Modify(p, "U3") == false)
+                if (biz_Piao_In.Modify(p, "票状态") == false)
                 { throw new System.Exception("系统忙，请稍后重试!"); }
 
                 //转换得一批【库存明细子项】
@@ -461,7 +461,7 @@ namespace Parameters.CaiGou
 
                 //修改主票状态为原票记录
                 piao.票状态 = "UU";
-                if (biz_Piao_In.Modify(piao, "U3") == false)
+                if (biz_Piao_In.Modify(piao, "票状态") == false)
                 { throw new System.Exception("系统忙，请稍后重试!"); }
 
                 //获取子项目并增减库存
@@ -674,7 +674,7 @@ namespace Parameters.CaiGou
 
                 //修改主票状态为原票记录
                 piao.票状态 = "UU";
-                if (biz_Piao_In.Modify(piao, "U3") == false)
+                if (biz_Piao_In.Modify(piao, "票状态") == false)
                 { throw new System.Exception("系统忙，请稍后重试!"); }
 
                 base_db.dbFunction.Commit();
@@ -752,7 +752,7 @@ namespace Parameters.CaiGou
                 return "入库金额保存失败";
             }
 
-            if (biz_Piao_In.Modify(oPiaoIn, "U3"))
+            if (biz_Piao_In.Modify(oPiaoIn, "票状态"))
             { return ""; }
             return "系统忙，请稍后重试!";
         }

@@ -156,7 +156,7 @@ namespace Parameters.XiaoShou
                     o_销售帐.进价 = Frame.CommFun.To_四舍五入(Parameters.ShangPin.成本核算.Get_平均成本价(o_销售帐.商品ID.ToString()), 4);
                     o_销售帐.成本金额 = Frame.CommFun.To_四舍五入(o_销售帐.进价 * o_销售帐.数量, 2);
                     o_销售帐.利润 = o_销售帐.销售金额 - o_销售帐.成本金额;
-                    if (false == biz_Soldalix_Out.Modify(o_销售帐, "库存分摊更新成功"))
+                    if (false == biz_Soldalix_Out.Modify(o_销售帐, "进价,成本金额,利润"))
                     {
                         throw new System.Exception("更新库存出错，库存分摊更新不成功！！！");
                     }
@@ -255,7 +255,7 @@ namespace Parameters.XiaoShou
                 oPiaoOut.利润 = deci_总利润;
             }
 
-            if (false == biz_Piao_Out.Modify(oPiaoOut, ""))
+            if (false == biz_Piao_Out.Modify(oPiaoOut))
             {
                 throw new System.Exception("更新销售票出错");
             }
