@@ -138,7 +138,12 @@ namespace DevComponents.DotNetBar
         public bool CloseButtonVisible { get; set; }
         public Rectangle CloseButtonBounds { get; internal set; }
         public Rectangle DisplayRectangle { get; internal set; }
-        public Control AttachedControl { get; set; }
+        public Control AttachedControl
+        {
+            get { return attached; }
+            set { attached = value; Owner?.ShowSelected(); }
+        }
+        private Control attached;
         public bool IsSelected { get { return Owner != null && Owner.SelectedTab == this; } }
         public override bool Visible
         {
@@ -180,22 +185,16 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public enum eEventSource { Code, Mouse, Keyboard }
-
     public class TabStripTabChangedEventArgs : EventArgs
     {
-        public TabStripTabChangedEventArgs(TabItem oldTab, TabItem newTab, eEventSource source)
-        {
-            OldTab = oldTab; NewTab = newTab; EventSource = source;
-        }
-        public TabItem OldTab { get; }
-        public TabItem NewTab { get; }
-        public eEventSource EventSource { get; }
     }
 
     /// <summary>A row of tabs drawn at the top; clicking one selects it and shows its attached control.</summary>
-    public abstract class TabHost : Control
+    public abstract class TabHost : Control, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         protected const int HeaderHeight = 24;
         private TabItem selected;
 
@@ -227,31 +226,43 @@ namespace DevComponents.DotNetBar
         public TabItem SelectedTab
         {
             get { return selected; }
-            set { Select(value, eEventSource.Code); }
+            set { Select(value, true); }
         }
 
+        /// <summary>An index set before its tab is added (as designer code does) applies once the tabs are there.</summary>
         public int SelectedTabIndex
         {
             get { return selected == null ? -1 : Tabs.IndexOf(selected); }
-            set { SelectedTab = value >= 0 && value < Tabs.Count ? Tabs[value] : null; }
+            set
+            {
+                pendingIndex = value;
+                if (value >= 0 && value < Tabs.Count) { pendingIndex = -1; SelectedTab = Tabs[value]; }
+            }
         }
+        private int pendingIndex = -1;
 
-        protected void Select(TabItem tab, eEventSource source)
+        protected void Select(TabItem tab, bool raise)
         {
             if (tab == selected) return;
-            TabItem old = selected;
             selected = tab;
-            foreach (TabItem t in Tabs)
-                if (t.AttachedControl != null) t.AttachedControl.Visible = t == tab;
-            tab?.AttachedControl?.BringToFront();
-            Invalidate();
-            SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(old, tab, source));
+            ShowSelected();
+            if (raise) SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs());
         }
 
+        /// <summary>Keeps a tab selected while tabs are added and removed; this raises no event.</summary>
         internal void TabsChanged()
         {
-            if (selected != null && !Tabs.Contains(selected)) { selected = null; Select(Tabs.Count > 0 ? Tabs[0] : null, eEventSource.Code); }
-            else if (selected == null && Tabs.Count > 0) Select(Tabs[0], eEventSource.Code);
+            if (pendingIndex >= 0 && pendingIndex < Tabs.Count) { Select(Tabs[pendingIndex], false); pendingIndex = -1; }
+            else if (selected == null || !Tabs.Contains(selected)) Select(Tabs.Count > 0 ? Tabs[0] : null, false);
+            ShowSelected();
+        }
+
+        /// <summary>Shows the selected tab's attached control and hides the others'.</summary>
+        internal void ShowSelected()
+        {
+            foreach (TabItem t in Tabs)
+                if (t.AttachedControl != null) t.AttachedControl.Visible = t == selected;
+            selected?.AttachedControl?.BringToFront();
             Invalidate();
         }
 
@@ -293,7 +304,7 @@ namespace DevComponents.DotNetBar
             {
                 if (t.Visible && t.DisplayRectangle.Contains(e.Location))
                 {
-                    Select(t, eEventSource.Mouse);
+                    Select(t, true);
                     t.OnMouseDown(e);
                     break;
                 }
@@ -309,12 +320,6 @@ namespace DevComponents.DotNetBar
         public eTabStripStyle TabStyle { get { return Style; } set { Style = value; } }
         public int SelectedIndex { get { return SelectedTabIndex; } set { SelectedTabIndex = value; } }
         public void DispControlContainer() { }
-
-        protected override void OnControlAdded(ControlEventArgs e)
-        {
-            base.OnControlAdded(e);
-            if (e.Control is TabControlPanel p && p.TabItem != null && p.TabItem != SelectedTab) p.Visible = false;
-        }
     }
 
     /// <summary>The close and menu buttons of a tab control.</summary>
@@ -379,7 +384,6 @@ namespace DevComponents.DotNetBar
 
         public void SetBalloonCaption(Control control, string caption) { tip.ToolTipTitle = caption ?? ""; }
         public void SetBalloonText(Control control, string text) { tip.SetToolTip(control, text); }
-        public string GetBalloonText(Control control) { return tip.GetToolTip(control); }
 
         /// <summary>Shows a message next to a control at once.</summary>
         public void ShowAlert(string text, Control control) { tip.Show(text ?? "", control, 0, control.Height, 3000); }
@@ -434,8 +438,11 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>Tool or status bar: a strip that shows its items' texts.</summary>
-    public class Bar : Control
+    public class Bar : Control, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         public SubItemsCollection Items { get; } = new SubItemsCollection();
         public eDotNetBarStyle Style { get; set; }
         public eDockSide DockSide { get; set; }
@@ -478,8 +485,6 @@ namespace DevComponents.DotNetBar
         public eColorSchemePart HotExpandLineColorSchemePart { get; set; }
         public Color HotGripDarkColor { get; set; }
         public eColorSchemePart HotGripDarkColorSchemePart { get; set; }
-        public Color HotGripLightColor { get; set; }
-        public eColorSchemePart HotGripLightColorSchemePart { get; set; }
     }
 
     /// <summary>Panel with styles that holds a batch of item controls.</summary>
@@ -506,6 +511,14 @@ namespace DevComponents.DotNetBar
     public class Office2007Form : Form
     {
         public bool EnableGlass { get; set; }
+    }
+
+    public class Office2007RibbonForm : Office2007Form
+    {
+    }
+
+    public class SelectedTabChangedEventArgs : EventArgs
+    {
     }
 
     public class StyleManager : Component
