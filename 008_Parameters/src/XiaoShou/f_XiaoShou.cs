@@ -26,7 +26,7 @@ namespace Parameters.XiaoShou
         public stru_销售一种收款信息[] stru_收款方式;
         public string str_备注;
         public string str_付款说明;
-        public o_FRecAccount.enumFinanceRec 财务记录类型;
+        public enumFinanceRec 财务记录类型;
         public int 顾客ID;
         public string S顾客;
         public DateTime 日期;
