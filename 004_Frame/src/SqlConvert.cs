@@ -103,10 +103,10 @@ namespace Frame
                 sql = Regex.Replace(sql, @"decimal\(20,2\)", "decimal(9,2)");
 
                 // This runs for every non-Access engine; the functions after it run only for
-                // SQLite.
+                // the single-machine edition on SQLite.
                 sql = SqlConvert.SqlLite_去掉str函数(sql);
 
-                if (global_Set.str_单机数据库类型 == "SQLite")
+                if (global_Set.isAccessDatabase && global_Set.str_单机数据库类型 == "SQLite")
                 {
                     sql = SqlConvert.SqlLite_函数转换by_sql(sql);
                 }
@@ -293,6 +293,8 @@ namespace Frame
 
             sql_new = Regex.Replace(sql_new, "getutcdate\\(\\)", "datetime('now')", RegexOptions.IgnoreCase);
 
+            sql_new = SqlLite_TSql函数转换(sql_new);
+
 
             return sql_new;
         }
@@ -305,11 +307,11 @@ namespace Frame
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static string SqlLite_top_to_limit(object str_Old)
         {
-            // The positional TOP pass runs first, then each SELECT...FROM span goes through
+            // The positional TOP pass runs first, then each isnull( goes through
             // CorrectString.
             str_Old = Replace_Top_to_limit_by_Location(str_Old);
 
-            return Regex.Replace((string)str_Old,@"SELECT[\w\W]+?FROM",CorrectString, RegexOptions.IgnoreCase|RegexOptions.Compiled);
+            return Regex.Replace((string)str_Old,@"\bisnull\s*\(",CorrectString, RegexOptions.IgnoreCase|RegexOptions.Compiled);
         }
 
         /// <summary>
@@ -320,29 +322,35 @@ namespace Frame
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static string Replace_Top_to_limit_by_Location(object str_Old)
         {
-            // The match is case-sensitive and needs a trailing space, so "TOP " is left untouched.
-            if (!((string)str_Old).Contains("top "))
+            // "select top n" loses its "top n", and " limit n" goes at the end of that select:
+            // before the parenthesis that closes the subquery it stands in, or at the end of the
+            // statement. Each pass moves the last TOP, so inner selects are done first.
+            MatchCollection tops = Regex.Matches((string)str_Old, @"\bselect(\s+distinct)?\s+top\s+(\d+)\s", RegexOptions.IgnoreCase);
+            if (tops.Count == 0)
             {
                 return (string)str_Old;
             }
-
-            int p1 = ((string)str_Old).IndexOf("top ");
-
-            // The number is the first digit run found before "top ", not after it.
-            string str_Number = Regex.Match(((string)str_Old).Substring(0, p1), @"\d+", RegexOptions.IgnoreCase).Value;
-
-            str_Old = Regex.Replace(((string)str_Old).Substring(0, p1), "(select)+" + str_Number, "", RegexOptions.IgnoreCase) + ((string)str_Old).Substring(p1, ((string)str_Old).Length - p1);
-
-            int p2 = ((string)str_Old).IndexOf("top ");
-
-            // p2+7 covers "top " and the three characters after it. Only that span's "top "
-            // becomes "(n)", so each pass removes at least one "top " and the recursion ends.
-            string str_Outer = ((string)str_Old).Substring(0, p2 + 7);
-
-            string str_Inner = ((string)str_Old).Substring(p2 + 7, ((string)str_Old).Length - p2 - 7);
-
-            str_Old = str_Outer.Replace("top ", "(" + str_Number + ")") + str_Inner;
-
+            Match m = tops[tops.Count - 1];
+            string s = (string)str_Old;
+            int end = s.Length;
+            int depth = 0;
+            bool quote = false;
+            for (int i = m.Index + m.Length; i < s.Length; i++)
+            {
+                char c = s[i];
+                if (c == '\'') quote = !quote;
+                else if (quote) continue;
+                else if (c == '(') depth++;
+                else if (c == ')' && depth-- == 0) { end = i; break; }
+            }
+            string body = s.Substring(m.Index + m.Length, end - m.Index - m.Length).TrimEnd();
+            string tail = "";
+            if (end == s.Length && body.EndsWith(";"))
+            {
+                body = body.Substring(0, body.Length - 1);
+                tail = ";";
+            }
+            str_Old = s.Substring(0, m.Index) + "select" + m.Groups[1].Value + " " + body + " limit " + m.Groups[2].Value + tail + s.Substring(end);
             return Replace_Top_to_limit_by_Location(str_Old);
         }
 
@@ -354,18 +362,8 @@ namespace Frame
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static string CorrectString(object match)
         {
-            string var = ((Capture)match).Value;
-
-            // The first isnull(...) text found in the span is inserted right after "ifnull(".
-            Match m  = Regex.Match(var,@"isnull\([\w\W]+?\)",RegexOptions.IgnoreCase);
-
-            var =  Regex.Replace(var,@"isnull\(","ifnull(" + m.Value,RegexOptions.IgnoreCase);
-
-            // Every opening parenthesis in the SELECT...FROM span is removed, including the one
-            // just inserted.
-            var = Regex.Replace(var,@"\(" ,"",RegexOptions.IgnoreCase); 
-
-            return var;
+            // isnull(a,b) is ifnull(a,b) in SQLite; isnull itself is an operator keyword there.
+            return "ifnull(";
         }
 
         /// <summary>
@@ -376,16 +374,12 @@ namespace Frame
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static string SqlLite_年月日函数转换(object s)
         {
+            // year(d), month(d) and day(d) become the number strftime reads from d.
+            s = ReplaceCall((string)s, "year", a => "cast(strftime('%Y'," + a[0] + ") as integer)");
 
-            // $0 already includes the closing parenthesis, so year(d) becomes year(d),1) here and
-            // strftime('%Y',d),1) after line 338.
-            s = Regex.Replace((string)s, @"(?<=year\()-?[\w' ,:\-]+?(\))", "$0,1)", RegexOptions.IgnoreCase);
+            s = ReplaceCall((string)s, "month", a => "cast(strftime('%m'," + a[0] + ") as integer)");
 
-            // The month argument must end in a digit that has no / before it; month( itself is not
-            // renamed.
-            s = Regex.Replace((string)s, @"(?<=month\()-?[\w' ,:\-]+?(?<=(?<!/)\d)(\))", "$0,1)", RegexOptions.IgnoreCase);
-
-            s = Regex.Replace((string)s, @"year\(", "strftime(\'%Y\',", RegexOptions.IgnoreCase);
+            s = ReplaceCall((string)s, "day", a => "cast(strftime('%d'," + a[0] + ") as integer)");
 
             return (string)s;
         }
@@ -398,9 +392,10 @@ namespace Frame
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static string Left_to_substr(object s)
         {
-            // Arguments starting with N' are skipped. The first argument may not contain
-            // parentheses, so nested calls are not rewritten.
-            return Regex.Replace((string)s, @"(left|right)\((?!N')[^(\)]+?,[^)]+?\)", Left_to_substr_once, RegexOptions.IgnoreCase|RegexOptions.Compiled);
+            // left(a,n) is the first n characters, right(a,n) the last n.
+            s = ReplaceCall((string)s, "left", a => a.Count == 2 ? Left_to_substr_once("substr(" + a[0] + ",1," + a[1] + ")") : "left(" + string.Join(",", a) + ")");
+
+            return ReplaceCall((string)s, "right", a => a.Count == 2 ? Left_to_substr_once("substr(" + a[0] + ",-(" + a[1] + "))") : "right(" + string.Join(",", a) + ")");
         }
 
         /// <summary>
@@ -411,15 +406,139 @@ namespace Frame
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static string Left_to_substr_once(object match)
         {
-            string var = ((Capture)match).Value;
-
-            var = Regex.Replace(var, "(left|right)\\(", "substr(", RegexOptions.IgnoreCase);
+            string var = (string)match;
 
             // A double-quoted "Y" inside a converted call becomes a single-quoted literal.
             var = Regex.Replace(var, @"""Y""", "'Y'");
 
 
             return var;
+        }
+
+        /// <summary>
+        /// The T-SQL forms the program's SQL uses that SQLite lacks: getdate(), len(), datediff(),
+        /// convert(), table hints (nolock) and the N prefix of text literals.
+        /// </summary>
+        static string SqlLite_TSql函数转换(string sql)
+        {
+            sql = Regex.Replace(sql, @"\bgetdate\s*\(\s*\)", "datetime('now','localtime')", RegexOptions.IgnoreCase);
+
+            sql = Regex.Replace(sql, @"\blen\s*\(", "length(", RegexOptions.IgnoreCase);
+
+            sql = Regex.Replace(sql, @"\s*\bwith\s*\(\s*nolock\s*\)|\s*\(\s*nolock\s*\)", "", RegexOptions.IgnoreCase);
+
+            sql = Regex.Replace(sql, @"(?<=[\s,(=<>+]|^)N'", "'");
+
+            sql = ReplaceCall(sql, "datediff", a => a.Count == 3 ? SqlLite_datediff(a[0].Trim().ToLower(), a[1], a[2]) : "datediff(" + string.Join(",", a) + ")");
+
+            sql = ReplaceCall(sql, "convert", a => a.Count >= 2 ? SqlLite_convert(a[0].Trim().ToLower(), a[1], a.Count > 2 ? a[2].Trim() : "") : "convert(" + string.Join(",", a) + ")");
+
+            return sql;
+        }
+
+        static string SqlLite_datediff(string part, string a, string b)
+        {
+            switch (part)
+            {
+                case "d": case "dd": case "day":
+                    return "cast(julianday(date(" + b + ")) - julianday(date(" + a + ")) as integer)";
+                case "m": case "mm": case "month":
+                    return "((cast(strftime('%Y'," + b + ") as integer) - cast(strftime('%Y'," + a + ") as integer)) * 12 + cast(strftime('%m'," + b + ") as integer) - cast(strftime('%m'," + a + ") as integer))";
+                case "yy": case "yyyy": case "year":
+                    return "(cast(strftime('%Y'," + b + ") as integer) - cast(strftime('%Y'," + a + ") as integer))";
+                case "hh": case "hour":
+                    return "cast(round((julianday(strftime('%Y-%m-%d %H:00:00'," + b + ")) - julianday(strftime('%Y-%m-%d %H:00:00'," + a + "))) * 24) as integer)";
+                case "mi": case "n": case "minute":
+                    return "cast(round((julianday(strftime('%Y-%m-%d %H:%M:00'," + b + ")) - julianday(strftime('%Y-%m-%d %H:%M:00'," + a + "))) * 1440) as integer)";
+                case "ss": case "s": case "second":
+                    return "cast(round((julianday(" + b + ") - julianday(" + a + ")) * 86400) as integer)";
+                case "ms": case "millisecond":
+                    return "cast(round((julianday(" + b + ") - julianday(" + a + ")) * 86400000) as integer)";
+            }
+            return "datediff(" + part + "," + a + "," + b + ")";
+        }
+
+        /// <summary>
+        /// convert(type, value[, style]): dates are kept as text yyyy-MM-dd HH:mm:ss, so a date
+        /// style is the part of that text it shows (23: the date, 108: the time, 120: both).
+        /// </summary>
+        static string SqlLite_convert(string type, string value, string style)
+        {
+            Match n = Regex.Match(type, @"^n?(var)?char\s*(\(\s*(\d+)\s*\))?$");
+            if (n.Success)
+            {
+                int start = 1;
+                int length = n.Groups[3].Success ? int.Parse(n.Groups[3].Value) : 0;
+                if (style == "23" || style == "111" || style == "112") { start = 1; length = length == 0 ? 10 : Math.Min(length, 10); }
+                else if (style == "108" || style == "8") { start = 12; length = length == 0 ? 8 : Math.Min(length, 8); }
+                else if (style == "120" || style == "20") { length = length == 0 ? 19 : Math.Min(length, 19); }
+                return length == 0 ? "cast(" + value + " as text)" : "substr(" + value + "," + start + "," + length + ")";
+            }
+            if (type.StartsWith("datetime") || type == "date" || type == "smalldatetime")
+            {
+                return "datetime(" + value + ")";
+            }
+            Match d = Regex.Match(type, @"^(decimal|numeric)\s*\(\s*\d+\s*,\s*(\d+)\s*\)$");
+            if (d.Success)
+            {
+                return "round(cast(" + value + " as real)," + d.Groups[2].Value + ")";
+            }
+            if (type == "int" || type == "bigint" || type == "smallint")
+            {
+                return "cast(" + value + " as integer)";
+            }
+            if (type == "float" || type == "real" || type == "money" || type.StartsWith("decimal") || type.StartsWith("numeric"))
+            {
+                return "cast(" + value + " as real)";
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// Replaces every call name(...) outside text literals, arguments split at their top-level
+        /// commas; calls nested in the arguments are replaced first.
+        /// </summary>
+        static string ReplaceCall(string sql, string name, Func<List<string>, string> make)
+        {
+            Regex head = new Regex(@"\b" + name + @"\s*\(", RegexOptions.IgnoreCase);
+            int from = 0;
+            while (true)
+            {
+                Match m = head.Match(sql, from);
+                if (!m.Success)
+                {
+                    return sql;
+                }
+                if (sql.Substring(0, m.Index).Split('\'').Length % 2 == 0)
+                {
+                    from = m.Index + m.Length;
+                    continue;
+                }
+                List<string> args = new List<string>();
+                int depth = 0, start = m.Index + m.Length, i = start;
+                bool quote = false;
+                for (; i < sql.Length; i++)
+                {
+                    char c = sql[i];
+                    if (c == '\'') quote = !quote;
+                    else if (quote) continue;
+                    else if (c == '(') depth++;
+                    else if (c == ')') { if (depth == 0) break; depth--; }
+                    else if (c == ',' && depth == 0) { args.Add(sql.Substring(start, i - start)); start = i + 1; }
+                }
+                if (i >= sql.Length)
+                {
+                    return sql;
+                }
+                args.Add(sql.Substring(start, i - start));
+                for (int k = 0; k < args.Count; k++)
+                {
+                    args[k] = ReplaceCall(args[k], name, make);
+                }
+                string rep = make(args);
+                sql = sql.Substring(0, m.Index) + rep + sql.Substring(i + 1);
+                from = m.Index + rep.Length;
+            }
         }
 
         /// <summary>

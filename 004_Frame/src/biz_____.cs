@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using garmevio; 
 using DevComponents.AdvTree;
 using alipay;
-using WxPayAPI;
 
 namespace Frame
 {

@@ -4,8 +4,6 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
-using AliPay;
-using WxPay;
 
 namespace Frame
 {

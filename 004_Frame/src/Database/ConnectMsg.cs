@@ -35,12 +35,22 @@ namespace Frame.Database
 
 
         /// <summary>
-        /// 根据当前配置生成数据库连接字符串(Access库或SQL Server)
+        /// 根据当前配置生成数据库连接字符串(Access库, SQLite库或SQL Server)
         /// </summary>
         public string getConnectString()
         {
             string dirPath = global_Set.AppStartPath + "/";
             string constr = "";
+
+            if (global_Set.isAccessDatabase && global_Set.str_单机数据库类型 == "SQLite")
+            {
+                // The SQLite file is AppStartPath/sIniDataBase.db. A missing file is an error
+                // rather than a new empty database, as a missing Access file is.
+                string dbPath = dirPath + global_Set.sIniDataBase + ".db";
+                sServerName = "";
+                sIniDataBase = dbPath;
+                return "Data Source=" + dbPath + ";FailIfMissing=True";
+            }
 
             if (global_Set.isAccessDatabase)
             {
@@ -58,7 +68,7 @@ namespace Frame.Database
                 {
                     constr = "Provider = Microsoft.Jet.OLEDB.4.0;Data Source=" + path;
                 }
-                if (global_Set.str_单机数据库类型 == "MySQL")
+                if (global_Set.str_单机数据库类型 == "Access")
                 {
                     constr = "Provider = Microsoft.ACE.OLEDB.12.0;Data Source=" + path + ";Jet OLEDB:Database Password=" + accessPassword;
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
+using System.Data.SQLite;
 using System.Windows.Forms;
 
 namespace Frame.Database
@@ -52,7 +53,8 @@ namespace Frame.Database
             {
                 return false;
             }
-            if (conMsg1.sLoginName == "")
+            // The single-machine edition has no login name.
+            if (conMsg1.sLoginName == "" && !global_Set.isAccessDatabase)
             {
                 return false;
             }
@@ -167,7 +169,7 @@ namespace Frame.Database
 
         #endregion **************  关闭数据库连接■■■■
 
-        #region *****创建下面的方法为的只是适应于不同的数据库,均为OLEDB接口****■■■■✬-
+        #region *****创建下面的方法为的只是适应于不同的数据库****■■■■✬-
 
 
         /// <summary>
@@ -181,13 +183,13 @@ namespace Frame.Database
             if (global_Set.isAccessDatabase)
             {
                 //通常是单机
-                if (global_Set.str_单机数据库类型 == "OleDbConnection") return new OleDbConnection();
-
+                if (global_Set.str_单机数据库类型 == "Access") return new OleDbConnection();
+                if (global_Set.str_单机数据库类型 == "SQLite") return new SQLiteConnection();
 
             }
             else
             {
-                return new OleDbConnection();
+                return new SqlConnection();
             }
             return null;
         }
@@ -202,12 +204,13 @@ namespace Frame.Database
             {
 
                 //通常是单机
-                if (global_Set.str_单机数据库类型 == "OleDbConnection") return new OleDbCommand();
+                if (global_Set.str_单机数据库类型 == "Access") return new OleDbCommand();
+                if (global_Set.str_单机数据库类型 == "SQLite") return new SQLiteCommand();
 
             }
             else
             {
-                return new OleDbCommand();
+                return new SqlCommand();
             }
             return null;
         }
@@ -221,17 +224,18 @@ namespace Frame.Database
             if (global_Set.isAccessDatabase)
             {
                 //通常是单机
-                if (global_Set.str_单机数据库类型 == "OleDbConnection") return new OleDbDataAdapter();
+                if (global_Set.str_单机数据库类型 == "Access") return new OleDbDataAdapter();
+                if (global_Set.str_单机数据库类型 == "SQLite") return new SQLiteDataAdapter();
 
             }
             else
             {
-                return new OleDbDataAdapter();
+                return new SqlDataAdapter();
             }
             return null;
         }
 
-        #endregion *****创建上面的方法为的只是适应于不同的数据库,均为OLEDB接口****■■■■
+        #endregion *****创建上面的方法为的只是适应于不同的数据库****■■■■
 
         #region ************** 事务处理 ■■■■✬■✪■☤-
 
@@ -279,9 +283,9 @@ namespace Frame.Database
             }
             catch (Exception ex2)
             {
-                // MyException instances are not logged, which keeps expected, application-raised
+                // NoSendMessageException instances are not logged, which keeps expected, application-raised
                 // errors out of the SQL error log.
-                if ((ex2 != null) && (ex2.GetType() != typeof(MyException)))
+                if ((ex2 != null) && (ex2.GetType() != typeof(NoSendMessageException)))
                 {
 
                     SaveLog.Write_Sql("StackTrace:" + ex2.Message + "Source:" + ex2.StackTrace, SqlLogType.Error);
@@ -289,7 +293,7 @@ namespace Frame.Database
             }
             // The flag is cleared even if the rollback itself failed, so the object can be reused.
             this._isDoing_事务 = false;
-            if ((ex != null) && (ex.GetType() != typeof(MyException)))
+            if ((ex != null) && (ex.GetType() != typeof(NoSendMessageException)))
             {
                 SaveLog.Write_Sql("StackTrace:" + ex.Message + "Source:" + ex.StackTrace, SqlLogType.Error);
             }
@@ -387,10 +391,8 @@ namespace Frame.Database
                         // This runs as a second command on the same open connection, so @@identity
                         // still refers to the insert just executed. Closing the connection between
                         // the two commands would lose it.
-                        dbCommandBase.CommandText = "select @@identity";
-                        // This is a direct cast, so it needs the scalar to come back boxed as an
-                        // int.
-                        AutoID = (int)dbCommandBase.ExecuteScalar();
+                        dbCommandBase.CommandText = LastIdSql();
+                        AutoID = System.Convert.ToInt32(dbCommandBase.ExecuteScalar());
                     }
                     else//联网版
                     {
@@ -1029,27 +1031,23 @@ namespace Frame.Database
             // -1 signals that the value could not be read, either on connection failure or on a
             // non-throwing error.
             int nID = -1;
-            if (!IniConnect(conMsg))
+            // This only reflects an insert made earlier on the same open connection, so it is
+            // meaningful only inside a transaction, where the connection is kept open; an open
+            // connection is therefore used as it is, not replaced by a new one.
+            if ((this.dbConnectBase == null || this.dbConnectBase.State != ConnectionState.Open) && !IniConnect(conMsg))
             {
                 return nID;
             }
             dbCommandBase.CommandType = CommandType.Text;
             dbCommandBase.Connection = this.dbConnectBase;
-            // This only reflects an insert made earlier on the same open connection, so it is
-            // meaningful only inside a transaction, where the connection is kept open.
-            dbCommandBase.CommandText = "select @@identity";
-            if (global_Set.str_单机数据库类型 == "OleDbConnection")
-            {
-                dbCommandBase.CommandText = "select @@identity";
-            }
+            dbCommandBase.CommandText = LastIdSql();
             try
             {
                 if (dbCommandBase.Connection.State != ConnectionState.Open)
                 {
                     dbCommandBase.Connection.Open();
                 }
-                // A direct cast, so the scalar must be boxed as an int.
-                nID = (int)dbCommandBase.ExecuteScalar();
+                nID = System.Convert.ToInt32(dbCommandBase.ExecuteScalar());
             }
             catch (Exception exp)
             {
@@ -1076,6 +1074,19 @@ namespace Frame.Database
             }
             SaveLog.Write_Sql(dbCommandBase.CommandText, SqlLogType.OK_Query);
             return nID;
+        }
+
+        /// <summary>
+        /// The statement that reads the last identity made on this connection: SQLite keeps it
+        /// as last_insert_rowid(), Access and SQL Server as @@identity.
+        /// </summary>
+        private static string LastIdSql()
+        {
+            if (global_Set.isAccessDatabase && global_Set.str_单机数据库类型 == "SQLite")
+            {
+                return "select last_insert_rowid()";
+            }
+            return "select @@identity";
         }
 
         /// <summary>
@@ -1138,11 +1149,18 @@ namespace Frame.Database
                     dbCommandBase.Connection.Open();
                 }
                 int iResult = 0;
-                // The adapter class created here must match the builder used. iMakeAdapter returns
-                // an OleDbDataAdapter, so the casts below rely on that type.
+                // The adapter class created here must match the builder used: iMakeAdapter
+                // returns the adapter of the engine, so the casts below rely on that type.
                 if (global_Set.isAccessDatabase)
                 {
-                    if (global_Set.str_单机数据库类型 == "OleDbConnection")
+                    if (global_Set.str_单机数据库类型 == "SQLite")
+                    {
+                        SQLiteDataAdapter a_test = (SQLiteDataAdapter)objDataAdapter;
+                        SQLiteCommandBuilder w_test = new SQLiteCommandBuilder(a_test); //生成Insert,update,和delete等语句
+                        iResult = a_test.Update(dtNewData);
+                        a_test.Dispose();
+                    }
+                    else if (global_Set.str_单机数据库类型 != "Access")
                     {
                         MessageBox.Show("没找到DbCommand!");
                     }

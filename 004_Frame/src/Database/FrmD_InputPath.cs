@@ -1,4 +1,3 @@
-using BusinessLogic;
 using System;
 using System.ComponentModel;
 using System.Data;

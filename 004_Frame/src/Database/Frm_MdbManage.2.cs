@@ -3,12 +3,11 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 using DevComponents.DotNetBar;
-using Frame.Class;
 
 
 namespace Frame.Database
 {
-    public partial class Frm_MdbManage : Frame.Class.FrmBaseFrame
+    public partial class Frm_MdbManage : Frame.FrmBaseFrame
     {
         /// <summary>
         /// 刷新数据库列表方法

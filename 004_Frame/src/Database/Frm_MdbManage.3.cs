@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Frame.XmlConfig;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 

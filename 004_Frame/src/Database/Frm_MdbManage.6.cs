@@ -2,14 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Frame.Common2006;
-using Frame.Common2006.Common;
-using Frame.Common2006.Web;
-using Frame.Common2006.Sql;
 
 namespace Frame.Database
 {
-    public partial class Frm_MdbManage : Frame.Common2006.FrmBaseFrame
+    public partial class Frm_MdbManage : Frame.FrmBaseFrame
     {
         /// <summary>
         /// Each helper takes plain object arguments and casts inside, so a caller passing the wrong

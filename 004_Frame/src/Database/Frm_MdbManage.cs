@@ -6,12 +6,7 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.IO;
 using System.Windows.Forms;
-using Frame.Core;
-using Frame.Status;
-using Frame.WebReference;
-using Frame.Base;
 using System.Data;
-using Frame.Forms;
 using System.Runtime.InteropServices;//P-可移动设备托管代码服务
 
 namespace Frame.Database

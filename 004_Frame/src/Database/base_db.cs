@@ -1,8 +1,5 @@
-using DevComponents.DotNetBar;
 using System.Windows.Forms;
 using System.Net.Mail;
-using DevComponents.Editors.DateTimeAdv;
-using DevComponents.Editors;
 using System.Management;
 
 

@@ -4,7 +4,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Frame.Classes;
 
 namespace Frame.MyControls
 {

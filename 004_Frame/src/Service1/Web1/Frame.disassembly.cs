@@ -13,6 +13,11 @@ namespace Frame.Service1.Web1
     {
         private object[] results;
 
+        internal Add_SimpleServiceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseIfFailed(object c)
         {
@@ -34,6 +39,11 @@ namespace Frame.Service1.Web1
     public class addXuanChuanCompletedEventArgs : AsyncCompletedEventArgs
     {
         private object[] results;
+
+        internal addXuanChuanCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseIfFailed(object c)
@@ -57,6 +67,11 @@ namespace Frame.Service1.Web1
     {
         private object[] results;
 
+        internal Check_WenXinZhiFuCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseIfFailed(object c)
         {
@@ -78,6 +93,11 @@ namespace Frame.Service1.Web1
     public class editXuanChuanCompletedEventArgs : AsyncCompletedEventArgs
     {
         private object[] results;
+
+        internal editXuanChuanCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseIfFailed(object c)
@@ -101,6 +121,11 @@ namespace Frame.Service1.Web1
     {
         private object[] results;
 
+        internal Get_CardGameServerIPCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseIfFailed(object c)
         {
@@ -123,6 +148,11 @@ namespace Frame.Service1.Web1
     {
         private object[] results;
 
+        internal Get_DownLoadURLCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseIfFailed(object c)
         {
@@ -144,6 +174,11 @@ namespace Frame.Service1.Web1
     public class Get_PaySetCompletedEventArgs : AsyncCompletedEventArgs
     {
         private object[] results;
+
+        internal Get_PaySetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseIfFailed(object c)
@@ -177,6 +212,11 @@ namespace Frame.Service1.Web1
     {
         private object[] results;
 
+        internal Get_PaySetPublic_PrivateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseIfFailed(object c)
         {
@@ -208,6 +248,11 @@ namespace Frame.Service1.Web1
     public class Get_ReportsCompletedEventArgs : AsyncCompletedEventArgs
     {
         private object[] results;
+
+        internal Get_ReportsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseIfFailed(object c)
@@ -241,6 +286,11 @@ namespace Frame.Service1.Web1
     {
         private object[] results;
 
+        internal Modify_SimpleServiceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseIfFailed(object c)
         {
@@ -263,6 +313,11 @@ namespace Frame.Service1.Web1
     {
         private object[] results;
 
+        internal Get_TestMsgCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseIfFailed(object c)
         {
@@ -284,6 +339,11 @@ namespace Frame.Service1.Web1
     public class QueryXuanChuanCompletedEventArgs : AsyncCompletedEventArgs
     {
         private object[] results;
+
+        internal QueryXuanChuanCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseIfFailed(object c)
@@ -317,6 +377,11 @@ namespace Frame.Service1.Web1
     {
         private object[] results;
 
+        internal querySoftXuanChuanCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseIfFailed(object c)
         {
@@ -339,6 +404,11 @@ namespace Frame.Service1.Web1
     {
         private object[] results;
 
+        internal querySoftXuanChuanDateTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseIfFailed(object c)
         {
@@ -360,6 +430,11 @@ namespace Frame.Service1.Web1
     public class Query_SimpleServiceCompletedEventArgs : AsyncCompletedEventArgs
     {
         private object[] results;
+
+        internal Query_SimpleServiceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseIfFailed(object c)

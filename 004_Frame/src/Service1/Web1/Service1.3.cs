@@ -144,11 +144,11 @@ namespace Frame.Service1.Web1 {
         private void OnSetIPOperationCompleted(object arg) {
             // If w is null when the call finishes, the result, any error and the user state are
             // dropped without notice.
-            if ((this.w != null)) {
+            if ((this.SetIPCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are passed through unchanged. Handlers must check them
                 // before reading results, because a failed call has no result values.
-                this.w(this, new SetIPCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetIPCompleted(this, new SetIPCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -184,9 +184,9 @@ namespace Frame.Service1.Web1 {
         
         private void OnGetIPOperationCompleted(object arg) {
             // If z is null when the call finishes, the outcome of GetIP is discarded.
-            if ((this.z != null)) {
+            if ((this.GetIPCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.z(this, new GetIPCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetIPCompleted(this, new GetIPCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -228,9 +228,9 @@ namespace Frame.Service1.Web1 {
         
         private void OnSetIP2OperationCompleted(object arg) {
             // If aa is null, the SetIP2 outcome, including a server error, is discarded.
-            if ((this.aa != null)) {
+            if ((this.SetIP2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aa(this, new SetIP2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetIP2Completed(this, new SetIP2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -272,9 +272,9 @@ namespace Frame.Service1.Web1 {
         
         private void OnGetIP2OperationCompleted(object arg) {
             // If ab is null, the GetIP2 outcome is discarded.
-            if ((this.ab != null)) {
+            if ((this.GetIP2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ab(this, new GetIP2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetIP2Completed(this, new GetIP2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -317,9 +317,9 @@ namespace Frame.Service1.Web1 {
 
         private void OnSetIP_NewOperationCompleted(object arg) {
             // If ac is null, the SetIP_New outcome is discarded.
-            if ((this.ac != null)) {
+            if ((this.SetIP_NewCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ac(this, new SetIP_NewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetIP_NewCompleted(this, new SetIP_NewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -54,11 +54,11 @@ namespace Frame.Service1.Web1 {
         private void OnSetIP_FromNewseaOperationCompleted(object arg) {
             // The completion event is raised only when a handler is attached; with no handler the
             // result and any error from the background call are dropped silently.
-            if ((this.ad != null)) {
+            if ((this.SetIP_FromNewseaCompleted != null)) {
                 // The framework always passes InvokeCompletedEventArgs to this callback, so the
                 // cast does not fail for calls started through InvokeAsync.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ad(this, new SetIP_FromNewseaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetIP_FromNewseaCompleted(this, new SetIP_FromNewseaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -95,9 +95,9 @@ namespace Frame.Service1.Web1 {
         private void OnAddNewSeaIDOperationCompleted(object arg) {
             // Same rule as the other completion handlers: nothing is raised unless a handler is
             // attached.
-            if ((this.ae != null)) {
+            if ((this.AddNewSeaIDCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ae(this, new AddNewSeaIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddNewSeaIDCompletedEvent(this, new AddNewSeaIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -132,9 +132,9 @@ namespace Frame.Service1.Web1 {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnEditNewSeaIDOperationCompleted(object arg) {
-            if ((this.af != null)) {
+            if ((this.EditNewSeaIDCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.af(this, new EditNewSeaIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.EditNewSeaIDCompletedEvent(this, new EditNewSeaIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -175,9 +175,9 @@ namespace Frame.Service1.Web1 {
         private void OnGetNewSeaIDs2OperationCompleted(object arg) {
             // The event args read the returned string and str_Err from the same Results array, in
             // the same index order as the blocking call.
-            if ((this.ag != null)) {
+            if ((this.GetNewSeaIDs2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ag(this, new GetNewSeaIDs2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetNewSeaIDs2CompletedEvent(this, new GetNewSeaIDs2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -212,9 +212,9 @@ namespace Frame.Service1.Web1 {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGetNewSeaIDOperationCompleted(object arg) {
-            if ((this.ah != null)) {
+            if ((this.GetNewSeaIDCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ah(this, new GetNewSeaIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetNewSeaIDCompletedEvent(this, new GetNewSeaIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -254,9 +254,9 @@ namespace Frame.Service1.Web1 {
         private void OnGetNewSeaIDObjectCellOperationCompleted(object arg) {
             // The event args receive the raw Results array, so the os_NewSeaID cast happens when
             // the result is read, not here.
-            if ((this.ai != null)) {
+            if ((this.GetNewSeaIDObjectCellCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ai(this, new GetNewSeaIDObjectCellCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetNewSeaIDObjectCellCompletedEvent(this, new GetNewSeaIDObjectCellCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -293,9 +293,9 @@ namespace Frame.Service1.Web1 {
         private void OnGet_QQsOperationCompleted(object arg) {
             // Raised on the context captured by InvokeAsync, which in a Windows Forms app is
             // usually the UI thread that started the call.
-            if ((this.aj != null)) {
+            if ((this.Get_QQsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aj(this, new Get_QQsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Get_QQsCompletedEvent(this, new Get_QQsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -331,9 +331,9 @@ namespace Frame.Service1.Web1 {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGet_osXHKFOperationCompleted(object arg) {
-            if ((this.ak != null)) {
+            if ((this.Get_osXHKFCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ak(this, new Get_osXHKFCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Get_osXHKFCompletedEvent(this, new Get_osXHKFCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -52,7 +52,7 @@ namespace Frame.Service1.Web1
             // The completion handler reads bc once per call. If no handler is attached when the
             // call finishes, the result and any error are dropped, and an async failure then goes
             // unseen.
-            if ((this.bc != null)) {
+            if ((this.EditWEJxcCompleted != null)) {
                 // InvokeAsync always passes an InvokeCompletedEventArgs to this callback, so the
                 // cast holds. The Results, Error, Cancelled and UserState values are copied into
                 // the typed event args unchanged.
@@ -61,7 +61,7 @@ namespace Frame.Service1.Web1
                 // posts to the synchronization context captured when the call began. In a Windows
                 // Forms program started from the UI thread, this handler may update controls
                 // directly.
-                this.bc(this, new EditWEJxcCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.EditWEJxcCompleted(this, new EditWEJxcCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -98,9 +98,9 @@ namespace Frame.Service1.Web1
         private void OnWebJxc_Client_QueryItemsOperationCompleted(object arg) {
             // As with the other completion handlers, this raises bd only if it is non-null. A
             // missing handler silently discards the returned phone items.
-            if ((this.bd != null)) {
+            if ((this.WebJxc_Client_QueryItemsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bd(this, new WebJxc_Client_QueryItemsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.WebJxc_Client_QueryItemsCompleted(this, new WebJxc_Client_QueryItemsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -137,9 +137,9 @@ namespace Frame.Service1.Web1
         private void OnWebJxc_Client_RemoveItemOperationCompleted(object arg) {
             // If be is unset, the removal still happens on the server, but the returned string and
             // any error are lost.
-            if ((this.be != null)) {
+            if ((this.WebJxc_Client_RemoveItemCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.be(this, new WebJxc_Client_RemoveItemCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.WebJxc_Client_RemoveItemCompleted(this, new WebJxc_Client_RemoveItemCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -188,9 +188,9 @@ namespace Frame.Service1.Web1
         private void OnMobileServiceInformationOperationCompleted(object arg) {
             // The ref values come back in Results in the same order as in the synchronous form:
             // error, IP, port.
-            if ((this.bf != null)) {
+            if ((this.MobileServiceInformationCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bf(this, new MobileServiceInformationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.MobileServiceInformationCompleted(this, new MobileServiceInformationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -226,9 +226,9 @@ namespace Frame.Service1.Web1
         private void OnWebJxc_Client_LoginOperationCompleted(object arg) {
             // The login result reaches callers only through bg. A null bg drops it, including any
             // Error raised by the call.
-            if ((this.bg != null)) {
+            if ((this.WebJxc_Client_LoginCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bg(this, new WebJxc_Client_LoginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.WebJxc_Client_LoginCompleted(this, new WebJxc_Client_LoginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -270,9 +270,9 @@ namespace Frame.Service1.Web1
         private void OnWebJxc_ConnectInfoOperationCompleted(object arg) {
             // For this method the event args' Results hold the os_WEBJxc at index 0 and str_Err at
             // index 1, matching the synchronous form.
-            if ((this.bh != null)) {
+            if ((this.WebJxc_ConnectInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bh(this, new WebJxc_ConnectInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.WebJxc_ConnectInfoCompleted(this, new WebJxc_ConnectInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -307,9 +307,9 @@ namespace Frame.Service1.Web1
         private void OnGet_DownLoadURLOperationCompleted(object arg) {
             // A call whose handler is detached before it completes still runs on the server, but
             // its URL result is discarded here.
-            if ((this.bi != null)) {
+            if ((this.Get_DownLoadURLCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bi(this, new Get_DownLoadURLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Get_DownLoadURLCompleted(this, new Get_DownLoadURLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -119,7 +119,7 @@ namespace Frame.Service1.Web1 {
         private bool useDefaultCredentialsSetExplicitly;
         
         public Service1() {
-            this.Url = Properties.Settings.Default.Frame_Service1_Service1;
+            this.Url = Properties.Settings.Default.Frame_MibeRix_Service_Service1_Web1_Service1;
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 this.useDefaultCredentialsSetExplicitly = false;

@@ -180,10 +180,6 @@ namespace Frame.Service1.Web1 {
         }
     }
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="Service1Soap", Namespace="http://tempuri.org/")]
     public partial class Service1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
@@ -277,12 +273,6 @@ namespace Frame.Service1.Web1 {
             ((Add_oXHKFCompletedEventHandler)handler).Invoke(sender, (Add_oXHKFCompletedEventArgs)args);
         }
         
-        public void Add_oXHKFAsync(string key, string value, object userState) {
-            this.InvokeAsync("Add_oXHKF", new object[] {
-                        key,
-                        value}, this.Add_oXHKFOperationCompleted, userState);
-        }
-        
         [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Edit_oXHKF", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Edit_oXHKFResult")]
@@ -296,12 +286,6 @@ namespace Frame.Service1.Web1 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseEdit_oXHKFCompleted(object handler, object sender, object args) {
             ((Edit_oXHKFCompletedEventHandler)handler).Invoke(sender, (Edit_oXHKFCompletedEventArgs)args);
-        }
-        
-        public void Edit_oXHKFAsync(string key, string value, object userState) {
-            this.InvokeAsync("Edit_oXHKF", new object[] {
-                        key,
-                        value}, this.Edit_oXHKFOperationCompleted, userState);
         }
         
         [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
@@ -659,44 +643,14 @@ namespace Frame.Service1.Web1 {
                         Computer}, this.EditWEJxcOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/WebJxc_Client_QueryItems", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("WebJxc_Client_QueryItemsResult", DataType="base64Binary")]
-        public byte[] WebJxc_Client_QueryItems(string YetText) {
-            object[] results = this.Invoke("WebJxc_Client_QueryItems", new object[] {
-                        YetText});
-            return ((byte[])(results[0]));
-        }
-        
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseWebJxc_Client_QueryItemsCompleted(object handler, object sender, object args) {
             ((WebJxc_Client_QueryItemsCompletedEventHandler)handler).Invoke(sender, (WebJxc_Client_QueryItemsCompletedEventArgs)args);
         }
         
-        public void WebJxc_Client_QueryItemsAsync(string YetText, object userState) {
-            this.InvokeAsync("WebJxc_Client_QueryItems", new object[] {
-                        YetText}, this.WebJxc_Client_QueryItemsOperationCompleted, userState);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/WebJxc_Client_RemoveItem", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("WebJxc_Client_RemoveItemResult")]
-        public string WebJxc_Client_RemoveItem(string Key, string QueryText) {
-            object[] results = this.Invoke("WebJxc_Client_RemoveItem", new object[] {
-                        Key,
-                        QueryText});
-            return ((string)(results[0]));
-        }
-        
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseWebJxc_Client_RemoveItemCompleted(object handler, object sender, object args) {
             ((WebJxc_Client_RemoveItemCompletedEventHandler)handler).Invoke(sender, (WebJxc_Client_RemoveItemCompletedEventArgs)args);
-        }
-        
-        public void WebJxc_Client_RemoveItemAsync(string Key, string QueryText, object userState) {
-            this.InvokeAsync("WebJxc_Client_RemoveItem", new object[] {
-                        Key,
-                        QueryText}, this.WebJxc_Client_RemoveItemOperationCompleted, userState);
         }
         
         [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
@@ -720,25 +674,9 @@ namespace Frame.Service1.Web1 {
                         UserPassword}, this.MobileServiceInformationOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/WebJxc_Client_Login", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("WebJxc_Client_LoginResult", DataType="base64Binary")]
-        public byte[] WebJxc_Client_Login(string UserName, string UserPassword) {
-            object[] results = this.Invoke("WebJxc_Client_Login", new object[] {
-                        UserName,
-                        UserPassword});
-            return ((byte[])(results[0]));
-        }
-        
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseWebJxc_Client_LoginCompleted(object handler, object sender, object args) {
             ((WebJxc_Client_LoginCompletedEventHandler)handler).Invoke(sender, (WebJxc_Client_LoginCompletedEventArgs)args);
-        }
-        
-        public void WebJxc_Client_LoginAsync(string UserName, string UserPassword, object userState) {
-            this.InvokeAsync("WebJxc_Client_Login", new object[] {
-                        UserName,
-                        UserPassword}, this.WebJxc_Client_LoginOperationCompleted, userState);
         }
         
         [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
