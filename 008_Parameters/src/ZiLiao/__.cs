@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Frame;
-using Frame.Database.base_db;
+using Frame.Database;
 
 namespace Parameters.ZiLiao
 {
