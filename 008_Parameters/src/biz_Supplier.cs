@@ -21,7 +21,7 @@ namespace Parameters
         public static o_Supplier GetDefaultSupplier()
         {
             db_Supplier db = new db_Supplier();
-            o_Supplier result = Query_oByCond("供应商ID='" + biz_MapList.GetValue(MapListType.SZGYSID) + "'");
+            o_Supplier result = Query_oByCond(" where 默认供应商=1");
             return result;
         }
 

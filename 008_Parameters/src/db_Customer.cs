@@ -15,7 +15,6 @@ namespace Parameters
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public db_Customer()
         {
-            init_db();
         }
 
         #region 标准自定义函数

@@ -578,7 +578,7 @@ GROUP BY 商品ID,品名,规格,单位) AS 进销存 {条件}";
         public DataSet Select_单品进销(string str_商品ID)
         {
             string sqlString = "SELECT *, 数量+期初数量 as 累计数量, 金额 * 单位比例及折扣 as 明细金额 FROM [dbo].[进出单明细] WHERE 商品ID={商品ID} ORDER BY 单位名称,计量单位ID,单据类型,单据日期,出入库类型ID";
-            if (global_Set.str_成本核算 == Frame.Type_成本核算.先进先出.ToString())
+            if (global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
                 sqlString = "SELECT * FROM [dbo].[进出单明细_先进先出] WHERE 商品ID={商品ID} ORDER BY 单位名称,计量单位ID,单据类型,单据日期,出入库类型ID";
 
             sqlString = sqlString.Replace("{商品ID}", str_商品ID);

@@ -11,7 +11,6 @@ namespace Parameters
         public db_Lib()
             : base()
         {
-            new Initialize().Pattern(this);
         }
         #endregion 默认
 

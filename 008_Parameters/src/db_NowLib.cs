@@ -82,7 +82,7 @@ namespace Parameters
                 strSql = strSql.Replace("{附加1}", "");
                 strSql = strSql.Replace("{附加2}", "");
             }
-            if (Frame.global_Set.str_成本核算 == Type_成本核算.不计成本.ToString())
+            if (Frame.global_Set.str_成本核算 == "不计成本")
             {
                 strSql = strSql.Replace("{成本}", ", 0 as 成本价");
             }

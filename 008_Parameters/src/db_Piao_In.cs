@@ -585,7 +585,7 @@ namespace Parameters
                 + " inner join 商品库存 as t4 on t4.商品ID=t2.商品ID and t4.仓库ID=and_仓库ID_and and_供应商条件_and"
                 + " where t1.入库票ID=and_入库票ID_and and t4.库存数量<0";
 
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动平均.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
             {
                 sql = "select t2.商品ID, t3.商品名称, t2.入库数量, t4.库存数量 and_副单位字段_and and_供应商字段_and"
                     + " from Piao_In as t1 inner join Piao_In_Class as t2 on t1.入库票ID=t2.入库票ID"

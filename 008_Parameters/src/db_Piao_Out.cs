@@ -1434,7 +1434,7 @@ Select
 		and Piao_Out_Detail.piaoID = @piaoID
 		and isnull(库存.当前库存,0) < 0
 ";
-      if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.批次法.ToString())
+      if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
       {
         strSql = @"
 Select 

@@ -15,8 +15,6 @@ namespace Parameters
     {
         public db_UsedInfo()
         {
-            dbFunction.LinkToDBMS();
-            this.SetMyDB(this);
         }
 
         /// <summary>

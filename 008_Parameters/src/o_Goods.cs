@@ -8,6 +8,9 @@ namespace Parameters
 	/// </summary>
 	public class o_Goods
 	{
+		/// <summary>Name of the key column (db_Goods builds its SQL with it).</summary>
+		public const string str_商品ID = "商品ID";
+
 		/// <summary>
 		/// The constructor sets the same values as the field initializers. Keep both in step when
 		/// adding or renaming a field, and add a matching block in Mapping, or the new field will

@@ -716,7 +716,7 @@ namespace Parameters.CaiGou
                 // The price is rounded to 4 places and the amount to 2; for example, 12.34567
                 // becomes 12.3457, and times 3 gives 37.0371, which becomes 37.04.
                 if (oPiaoIn.入库方式 == Enum入库方式.报溢.ToString()
-                    && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.单价简化.ToString())
+                    && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
                 {
                     //报溢商品按平均成本价入帐
                     item.进价 = Frame.CommFun.To_四舍五入(Parameters.ShangPin.成本核算.Get_平均成本价(item.商品ID.ToString()), 4);
@@ -744,7 +744,7 @@ namespace Parameters.CaiGou
             // For revalued overflow, the ticket amount is replaced by the sum of the recomputed
             // row amounts.
             if (oPiaoIn.入库方式 == Enum入库方式.报溢.ToString()
-                && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.单价简化.ToString())
+                && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
             {
                 oPiaoIn.入库金额 = deci_入库金额;
                 if (biz_Piao_In.Modify(oPiaoIn, Parameters.My_System.global_Sql.SqlCol_入库金额))
@@ -1015,7 +1015,7 @@ namespace Parameters.CaiGou
             { return str_msg; }
 
             //成本计算
-            if (Frame.global_Set.str_成本核算 != Frame.Type_成本核算.单价简化.ToString())
+            if (Frame.global_Set.str_成本核算 != Frame.Type_成本核算.移动加权平均法.ToString())
             { return ""; }
 
             str_msg = Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(oSoldalixIn.商品ID.ToString(), oSoldalixIn.金额 * deci_符号);

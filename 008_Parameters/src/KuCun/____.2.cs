@@ -60,7 +60,7 @@ namespace Parameters.KuCun
                 {
                     if (s调库方式.Contains(调库方式枚举.调仓.ToString()))
                     {
-                        if (global_Set.str_成本核算 == Type_成本核算.平均成本.ToString())
+                        if (global_Set.str_成本核算 == Type_成本核算.移动加权平均法.ToString())
                         {
                             #region 平均成本
                             // The average cost is read before this item's stock is taken out. For
@@ -140,7 +140,7 @@ namespace Parameters.KuCun
 
                 o票.票状态 = s票状态;
 
-                if (global_Set.str_成本核算 == Type_成本核算.平均成本.ToString() && s调库方式.Contains(调库方式枚举.调仓.ToString()))
+                if (global_Set.str_成本核算 == Type_成本核算.移动加权平均法.ToString() && s调库方式.Contains(调库方式枚举.调仓.ToString()))
                 {
                     o票.调库金额 = decFolder;
                 }
@@ -223,7 +223,7 @@ namespace Parameters.KuCun
                 return s;
             }
 
-            if (global_Set.str_成本核算 == Type_成本核算.平均成本.ToString())
+            if (global_Set.str_成本核算 == Type_成本核算.移动加权平均法.ToString())
             {
                 int i商品ID = ((o_Soldalix_To)oSoldalixTo).商品ID;
                 // The cost amount gets the same sign as the quantity, so outgoing stock lowers the

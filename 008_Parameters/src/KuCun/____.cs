@@ -126,7 +126,7 @@ namespace Parameters.KuCun
                 }
             }
             //参数设定中使用成本核算法,每一次减少库存时都要刷新成本核算
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动平均法.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
             {
                 str_res = Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(int_商品ID.ToString(), deci_JinJia);
                 if (str_res.Trim() != "")
@@ -162,7 +162,7 @@ namespace Parameters.KuCun
                     return str_res;
             }
             //参数设定中使用成本核算法,每一次增加库存时都要刷新成本核算
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动平均法.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
             {
                 // Under moving average, the caller's total amount feeds the cost refresh.
                 // Individual row prices are not summed here.
@@ -227,7 +227,7 @@ namespace Parameters.KuCun
         {
             // Under moving average, rows are returned unmerged, since every row already carries
             // the same average price.
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动平均法.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
                 return list_变更库存;
 
             // Sorting makes rows with the same product, warehouse, batch and supplier adjacent.
@@ -352,7 +352,7 @@ namespace Parameters.KuCun
 
             deci_平均成本价 = 0;
             //按移动平均法核算时,减库存都使用商品的平均成本价
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动平均法.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
             {
                 // The average is fetched once, rounded to 4 decimals, and reused for every batch
                 // in the loop.
@@ -375,7 +375,7 @@ namespace Parameters.KuCun
                 // decrease. Using the example above, the rows carry -4 and -6.
                 o_NowLib.数量 = -o_NowLib.数量;
 
-                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动平均法.ToString())
+                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
                 {
                     // Under moving average every batch taken is priced at the product's single
                     // average cost. Its own purchase price is not used.
@@ -445,7 +445,7 @@ namespace Parameters.KuCun
 
             // Price is part of the stock key only under first-in-first-out. It is formatted to 4
             // decimals to match the rounding applied when entries are merged.
-            if (Frame.global_Set.str_成本核算 == (Frame.Type_成本核算.先进先出法).ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
             {
                 str_Cond += " and 进价=" + oNowLib.进价.ToString("0.0000");
             }

@@ -57,7 +57,7 @@ namespace Parameters.KuCun
                 {
                     // Under average costing, the ticket is priced at the current average cost
                     // before stock is reduced, so the value leaving stock matches the cost record.
-                    if (global_Set.str_成本核算 == Type_成本核算.成本均价.ToString())
+                    if (global_Set.str_成本核算 == Type_成本核算.移动加权平均法.ToString())
 					{
 						oPiaoChange.单价 = CommFun.To_四舍五入(  成本核算.Get_平均成本价(oPiaoChange.商品ID.ToString() ),4);
                         oPiaoChange.金额 = CommFun.To_四舍五入( oPiaoChange.单价*oPiaoChange.数量,2);
@@ -100,7 +100,7 @@ namespace Parameters.KuCun
                     {
                         if (str_模块拆分or单位转换 == "模块拆分")
 						{
-                            if (global_Set.str_成本核算 == Type_成本核算.成本均价.ToString() )     //处理成本核算
+                            if (global_Set.str_成本核算 == Type_成本核算.移动加权平均法.ToString() )     //处理成本核算
 					        {
 
                                 //取出单价
@@ -131,7 +131,7 @@ namespace Parameters.KuCun
 
                         if (str_模块拆分or单位转换 == "模块拆分")   //金额写为负值
 						{
-                            if (global_Set.str_成本核算 == Type_成本核算.成本均价.ToString() )     //处理成本核算
+                            if (global_Set.str_成本核算 == Type_成本核算.移动加权平均法.ToString() )     //处理成本核算
 					        {
 
                                 // When splitting a module, each row receives the whole ticket
@@ -167,7 +167,7 @@ namespace Parameters.KuCun
                 if (oPiaoChange.拆分或合并 == "合并" )
                 {
 				
-					if ( str_模块拆分or单位转换 == "模块拆分" && global_Set.str_成本核算 == Type_成本核算.成本均价.ToString() )     //处理成本核算
+					if ( str_模块拆分or单位转换 == "模块拆分" && global_Set.str_成本核算 == Type_成本核算.移动加权平均法.ToString() )     //处理成本核算
 					{
 						oPiaoChange.金额 = to_成本增减金额;
                         
@@ -229,7 +229,7 @@ namespace Parameters.KuCun
                 throw (new Exception(str_Error));
             }
        
-            if (global_Set.str_成本核算 == Type_成本核算.成本均价.ToString())
+            if (global_Set.str_成本核算 == Type_成本核算.移动加权平均法.ToString())
             {
                 string str_成本核算Error = 成本核算.ComputeAndRefresh_成本核算(((o_Soldalix_Change)oSoldalixChange).商品ID.ToString(), ((o_Soldalix_Change)oSoldalixChange).金额);              
                 if (str_成本核算Error.Trim() != "")
@@ -262,7 +262,7 @@ namespace Parameters.KuCun
             }
 
 
-            if (global_Set.str_成本核算 == Type_成本核算.成本均价.ToString())
+            if (global_Set.str_成本核算 == Type_成本核算.移动加权平均法.ToString())
             {
                 // The amount passed is the whole ticket amount, not a unit price, so it is not
                 // multiplied by quantity.
@@ -871,7 +871,7 @@ namespace Parameters.KuCun
                             throw (new Exception( str_Error));
                         }
 
-                        if (global_Set.str_成本核算 == Type_成本核算.成本均价.ToString())
+                        if (global_Set.str_成本核算 == Type_成本核算.移动加权平均法.ToString())
                         {
                             str_Error = 成本核算.ComputeAndRefresh_成本核算(oNowLib_tmp.商品ID.ToString(), CommFun.To_四舍五入(oNowLib_tmp.进价 * oNowLib_tmp.数量, 2));
                             if (str_Error.Trim() != "")

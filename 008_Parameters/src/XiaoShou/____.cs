@@ -149,7 +149,7 @@ namespace Parameters.XiaoShou
                 #region//平均成本时计算帐成本和利润
                 // Only under average costing are cost price and profit recomputed at audit time.
                 // Other costing modes keep the values already on the line.
-                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.平均成本.ToString())
+                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
                 {
                     // Cost price is rounded to 4 places and cost amount to 2. For example, an
                     // average of 12.34567 becomes 12.3457, and with quantity 3 the cost is 37.04.
@@ -248,7 +248,7 @@ namespace Parameters.XiaoShou
 
             // The slip totals are the sums of the per-line cost and profit computed in the loop
             // above. They are only written under average costing.
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.平均成本.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
             {
                 //票成本
                 oPiaoOut.成本金额 = deci_总成本;
@@ -785,7 +785,7 @@ namespace Parameters.XiaoShou
             #endregion//写帐后库存
 
             #region//平均成本时刷新成本
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.平均成本.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
             {
                 ret = Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(o_销售帐.商品ID.ToString(), o_销售帐.成本金额 * (decimal)(bl_数量成本取反 ? -1 : 1));
                 if (ret.Trim() != "")
