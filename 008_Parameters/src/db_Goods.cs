@@ -312,7 +312,7 @@ namespace Parameters
         /// <returns></returns>
         public DataSet SelectByID(string str_商品ID)
         {
-            string sqlString = "SELECT * FROM [dbo].[Goods] ";
+            string sqlString = "SELECT * FROM [Goods] ";
             sqlString = sqlString + " WHERE " + o_Goods.str_商品ID + "=" + str_商品ID;
 
             return (DataSet)dbFunction.GetDataSet(sqlString);
@@ -325,7 +325,7 @@ namespace Parameters
         /// <returns></returns>
         public DataSet SelectByCond(string cond)
         {
-            string sqlString = "SELECT * FROM [dbo].[Goods] ";
+            string sqlString = "SELECT * FROM [Goods] ";
             sqlString = sqlString + cond;
 
             return (DataSet)dbFunction.GetDataSet(sqlString);
@@ -445,7 +445,7 @@ namespace Parameters
         /// <returns></returns>
         public bool DeleteByCond(string cond)
         {
-            string sqlString = "DELETE FROM [dbo].[Goods] ";
+            string sqlString = "DELETE FROM [Goods] ";
             sqlString = sqlString + cond;
             return dbFunction.ExecuteSQL(sqlString);//执行更新
         }
@@ -665,7 +665,7 @@ GROUP BY 商品ID,品名,规格,单位) AS 进销存 {条件}";
         public bool Update_已停用(string 商品IDs, bool is已停用)
         {
             string sql = "";
-            sql = sql + @"UPDATE [dbo].Goods SET 已停用=" + (is已停用 ? 1 : 0) 
+            sql = sql + @"UPDATE Goods SET 已停用=" + (is已停用 ? 1 : 0) 
                                                                + " where 商品ID in (" + 商品IDs + ")";
             return dbFunction.ExecuteSQL(sql);
         }
@@ -673,7 +673,7 @@ GROUP BY 商品ID,品名,规格,单位) AS 进销存 {条件}";
         public bool Update_字段值(string str_修改值, string str_商品id)
         {
             string strSQL = null;
-            strSQL = @"UPDATE [dbo].Goods SET 最低限价=" + str_修改值 + " WHERE 商品ID =" + str_商品id;
+            strSQL = @"UPDATE Goods SET 最低限价=" + str_修改值 + " WHERE 商品ID =" + str_商品id;
             return dbFunction.ExecuteSQL(strSQL);
         }
 
@@ -708,7 +708,7 @@ GROUP BY 商品ID,品名,规格,单位) AS 进销存 {条件}";
             {
                 foreach (o_Goods goods in listGoods)
                 {
-                    string sql =   @"UPDATE [dbo].Goods SET 分类编号='" + (goods.分类编号 ?? "").Replace("'", "''")
+                    string sql =   @"UPDATE Goods SET 分类编号='" + (goods.分类编号 ?? "").Replace("'", "''")
                                                    + "' where 商品ID=" + goods.商品ID.ToString();
                     dbFunction.ExecuteSQL(sql);
                 }
@@ -734,7 +734,7 @@ GROUP BY 商品ID,品名,规格,单位) AS 进销存 {条件}";
             {
                 foreach (o_Goods goods in listGoods)
                 {
-                    string sql = @"UPDATE [dbo].Goods SET 预警下限=" + goods.预警下限 +
+                    string sql = @"UPDATE Goods SET 预警下限=" + goods.预警下限 +
                                                    " where 商品ID=" + goods.商品ID.ToString();
                     dbFunction.ExecuteSQL(sql);
                 }
@@ -778,7 +778,7 @@ GROUP BY 商品ID,品名,规格,单位) AS 进销存 {条件}";
                 foreach (o_Goods _goods in goodArray)
                 {
                     goods = _goods;
-                    string sql = "UPDATE [dbo].Goods SET 条码='" + (goods.条码 ?? "").Replace("'", "''") +
+                    string sql = "UPDATE Goods SET 条码='" + (goods.条码 ?? "").Replace("'", "''") +
                                                    "' where 商品ID=" + goods.商品ID.ToString();
                     dbFunction.ExecuteSQL(sql);
                 }

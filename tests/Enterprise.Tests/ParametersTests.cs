@@ -1,0 +1,116 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using Frame;
+using Frame.Database;
+using Parameters;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 008_Parameters' business services on a fresh SQLite database made from the shipped
+    /// database/Database.sql, reached as the program reaches it: global_Set names the file and
+    /// base_db.dbFunction connects to it.
+    /// </summary>
+    public class ParametersTests : IDisposable
+    {
+        readonly string dir, oldPath, oldDb, oldLog;
+
+        public ParametersTests()
+        {
+            oldPath = global_Set.AppStartPath;
+            oldDb = global_Set.sIniDataBase;
+            oldLog = global_Set.save_log_Path;
+            dir = Path.Combine(Path.GetTempPath(), "pt_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir + "/Log");
+            global_Set.AppStartPath = dir;
+            global_Set.sIniDataBase = "Database";
+            global_Set.save_log_Path = dir + "/Log/";
+            global_Set.isAccessDatabase = true;
+            global_Set.str_单机数据库类型 = "SQLite";
+            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql");
+            using (var c = new SQLiteConnection("Data Source=" + dir + "/Database.db"))
+            {
+                c.Open();
+                var cmd = c.CreateCommand();
+                cmd.CommandText = File.ReadAllText(schema);
+                cmd.ExecuteNonQuery();
+            }
+            Assert.True(base_db.dbFunction.IniConnect(new ConnectMsg()), base_db.dbFunction.sErrMsg);
+        }
+
+        public void Dispose()
+        {
+            base_db.dbFunction.CloseConnect();
+            global_Set.AppStartPath = oldPath;
+            global_Set.sIniDataBase = oldDb;
+            global_Set.save_log_Path = oldLog;
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        [Fact]
+        public void Customer_AddReadChangeDelete()
+        {
+            var c = new o_Customer { 顾客名称 = "张三", 联系电话 = "123", 期初预收额 = 5m };
+            int id = 0;
+            Assert.True(biz_Customer.Add(c, ref id));
+            var r = biz_Customer.Query_oByID(id.ToString());
+            Assert.Equal("张三", r.顾客名称);
+            Assert.Equal(5m, r.期初预收额);
+            r.顾客名称 = "李四";
+            Assert.True(biz_Customer.Modify(r));
+            Assert.Equal("李四", biz_Customer.Query_oByID(id.ToString()).顾客名称);
+            Assert.True(biz_Customer.Delete(id.ToString()));
+            Assert.Null(biz_Customer.Query_oByID(id.ToString()));
+        }
+
+        [Fact]
+        public void Goods_AddReadChangeDelete()
+        {
+            var g = new o_Goods { 品名 = "铅笔", 单位 = "支", 零售价 = 1.5m };
+            int id = 0;
+            Assert.True(biz_Goods.Add(g, ref id));
+            var r = biz_Goods.Query_oByID(id.ToString());
+            Assert.Equal("铅笔", r.品名);
+            Assert.Equal(1.5m, r.零售价);
+            r.零售价 = 2m;
+            Assert.True(biz_Goods.Modify(r));
+            Assert.Equal(2m, biz_Goods.Query_oByID(id.ToString()).零售价);
+            Assert.True(biz_Goods.Delete(id.ToString()));
+            Assert.Null(biz_Goods.Query_oByID(id.ToString()));
+        }
+
+        [Fact]
+        public void Supplier_AddReadChangeDelete()
+        {
+            var s = new o_Supplier { 名称 = "一号供应商", 联系人 = "王五" };
+            int id = 0;
+            Assert.True(biz_Supplier.Add(s, ref id));
+            var r = biz_Supplier.Query_oByID(id.ToString());
+            Assert.Equal("一号供应商", r.名称);
+            r.联系人 = "赵六";
+            Assert.True(biz_Supplier.Modify(r));
+            Assert.Equal("赵六", biz_Supplier.Query_oByID(id.ToString()).联系人);
+            Assert.True(biz_Supplier.Delete(id.ToString()));
+            Assert.Null(biz_Supplier.Query_oByID(id.ToString()));
+        }
+
+        [Fact]
+        public void Warehouse_AddReadChangeDelete()
+        {
+            Assert.Equal("总仓库", biz_Lib.Query_oByID("1").仓库名称);
+            var l = new o_Lib { 仓库名称 = "二号仓库" };
+            int id = 0;
+            Assert.True(biz_Lib.Add(l, ref id));
+            var r = biz_Lib.Query_oByID(id.ToString());
+            Assert.Equal("二号仓库", r.仓库名称);
+            r.仓库名称 = "三号仓库";
+            Assert.True(biz_Lib.Modify(r));
+            Assert.Equal("三号仓库", biz_Lib.Query_oByID(id.ToString()).仓库名称);
+            Assert.True(biz_Lib.Delete(id.ToString()));
+            Assert.Null(biz_Lib.Query_oByID(id.ToString()));
+        }
+    }
+}
