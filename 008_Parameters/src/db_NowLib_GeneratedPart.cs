@@ -12,7 +12,6 @@ namespace Parameters
 
         public db_NowLib()
         {
-            InitializeComponent();
         }
 
         

@@ -49,7 +49,7 @@ namespace Parameters.CaiWu
             }
 
             //这时就 纯选择方式收款
-            if (biz_Customer.Update_顾客("<未知前缀>" + stru_预收信息.金额.ToString(), stru_预收信息.顾客或供应商ID.ToString())==false)
+            if (biz_Customer.Update_顾客("预收款=预收款+" + stru_预收信息.金额.ToString(), stru_预收信息.顾客或供应商ID.ToString())==false)
                 return "保存本次预收款时出错,详细信息请联系售后帮助";
 
             //添加财务记录
@@ -151,7 +151,7 @@ namespace Parameters.CaiWu
                 }
 
                 //这时就 纯选择方式收款
-                if (biz_Supplier.Update_供应商("<未知前缀>" + stru_预付信息.金额.ToString(), stru_预付信息.顾客或供应商ID.ToString()) == false)
+                if (biz_Supplier.Update_供应商("预付款=预付款+" + stru_预付信息.金额.ToString(), stru_预付信息.顾客或供应商ID.ToString()) == false)
                     throw new Exception("保存预付记录出错，详细信息请联系售后帮助");
 
                 //添加财务记录

@@ -111,7 +111,7 @@ namespace Parameters.CaiWu
             }
             // A failed customer update is reported as an insufficient prepaid balance and aborts
             // the transaction.
-            if (!Biz_Customer.Update_顾客(str_更新内容, stru_付款信息.顾客或供应商ID.ToString()))
+            if (!biz_Customer.Update_顾客(str_更新内容, stru_付款信息.顾客或供应商ID.ToString()))
             {
                 throw (new Exception("客户预收款金额不够！"));
             }

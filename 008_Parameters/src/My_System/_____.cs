@@ -35,7 +35,7 @@ namespace Parameters.My_System
                 return true;
             }
 
-            if (busyState_功能 == BusyState_功能.无)
+            if (busyState_功能 == BusyState_功能.未设置)
             {
                 return false;
             }
@@ -76,7 +76,7 @@ namespace Parameters.My_System
             {
                 return true;
             }
-            if (busyState_功能 == BusyState_功能.无)
+            if (busyState_功能 == BusyState_功能.未设置)
             {
                 return false;
             }
@@ -112,7 +112,7 @@ namespace Parameters.My_System
         {
             // Returns before int_本机号 is reset, so the caller's value is left unchanged when the
             // function is 无.
-            if (busyState_功能 == BusyState_功能.无)
+            if (busyState_功能 == BusyState_功能.未设置)
             {
                 return true;
             }
@@ -170,14 +170,14 @@ namespace Parameters.My_System
                 return true;
             }
 
-            if (busyState_功能 == BusyState_收付款.无)
+            if (busyState_功能 == BusyState_收付款.未设置)
             {
                 return false;
             }
 
             // This lookup is not wrapped in a try block, so an exception reaches the caller
             // instead of returning false.
-            o_BusyState = (o_BusyState)Frame.Database.biz_BusyState.Query_oByID(global_Set.ComputerNum.ToString(), busyState_功能.ToString());
+            o_BusyState = (o_BusyState)Parameters.biz_BusyState.Query_oByID(global_Set.ComputerNum.ToString(), busyState_功能.ToString());
             //如果该功能未启用过
             if (o_BusyState == null)
             {
@@ -201,7 +201,7 @@ namespace Parameters.My_System
             {
                 return true;
             }
-            if (busyState_功能 == BusyState_收付款.无)
+            if (busyState_功能 == BusyState_收付款.未设置)
             {
                 return false;
             }
@@ -222,7 +222,7 @@ namespace Parameters.My_System
         /// </summary>
         public static bool TestBusy_收付款(BusyState_收付款 busyState_功能, int PiaoID, ref int int_本机号)
         {
-            if (busyState_功能 == BusyState_收付款.无)
+            if (busyState_功能 == BusyState_收付款.未设置)
             {
                 return true;
             }

@@ -50,7 +50,7 @@ namespace Parameters.ShangPin
         public static string ComputeAndRefresh_成本核算(string str_商品Id, decimal deci_增减金额)
         {
             o_Goods o基础信息 = (o_Goods)biz_Goods.Query_oByID(str_商品Id);
-            if (o基础信息.不计算库存 == (int)enum_不计算库存.不计算)
+            if (o基础信息.不计算库存 == 1)
                 return "";
 
             // The new total is computed from the value read before the update. The average below

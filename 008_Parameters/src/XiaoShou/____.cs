@@ -397,7 +397,7 @@ namespace Parameters.XiaoShou
                         return ret;
                     }
 
-                    if (!biz_Customer.Update_顾客("顾客预收款=顾客预收款-" + 付款参数集.金额.ToString(), ((stru_销售收款参数集)stru_销售收款).顾客ID.ToString()))
+                    if (!biz_Customer.Update_顾客("预收款=预收款-" + 付款参数集.金额.ToString(), ((stru_销售收款参数集)stru_销售收款).顾客ID.ToString()))
                     {
                         return "预付款规则中顾客预付款扣除失败！！！";
                     }
@@ -412,7 +412,7 @@ namespace Parameters.XiaoShou
             // it; zero skips the update.
             if (((stru_销售收款参数集)stru_销售收款).deci_欠款额 != new decimal(0))
             {
-                if (!biz_Customer.Update_顾客("顾客欠款额=顾客欠款额+" + ((stru_销售收款参数集)stru_销售收款).deci_欠款额.ToString(), ((stru_销售收款参数集)stru_销售收款).顾客ID.ToString()))
+                if (!biz_Customer.Update_顾客("应收额=应收额+" + ((stru_销售收款参数集)stru_销售收款).deci_欠款额.ToString(), ((stru_销售收款参数集)stru_销售收款).顾客ID.ToString()))
                 {
                     return "更新顾客信息失败";
                 }
@@ -715,7 +715,7 @@ namespace Parameters.XiaoShou
                         if (o_应收付记录.付款方式 == "使用预收款")
                         {
                             //退回顾客预收款
-                            if (false == biz_Customer.Update_顾客("顾客预收款=顾客预收款+" + o_应收付记录.金额.ToString(), o_应收付记录.单位ID.ToString()))
+                            if (false == biz_Customer.Update_顾客("预收款=预收款+" + o_应收付记录.金额.ToString(), o_应收付记录.单位ID.ToString()))
                             {
                                 return "更新顾客信息失败";
                             }
@@ -747,7 +747,7 @@ namespace Parameters.XiaoShou
             // the audit.
             if (deci_欠款额 != new decimal(0))
             {
-                if (false == biz_Customer.Update_顾客("顾客欠款额=顾客欠款额-" + deci_欠款额.ToString(), str_顾客ID))
+                if (false == biz_Customer.Update_顾客("应收额=应收额-" + deci_欠款额.ToString(), str_顾客ID))
                 {
                     return "更新顾客信息失败";
                 }

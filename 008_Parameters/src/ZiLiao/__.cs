@@ -35,7 +35,7 @@ namespace Parameters.ZiLiao
         public static string Load_顾客信息(List<o_Customer> os_Customer, ref Frm_进度条 Frm_进度条)
         {
             // One transaction for the whole list: any failed Add rolls back all earlier inserts.
-            dbFunction.BeginTransaction();
+            base_db.dbFunction.BeginTransaction();
             try
             {
                 int i = 0;
@@ -52,12 +52,12 @@ namespace Parameters.ZiLiao
                         throw new Exception("初始化插入失败");
                     }
                 }
-                dbFunction.Commit();
+                base_db.dbFunction.Commit();
                 return "";
             }
             catch (Exception e)
             {
-                dbFunction.RollBack(e);
+                base_db.dbFunction.RollBack(e);
                 // An empty string means success; otherwise the caught exception's message is
                 // returned.
                 return e.Message;
