@@ -14,6 +14,11 @@ namespace Frame
         #region 构造函数
         private global::System.ComponentModel.IContainer components;
 
+        public FrmBaseDialog()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 资源清理
         /// </summary>
