@@ -171,7 +171,7 @@ namespace Frame
         [MethodImpl(MethodImplOptions.NoInlining)]
         static fenverel_Code()
         {
-            ProtectionRuntime.Initialize();
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.NdVF965zbGIUO();
             useNum = "";
             _testOk = true;
             _曾经测试 = false;
@@ -181,7 +181,7 @@ namespace Frame
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string GetString(int id)
         {
-            return (string) StringProtection.Decrypt(id);
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }
