@@ -907,12 +907,12 @@ namespace Parameters
 
         #region 选择某一角色使用的全部权限ID 权限角色
         /// <summary>
-        /// 选择某一角色使用的全部权限ID
+        /// 选择某一角色使用的全部权限ID: the rights of the roles given to the operator.
         /// </summary>
-        /// <param name="strOperatorID">角色ID</param>
+        /// <param name="strOperatorID">操作员ID</param>
         private System.Data.DataSet SelectRightRoleMenuID(string strOperatorID)
         {
-            string strSQL = "select mencell.权限ID from S_SYS_OPERATOR_ALL_RIGHT as menucell, Role_Right as mencell where menucell.权限ID = mencell.权限ID and mencell.角色ID = @ID";
+            string strSQL = "select mencell.权限ID from S_SYS_OPERATOR_ALL_RIGHT as menucell, (select T_OR_Operator_Role.操作员ID, Role_Right.权限ID from Role_Right inner join T_OR_Operator_Role on Role_Right.角色ID = T_OR_Operator_Role.角色ID) as mencell where menucell.权限ID = mencell.权限ID and mencell.操作员ID = @ID";
             return SelectByID(strSQL, strOperatorID);
         }
         #endregion

@@ -77,7 +77,7 @@ namespace RightManage
                         {
                             continue;
                         }
-                        if (Frame.global_Set.en_版本名称 == Frame.en_软件版本.标准版)
+                        if (Frame.global_Set.en_版本名称 == Frame.en_软件版本.ver_标准版)
                         {
                             if (rightid == "0001000000") continue;
                         }
@@ -121,7 +121,7 @@ namespace RightManage
 
                 // In the 标准版 edition, any rightid that contains one of these substrings is dropped
                 // together with its whole subtree.
-                if (Frame.global_Set.en_版本名称 == Frame.en_软件版本.标准版)
+                if (Frame.global_Set.en_版本名称 == Frame.en_软件版本.ver_标准版)
                 {
                     if (dr.Row["菜单标题"].ToString() == "0001")
                         continue;

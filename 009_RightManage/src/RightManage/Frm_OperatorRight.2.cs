@@ -4,7 +4,6 @@ using Frame;
 using System.Data;
 using DevComponents.DotNetBar.Controls;
 using System.Drawing;
-using MyCommBusiness;
 
 namespace RightManage
 {
@@ -22,17 +21,11 @@ namespace RightManage
 
             Parameters.o_OperatorRight objTmp = new Parameters.o_OperatorRight();
 
-            objTmp.OperatorID=get_操作员ID();
+            objTmp.操作员ID=get_操作员ID();
 
-            objTmp.Sql_tableName = "tb_OperatorRight";
-
-            // Runs before any Save, so a rejected check leaves tb_OperatorRight untouched.
+            // Runs before any Save, so a rejected check leaves BASE_OperatorRight untouched.
             if (checkOper() == false)
                 return;
-
-            int lngRes = objTmp.GetCount();
-
-            Console.WriteLine(lngRes.ToString());
 
             int iDelCount = 0, iAddCount = 0;
 
@@ -51,26 +44,27 @@ namespace RightManage
             // With counts, the result reads e.g. "\r\n\r\n待增加功能3个！操作成功！".
             strMsg += "操作成功！";
 
-            FrmD_CommonDialog fcd = new FrmD_CommonDialog();
+            FrmD_Dialog fcd = new FrmD_Dialog();
 
-            fcd.ShowDialog(strMsg);
+            fcd.str_msg = strMsg;
+            fcd.ShowDialog();
         }
 
         private bool checkOper()
         {
-            // drs[0] assumes at least one tb_Right row has isHaveAdminister=1; with none, the
-            // indexer throws.
-            DataSet ds_Right = new Parameters.db_Right().SelectByCond("tb_Right", "");
+            // drs[0] assumes the rights file has the administer right, 业务权限名称 系统管理 (the right
+            // FrmD_InputOperator looks for); with none, the indexer throws.
+            DataSet ds_Right = new Parameters.db_Right().SelectAll();
 
-            DataRow[] drs = ds_Right.Tables[0].Select("isHaveAdminister=1");
+            DataRow[] drs = ds_Right.Tables[0].Select("业务权限名称='系统管理'");
 
-            int int_操作员权限ID = Convert.ToInt32(drs[0]["id"].ToString());
+            int int_操作员权限ID = Convert.ToInt32(drs[0]["权限ID"].ToString());
 
-            string sql = "select * from tb_administer where OperaterID = " + get_操作员ID() + " and RightID = " + int_操作员权限ID;
+            string sql = "select * from BASE_OperatorRight where 操作员ID = " + get_操作员ID() + " and 权限ID = " + int_操作员权限ID;
 
-            DataSet ds1 = new Parameters.db_Operator().SelectByCond(sql);
+            DataSet ds1 = Frame.Database.base_db.dbFunction.GetDataSet(sql);
 
-            // An operator already holding the administer right in tb_administer passes without
+            // An operator already holding the administer right in BASE_OperatorRight passes without
             // looking at the tree.
             if (ds1 != null && ds1.Tables[0].Rows.Count != 0)
                 return true;
@@ -81,15 +75,15 @@ namespace RightManage
 
             if (!b_isSelect)
             {
-                MyCommBusiness.CommFun.ShowMsg("你无权限配置其他操作者的权限！");
+                MessageBox.Show("你无权限配置其他操作者的权限！");
                 return false;
             }
 
-            DataSet ds = new Parameters.db_Operator().SelectByCond("ID = " + get_操作员ID());
+            DataSet ds = new Parameters.db_Operator().SelectByCond("操作员ID = " + get_操作员ID());
 
             if (ds == null || ds.Tables[0].Rows.Count == 0)
             {
-                MyCommBusiness.CommFun.ShowMsg("操作失败");
+                MessageBox.Show("操作失败");
                 return false;
             }
 
@@ -107,7 +101,7 @@ namespace RightManage
             // only its descendants.
             foreach (TreeNode subTRx in tr.Nodes)
             {
-                int rightid = Convert.ToInt32(subTRx.Tag.ToString());
+                int rightid = Convert.ToInt32(subTRx.Name);
 
                 if (rightid == int_操作员权限ID)
                 {
@@ -146,10 +140,10 @@ namespace RightManage
             // other node's Tag must parse as an int or int.Parse throws.
             if ((string)tnParent.Tag != "权限配置")
             {
-                objTmp.RightID = int.Parse((string)tnParent.Tag);
+                objTmp.权限ID = int.Parse(tnParent.Name);
                 // The counts change only when Save returns true, so a node whose stored state
                 // already matches is counted neither as added nor removed.
-                flag = objTmp.Save(tnParent.Checked);
+                flag = Parameters.biz_OperatorRight.SaveIt(objTmp, tnParent.Checked);
 
                 if (flag)
                 {
@@ -243,7 +237,7 @@ namespace RightManage
             // Index is -1 when the box draws with no item, leaving the text empty.
             if (e.Index >= 0)
             {
-                strValue = ((Parameters.o_Right)((ComboBox)sender).Items[e.Index]).RightName;
+                strValue = ((Parameters.o_Right)((ComboBox)sender).Items[e.Index]).业务权限名称;
             }
 
             e.Graphics.DrawString(strValue, e.Font, mybsh, e.Bounds, StringFormat.GenericDefault);
@@ -265,15 +259,15 @@ namespace RightManage
             if (dg_BizRight.SelectedRows.Count < 1)
                 return;
 
-            if (dg_BizRight.SelectedRows[0].Cells["id"].Value == null)
+            if (dg_BizRight.SelectedRows[0].Cells["权限ID"].Value == null)
                 return;
 
-            Parameters.o_Right x = (Parameters.o_Right)Parameters.db_Right.GetObjByID(dg_BizRight.SelectedRows[0].Cells["id"].Value.ToString());
+            Parameters.o_Right x = Parameters.biz_Right.Query_oByID(dg_BizRight.SelectedRows[0].Cells["权限ID"].Value.ToString());
 
             if (x == null)
                 return;
 
-            lb_业务说明.Text = x.业务说明;
+            lb_业务说明.Text = x.功能说明;
         }
 
         #endregion

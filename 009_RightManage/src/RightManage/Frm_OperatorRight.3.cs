@@ -28,26 +28,26 @@ namespace RightManage
             int grantedCount = 0;
             //取消授权成功的业务数
             int revokedCount = 0;
-            // One request object is reused for every row. Only sBizID changes per row, so each
+            // One request object is reused for every row. Only 权限ID changes per row, so each
             // save sees the same operator ID.
             o_OperatorRight List_Right = new o_OperatorRight();
-            List_Right.sOperatorID = get_操作员ID();
-            Frame.global_Set.sNowSetOperatorID = List_Right.sOperatorID.ToString();
+            List_Right.操作员ID = get_操作员ID();
+            Frame.global_Set.sNowSetOperatorID = List_Right.操作员ID.ToString();
             for (int i = 0; i < dg_BizRight.Rows.Count; i++)
             {
                 // Conversion throws if a row has an empty or non-numeric business ID cell.
-                List_Right.sBizID = System.Convert.ToInt32(dg_BizRight.Rows[i].Cells[enum_BizRightTable.sBizID.ToString()].Value.ToString());
-                List_Right.sNowSetOperator = "True";
+                List_Right.权限ID = System.Convert.ToInt32(dg_BizRight.Rows[i].Cells["权限ID"].Value.ToString());
+                List_Right.权限值 = "True";
                 // Rows whose select cell reads anything other than "True" are saved as withdrawn,
                 // so every row is written either way. A failed save is simply not counted.
-                if (dg_BizRight.Rows[i].Cells[enum_BizRightTable.sAllPurposesSelect.ToString()].Value.ToString() == "True")
+                if (dg_BizRight.Rows[i].Cells["是否选中"].Value.ToString() == "True")
                 {
-                    if (Frame.global_Set.OperatorRight.saveBizRight(List_Right, true))
+                    if (Parameters.biz_OperatorRight.SaveIt(List_Right, true))
                     {
                         grantedCount++;
                     }
                 }
-                else if (Frame.global_Set.OperatorRight.saveBizRight(List_Right, false))
+                else if (Parameters.biz_OperatorRight.SaveIt(List_Right, false))
                 {
                     revokedCount++;
                 }
@@ -56,9 +56,9 @@ namespace RightManage
             // Only the signed-in operator's cached rights are reloaded, and only after every row
             // is saved, so edits to your own account take effect without signing in again. Editing
             // another operator leaves the cached rights untouched.
-            if (List_Right.sOperatorID.ToString() == Frame.global_Set.sNowOperatorID)
+            if (List_Right.操作员ID.ToString() == Frame.global_Set.sNowOperatorID)
             {
-                Parameters.biz_Right.os_NowOperatorRights = (os_Right)Frame.OperatorManage.GetOperatorRights(Frame.global_Set.sNowOperatorID);
+                Parameters.biz_Right.os_NowOperatorRights = Parameters.biz_Right.QueryAllByOperator_强制读取(Frame.global_Set.sNowOperatorID);
             }
 
             string temp = "";
@@ -72,12 +72,13 @@ namespace RightManage
             {
                 temp = temp + "，取消授权" + revokedCount.ToString() + "项";
             }
-            FrmD_CommonDialog frm = new FrmD_CommonDialog();
-            frm.ShowMessage("保存业务权限完成" + temp);
+            FrmD_Dialog frm = new FrmD_Dialog();
+            frm.str_msg = "保存业务权限完成" + temp;
+            frm.ShowDialog();
 
             // This runs after the reload above, so the flag reflects any change just saved to the
             // signed-in user's own rights.
-            Frame.global_Set.IsHave_表格工具使用权 = Parameters.biz_Right.os_NowOperatorRights.get_BizRight("XYcVq8tl", "zaQB8k63");
+            Frame.global_Set.IsHave_表格工具使用权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("XYcVq8tl", "zaQB8k63");
         }
 
         /// <summary>
@@ -87,9 +88,9 @@ namespace RightManage
         {
             this.Cursor = Cursors.WaitCursor;
             tabControl1.SelectedTab = tabItem_表格;
-            btn_图形.Selected = false;
-            btn_表格.Selected = !this.btn_图形.Selected;
-            changeBtnColor("common", "border", "btn_borderColor", this.btn_图形.Selected ? "#7cbce4" : "#8ba4b5");                 
+            btn_图形.Checked = false;
+            btn_表格.Checked = !this.btn_图形.Checked;
+            CommonX.SaveReg("common", "border", "btn_borderColor", this.btn_图形.Checked ? "#7cbce4" : "#8ba4b5");                 
             // Switching views reloads rights for the operator selected in the new view, which may
             // differ from the old one.
             changeOperator();
@@ -103,9 +104,9 @@ namespace RightManage
         {
             this.Cursor = Cursors.WaitCursor;
             this.tabControl1.SelectedTab = tabItem_图形;
-            btn_图形.Selected = true;
-            btn_表格.Selected = !this.btn_图形.Selected;
-            changeBtnColor("common", "border", "btn_borderColor", this.btn_图形.Selected ? "#7cbce4" : "#8ba4b5");       
+            btn_图形.Checked = true;
+            btn_表格.Checked = !this.btn_图形.Checked;
+            CommonX.SaveReg("common", "border", "btn_borderColor", this.btn_图形.Checked ? "#7cbce4" : "#8ba4b5");       
             changeOperator();
             this.Cursor = Cursors.Default;
         }

@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using Parameters;
 
 using Frame;
-using Frame.DBControl;
-using Frame.Data;
 
 using RightManage;
 
@@ -325,9 +323,10 @@ namespace RightManage
             return string.Concat(first, second);
         }
 
-        internal static void ShowDialogMessage(FrmD_CommonDialog dialog, string message)
+        internal static void ShowDialogMessage(FrmD_Dialog dialog, string message)
         {
-            dialog.ShowMsg(message);
+            dialog.str_msg = message;
+            dialog.ShowDialog();
         }
 
         /// <summary>

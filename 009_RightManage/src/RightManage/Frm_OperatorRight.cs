@@ -5,8 +5,6 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 using DevComponents.DotNetBar;
-using Frame.Other;
-using Frame.Tool.Tool;
 using Parameters;
 
 namespace RightManage
@@ -59,7 +57,7 @@ namespace RightManage
         private void load_个性化设置()
         {
             // Defaults to 流程图格式 when the setting is absent; any other value opens the table view.
-            string operatorRightStile = (string)global_Method.Read_Ini("个性化设置", "操作员权限样式", "Setting.ini", "流程图格式");
+            string operatorRightStile = CommonX.LoadReg("个性化设置", "操作员权限样式", "", "流程图格式");
             if (operatorRightStile.Equals("流程图格式"))
             {
                 btn_图形.Enabled = true;
@@ -77,23 +75,23 @@ namespace RightManage
         private void load_操作员()
         {
             db_Operator sls = new db_Operator();
-            os_Operator os = sls.SelectAll();
+            os_Operator os = biz_Operator.QueryAll();
             if (os != null && os.objs != null)
             {
-                dg_Operator.SetDatatable(os.objs);
+                dg_Operator.DataSource = os.objs;
                 lstv_operator.Items.Clear();
                 o_Operator[] b_ds = os.objs;
                 for (int i = 0; i < b_ds.Length; i++)
                 {
                     o_Operator o = b_ds[i];
-                    string opwrName = o.操作员名称;
-                    string opwrType = o.操作员类型;
-                    string opwrValid = o.是否启用;
-                    int opwrId=o.ID;
+                    string opwrName = o.姓名;
+                    string opwrType = o.权限类别;
+                    string opwrValid = o.是否停用;
+                    int opwrId=o.操作员ID;
                     ListViewItem item = new ListViewItem(opwrName);
                     // The ID is stored as a string; get_操作员ID presumably reads it back from here.
                     item.Tag = opwrId.ToString();
-                    if (opwrValid == "Y")
+                    if (opwrValid != "是")
                     {
                         item.ImageKey = opwrType == "超级管理员" ? "超级管理员" : "操作员";
                         // Group 0 holds active super administrators and group 1 other active
@@ -116,19 +114,19 @@ namespace RightManage
         {
             db_Right sls = new db_Right();
 
-            DataSet ds = sls.SelectByType(("业务逻辑权限"));
+            DataSet ds = sls.SelectByType(DataType_CE.权限类别_业务权限);
             if (ds == null)
             {
-                dg_BizRight.SetDatatable(null);
+                dg_BizRight.DataSource = null;
             }
             else
             {
                 // An empty result still leaves the grid bound, but to no data.
                 if (ds.Tables[0] == null)
-                    dg_BizRight.SetDatatable(null);
+                    dg_BizRight.DataSource = null;
                 else
                 {
-                    dg_BizRight.SetDatatable(ds.Tables[0]);
+                    dg_BizRight.DataSource = ds.Tables[0];
                 }
             }
             
@@ -139,12 +137,12 @@ namespace RightManage
             DataView dataView;
             DataRowView[] dataRowVArray;
             TreeNode currentTreeNode = null;
-            DataSet ds3 = new db_Right().SelectByCond("菜单权限", "");
+            DataSet ds3 = new db_Right().SelectByCond(DataType_CE.权限类别_菜单权限, "");
             if (ds3 != null && ds3.Tables[0] != null)
             {
                 dataView = ds3.Tables[0].DefaultView;
-                dataView.Sort = "父编号";
-                // FindRows searches on the sort key, so Sort must be set to 父编号 first; rows whose
+                dataView.Sort = "上级菜单ID";
+                // FindRows searches on the sort key, so Sort must be set to 上级菜单ID first; rows whose
                 // parent number is 0 become the top-level nodes under the root.
                 dataRowVArray = dataView.FindRows(0);
                 if (dataRowVArray.Length != 0)
@@ -153,18 +151,18 @@ namespace RightManage
                     for (int i = 0; i < dataRowVArray.Length; i++)
                     {
                         dataRowView = dataRowVArray[i];
-                        string strPName = dataRowView.Row["模块名"].ToString();
+                        string strPName = dataRowView.Row["菜单标题"].ToString();
                         // These modules never get a node of their own; the next two checks also
                         // hide entries based on the edition and on whether the online-store
                         // feature is on.
                         if (strPName.Equals("主界面") || strPName.Equals("启用网店自定义查询"))
                             continue;
-                        if (global_Set.en_版本名称 == en_软件版本.标准版 && strPName.Equals("经办人资料"))
+                        if (global_Set.en_版本名称 == en_软件版本.ver_标准版 && strPName.Equals("经办人资料"))
                             continue;
                         if (!global_Set.is_启用网店功能 && strPName.StartsWith("启用网店功能"))
                             continue;
-                        currentTreeNode = tree_Menu.Nodes[0].Nodes.Add(strPName);
-                        currentTreeNode.Text = dataRowView.Row["权限名称"].ToString();
+                        currentTreeNode = tree_Menu.Nodes[0].Nodes.Add(dataRowView.Row["权限ID"].ToString(), strPName);
+                        currentTreeNode.Text = dataRowView.Row["菜单标题"].ToString();
                         currentTreeNode.Checked = false;
                         CreateTreeNode(dataView, currentTreeNode);
                     }
@@ -195,18 +193,18 @@ namespace RightManage
         {
             if (!_IsInitOk)
                 return;
-            os_Right or = (os_Right)db_Right.SelectByOperator("业务逻辑权限", ID_操作员.ToString());
+            os_Right or = biz_Right.QueryByOperator(DataType_CE.权限类别_业务权限, ID_操作员.ToString());
             for (int i = 0; i < dg_BizRight.Rows.Count; i++)
             {
                 if (dg_BizRight.Rows[i].IsNewRow)
                     continue;
-                string strRightName = dg_BizRight.Rows[i].Cells["权限名称"].Value.ToString();
+                string strRightName = dg_BizRight.Rows[i].Cells["权限ID"].Value.ToString();
                 // Reset to 0 before testing so the previous operator's marks are cleared; the
                 // new-row placeholder is skipped because its cells hold no value.
-                dg_BizRight.Rows[i].Cells[("是否选中")].Value = 0;
+                dg_BizRight.Rows[i].Cells[("是否选中")].Value = false;
                 if (isSelect(or, strRightName))
                 {
-                    dg_BizRight.Rows[i].Cells[("是否选中")].Value = 1;
+                    dg_BizRight.Rows[i].Cells[("是否选中")].Value = true;
                 }
             }
         }
@@ -219,7 +217,7 @@ namespace RightManage
         {
             if (!_IsInitOk)
                 return;
-            os_Right or = (os_Right)db_Right.SelectByOperator(("菜单权限"), iOperatorID.ToString());//找到指定ID得操作员数据集对象        
+            os_Right or = biz_Right.QueryByOperator(DataType_CE.权限类别_菜单权限, iOperatorID.ToString());//找到指定ID得操作员数据集对象        
             // Clears every check and resets the color to black first, so marks left from the
             // previously selected operator do not carry over.
             SetTreeAll(tree_Menu.Nodes[0], false, Color.Black);
@@ -228,7 +226,7 @@ namespace RightManage
                 ArrayList arr = new ArrayList();
                 for (int i = 0; i < or.objs.Length; i++)
                 {
-                    int iID = or.objs[i].id_模块id;
+                    int iID = or.objs[i].权限ID;
                     arr.Add(iID);
                 }
                 FindNodeExt_New(tree_Menu.Nodes[0], ref arr, "菜单权限");

@@ -5,6 +5,16 @@ namespace RightManage.Properties
     {
         private static System.Resources.ResourceManager resourceMan;
 
+        /// <summary>
+        /// The images of RightManage (operator and view pictures) are not in the project: every
+        /// image asked for is a blank 16x16 placeholder drawn in code.
+        /// </summary>
+        sealed class BlankResourceManager : System.Resources.ResourceManager
+        {
+            public override object GetObject(string name, System.Globalization.CultureInfo culture) { return new System.Drawing.Bitmap(16, 16); }
+            public override object GetObject(string name) { return new System.Drawing.Bitmap(16, 16); }
+        }
+
         private static System.Globalization.CultureInfo resourceCulture;
 
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
@@ -18,7 +28,7 @@ namespace RightManage.Properties
             {
                 if ((object.ReferenceEquals(resourceMan, null)))
                 {
-                    System.Resources.ResourceManager temp = new System.Resources.ResourceManager("RightManage.Properties.Resources", typeof(Resources).Assembly);
+                    System.Resources.ResourceManager temp = new BlankResourceManager();
                     resourceMan = temp;
                 }
                 return resourceMan;
