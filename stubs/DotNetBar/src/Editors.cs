@@ -2,6 +2,7 @@
 // DevComponents.Editors.DateTimeAdv): input controls derived from the Windows Forms ones
 // (NumericUpDown, DateTimePicker, MonthCalendar), with only the members the program's code uses.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -62,7 +63,6 @@ namespace DevComponents.Editors
         public eDotNetBarStyle Style { get; set; }
         public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();
         public InputButtonSettings ButtonCustom { get; } = new InputButtonSettings();
-        public InputButtonSettings ButtonClear { get; } = new InputButtonSettings();
     }
 
     public class IntegerInput : NumericInputBase
@@ -70,14 +70,6 @@ namespace DevComponents.Editors
         public new int Value { get { return (int)base.Value; } set { base.Value = value; } }
         public int MinValue { get { return (int)Math.Max(Minimum, int.MinValue); } set { Minimum = value; } }
         public int MaxValue { get { return (int)Math.Min(Maximum, int.MaxValue); } set { Maximum = value; } }
-    }
-
-    public class DoubleInput : NumericInputBase
-    {
-        public DoubleInput() { DecimalPlaces = 2; }
-        public new double Value { get { return (double)base.Value; } set { base.Value = (decimal)value; } }
-        public double MinValue { get { return (double)Minimum; } set { Minimum = (decimal)value; } }
-        public double MaxValue { get { return (double)Maximum; } set { Maximum = (decimal)value; } }
     }
 }
 
@@ -107,11 +99,13 @@ namespace DevComponents.Editors.DateTimeAdv
     }
 
     /// <summary>Date input on a DateTimePicker.</summary>
-    public class DateTimeInput : DateTimePicker, VisualControlBase
+    public class DateTimeInput : DateTimePicker, VisualControlBase, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();
-        public InputButtonSettings ButtonClear { get; } = new InputButtonSettings();
         public MonthCalendarItem MonthCalendar { get; } = new MonthCalendarItem();
         public bool AllowEmptyState { get; set; }
         public bool FocusHighlightEnabled { get; set; }
@@ -154,9 +148,6 @@ namespace DevComponents.Editors.DateTimeAdv
 
     public class DayPaintEventArgs : EventArgs
     {
-        public DayPaintEventArgs(Graphics graphics, Rectangle bounds) { Graphics = graphics; ClipRectangle = bounds; }
-        public Graphics Graphics { get; }
-        public Rectangle ClipRectangle { get; }
         public eDayPaintParts RenderParts { get; set; } = eDayPaintParts.All;
         public void PaintBackground() { }
         public void PaintText(Color color) { }
