@@ -109,11 +109,11 @@ namespace Frame
             {
                 string sql;
                 bool result;
-                sql = "SELECT value FROM globalset WHERE group='" + EscapeQuote(sGroup) + "' AND name='" + EscapeQuote(sName) + "'";
+                sql = "SELECT value FROM globalset WHERE [group]='" + EscapeQuote(sGroup) + "' AND name='" + EscapeQuote(sName) + "'";
                 DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet_throw(sql);
                 if (ds == null)
                 {
-                    sql = "INSERT INTO globalset(group, name, value) VALUES ('" + EscapeQuote(sGroup) + "', '" + EscapeQuote(sName) + "', '" + EscapeQuote(sVal) + "')";
+                    sql = "INSERT INTO globalset([group], name, value) VALUES ('" + EscapeQuote(sGroup) + "', '" + EscapeQuote(sName) + "', '" + EscapeQuote(sVal) + "')";
                     return Frame.Database.base_db.dbFunction.ExecuteSQL(sql);
                 }
 
@@ -124,7 +124,7 @@ namespace Frame
                 // UPDATE and still counts as success.
                 if (storedValue != sVal)
                 {
-                    sql = "UPDATE globalset SET value='" + EscapeQuote(sVal) + "' WHERE group='" + EscapeQuote(sGroup) + "' AND name='" + EscapeQuote(sName) + "'";
+                    sql = "UPDATE globalset SET value='" + EscapeQuote(sVal) + "' WHERE [group]='" + EscapeQuote(sGroup) + "' AND name='" + EscapeQuote(sName) + "'";
                     return Frame.Database.base_db.dbFunction.ExecuteSQL(sql);
                 }
 
@@ -151,13 +151,13 @@ namespace Frame
                 string sql;
                 bool result;
 
-                sql = "SELECT data FROM globalset WHERE group='" + EscapeQuote(sGroup) + "' AND name='" + EscapeQuote(sName) + "'";
+                sql = "SELECT data FROM globalset WHERE [group]='" + EscapeQuote(sGroup) + "' AND name='" + EscapeQuote(sName) + "'";
                 DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet_throw(sql);
                 if (ds == null)
                 {
                     // dVal.ToString() follows the current culture, so the literal placed in the
                     // SQL depends on the thread's decimal separator.
-                    sql = "INSERT INTO globalset (group, name, data) VALUES ('" + EscapeQuote(sGroup) + "', '" + EscapeQuote(sName) + "' ," + dVal.ToString() + ")";
+                    sql = "INSERT INTO globalset ([group], name, data) VALUES ('" + EscapeQuote(sGroup) + "', '" + EscapeQuote(sName) + "' ," + dVal.ToString() + ")";
                     result = Frame.Database.base_db.dbFunction.ExecuteSQL(sql);
                     return result;
                 }
@@ -167,7 +167,7 @@ namespace Frame
                 decimal oldValue = decimal.Parse(ds.Tables[0].Rows[0][0].ToString());
                 if (oldValue != dVal)
                 {
-                    sql = "UPDATE globalset SET data=" + dVal.ToString() + " WHERE group='" + EscapeQuote(sGroup) + "' AND name='" + EscapeQuote(sName) + "'";
+                    sql = "UPDATE globalset SET data=" + dVal.ToString() + " WHERE [group]='" + EscapeQuote(sGroup) + "' AND name='" + EscapeQuote(sName) + "'";
                     result = Frame.Database.base_db.dbFunction.ExecuteSQL(sql);
                     return result;
                 }
@@ -194,7 +194,7 @@ namespace Frame
             {
                 string sql;
                 string sValue;
-                sql = "SELECT value FROM globalset WHERE group='" + EscapeQuote(sGroup) + "' AND name='" + EscapeQuote(sName) + "'";
+                sql = "SELECT value FROM globalset WHERE [group]='" + EscapeQuote(sGroup) + "' AND name='" + EscapeQuote(sName) + "'";
                 sValue = Frame.Database.base_db.dbFunction.GetStringValue(sql);
                 // An empty stored value cannot be told apart from a missing row; both return
                 // sDefault.
@@ -225,7 +225,7 @@ namespace Frame
             try
             {
                 decimal result;
-                string sql = "SELECT data FROM globalset WHERE group='" + EscapeQuote(sGroup) + "' AND name='" + EscapeQuote(sName) + "'";
+                string sql = "SELECT data FROM globalset WHERE [group]='" + EscapeQuote(sGroup) + "' AND name='" + EscapeQuote(sName) + "'";
                 // The record count is checked first so that a missing row yields dDefault rather
                 // than whatever GetDecimalValue returns for no rows.
                 if (Frame.Database.base_db.dbFunction.GetRecordCount(sql) < 1)

@@ -20,7 +20,7 @@ namespace Frame
         #region 程序与文件
         public static string AppStartPath = Get_程序目录();
         public static string xmlFileName => AppStartPath + "/LocalSetting.xml";
-        public static string save_log_Path = AppStartPath + "/Log/";
+        public static string save_log_Path = AppStartPath + "/";
         public static string ReportPath = AppStartPath + "/Report/";
         public static string xml_RightFile = "";
         public static string DB_备份路径 = "";
@@ -262,8 +262,9 @@ namespace Frame
                 writer.Close();
                 return true;
             }
-            catch
+            catch (Exception e)
             {
+                SaveLog.Write_App("保存本地配置文件失败：" + e.Message, true);
                 return false;
             }
         }
@@ -302,7 +303,9 @@ namespace Frame
             }
             catch (Exception e)
             {
-                return "读取本地配置文件失败：" + e.Message;
+                string str = "读取本地配置文件失败：" + e.Message;
+                SaveLog.Write_App(str, true);
+                return str;
             }
         }
 
@@ -392,23 +395,32 @@ namespace Frame
             nameof(str_售价取整单位), nameof(str_售价进位规则), nameof(str_折扣规则), nameof(str_商品重复检测),
             nameof(str_成本核算), nameof(type_入库价格输入), nameof(printCompanyName), nameof(SellReportFormat),
             nameof(str_每日一报手机号), nameof(qydm_短信群发), nameof(pw_短信群发), nameof(sn_短信群发),
-            nameof(str_用户卡号), nameof(str_用户密码), nameof(install_Date),
+            nameof(str_用户卡号), nameof(str_用户密码), nameof(install_Date), nameof(Used_用户号),
         };
+
+        private const string Group_功能设置 = "功能设置";
+        private const string Group_移动支付 = "移动支付";
 
         /// <summary>
         /// 保存服务器设置
         /// </summary>
         public static bool SaveAll_ServerSetting()
         {
-            return true;
+            return Save_Fields(Group_功能设置, null, Server_FieldInfos());
         }
 
         /// <summary>
-        /// 读入服务器设置
+        /// 读入服务器设置(含移动支付参数)
         /// </summary>
         public static bool LoadAll_ServerSetting()
         {
-            return true;
+            DataTable dt = IniSetting.selectAll();
+            if (dt == null)
+            {
+                return false;
+            }
+            Load_Fields(Group_功能设置, null, Server_FieldInfos(), dt);
+            return LoadAll_PayMent(dt);
         }
 
         /// <summary>
@@ -416,7 +428,7 @@ namespace Frame
         /// </summary>
         public static bool SaveAll_PayMent()
         {
-            return true;
+            return Save_Fields(Group_移动支付, payment, typeof(MobilePayMent).GetFields());
         }
 
         /// <summary>
@@ -424,14 +436,72 @@ namespace Frame
         /// </summary>
         public static bool LoadAll_PayMent(DataTable dt)
         {
+            if (dt == null)
+            {
+                dt = IniSetting.selectAll();
+            }
+            if (dt == null)
+            {
+                return false;
+            }
+            Load_Fields(Group_移动支付, payment, typeof(MobilePayMent).GetFields(), dt);
             return true;
         }
 
         /// <summary>
-        /// 导入商品后刷新多条码对照表
+        /// 导入商品后刷新多条码对照表: 把商品的条码补入条码对照表
         /// </summary>
         public static void Refresh_MultiCode()
         {
+            Database.base_db.dbFunction.ExecuteSQL("insert into GoodsBarCode(商品ID,条码) select 商品ID,条码 from Goods"
+                + " where not exists (select 1 from GoodsBarCode where GoodsBarCode.商品ID = Goods.商品ID and GoodsBarCode.条码 = Goods.条码)");
+        }
+
+        private static FieldInfo[] Server_FieldInfos()
+        {
+            return Array.ConvertAll(ServerFields, name => typeof(global_Set).GetField(name));
+        }
+
+        /// <summary>
+        /// globalset表中的名称; 用户号由Parameters.web_InstallQuery以此名保存
+        /// </summary>
+        private static string Key_Of(string fieldName)
+        {
+            return fieldName == nameof(Used_用户号) ? "用户号" : fieldName;
+        }
+
+        /// <summary>
+        /// 文字存于value列，数值与是否存于data列
+        /// </summary>
+        private static bool Save_Fields(string sGroup, object obj, FieldInfo[] fields)
+        {
+            foreach (FieldInfo f in fields)
+            {
+                object value = f.GetValue(obj);
+                bool ok = f.FieldType == typeof(string)
+                    ? IniSetting.SaveGlobalSet(sGroup, Key_Of(f.Name), (string)value ?? "")
+                    : IniSetting.SaveGlobalSet(sGroup, Key_Of(f.Name), Convert.ToDecimal(value));
+                if (!ok)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        private static void Load_Fields(string sGroup, object obj, FieldInfo[] fields, DataTable dt)
+        {
+            foreach (FieldInfo f in fields)
+            {
+                object value = f.GetValue(obj);
+                if (f.FieldType == typeof(string))
+                {
+                    f.SetValue(obj, IniSetting.LoadGlobalSet(sGroup, Key_Of(f.Name), (string)value ?? "", dt));
+                    continue;
+                }
+                decimal d = IniSetting.LoadGlobalSet(sGroup, Key_Of(f.Name), Convert.ToDecimal(value), dt);
+                f.SetValue(obj, f.FieldType == typeof(bool) ? (object)(d != 0) : Convert.ChangeType(d, f.FieldType));
+            }
         }
         #endregion
 
@@ -506,8 +576,9 @@ namespace Frame
                 }
                 return Activator.CreateInstance(type) as ICommand;
             }
-            catch
+            catch (Exception e)
             {
+                SaveLog.Write_App("创建窗口失败：" + dllName + " " + className + " " + e.Message, true);
                 return null;
             }
         }
