@@ -50,6 +50,37 @@ namespace Enterprise.Tests
             }
         }
 
+
+        [Fact]
+        public void LocalSettings_BrokenFile_IsRestoredFromTheDailyBackup()
+        {
+            string oldPath = global_Set.AppStartPath, oldLog = global_Set.save_log_Path;
+            string dir = Path.Combine(Path.GetTempPath(), "gs_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                global_Set.AppStartPath = dir;
+                global_Set.save_log_Path = dir + "/";
+                global_Set.LimitLibID = 3;
+                Assert.True(global_Set.SaveAll_LocalSetting());
+                Assert.Equal("", global_Set.do_每天备份一次本地配置());
+
+                File.WriteAllText(global_Set.xmlFileName, "<LocalSetting><LimitLibID>");
+                global_Set.LimitLibID = 0;
+                Assert.NotEqual("", global_Set.LoadAll_LocalSetting());
+                Assert.Equal("", global_Set.do_还原本地配置文件());
+                Assert.Equal("", global_Set.LoadAll_LocalSetting());
+                Assert.Equal(3, global_Set.LimitLibID);
+            }
+            finally
+            {
+                global_Set.LimitLibID = 0;
+                global_Set.AppStartPath = oldPath;
+                global_Set.save_log_Path = oldLog;
+                Directory.Delete(dir, true);
+            }
+        }
+
         [Fact]
         public void ServerSettings_SavedThenLoaded_ComeBack()
         {
