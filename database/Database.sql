@@ -756,6 +756,52 @@ CREATE TABLE "y_Operator" (
   "备注" TEXT
 );
 
+-- ---------------------------------------------------------------- 009_RightManage's rights tables
+-- S_SYS_OPERATOR_ALL_RIGHT: the 权限ID of every entry of the rights file (db_Right.Insert/Delete/Compare)
+CREATE TABLE "S_SYS_OPERATOR_ALL_RIGHT" (
+  "权限ID" INTEGER PRIMARY KEY
+);
+-- BASE_OperatorRight (db_OperatorRight): rights given to an operator
+CREATE TABLE "BASE_OperatorRight" (
+  "操作员ID" INTEGER NOT NULL,
+  "权限ID" INTEGER NOT NULL,
+  "权限值" TEXT,
+  PRIMARY KEY ("操作员ID", "权限ID")
+);
+-- BASE_Role (db_Role)
+CREATE TABLE "BASE_Role" (
+  "角色ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "名称" TEXT,
+  "备注" TEXT
+);
+-- Role_Right (db_RoleRight): rights given to a role
+CREATE TABLE "Role_Right" (
+  "角色ID" INTEGER NOT NULL,
+  "权限ID" INTEGER NOT NULL,
+  "权限值" TEXT,
+  PRIMARY KEY ("角色ID", "权限ID")
+);
+-- T_OR_Operator_Role (db_OperatorRole): roles given to an operator
+CREATE TABLE "T_OR_Operator_Role" (
+  "操作员ID" INTEGER NOT NULL,
+  "角色ID" INTEGER NOT NULL,
+  "权限值" TEXT,
+  PRIMARY KEY ("操作员ID", "角色ID")
+);
+-- VIEW_Operator_Right (db_OperatorRight.TestExist/SelectByCond, db_Role.SelectByOperator): an
+-- operator's own rights, and the roles the operator holds
+CREATE VIEW "VIEW_Operator_Right" AS
+  SELECT o."操作员ID", o."权限ID", o."权限值", NULL AS "角色ID", NULL AS "名称" FROM "BASE_OperatorRight" o
+  UNION ALL
+  SELECT t."操作员ID", NULL, t."权限值", r."角色ID", r."名称"
+  FROM "T_OR_Operator_Role" t INNER JOIN "BASE_Role" r ON r."角色ID" = t."角色ID";
+-- VIEW_Role_Operator (db_Operator.SelectByRoleID): every operator beside every role, 是否启用 ''
+-- when the operator holds the role and '2' when not
+CREATE VIEW "VIEW_Role_Operator" AS
+  SELECT y.*, r."角色ID",
+    CASE WHEN EXISTS (SELECT 1 FROM "T_OR_Operator_Role" t WHERE t."角色ID" = r."角色ID" AND t."操作员ID" = y."操作员ID") THEN '' ELSE '2' END AS "是否启用"
+  FROM "y_Operator" y, "BASE_Role" r;
+
 -- ---------------------------------------------------------------- rows the program needs to start
 -- The operator to log in with: an empty password, stored as Frame.SymmetryCrypt.MD5_Encrypt("")
 -- computes it in this build (its byte format is a hidden string, so bytes print as decimals).

@@ -1,0 +1,147 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Frame;
+using Parameters;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// RightManage (009): the rights file through db_Right, operators, and the rights check, on a
+    /// fresh SQLite copy of database/Database.sql and an empty rights file in a temp folder.
+    /// </summary>
+    public class RightManageTests : IDisposable
+    {
+        private readonly string _dir, _oldPath, _oldDb, _oldLog;
+
+        public RightManageTests()
+        {
+            _oldPath = global_Set.AppStartPath;
+            _oldDb = global_Set.sIniDataBase;
+            _oldLog = global_Set.save_log_Path;
+            _dir = Path.Combine(Path.GetTempPath(), "rightmanage_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(_dir, "设定信息"));
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            File.Copy(Path.Combine(bin, "设定信息", "菜单定义.xsd"), Path.Combine(_dir, "设定信息", "菜单定义.xsd"));
+            string sql = Path.GetFullPath(Path.Combine(bin, "..", "database", "Database.sql"));
+            Process p = Process.Start(new ProcessStartInfo("sqlite3", "\"" + Path.Combine(_dir, "Database.db") + "\" \".read '" + sql + "'\"") { UseShellExecute = false });
+            p.WaitForExit();
+            global_Set.AppStartPath = _dir;
+            global_Set.isAccessDatabase = true;
+            global_Set.str_单机数据库类型 = "SQLite";
+            global_Set.sIniDataBase = "Database";
+            global_Set.save_log_Path = _dir + "/Log/";
+            Directory.CreateDirectory(global_Set.save_log_Path);
+            // The shared connection of every db_ class, as logging in opens it.
+            Assert.True(Frame.Database.base_db.dbFunction.IniConnect(new Frame.Database.ConnectMsg()));
+            // An empty rights file, as db_Right writes one with no entry.
+            global_Set.xml_RightFile = Path.Combine(_dir, "Right.xml");
+            File.WriteAllText(global_Set.xml_RightFile, "<ROOT>X</ROOT>");
+            new db_Right().ReadRight_重新读文件();
+        }
+
+        public void Dispose()
+        {
+            Frame.Database.base_db.dbFunction.CloseConnect();
+            global_Set.AppStartPath = _oldPath;
+            global_Set.sIniDataBase = _oldDb;
+            global_Set.save_log_Path = _oldLog;
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(_dir, true); } catch { }
+        }
+
+        private static o_Right NewRight(string name)
+        {
+            o_Right o = new o_Right();
+            o.权限类别 = "业务操作";
+            o.业务权限名称 = name;
+            o.菜单标题 = name;
+            return o;
+        }
+
+        private static int NewOperator(string name)
+        {
+            o_Operator o = new o_Operator();
+            o.姓名 = name;
+            o.有效日期 = DateTime.Today;
+            Assert.True(biz_Operator.Add(o));
+            return biz_Operator.Query_oByCond("姓名='" + name + "'").操作员ID;
+        }
+
+        [Fact]
+        public void RightsFile_InsertUpdateDelete_FindWhatWasWritten()
+        {
+            o_Right o = NewRight("修改日期");
+            Assert.True(biz_Right.Add(o));
+            Assert.Equal(1, o.权限ID);
+            Assert.Equal(1, base_dbCount("select count(*) from S_SYS_OPERATOR_ALL_RIGHT where 权限ID=1"));
+
+            // Read back from the file on disk, not from the cached document.
+            new db_Right().ReadRight_重新读文件();
+            o_Right read = biz_Right.Query_oByID("1");
+            Assert.Equal("修改日期", read.业务权限名称);
+            Assert.DoesNotContain("修改日期", File.ReadAllText(global_Set.xml_RightFile));
+
+            read.菜单标题 = "日期修改";
+            Assert.True(biz_Right.Modify(read));
+            new db_Right().ReadRight_重新读文件();
+            Assert.Equal("日期修改", biz_Right.Query_oByID("1").菜单标题);
+
+            Assert.True(biz_Right.Delete("1"));
+            new db_Right().ReadRight_重新读文件();
+            Assert.Null(biz_Right.Query_oByID("1"));
+            Assert.Equal(0, base_dbCount("select count(*) from S_SYS_OPERATOR_ALL_RIGHT"));
+        }
+
+        [Fact]
+        public void OperatorGivenARight_PassesHaveRight_OtherFails()
+        {
+            Assert.True(biz_Right.Add(NewRight("修改日期")));
+            Assert.True(biz_Right.Add(NewRight("单据审核")));
+            int given = NewOperator("甲");
+            int other = NewOperator("乙");
+            Assert.True(biz_OperatorRight.Add(new o_OperatorRight { 操作员ID = given, 权限ID = 1 }));
+            Assert.True(biz_OperatorRight.Add(new o_OperatorRight { 操作员ID = other, 权限ID = 2 }));
+
+            Assert.True(biz_Right.QueryAllByOperator_强制读取(given.ToString()).HaveRight("业务操作", "修改日期"));
+            Assert.False(biz_Right.QueryAllByOperator_强制读取(other.ToString()).HaveRight("业务操作", "修改日期"));
+        }
+
+        [Fact]
+        public void RoleRight_ReachesTheRolesOperator()
+        {
+            Assert.True(biz_Right.Add(NewRight("单据审核")));
+            int op = NewOperator("丙");
+            o_Role role = new o_Role();
+            role.名称 = "仓管";
+            Assert.True(biz_Role.Add(role));
+            int roleID = base_dbCount("select max(角色ID) from BASE_Role");
+            Assert.True(biz_RoleRight.Add(new o_RoleRight { 角色ID = roleID, 权限ID = 1 }));
+            Assert.Null(biz_Right.QueryAllByOperator_强制读取(op.ToString()));
+
+            Assert.True(biz_OperatorRole.Add(new o_OperatorRole { 操作员ID = op, 角色ID = roleID }));
+            Assert.True(biz_Right.QueryAllByOperator_强制读取(op.ToString()).HaveRight("业务操作", "单据审核"));
+        }
+
+        [Fact]
+        public void Operator_AddEditClearPasswordDelete()
+        {
+            int id = NewOperator("丁");
+            o_Operator o = biz_Operator.Query_oByID(id.ToString());
+            o.密码 = " ";
+            o.备注 = "改";
+            Assert.True(biz_Operator.Modify(o));
+            Assert.Equal("改", biz_Operator.Query_oByID(id.ToString()).备注);
+            Assert.Contains(biz_Operator.QueryAll().objs, x => x.操作员ID == id);
+
+            Assert.True(biz_Operator.Delete(id.ToString()));
+            Assert.Null(biz_Operator.Query_oByID(id.ToString()));
+        }
+
+        private static int base_dbCount(string sql)
+        {
+            return Frame.Database.base_db.dbFunction.GetIntValue(sql);
+        }
+    }
+}
