@@ -239,7 +239,7 @@ namespace RightManage
                 TreeNode tnNew = null;
                 foreach (DataRowView drv in drvRights)
                 {
-                    if (Frame.global_Set.str_成本核算 != Frame.Type_成本核算.健恒.ToString())
+                    if (Frame.global_Set.str_成本核算 != "健恒")
                     {
                         ///注释药品统计
                         if (drv["上级菜单ID"].ToString() == "4003") continue;
