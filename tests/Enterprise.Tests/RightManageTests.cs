@@ -95,6 +95,19 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ShippedRightsFile_CompareRegistersItsEntries()
+        {
+            // A rights file written without the database (as one is shipped) lacks the rows of
+            // S_SYS_OPERATOR_ALL_RIGHT until the start-up Compare adds them.
+            Assert.True(biz_Right.Add(NewRight("修改日期")));
+            Assert.True(biz_Right.Add(NewRight("单据审核")));
+            Frame.Database.base_db.dbFunction.ExecuteSQL("delete from S_SYS_OPERATOR_ALL_RIGHT");
+
+            Assert.Equal("", new db_Right().Compare());
+            Assert.Equal(2, base_dbCount("select count(*) from S_SYS_OPERATOR_ALL_RIGHT"));
+        }
+
+        [Fact]
         public void OperatorGivenARight_PassesHaveRight_OtherFails()
         {
             Assert.True(biz_Right.Add(NewRight("修改日期")));
