@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
 
-using Frame.CRUD;
-using Frame.Factory;
 
 namespace Parameters.XiaoShou
 {
@@ -151,14 +149,14 @@ namespace Parameters.XiaoShou
                 #region//平均成本时计算帐成本和利润
                 // Only under average costing are cost price and profit recomputed at audit time.
                 // Other costing modes keep the values already on the line.
-                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.平均成本.ToString())
+                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
                 {
                     // Cost price is rounded to 4 places and cost amount to 2. For example, an
                     // average of 12.34567 becomes 12.3457, and with quantity 3 the cost is 37.04.
                     o_销售帐.进价 = Frame.CommFun.To_四舍五入(Parameters.ShangPin.成本核算.Get_平均成本价(o_销售帐.商品ID.ToString()), 4);
                     o_销售帐.成本金额 = Frame.CommFun.To_四舍五入(o_销售帐.进价 * o_销售帐.数量, 2);
                     o_销售帐.利润 = o_销售帐.销售金额 - o_销售帐.成本金额;
-                    if (false == biz_Soldalix_Out.Modify(o_销售帐, "库存分摊更新成功"))
+                    if (false == biz_Soldalix_Out.Modify(o_销售帐, "进价,成本金额,利润"))
                     {
                         throw new System.Exception("更新库存出错，库存分摊更新不成功！！！");
                     }
@@ -250,14 +248,14 @@ namespace Parameters.XiaoShou
 
             // The slip totals are the sums of the per-line cost and profit computed in the loop
             // above. They are only written under average costing.
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.平均成本.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
             {
                 //票成本
                 oPiaoOut.成本金额 = deci_总成本;
                 oPiaoOut.利润 = deci_总利润;
             }
 
-            if (false == biz_Piao_Out.Modify(oPiaoOut, ""))
+            if (false == biz_Piao_Out.Modify(oPiaoOut))
             {
                 throw new System.Exception("更新销售票出错");
             }
@@ -399,7 +397,7 @@ namespace Parameters.XiaoShou
                         return ret;
                     }
 
-                    if (!biz_Customer.Update_顾客("顾客预收款=顾客预收款-" + 付款参数集.金额.ToString(), ((stru_销售收款参数集)stru_销售收款).顾客ID.ToString()))
+                    if (!biz_Customer.Update_顾客("预收款=预收款-" + 付款参数集.金额.ToString(), ((stru_销售收款参数集)stru_销售收款).顾客ID.ToString()))
                     {
                         return "预付款规则中顾客预付款扣除失败！！！";
                     }
@@ -414,7 +412,7 @@ namespace Parameters.XiaoShou
             // it; zero skips the update.
             if (((stru_销售收款参数集)stru_销售收款).deci_欠款额 != new decimal(0))
             {
-                if (!biz_Customer.Update_顾客("顾客欠款额=顾客欠款额+" + ((stru_销售收款参数集)stru_销售收款).deci_欠款额.ToString(), ((stru_销售收款参数集)stru_销售收款).顾客ID.ToString()))
+                if (!biz_Customer.Update_顾客("应收额=应收额+" + ((stru_销售收款参数集)stru_销售收款).deci_欠款额.ToString(), ((stru_销售收款参数集)stru_销售收款).顾客ID.ToString()))
                 {
                     return "更新顾客信息失败";
                 }
@@ -717,7 +715,7 @@ namespace Parameters.XiaoShou
                         if (o_应收付记录.付款方式 == "使用预收款")
                         {
                             //退回顾客预收款
-                            if (false == biz_Customer.Update_顾客("顾客预收款=顾客预收款+" + o_应收付记录.金额.ToString(), o_应收付记录.单位ID.ToString()))
+                            if (false == biz_Customer.Update_顾客("预收款=预收款+" + o_应收付记录.金额.ToString(), o_应收付记录.单位ID.ToString()))
                             {
                                 return "更新顾客信息失败";
                             }
@@ -749,7 +747,7 @@ namespace Parameters.XiaoShou
             // the audit.
             if (deci_欠款额 != new decimal(0))
             {
-                if (false == biz_Customer.Update_顾客("顾客欠款额=顾客欠款额-" + deci_欠款额.ToString(), str_顾客ID))
+                if (false == biz_Customer.Update_顾客("应收额=应收额-" + deci_欠款额.ToString(), str_顾客ID))
                 {
                     return "更新顾客信息失败";
                 }
@@ -778,7 +776,7 @@ namespace Parameters.XiaoShou
 
             #region//写帐后库存
             string ret = Parameters.KuCun.库存管理.SaveNowLib(o_NowLib,
-                bl_使用退入仓库 ? Parameters.KuCun.库存管理.Enum是否允许新增库存.允许 : Parameters.KuCun.库存管理.Enum是否允许新增库存.不允许,
+                bl_使用退入仓库 ? Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存 : Parameters.KuCun.库存管理.Enum是否允许新增库存.禁止新增库存,
                 Frame.global_Set.Allow产生负库存);
             if (ret.Trim() != "")
             {
@@ -787,7 +785,7 @@ namespace Parameters.XiaoShou
             #endregion//写帐后库存
 
             #region//平均成本时刷新成本
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.平均成本.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
             {
                 ret = Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(o_销售帐.商品ID.ToString(), o_销售帐.成本金额 * (decimal)(bl_数量成本取反 ? -1 : 1));
                 if (ret.Trim() != "")

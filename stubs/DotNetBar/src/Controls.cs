@@ -137,8 +137,13 @@ namespace DevComponents.DotNetBar
         public eTabItemColor PredefinedColor { get; set; }
         public bool CloseButtonVisible { get; set; }
         public Rectangle CloseButtonBounds { get; internal set; }
-        public Rectangle DisplayRectangle { get; internal set; }
-        public Control AttachedControl { get; set; }
+        internal Rectangle DisplayRectangle { get; set; }
+        public Control AttachedControl
+        {
+            get { return attached; }
+            set { attached = value; Owner?.ShowSelected(); }
+        }
+        private Control attached;
         public bool IsSelected { get { return Owner != null && Owner.SelectedTab == this; } }
         public override bool Visible
         {
@@ -155,7 +160,14 @@ namespace DevComponents.DotNetBar
         private readonly TabHost owner;
         internal TabsCollection(TabHost owner) { this.owner = owner; }
 
+        public new int Add(TabItem tab) { base.Add(tab); return Count - 1; }
         public void AddRange(BaseItem[] tabs) { foreach (BaseItem t in tabs) Add((TabItem)t); }
+
+        /// <summary>The tab of the given name, or null.</summary>
+        public TabItem this[string name]
+        {
+            get { foreach (TabItem t in this) if (t.Name == name) return t; return null; }
+        }
 
         protected override void InsertItem(int index, TabItem item)
         {
@@ -180,22 +192,16 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public enum eEventSource { Code, Mouse, Keyboard }
-
     public class TabStripTabChangedEventArgs : EventArgs
     {
-        public TabStripTabChangedEventArgs(TabItem oldTab, TabItem newTab, eEventSource source)
-        {
-            OldTab = oldTab; NewTab = newTab; EventSource = source;
-        }
-        public TabItem OldTab { get; }
-        public TabItem NewTab { get; }
-        public eEventSource EventSource { get; }
     }
 
     /// <summary>A row of tabs drawn at the top; clicking one selects it and shows its attached control.</summary>
-    public abstract class TabHost : Control
+    public abstract class TabHost : Control, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         protected const int HeaderHeight = 24;
         private TabItem selected;
 
@@ -217,7 +223,7 @@ namespace DevComponents.DotNetBar
         public eTabCloseButtonPosition CloseButtonPosition { get; set; }
         public bool AutoHideSystemBox { get; set; }
         public bool ThemeAware { get; set; }
-        public int FixedTabSize { get; set; }
+        public Size FixedTabSize { get; set; }
         public Font SelectedTabFont { get; set; }
         public Font TabFont { get { return Font; } set { Font = value; } }
         public bool ShowToolTips { get; set; }
@@ -227,31 +233,43 @@ namespace DevComponents.DotNetBar
         public TabItem SelectedTab
         {
             get { return selected; }
-            set { Select(value, eEventSource.Code); }
+            set { Select(value, true); }
         }
 
+        /// <summary>An index set before its tab is added (as designer code does) applies once the tabs are there.</summary>
         public int SelectedTabIndex
         {
             get { return selected == null ? -1 : Tabs.IndexOf(selected); }
-            set { SelectedTab = value >= 0 && value < Tabs.Count ? Tabs[value] : null; }
+            set
+            {
+                pendingIndex = value;
+                if (value >= 0 && value < Tabs.Count) { pendingIndex = -1; SelectedTab = Tabs[value]; }
+            }
         }
+        private int pendingIndex = -1;
 
-        protected void Select(TabItem tab, eEventSource source)
+        protected void Select(TabItem tab, bool raise)
         {
             if (tab == selected) return;
-            TabItem old = selected;
             selected = tab;
-            foreach (TabItem t in Tabs)
-                if (t.AttachedControl != null) t.AttachedControl.Visible = t == tab;
-            tab?.AttachedControl?.BringToFront();
-            Invalidate();
-            SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(old, tab, source));
+            ShowSelected();
+            if (raise) SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs());
         }
 
+        /// <summary>Keeps a tab selected while tabs are added and removed; this raises no event.</summary>
         internal void TabsChanged()
         {
-            if (selected != null && !Tabs.Contains(selected)) { selected = null; Select(Tabs.Count > 0 ? Tabs[0] : null, eEventSource.Code); }
-            else if (selected == null && Tabs.Count > 0) Select(Tabs[0], eEventSource.Code);
+            if (pendingIndex >= 0 && pendingIndex < Tabs.Count) { Select(Tabs[pendingIndex], false); pendingIndex = -1; }
+            else if (selected == null || !Tabs.Contains(selected)) Select(Tabs.Count > 0 ? Tabs[0] : null, false);
+            ShowSelected();
+        }
+
+        /// <summary>Shows the selected tab's attached control and hides the others'.</summary>
+        internal void ShowSelected()
+        {
+            foreach (TabItem t in Tabs)
+                if (t.AttachedControl != null) t.AttachedControl.Visible = t == selected;
+            selected?.AttachedControl?.BringToFront();
             Invalidate();
         }
 
@@ -293,7 +311,7 @@ namespace DevComponents.DotNetBar
             {
                 if (t.Visible && t.DisplayRectangle.Contains(e.Location))
                 {
-                    Select(t, eEventSource.Mouse);
+                    Select(t, true);
                     t.OnMouseDown(e);
                     break;
                 }
@@ -309,12 +327,6 @@ namespace DevComponents.DotNetBar
         public eTabStripStyle TabStyle { get { return Style; } set { Style = value; } }
         public int SelectedIndex { get { return SelectedTabIndex; } set { SelectedTabIndex = value; } }
         public void DispControlContainer() { }
-
-        protected override void OnControlAdded(ControlEventArgs e)
-        {
-            base.OnControlAdded(e);
-            if (e.Control is TabControlPanel p && p.TabItem != null && p.TabItem != SelectedTab) p.Visible = false;
-        }
     }
 
     /// <summary>The close and menu buttons of a tab control.</summary>
@@ -379,7 +391,6 @@ namespace DevComponents.DotNetBar
 
         public void SetBalloonCaption(Control control, string caption) { tip.ToolTipTitle = caption ?? ""; }
         public void SetBalloonText(Control control, string text) { tip.SetToolTip(control, text); }
-        public string GetBalloonText(Control control) { return tip.GetToolTip(control); }
 
         /// <summary>Shows a message next to a control at once.</summary>
         public void ShowAlert(string text, Control control) { tip.Show(text ?? "", control, 0, control.Height, 3000); }
@@ -396,8 +407,11 @@ namespace DevComponents.DotNetBar
     /// <summary>Item of a Bar.</summary>
     public class BaseItem : Component
     {
+        internal Control Host;
+        private string text = "";
+
         public string Name { get; set; }
-        public virtual string Text { get; set; } = "";
+        public virtual string Text { get { return text; } set { text = value ?? ""; Host?.Invalidate(); } }
         public object Tag { get; set; }
         public string Tooltip { get; set; }
         public virtual bool Visible { get; set; } = true;
@@ -413,7 +427,18 @@ namespace DevComponents.DotNetBar
 
     public class SubItemsCollection : Collection<BaseItem>
     {
+        private readonly Control host;
+        public SubItemsCollection() { }
+        internal SubItemsCollection(Control host) { this.host = host; }
+
         public void AddRange(BaseItem[] items) { foreach (BaseItem i in items) Add(i); }
+
+        protected override void InsertItem(int index, BaseItem item)
+        {
+            item.Host = host;
+            base.InsertItem(index, item);
+            host?.Invalidate();
+        }
     }
 
     public class LabelItem : BaseItem
@@ -422,7 +447,7 @@ namespace DevComponents.DotNetBar
         public int Width { get; set; }
         public Size FixedSize { get; set; }
         public Size MinSize { get; set; }
-        public Size MinScaleSize { get; set; }
+        public int MinScaleSize { get; set; }
         public int PaddingHorizontal { get; set; }
         public int PaddingTop { get; set; }
     }
@@ -434,15 +459,24 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>Tool or status bar: a strip that shows its items' texts.</summary>
-    public class Bar : Control
+    public class Bar : Control, ISupportInitialize
     {
-        public SubItemsCollection Items { get; } = new SubItemsCollection();
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
+        public Bar()
+        {
+            Items = new SubItemsCollection(this);
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+        }
+
+        public SubItemsCollection Items { get; }
         public eDotNetBarStyle Style { get; set; }
         public eDockSide DockSide { get; set; }
         public eGrabHandleStyle GrabHandleStyle { get; set; }
         public eBarType BarType { get; set; }
         public Image GrabImage { get; set; }
-        public Size GrabImageSize { get; set; }
+        public int GrabImageSize { get; set; }
         public bool AntiAlias { get; set; }
         public bool Stretch { get; set; }
         public int ItemSpacing { get; set; }
@@ -451,6 +485,21 @@ namespace DevComponents.DotNetBar
         public int PaddingRight { get; set; }
         public int PaddingTop { get; set; }
         public int SelectedDockTab { get; set; }
+
+        /// <summary>Shows the visible items' texts side by side (label items keep their width).</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            int x = PaddingLeft;
+            foreach (BaseItem item in Items)
+            {
+                if (!item.Visible) continue;
+                int w = item is LabelItem l && l.Width > 0 ? l.Width : TextRenderer.MeasureText(item.Text, Font).Width + 8;
+                TextRenderer.DrawText(e.Graphics, item.Text, Font, new Rectangle(x, 0, w, Height), ForeColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                x += w + ItemSpacing;
+            }
+        }
     }
 
     public class ExpandableSplitter : Splitter
@@ -478,8 +527,6 @@ namespace DevComponents.DotNetBar
         public eColorSchemePart HotExpandLineColorSchemePart { get; set; }
         public Color HotGripDarkColor { get; set; }
         public eColorSchemePart HotGripDarkColorSchemePart { get; set; }
-        public Color HotGripLightColor { get; set; }
-        public eColorSchemePart HotGripLightColorSchemePart { get; set; }
     }
 
     /// <summary>Panel with styles that holds a batch of item controls.</summary>
@@ -493,8 +540,6 @@ namespace DevComponents.DotNetBar
     /// <summary>Tool tips for controls, shown through a Windows Forms tool tip.</summary>
     public class SuperTooltip : ToolTip
     {
-        public SuperTooltip() { }
-        public SuperTooltip(IContainer container) : base(container) { }
     }
 
     /// <summary>Button that lets the user pick a colour.</summary>
@@ -506,6 +551,14 @@ namespace DevComponents.DotNetBar
     public class Office2007Form : Form
     {
         public bool EnableGlass { get; set; }
+    }
+
+    public class Office2007RibbonForm : Office2007Form
+    {
+    }
+
+    public class SelectedTabChangedEventArgs : EventArgs
+    {
     }
 
     public class StyleManager : Component

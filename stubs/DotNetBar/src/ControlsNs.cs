@@ -23,14 +23,22 @@ namespace DevComponents.DotNetBar.Controls
         public int PopupHeight { get; set; }
         public string WatermarkText { get; set; } = "";
         public bool FocusHighlightEnabled { get; set; }
+
+        /// <summary>Designer code makes the box owner-drawn; it draws its items' texts itself.</summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font ?? Font, e.Bounds, e.ForeColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
     }
 
     public class DataGridViewX : DataGridView
     {
         public bool HighlightSelectedColumnHeaders { get; set; }
-        public bool SelectAllSignVisible { get; set; }
-        public bool PaintEnhancedSelection { get; set; }
-        public bool UseCustomBackgroundColor { get; set; }
     }
 
     /// <summary>Panel with a caption drawn at its top.</summary>
@@ -40,7 +48,6 @@ namespace DevComponents.DotNetBar.Controls
 
         public GroupPanel() { SetStyle(ControlStyles.ResizeRedraw, true); }
 
-        public bool DrawTitleBox { get; set; } = true;
 
         public override string Text { get { return base.Text; } set { base.Text = value; Invalidate(); } }
 
@@ -75,7 +82,6 @@ namespace DevComponents.DotNetBar.Controls
         public eDotNetBarStyle Style { get; set; }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public bool FocusCuesEnabled { get; set; } = true;
-        public bool TextVisible { get; set; }
     }
 
     public class ReflectionImage : PictureBox, BaseItemControl
