@@ -26,6 +26,11 @@ namespace Frame.Database
 
         #endregion
 
+        public SG_Manager()
+        {
+            InitializeComponent();
+        }
+
         #region 业务逻辑代码
 
         private void SG_Manager_Load(object sender, EventArgs e)
