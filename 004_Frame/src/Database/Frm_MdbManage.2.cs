@@ -136,7 +136,7 @@ namespace Frame.Database
                 return;
             }
 
-            string sMsg = FileManage.DirCopy1(sPath1, sPath);
+            string sMsg = DBCommonObject.BackupAccess(sPath1, sPath);
             if (sMsg != "")
             {
                 MessageBox.Show(sMsg);
@@ -180,7 +180,7 @@ namespace Frame.Database
 
             // Column 0 is taken to hold the set name.
             string sPath = _DBPath + row.Cells[0].Value.ToString() + ".mdb";
-            if (FileManage.DeleteFile(sPath))
+            if (DBCommonObject.DeleteAccess(sPath))
             {
                 Refresh_帐套();
             }
@@ -217,13 +217,13 @@ namespace Frame.Database
                 base_db.dbFunction.DbConnect1.Close();
             }
 
-            FileManage.M_Compact_mdb(sPath);
+            DBCommonObject.CompactAccess(sPath);
 
             if (bCurrent)
             {
                 ConnectMsg pMsg = new ConnectMsg();
-                pMsg.Open();
-                base_db.dbFunction.DbConnect1 = pMsg;
+                pMsg.Read_XML_File();
+                base_db.dbFunction.IniConnect(pMsg);
             }
 
             MessageBox.Show("压缩帐套完成");
@@ -275,7 +275,7 @@ namespace Frame.Database
 
             // A non-empty message means the copy failed, but only a generic failure text is shown
             // to the user.
-            string sMsg = FileManage.DirCopy1(sPath, sPath2);
+            string sMsg = DBCommonObject.BackupAccess(sPath, sPath2);
             if (sMsg != "")
             {
                 MessageBox.Show("备份帐套失败");
@@ -313,7 +313,7 @@ namespace Frame.Database
 
             // MyFileCopy reports failure through a non-empty message. The set file is replaced
             // before the current-set check below runs.
-            string sMsg = FileManage.MyFileCopy(filePath, sPath);
+            string sMsg = DBCommonObject.RecoverAccess(filePath, sPath);
             if (sMsg != "")
             {
                 MessageBox.Show(sMsg);

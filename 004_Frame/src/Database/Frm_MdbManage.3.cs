@@ -24,7 +24,7 @@ namespace Frame.Database
             }
 
             // Only the current row is deleted, even though the prompt text speaks of all backups.
-            string _str_Path = dgv_所有备份.CurrentRow.Cells[colPath.Name].Value.ToString();
+            string _str_Path = dgv_所有备份.CurrentRow.Cells[文件名.Name].Value.ToString();
 
             if (MessageBox.Show(@"是否[删除]所有备份，不可恢复，请确认。", "再次确认", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
@@ -55,7 +55,7 @@ namespace Frame.Database
             }
             // Compares paths ignoring case, so choosing the set that is already active does
             // nothing.
-            if (global_Set.sIniDataBase.ToUpper() == dgv_帐套.SelectedRows[0].Cells[col_str_物理地址.Name].Value.ToString().ToUpper())
+            if (global_Set.sIniDataBase.ToUpper() == dgv_帐套.SelectedRows[0].Cells[帐套名称.Name].Value.ToString().ToUpper())
             {
                 return;
             }
@@ -63,7 +63,7 @@ namespace Frame.Database
             {
                 return;
             }
-            global_Set.sIniDataBase = dgv_帐套.SelectedRows[0].Cells[col_str_物理地址.Name].Value.ToString();
+            global_Set.sIniDataBase = dgv_帐套.SelectedRows[0].Cells[帐套名称.Name].Value.ToString();
             // If saving fails, the in-memory sIniDataBase already holds the new path while the
             // config file still has the old one.
             if (!global_Set.SaveConfig())
@@ -156,7 +156,7 @@ namespace Frame.Database
                 {
                     i = 0;
                 }
-                GlobalClass.PumpingProcessBar(_add, 30, i);
+                _add.AddValue(30, i);
                 _add.Refresh();
             }
             _add.Close();
@@ -230,7 +230,7 @@ namespace Frame.Database
                 {
                     i = 0;
                 }
-                GlobalClass.PumpingProcessBar(_add, 30, i);
+                _add.AddValue(30, i);
                 _add.Refresh();
             }
             _add.Close();
@@ -323,7 +323,7 @@ namespace Frame.Database
                 {
                     i = 0;
                 }
-                GlobalClass.PumpingProcessBar(_add, 30, i);
+                _add.AddValue(30, i);
                 _add.Refresh();
             }
             _add.Close();

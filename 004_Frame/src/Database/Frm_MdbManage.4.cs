@@ -14,7 +14,7 @@ namespace Frame.Database
             string err;
             _is备份还原成功 = false;
             // An empty error string means success; any other text leaves the success flag false.
-            err = AccessHelper.BackupMdb(_SourcePath, _TargetPath);
+            err = DBCommonObject.BackupAccess(_SourcePath, _TargetPath);
             if (err == "")
                 _is备份还原成功 = true;
             // Clearing this flag signals the waiting loop that the operation has finished. It is
@@ -26,7 +26,7 @@ namespace Frame.Database
         {
             string err;
             _is备份还原成功 = false;
-            err = AccessHelper.RestoreMdb(_SourcePath, _TargetPath);
+            err = DBCommonObject.RecoverAccess(_SourcePath, _TargetPath);
             if (err == "")
                 _is备份还原成功 = true;
             _isShow = false;
@@ -60,11 +60,11 @@ namespace Frame.Database
                             _list_U盘列表.Add(strFile);
                         // Arrival and removal both refresh the list through the button's handler,
                         // so the drive list logic lives in one place.
-                        ExeButtonClick(btn_刷新U盘列表);
+                        btn_刷新U盘列表.PerformClick();
                     }
                     else if (iType == DBT_DEVICEREMOVECOMPLETE)
                     {
-                        ExeButtonClick(btn_刷新U盘列表);
+                        btn_刷新U盘列表.PerformClick();
                     }
                 }
             }
@@ -103,7 +103,7 @@ namespace Frame.Database
                 value++;
                 if (value >= 80)
                     value = 30;
-                DoProgress(Frm, 100, value);
+                Frm.AddValue(100, value);
                 System.Threading.Thread.Sleep(200);
                 Application.DoEvents();
             }
@@ -164,7 +164,7 @@ namespace Frame.Database
                 value++;
                 if (value >= 80)
                     value = 30;
-                DoProgress(Frm, 100, value);
+                Frm.AddValue(100, value);
                 System.Threading.Thread.Sleep(200);
                 Application.DoEvents();
             }
@@ -230,7 +230,7 @@ namespace Frame.Database
                 value++;
                 if (value >= 80)
                     value = 30;
-                DoProgress(Frm, 100, value);
+                Frm.AddValue(100, value);
                 System.Threading.Thread.Sleep(200);
                 Application.DoEvents();
             }
@@ -249,7 +249,7 @@ namespace Frame.Database
 
             // The restore only starts once the unpacked file exists, so a failed unpack never
             // overwrites the target database.
-            string str_还原错误 = AccessHelper.RestoreMdb(str_解压文件路径, str_还原数据库完整路径);
+            string str_还原错误 = DBCommonObject.RecoverAccess(str_解压文件路径, str_还原数据库完整路径);
             if (str_还原错误 != "")
             {
                 MsgError(global_Def.g_init_还原系统数据_错误 + str_还原错误);

@@ -46,7 +46,7 @@ namespace Frame.Database
 			enableFlag = "";
 			if (configError != "")
 			{
-				global_Calculate.WriteLog("" + global_Set.str_新海账号, true);
+				SaveLog.Write_App("" + global_Set.str_新海账号, true);
 				return;
 			}
 
@@ -61,7 +61,7 @@ namespace Frame.Database
 			serverList = serverList.Trim(new char[] { ',' });
 			if (serverList == "")
 			{
-				global_Calculate.WriteLog("" + global_Set.str_新海账号, true);
+				SaveLog.Write_App("" + global_Set.str_新海账号, true);
 				return;
 			}
 
@@ -80,7 +80,7 @@ namespace Frame.Database
 				if (configError != "")
 				{
 					logText = string.Concat("", global_Set.str_新海账号, "", serverName);
-					global_Calculate.WriteLog(logText, true);
+					SaveLog.Write_App(logText, true);
 					continue;
 				}
 

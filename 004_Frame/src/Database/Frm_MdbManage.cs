@@ -94,7 +94,7 @@ namespace Frame.Database
             string str_备份路径= @"D:\文档\备份";
             // An unset path is taken as the default and stored without checking that the folder
             // exists; the CreateDirectory step below is not reached on this branch.
-            if (global_Set.DB_备份路径.isNull())
+            if (global_Set.DB_备份路径 == "")
             {
                 str_备份路径 = @"D:\文档\备份";
                 _BackUpPath = str_备份路径;
@@ -149,20 +149,20 @@ namespace Frame.Database
             // name does the opposite.
             if (this.FunctionName == "本机备份")
             {
-                tabItem_数据库管理.setVisible(false);
+                tabItem_数据库管理.Visible = false;
                 Refresh_数据库列表();
                 Refresh_所有备份();
                 // Fills the removable-drive list by running the same handler the refresh button
                 // uses.
                 btn_刷新U盘列表.PerformClick();
                 Get_云备份参数();
-                tabItem_备份到云.setVisible(global_Set.Cloud_Enable_云备份);
+                tabItem_备份到云.Visible = global_Set.Cloud_Enable_云备份;
             }
             else
             {
-                tabItem_数据库备份还原.setVisible(false);
-                tabItem_U盘一键备份还原.setVisible(false);
-                tabItem_备份到云.setVisible(false);
+                tabItem_数据库备份还原.Visible = false;
+                tabItem_U盘一键备份还原.Visible = false;
+                tabItem_备份到云.Visible = false;
                 Refresh_帐套();
             }
             lb_Caption.Text = this.FunctionName;
@@ -175,7 +175,7 @@ namespace Frame.Database
             if (!global_Set.isAccessDatabase)
             {
                 tab_数据库管理.Enabled = false;
-                SqlLs.SqlLog("打开[" + FunctionName + "]");
+                SaveLog.Write_Sql("打开[" + FunctionName + "]");
             }
         }
 
@@ -252,7 +252,7 @@ namespace Frame.Database
             }
             catch (Exception ex)
             {
-                SqlLs.SqlLog("备份数据库失败：" + SqlLs.GetExceptionAllMsg(ex), SqlLogType.Error);
+                SaveLog.Write_Sql("备份数据库失败：" + ex.ToString(), SqlLogType.Error);
                 isBakSucc = false;
             }
             return isBakSucc;
