@@ -3,7 +3,7 @@ using System.Data;
 namespace Parameters
 {
     /// <summary>
-    /// Static pass-through from the business layer to DataBase.db_UsedInfo; each call builds a
+    /// Static pass-through from the business layer to db_UsedInfo; each call builds a
     /// fresh data-access object, so no state is kept between calls here.
     /// </summary>
     public class biz_UsedInfo
@@ -15,13 +15,13 @@ namespace Parameters
         //增加一条记录
         public static bool Add(o_UsedInfo obj1)
         {
-            DataBase.db_UsedInfo db1 = new DataBase.db_UsedInfo();
+            db_UsedInfo db1 = new db_UsedInfo();
             return db1.Insert(obj1);
         }
         //增加一条记录，并获取自动生成编号
         public static bool Add(o_UsedInfo obj1, ref int autoID)
         {
-            DataBase.db_UsedInfo db1 = new DataBase.db_UsedInfo();
+            db_UsedInfo db1 = new db_UsedInfo();
             // autoID is only meaningful when Insert returns true; its value on failure comes from
             // the data layer.
             return db1.Insert(obj1,ref autoID);
@@ -29,19 +29,19 @@ namespace Parameters
         //修改一条记录
         public static bool Modify(o_UsedInfo obj1)
         {
-            DataBase.db_UsedInfo db1 = new DataBase.db_UsedInfo();
+            db_UsedInfo db1 = new db_UsedInfo();
             return db1.Update(obj1);
         }
         //修改指定字段
         public static bool Modify(o_UsedInfo obj1, string fieldList)
         {
-            DataBase.db_UsedInfo db1 = new DataBase.db_UsedInfo();
+            db_UsedInfo db1 = new db_UsedInfo();
             return db1.Update(obj1, fieldList);
         }
         //删除一条记录
         public static bool Delete(string str_日期, string str_模块名称)
         {
-            DataBase.db_UsedInfo db1 = new DataBase.db_UsedInfo();
+            db_UsedInfo db1 = new db_UsedInfo();
             // A record is identified by the pair of date and module name, so both are needed to
             // delete one.
             return db1.Delete(str_日期, str_模块名称);
@@ -50,7 +50,7 @@ namespace Parameters
         public static os_UsedInfo QueryAll()
         {            
             //调用数据层
-            DataBase.db_UsedInfo db1 =new DataBase.db_UsedInfo();
+            db_UsedInfo db1 =new db_UsedInfo();
             DataSet ds = db1.SelectAll();
             os_UsedInfo os = new os_UsedInfo();
             // Any Mapping failure yields null, so callers cannot tell an error from an empty
@@ -64,7 +64,7 @@ namespace Parameters
         public static o_UsedInfo Query_oByID(string str_日期, string str_模块名称)
         {            
             //调用数据层
-            DataBase.db_UsedInfo db1 =new DataBase.db_UsedInfo();
+            db_UsedInfo db1 =new db_UsedInfo();
             DataSet ds = db1.SelectByID(str_日期, str_模块名称);
             os_UsedInfo os = new os_UsedInfo();
             // Only the first mapped row is returned; further rows are ignored.
@@ -77,7 +77,7 @@ namespace Parameters
         public static o_UsedInfo Query_oByCond(string cond)
         {            
             //调用数据层
-            DataBase.db_UsedInfo db1 =new DataBase.db_UsedInfo();
+            db_UsedInfo db1 =new db_UsedInfo();
             // cond is passed to the data layer as given, with no checking here.
             DataSet ds = db1.SelectByCond(cond);
             os_UsedInfo os = new os_UsedInfo();
@@ -90,7 +90,7 @@ namespace Parameters
         public static os_UsedInfo Query_osByCond(string cond)
         {            
             //调用数据层
-            DataBase.db_UsedInfo db1 =new DataBase.db_UsedInfo();
+            db_UsedInfo db1 =new db_UsedInfo();
             DataSet ds = db1.SelectByCond(cond);
             os_UsedInfo os = new os_UsedInfo();
             if (os.Mapping(ds))

@@ -24,7 +24,6 @@ namespace Parameters
 
 		public db_CustomerType()
 		{
-            base_db.Do_Model_Ex(this.GetType().Name);
 		}
 		
 	 	#region ========== Insert 方法 ==========

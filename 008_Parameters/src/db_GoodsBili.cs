@@ -11,8 +11,6 @@ namespace Parameters
         #region ═ 构造函数 ════════════════════════════════════
         public db_GoodsBili()
         {
-            base.table_name = "GoodsBili";
-            base.type = this.GetType();
         }
         #endregion
 

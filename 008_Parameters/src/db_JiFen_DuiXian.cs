@@ -21,6 +21,14 @@ namespace Parameters
 			strSQL = strSQL.Replace("@cond",cond);
 			return dbFunction.GetDataSet(strSQL);
 		}
+
+		/// <summary>
+		/// The points-redemption records matching @cond.
+		/// </summary>
+		private static string GetSQL_SelectJiFenByCond()
+		{
+			return "select * from tb_JiFen_DuiXian where @cond";
+		}
 		#endregion
 
 		#region 构造函数

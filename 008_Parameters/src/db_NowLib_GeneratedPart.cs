@@ -6,7 +6,7 @@ using Frame.Database;
 
 namespace Parameters 
 {
-    public partial class db_NowLib
+    public partial class db_NowLib : Frame.Database.base_db
     {
 
 

@@ -14,6 +14,8 @@ namespace Parameters
         private DateTime _退出时间;
         private string _机器编号;
 
+        /// <summary>Start of every condition on tb_ComputerLogin; callers append "and ...".</summary>
+        public const string DefaultWhere = " where 1=1 ";
         public int 本机号 { get => _本机号; set => _本机号 = value; }
         public int 是否上线 { get => _是否上线; set => _是否上线 = value; }
         public DateTime 登录时间 { get => _登录时间; set => _登录时间 = value; }

@@ -377,7 +377,7 @@ namespace Parameters.KuCun
                 oPiaoChange.时间 = Biz_Common.CurrentDate();
                 oPiaoChange.票号 = Biz_Common.SelectMaxNum("p", Biz_Common.CurrentDate());
                 oPiaoChange.操作员 = global_Set.sNowOperatorName;
-                oPiaoChange.备注 = "拆分产品  产品ID=" + int_商品ID_拆前.ToString() + " 产品描述="+oGoodsBefore.描述;
+                oPiaoChange.备注 = "拆分产品  产品ID=" + int_商品ID_拆前.ToString() + " 产品描述="+oGoodsBefore.品名;
 
                 //保存转换票
                 int int_生成票ID = 0;
@@ -602,7 +602,7 @@ namespace Parameters.KuCun
                 oPiaoChange.时间 = Biz_Common.CurrentDate();
                 oPiaoChange.票号 = Biz_Common.SelectMaxNum("p", Biz_Common.CurrentDate());
                 oPiaoChange.操作员 = Frame.global_Set.sNowOperatorName;
-                oPiaoChange.备注 = "合并产品  产品ID=" + int_商品ID_合并前.ToString() + " 产品描述=" + oGoodsBefore.描述;
+                oPiaoChange.备注 = "合并产品  产品ID=" + int_商品ID_合并前.ToString() + " 产品描述=" + oGoodsBefore.品名;
 
                 int int_转换票ID = 0;
                 //保存转换票
