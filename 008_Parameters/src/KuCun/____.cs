@@ -513,7 +513,7 @@ namespace Parameters.KuCun
                 if (isAddNew == Enum是否允许新增库存.禁止新增库存)
                 {
                     str_明细 = get_明细提示_找不到库存时(oNowLib);
-                    return Frame.enum_Exception.库存异常.ToString() + local_str_语言.GetValue("库存管理_找不到库存") + str_明细;
+                    return Frame.enum_Exception.E0001.ToString() + local_str_语言.GetValue("库存管理_找不到库存") + str_明细;
                 }
 
                 //谨防产生负库存

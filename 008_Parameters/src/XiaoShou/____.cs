@@ -171,7 +171,7 @@ namespace Parameters.XiaoShou
                 ret = SoldalixOut_增减库存(o_销售帐, true);
                 if (ret != "")
                 {
-                    throw new Frame.throw_Exception(ret, Frame.enum_业务.提示);
+                    throw new Frame.throw_Exception(ret, Frame.enum_业务.销售审核);
                 }
                 #endregion//写帐后库存
 
@@ -602,7 +602,7 @@ namespace Parameters.XiaoShou
                     ret = SoldalixOut_增减库存(o_销售帐, false);
                     if (ret != "")
                     {
-                        throw new Frame.throw_Exception(ret, Frame.enum_业务.提示);
+                        throw new Frame.throw_Exception(ret, Frame.enum_业务.销售反审核);
                     }
                     #endregion//写帐后库存
 
