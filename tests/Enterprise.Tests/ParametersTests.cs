@@ -112,5 +112,30 @@ namespace Enterprise.Tests
             Assert.True(biz_Lib.Delete(id.ToString()));
             Assert.Null(biz_Lib.Query_oByID(id.ToString()));
         }
+            static int AddGoods(string name)
+        {
+            int id = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = name, 单位 = "个" }, ref id));
+            return id;
+        }
+
+        static decimal Stock(int goodsId)
+        {
+            var o = Parameters.KuCun.库存管理.Select_NowLib(new o_NowLib { 商品ID = goodsId, 仓库ID = 1 });
+            return o == null ? 0 : o.数量;
+        }
+
+        [Fact]
+        public void Stock_AddAndRemove_RefusesNegative()
+        {
+            int g = AddGoods("本子");
+            var add = Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存;
+            var keep = Parameters.KuCun.库存管理.Enum是否允许新增库存.禁止新增库存;
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 }, add, false));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = -3, 进价 = 2 }, keep, false));
+            Assert.Equal(7m, Stock(g));
+            Assert.NotEqual("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = -8, 进价 = 2 }, keep, false));
+            Assert.Equal(7m, Stock(g));
+        }
     }
 }
