@@ -37,7 +37,7 @@ namespace Common
 
                     // Price only takes part in the match under 下次成本 costing, and supplier only
                     // when stock is split by supplier.
-                    if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.下次成本.ToString())
+                    if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
                     {
                         if (Frame.DataType.decimal_from_obj(dgv.Rows[i].Cells["LastIn_PriceIn"].Value) != Frame.DataType.decimal_from_obj(dgv.Rows[a].Cells["LastIn_PriceIn"].Value))
                             continue;
@@ -105,7 +105,7 @@ namespace Common
             // conditions, or the quoting breaks.
             string test = "select sum(shuliang) from [now库存库存表] where GoodsID='" + To_SqlText(strGoodsID) + "' and lib='" + To_SqlText(strLibID);
 
-            if (global_Set.str_成本核算 == Frame.Type_成本核算.下次成本.ToString())
+            if (global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
             {
                 // The price is only part of the stock key under 下次成本 costing.
                 test = test + "' and lastin_pricein='" + decPrice.ToString();
@@ -180,7 +180,7 @@ namespace Common
                 if (dr.Cells["批号"].Value.ToString().Trim() != str_批号)
                     continue;
 
-                if (global_Set.str_成本核算 == Frame.Type_成本核算.下次成本.ToString())
+                if (global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
                 {
                     if (Frame.DataType.strToDecimal(dr.Cells["LastIn_PriceIn"].Value.ToString()) != deci_进价)
                         continue;

@@ -242,7 +242,7 @@ namespace Common
             this.txt_条码.DecimalPlaces = 0;
             this.txt_条码.FocusHighlightEnabled = true;
             this.txt_条码.ImeMode = ImeMode.Disable;
-            this.txt_条码.InputType = TextNumBox.enumInputType.String;
+            this.txt_条码.InputType = TextNumBox.enumInputType.不限制;
             this.txt_条码.Location = new Point(357, 29);
             this.txt_条码.MaxLength = 100;
             this.txt_条码.Name = "txt_条码";
@@ -268,7 +268,7 @@ namespace Common
             this.txt_Hide.Border.Class = "TextBoxBorder";
             this.txt_Hide.DecimalPlaces = 0;
             this.txt_Hide.FocusHighlightEnabled = true;
-            this.txt_Hide.InputType = TextNumBox.enumInputType.String;
+            this.txt_Hide.InputType = TextNumBox.enumInputType.不限制;
             this.txt_Hide.Location = new Point(357, 206);
             this.txt_Hide.Name = "txt_Hide";
             this.txt_Hide.Size = new Size(195, 23);

@@ -20,7 +20,7 @@ namespace Common
 
         private void FrmD_InputSupplier_Load(object sender, EventArgs e)
         {
-            Plugins.UI.SetControlState.dgv_SetDgvType(dgv_Main, false);
+            dgv_Main.ReadOnly = true;
             Refresh_cb付款方式_and_欠款();
             ShowTexts();
             set_附加信息();
@@ -33,10 +33,10 @@ namespace Common
         private void Refresh_cb付款方式_and_欠款()
         {
             string strW = "购销通_采购_付款方式";
-            DataSet ds欠款 = (DataSet)new Parameters.db_Finance_ZiChan().get_ds资产信息(strW, true);
+            DataSet ds欠款 = (DataSet)new Parameters.db_Finance_ZiChan().SelectByCond_公共付款对话框("", true);
             cb_默认付款方式.DataSource = ds欠款.Tables[0];
-            cb_默认付款方式.DisplayMember = "付款方式";
-            cb_默认付款方式.ValueMember = "付款方式";
+            cb_默认付款方式.DisplayMember = "名称";
+            cb_默认付款方式.ValueMember = "名称";
         }
 
         private void set_附加信息()
@@ -96,8 +96,10 @@ namespace Common
         private void btn_Ok_Click(object sender, EventArgs e)
         {
             // Locks the OK button first so repeated clicks do not trigger overlapping saves.
-            Frame.Plugins.Button_LockTimes.Enabled(btn_Ok);
-            if (this.Save())
+            btn_Ok.Enabled = false;
+            bool saved = this.Save();
+            btn_Ok.Enabled = true;
+            if (saved)
             {
                 this.DialogResult = DialogResult.OK;
                 this.Close();
@@ -149,7 +151,7 @@ namespace Common
                 return;
             }
 
-            this.ID_供应商 = _oSupplier.ID.ToString();
+            this.ID_供应商 = _oSupplier.供应商ID.ToString();
             // On Input the pinyin code starts empty even when a supplier object is supplied.
             if (_strOperatorType == "Input")
             {
@@ -176,10 +178,7 @@ namespace Common
             this.chk_默认供应商.Checked = _oSupplier.默认供应商 == 1;
             txt_供应商分类.Text = _oSupplier.供应商分类.ToString();
             this.txt_税号.Text = _oSupplier.税号;
-            this.txt_帐号.Text = _oSupplier.帐号;
-            // Assumes the payment-method list is already bound; Load calls Refresh_cb付款方式_and_欠款
-            // before ShowTexts for this reason.
-            this.cb_默认付款方式.SelectedValue = _oSupplier.默认付款方式;
+            this.txt_帐号.Text = _oSupplier.账号;
 
             // A stored discount of 0 is treated as 1 before scaling, so the shown value is never
             // 0.0. Example: stored 95 gives 0.95, shown as "1.0" by the "#0.0" format; stored 0

@@ -15,10 +15,10 @@ namespace Common
 
         private void initDropDown()
         {
-            this.WorkingComboBox.DataSource = this.mDb.SelectByCond_公共付款对话框(string.Empty, true).Tables[0];
+            this.cb_默认付款方式.DataSource = new Parameters.db_Finance_ZiChan().SelectByCond_公共付款对话框(string.Empty, true).Tables[0];
             // These column names must match the columns of the first table the query returns.
-            this.WorkingComboBox.DisplayMember = "会计科目";
-            this.WorkingComboBox.ValueMember = "编码";
+            this.cb_默认付款方式.DisplayMember = "名称";
+            this.cb_默认付款方式.ValueMember = "名称";
         }
 
         private void EnableInput(bool value)

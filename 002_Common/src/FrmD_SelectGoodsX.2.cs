@@ -101,16 +101,16 @@ namespace Common
                 this.dgv_Goods.DataSource = null;
                 return;
             }
-            string str = this._rule.get_商品资料列表SQL();
+            string str = this._rule.ShowGoods;
             string str2 = get_商品属性条件();
             string str3 = "";
-            if (this._oLib != null && this._rule.get_商品资料列表SQL() != GetResourceString(42118))
+            if (this._oLib != null && this._rule.ShowGoods != GetResourceString(42118))
             {
                 str3 = GetResourceString(42130) + this._oLib.编号.ToString();
             }
             Parameters.db_NowLib db_NowLib = new Parameters.db_NowLib();
-            bool No_selete = this._rule.GetIsSelectSql();
-            DataSet ds = db_NowLib.ExeGetCommonSql(str2, str, str3, No_selete, global_Set.type_显示虚拟库存方式, this._rule._is_使用寄售虚拟库存);
+            bool No_selete = this._rule.isShow_虚拟库存;
+            DataSet ds = db_NowLib.Get_商品资料列表(str2, str, str3, No_selete, global_Set.type_显示虚拟库存方式, this._rule.isShow_不计算库存的商品);
             if (ds != null && ds.Tables[0] != null)
             {
                 this.dgv_Goods.DataSource = ds.Tables[0];
@@ -138,15 +138,15 @@ namespace Common
                 this.dgv_NowLib.DataSource = null;
                 return;
             }
-            int o_Goods_ID = Convert.ToInt32(this.dgv_Goods.CurrentRow.Cells["t0_0编号3"].Value);
+            int o_Goods_ID = Convert.ToInt32(this.dgv_Goods.CurrentRow.Cells["商品ID"].Value);
             string str = "and `商品ID`=" + o_Goods_ID.ToString();
             if (this._oLib != null)
             {
                 str = str + "  and library_id=" + this._oLib.编号.ToString();
             }
-            string text = this._rule.get_商品资料列表SQL();
+            string text = this._rule.ShowGoods;
 
-            DataSet ds = new Parameters.db_NowLib().ExeGetCommonSql(str, text, this._rule.GetIsSelectSql(), global_Set.type_显示虚拟库存方式);
+            DataSet ds = new Parameters.db_NowLib().Get_当前库存列表(str, text, this._rule.isShow_虚拟库存, global_Set.type_显示虚拟库存方式);
             if (ds == null)
             {
                 this.dgv_NowLib.DataSource = null;
@@ -161,7 +161,7 @@ namespace Common
             this.dgv_NowLib.Visible = false;
             this.set_设置选中行(this.dgv_NowLib);
             this.dgv_NowLib.Visible = true;
-            if (this._rule != null && this._rule.Get_选择商品类型() == enum_选择商品类型.销售出库)
+            if (this._rule != null && this._rule.thisType == enum_选择商品类型.销售出库)
             {
                 foreach (DataGridViewRow row in this.dgv_NowLib.Rows)
                 {
@@ -223,6 +223,10 @@ namespace Common
                 dgv_NowLib.Rows[0].Selected = true;
 
             this.dgv_NowLib.CurrentCell = this.dgv_NowLib.Rows[num].Cells[GetResourceString(42252)];
+        }
+        private static string GetResourceString(int id)
+        {
+            return (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }

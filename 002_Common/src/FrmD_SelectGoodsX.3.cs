@@ -23,13 +23,13 @@ namespace Common
             {
                 return false;
             }
-            if (dgv_Goods.CurrentRow.Cells["_sGoodsID"] == null)
+            if (dgv_Goods.CurrentRow.Cells["商品ID"] == null)
             {
                 return false;
             }
             // The goods object is reloaded here and again in btn_Ok_Click; both reads use the same
             // current row.
-            _oGoods = (Parameters.o_Goods)Get_商品对象(dgv_Goods.CurrentRow.Cells["_sGoodsID"].Value.ToString());
+            _oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
             if (_oGoods == null)
             {
                 MessageBox.Show("请选择商品～", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -95,7 +95,7 @@ namespace Common
                 MessageBox.Show("请选择商品～", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            if (dgv_Goods.CurrentRow.Cells["_sGoodsID"] == null)
+            if (dgv_Goods.CurrentRow.Cells["商品ID"] == null)
             {
                 MessageBox.Show("商品未设置完整～请联系管理员", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -107,18 +107,18 @@ namespace Common
                 return;
             }
 
-            _oGoods = (Parameters.o_Goods)Get_商品对象(dgv_Goods.CurrentRow.Cells["_sGoodsID"].Value.ToString());
+            _oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
 
             if (dgv_NowLib.CurrentRow != null)
             {
-               _oNowLib = (Parameters.o_NowLib)Get_库存对象(dgv_NowLib.CurrentRow.Cells["_sStockID"].Value.ToString());
+               _oNowLib = (Parameters.o_NowLib)Parameters.biz_NowLib.Query_oByID(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
             }
             else
             {
                 // Without a warehouse row, confirming is allowed only for a center rule or when
                 // the goods object's Count is nonzero; otherwise the stock object stays unset and
                 // the user is asked for a warehouse.
-                if (_rule._IsCenter || _oGoods.Count != 0)
+                if (_rule.is_允许无库存选择 || _oGoods.Count != 0)
                 {
                     _oNowLib = null;
                 }
@@ -180,37 +180,37 @@ namespace Common
             {
                 return;
             }
-            if (dgv_Goods.CurrentRow.Cells["_sGoodsID"].Value == null)
+            if (dgv_Goods.CurrentRow.Cells["商品ID"].Value == null)
             {
                 return;
             }
             // The goods ID must parse as an integer; IDs below 1 are treated as no selection and
             // nothing opens.
-            int nIndex = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["_sGoodsID"].Value);
+            int nIndex = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["商品ID"].Value);
             if (nIndex < 1)
             {
                 return;
             }
 
-            Parameters.o_Goods oGoods = (Parameters.o_Goods)Get_商品对象(nIndex.ToString());
+            Parameters.o_Goods oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(nIndex.ToString());
             if (oGoods == null)
             {
                 return;
             }
 
             o_NowLib oNowLib = null;
-            if (dgv_NowLib.CurrentRow != null && dgv_NowLib.CurrentRow.Cells["_sStockID"].Value != null)
+            if (dgv_NowLib.CurrentRow != null && dgv_NowLib.CurrentRow.Cells["库存ID"].Value != null)
             {
-                int nStockID = Convert.ToInt32(dgv_NowLib.CurrentRow.Cells["_sStockID"].Value);
+                int nStockID = Convert.ToInt32(dgv_NowLib.CurrentRow.Cells["库存ID"].Value);
                 if (nStockID > 0)
                 {
-                    oNowLib = (Parameters.o_NowLib)Get_库存对象(nStockID.ToString());
+                    oNowLib = (Parameters.o_NowLib)Parameters.biz_NowLib.Query_oByID(nStockID.ToString());
                 }
             }
 
             // Mirrors the OK-button rule: a non-center user must pick a warehouse line unless the
             // goods object has a nonzero Count.
-            if (!_rule._IsCenter && oNowLib == null && oGoods.Count < 1)
+            if (!_rule.is_允许无库存选择 && oNowLib == null && oGoods.Count < 1)
             {
                 MessageBoxEx.Show("请选择仓库～");
                 return;
@@ -222,7 +222,7 @@ namespace Common
             w._oGoods = oGoods;
             w._oNowLib = oNowLib;
             w.dec_折扣 = dec_折扣;
-            w._sCustomerID = _rule._sCustomerID.ToString();
+            w._sCustomerID = _rule.int_顾客ID.ToString();
             w._IsHave_低于进价销售权 = _IsHave_低于进价销售权;
             w._IsHave_修改销售价权 = _IsHave_修改销售价权;
 

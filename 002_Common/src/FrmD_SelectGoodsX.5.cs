@@ -76,7 +76,7 @@ namespace Common
         private void ShowHistoryPrice()
         {
             // A customer ID below 1 means no customer, so there is no history price to look up.
-            if ((dgv_Goods.RowCount < 1) || (dgv_Goods.SelectedRows.Count < 1) || (_rule.i_客户ID < 1))
+            if ((dgv_Goods.RowCount < 1) || (dgv_Goods.SelectedRows.Count < 1) || (_rule.int_顾客ID < 1))
             {
                 txt_历史价.Text = "";
                 txt_历史价.Visible = false;
@@ -90,7 +90,7 @@ namespace Common
             string sCellValue = dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
             // The lookup is a filter string, e.g. goods 17 for customer 5 gives "商品ID=17 and
             // 客户ID=5".
-            string sCellValue1 = "商品ID=" + sCellValue + " and 客户ID=" + _rule.i_客户ID.ToString();
+            string sCellValue1 = "商品ID=" + sCellValue + " and 客户ID=" + _rule.int_顾客ID.ToString();
             o_HistoryPrice oHistoryPrice = (o_HistoryPrice)biz_Goods.Get_历史价格(sCellValue1);
 
             // With no earlier sale the box stays visible but empty, rather than hidden as in the

@@ -28,7 +28,7 @@ namespace Common
             {
                 return;
             }
-            int GoodsID = Convert.ToInt32(this.dgv_Goods.SelectedRows[0].Cells["dgvC_Goods_ID"].Value);
+            int GoodsID = Convert.ToInt32(this.dgv_Goods.SelectedRows[0].Cells["商品ID"].Value);
             if (GoodsID < 1)
             {
                 return;
@@ -38,7 +38,7 @@ namespace Common
 
             // The negative-stock check reads the total shown in the grid row, not a value reloaded
             // from the data store.
-            decimal db货柜库存 = Convert.ToDecimal(this.dgv_Goods.SelectedRows[0].Cells["dgvC_Goods_Total"].Value);
+            decimal db货柜库存 = Convert.ToDecimal(this.dgv_Goods.SelectedRows[0].Cells["总数量"].Value);
             // When negative stock is allowed, a negative total does not block the split.
             if (!Frame.global_Set.Allow产生负库存)
             {
@@ -64,7 +64,7 @@ namespace Common
             // one, but a row whose record cannot be found aborts.
             if (dgv_NowLib.CurrentRow != null)
             {
-                o_NowLib oNowLib = (o_NowLib)global_NowLib.GetStructByID(dgv_NowLib.CurrentRow.Cells["str_NowLib_ID"].Value.ToString());
+                o_NowLib oNowLib = (o_NowLib)biz_NowLib.Query_oByID(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
                 if (oNowLib == null)
                 {
                     RichMessageBox.Instance.MessageBox("没有找到当前库存记录.");
@@ -91,7 +91,7 @@ namespace Common
             {
                 return;
             }
-            int GoodsID = Convert.ToInt32(this.dgv_Goods.SelectedRows[0].Cells["dgvC_Goods_ID"].Value);
+            int GoodsID = Convert.ToInt32(this.dgv_Goods.SelectedRows[0].Cells["商品ID"].Value);
             if (GoodsID < 1)
             {
                 return;
@@ -100,7 +100,7 @@ namespace Common
             _商品ID = GoodsID;
             #region 检查是否为负的库存
 
-            decimal db货柜库存 = Convert.ToDecimal(this.dgv_Goods.SelectedRows[0].Cells["dgvC_Goods_Total"].Value);
+            decimal db货柜库存 = Convert.ToDecimal(this.dgv_Goods.SelectedRows[0].Cells["总数量"].Value);
             if (!Frame.global_Set.Allow产生负库存)
             {
                 if (db货柜库存 < 0)
@@ -121,7 +121,7 @@ namespace Common
             fNew._oGoods_当前商品 = oGoods;
             if (dgv_NowLib.CurrentRow != null)
             {
-                o_NowLib oNowLib = (o_NowLib)global_NowLib.GetStructByID(dgv_NowLib.CurrentRow.Cells["str_NowLib_ID"].Value.ToString());
+                o_NowLib oNowLib = (o_NowLib)biz_NowLib.Query_oByID(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
                 if (oNowLib == null)
                 {
                     RichMessageBox.Instance.MessageBox("没有找到当前库存记录.");
@@ -146,13 +146,13 @@ namespace Common
             {
                 return;
             }
-            string str_where = this.dgv_Goods.SelectedRows[0].Cells["dgvC_Goods_ID"].Value.ToString();
-            decimal dc = Convert.ToDecimal(this.dgv_Goods.SelectedRows[0].Cells["dgvC_Goods_Total"].Value);
+            string str_where = this.dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
+            decimal dc = Convert.ToDecimal(this.dgv_Goods.SelectedRows[0].Cells["总数量"].Value);
             string date2 = "";
             string data1 = "";
             // The filters are set only for a transfer rule with a known stock location; otherwise
             // the inbound count covers all locations.
-            if (_oLib != null && _rule.str_Type == "调拨")
+            if (_oLib != null && _rule.thisType == enum_选择商品类型.调库)
             {
                 date2 = " and int_LibID = " + _oLib.int_ID.ToString();
                 data1 = " and int_InLibID = " + _oLib.int_ID.ToString();
@@ -224,13 +224,13 @@ namespace Common
             {
                 return;
             }
-            if (row.Cells["str_YouXiaoQi_Str"].Value == null)
+            if (row.Cells["有效期"].Value == null)
             {
                 return;
             }
             // Convert.ToDateTime throws if the cell text does not parse as a date; an empty value
             // is filtered out only when it is null.
-            DateTime dt有效期 = Convert.ToDateTime(row.Cells["str_YouXiaoQi_Str"].Value.ToString());
+            DateTime dt有效期 = Convert.ToDateTime(row.Cells["有效期"].Value.ToString());
             // The minimum date marks a row with no expiry date, so it is left uncoloured.
             if (dt有效期 == DateTime.MinValue)
             {

@@ -169,12 +169,12 @@ namespace Common
         public void set_仓库ID(int int_仓库ID)
         {
             // Needs _rule, so set_窗口功能类型 must be called first.
-            this._rule.Set_仓库ID(int_仓库ID);
-            if (this._rule.Get_仓库ID() > 0)
+            this._rule.set_仓库ID(int_仓库ID);
+            if (this._rule.int_仓库ID > 0)
             {
                 // Looks up the warehouse by its ID as a string key. The cast yields null if the
                 // entry is not an o_Lib.
-                this._oLib = this._rule.Dic_Lib[this._rule.Get_仓库ID().ToString()] as o_Lib;
+                this._oLib = biz_Lib.Query_oByID(this._rule.int_仓库ID.ToString());
             }
         }
 
@@ -185,7 +185,7 @@ namespace Common
         public void set_顾客ID(int int_顾客ID)
         {
             // Needs _rule, so set_窗口功能类型 must be called first.
-            this._rule.Set_顾客ID(int_顾客ID);
+            this._rule.set_顾客ID(int_顾客ID);
         }
         #endregion
 
@@ -216,7 +216,7 @@ namespace Common
             this.dgvToolButton_采购查询.BringToFront();
             this.Load_窗口控件状态设置();
             // Reads the saved stock query style, with 0 as the default.
-            _queryStyle = IniParameter.GetInitParameter("FrmD_SelectGoodsX", "dgv_Goods", "_queryStyle", 0);
+            _queryStyle = Frame.CommonX.LoadReg("FrmD_SelectGoodsX", "dgv_Goods", "_queryStyle", 0);
         }
         /// <summary>
         /// 窗体显示事件
@@ -286,7 +286,7 @@ namespace Common
                 return;
             }
             // Any non-empty text from the rule's check stops loading and is shown to the operator.
-            str_检查信息 = (string)this._rule.Get_检查信息(this._rule.Get_顾客ID(), this._rule.Get_仓库ID());
+            str_检查信息 = (string)this._rule.InitRule(this._rule.int_顾客ID, this._rule.int_仓库ID);
             if (str_检查信息 != "")
             {
                 MessageBox.Show("参数错误：" + str_检查信息);
@@ -294,12 +294,12 @@ namespace Common
             }
             // A warehouse ID of zero or less means no warehouse. In that case _oLib stays null and
             // the label shows "无".
-            if (this._rule.Get_仓库ID() > 0)
+            if (this._rule.int_仓库ID > 0)
             {
-                this._oLib = this._rule.Dic_Lib[this._rule.Get_仓库ID().ToString()] as o_Lib;
+                this._oLib = biz_Lib.Query_oByID(this._rule.int_仓库ID.ToString());
                 if (this._oLib == null)
                 {
-                    MessageBox.Show("未找到仓库，仓库ID：" + this._rule.Get_仓库ID().ToString());
+                    MessageBox.Show("未找到仓库，仓库ID：" + this._rule.int_仓库ID.ToString());
                     return;
                 }
             }
@@ -307,7 +307,7 @@ namespace Common
             this.rb_按编码.Text = "编码(&B)";
             // An empty name or "编码" from the saved setting keeps the default caption. The "(&B)"
             // suffix keeps Alt+B as the mnemonic.
-            str_编码名称 = (string)IniParameter.GetInitParameter("FrmD_SelectGoodsX", "dgv_Goods", "编码名称", "");
+            str_编码名称 = (string)Frame.CommonX.LoadReg("FrmD_SelectGoodsX", "dgv_Goods", "编码名称", "");
             if (str_编码名称 != "" && str_编码名称 != "编码")
             {
                 this.rb_按编码.Text = str_编码名称 + "(&B)";
@@ -352,7 +352,7 @@ namespace Common
             // Batch add is offered only when a function type is set, an outer detail grid was
             // supplied and the rule allows it. Otherwise the box is also unchecked, so a hidden
             // box cannot stay on.
-            if (!this._strType.Trim().Equals("") && this._dgv_Main != null && this._rule.Is_批量添加商品)
+            if (!this._strType.Trim().Equals("") && this._dgv_Main != null && this._rule.isShow_批量添加按钮)
             {
                 this.chk_批量添加商品.Visible = true;
             }

@@ -302,7 +302,7 @@ namespace Common
 
             // Under first-in-first-out costing, the sort order also gets the purchase price
             // appended after the serial column name.
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
                 func += ",序列号" + _deci_进价.ToString();
 
             Parameters.os_NowLib_serial Outos = Parameters.biz_NowLib_serial.Query_osByCond(func);

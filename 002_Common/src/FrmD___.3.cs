@@ -15,26 +15,6 @@ namespace Common
     public partial class FrmD_拆分 : Frame.FrmBaseDialog
     {
         #region 构造
-        /// <summary>
-        /// 构造函数
-        /// </summary>
-        public FrmD_拆分()
-        {
-            InitializeComponent();
-            this.AddNewRow();
-        }
-        /// <summary>
-        /// 资源释放
-        /// </summary>
-        /// <param name="disposing">是否需要释放资源</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #endregion
 
@@ -324,7 +304,7 @@ namespace Common
         /// <summary>
         /// 单据关闭操作
         /// </summary>
-        public override void Do_Close()
+        public void Do_Close()
         {
             // Closing always reports OK to the caller.
             this.DialogResult = DialogResult.OK;

@@ -7,45 +7,7 @@ namespace Common
 {
     public partial class FrmD_合并 : FrmBaseDialog
     {
-        /// <summary>
-        /// 当前商品的 配置库存信息
-        /// </summary>
-        public Parameters.o_Goods _oGoods_当前商品;
 
-        /// <summary>
-        /// 当前商品 所在仓库的 信息
-        /// </summary>
-        public Parameters.o_Lib _oLib;
-        /// <summary>
-        /// 当前商品 所在仓库的库存量
-        /// </summary>
-        public Parameters.o_NowLib nowLib;
-        Frame.MyControls.LableLine txt_合并后数量;
-        MyComboBox cb_选择上级商品;
-        MyComboBox cb_单位_上级商品;
-        Frame.TextNumBox txt_拆分比例;
-        Frame.TextNumBox txt_合并数量;
-        Frame.TextNumBox txt_售价_上级商品;
-        Frame.TextNumBox txt_规格_上级商品;
-        Frame.MyControls.LableLine lb_售价_上级商品;
-        Frame.MyControls.LableLine lb_售价_当前商品;
-        Frame.MyControls.LableLine lb_单位_当前商品;
-        Frame.MyControls.LableLine lb_规格_当前商品;
-        System.Windows.Forms.Label lb_品名_当前商品;
-        Frame.MyControls.LableLine lb_单位_上级商品;
-        Frame.MyControls.LableLine lb_规格_上级商品;
-        System.Windows.Forms.Label lb_换算说明_上级商品;
-        btn_SmallDoc btn_编辑单位_下级商品;
-        Frame.MyControls.LableLine txt_数量_当前商品;
-        MyComboBox cb_仓库_当前商品;
-        Frame.MyControls.LableLine txt_仓库_当前商品;
-        System.Windows.Forms.Label lb_说明_选择上级商品;
-        Frame.MyControls.LableLine lb_拆分比例;
-        DevComponents.DotNetBar.ButtonX btn_编辑上级商品;
-        System.Windows.Forms.Label lb_当前商品_单位;
-        System.Windows.Forms.CheckBox chk_指定批次;
-        private Parameters.o_GoodsBili _oGoodsBili;//当前商品所对应的上级商品
-        private Parameters.o_Goods _oGoods_上级商品;//当前选择的 上级商品
 
         private bool _IsHave_进价利润查看权 = false;
 
@@ -257,6 +219,10 @@ namespace Common
             temp_objGoodsBili.GYS_ID = temp_Goods.nid;
             temp_objGoodsBili.合并系数 = Convert.ToDecimal(txt_拆分比例.Text);
             return biz_Goods.Add(temp_objGoodsBili) ? "" : GetString(44466);
+        }
+        private static string GetString(int id)
+        {
+            return (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }

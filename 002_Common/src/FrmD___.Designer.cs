@@ -126,8 +126,8 @@ namespace Common
             // 
             this.txt_售价_下级商品.Format = 4;
             this.txt_售价_下级商品.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_售价_下级商品.OperatorControl字符 = Frame.TextNumBox.enum_字符输入控制.Al;
-            this.txt_售价_下级商品.InputType = Frame.TextNumBox.enumInputType.数值;
+            this.txt_售价_下级商品.OperatorControl字符 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_售价_下级商品.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_售价_下级商品.Location = new System.Drawing.Point(60, 103);
             this.txt_售价_下级商品.MaxLength = 40;
             this.txt_售价_下级商品.Name = "txt_售价_下级商品";
@@ -138,7 +138,7 @@ namespace Common
             // 
             this.txt_规格_下级商品.Format = 4;
             this.txt_规格_下级商品.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_规格_下级商品.OperatorControl字符 = Frame.TextNumBox.enum_字符输入控制.Al;
+            this.txt_规格_下级商品.OperatorControl字符 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_规格_下级商品.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_规格_下级商品.Location = new System.Drawing.Point(60, 47);
             this.txt_规格_下级商品.MaxLength = 40;
@@ -497,8 +497,8 @@ namespace Common
             // 
             this.txt_拆分数量.Format = 4;
             this.txt_拆分数量.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拆分数量.OperatorControl字符 = Frame.TextNumBox.enum_字符输入控制.Al;
-            this.txt_拆分数量.InputType = Frame.TextNumBox.enumInputType.数值;
+            this.txt_拆分数量.OperatorControl字符 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_拆分数量.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_拆分数量.Location = new System.Drawing.Point(95, 246);
             this.txt_拆分数量.MaxLength = 40;
             this.txt_拆分数量.Name = "txt_拆分数量";
@@ -627,8 +627,8 @@ namespace Common
             // txt_拆分比例
             // 
             this.txt_拆分比例.Format = 4;
-            this.txt_拆分比例.OperatorControl字符 = Frame.TextNumBox.enum_字符输入控制.Al;
-            this.txt_拆分比例.InputType = Frame.TextNumBox.enumInputType.数值;
+            this.txt_拆分比例.OperatorControl字符 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_拆分比例.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_拆分比例.Location = new System.Drawing.Point(60, 148);
             this.txt_拆分比例.Name = "txt_拆分比例";
             this.txt_拆分比例.Size = new System.Drawing.Size(95, 23);

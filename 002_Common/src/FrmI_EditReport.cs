@@ -135,18 +135,6 @@ namespace Common
         private AxgrdesLib.AxGRDesigner axGRDesigner;
 
 		/// <summary>
-		/// InitializeComponent must run before any field is used. The Load and FormClosing handlers
-		/// are attached there and fire only after construction.
-		/// </summary>
-		public FrmI_EditReport()
-		{
-			// 
-			// Required for Windows Form Designer support
-			//
-			InitializeComponent();
-		}
-
-		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
 		protected override void Dispose( bool disposing )

@@ -39,7 +39,7 @@ namespace Common
             if (!Check_Connect())
                 return;
 
-            DataSet dt = new Frame.FrmD_帐套管理().SQLDatabaseList(_conMsg);
+            DataSet dt = Frame.Database.DBCommonObject.SQLDatabaseList(_conMsg);
             if (dt != null)
                 dgv_账套.DataSource = dt.Tables[0];
             else

@@ -33,17 +33,17 @@ namespace Common
             if (_DataType == typeof(System.Decimal) || _DataType == typeof(System.Int32) || _DataType == typeof(System.Int64))
             {
                 cb_符号.Items.AddRange(new object[] { 等于, 大于, 大于等于, 小于, 小于等于, 不等于 });
-                this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.浮点数;
+                this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.小数;
             }
             else if (_DataType == typeof(System.String))
             {
                 cb_符号.Items.AddRange(new object[] { 等于, 不等于, Like, 开头, 包含});
-                this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.文本;
+                this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             }
             else if (_DataType == typeof(System.DateTime))
             {
                 cb_符号.Items.AddRange(new object[] { 等于, 大于, 大于等于, 小于, 小于等于, 不等于 });
-                this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.文本;
+                this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             }
         }
         public int _iDgv当前列 = 0;
@@ -252,7 +252,7 @@ namespace Common
             this.txt_条件值.allowUp = true;
             this.txt_条件值.Border.Class = "TextBoxBorder";
             this.txt_条件值.DecimalPlaces = 4;
-            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.文本;
+            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_条件值.Location = new System.Drawing.Point(162, 19);
             this.txt_条件值.Margin = new System.Windows.Forms.Padding(4);
             this.txt_条件值.Name = "txt_条件值";
@@ -334,7 +334,7 @@ namespace Common
             this.txt_dgv列名.allowUp = true;
             this.txt_dgv列名.Border.Class = "TextBoxBorder";
             this.txt_dgv列名.DecimalPlaces = 0;
-            this.txt_dgv列名.InputType = Frame.TextNumBox.enumInputType.文本;
+            this.txt_dgv列名.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_dgv列名.Location = new System.Drawing.Point(13, 4);
             this.txt_dgv列名.Margin = new System.Windows.Forms.Padding(4);
             this.txt_dgv列名.Name = "txt_dgv列名";

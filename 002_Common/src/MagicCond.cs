@@ -65,17 +65,17 @@ namespace Common
             if (_columnMsg.data_Type == typeof(decimal) || _columnMsg.data_Type == typeof(int) || _columnMsg.data_Type == typeof(double))
             {
                 cb_符号.Items.AddRange(new object[] { 等于, 大于, 大于等于, 小于, 小于等于, 不等于 });
-                txt_条件值.InputType = Frame.TextNumBox.enumInputType.money_all_0;
+                txt_条件值.InputType = Frame.TextNumBox.enumInputType.小数;
             }
             else if (_columnMsg.data_Type == typeof(string))
             {
                 cb_符号.Items.AddRange(new object[] { 等于, 不等于, Like, 开头, 包含 });
-                txt_条件值.InputType = Frame.TextNumBox.enumInputType.text;
+                txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             }
             else if (_columnMsg.data_Type == typeof(DateTime))
             {
                 cb_符号.Items.AddRange(new object[] { 等于, 大于, 大于等于, 小于, 小于等于, 不等于 });
-                txt_条件值.InputType = Frame.TextNumBox.enumInputType.text;
+                txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             }
 
             // An unrecognised data type leaves the list empty, and setting index 0 on an empty
