@@ -38,7 +38,7 @@ namespace Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static FrmD_SelectGoodsX  GetWindows_SelectGoods()
         {
-            return Frame.global_Set.IInteraction.GetWindows_SelectGoods();
+            return (FrmD_SelectGoodsX)Frame.global_Set.IInteraction.GetWindows_SelectGoods();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void RefreshTree_SelectGoods()

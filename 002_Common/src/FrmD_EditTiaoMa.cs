@@ -170,9 +170,9 @@ namespace Common
             this.txt_Hide = new TextNumBox();
             this.panel_Bottom.SuspendLayout();
             this.panel_BottomBtn.SuspendLayout();
-            ((FrmBaseFrame)this).panel_Close.SuspendLayout();
-            ((FrmBaseFrame)this).panel_Top.SuspendLayout();
-            ((FrmBaseFrame)this).panel_Main.SuspendLayout();
+            this.panel_Close.SuspendLayout();
+            this.panel_Top.SuspendLayout();
+            this.panel_Main.SuspendLayout();
             this.SuspendLayout();
             // 
             // panel_Bottom
@@ -181,37 +181,37 @@ namespace Common
             // 
             // lb_Caption
             // 
-            ((FrmBaseFrame)this).lb_Caption.Text = "条码编辑";
+            this.lb_Caption.Text = "条码编辑";
             // 
             // panel_Top
             // 
-            ((FrmBaseFrame)this).panel_Top.Style.Alignment = StringAlignment.Center;
-            ((FrmBaseFrame)this).panel_Top.Style.BackColor1.Color = Color.White;
-            ((FrmBaseFrame)this).panel_Top.Style.BackColor2.Color = Color.FromArgb(227, 239, 255);
-            ((FrmBaseFrame)this).panel_Top.Style.BorderColor.ColorSchemePart = eColorSchemePart.PanelBorder;
-            ((FrmBaseFrame)this).panel_Top.Style.ForeColor.ColorSchemePart = eColorSchemePart.PanelText;
-            ((FrmBaseFrame)this).panel_Top.Style.GradientAngle = 90;
+            this.panel_Top.Style.Alignment = StringAlignment.Center;
+            this.panel_Top.Style.BackColor1.Color = Color.White;
+            this.panel_Top.Style.BackColor2.Color = Color.FromArgb(227, 239, 255);
+            this.panel_Top.Style.BorderColor.ColorSchemePart = eColorSchemePart.PanelBorder;
+            this.panel_Top.Style.ForeColor.ColorSchemePart = eColorSchemePart.PanelText;
+            this.panel_Top.Style.GradientAngle = 90;
             // 
             // panel_Main
             // 
-            ((FrmBaseFrame)this).panel_Main.Controls.Add(this.txt_Hide);
-            ((FrmBaseFrame)this).panel_Main.Controls.Add(this.btn_删除);
-            ((FrmBaseFrame)this).panel_Main.Controls.Add(this.btn_新增);
-            ((FrmBaseFrame)this).panel_Main.Controls.Add(this.txt_条码);
-            ((FrmBaseFrame)this).panel_Main.Controls.Add(this.lst_Main);
-            ((FrmBaseFrame)this).panel_Main.Size = new Size(598, 287);
-            ((FrmBaseFrame)this).panel_Main.Style.Alignment = StringAlignment.Center;
-            ((FrmBaseFrame)this).panel_Main.Style.BackColor1.ColorSchemePart = eColorSchemePart.PanelBackground;
-            ((FrmBaseFrame)this).panel_Main.Style.BackColor2.ColorSchemePart = eColorSchemePart.PanelBackground2;
-            ((FrmBaseFrame)this).panel_Main.Style.BorderColor.ColorSchemePart = eColorSchemePart.PanelBorder;
-            ((FrmBaseFrame)this).panel_Main.Style.ForeColor.ColorSchemePart = eColorSchemePart.PanelText;
-            ((FrmBaseFrame)this).panel_Main.Style.GradientAngle = 90;
-            ((FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.lst_Main, 0);
-            ((FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
-            ((FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.txt_条码, 0);
-            ((FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.btn_新增, 0);
-            ((FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.btn_删除, 0);
-            ((FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.txt_Hide, 0);
+            this.panel_Main.Controls.Add(this.txt_Hide);
+            this.panel_Main.Controls.Add(this.btn_删除);
+            this.panel_Main.Controls.Add(this.btn_新增);
+            this.panel_Main.Controls.Add(this.txt_条码);
+            this.panel_Main.Controls.Add(this.lst_Main);
+            this.panel_Main.Size = new Size(598, 287);
+            this.panel_Main.Style.Alignment = StringAlignment.Center;
+            this.panel_Main.Style.BackColor1.ColorSchemePart = eColorSchemePart.PanelBackground;
+            this.panel_Main.Style.BackColor2.ColorSchemePart = eColorSchemePart.PanelBackground2;
+            this.panel_Main.Style.BorderColor.ColorSchemePart = eColorSchemePart.PanelBorder;
+            this.panel_Main.Style.ForeColor.ColorSchemePart = eColorSchemePart.PanelText;
+            this.panel_Main.Style.GradientAngle = 90;
+            this.panel_Main.Controls.SetChildIndex(this.lst_Main, 0);
+            this.panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
+            this.panel_Main.Controls.SetChildIndex(this.txt_条码, 0);
+            this.panel_Main.Controls.SetChildIndex(this.btn_新增, 0);
+            this.panel_Main.Controls.SetChildIndex(this.btn_删除, 0);
+            this.panel_Main.Controls.SetChildIndex(this.txt_Hide, 0);
             // 
             // lst_Main
             // 
@@ -284,9 +284,9 @@ namespace Common
             this.Load += new EventHandler(this.FrmD_EditTiaoMa_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
-            ((FrmBaseFrame)this).panel_Close.ResumeLayout(false);
-            ((FrmBaseFrame)this).panel_Top.ResumeLayout(false);
-            ((FrmBaseFrame)this).panel_Main.ResumeLayout(false);
+            this.panel_Close.ResumeLayout(false);
+            this.panel_Top.ResumeLayout(false);
+            this.panel_Main.ResumeLayout(false);
             this.ResumeLayout(false);
         }
     }

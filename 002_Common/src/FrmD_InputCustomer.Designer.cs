@@ -104,9 +104,9 @@ namespace Common
             this.btn_小资料 = new btn_SmallDoc();
             this.panel_Bottom.SuspendLayout();
             this.panel_BottomBtn.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Top.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Close.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Main.SuspendLayout();
+            this.panel_Top.SuspendLayout();
+            this.panel_Close.SuspendLayout();
+            this.panel_Main.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tabControl1)).BeginInit();
             this.tabControl1.SuspendLayout();
@@ -147,41 +147,41 @@ namespace Common
             // 
             // panel_Top
             // 
-            ((Frame.FrmBaseFrame)this).panel_Top.Size = new System.Drawing.Size(786, 37);
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.GradientAngle = 90;
+            this.panel_Top.Size = new System.Drawing.Size(786, 37);
+            this.panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
+            this.panel_Top.Style.GradientAngle = 90;
             // 
             // panel_Close
             // 
-            ((Frame.FrmBaseFrame)this).panel_Close.Location = new System.Drawing.Point(673, 0);
-            ((Frame.FrmBaseFrame)this).panel_Close.Size = new System.Drawing.Size(113, 37);
-            ((Frame.FrmBaseFrame)this).panel_Close.TabIndex = 108;
+            this.panel_Close.Location = new System.Drawing.Point(673, 0);
+            this.panel_Close.Size = new System.Drawing.Size(113, 37);
+            this.panel_Close.TabIndex = 108;
             // 
             // btn_导航
             // 
-            ((Frame.FrmBaseFrame)this).btn_导航.Size = new System.Drawing.Size(34, 23);
-            ((Frame.FrmBaseFrame)this).btn_导航.TabIndex = 108;
+            this.btn_导航.Size = new System.Drawing.Size(34, 23);
+            this.btn_导航.TabIndex = 108;
             // 
             // btn_Close
             // 
-            ((Frame.FrmBaseFrame)this).btn_Close.Size = new System.Drawing.Size(105, 23);
-            ((Frame.FrmBaseFrame)this).btn_Close.TabIndex = 107;
+            this.btn_Close.Size = new System.Drawing.Size(105, 23);
+            this.btn_Close.TabIndex = 107;
             // 
             // lb_Caption
             // 
-            ((Frame.FrmBaseFrame)this).lb_Caption.Size = new System.Drawing.Size(786, 37);
+            this.lb_Caption.Size = new System.Drawing.Size(786, 37);
             // 
             // panel_Main
             // 
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.tabControl1);
-            ((Frame.FrmBaseFrame)this).panel_Main.Location = new System.Drawing.Point(0, 37);
-            ((Frame.FrmBaseFrame)this).panel_Main.Size = new System.Drawing.Size(786, 480);
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.GradientAngle = 90;
-            ((Frame.FrmBaseFrame)this).panel_Main.TabIndex = 0;
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.tabControl1, 0);
+            this.panel_Main.Controls.Add(this.tabControl1);
+            this.panel_Main.Location = new System.Drawing.Point(0, 37);
+            this.panel_Main.Size = new System.Drawing.Size(786, 480);
+            this.panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Main.Style.GradientAngle = 90;
+            this.panel_Main.TabIndex = 0;
+            this.panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
+            this.panel_Main.Controls.SetChildIndex(this.tabControl1, 0);
             // 
             // lb_顾客名称
             // 
@@ -1267,9 +1267,9 @@ namespace Common
             this.panel_Bottom.ResumeLayout(false);
             this.panel_Bottom.PerformLayout();
             this.panel_BottomBtn.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Top.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Close.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Main.ResumeLayout(false);
+            this.panel_Top.ResumeLayout(false);
+            this.panel_Close.ResumeLayout(false);
+            this.panel_Main.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tabControl1)).EndInit();
             this.tabControl1.ResumeLayout(false);

@@ -23,7 +23,7 @@ namespace Common
             _商品ID = 0;
             _oGoods = null;
             _Dgv_当前选中 = null;
-            chk_批量添加商品.Checked = Convert.ToInt16(global_Par.FindParameterValue("B30_533_销售配置扩充选项", "B30_3_销售管理配置_批量新增")) != 0;
+            chk_批量添加商品.Checked = Convert.ToInt16(Frame.IniSetting.LoadGlobalSet("B30_533_销售配置扩充选项", "B30_3_销售管理配置_批量新增", "0")) != 0;
             _dgv_Main = null;
             _strType = "";
             _IsHave_修改销售价权 = false;
@@ -106,7 +106,7 @@ namespace Common
             string str3 = "";
             if (this._oLib != null && this._rule.ShowGoods != GetResourceString(42118))
             {
-                str3 = GetResourceString(42130) + this._oLib.编号.ToString();
+                str3 = GetResourceString(42130) + this._oLib.仓库ID.ToString();
             }
             Parameters.db_NowLib db_NowLib = new Parameters.db_NowLib();
             bool No_selete = this._rule.isShow_虚拟库存;
@@ -142,7 +142,7 @@ namespace Common
             string str = "and `商品ID`=" + o_Goods_ID.ToString();
             if (this._oLib != null)
             {
-                str = str + "  and library_id=" + this._oLib.编号.ToString();
+                str = str + "  and library_id=" + this._oLib.仓库ID.ToString();
             }
             string text = this._rule.ShowGoods;
 

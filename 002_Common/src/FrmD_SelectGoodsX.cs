@@ -237,11 +237,11 @@ namespace Common
                 this.dgv_Goods.Columns["参考价2"].Visible = false;
                 this.dgv_Goods.Columns["参考价3"].Visible = false;
                 this.dgv_Goods.Columns["参考售价"].Visible = false;
-                this.dgvToolButton_采购查询.ToolTipText = "采购查询（F10）\r\r查看选中商品的历史采购记录";
+                this.dgvToolButton_采购查询.Tooltip = "采购查询（F10）\r\r查看选中商品的历史采购记录";
             }
             else
             {
-                this.dgvToolButton_采购查询.ToolTipText = "";
+                this.dgvToolButton_采购查询.Tooltip = "";
             }
         }
         /// <summary>
@@ -366,7 +366,7 @@ namespace Common
             // warehouses.
             this.dgv_NowLib.Columns["仓库名称"].Visible = this._strType.Equals("供应商商品") || this._strType.Equals("全部仓库");
 
-            this.lb_仓库.Text = this._oLib != null ? "仓库：" + this._oLib.Get_库位名称() : "仓库：无";
+            this.lb_仓库.Text = this._oLib != null ? "仓库：" + this._oLib.仓库名称 : "仓库：无";
             // Cuts the preset code to the text box's MaxLength before assigning it. For example, a
             // 25-character code with a MaxLength of 20 keeps its first 20 characters.
             if (this._IniCode.Length > this.txt_编码.MaxLength)

@@ -30,7 +30,7 @@ namespace Common
         {
             _Current商品ID = "";
             _groupName = "";
-            CommonX.CenterToParent(this);
+            this.StartPosition = FormStartPosition.CenterParent;
 
             InitializeComponent();
         }
