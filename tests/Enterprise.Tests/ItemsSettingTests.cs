@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -62,6 +63,32 @@ namespace Enterprise.Tests
 
             th.Join(5000);
             Assert.Equal("密码错", ex.Message);
+        }
+        [Fact]
+        public void LogManage_lists_the_month_logs_and_shows_the_chosen_one()
+        {
+            Directory.CreateDirectory(Frame.global_Set.save_log_Path);
+            string file = Frame.global_Set.save_log_Path + "Log203001.log";
+            Frame.SymmetryCrypt symm = new Frame.SymmetryCrypt(Frame.SymmetryCrypt.SymmetryProvEnum.DES);
+            File.WriteAllLines(file, new[] { symm.EncryptString("10:20:30.5-->(销售单保存)") }, Encoding.Default);
+            try
+            {
+                using (ItemsSetting.Frm_LogManage frm = new ItemsSetting.Frm_LogManage())
+                {
+                    frm.Show();
+                    ListBox lst = (ListBox)frm.Controls.Find("lst_日志列表", true)[0];
+                    int i = lst.Items.IndexOf("2030年01月 日志 大小：00.10 MB");
+                    Assert.True(i >= 0);
+
+                    lst.SelectedIndex = i;
+
+                    Assert.Contains("10:20:30.5", ((RichTextBox)frm.Controls.Find("txt_日志内容", true)[0]).Text);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }
