@@ -33,6 +33,85 @@ namespace Enterprise.Tests
             return th;
         }
 
+        // A fresh SQLite database from the shipped database/Database.sql, reached as the program
+        // reaches it (global_Set names the file, base_db.dbFunction connects).
+        private sealed class TempDb : IDisposable
+        {
+            readonly string dir, oldPath, oldDb;
+
+            public TempDb()
+            {
+                oldPath = Frame.global_Set.AppStartPath;
+                oldDb = Frame.global_Set.sIniDataBase;
+                dir = Path.Combine(Path.GetTempPath(), "its_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                Frame.global_Set.AppStartPath = dir;
+                Frame.global_Set.sIniDataBase = "Database";
+                Frame.global_Set.isAccessDatabase = true;
+                Frame.global_Set.str_单机数据库类型 = "SQLite";
+                using (System.Data.SQLite.SQLiteConnection c = new System.Data.SQLite.SQLiteConnection("Data Source=" + dir + "/Database.db"))
+                {
+                    c.Open();
+                    System.Data.SQLite.SQLiteCommand cmd = c.CreateCommand();
+                    cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql"));
+                    cmd.ExecuteNonQuery();
+                }
+                Assert.True(Frame.Database.base_db.dbFunction.IniConnect(new Frame.Database.ConnectMsg()), Frame.Database.base_db.dbFunction.sErrMsg);
+            }
+
+            public void Dispose()
+            {
+                Frame.Database.base_db.dbFunction.CloseConnect();
+                Frame.global_Set.AppStartPath = oldPath;
+                Frame.global_Set.sIniDataBase = oldDb;
+                System.Data.SQLite.SQLiteConnection.ClearAllPools();
+                try { Directory.Delete(dir, true); } catch { }
+            }
+        }
+
+        // Answers every message box the code under test shows with the given result.
+        private static System.Windows.Forms.Timer AnswerMessageBoxes(DialogResult answer)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Modal && f.GetType().Name == "MessageBoxForm")
+                    {
+                        f.DialogResult = answer;
+                        break;
+                    }
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        [Fact]
+        public void ResetPoints_clears_the_ticked_point_totals_of_every_customer()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三", 积分 = 50m, 累计积分 = 80m, 累计消费金额 = 900m }, ref id));
+
+                using (ItemsSetting.Frm_Choose清空项 frm = new ItemsSetting.Frm_Choose清空项())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.Yes))
+                {
+                    frm.Show();
+                    ((CheckBox)frm.Controls.Find("chk_积分", true)[0]).Checked = true;
+                    ((CheckBox)frm.Controls.Find("chk_累计积分", true)[0]).Checked = true;
+                    ((Button)frm.Controls.Find("btn_积分清零", true)[0]).PerformClick();
+                }
+
+                Parameters.o_Customer c = Parameters.biz_Customer.Query_oByID(id.ToString());
+                Assert.Equal(0m, c.积分);
+                Assert.Equal(0m, c.累计积分);
+                Assert.Equal(900m, c.累计消费金额);
+            }
+        }
+
         [Fact]
         public void SendMessage_sends_an_sms_through_the_gateway()
         {
