@@ -74,50 +74,50 @@ namespace ItemsSetting
             _dicNameTableComp = new Dictionary<string, string>();
 
             _dicNameTableComp.Add("类别", "tb_IM_Category");
-            _dicNameTableComp.Add("员工", "tb_UN_Role");
-            _dicNameTableComp.Add("顾客", "tb_IM_Customer");
-            _dicNameTableComp.Add("商品分类", "tb_IM_Depot");
-            _dicNameTableComp.Add("仓库", "tb_IM_Inventory");
-            _dicNameTableComp.Add("商品", "tb_IM_Item");
+            _dicNameTableComp.Add("员工", "员工");
+            _dicNameTableComp.Add("顾客", "customer");
+            _dicNameTableComp.Add("商品分类", "tbl_GoodsType_4");
+            _dicNameTableComp.Add("仓库", "Lib");
+            _dicNameTableComp.Add("商品", "Goods");
 
             _dicNameTableComp.Add("员工函数", "tb_UN_OperCode");
-            _dicNameTableComp.Add("供应商", "tb_IM_Supplier");
+            _dicNameTableComp.Add("供应商", "供应商表");
             _dicNameTableComp.Add("单位", "tb_IM_Unit");
             _dicNameTableComp.Add("用户表", "tb_UN_PMID");
             _dicNameTableComp.Add("角色", "tb_UN_Role_PMID");
-            _dicNameTableComp.Add("商品历史价", "tb_IM_History_Price");
+            _dicNameTableComp.Add("商品历史价", "T_HistoryPrice");
 
-            _dicNameTableComp.Add("盘点", "tb_IM_InventoryCheck");
-            _dicNameTableComp.Add("盘点批次", "tb_IM_StocktakingList");
-            _dicNameTableComp.Add("盘点明细", "tb_IM_StocktakingDetail");
+            _dicNameTableComp.Add("盘点", "t_panDian");
+            _dicNameTableComp.Add("盘点批次", "bs_pandianPi");
+            _dicNameTableComp.Add("盘点明细", "盘点明细表");
 
             _dicNameTableComp.Add("交接班记录", "tb_SA_HandsetRecord");
-            _dicNameTableComp.Add("库存", "tb_IM_Stock");
+            _dicNameTableComp.Add("库存", "o_NowLib");
 
             _dicNameTableComp.Add("出入库流水账", "tb_IM_Stock_Record");
-            _dicNameTableComp.Add("调库票", "tb_IM_DBill");
-            _dicNameTableComp.Add("调库帐", "tb_IM_DBill_Detail");
-            _dicNameTableComp.Add("销售票", "tb_SA_Sale");
-            _dicNameTableComp.Add("销售帐", "tb_SA_Sale_Detail");
-            _dicNameTableComp.Add("库房盘点", "tb_IM_InventoryCheck");
-            _dicNameTableComp.Add("库房盘点批次", "tb_IM_StocktakingList");
-            _dicNameTableComp.Add("库房盘点明细", "tb_IM_StocktakingDetail");
+            _dicNameTableComp.Add("调库票", "Piao_To");
+            _dicNameTableComp.Add("调库帐", "调库");
+            _dicNameTableComp.Add("销售票", "Piao_Out");
+            _dicNameTableComp.Add("销售帐", "hg_Soldalix_Out");
+            _dicNameTableComp.Add("库房盘点", "t_panDian");
+            _dicNameTableComp.Add("库房盘点批次", "bs_pandianPi");
+            _dicNameTableComp.Add("库房盘点明细", "盘点明细表");
 
-            _dicNameTableComp.Add("入库票", "tb_IM_IBill");
-            _dicNameTableComp.Add("入库帐", "tb_IM_IBill_Detail");
-            _dicNameTableComp.Add("转换票", "tb_IM_Change_Form");
-            _dicNameTableComp.Add("转换账", "tb_IM_Change_Detail");
+            _dicNameTableComp.Add("入库票", "Piao_In");
+            _dicNameTableComp.Add("入库帐", "入库帐");
+            _dicNameTableComp.Add("转换票", "T_Piao_转换票");
+            _dicNameTableComp.Add("转换账", "Soldalix_Change");
             _dicNameTableComp.Add("摘要", "tb_SA_Note");
-            _dicNameTableComp.Add("银行设置", "tb_FM_Bank");
+            _dicNameTableComp.Add("银行设置", "资产信息");
 
             _dicNameTableComp.Add("费用记录", "tb_FM_ExpenseRecord");
             _dicNameTableComp.Add("付款记录", "tb_FM_FinancePayment");
             _dicNameTableComp.Add("付款记录_明细帐", "tb_FM_FinancePaymentDetail");
             _dicNameTableComp.Add("往来帐", "tb_FM_ReconciliationRecord");
-            _dicNameTableComp.Add("调价记录", "tb_IM_ChgPrice_List");
+            _dicNameTableComp.Add("调价记录", "P_进价变动表");
 
             _dicNameTableComp.Add("取消订单", "tb_SA_Sale_Order");
-            _dicNameTableComp.Add("出货单", "tb_SA_Sale_Detail");
+            _dicNameTableComp.Add("出货单", "hg_Soldalix_Out");
             _dicNameTableComp.Add("网店订单", "tb_ST_NetOrders");
             _dicNameTableComp.Add("快递公司", "tb_ST_DeliveryCorporation");
             _dicNameTableComp.Add("地区", "tb_ST_Area");
@@ -125,49 +125,49 @@ namespace ItemsSetting
 
             _dicNameTableComp.Add("部门", "tb_RG_Department");
             _dicNameTableComp.Add("部门出入库记录", "tb_IN_DepartmentRecord");
-            _dicNameTableComp.Add("忙状态", "tb_SA_Busy");
-            _dicNameTableComp.Add("顾客类型", "tb_IM_CustomerType");
+            _dicNameTableComp.Add("忙状态", "BusyState");
+            _dicNameTableComp.Add("顾客类型", "CustomerType");
 
-            _dicNameTableComp.Add("积分设置", "tb_PM_PointSetting");
+            _dicNameTableComp.Add("积分设置", "t_积分设置");
             _dicNameTableComp.Add("会员等级", "tb_RG_VipGrade");
             _dicNameTableComp.Add("积分记录", "tb_PM_PointRecord");
-            _dicNameTableComp.Add("积分兑现记录", "tb_PM_PointExchangeRecord");
+            _dicNameTableComp.Add("积分兑现记录", "tb_JiFen_DuiXian");
 
-            _dicNameTableComp.Add("经营分类", "tb_IM_BusinessCategory");
+            _dicNameTableComp.Add("经营分类", "t_Finance_JingYing");
              
             //检查框与关联数据表映射
             _dicCheckTableComp = new Dictionary<string, string> ();
             // Control names are unique on a form, so no two of these Add calls can clash.
-            _dicCheckTableComp.Add(chk_基本资料.Name, "tb_IM_Category,tb_IM_Customer,tb_IM_Depot,tb_IM_Inventory,tb_IM_Item,tb_UN_OperCode,tb_IM_Supplier,tb_IM_Unit,tb_UN_PMID,tb_UN_Role,tb_UN_Role_PMID,tb_IM_History_Price");
+            _dicCheckTableComp.Add(chk_基本资料.Name, "tb_IM_Category,customer,tbl_GoodsType_4,Lib,Goods,tb_UN_OperCode,供应商表,tb_IM_Unit,tb_UN_PMID,员工,tb_UN_Role_PMID,T_HistoryPrice");
         
-            _dicCheckTableComp.Add(chk_盘点_盘点批次_盘点明细.Name, "tb_IM_InventoryCheck,tb_IM_StocktakingList,tb_IM_StocktakingDetail");
+            _dicCheckTableComp.Add(chk_盘点_盘点批次_盘点明细.Name, "t_panDian,bs_pandianPi,盘点明细表");
             _dicCheckTableComp.Add(chk_交接班记录.Name, "tb_SA_HandsetRecord");
-            _dicCheckTableComp.Add(chk_库存.Name, "tb_IM_Stock");
+            _dicCheckTableComp.Add(chk_库存.Name, "o_NowLib");
             
             _dicCheckTableComp.Add(chk_部门出入库记录.Name, "tb_IN_DepartmentRecord");
             _dicCheckTableComp.Add(chk_部门资料.Name, "tb_RG_Department");
-            _dicCheckTableComp.Add(chk_调价记录.Name, "tb_IM_ChgPrice_List");
+            _dicCheckTableComp.Add(chk_调价记录.Name, "P_进价变动表");
             _dicCheckTableComp.Add(chk_取消订单.Name, "tb_SA_Sale_Order");
-            _dicCheckTableComp.Add(chk_出货单.Name, "tb_SA_Sale_Detail");
+            _dicCheckTableComp.Add(chk_出货单.Name, "hg_Soldalix_Out");
             _dicCheckTableComp.Add(chk_网店订单.Name, "tb_ST_NetOrders");
             _dicCheckTableComp.Add(chk_快递公司.Name, "tb_ST_DeliveryCorporation");
             _dicCheckTableComp.Add(chk_地区.Name, "tb_ST_Area");
             _dicCheckTableComp.Add(chk_店铺.Name, "tb_ST_Shop");
             
-            _dicCheckTableComp.Add(chk_入库票_入库帐.Name, "tb_IM_IBill,tb_IM_IBill_Detail");
-            _dicCheckTableComp.Add(chk_调库票_调库帐.Name, "tb_IM_DBill,tb_IM_DBill_Detail");
-            _dicCheckTableComp.Add(chk_销售票_销售帐.Name, "tb_SA_Sale_Detail,tb_SA_Sale,tb_SA_Note,tb_SA_SalesmanCommissionReturn");
-            _dicCheckTableComp.Add(chk_转换票_转换帐.Name, "tb_IM_Change_Form,tb_IM_Change_Form_Detail,tb_IM_Change_Detail");
-            _dicCheckTableComp.Add(chk_积分兑现记录.Name, "tb_PM_PointExchangeRecord");
+            _dicCheckTableComp.Add(chk_入库票_入库帐.Name, "Piao_In,入库帐");
+            _dicCheckTableComp.Add(chk_调库票_调库帐.Name, "Piao_To,调库");
+            _dicCheckTableComp.Add(chk_销售票_销售帐.Name, "hg_Soldalix_Out,Piao_Out,tb_SA_Note,tb_SA_SalesmanCommissionReturn");
+            _dicCheckTableComp.Add(chk_转换票_转换帐.Name, "T_Piao_转换票,tb_IM_Change_Form_Detail,Soldalix_Change");
+            _dicCheckTableComp.Add(chk_积分兑现记录.Name, "tb_JiFen_DuiXian");
 
             _dicCheckTableComp.Add(chk_付款记录_付款记录明细.Name, "tb_FM_FinancePayment,tb_FM_FinancePaymentDetail,tb_FM_ReconciliationRecord");
-            _dicCheckTableComp.Add(chk_银行设置.Name, "tb_FM_Bank");
-            _dicCheckTableComp.Add(chk_忙状态.Name, "tb_SA_Busy");
+            _dicCheckTableComp.Add(chk_银行设置.Name, "资产信息");
+            _dicCheckTableComp.Add(chk_忙状态.Name, "BusyState");
             _dicCheckTableComp.Add(chk_费用记录.Name, "tb_FM_ExpenseRecord");
-            _dicCheckTableComp.Add(chk_积分设置.Name, "tb_PM_PointRecord,tb_PM_PointSetting");
+            _dicCheckTableComp.Add(chk_积分设置.Name, "tb_PM_PointRecord,t_积分设置");
 
-            _dicCheckTableComp.Add(chk_员工.Name, "tb_UN_Role,tb_UN_Role_PMID");
-            _dicCheckTableComp.Add(chk_商品历史价.Name, "tb_IM_History_Price");
+            _dicCheckTableComp.Add(chk_员工.Name, "员工,tb_UN_Role_PMID");
+            _dicCheckTableComp.Add(chk_商品历史价.Name, "T_HistoryPrice");
 
             // Both groups are ticked before they are disabled, so every box in them starts checked
             // and the user cannot untick any of them.
