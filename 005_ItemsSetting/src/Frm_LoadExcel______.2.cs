@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Parameters;
 using System.Windows.Forms;
 
-using Parameters.ZiLiao;
 using Frame;
 
 namespace ItemsSetting
@@ -22,7 +21,7 @@ namespace ItemsSetting
             }
             if (dgv_Main.Rows.Count < 1)
             {
-                MyCommon.Frm_Dialog.ShowDialog("没有可导入的数据");
+                MessageBox.Show("没有可导入的数据");
                 return;
             }
             if (!Check_名称重复())
@@ -43,34 +42,30 @@ namespace ItemsSetting
                 o_Supplier model = new o_Supplier();
                 // Pinyin from the sheet wins. When it is blank, it is derived from the trimmed
                 // name.
-                if (dgv_Main.Rows[i].Cells["供应商_拼音全称"].Value != null && dgv_Main.Rows[i].Cells["供应商_拼音全称"].Value.ToString() != "")
+                if (dgv_Main.Rows[i].Cells["拼音码"].Value != null && dgv_Main.Rows[i].Cells["拼音码"].Value.ToString() != "")
                 {
-                    model.供应商_拼音全称 = dgv_Main.Rows[i].Cells["供应商_拼音全称"].Value.ToString();
+                    model.拼音码 = dgv_Main.Rows[i].Cells["拼音码"].Value.ToString();
                 }
-                else if (dgv_Main.Rows[i].Cells["供应商_名称"].Value != null)
+                else if (dgv_Main.Rows[i].Cells["名称"].Value != null)
                 {
-                    model.供应商_拼音全称 = MyCommon.PinYin.GetPinYin(dgv_Main.Rows[i].Cells["供应商_名称"].Value.ToString().Trim());
+                    model.拼音码 = My_数据转换.GetChineseSMSpell(dgv_Main.Rows[i].Cells["名称"].Value.ToString().Trim(), false);
                 }
-                model.供应商_名称 = dgv_Main.Rows[i].Cells["供应商_名称"].Value.ToString().Trim();
-                model.供应商_编号 = dgv_Main.Rows[i].Cells["供应商_编号"].Value.ToString().Trim();
-                model.供应商_地址 = dgv_Main.Rows[i].Cells["供应商_地址"].Value.ToString().Trim();
-                model.供应商_联系方式 = dgv_Main.Rows[i].Cells["供应商_联系方式"].Value.ToString().Trim();
-                model.供应商_备注 = dgv_Main.Rows[i].Cells["供应商_备注"].Value.ToString().Trim();
-                model.供应商_结算类型 = dgv_Main.Rows[i].Cells["供应商_结算类型"].Value.ToString().Trim();
-                // One rate column in the sheet fills the general, input and output tax rates
-                // alike.
-                model.供应商_税率 = model.供应商_进项税率 = model.供应商_销项税率 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["供应商_税率"].Value);
-                // Only the exact text "一般纳税人" gives 1. Any other value, including one with extra
-                // spaces, gives 0.
-                model.供应商_纳税人类型 = dgv_Main.Rows[i].Cells["供应商_纳税人类型"].Value.ToString() == "一般纳税人" ? 1 : 0;
-                model.供应商_开户银行 = dgv_Main.Rows[i].Cells["供应商_开户银行"].Value.ToString().Trim();
-                model.供应商_银行账号 = dgv_Main.Rows[i].Cells["供应商_银行账号"].Value.ToString().Trim();
-                model.供应商_业务员 = dgv_Main.Rows[i].Cells["供应商_业务员"].Value.ToString().Trim();
-                // The store key column also becomes the default store key.
-                model.供应商_库键 = model.供应商_默认库键 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["供应商_库键"].Value);
+                model.名称 = dgv_Main.Rows[i].Cells["名称"].Value.ToString().Trim();
+                model.供应商分类 = dgv_Main.Rows[i].Cells["供应商分类"].Value.ToString().Trim();
+                model.地址 = dgv_Main.Rows[i].Cells["地址"].Value.ToString().Trim();
+                model.联系人 = dgv_Main.Rows[i].Cells["联系人"].Value.ToString().Trim();
+                model.联系电话 = dgv_Main.Rows[i].Cells["联系电话"].Value.ToString().Trim();
+                model.联系电话2 = dgv_Main.Rows[i].Cells["联系电话2"].Value.ToString().Trim();
+                model.供应商备注 = dgv_Main.Rows[i].Cells["供应商备注"].Value.ToString().Trim();
+                model.账号 = dgv_Main.Rows[i].Cells["账号"].Value.ToString().Trim();
+                model.税号 = dgv_Main.Rows[i].Cells["税号"].Value.ToString().Trim();
+                model.期初应付额 = DataType.decimal_from_obj(dgv_Main.Rows[i].Cells["期初应付额"].Value);
+                model.期初预付额 = DataType.decimal_from_obj(dgv_Main.Rows[i].Cells["期初预付额"].Value);
+                // Only the exact text "是" marks the supplier as stopped.
+                model.已停用 = dgv_Main.Rows[i].Cells["已停用"].Value.ToString() == "是" ? 1 : 0;
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.Set进度(dgv_Main.Rows.Count, i);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, i);
                 }
                 list_所有行.Add(model);
             }
@@ -85,13 +80,13 @@ namespace ItemsSetting
             // error, and the form stays open with Cancel.
             if (strResults == "")
             {
-                MyCommon.Frm_Dialog.ShowDialog("导入成功");
+                MessageBox.Show("导入成功");
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             else
             {
-                MyCommon.Frm_Dialog.ShowDialog(strResults);
+                MessageBox.Show(strResults);
                 this.DialogResult = DialogResult.Cancel;
             }
         }
@@ -108,10 +103,10 @@ namespace ItemsSetting
             string str_名称_已存在 = "";
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
-                str = dgv_Main.Rows[i].Cells["供应商_名称"].Value.ToString().Trim();
+                str = dgv_Main.Rows[i].Cells["名称"].Value.ToString().Trim();
                 // Single quotes are doubled so the name stays inside the quoted literal of the
                 // filter text.
-                o_Supplier model = Parameters.ZiLiao.供应商.Get_供应商("供应商_名称='" + str.Replace("'", "''") + "'");
+                o_Supplier model = biz_Supplier.Query_oByCond(" where 名称='" + str.Replace("'", "''") + "'");
                 if (model != null)
                 {
                     str_名称_已存在 += "第" + (i + 1) + "行：名称“" + str + "”已存在\r\n";
@@ -121,8 +116,8 @@ namespace ItemsSetting
                 {
                     // Rows with an empty name are left out of the pair comparison. The later row's
                     // name is compared as it stands, without trimming.
-                    if (dgv_Main.Rows[j].Cells["供应商_名称"].Value.ToString() == "") continue;
-                    if (dgv_Main.Rows[j].Cells["供应商_名称"].Value.ToString() == str)
+                    if (dgv_Main.Rows[j].Cells["名称"].Value.ToString() == "") continue;
+                    if (dgv_Main.Rows[j].Cells["名称"].Value.ToString() == str)
                     {
                         str_名称_重复 += "名称重复：第" + (i + 2) + "行与第" + (j + 2) + "行\r\n";
                     }
@@ -140,7 +135,7 @@ namespace ItemsSetting
             }
             if (strResult != "")
             {
-                MyCommon.Frm_Dialog.ShowDialog(strResult, "错误", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(strResult, "错误", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
             return true;

@@ -55,7 +55,7 @@ namespace ItemsSetting
 
         private void Frm_LoadExcel_供应商资料_Load(object sender, EventArgs e)
         {
-            doc.SetDGB(this.dgv_Main, false);
+            this.dgv_Main.EnableHeadersVisualStyles = false;
         }
 
         private void btn_选择Excel文件位置_Click(object sender, EventArgs e)
@@ -95,7 +95,7 @@ namespace ItemsSetting
                         this._dt_XmlDataTable = null;
                     }
                     this.cb_ExcelWorkSheet.DataSource = null;
-                    Msg.Warning("读取工作表出现问题");
+                    MessageBox.Show("读取工作表出现问题");
                 }
 
             }
@@ -105,7 +105,7 @@ namespace ItemsSetting
         private ArrayList LoadExcelTableName()
         {
             ArrayList al = new ArrayList();
-            IEnumerator ie = doc.GetExcelSheetName(this.txt_Excel文件路径.Text).Rows.GetEnumerator();
+            IEnumerator ie = CommFun.GetExcelSheetNames(this.txt_Excel文件路径.Text).Rows.GetEnumerator();
             while (ie.MoveNext())
             {
                 DataRow row = (DataRow)ie.Current;
@@ -160,12 +160,12 @@ namespace ItemsSetting
                 // sheet was chosen.
                 if (!File.Exists(this.txt_Excel文件路径.Text))
                 {
-                    Msg.Warning("缺少工作表名称，不允许操作");
+                    MessageBox.Show("缺少工作表名称，不允许操作");
                     return false;
                 }
                 if (this.cb_ExcelWorkSheet.SelectedIndex < 0)
                 {
-                    Msg.Warning("缺少工作表名称，不允许操作");
+                    MessageBox.Show("缺少工作表名称，不允许操作");
                     return false;
                 }
                 dt = ReadGoodsInfo();
@@ -205,7 +205,7 @@ namespace ItemsSetting
                     // so at most one row's problems are reported.
                     if (strValue != "")
                     {
-                        Msg.Warning("导入数据有误：" + strValue + "，请修改后再导入");
+                        MessageBox.Show("导入数据有误：" + strValue + "，请修改后再导入");
                         return false;
                     }
                 }

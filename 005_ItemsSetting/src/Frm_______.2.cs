@@ -28,7 +28,7 @@ namespace ItemsSetting
             // Nothing is marked, so warn and stop before the price dialog opens.
             if (!is选择记录())
             {
-                MyMsgBox myMsgBox = new MyMsgBox(xsd语言宝库.GetString(83478));
+                MessageBox.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(83478));
                 return;
             }
 
@@ -46,18 +46,18 @@ namespace ItemsSetting
             foreach (DataGridViewRow dr in dgv_售价.Rows)
             {
                 // Checked before ToString below, which would throw on a null cell.
-                if (dr.Cells[xsd语言宝库.GetString(83470)].Value == null)
+                if (dr.Cells[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(83470)].Value == null)
                 {
                     continue;
                 }
 
                 // Rows matching text 2172 are skipped; every other row gets the same price.
-                if (dr.Cells[xsd语言宝库.GetString(83470)].Value.ToString() == xsd语言宝库.GetString(2172))
+                if (dr.Cells[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(83470)].Value.ToString() == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2172))
                 {
                     continue;
                 }
 
-                dr.Cells[xsd语言宝库.GetString(83866)].Value = dec_集合价格;
+                dr.Cells[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(83866)].Value = dec_集合价格;
                 b = true;
             }
             #endregion
@@ -65,7 +65,7 @@ namespace ItemsSetting
             // Set only when at least one row was written.
             if (b)
             {
-                MyMsgBox myMsgBox = new MyMsgBox(xsd语言宝库.GetString(86402));
+                MessageBox.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(86402));
             }
         }
     }

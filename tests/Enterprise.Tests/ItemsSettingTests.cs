@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Reflection;
 using System.IO;
 using System.Net;
 using System.Text;
