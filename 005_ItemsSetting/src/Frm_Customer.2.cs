@@ -272,5 +272,50 @@ namespace ItemsSetting
             }
             refresh_列表和头像_并合计();
         }
+        /// <summary>
+        /// Comma-joined IDs of the selected customers, from the table or from the picture view.
+        /// </summary>
+        private string GetCustomersIDs()
+        {
+            string ids = "";
+            if (tabControl1.SelectedTab == tabItem_图形)
+            {
+                foreach (ListViewItem item in lstv_顾客.SelectedItems)
+                    ids = ids + item.Tag.ToString() + ",";
+            }
+            else
+            {
+                foreach (DataGridViewRow row in dgv_Main.SelectedRows)
+                    ids = ids + row.Cells["顾客ID"].Value.ToString() + ",";
+            }
+            return ids.Trim(',');
+        }
+
+        private void 设定顾客类型ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            caAction = "顾客类型";
+            设定类型();
+        }
+
+        private void 设定分类树分类ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            caAction = "C";
+            设定类型();
+        }
+
+        /// <summary>
+        /// Opens FrmD_选择类型 on the selected customers; caAction picks the customer type ("顾客类型")
+        /// or the category tree ("C").
+        /// </summary>
+        private void 设定类型()
+        {
+            FrmD_选择类型 frm = new FrmD_选择类型();
+            frm._IDs = GetCustomersIDs();
+            frm.caAction = caAction;
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                refresh_列表和头像_并合计();
+            }
+        }
     }
 }

@@ -365,6 +365,8 @@ namespace ItemsSetting
             this.btn_复制新增.Click += new System.EventHandler(this.btn_复制新增_Click);
             this.btn_修改.Click += new System.EventHandler(this.btn_修改_Click);
             this.btn_删除.Click += new System.EventHandler(this.btn_删除_Click);
+            this.设定顾客类型ToolStripMenuItem.Click += new System.EventHandler(this.设定顾客类型ToolStripMenuItem_Click);
+            this.设定分类树分类ToolStripMenuItem.Click += new System.EventHandler(this.设定分类树分类ToolStripMenuItem_Click);
             this.dgv_Main.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellDoubleClick);
             this.custTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.custTree_AfterSelect);
             this.lstv_顾客.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lstv_顾客_MouseDown);
