@@ -26,8 +26,7 @@ namespace ItemsSetting
 		/// Evaluated once when the form is constructed, so a rights change made while the dialog is
 		/// open is not seen.
 		/// </summary>
-		private bool _IsHave_顾客类型编辑权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight(
-                Parameters.os_Right._FunListName, "顾客类型：");
+		private bool _IsHave_顾客类型编辑权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "顾客类型");
 
 		#region InitializeComponent
 
