@@ -110,7 +110,7 @@ namespace Query
 
             // Cost, cost amount, profit and sales-cost columns stay visible only with this right;
             // the header groups below depend on which columns remain.
-            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.IsHaveRight("04_购销管理", "400521");
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
 
             // Column removal must come before SetColumnsAlign, because the group start indexes
             // count only the columns still present. Removing a column or changing the order means

@@ -42,7 +42,7 @@ namespace Query
 
                 // The cost total is appended only for operators holding the all-warehouse query
                 // right, and the quantity total is shown to everyone.
-                if (Parameters.biz_Right.os_NowOperatorRights.check_Right("Q_全仓库查询权", "Q_全仓库查询权"))
+                if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "全仓库查询权"))
                 {
                     txt_合计积压.Text = txt_合计积压.Text + ";合计成本价：¥" +
                         dgv_积压商品.get_decSum("库存表.dec_库存成本价", "").ToString("#0.000000");

@@ -1,4 +1,3 @@
-using DBAccess;
 using DevComponents.DotNetBar;
 using Frame;
 using Frame.MyControls;
@@ -141,8 +140,8 @@ namespace Query
         {
             // The rights are read before myInit because myInit uses _ISHave_全仓库查询权 to lock the
             // warehouse boxes, and the price-column removal below depends on _IsHave_进价利润查看权.
-            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight(biz_Right.功能编码__采购相关, biz_Right.功能编码__采购利润);
-            _ISHave_全仓库查询权 = biz_Right.os_NowOperatorRights.HaveRight(biz_Right.功能编码__采购相关, biz_Right.权限编码____查询所有仓库);
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
+            _ISHave_全仓库查询权 = biz_Right.os_NowOperatorRights.HaveRight("业务操作", "全仓库查询权");
             if (!_IsHave_进价利润查看权)
             {
                 // Without price rights the price column is hidden in the all-lines grid, added to
@@ -441,7 +440,7 @@ namespace Query
             {
                 // The tab is identified by the Name of its panel, so renaming tabControlPanel1 or
                 // tp_明细 silently stops F-key refresh on that tab.
-                switch (tab_Main.SelectedTab.Controls[0].Name)
+                switch (tab_Main.SelectedTab.AttachedControl.Name)
                 {
                     case "tabControlPanel1":
                         RefreshData_Piao();

@@ -47,8 +47,8 @@ namespace Query
 
             // Both rights must be read before myInit runs, because myInit removes the cost and
             // profit columns based on them.
-            _IsHave_进价利润查看权 = Parameters.biz_Right.SearchRight(Parameters.biz_Right.os_NowOperatorRights, "Menu_销售查询网店", "进价利润查看");
-            _ISHave_全仓库查询权 = Parameters.biz_Right.SearchRight(Parameters.biz_Right.os_NowOperatorRights, "Menu_销售查询网店", "All_WarehouseQueryPermission");
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
+            _ISHave_全仓库查询权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "全仓库查询权");
 
             myInit();
         }

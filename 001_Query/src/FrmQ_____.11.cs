@@ -31,7 +31,7 @@ namespace Query
             this.dgv_全部明细.AutoGenerateColumns = false;
             
             // 查看权
-            this._IsHave_进价利润查看权 = biz_Right.IsHaveThisMenu(Parameters.biz_Right.os_NowOperatorRights, "", "网上版_调库查询_查看售价进价利润");
+            this._IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
             
             // 如果无进价利润查看权
             if (!this._IsHave_进价利润查看权)

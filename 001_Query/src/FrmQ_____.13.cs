@@ -49,11 +49,6 @@ namespace Query
             return ((Parameters.db_Piao_To)piaoAccess).selectPiaoSoldalixByCond((string)condition);
         }
 
-        internal static object ConcatAll(object parts)
-        {
-            return string.Concat((object[])parts);
-        }
-
         /// <summary>
         /// Casting both to string makes == compare text, not references; null equals only null.
         /// </summary>

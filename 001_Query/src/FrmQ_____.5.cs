@@ -38,8 +38,8 @@ namespace Query
                 Common.DataGridViewUnit.EnableOnce(this.dgv_全部明细, Parameters.p_Text_Tip.Query_全部明细_有效期);
             }
 
-            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.searchRight(Parameters.public_Right.ID_Query, Parameters.public_Right.ID_Query_进销存_进价利润);
-            _ISHave_全仓库查询权 = Parameters.biz_Right.os_NowOperatorRights.searchRight(Parameters.public_Right.ID_Query, Parameters.public_Right.ID_Query_销售_全仓库);
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
+            _ISHave_全仓库查询权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "全仓库查询权");
 
             if (Frame.global_Set.is_连锁模式)
             {

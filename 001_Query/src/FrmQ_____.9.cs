@@ -5,8 +5,6 @@ using Common;
 using DevComponents.DotNetBar;
 using Parameters;
 using Finance;
-using Library;
-using Library.DataControl;
 
 namespace Query
 {

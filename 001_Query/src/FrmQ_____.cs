@@ -34,8 +34,8 @@ namespace Query
 				dgv_明细.Columns.Remove("Col_11912");
 				dgv_全部明细.Columns.Remove("Col_1820");
 			}
-			_IsHave_进价利润查看权 = biz_Right.IsHaveRight(biz_Right.os_NowOperatorRights, "Jin", "Jia");
-			_ISHave_全仓库查询权 = biz_Right.IsHaveRight(biz_Right.os_NowOperatorRights, "Jin", "Text_8330");
+			_IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
+			_ISHave_全仓库查询权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "全仓库查询权");
 			if (!_IsHave_进价利润查看权)
 			{
 				dgv_明细.Columns.Remove("Col_8366");

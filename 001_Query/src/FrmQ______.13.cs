@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Parameters;
 using DevComponents.DotNetBar;
-using Frame.Systems;
 using DevComponents.DotNetBar.Controls;
 using Frame;
 using Frame.Database;

@@ -94,7 +94,7 @@ namespace Query
         private void FrmQ_单品流通表_Load(object sender, EventArgs e)
         {
             // The result decides whether cost columns are shown on this screen.
-            this._IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.IsHaveRights("进价和毛利查看权", "会员信息查看权");
+            this._IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
 
             dgv_单品库存变化.AutoGenerateColumns = false;
             dgv_库存差异.AutoGenerateColumns = false;

@@ -95,7 +95,7 @@ namespace Query
 
                 // The cost total is shown only when the current operator holds this sales
                 // statistics right; other operators see only quantity and sales amount.
-                if (Parameters.biz_Right.os_NowOperatorRights.GetDataValue(GlobalNames.RightKey_销售统计, GlobalNames.RightValue_销售统计_查看退货票数据))
+                if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权"))
                 {
                     this.txt_商品排行.Text = this.txt_商品排行.Text + " 总成本：" + this.dgv_商品排行.GetSum(GlobalNames.ColumnName_成本.GetDbName(), "").ToString("0.00") + "元";
                 }

@@ -64,7 +64,7 @@ namespace Query
                 + "；" + "优惠额合计：" + this.dgv_票.计算合计("优惠额", "").ToString("0.0000");
             // Only operators holding the "查看实收" right on this screen see the received-amount
             // total; the other totals are shown to everyone.
-            if (Parameters.biz_Right.os_NowOperatorRights.HasRight("销售排行榜", "查看实收"))
+            if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "查看实收"))
             {
                 this.txt_合计票.Text = this.txt_合计票.Text
                     + "；" + "实收合计(用于统计收入)：" + this.dgv_票.计算合计("实收", "").ToString("0.0000");

@@ -7,8 +7,6 @@ namespace Query
     using Common;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
-    using Finance.Business;
-    using Finance.Common;
     using Frame;
     using Frame.MyControls;
     using Parameters;
@@ -16,7 +14,6 @@ namespace Query
     using grproLib;
     using System.Windows.Forms;
     using System.ComponentModel;
-    using RightManage.Form;
     using RightManage;
     public partial class FrmQ_进销存统计 :  FrmBaseFrame
     {

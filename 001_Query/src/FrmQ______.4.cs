@@ -10,7 +10,6 @@ using RightManage;
 using Parameters;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
-using Finance.Frm;
 
 namespace Query
 {

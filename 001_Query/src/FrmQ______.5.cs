@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Query.basePrice;
 using DevComponents.DotNetBar;
 using System.Data;
 using System.Drawing;
@@ -10,12 +9,8 @@ using Finance;
 using RightManage;
 using DevComponents.DotNetBar.Controls;
 using Frame;
-using AdoDb;
-using ConfigClass;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.Editors;
-using Query.query_comm;
-using Query.VehicleDepart198;
 
 namespace Query
 {

@@ -4,9 +4,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using Frame;
-using Frame.Class;
 using Frame.MyControls;
-using RightManage.Frame.Login.BLL;
 using Parameters;
 namespace Query
 {

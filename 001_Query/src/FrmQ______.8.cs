@@ -25,7 +25,7 @@ namespace Query
 
             // Must run before the first refresh, so the amount column is removed before any data
             // is bound.
-            this._IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.IsHaveSingle("进销存查询", "可查看金额");
+            this._IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
 
             if (!_IsHave_进价利润查看权)
             {

@@ -6,23 +6,16 @@ using System.Text;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.AdvTree;
 using System.Data.SqlClient;
-using Way.Lib;
-using Way.EntityDB;
 using Frame;
 using System.Windows.Forms;
 using Frame.MyControls;
-using Frame.FrmOutLook4;
 
 using System.Data;
-using LibDataQuery;
 using Common;
 using Parameters;
-using Frame.FrmMsg;
-using Entities;
 
 
 
-using Ping;
 using System.Net.NetworkInformation;
 
 namespace Query

@@ -14,8 +14,8 @@ namespace Query
         private void FrmQ_销售查询_Load(object sender, EventArgs e)
         {
             // Rights are read before myInit, which relies on them for the warehouse limit.
-            _IsHave_进价利润查看权 = Parameters.biz_Right.IsHave(Parameters.biz_Right.os_NowOperatorRights, "销售管理", "进价利润查看权");
-            _ISHave_全仓库查询权 = Parameters.biz_Right.IsHave(Parameters.biz_Right.os_NowOperatorRights, "销售管理", "全仓库查询权");
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
+            _ISHave_全仓库查询权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "全仓库查询权");
             // The status boxes are set before the first query, which reads their text.
             cb_票状态.SelectedIndex = 0;
             cb_票状态明细.SelectedIndex = 0;

@@ -5,7 +5,6 @@ namespace Query
     using DevComponents.DotNetBar.Controls;
     using Finance;
     using Frame;
-    using Frame.Class;
     using Frame.MyControls;
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;

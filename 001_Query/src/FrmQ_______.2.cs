@@ -46,7 +46,7 @@ namespace Query
             // Users with the detail right keep a free choice of warehouse. Without it, in chain
             // mode with a nonzero LimitLibID, both warehouse boxes are set to that store and
             // locked.
-            bool Is_启用明细权限 = Parameters.biz_Right.os_NowOperatorRights.UserPowerCheck("报损报溢单", "明细");
+            bool Is_启用明细权限 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "报损报溢单明细");
             if (!Is_启用明细权限)
             {
                 if (Frame.global_Set.is_连锁模式)

@@ -2,15 +2,6 @@ using System;
 using Frame;
 using System.Windows.Forms;
 using Common;
-using Common.Interface;
-using Common.Factory;
-using Common.Tool;
-using Common.Help;
-using Common.DBHelper;
-using Common.DrawControlHelp;
-using Frame.InSideSquare;
-using Frame.Control;
-using Query.FootQuery;
 
 namespace Query
 {

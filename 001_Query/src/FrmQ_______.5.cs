@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using Frame;
 using Frame.MyControls;
-using Frame.CommFrm;
 using Parameters;
 using DevComponents.DotNetBar.Controls;
 using RightManage;

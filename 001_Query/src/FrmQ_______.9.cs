@@ -6,7 +6,6 @@ using Common;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
 using Frame.MyControls;
-using Frame.MyControls.MyDataGridView;
 
 namespace Query
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Tools;
 using Parameters;
-using Loader;
-using Utils;
 
 
 namespace Query

@@ -184,7 +184,7 @@ namespace Query
             // Without the cost-and-profit right the cost and amount columns are taken out of the
             // grid before any data is bound; the query still returns those fields, but they are
             // not displayed.
-            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.查权限("进价与利润", "查看进价与利润(效期查询)");
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
             if (!_IsHave_进价利润查看权)
             {
                 dgv_近效期商品.Columns.Remove("进价");

@@ -176,7 +176,7 @@ namespace Query
 			this.txt_顾客排行.Text = "  合计  " + dgv_顾客排行.Get_RowsCount().ToString() + "行" + "  总金额" + dgv_顾客排行.GetSum("cl_合计金额", "").ToString("#,###.00") + "  优惠额" + dgv_顾客排行.GetSum("cl_优惠额", "").ToString("#,###.00") + "元";
 
 			// The profit total is appended only for operators holding this right.
-			if (Parameters.biz_Right.os_NowOperatorRights.HasRight("权限模块", "权限项"))
+			if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权"))
 			{
 				Frame.TextBoxLine textBoxLine = this.txt_顾客排行;
 				textBoxLine.Text = textBoxLine.Text + "  毛利" + dgv_顾客排行.GetSum("cl_毛利", "").ToString("0.00") + "元";

@@ -1,8 +1,5 @@
 using Frame;
-using Logic.Commom;
-using Logic.Print;
 using Parameters;
-using Query.myLogic;
 using System;
 using System.Windows.Forms;
 

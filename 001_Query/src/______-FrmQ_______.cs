@@ -6,8 +6,6 @@ using Frame;
 using Parameters;
 using Common;
 using Finance;
-using Frame.Class;
-using Frame.XAgent;
 
 namespace Query
 {
