@@ -16,15 +16,6 @@ namespace Query
     /// </summary>
     public partial class FrmQ_费用登记查询 : FrmBaseFrame
     {
-        /// <summary>
-        /// Builds the controls and does nothing else, so no data is loaded at construction time.
-        /// </summary>
-        public FrmQ_费用登记查询()
-        {
-            // Must run before any control field is touched, since every one of them stays null
-            // until it has been created here.
-            InitializeComponent();
-        }
         #region 变量定义
 
       
@@ -942,7 +933,7 @@ private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmQ_费用登记查询));
             DevComponents.DotNetBar.TabItem tabItem2;
-            this.advTree查询大项 = new Frame.MyControls.AdvTree();
+            this.advTree查询大项 = new DevComponents.AdvTree.AdvTree();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.tabControl数据 = new DevComponents.DotNetBar.TabControl();
@@ -1154,7 +1145,7 @@ private void InitializeComponent()
         /// Category tree. Selection and key handling go through AfterSelect and PreviewKeyDown,
         /// which are wired in InitializeComponent.
         /// </summary>
-        private Frame.MyControls.AdvTree advTree查询大项;
+        private DevComponents.AdvTree.AdvTree advTree查询大项;
         private System.Windows.Forms.SplitContainer splitContainer2;
         /// <summary>
         /// Nested inside splitContainer2.Panel2. Panel1 holds the data tabs, and Panel2 holds the

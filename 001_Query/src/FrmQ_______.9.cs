@@ -26,51 +26,18 @@ namespace Query
 
         #region Windows 窗体设计器生成的代码
 
-        /// <summary>
-        /// Container the designer uses to track components that need disposal with the form; it
-        /// stays null when no such component exists, which is why Dispose tests it.
-        /// </summary>
-        private System.ComponentModel.IContainer components;
-        private dgvToolButton dgvToolButton_销售单;
         private DevComponents.DotNetBar.Controls.DataGridViewX dgv_票;
 
-        private System.Windows.Forms.Label label3;
-        private Frame.TextBoxLine txt_票合计;
         private DevComponents.DotNetBar.Controls.DataGridViewX dgv_明细;
-        private dgvToolButton dgvToolButton_销售明细;
         private DevComponents.DotNetBar.Controls.DataGridViewX dgv_全部明细;
-        private System.Windows.Forms.Label label1;
-        private Frame.TextBoxLine txt_明细合计;
 
-        /// <summary>
-        /// 清理所有正在使用的资源。
-        /// </summary>
-        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        protected override void Dispose(bool disposing)
-        {
-            // The null check is needed because components is only created when the designer adds a
-            // component that requires a container; with none added it stays null and calling
-            // Dispose on it would throw.
-            if (disposing && (components != null))
-            {
-                // Releases every component registered with the container, such as timers or
-                // tooltips, so they stop holding handles or firing after the form is closed.
-                components.Dispose();
-            }
-            // Always reached, whether disposing is true or false, so the base form can release its
-            // own window handle and controls; skipping it would leak the native handle.
-            base.Dispose(disposing);
-        }
 
         private DevComponents.DotNetBar.TabControl tab_Main;
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel1;
         private DevComponents.DotNetBar.TabItem tp_票;
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel2;
         private DevComponents.DotNetBar.TabItem tp_明细;
-        private Common.DateInterval dtp_日期1;
-        private System.Windows.Forms.Label label2;
         private Common.DateInterval dtp_日期_采购明细;
-        private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.Label label8;
         private DevComponents.DotNetBar.Controls.TextBoxX txt_拼音码_销售明细;
@@ -81,7 +48,6 @@ namespace Query
         /// </summary>
         private DevComponents.DotNetBar.Controls.ComboBoxEx cb_按赠品查询;
         private System.Windows.Forms.Label label13;
-        private Common.MagicQuery Query_销售明细;
         private Common.MagicQuery Query_销售单;
         private DevComponents.DotNetBar.ButtonX btn_序列号;
         private System.Windows.Forms.DataGridViewTextBoxColumn 品名_销售单明细;
@@ -104,20 +70,12 @@ namespace Query
         /// selecting all is expected to apply no status condition.
         /// </summary>
         private DevComponents.DotNetBar.Controls.ComboBoxEx cb_票状态;
-        private DevComponents.Editors.ComboItem cbi_已收款;
-        private DevComponents.Editors.ComboItem cbi_草稿;
-        private DevComponents.Editors.ComboItem cbi_全部;
         private System.Windows.Forms.Label label4;
-        private DevComponents.Editors.ComboItem cbi_已审核;
-        private DevComponents.Editors.ComboItem cbi_已完成;
         /// <summary>
         /// Status filter for the line item tab, kept separate from cb_票状态 so each tab can be
         /// filtered on its own.
         /// </summary>
         private DevComponents.DotNetBar.Controls.ComboBoxEx cb_票明细状态;
-        private DevComponents.Editors.ComboItem comboItem1;
-        private DevComponents.Editors.ComboItem comboItem2;
-        private DevComponents.Editors.ComboItem comboItem3;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.DataGridViewTextBoxColumn 销售票ID_销售单;
         private System.Windows.Forms.DataGridViewTextBoxColumn 日期_销售单;

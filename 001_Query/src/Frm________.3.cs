@@ -8,15 +8,6 @@ namespace Query
 {
     public partial class Frm_近效期商品查询 : Frame.FrmBaseFrame
     {
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void btn_查询_顾客上次进货时间查询_Click(object sender, EventArgs e)
         {
             Query_顾客上次进货时间查询();

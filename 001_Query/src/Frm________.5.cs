@@ -9,11 +9,6 @@ namespace Query
 {
     public partial class Frm_近效期商品查询 : FrmBaseFrame
     {
-        public Frm_近效期商品查询()
-        {
-            InitializeComponent();
-        }
-
         private MagicQuery _mq;
         private void SubSystem_Query_Load(object sender, EventArgs e)
         {

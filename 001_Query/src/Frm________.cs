@@ -12,7 +12,6 @@ namespace Query
     public partial class Frm_近效期商品查询 : FrmBaseFrame
     {
         bool _IsHave_进价利润查看权;
-        private System.ComponentModel.IContainer components;
         private Frame.MyControls.dgvToolButton dgv_近效期;
         private System.Windows.Forms.Label label3;
         private Frame.TextBoxLine txt_合计_近效期;

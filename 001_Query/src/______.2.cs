@@ -12,17 +12,11 @@ namespace Query
 {
 	public partial class FrmQ_费用登记查询 : Frame.FrmBaseFrame
 	{
-        /// <summary>
-        /// Container for designer-created components that need disposal; it stays null when the
-        /// form holds none, which is why Dispose checks it first.
-        /// </summary>
-        private System.ComponentModel.IContainer components;
 		private TabItem tab_收付款统计;
 		private DevComponents.DotNetBar.TabControl tabControl_Main;
 		private TabControlPanel tabControlPanel1;
 		private CheckBox chk_显示作废项资产;
 		private LabelX labelX1;
-		private SplitContainer splitContainer1;
 		private TreeView tree_资产;
 		private DataGridViewX dgv_资产;
 		private PanelEx panelEx6;
@@ -34,11 +28,9 @@ namespace Query
 		private TabControlPanel tabControlPanel2;
 		private CheckBox checkBox1;
 		private LabelX labelX2;
-		private SplitContainer splitContainer2;
 		private TreeView tree_经营;
 		private DataGridViewX dgv_经营;
 		private PanelEx panelEx5;
-		private dgvToolButton dgvToolButton1;
 		private TextBoxLine txt_经营合计;
         private Label label3;
 		private Common.DateInterval date_日期经营;
