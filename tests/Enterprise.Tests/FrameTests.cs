@@ -1,7 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
 using Frame;
 using Frame.Database;
 using Xunit;
@@ -111,6 +118,63 @@ namespace Enterprise.Tests
             string secret = c.EncryptString("微信支付秘钥-123");
             Assert.NotEqual("微信支付秘钥-123", secret);
             Assert.Equal("微信支付秘钥-123", new SymmetryCrypt().DecryptString(secret));
+        }
+
+        static byte[] Der(byte tag, params byte[][] parts)
+        {
+            byte[] v = parts.SelectMany(b => b).ToArray();
+            byte[] len = v.Length < 0x80 ? new[] { (byte)v.Length } : v.Length < 0x100 ? new byte[] { 0x81, (byte)v.Length } : new byte[] { 0x82, (byte)(v.Length >> 8), (byte)v.Length };
+            return new[] { tag }.Concat(len).Concat(v).ToArray();
+        }
+
+        static byte[] DerInt(byte[] v) { return Der(2, v[0] >= 0x80 ? new byte[] { 0 }.Concat(v).ToArray() : v); }
+
+        [Fact]
+        public void AlipayBarcodePayment_SignsRequestAndReadsSignedReply()
+        {
+            var rsa = new RSACryptoServiceProvider(1024);
+            RSAParameters k = rsa.ExportParameters(true);
+            string priv = Convert.ToBase64String(Der(0x30, DerInt(new byte[] { 0 }), DerInt(k.Modulus), DerInt(k.Exponent), DerInt(k.D), DerInt(k.P), DerInt(k.Q), DerInt(k.DP), DerInt(k.DQ), DerInt(k.InverseQ)));
+            string pub = Convert.ToBase64String(Der(0x30, Der(0x30, new byte[] { 6, 9, 0x2A, 0x86, 0x48, 0x86, 0xF7, 0x0D, 1, 1, 1 }, new byte[] { 5, 0 }),
+                Der(3, new byte[] { 0 }, Der(0x30, DerInt(k.Modulus), DerInt(k.Exponent)))));
+            var crypt = new SymmetryCrypt();
+            global_Set.payment.ali_开发者AppID = "2021000000000001";
+            global_Set.payment.ali_开发者私钥 = crypt.EncryptString(priv);
+            global_Set.payment.ali_支付宝公钥 = crypt.EncryptString(pub);
+            global_Set.payment.ali_应用授权令牌 = crypt.EncryptString("token-1");
+
+            var l = new TcpListener(IPAddress.Loopback, 0); l.Start(); int port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+            var http = new HttpListener();
+            http.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            http.Start();
+            string requestOk = null;
+            var server = new Thread(() =>
+            {
+                var ctx = http.GetContext();
+                var form = System.Web.HttpUtility.ParseQueryString(new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd(), Encoding.UTF8);
+                string content = string.Join("&", form.AllKeys.Where(n => n != "sign").OrderBy(n => n, StringComparer.Ordinal).Select(n => n + "=" + form[n]));
+                requestOk = form["method"] + " " + rsa.VerifyData(Encoding.UTF8.GetBytes(content), "SHA256", Convert.FromBase64String(form["sign"])) + " " + form["app_auth_token"]
+                    + " " + form["biz_content"].Contains("\"auth_code\":\"280000000000000001\"");
+                string reply = "{\"code\":\"10000\",\"msg\":\"Success\",\"trade_no\":\"2024121322001\",\"out_trade_no\":\"T1\"}";
+                string sign = Convert.ToBase64String(rsa.SignData(Encoding.UTF8.GetBytes(reply), "SHA256"));
+                byte[] body = Encoding.UTF8.GetBytes("{\"alipay_trade_pay_response\":" + reply + ",\"sign\":\"" + sign + "\"}");
+                ctx.Response.OutputStream.Write(body, 0, body.Length);
+                ctx.Response.Close();
+            });
+            server.Start();
+            alipay.API_alipay.GatewayUrl = "http://127.0.0.1:" + port + "/gateway.do";
+            try
+            {
+                string tradeNo = "";
+                Assert.Equal("", biz_移动支付.do_支付宝支付("T1", 12.5m, "280000000000000001", ref tradeNo));
+                Assert.Equal("2024121322001", tradeNo);
+                server.Join(5000);
+                Assert.Equal("alipay.trade.pay True token-1 True", requestOk);
+            }
+            finally
+            {
+                http.Close();
+            }
         }
     }
 }
