@@ -421,6 +421,9 @@ namespace Frame
         /// </summary>
         static string SqlLite_TSql函数转换(string sql)
         {
+            // getdate()-7 is a date seven days back, not a number.
+            sql = Regex.Replace(sql, @"\bgetdate\s*\(\s*\)\s*([-+])\s*(\d+)\b", "datetime('now','localtime','$1$2 days')", RegexOptions.IgnoreCase);
+
             sql = Regex.Replace(sql, @"\bgetdate\s*\(\s*\)", "datetime('now','localtime')", RegexOptions.IgnoreCase);
 
             sql = Regex.Replace(sql, @"\blen\s*\(", "length(", RegexOptions.IgnoreCase);

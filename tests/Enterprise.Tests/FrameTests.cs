@@ -96,7 +96,7 @@ namespace Enterprise.Tests
             var db = Connect();
             Assert.Equal("c", db.GetStringValue("select top 1 名称 from 商品表 with (nolock) where isnull(数量,0)>0 order by ID desc"));
             Assert.Equal(4, db.GetIntValue("select sum(isnull(数量,0)) from 商品表"));
-            Assert.Equal(0, db.GetIntValue("select datediff(day, getdate(), getdate())"));
+            Assert.Equal(7, db.GetIntValue("select datediff(d, getdate()-7, getdate())"));
             Assert.Equal("2024-05-06", db.GetStringValue("select convert(varchar(10), '2024-05-06 10:11:12', 120)"));
         }
 
