@@ -21,7 +21,7 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// Frame's database layer on the single-machine edition (SQLite): the tests point
-    /// global_Set at a temporary database file that each makes with its own small table.
+    /// global_Set at a temporary database made from the shipped schema (database/Database.sql).
     /// </summary>
     public class FrameTests : IDisposable
     {
@@ -35,17 +35,17 @@ namespace Enterprise.Tests
             dir = Path.Combine(Path.GetTempPath(), "ft_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             global_Set.AppStartPath = dir;
-            global_Set.sIniDataBase = "t";
+            global_Set.sIniDataBase = "Database";
             global_Set.save_log_Path = dir + "/Log/";
             Directory.CreateDirectory(global_Set.save_log_Path);
             global_Set.isAccessDatabase = true;
             global_Set.str_单机数据库类型 = "SQLite";
-            using (var c = new SQLiteConnection("Data Source=" + dir + "/t.db"))
+            using (var c = new SQLiteConnection("Data Source=" + dir + "/Database.db"))
             {
                 c.Open();
                 var cmd = c.CreateCommand();
-                cmd.CommandText = "create table 商品表 (ID integer primary key autoincrement, 名称 text, 数量 numeric);" +
-                    "insert into 商品表 (名称, 数量) values ('a', 1), ('b', null), ('c', 3);";
+                cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql")) +
+                    "insert into Lib (仓库名称, 已停用) values ('分仓', null), ('停用仓', 1);";
                 cmd.ExecuteNonQuery();
             }
         }
@@ -94,8 +94,8 @@ namespace Enterprise.Tests
         public void RewrittenSql_RunsOnSQLiteThroughDBConnect()
         {
             var db = Connect();
-            Assert.Equal("c", db.GetStringValue("select top 1 名称 from 商品表 with (nolock) where isnull(数量,0)>0 order by ID desc"));
-            Assert.Equal(4, db.GetIntValue("select sum(isnull(数量,0)) from 商品表"));
+            Assert.Equal("分仓", db.GetStringValue("select top 1 仓库名称 from Lib with (nolock) where isnull(已停用,0)=0 order by 仓库ID desc"));
+            Assert.Equal(1, db.GetIntValue("select sum(isnull(已停用,0)) from Lib"));
             Assert.Equal(7, db.GetIntValue("select datediff(d, getdate()-7, getdate())"));
             Assert.Equal("2024-05-06", db.GetStringValue("select convert(varchar(10), '2024-05-06 10:11:12', 120)"));
         }
@@ -105,10 +105,10 @@ namespace Enterprise.Tests
         {
             var db = Connect();
             db.BeginTransaction();
-            Assert.True(db.ExecuteSQL("insert into 商品表 (名称, 数量) values ('d', 4)"));
+            Assert.True(db.ExecuteSQL("insert into Lib (仓库名称) values ('新仓')"));
             Assert.Equal(4, db.GetLastID());
             db.RollBack(null);
-            Assert.Equal(0, db.GetIntValue("select count(*) from 商品表 where 名称='d'"));
+            Assert.Equal(0, db.GetIntValue("select count(*) from Lib where 仓库名称='新仓'"));
         }
 
         [Fact]
