@@ -388,8 +388,8 @@ namespace Frame.Database
                     if (global_Set.isAccessDatabase)//单机版
                     {
                         erow = dbCommandBase.ExecuteNonQuery();
-                        // This runs as a second command on the same open connection, so @@identity
-                        // still refers to the insert just executed. Closing the connection between
+                        // This runs as a second command on the same open connection, so the last
+                        // identity still refers to the insert just executed. Closing the connection between
                         // the two commands would lose it.
                         dbCommandBase.CommandText = LastIdSql();
                         AutoID = System.Convert.ToInt32(dbCommandBase.ExecuteScalar());
