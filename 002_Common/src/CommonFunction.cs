@@ -14,7 +14,7 @@ namespace Common
     /// editing that GoodsTree and Frm_SetGoodType use, numeric input in grids, the action
     /// animation (Frm_ActionForm) and the start-up check of the database's software mark.
     /// </summary>
-    public static class CommonFunction
+    public static partial class CommonFunction
     {
         /// <summary>
         /// The database must carry this program's mark (globalset 功能设置/软件标识 equal to
@@ -45,31 +45,6 @@ namespace Common
             if (dgv == null) return;
             foreach (DataGridViewRow row in dgv.Rows)
                 row.DefaultCellStyle.Font = font;
-        }
-
-        /// <summary>Plays a follow-up action of Frm_ActionForm with its text.</summary>
-        public static void PlayAction(string actionType, string showText)
-        {
-            Frm_ActionForm frm = new Frm_ActionForm();
-            frm._ActionKind = actionType;
-            frm.lb_提示.Text = showText;
-            frm.Show();
-            frm.PlayAction();
-        }
-
-        /// <summary>Plays an action moving from source to target (or between the points given).</summary>
-        public static void PlayAction(string actionType, Control source, Control target, double startX, double startY, double endX, double endY)
-        {
-            Frm_ActionForm frm = new Frm_ActionForm();
-            frm._ActionKind = actionType;
-            frm._StartCtrl = source;
-            frm._EndCtrl = target;
-            frm._StartX = startX;
-            frm._StartY = startY;
-            frm._EndX = endX;
-            frm._EndY = endY;
-            frm.Show();
-            frm.PlayAction();
         }
 
         public static void MessageBox(string text)

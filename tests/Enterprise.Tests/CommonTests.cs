@@ -1,0 +1,91 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Common;
+using Frame;
+using Frame.Database;
+using Parameters;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 002_Common's dialogs on a fresh SQLite database made from database/Database.sql, driven
+    /// as their buttons drive them.
+    /// </summary>
+    public class CommonTests : IDisposable
+    {
+        readonly string dir, oldPath, oldDb, oldLog;
+
+        public CommonTests()
+        {
+            oldPath = global_Set.AppStartPath;
+            oldDb = global_Set.sIniDataBase;
+            oldLog = global_Set.save_log_Path;
+            dir = Path.Combine(Path.GetTempPath(), "ct_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir + "/Log");
+            global_Set.AppStartPath = dir;
+            global_Set.sIniDataBase = "Database";
+            global_Set.save_log_Path = dir + "/Log/";
+            global_Set.isAccessDatabase = true;
+            global_Set.str_单机数据库类型 = "SQLite";
+            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql");
+            using (var c = new SQLiteConnection("Data Source=" + dir + "/Database.db"))
+            {
+                c.Open();
+                var cmd = c.CreateCommand();
+                cmd.CommandText = File.ReadAllText(schema);
+                cmd.ExecuteNonQuery();
+            }
+            Assert.True(base_db.dbFunction.IniConnect(new ConnectMsg()), base_db.dbFunction.sErrMsg);
+        }
+
+        public void Dispose()
+        {
+            base_db.dbFunction.CloseConnect();
+            global_Set.AppStartPath = oldPath;
+            global_Set.sIniDataBase = oldDb;
+            global_Set.save_log_Path = oldLog;
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        static void Click(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void GoodsCategory_NewTopCategoryGetsNextCode_AndShowsInTree()
+        {
+            var existing = new o_GoodsType { 名称 = "饮料", 分类编号 = "01", 上级ID = 0, 序号 = 1 };
+            Assert.True(biz_GoodsType.Add(existing));
+
+            using (var frm = new FrmD_GoodType())
+            {
+                frm._isNew = true;
+                Field<Control>(frm, "txt_名称").Text = "文具";
+                Click(frm, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal("02", frm._oGoodsType.分类编号);
+                Assert.Equal(2, frm._oGoodsType.序号);
+                Assert.True(biz_GoodsType.Add(frm._oGoodsType));
+            }
+
+            using (var tree = new GoodsTree())
+            {
+                tree.Refresh_Tree();
+                Assert.Null(tree.Nodes[0].Tag);
+                Assert.Equal(new[] { "饮料", "文具" }, new[] { tree.Nodes[0].Nodes[0].Text, tree.Nodes[0].Nodes[1].Text });
+                Assert.Equal("文具", tree.getFullPathName(tree.Nodes[0].Nodes[1]));
+            }
+        }
+    }
+}
