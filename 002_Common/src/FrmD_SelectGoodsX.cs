@@ -216,7 +216,7 @@ namespace Common
             this.dgvToolButton_采购查询.BringToFront();
             this.Load_窗口控件状态设置();
             // Reads the saved stock query style, with 0 as the default.
-            _queryStyle = Frame.CommonX.LoadReg("FrmD_SelectGoodsX", "dgv_Goods", "_queryStyle", 0);
+            _queryStyle = Frame.CommonX.LoadReg(DI.UserReg, DI.RegPath, "查询方式", 0);
         }
         /// <summary>
         /// 窗体显示事件
