@@ -113,6 +113,7 @@ namespace Common
             this.btn_设置.Name = "btn_设置";
             this.btn_设置.Location = new System.Drawing.Point(580, 6);
             this.btn_设置.Size = new System.Drawing.Size(60, 23);
+            this.btn_设置.Click += new System.EventHandler(this.btn_设置_Click);
             this.lb_提示.AutoSize = true;
             this.lb_提示.ForeColor = System.Drawing.Color.Red;
             this.lb_提示.Location = new System.Drawing.Point(650, 10);
