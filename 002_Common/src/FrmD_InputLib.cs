@@ -95,7 +95,7 @@ namespace Common
             }
             // The name is trimmed and single quotes are doubled so a name like O'Brien stays
             // inside the SQL string literal; duplicates are matched on the trimmed text.
-            str_Sql = "select * from Lib where 仓库名称 = '" + txt_仓库名称.Text.Trim().Replace("'", "''") + "'";
+            str_Sql = "where 仓库名称 = '" + txt_仓库名称.Text.Trim().Replace("'", "''") + "'";
             if (_strOperatorType == "修改")
             {
                 int n_仓库ID;
@@ -103,7 +103,7 @@ namespace Common
                 // When editing, the row being edited is excluded so keeping its own name is not
                 // reported as a duplicate; an unparsable ID becomes int.MinValue, so no row is
                 // excluded.
-                str_Sql = str_Sql + " and 序号 <> " + n_仓库ID.ToString();
+                str_Sql = str_Sql + " and 仓库ID <> " + n_仓库ID.ToString();
             }
 
             os = (os_Lib)biz_Lib.Query_osByCond(str_Sql);
@@ -156,7 +156,7 @@ namespace Common
                 {
                     // Disabling is refused while any nowLib row still points at this Lib; this
                     // check runs only on edit, so a new Lib can be saved already disabled.
-                    osn = (os_NowLib)Parameters.biz_NowLib.Query_osByCond("select * from nowLib where Lib_FID = " + _oLib.仓库ID);
+                    osn = (os_NowLib)Parameters.biz_NowLib.Query_osByCond(" and 仓库ID = " + _oLib.仓库ID);
                     if (osn != null && osn.objs != null && osn.objs.Length != 0)
                     {
                         MessageBox.Show("在用量大于0，不允许禁用!");

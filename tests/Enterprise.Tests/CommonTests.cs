@@ -87,5 +87,23 @@ namespace Enterprise.Tests
                 Assert.Equal("文具", tree.getFullPathName(tree.Nodes[0].Nodes[1]));
             }
         }
+
+        [Fact]
+        public void WarehouseEditor_AddingAWarehouseWritesItsRow()
+        {
+            using (var frm = new FrmD_InputLib())
+            {
+                frm._strOperatorType = "增加";
+                Field<ComboBox>(frm, "cb_仓库图片").SelectedIndex = 0;
+                Field<Control>(frm, "txt_仓库名称").Text = "二号库";
+                Field<Control>(frm, "txt_备注").Text = "楼下";
+                Click(frm, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            os_Lib libs = biz_Lib.Query_osByCond("where 仓库名称 = '二号库'");
+            Assert.Single(libs.objs);
+            Assert.Equal("楼下", libs.objs[0].备注);
+            Assert.Equal("仓库图片1", libs.objs[0].图片编号);
+        }
     }
 }
