@@ -21,17 +21,17 @@ namespace ItemsSetting
             ID = lstv_员工.SelectedItems[0].Tag.ToString();
             // The list item's Tag holds the employee id; the record is fetched again so a row
             // deleted elsewhere is reported instead of acted on.
-            oEmployee = (o_Employee)GetDataShowRow(ID);
+            oEmployee = biz_Employee.Query_oByID(ID);
             if (oEmployee == null)
             {
                 MessageBox.Show("不存在此员工信息！");
                 return;
             }
             // Only the Cancel result aborts; closing the box any other way proceeds to delete.
-            if (MessageBox.Show("确定要删除员工 ” " + oEmployee.sName + "“ 的档案", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBox.Show("确定要删除员工 ” " + oEmployee.姓名 + "“ 的档案", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 return;
             // The list is rebuilt only on success, so a failed delete leaves the view unchanged.
-            if (Delete_Row(ID))
+            if (biz_Employee.Delete(ID))
                 setListViewAndcount();
             else
                 MessageBox.Show("删除失败！");
@@ -89,7 +89,7 @@ namespace ItemsSetting
                 if (dgv_Main.SelectedRows.Count < 1)
                     return;
                 id = dgv_Main.SelectedRows[0].Cells["lb_id"].Value.ToString();
-                oEmployee = (o_Employee)GetDataShowRow(id);
+                oEmployee = biz_Employee.Query_oByID(id);
                 if (oEmployee == null)
                 {
                     MessageBox.Show("不存在此员工信息！");
@@ -103,7 +103,7 @@ namespace ItemsSetting
                 if (lstv_员工.SelectedItems.Count < 1)
                     return;
                 id = lstv_员工.SelectedItems[0].Tag.ToString();
-                oEmployee = (o_Employee)GetDataShowRow(id);
+                oEmployee = biz_Employee.Query_oByID(id);
                 if (oEmployee == null)
                 {
                     MessageBox.Show("不存在此员工信息！");

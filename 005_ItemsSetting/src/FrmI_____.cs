@@ -27,7 +27,7 @@ namespace ItemsSetting
 
 
             //设定默认加载选项
-            string setting_string = FrmBaseFrame.GetRegistry(BaseWindowRegedit, span_key, "员工管理", "图形");
+            string setting_string = CommonX.LoadReg("Setting", "FrmI_员工管理", "显示方式", "图形");
             // The view choice is persisted under the "员工管理" key with "图形" as default; any other
             // stored value falls through to the table view.
             if (setting_string == "图形")
@@ -77,7 +77,7 @@ namespace ItemsSetting
             db_Employee db = new db_Employee();
 
             string temp_condition = cond_条件();
-            DataSet data =db.SelectByCondition(temp_condition);
+            DataSet data =db.SelectByCond(temp_condition);
             return data;
         }
 
@@ -122,7 +122,7 @@ namespace ItemsSetting
 
             // A null result here means the id no longer resolves, so the user is asked to pick
             // again instead of opening an empty dialog.
-            o_Employee oEmployee = (o_Employee)ConvertID.GetObjectByID(id);
+            o_Employee oEmployee = biz_Employee.Query_oByID(id);
 
             if (oEmployee == null)
             {
@@ -161,11 +161,11 @@ namespace ItemsSetting
 
             string id = dgv_Main.SelectedRows[0].Cells["id"].Value.ToString();
 
-            o_Employee oEmployee = (o_Employee)ConvertID.GetObjectByID(id);
+            o_Employee oEmployee = biz_Employee.Query_oByID(id);
             // Unlike editing, a missing object on delete returns silently with no message.
             if (oEmployee == null) return;
 
-              DialogResult result_ = MessageBoxEx.Show("是否要删除 "+oEmployee.vcName + "?", "系统询问", MessageBoxButtons.OKCancel);
+              DialogResult result_ = MessageBoxEx.Show("是否要删除 "+oEmployee.姓名 + "?", "系统询问", MessageBoxButtons.OKCancel);
 
             // Only Cancel aborts; OK, or closing the prompt any other way that does not return
             // Cancel, proceeds with deletion.
@@ -173,7 +173,7 @@ namespace ItemsSetting
 
             // The list is reloaded only on success, so after a failed delete the views still show
             // the row.
-            if (ConvertID.DeleteByID(id) ==true)
+            if (biz_Employee.Delete(id) ==true)
             {
                 setListViewAndcount();
             }
@@ -206,7 +206,7 @@ namespace ItemsSetting
             tabControl1.SelectedTab = tabItem_图形;
             btn_图形.Checked = true;
             // Checked is set to true just before, so this always stores "图形".
-            FrmBaseFrame.SetRegistry(BaseWindowRegedit, span_key, "员工管理", (btn_图形.Checked ? "图形" : "表格"));
+            CommonX.SaveReg("Setting", "FrmI_员工管理", "显示方式", (btn_图形.Checked ? "图形" : "表格"));
 
             btn_表格.Checked = !btn_图形.Checked;
         }
@@ -219,7 +219,7 @@ namespace ItemsSetting
             // state rather than the tab.
             btn_表格.Checked = !btn_图形.Checked;
 
-            FrmBaseFrame.SetRegistry(BaseWindowRegedit, span_key, "员工管理", (btn_图形.Checked ? "图形" : "表格"));
+            CommonX.SaveReg("Setting", "FrmI_员工管理", "显示方式", (btn_图形.Checked ? "图形" : "表格"));
         }
         #endregion
 
@@ -228,18 +228,18 @@ namespace ItemsSetting
         {
             this.imageListMain.ColorDepth = ColorDepth.Depth32Bit;
 
-            Image img = FrmBaseFrame.GetImage("16_man");
+            Image img = (Image)Common.ClassRes.GetResource("16_man");
             this.imageListMain.Images.Add("1", img);
 
-            img = FrmBaseFrame.GetImage("16_man_off");
+            img = (Image)Common.ClassRes.GetResource("16_man_off");
             this.imageListMain.Images.Add("0", img);
 
             //图形
-            img = FrmBaseFrame.GetImage("64_cube_molecule");
+            img = (Image)Common.ClassRes.GetResource("64_cube_molecule");
             this.btn_图形.Image = img;
 
             //表格
-            img = FrmBaseFrame.GetImage("表格");
+            img = (Image)Common.ClassRes.GetResource("表格");
             this.btn_表格.Image = img;
         }
         void refresh_List员工(DataSet ds)
@@ -251,7 +251,7 @@ namespace ItemsSetting
 
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
-                string name = ds.Tables[0].Rows[i]["vcName"].ToString();
+                string name = ds.Tables[0].Rows[i]["姓名"].ToString();
                 string code = ds.Tables[0].Rows[i]["vcCode"].ToString();
                 string id = ds.Tables[0].Rows[i]["id"].ToString();
                 string status = ds.Tables[0].Rows[i]["iStatus"].ToString();
@@ -292,7 +292,7 @@ namespace ItemsSetting
                 string id = this.lstv_员工.SelectedItems[0].Tag.ToString();
 
 
-                o_Employee oEmployee = (o_Employee)ConvertID.GetObjectByID(id);
+                o_Employee oEmployee = biz_Employee.Query_oByID(id);
 
                 if (oEmployee == null)
                 {

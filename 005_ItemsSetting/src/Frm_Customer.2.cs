@@ -35,7 +35,7 @@ namespace ItemsSetting
 
             // The view mode is read from the ini file and defaults to the picture view. Any other
             // stored value falls back to the table.
-            string strShowType = MyFun.Fun_ReadIni("Setting", "Frm_Customer", "显示方式", "图形");
+            string strShowType = CommonX.LoadReg("Setting", "Frm_Customer", "显示方式", "图形");
             if (strShowType == "图形")
             {
                 tabControl1.SelectedTab = tabItem_图形;

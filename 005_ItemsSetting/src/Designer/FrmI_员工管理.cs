@@ -5,6 +5,7 @@ namespace ItemsSetting
     partial class FrmI_员工管理
     {
         private System.ComponentModel.IContainer components;
+        private bool _IsInitOk;
         private global::DevComponents.DotNetBar.ButtonX bt_新增;
         private global::DevComponents.DotNetBar.ButtonX bt_修改;
         private global::DevComponents.DotNetBar.ButtonX bt_复制新增;
@@ -99,7 +100,6 @@ namespace ItemsSetting
             this.panel_Main.Controls.Add(this.dgv_Main);
             this.lstv_员工.Name = "lstv_员工";
             this.panel_Main.Controls.Add(this.lstv_员工);
-            this.imageListMain.Name = "imageListMain";
             this.txt_合计.Name = "txt_合计";
             this.panel_Main.Controls.Add(this.txt_合计);
             this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "lb_id", DataPropertyName = "lb_id", HeaderText = "lb_id" });

@@ -153,7 +153,6 @@ namespace ItemsSetting
             this.lstv_顾客.Columns.Add(this.columnHeader6);
             this.columnHeader7.Name = "columnHeader7";
             this.lstv_顾客.Columns.Add(this.columnHeader7);
-            this.imageListMain.Name = "imageListMain";
             this.tabItem_图形.Name = "tabItem_图形";
             this.tabControl1.Tabs.Add(this.tabItem_图形);
             this.tabItem_图形.Text = "图形";

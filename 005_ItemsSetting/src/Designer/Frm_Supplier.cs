@@ -140,7 +140,6 @@ namespace ItemsSetting
             this.btn_表格.Name = "btn_表格";
             this.btn_表格.Text = "表格";
             this.panel_Main.Controls.Add(this.btn_表格);
-            this.imageListMain.Name = "imageListMain";
             this.btn_导入数据.Name = "btn_导入数据";
             this.btn_导入数据.Text = "导入数据";
             this.panel_Main.Controls.Add(this.btn_导入数据);

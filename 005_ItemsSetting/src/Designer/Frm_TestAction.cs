@@ -28,8 +28,8 @@ namespace ItemsSetting
             this.btn_销售审核 = new global::System.Windows.Forms.Button();
             this.btn_采购退货 = new global::System.Windows.Forms.Button();
             this.groupBox1 = new global::System.Windows.Forms.GroupBox();
-            this.balloonTip1 = new global::DevComponents.DotNetBar.BalloonTip(this.components);
-            this.superTooltip1 = new global::DevComponents.DotNetBar.SuperTooltip(this.components);
+            this.balloonTip1 = new global::DevComponents.DotNetBar.BalloonTip();
+            this.superTooltip1 = new global::DevComponents.DotNetBar.SuperTooltip();
             this.btn_顺序播放 = new global::System.Windows.Forms.Button();
             this.lst_显示日志列表 = new global::System.Windows.Forms.ListBox();
             this.lb_分类 = new global::System.Windows.Forms.Label();
@@ -125,8 +125,6 @@ namespace ItemsSetting
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Text = "groupBox1";
             this.panel_Main.Controls.Add(this.groupBox1);
-            this.balloonTip1.Name = "balloonTip1";
-            this.superTooltip1.Name = "superTooltip1";
             this.btn_顺序播放.Name = "btn_顺序播放";
             this.btn_顺序播放.Text = "顺序播放";
             this.panel_Main.Controls.Add(this.btn_顺序播放);
