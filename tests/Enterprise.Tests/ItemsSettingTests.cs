@@ -115,6 +115,25 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void CustomerTypes_window_saves_an_added_type()
+        {
+            using (TempDb db = new TempDb())
+            {
+                using (ItemsSetting.Frm_CustomerType frm = new ItemsSetting.Frm_CustomerType())
+                {
+                    frm.Show();
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    dgv.Rows.Add(null, "批发客户", "0.9", "");
+                    frm.AcceptButton.PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+                Parameters.o_CustomerType t = Parameters.biz_CustomerType.Query_oByCond("类型名称='批发客户'");
+                Assert.NotNull(t);
+                Assert.Equal(0.9m, t.折扣);
+            }
+        }
+
+        [Fact]
         public void SendMessage_sends_an_sms_through_the_gateway()
         {
             Frame.global_Set.qydm_短信群发 = "person:shop1";
