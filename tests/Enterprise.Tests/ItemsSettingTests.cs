@@ -134,6 +134,29 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void DatabaseUpdate_shows_the_stored_and_the_program_version()
+        {
+            using (TempDb db = new TempDb())
+            {
+                string oldVer = Frame.global_Set.sSoftVersion;
+                Frame.global_Set.sSoftVersion = "3.5.2";
+                try
+                {
+                    using (ItemsSetting.Frm_DatabaseUpdate frm = new ItemsSetting.Frm_DatabaseUpdate())
+                    {
+                        frm.Show();
+                        Assert.Equal("1.0", frm.Controls.Find("txt_当前版本", true)[0].Text);
+                        Assert.Equal("3.5", frm.Controls.Find("txt_目标版本", true)[0].Text);
+                    }
+                }
+                finally
+                {
+                    Frame.global_Set.sSoftVersion = oldVer;
+                }
+            }
+        }
+
+        [Fact]
         public void SendMessage_sends_an_sms_through_the_gateway()
         {
             Frame.global_Set.qydm_短信群发 = "person:shop1";
