@@ -240,11 +240,6 @@ namespace MainSpace {
             ((DevComponents.Editors.InputButtonSettings)e).Shortcut = o;
         }
 
-        internal static void SetFocusHighlightEnabled(object e, bool o)
-        {
-            ((DevComponents.Editors.VisualControlBase)e).FocusHighlightEnabled = o;
-        }
-
         internal static void SetIncrement(object e, int o)
         {
             ((DevComponents.Editors.IntegerInput)e).Increment = o;
@@ -391,10 +386,6 @@ namespace MainSpace {
         /// panel directly. GetStyleMouseDown and GetStyleMouseOver likewise return styles used only
         /// in those mouse states.
         /// </summary>
-        internal static object GetPanelStyle(object e)
-        {
-            return ((DevComponents.DotNetBar.PanelControl)e).Style;
-        }
 
         internal static void SetBackColor2SchemePart(object e, DevComponents.DotNetBar.eColorSchemePart o)
         {
@@ -518,10 +509,6 @@ namespace MainSpace {
         /// <summary>
         /// Only strings or null are accepted. Other types throw InvalidCastException.
         /// </summary>
-        internal static void SetName(object e, object o)
-        {
-            ((Control)e).Name = (string)o;
-        }
 
         internal static void AddLoad(object e, object o)
         {

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
 using Frame;
-using TreasureClient.数据源;
-using TreasureClient;
 using ItemsSetting;
 using System.IO;
 

@@ -9,7 +9,6 @@ using Parameters;
 using Common;
 using ItemsSetting;
 using System.Linq;
-using MainSpace.Report;
 
 namespace MainSpace
 {

@@ -3,13 +3,11 @@ namespace MainSpace
     using System;
     using System.Windows.Forms;
     using Frame;
-    using StartApp;
     using DevComponents.DotNetBar.Controls;
     using DevComponents.DotNetBar;
     using RightManage;
     using ItemsSetting;
     using DevComponents.Editors;
-    using ClassCommon;
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
 

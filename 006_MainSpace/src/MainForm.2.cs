@@ -94,28 +94,28 @@ namespace MainSpace
 
                // Only level-1 rights become top menu entries; their children are filled in by
                // Load_next_level_menu.
-               Parameters.os_Right right = (Parameters.os_Right)operatorService.OperatorRightCollection(operator_id, 0, programName);
+               Parameters.os_Right right = Parameters.biz_Right.QueryMenuByLevel(operator_id, 1, programName);
                if (right == null || !right.isValid)
                    return;
 
                int navIndex = 1;
                for (int i = 0; i < right.objs.Length; i++)
                {
-                   if (right.objs[i].level != 1)
+                   if (right.objs[i].菜单层次 != 1)
                        continue;
 
-                   if (right.objs[i].name.Equals("期初建账") && !Frame.global_Set.is_显示期初建账页)
+                   if (right.objs[i].菜单标题.Equals("期初建账") && !Frame.global_Set.is_显示期初建账页)
                        continue;
 
                    Parameters.o_Right item = right.objs[i];
 
-                   string name = item.name;
+                   string name = item.菜单标题;
                    ToolStripMenuItem mnu = new ToolStripMenuItem(name, null, new EventHandler(menuItem_Click));
-                   mnu.Tag = item.id;
+                   mnu.Tag = item.权限ID;
 
                    mainMenu.Items.Add(mnu);
 
-                   Load_next_level_menu(mnu, operator_id, item.id);
+                   Load_next_level_menu(mnu, operator_id, item.权限ID);
 
                    // The two extra entries are added after the rights-based children, so they
                    // always appear last in this menu.
@@ -133,14 +133,14 @@ namespace MainSpace
                    // keep the item out of the side navigation, not out of the top menu.
                    if (Frame.global_Set.en_版本名称 == Frame.en_软件版本.简易版)
                    {
-                       if (right.objs[i].name.Equals("金蝶凭证"))
+                       if (right.objs[i].菜单标题.Equals("金蝶凭证"))
                            continue;
                    }
 
-                   if (Frame.global_Set.is_启用网店功能 == false && right.objs[i].name == "网店商品管理")
+                   if (Frame.global_Set.is_启用网店功能 == false && right.objs[i].菜单标题 == "网店商品管理")
                        continue;
 
-                   if (right.objs[i].showInNav != 1)
+                   if (right.objs[i].是否显示按钮 != 1)
                        continue;
 
                    //添加账簿导航菜单
@@ -151,15 +151,15 @@ namespace MainSpace
                    tempLbl.Cursor = Cursors.Hand;
                    // Image.FromFile throws if the file is missing under Images, which stops
                    // loading the remaining entries.
-                   tempLbl.Image = Image.FromFile("Images\\" + item.image);
+                   tempLbl.Image = Image.FromFile("Images\\" + item.按钮图片);
                    // Buttons start at y = 55 and step 55 pixels, e.g. the third shown button sits
                    // at y = 165; navIndex counts only buttons actually created.
                    tempLbl.Location = new System.Drawing.Point(7, (55 * navIndex));
-                   tempLbl.Tag = item.code;
+                   tempLbl.Tag = item.权限ID.ToString();
                    tempLbl.Size = new System.Drawing.Size(178, 48);
                    tempLbl.PaddingLeft = 7;
                    tempLbl.Text = name.ToString();
-                   tempLbl.Name = item.image;
+                   tempLbl.Name = item.按钮图片;
 
                    //进销存一级导航菜单
                    tempLbl.MouseLeave += new EventHandler(this.FrmButtons.btn_Nav_MouseLeave);

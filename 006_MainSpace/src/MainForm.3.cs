@@ -16,48 +16,48 @@ namespace MainSpace
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Load_next_level_menu(ToolStripMenuItem menuParent, string operator_id, int menu_parent_id)
         {
-            Parameters.os_Right rightObj = new Parameters.os_Right(operator_id, menu_parent_id);
+            Parameters.os_Right rightObj = Parameters.biz_Right.QueryMenuByParent(operator_id, menu_parent_id);
             if (rightObj == null) return;
             if (!rightObj.isValid) return;
             Parameters.o_Right ar;
             for (int i = 0; i < rightObj.objs.Length; i++)
             {
-                if (rightObj.objs[i].state != 1) continue;   //没有启用
+                if (rightObj.objs[i].是否显示菜单 != 1) continue;   //没有启用
                 ar = rightObj.objs[i];
                 if (!global_Set.isAccessDatabase)
                 {
-                    if (ar.menu_name == GetResourceText(4410)) continue;
-                    if (ar.menu_name == GetResourceText(4428)) continue;
+                    if (ar.菜单标题 == GetResourceText(4410)) continue;
+                    if (ar.菜单标题 == GetResourceText(4428)) continue;
                 }
                 if (global_Set.str_成本核算 == Frame.Type_成本核算.核算.ToString())
                 {
-                    if (ar.menu_name == GetResourceText(4442)) continue;
+                    if (ar.菜单标题 == GetResourceText(4442)) continue;
                 }
 
-                ToolStripMenuItem temp = new ToolStripMenuItem(ar.menu_name, null, new EventHandler(menuItem_Click));
-                temp.Tag = ar.menu_id;
+                ToolStripMenuItem temp = new ToolStripMenuItem(ar.菜单标题, null, new EventHandler(menuItem_Click));
+                temp.Tag = ar.权限ID;
                 menuParent.DropDownItems.Add(temp);
 
                 // A button is made only when button_index is positive and button_state is 1. The
                 // menu item is still added either way, so the button's Tag can point back to it
                 // and a click runs the same handler as the menu.
-                if (temp.Text != GetResourceText(4456) && ar.button_index > 0 && ar.button_state == 1)
+                if (temp.Text != GetResourceText(4456) && ar.按钮坐标_X > 0 && ar.是否显示按钮 == 1)
                 {
                     MyButton btnTmp = new MyButton();
                     // The button name is the template name with the placeholder text replaced by
                     // the menu id, which keeps names distinct per menu entry.
-                    btnTmp.Name = ar.button_name.Replace(GetResourceText(4462), ar.menu_id.ToString());
-                    btnTmp.Text = ar.menu_name.Trim();
+                    btnTmp.Name = ar.按钮分类.Replace(GetResourceText(4462), ar.权限ID.ToString());
+                    btnTmp.Text = ar.菜单标题.Trim();
                     btnTmp.Parent = FrmButtons.panel_Main;
                     // Entries with a relative_id get the linked pop-up: RightStatus makes a left
                     // click open the related list rather than run the function.
-                    if (ar.relative_id != null && ar.relative_id != "")
+                    if (ar.关联功能ID != null && ar.关联功能ID != "")
                     {
                         btnTmp.DoubleClick += new EventHandler(btnTmp_Click);
                         btnTmp.RightStatus = true;
                     }
-                    btnTmp.res_id = ar.res_id;
-                    btnTmp.lb_res_txt = ar.res_txt;
+                    btnTmp.res_id = ar.权限ID;
+                    btnTmp.lb_res_txt = ar.业务权限名称;
                     btnTmp.Tag = temp;
                     btnTmp.Visible = false;
                     btnTmp.Click += new EventHandler(btnTmp_Click);
@@ -70,18 +70,18 @@ namespace MainSpace
                         btnTmp.MouseLeave += new EventHandler(btnTmp_MouseLeave);
                     }
 
-                    string tmpString = ar.menu_tip;
+                    string tmpString = ar.功能说明;
                     // A tip of the form "caption|text" is split at the first bar. The part before
                     // it becomes the balloon caption and the rest becomes the body. A bar at index
                     // 0 is not treated as a separator, so the whole tip stays as the body.
-                    if (ar.menu_tip.IndexOf("|") > 0)
+                    if (ar.功能说明.IndexOf("|") > 0)
                     {
-                        balloonTip1.SetBalloonCaption(btnTmp, GetResourceText(4474) + ar.menu_tip.Substring(0, ar.menu_tip.IndexOf("|")));
-                        tmpString = ar.menu_tip.Substring(ar.menu_tip.IndexOf("|") + 1);
+                        balloonTip1.SetBalloonCaption(btnTmp, GetResourceText(4474) + ar.功能说明.Substring(0, ar.功能说明.IndexOf("|")));
+                        tmpString = ar.功能说明.Substring(ar.功能说明.IndexOf("|") + 1);
                     }
                     balloonTip1.SetBalloonText(btnTmp, tmpString.Replace(GetResourceText(4510), GetResourceText(4518)));
 
-                    string path = ar.button_file_name;
+                    string path = ar.按钮图片;
                     if (path == "" || path == GetResourceText(3650))
                     {
                         path = GetResourceText(4524);
@@ -90,7 +90,7 @@ namespace MainSpace
                     // here and stops the rest of this level from loading.
                     btnTmp.Image = Image.FromFile(path);
 
-                    if (ar.types == GetResourceText(4534))
+                    if (ar.按钮样式 == GetResourceText(4534))
                     {
                         // The Size assignment is overridden by the Width and Height that follow,
                         // so the final size is 120 x 128.
@@ -98,7 +98,7 @@ namespace MainSpace
                         btnTmp.Width = 120;
                         btnTmp.Height = 128;
                     }
-                    if (ar.types == GetResourceText(4546))
+                    if (ar.按钮样式 == GetResourceText(4546))
                     {
                         btnTmp.Size = new Size(24, 24);
                         btnTmp.ContentAlignment = ContentAlignment.MiddleLeft;
@@ -107,7 +107,7 @@ namespace MainSpace
                         btnTmp.Height = 40;
                         // A small button with a blank name is shrunk to an icon-only 32 x 30 and
                         // brought to the front.
-                        if (ar.menu_name.Trim() == "")
+                        if (ar.菜单标题.Trim() == "")
                         {
                             btnTmp.Width = 32;
                             btnTmp.Height = 30;
@@ -118,7 +118,7 @@ namespace MainSpace
                 }
 
                 //递归
-                Load_next_level_menu(temp, operator_id, ar.menu_id);
+                Load_next_level_menu(temp, operator_id, ar.权限ID);
             }
         }
 

@@ -73,7 +73,7 @@ namespace MainSpace
         {
             // Takes the text after the last underscore; with no underscore, LastIndexOf gives -1
             // and the whole string is returned.
-            string btn1_id = btn1.权限编号.Substring(btn1.权限编号.LastIndexOf('_') + 1);
+            string btn1_id = btn1.Name.Substring(btn1.Name.LastIndexOf('_') + 1);
             return btn1_id;
         }
 
@@ -87,9 +87,9 @@ namespace MainSpace
             {
                 r = getRightByID(rightid);
             }
-            if (r != null && r.关联 != null)
+            if (r != null && r.关联功能ID != null)
             {
-                return r.关联;
+                return r.关联功能ID;
             }
             return "";
         }
@@ -103,19 +103,7 @@ namespace MainSpace
         /// </summary>
         public o_Right getRightByID(string rightid)
         {
-            DataSet ds = dbright.objLoad(rightid);
-            os_Right os = new os_Right();
-            os.Init(ds);
-            o_Right[] temparr = os.objs;
-            if (temparr == null)
-            {
-                return null;
-            }
-            if (temparr.Length == 0)
-            {
-                return null;
-            }
-            return temparr[0];
+            return biz_Right.Query_oByID(rightid);
         }
 
         #region 菜单单击事件
@@ -195,11 +183,11 @@ namespace MainSpace
 
             // IndexOf on the operator's own rights; a Tag missing from that list gives an index
             // the array access will not accept, which is why hidden items must stay unreachable.
-            o_Right newright = Parameters.biz_Right.os_NowOperatorRights.objs[Parameters.biz_Right.os_NowOperatorRights.IndexOf(Convert.ToInt32(tsmi.Tag))];
+            o_Right newright = Parameters.biz_Right.os_NowOperatorRights.objs[Parameters.biz_Right.os_NowOperatorRights.GetIndex(Convert.ToInt32(tsmi.Tag))];
 
             Frame.global_Set.sCurrentWindowName = newright.查看名称;
 
-            if (newright.功能类型 == "工具选择")
+            if (newright.系统功能 == "工具选择")
             {
                 Frm_ButtonsTool frmTool = new Frm_ButtonsTool(FrmButtons);
                 frmTool.Show();
@@ -208,7 +196,7 @@ namespace MainSpace
             string progid = newright.其他程序名称 + "" + newright.类名称;
 
             // A window of this kind may not open while a single-instance window is already open.
-            if (newright.打开方式 == "退出系统")
+            if (newright.多窗口限制 == "退出系统")
             {
                 if (NowMdiHaveSimple())
                 {
@@ -217,7 +205,7 @@ namespace MainSpace
                 }
             }
 
-            if (newright.打开方式 == "")
+            if (newright.多窗口限制 == "")
             {
                 // An already-open window is brought forward instead of opened again; tab and child
                 // are matched by caption text, so renamed captions would not be found.
@@ -271,10 +259,10 @@ namespace MainSpace
             // getNextCaption is applied before the tab is created so the tab text and the child
             // caption match the lookup above.
             ctlpara.Caption = getNextCaption(newright.查看名称.Trim());
-            ctlpara.FunctionName = newright.可执行文件名;
-            ctlpara.isMdiWindow = (newright.是否新开窗口 == 1) ? true : false;
+            ctlpara.FunctionName = newright.附加信息;
+            ctlpara.isMdiWindow = (newright.是否MDI窗口 == 1) ? true : false;
             ctlpara.isModalWindow = (newright.是否模式窗口 == 1) ? true : false;
-            ic.Parameter(this, ctlpara);
+            ic.Execute(this, ctlpara);
 
             // Non-MDI windows get no navigation tab.
             if (!ctlpara.isMdiWindow)
@@ -286,7 +274,7 @@ namespace MainSpace
             ti.Text = ctlpara.Caption;
             Image.GetThumbnailImageAbort callback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
 
-            string imgpath = newright.图片路径;
+            string imgpath = newright.按钮图片;
             if (imgpath == "" || imgpath == "")
             {
                 imgpath = "";
@@ -331,7 +319,7 @@ namespace MainSpace
             for (int i = 0; i < tabStrip_Nav.Tabs.Count; i++)
             {
                 string id = tabStrip_Nav.Tabs[i].Tag.ToString();
-                string rightid = (string)drdb.objComent(id);
+                string rightid = drdb.getFormLimitStr(id);
 
                 if (rightid == "退出系统")
                 {

@@ -298,7 +298,7 @@ namespace MainExe
         {
             string sRtn;
             global_Set.use_code = MainSpace.Safety.sUseCode("") + fenverel_Code._ErrCode;
-            global_Set.sSoftSource = ((MainSpace.Frm_UseReg)FrmRegist).下载来源;
+            global_Set.sSoftSource = ((MainSpace.Frm_UseReg)FrmRegist).get_下载来源();
             // Substring(4, 2) takes the two characters after a four-character prefix of the
             // edition's enum name. A name shorter than six characters would throw.
             sRtn = LookupString(3062) + global_Set.en_版本名称.ToString().Substring(4, 2);
