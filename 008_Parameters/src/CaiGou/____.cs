@@ -55,7 +55,7 @@ namespace Parameters.CaiGou
                 // unaudited again.
                 p.票状态 = "U4";
 
-                if (biz_Piao_In.Modify(p, "U3") == false)
+                if (biz_Piao_In.Modify(p, "票状态") == false)
                 { throw new System.Exception("系统忙，请稍后重试!"); }
 
                 //转换得一批【库存明细子项】
@@ -461,7 +461,7 @@ namespace Parameters.CaiGou
 
                 //修改主票状态为原票记录
                 piao.票状态 = "UU";
-                if (biz_Piao_In.Modify(piao, "U3") == false)
+                if (biz_Piao_In.Modify(piao, "票状态") == false)
                 { throw new System.Exception("系统忙，请稍后重试!"); }
 
                 //获取子项目并增减库存
@@ -674,7 +674,7 @@ namespace Parameters.CaiGou
 
                 //修改主票状态为原票记录
                 piao.票状态 = "UU";
-                if (biz_Piao_In.Modify(piao, "U3") == false)
+                if (biz_Piao_In.Modify(piao, "票状态") == false)
                 { throw new System.Exception("系统忙，请稍后重试!"); }
 
                 base_db.dbFunction.Commit();
@@ -716,7 +716,7 @@ namespace Parameters.CaiGou
                 // The price is rounded to 4 places and the amount to 2; for example, 12.34567
                 // becomes 12.3457, and times 3 gives 37.0371, which becomes 37.04.
                 if (oPiaoIn.入库方式 == Enum入库方式.报溢.ToString()
-                    && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.单价简化.ToString())
+                    && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
                 {
                     //报溢商品按平均成本价入帐
                     item.进价 = Frame.CommFun.To_四舍五入(Parameters.ShangPin.成本核算.Get_平均成本价(item.商品ID.ToString()), 4);
@@ -744,7 +744,7 @@ namespace Parameters.CaiGou
             // For revalued overflow, the ticket amount is replaced by the sum of the recomputed
             // row amounts.
             if (oPiaoIn.入库方式 == Enum入库方式.报溢.ToString()
-                && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.单价简化.ToString())
+                && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
             {
                 oPiaoIn.入库金额 = deci_入库金额;
                 if (biz_Piao_In.Modify(oPiaoIn, Parameters.My_System.global_Sql.SqlCol_入库金额))
@@ -752,7 +752,7 @@ namespace Parameters.CaiGou
                 return "入库金额保存失败";
             }
 
-            if (biz_Piao_In.Modify(oPiaoIn, "U3"))
+            if (biz_Piao_In.Modify(oPiaoIn, "票状态"))
             { return ""; }
             return "系统忙，请稍后重试!";
         }
@@ -1015,7 +1015,7 @@ namespace Parameters.CaiGou
             { return str_msg; }
 
             //成本计算
-            if (Frame.global_Set.str_成本核算 != Frame.Type_成本核算.单价简化.ToString())
+            if (Frame.global_Set.str_成本核算 != Frame.Type_成本核算.移动加权平均法.ToString())
             { return ""; }
 
             str_msg = Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(oSoldalixIn.商品ID.ToString(), oSoldalixIn.金额 * deci_符号);
