@@ -209,7 +209,7 @@ namespace MainSpace
 				return 0;
 			}
 			string text = IniSetting.LoadGlobalSet(wmsg.wm_2344, wmsg.wm_2356, "");
-			SymmetryCrypt symmetryCrypt = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.Rc2);
+			SymmetryCrypt symmetryCrypt = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.RC2);
 			if (text == "")
 			{
 				string value = symmetryCrypt.EncryptString(DateTime.Today.ToString(wmsg.wm_2370));

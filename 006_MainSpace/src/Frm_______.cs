@@ -38,7 +38,7 @@ namespace MainSpace
             dgv_Main.DataSource = null;
 
             Parameters.db_BusyState obj_BusyState = new Parameters.db_BusyState();
-            DataSet dsData = (DataSet)obj_BusyState.忙状态票列表;
+            DataSet dsData = obj_BusyState.get_忙状态票列表();
 
             if (dsData != null)
             {
