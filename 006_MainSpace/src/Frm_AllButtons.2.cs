@@ -67,9 +67,9 @@ namespace MainSpace
 
             // The first check runs only when expiry dates are enabled globally and its own switch
             // is on. The window runs from now to now plus the configured number of months.
-            if (Frame.global_Set.Is_启用有效期 && VisitTable.GetInt("InitControl", "", "", 0) == 1)
+            if (Frame.global_Set.Is_启用有效期 && Frame.CommonX.LoadReg("InitControl", "", "", 0) == 1)
             {
-                int li月数 = VisitTable.GetInt("InitControl", "", "", 1);
+                int li月数 = Frame.CommonX.LoadReg("InitControl", "", "", 1);
                 sql = "" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "" + DateTime.Now.AddMonths(li月数).ToString("yyyy-MM-dd HH:mm:ss") + "";
                 ds_re = new Parameters.db_NowLib().GetData(sql);
                 if (ds_re != null && ds_re.Tables[0].Rows.Count > 0)
@@ -78,7 +78,7 @@ namespace MainSpace
                 }
             }
 
-            if (VisitTable.GetInt("InitControl", "", "", 1) == 1)
+            if (Frame.CommonX.LoadReg("InitControl", "", "", 1) == 1)
             {
                 ds_re = new Parameters.db_NowLib().GetData("");
                 if (ds_re != null && ds_re.Tables[0].Rows.Count > 0)
@@ -87,7 +87,7 @@ namespace MainSpace
                 }
             }
 
-            if (VisitTable.GetInt("InitControl", "", "", 0) == 1)
+            if (Frame.CommonX.LoadReg("InitControl", "", "", 0) == 1)
             {
                 sql = "" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "";
                 ds_re = new Parameters.db_Piao_In_Order().GetData(sql);
@@ -97,7 +97,7 @@ namespace MainSpace
                 }
             }
 
-            if (VisitTable.GetInt("InitControl", "", "", 0) == 1)
+            if (Frame.CommonX.LoadReg("InitControl", "", "", 0) == 1)
             {
                 int li天数 = 7;
                 int li开始 = Convert.ToInt32(DateTime.Now.ToString(""));
@@ -121,11 +121,11 @@ namespace MainSpace
                 }
             }
 
-            if (VisitTable.GetInt("InitControl", "", "", 0) == 1)
+            if (Frame.CommonX.LoadReg("InitControl", "", "", 0) == 1)
             {
-                string ss期间 = VisitTable.GetReg("InitControl", "", "", "");
+                string ss期间 = Frame.CommonX.LoadReg("InitControl", "", "", "");
                 decimal ld金额 = 0;
-                string ss金额 = VisitTable.GetReg("InitControl", "", "", "");
+                string ss金额 = Frame.CommonX.LoadReg("InitControl", "", "", "");
                 // Convert.ToDecimal throws on text that is not a number, so a bad stored amount
                 // stops the whole alert count at this point.
                 ld金额 = Convert.ToDecimal(ss金额);
@@ -160,11 +160,11 @@ namespace MainSpace
                 }
             }
 
-            if (VisitTable.GetInt("InitControl", "", "", 0) == 1)
+            if (Frame.CommonX.LoadReg("InitControl", "", "", 0) == 1)
             {
                 // Limits how many recent rows are read for this alert, defaulting to 30 when no
                 // value is stored.
-                int liReadRows = VisitTable.GetInt("InitControl", "", "读取行数", 30);
+                int liReadRows = Frame.CommonX.LoadReg("InitControl", "", "读取行数", 30);
                 ds_re = new Parameters.db_Piao_Out().GetData("", liReadRows);
                 if (ds_re != null)
                 {

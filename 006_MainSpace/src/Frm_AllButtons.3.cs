@@ -148,7 +148,7 @@ namespace MainSpace
             {
                 // Runs on the UI thread after the worker, so the button image shows whether
                 // loading succeeded.
-                btn_在线客服.Image = isLoadOK ? (Image)Resources.ResourcesRM_Image.GetObject("在线客服2") : (Image)Resources.ResourcesRM_Image.GetObject("在线客服1");
+                btn_在线客服.Image = isLoadOK ? (Image)Properties.Resources.ResourceManager.GetObject("在线客服2") : (Image)Properties.Resources.ResourceManager.GetObject("在线客服1");
             }
             catch
             {

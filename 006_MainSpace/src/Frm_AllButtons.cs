@@ -52,7 +52,7 @@ namespace MainSpace
             if (panel_Nav.Controls.Count >= 2)
             {
                 Control cur = panel_Nav.Controls[0] as Control;
-                if (cur.Visible && cur.GetType() == typeof(Style1))
+                if (cur.Visible && cur.GetType() == typeof(LabelX))
                 {
                     btn_ItemSet_Click(cur, EventArgs.Empty);
                 }
@@ -102,7 +102,7 @@ namespace MainSpace
 
             // Moving onto a hidden or non-Style1 control still updates _OrderNumber but activates
             // nothing.
-            if (cur.Visible && cur.GetType() == typeof(Style1))
+            if (cur.Visible && cur.GetType() == typeof(LabelX))
             {
                 btn_ItemSet_Click(cur, EventArgs.Empty);
             }

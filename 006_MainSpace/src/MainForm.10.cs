@@ -634,7 +634,7 @@ namespace MainSpace
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ClearAllBusyStates()
         {
-            return My_System.忙状态控制.ClearAll_忙状态();
+            return Parameters.My_System.忙状态控制.ClearAll_忙状态();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -126,7 +126,7 @@ namespace MainSpace
 
             if (tsmi.Text == "")
             {
-                FrmButtons.RefreshButtons();
+                FrmButtons._刷新资料数量();
                 MessageBoxEx.Show("");
                 return;
             }

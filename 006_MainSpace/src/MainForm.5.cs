@@ -29,7 +29,8 @@ namespace MainSpace
                     dbRight = new db_Right();
                 //创建了 db_Right 实例
 
-                string sqlCaption = dbRight.GetRightCaptionByRightID(tabStrip_Nav.Tabs[k].Tag.ToString());
+                o_Right oCaption = biz_Right.Query_oByID(tabStrip_Nav.Tabs[k].Tag.ToString());
+                string sqlCaption = oCaption == null ? "" : oCaption.菜单标题;
 
                 // The first tab whose right caption is one of the two order menus ends the search
                 // with true, so its position among the tabs does not matter.
@@ -139,7 +140,7 @@ namespace MainSpace
                 {
                     if (r.IsDisposed)
                     {
-                        MdiForm.WriteLog(r.Text);
+                        SaveLog.Write_App(r.Text, true);
                     }
                     if (r.Text == sCaption)
                     {
@@ -300,7 +301,7 @@ namespace MainSpace
             if (Frame.global_Set.isAccessDatabase == false)
             {
                 string logWinMessage = "系统于 " + global_Set.ComputerNum.ToString();
-                MdiForm.WriteLog(logWinMessage);
+                SaveLog.Write_App(logWinMessage, true);
                 string caption = System.Environment.UserDomainName;
                 if (!string.IsNullOrEmpty(caption))
                 {

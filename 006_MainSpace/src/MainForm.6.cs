@@ -17,7 +17,7 @@ namespace MainSpace
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Visible = true;
             // The help runs unless the setting is exactly "Off". A missing key defaults to "True".
-            if (MyGeneral_Lib.IniFile.ReadValue("SysSetting.ini", "Start", "Help", "True") != "Off")
+            if (Frame.CommonX.LoadReg("SysSetting.ini", "Start", "Help", "True") != "Off")
             {
                 FrmButtons.btn_Help.PerformClick();
             }
@@ -35,7 +35,7 @@ namespace MainSpace
             // An Access database with neither edition gives only the suffix added below.
             if (Frame.global_Set.isAccessDatabase)
             {
-                if (Frame.global_Set.en_版本名称 == Frame.en_软件版本.标准版)
+                if (Frame.global_Set.en_版本名称 == Frame.en_软件版本.ver_标准版)
                     FrmAbout.lbVerType.Text += "单机标准版";
                 if (Frame.global_Set.en_版本名称 == Frame.en_软件版本.专业版)
                     FrmAbout.lbVerType.Text += "单机专业版";
@@ -58,7 +58,7 @@ namespace MainSpace
         private void menu_Calculator_Click(object sender, EventArgs e)
         {
             //计算器
-            MyGeneral_Lib.SystemProcessCmd.ExcuteCommand("Calculator");
+            System.Diagnostics.Process.Start("calc.exe");
         }
 
         private void menu_Windows1_Click(object sender, EventArgs e)
@@ -111,20 +111,20 @@ namespace MainSpace
 
             if (Frame.global_Set.reg_type == Frame.RegistWay.锁限制数量.ToString())//锁带数量限制
             {
-                is_存在 = Frame.Regist.Regist_Way._Regist_Way.IsExist();
+                is_存在 = Frame.DogFunction.SeeDog();
                 // At most two retries 300 ms apart, so IsExist is called three times at most
                 // before the lock counts as absent.
                 for (int i = 0; i < 2 && !is_存在; i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(300);
-                    is_存在 = Frame.Regist.Regist_Way._Regist_Way.IsExist();
+                    is_存在 = Frame.DogFunction.SeeDog();
                 }
             }
 
             if (Frame.global_Set.reg_type == Frame.RegistWay.锁无限制.ToString())//锁无限期限
             {
-                is_存在 = Frame.Regist.Regist_Way._Regist_Way.IsRegistered(FrmReg);
+                is_存在 = FrmReg.testRegCodeOk();
             }
 
             // A reg_type matching none of the three ways leaves is_存在 false and always leads to
@@ -133,7 +133,7 @@ namespace MainSpace
                 return;
 
             //弹出注册窗口
-            int _res = Frame.Regist.Regist_Way._Regist_Way.ShowRegForm(FrmReg);
+            int _res = FrmReg.ShowDialog() == DialogResult.OK ? 1 : 0;
             // A positive result from the registration form counts as registered and keeps the
             // program running. Anything else closes the program.
             if (_res > 0)
@@ -228,7 +228,7 @@ namespace MainSpace
                 _frmD_SelectGoodsX = new Common.FrmD_SelectGoodsX();
             }
 
-            WorkSpace_Veldera.templete.s_TreeAction_Class2._TreeAction._InitTree(_frmD_SelectGoodsX);
+            _frmD_SelectGoodsX._Refresh_商品树();
         }
 
         #endregion
@@ -238,7 +238,7 @@ namespace MainSpace
         {
             try
             {
-                MyGeneral_Lib.SystemProcessCmd.ExcuteCommand("http://www.vendor.example");
+                System.Diagnostics.Process.Start("http://www.vendor.example");
             }
             catch
             {

@@ -15,7 +15,7 @@ namespace MainSpace
                 case Keys.F2:  //屏幕锁定
                     {
                         Frm_屏幕锁定 frm = new Frm_屏幕锁定();
-                        IM.OnlyShowFrm(frm);
+                        frm.ShowDialog();
                     }
                     break;
                 case Keys.F4:   //记分制排名
@@ -57,7 +57,7 @@ namespace MainSpace
                         if (e.Shift && FrmButtons.btn_在线客服.Visible) {
                             //添加试题
                             ItemsSetting.Frm_TestAction frm = new ItemsSetting.Frm_TestAction();
-                            IM.OnlyShowFrm(frm);
+                            frm.ShowDialog();
                             return;
                         }
                         FrmButtons.btn_计算器.PerformClick();
@@ -90,7 +90,7 @@ namespace MainSpace
             // An empty name, such as an untagged button, is ignored without a message.
             if (strName != "") {
                 if (!isfind) {
-                    IM.ShowInfo("没有找到名为“" + strName + "”的窗口！");
+                    MessageBox.Show("没有找到名为“" + strName + "”的窗口！");
                 }
             }
         }

@@ -54,8 +54,7 @@ namespace MainSpace
             global_Set.xml_RightFile = rightFileName;
 
             db_Right dbRight = new db_Right();
-            dbRight.CheckRightFile();
-            string sError = dbRight.ErrorMessage;
+            string sError = dbRight.Compare();
             // A non-empty error means the permission file failed its check. The whole application
             // exits rather than building a menu from bad data.
             if (sError != "")
@@ -72,7 +71,7 @@ namespace MainSpace
             this.m_MainMenu.Items.Clear();
 
             //重新生成菜单
-            biz_Right.os_NowOperatorRights = biz_Right.GetOperatorRights(global_Set.sNowOperatorID);
+            biz_Right.os_NowOperatorRights = biz_Right.QueryAllByOperator(global_Set.sNowOperatorID);
             this.Load_menu(this.m_MainMenu, global_Set.sNowOperatorID, "");
 
             for (int i = 0; i < this.m_MainMenu.Items.Count; i++)
@@ -192,9 +191,9 @@ namespace MainSpace
 
                 if (global_Set.LimitLibID > 0)
                 {
-                    o_Lib o = Biz_Lib.GetLibByID(global_Set.LimitLibID.ToString());
+                    o_Lib o = biz_Lib.Query_oByID(global_Set.LimitLibID.ToString());
                     if (o != null)
-                        labelItem_数据库.Text += "     当前库房：[ " + o.libName + " ]";
+                        labelItem_数据库.Text += "     当前库房：[ " + o.仓库名称 + " ]";
                 }
             }
 
@@ -248,7 +247,7 @@ namespace MainSpace
             // The grid-tool right is only set when rights were loaded. Otherwise the global flag
             // keeps its previous value.
             if (Parameters.biz_Right.os_NowOperatorRights != null)
-                global_Set.IsHave_表格工具使用权 = biz_Right.CheckRight(biz_Right.os_NowOperatorRights, "表格工具", "使用");
+                global_Set.IsHave_表格工具使用权 = biz_Right.os_NowOperatorRights.HaveRight("表格工具", "使用");
 
             // The marker file's presence alone hides the company label and the vendor links. Its
             // contents are not read.
