@@ -1,0 +1,75 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using Frame;
+using Frame.Database;
+using Parameters;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 006_MainSpace's jobs behind the licence checks, on a fresh SQLite database made from the
+    /// shipped database/Database.sql.
+    /// </summary>
+    public class MainSpaceTests : IDisposable
+    {
+        readonly string dir, oldPath, oldDb, oldLog;
+
+        public MainSpaceTests()
+        {
+            oldPath = global_Set.AppStartPath;
+            oldDb = global_Set.sIniDataBase;
+            oldLog = global_Set.save_log_Path;
+            dir = Path.Combine(Path.GetTempPath(), "ms_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir + "/Log");
+            global_Set.AppStartPath = dir;
+            global_Set.sIniDataBase = "Database";
+            global_Set.save_log_Path = dir + "/Log/";
+            global_Set.isAccessDatabase = true;
+            global_Set.str_单机数据库类型 = "SQLite";
+            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql");
+            using (var c = new SQLiteConnection("Data Source=" + dir + "/Database.db"))
+            {
+                c.Open();
+                var cmd = c.CreateCommand();
+                cmd.CommandText = File.ReadAllText(schema);
+                cmd.ExecuteNonQuery();
+            }
+            Assert.True(base_db.dbFunction.IniConnect(new ConnectMsg()), base_db.dbFunction.sErrMsg);
+        }
+
+        public void Dispose()
+        {
+            base_db.dbFunction.CloseConnect();
+            global_Set.AppStartPath = oldPath;
+            global_Set.sIniDataBase = oldDb;
+            global_Set.save_log_Path = oldLog;
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        [Fact]
+        public void QuickGoodsSearch_FindsGoodsByPartOfName_NotStopped()
+        {
+            int id = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "红色铅笔", 单位 = "支", 零售价 = 1.5m, 条码 = "690001" }, ref id));
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "蓝色铅笔", 单位 = "支", 已停用 = 1 }, ref id));
+
+            DataTable dt = MainSpace.FrmQ_查询商品信息.Query_商品("铅笔");
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal("红色铅笔", dt.Rows[0]["品名"].ToString());
+            Assert.Equal(1, MainSpace.FrmQ_查询商品信息.Query_商品("6900").Rows.Count);
+        }
+
+        [Fact]
+        public void GetCommand_OnMainSpaceEntry_CreatesTheNamedWindow()
+        {
+            global_Set.AppStartPath = AppDomain.CurrentDomain.BaseDirectory;
+            ICommand ic = global_Set.GetCommand("MainSpace.dll", "MainSpace.Frm_票忙状态列表");
+            Assert.IsType<MainSpace.Frm_票忙状态列表>(ic);
+            ((System.Windows.Forms.Form)ic).Dispose();
+        }
+    }
+}
