@@ -31,7 +31,7 @@ namespace MainSpace
         public System.Windows.Forms.Panel panel_期初建账;
         private System.Windows.Forms.Panel panel_Intr;
         private System.Windows.Forms.PictureBox pic_Lines;
-        private System.Windows.Forms.PictureBox pic_流程图;
+        public System.Windows.Forms.PictureBox pic_流程图;
         public System.Windows.Forms.Label lab_关联功能;
         private ButtonX btn_提醒;
         public ButtonX btn_在线客服;
