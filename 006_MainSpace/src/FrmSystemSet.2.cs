@@ -12,7 +12,7 @@ namespace MainSpace
     {
         private void init_商品条码()
         {
-            Dictionary<String, String> rules = Biz_Goods条码规则.商品规则;
+            Dictionary<String, String> rules = Biz_Goods条码规则.get_商品规则();
             DateTime now = DateTime.Now;
             // The items' keys are the current year's December 31 rendered in each format, so
             // two-digit months and days show the full length; values are the format strings

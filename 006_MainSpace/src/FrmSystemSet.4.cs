@@ -468,7 +468,7 @@ namespace MainSpace {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeFrame(object e, bool o) {
-            ((FrmBaseFrame)e).Dispose(o);
+            if (o) ((FrmBaseFrame)e).Dispose();
         }
 
         /// <summary>

@@ -169,7 +169,7 @@ namespace MainSpace
 
             // The light edition keeps the values loaded below but disables the controls, so the
             // stored options still show and cannot be changed from this window.
-            if (global_Set.en_版本名称 == en_软件版本.精简版)
+            if (global_Set.en_版本名称 == en_软件版本.ver_精简版)
             {
                 panel_No精简版1.Enabled = panel_No精简版2.Enabled = chk_允许销售产生负库存.Enabled = false;
                 chk_启用条码识别部分匹配.Enabled = txt_条码识别_开始位.Enabled = txt_条码识别_字符长度.Enabled = false;

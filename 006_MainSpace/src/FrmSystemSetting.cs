@@ -45,7 +45,7 @@ namespace MainSpace
         }
         private void toConvertOneCode()
         {
-            Parameters.os_Goods os = (Parameters.os_Goods)ParameterCache.Read(typeof(Parameters.db_Goods));
+            Parameters.os_Goods os = Parameters.biz_Goods.QueryAll();
             if (os == null)
                 return;
 
@@ -63,13 +63,13 @@ namespace MainSpace
                 for (int j = 0; j < str_steel.Length; j++)
                 {
                     str_条码 = str_steel[j];
-                    if (!IsValue.isNull(str_条码))
+                    if (!string.IsNullOrEmpty(str_条码))
                     {
                         break;
                     }
                 }
                 os.objs[i].条码 = str_条码;
-                DAL.SQLite.Update(os.objs[i], "条码");
+                Parameters.biz_Goods.Modify(os.objs[i], "条码");
             }
         }
         /// <summary>
@@ -79,7 +79,7 @@ namespace MainSpace
         private string check_切换为非连锁模式()
         {
             // Any non-null result blocks the switch. The check does not count the rows returned.
-            Parameters.os_Piao_To os = (Parameters.os_Piao_To)ParameterCache.Read(typeof(Parameters.db_Piao_To), "显示调拨记录:=True");
+            Parameters.os_Piao_To os = Parameters.biz_Piao_To.Query_osByCond("显示调拨记录:=True");
             if (os != null)
             {
                 return "禁止切换该模式，存在未完成的调拨记录，需切换模式必须先删除调拨数据。调拨记录形成原因：修改成非连锁模式前，部分机器没有清楚的调出数据。";
@@ -114,7 +114,7 @@ namespace MainSpace
             if (chk_数据库备份路径.Checked)
             {
                 //备份目录不能为空
-                if (IsValue.isNull(this.txt_备份路径.Text))
+                if (string.IsNullOrEmpty(this.txt_备份路径.Text))
                 {
                     str_错误 = "请选择数据库备份路径.";
                     MessageBox.Show(str_错误);
@@ -129,17 +129,17 @@ namespace MainSpace
                 string str_单据 = "";
                 // The three counts are combined into one message. For example, inbound and
                 // outbound records give "[入库][出库]".
-                int i_入库 = (int)ParameterCache.Read(new Parameters.db_Piao_In(), "显示正常记录=true").objs.Length;
+                int i_入库 = new Parameters.db_Piao_In().select_count("显示正常记录=true");
                 if (i_入库 > 0)
                 {
                     str_单据 = "[入库]";
                 }
-                int i_调拨 = (int)ParameterCache.Read(new Parameters.db_Piao_To(), "显示正常记录=true").objs.Length;
+                int i_调拨 = new Parameters.db_Piao_To().select_count("显示正常记录=true");
                 if (i_调拨 > 0)
                 {
                     str_单据 += "[调拨]";
                 }
-                int i_出库 = (int)ParameterCache.Read(new Parameters.db_Piao_Out(), "显示正常记录=true").objs.Length;
+                int i_出库 = new Parameters.db_Piao_Out().select_count("显示正常记录=true");
                 if (i_出库 > 0)
                 {
                     str_单据 += "[出库]";
@@ -176,7 +176,7 @@ namespace MainSpace
             {
                 // Only a change of the duplicate-check mode runs the check against existing goods.
                 // A non-empty result is shown and blocks the save.
-                string str_重复检测 = new Parameters.db_Goods().Check_重复检测(this.cb_重复检测.Text);
+                string str_重复检测 = new Parameters.db_Goods().check_切换商品重复规则的下拉框(this.cb_重复检测.Text);
                 if (str_重复检测 != "")
                 {
                     MessageBox.Show(str_重复检测);
