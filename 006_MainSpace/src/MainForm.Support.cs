@@ -9,6 +9,16 @@ namespace MainSpace
     public partial class MainForm
     {
         /// <summary>
+        /// MainForm's lookup of the obfuscator's hidden strings (menu names it skips, the button-name
+        /// placeholder, image paths), pointed at the string table's stand-in like
+        /// Program.LookupString.
+        /// </summary>
+        internal static string GetResourceText(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+        }
+
+        /// <summary>
         /// Reload_整个界面 tears the old menu down before it clears the strip: every item, with its
         /// sub-items first, is unhooked from menuItem_Click and disposed.
         /// </summary>
