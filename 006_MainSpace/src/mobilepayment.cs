@@ -1,5 +1,5 @@
 using Frame;
-using MainSpace.com.norvovan.www;
+using Frame.Service1.Web1;
 using System;
 using System.ComponentModel;
 using System.Drawing;
