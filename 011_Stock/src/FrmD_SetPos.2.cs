@@ -3,7 +3,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Frame;
 using Common;
-using Stock.修改数据;
 using RightManage;
 using DataQuery;
 using System.Drawing;

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Common;
 using Frame;
-using Frame.Class;
 
 namespace Stock
 {

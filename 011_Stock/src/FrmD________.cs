@@ -164,7 +164,7 @@ namespace Stock
             // accounting they must also share its purchase price, so only batches at that cost are
             // listed.
             string strSQL库存条件 = " GoodsID = " + obj序列.商品ID.ToString() + " and StorageID = " + obj序列.仓库ID.ToString();
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.成本核算.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
             {
                 strSQL库存条件 = strSQL库存条件 + " and PrimeCost = " + obj序列.进价.ToString();
             }

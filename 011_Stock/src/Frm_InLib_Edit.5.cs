@@ -5,7 +5,6 @@ using Parameters;
 using Common;
 using Frame.MyControls;
 using Frame;
-using Frame.Class;
 using Finance;
 using RightManage;
 

@@ -11,9 +11,7 @@ using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using DataQuery;
 using Finance;
-using Parameters.My_Other;
 using Parameters.My_System;
-using Parameters.My_共用业务类;
 
 using RightManage;
 

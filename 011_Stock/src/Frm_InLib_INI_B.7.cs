@@ -7,7 +7,6 @@ using Frame;
 using Frame.MyControls;
 using Parameters;
 using Common;
-using Common.Procedures;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;

@@ -6,10 +6,8 @@ using System.Linq;
 
 using Common;
 using Frame;
-using Frame.Class;
 using Frame.Database;
 using Frame.MyControls;
-using Frame.Winform;
 using Parameters;
 using DataQuery;
 

@@ -1,8 +1,4 @@
-using Client.Common;
 using Common;
-using DataQuery_排序;
-using DataQuery_权限;
-using DataQuery_进货订单;
 using DevComponents.DotNetBar;
 using Frame;
 using Parameters;

@@ -8,7 +8,6 @@ using Frame.Database;
 using Stock.Properties;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Finance.Data;
 namespace Stock
 {
     /// <summary>

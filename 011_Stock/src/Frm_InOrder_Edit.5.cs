@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.Data;
 using DevComponents.Editors;
 using Common;
-using Stock.Query;
-using Parameters.DB;
 
 namespace Stock
 {

@@ -13,7 +13,6 @@ using RightManage;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using System.Threading;
-using DataQuery.BasicInfo;
 
 namespace Stock
 {

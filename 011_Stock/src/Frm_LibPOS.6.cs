@@ -6,18 +6,11 @@ using DevComponents.DotNetBar;
 
 using Frame;
 
-using Library;
 
 using System.IO.Ports;
 
 
-using Frame.Collection;
-using Frame.Print;
-using PrintDriver;
 
-using Stock.UI;
-using Stock.Data;
-using Stock.ToolBll;
 
 namespace Stock
 {

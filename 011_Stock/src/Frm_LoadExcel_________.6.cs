@@ -1,8 +1,6 @@
 using DevComponents.DotNetBar;
 using Frame;
-using Frame.DataBase;
-using Frame.Excels;
-using Frame.Public;
+using Frame.Database;
 using System.Data;
 using System.Windows.Forms;
 

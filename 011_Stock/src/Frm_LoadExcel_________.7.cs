@@ -9,7 +9,6 @@ using MessageBox = System.Windows.Forms.MessageBox;
 using ComboBox = System.Windows.Forms.ComboBox;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Frame.Class;
 using System.Linq;
 using Common;
 

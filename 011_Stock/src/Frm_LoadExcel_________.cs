@@ -1,10 +1,7 @@
 using System.Data;
 using System.Windows.Forms;
 using Frame;
-using Frame.Class;
-using Nodes;
 using Parameters;
-using NetSql;
 using DataQuery;
 using Common;
 

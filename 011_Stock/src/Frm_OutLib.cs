@@ -7,7 +7,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Frame;
 using Parameters;
-using Parameters.Schedules;
 using Parameters.My_System;
 
 namespace Stock

@@ -1,6 +1,5 @@
 using Frame.Database;
 using Parameters;
-using Stock.Biz;
 using System;
 using System.Windows.Forms;
 

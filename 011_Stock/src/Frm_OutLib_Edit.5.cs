@@ -1,14 +1,11 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Frame.用户控件;
 using Common;
 using Frame;
 using DevComponents.DotNetBar;
 using System.Runtime.CompilerServices;
 using Frame.MyControls;
-using Stock.Library;
-using Stock.Library.Things;
 using Parameters;
 using Parameters.My_System;
 using DataQuery;

@@ -9,7 +9,6 @@ using Finance;
 
 using Parameters;
 
-using My_Class;
 
 namespace Stock {
     public partial class Frm_OutOrder : FrmBaseFrame {

@@ -1,7 +1,6 @@
 using DevComponents.DotNetBar;
 using Parameters;
 using Frame;
-using Frame.Drawing;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Common;
-using DataQuery.Report_订单管理;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Parameters;

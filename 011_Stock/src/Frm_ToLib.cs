@@ -1,10 +1,6 @@
 using System.Windows.Forms;
-using Parameter;
-using ToolsHelper;
 using Frame;
-using Login;
 using Query;
-using Model;
 using DevComponents.DotNetBar;
 using DevComponents;
 using DevComponents.DotNetBar.Controls;

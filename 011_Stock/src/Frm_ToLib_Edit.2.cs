@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Frame;
 using Common;
-using Service;
 using Frame.MyControls;
 
 namespace Stock

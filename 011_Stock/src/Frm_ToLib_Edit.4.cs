@@ -7,7 +7,6 @@ using Frame.MyControls;
 using Common;
 using RightManage;
 
-using QueryDataReportNs;
 
 using System.ComponentModel;
 using Parameters;

@@ -5,9 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Parameters;
 using Frame;
-using UtilityHelper;
-using Stock.Data;
-using Stock.Report;
 using RightManage;
 
 namespace Stock

@@ -1,6 +1,4 @@
 using Frame;
-using Object;
-using DataSetStockTableAdapters;
 using DevComponents.DotNetBar;
 using RightManage;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using Parameters.KuCun;
 using Common;
-using PublicStaticClass;
 using Frame;
 
 namespace Stock

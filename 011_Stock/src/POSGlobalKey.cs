@@ -17,6 +17,17 @@ namespace Stock
         }
 
         /// <summary>
+        /// 初始化按钮清单：POS设置读取的按钮，快捷键为空，由 initDic 填入已保存的快捷键
+        /// </summary>
+        void init()
+        {
+            foreach (string s in new string[] { "收款", "改数量", "改单价", "全清", "打开钱箱", "挂单", "调用顾客", "POS设置", "反审核", "录赠", "调单", "重打小票", "删除小票", "退货状态" })
+            {
+                addkey(s, "");
+            }
+        }
+
+        /// <summary>
         /// 添加快捷键行及按钮
         /// </summary>
         /// <param name="str_按钮名称">按钮名称</param>

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using Frame;
-using Frame.Class;
 
 namespace Stock {
     public partial class FrmD_工艺模板编辑 : FrmBaseDialog {

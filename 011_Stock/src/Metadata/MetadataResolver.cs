@@ -34,5 +34,7 @@ namespace Stock.Metadata
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public MetadataResolver() { OCmEuEiipSl0Nwrfk8U3(this); }
         internal static System.ModuleHandle moduleHandle;
+        // stand-in for the obfuscator's constructor hook: it does nothing
+        static void OCmEuEiipSl0Nwrfk8U3(object o) { }
     }
 }

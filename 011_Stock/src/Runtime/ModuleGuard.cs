@@ -13,5 +13,7 @@ namespace Stock.Runtime
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ModuleGuard() { NCEqDQiichONV5gRiTBL(this); }
         private static bool initialized;
+        // stand-in for the obfuscator's constructor hook: it does nothing
+        static void NCEqDQiichONV5gRiTBL(object o) { }
     }
 }
