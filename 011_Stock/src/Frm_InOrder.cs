@@ -11,6 +11,17 @@ namespace Stock
 {
     public partial class Frm_InOrder : FrmBaseFrame
     {
+        /// <summary>
+        /// 窗口票状态
+        /// </summary>
+        enum State_窗口票状态
+        {
+            未设置,
+            新增,
+            修改,
+            只读
+        }
+
         #region  事件
 
         private void btn_新票_Click(object sender, EventArgs e)

@@ -6,6 +6,17 @@ namespace Stock
 {
    public partial class Frm_OutOrder : Frame.FrmBaseFrame
    {
+        /// <summary>
+        /// 窗口票状态
+        /// </summary>
+        enum State_窗口票状态
+        {
+            未设置,
+            新增,
+            修改,
+            只读
+        }
+
       private void btn_新票_Click(object sender, System.EventArgs e)
       {
          // Default popup position is the centre of the draft list, offset by 14 and 34; it is then

@@ -13,6 +13,7 @@ namespace Stock
         public Frm_工艺管理()
         {
             InitializeComponent();
+            Array_明细 = new string[2, 8];
             this.MyInitialize();
         }
         private void MyInitialize()

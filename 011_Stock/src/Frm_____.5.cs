@@ -25,7 +25,7 @@ namespace Stock
         private DevComponents.DotNetBar.TabItem tabItem_拆分合并查询;
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel2;
         private DevComponents.DotNetBar.TabItem tabItem_拆分合并;
-        private Stock.Common.GoodsTree GoodsTypeTree;
+        private Common.GoodsTree GoodsTypeTree;
         private DevComponents.DotNetBar.Controls.DataGridViewX dgv_Main;
         private DevComponents.DotNetBar.ButtonX btn_修改;
         private DevComponents.DotNetBar.ButtonX btn_拆分;
@@ -38,7 +38,7 @@ namespace Stock
         private Frame.MyControls.dgvToolButton dgvToolButton1;
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel5;
         private DevComponents.DotNetBar.ButtonX btn_合并;
-        private Stock.Common.DateInterval dtp_日期;
+        private Common.DateInterval dtp_日期;
         private DevComponents.DotNetBar.ButtonX btn_查找;
         private DevComponents.DotNetBar.Controls.TextBoxX txt_品名或拼音码;
         private System.Windows.Forms.Label lb_票号;
@@ -283,7 +283,7 @@ namespace Stock
 
             string strSelect;
             Parameters.o_Goods o_Goods;
-            Stock.Common.FrmD_InputGoods frm_货品档案 = null;
+            Common.FrmD_InputGoods frm_货品档案 = null;
 
 
             // With an empty grid or no current row there is nothing to edit.
@@ -305,7 +305,7 @@ namespace Stock
                 return;
             }
 
-            frm_货品档案 = new Stock.Common.FrmD_InputGoods();
+            frm_货品档案 = new Common.FrmD_InputGoods();
             frm_货品档案._oGoods = o_Goods;
             frm_货品档案._strOperatorType = GetString(2724);
             frm_货品档案._GoodsTypeName = dgv_Main.CurrentRow.Cells[GetString(8456)].Value.ToString();

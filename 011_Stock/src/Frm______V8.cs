@@ -11,13 +11,6 @@ namespace Stock
 {
     public partial class Frm_简易盘点 : FrmBaseFrame
     {
-        public Frm_简易盘点()
-        {
-            // Must run before any field below is used, because every control field stays null
-            // until the designer code assigns it.
-            InitializeComponent();
-        }
-
         private System.ComponentModel.IContainer components;
         private TabStrip tab_Libs;
         private TabItem tabItem2;

@@ -14,11 +14,6 @@ namespace Stock
         /// Form listing process templates, with their input and finished-product lines, plus the
         /// input/output details of the selected template.
         /// </summary>
-        public Frm_工艺管理()
-        {
-            InitializeComponent();
-            Array_明细 = new string[2, 8];
-        }
 
         private void Frm_工艺管理_Load(object sender, EventArgs e)
         {
