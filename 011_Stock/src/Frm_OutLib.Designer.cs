@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using Stock;
 using Parameters;
 using Frame.MyControls;
-using DataQuery;
 using DevComponents.DotNetBar;
 using Common;
 using RightManage;
@@ -369,7 +368,7 @@ namespace Stock
             this.dgvToolButton_草稿单.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvToolButton_草稿单.ColumnFileName = "...";
             this.dgvToolButton_草稿单.ColumnFilePath = "D:\\Projects\\Stock\\obj\\Debug\\";
-            this.dgvToolButton_草稿单.DropDownArrowDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton_草稿单.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton_草稿单.IsCheckLay = true;
             this.dgvToolButton_草稿单.Location = new System.Drawing.Point(357, 19);
             this.dgvToolButton_草稿单.Name = "dgvToolButton_草稿单";
@@ -897,7 +896,7 @@ namespace Stock
             this.dgvToolButton_审核.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvToolButton_审核.ColumnFileName = "...";
             this.dgvToolButton_审核.ColumnFilePath = "D:\\Projects\\Stock\\obj\\Debug\\";
-            this.dgvToolButton_审核.DropDownArrowDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton_审核.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton_审核.IsCheckLay = true;
             this.dgvToolButton_审核.Location = new System.Drawing.Point(352, 17);
             this.dgvToolButton_审核.Name = "dgvToolButton_审核";
@@ -1009,7 +1008,7 @@ namespace Stock
             this.lstv_已收款.TileSize = new System.Drawing.Size(225, 100);
             this.lstv_已收款.UseCompatibleStateImageBehavior = false;
             this.lstv_已收款.View = System.Windows.Forms.View.Tile;
-            this.lstv_已收款.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lstv_已收款_MouseDoubleClick_1);
+            this.lstv_已收款.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lstv_已收款_MouseDoubleClick);
             this.lstv_已收款.MouseUp += new System.Windows.Forms.MouseEventHandler(this.lstv_已收款_MouseUp);
             // 
             // columnHeader8

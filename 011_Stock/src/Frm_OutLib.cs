@@ -18,15 +18,15 @@ namespace Stock
         private void Add_草稿票(DataRow dr)
         {
             string[] strs = { "", "", "", "", ""};
-            if (dr["记账日期"].ToString()=="")
+            if (dr["日期"].ToString()=="")
                 strs[0] = "未审核的";
             else
-                strs[0] = dr["记账日期"].ToString();
+                strs[0] = dr["日期"].ToString();
             strs[2] = "操作员：" + dr["操作员"].ToString();
-            strs[4] = "实收：" + dr["实收"].ToString() + "，欠款：" + 数值.四舍五入(dr["欠款"].ToString()).ToString("#.00");
+            strs[4] = "实收：" + dr["收款额"].ToString() + "，欠款：" + Frame.CommFun.To_四舍五入(Convert.ToDecimal(dr["欠款额"]), 2).ToString("#.00");
             
             ListViewItem lv = new ListViewItem(strs);
-            lv.Tag = dr[Ot_Piao_Out_Info.Field_ID];
+            lv.Tag = dr["销售票ID"];
             lv.ImageKey = "草稿";
             lv.Group = this.lstv_草稿.Groups[0];
             this.lstv_草稿.Items.Add(lv);
@@ -49,7 +49,7 @@ namespace Stock
                 int id = Convert.ToInt32(lv.Tag.ToString());
                 if (id == int_销售票ID)
                 {
-                    op = (o_Piao_Out)Query_ID_Obj(int_销售票ID.ToString());
+                    op = biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
                     break;
                 }
             }
@@ -58,9 +58,9 @@ namespace Stock
 
             // The settlement account code from the reloaded receipt picks the customer whose name
             // goes into the first column.
-            int_机构ID = op.DataRow_T.结算户系统编码;
+            int_机构ID = op.顾客ID;
 
-            oc = (o_Customer)Query_ID_Obj(int_机构ID.ToString());
+            oc = biz_Customer.Query_oByID(int_机构ID.ToString());
 
             foreach (ListViewItem lv in this.lstv_草稿.Items)
             {
@@ -68,9 +68,9 @@ namespace Stock
                 {
                     // The first column normally holds the booking date, but here it takes the
                     // customer name, or "未审核的" when no customer is found.
-                    lv.SubItems[0].Text = oc == null ? "未审核的" : oc.名称;
-                    lv.SubItems[2].Text = "操作员：" + op.A员登录名;
-                    lv.SubItems[4].Text = "实收：" + op.D实收 + "，欠款：" + op.W往来账款余额.ToString("#.00");
+                    lv.SubItems[0].Text = oc == null ? "未审核的" : oc.顾客名称;
+                    lv.SubItems[2].Text = "操作员：" + op.操作员;
+                    lv.SubItems[4].Text = "实收：" + op.收款额 + "，欠款：" + op.欠款额.ToString("#.00");
                     break;
                 }
             }
@@ -90,33 +90,33 @@ namespace Stock
             string str_Where = " where 1=1 ";
             // Only receipts from warehouses the user is allowed to see for this function are
             // listed.
-            str_Where += " and 库房系统编码 in (" + Frame.Frm_Login.Get权限条件(FunctionName) + ")";
+            str_Where += " and 仓库ID in (" + Frame.Frm_Login.Get权限条件(FunctionName) + ")";
             // The single-warehouse limit applies only when LimitLibID is non-zero and chain mode
             // is on.
             if (Frame.global_Set.LimitLibID != 0)
             {
                 if (Frame.global_Set.is_连锁模式)
-                    str_Where += " and 库房系统编码 = " + Frame.global_Set.LimitLibID.ToString();
+                    str_Where += " and 仓库ID = " + Frame.global_Set.LimitLibID.ToString();
             }
             if (this.rb_今天.Checked)
             {
                 // The date is written in the short date pattern of the current culture, so it
-                // matches stored 记账日期 values only when they use the same text form.
-                str_Where += " and 记账日期 = '" + DateTime.Now.ToString("d") + "'";
+                // matches stored 日期 values only when they use the same text form.
+                str_Where += " and 日期 = '" + DateTime.Now.ToString("d") + "'";
             }
             else if (rb_昨天.Checked)
             {
-                str_Where += " and 记账日期 = '" + DateTime.Now.AddDays(-1).ToString("d") + "'";
+                str_Where += " and 日期 = '" + DateTime.Now.AddDays(-1).ToString("d") + "'";
             }
             else if (rb_指定日期.Checked)
             {
-                str_Where += " and 记账日期 = '" + this.dtp_日期.Value.ToString("d") + "'";
+                str_Where += " and 日期 = '" + this.dtp_日期.Value.ToString("d") + "'";
             }
             // Newest booking date first; when one day is chosen all rows share a date, so this
             // order does not separate them.
-            str_Where += " order by 记账日期 desc";
+            str_Where += " order by 日期 desc";
             db_Piao_Out dbs = new db_Piao_Out();
-            DataSet ds = (DataSet)dbs.ExecQuery(str_Where);
+            DataSet ds = (DataSet)dbs.SelectByCond(str_Where);
             // With no result or no rows, both lists stay cleared and the grid has no data source.
             if (ds == null)
                 return;
@@ -128,15 +128,15 @@ namespace Stock
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 string[] strs = { "", "", "", "", "" };
-                if (dr["记账日期"].ToString() == "")
+                if (dr["日期"].ToString() == "")
                     strs[0] = "未审核的";
                 else
-                    strs[0] = dr["记账日期"].ToString();
+                    strs[0] = dr["日期"].ToString();
                 strs[2] = "操作员：" + dr["操作员"].ToString();
-                strs[4] = "实收：" + dr["实收"].ToString() + "，欠款：" + 数值.四舍五入(dr["欠款"].ToString()).ToString("#.00");
+                strs[4] = "实收：" + dr["收款额"].ToString() + "，欠款：" + Frame.CommFun.To_四舍五入(Convert.ToDecimal(dr["欠款额"]), 2).ToString("#.00");
 
                 ListViewItem lv = new ListViewItem(strs);
-                lv.Tag = dr[Ot_Piao_Out_Info.Field_ID];
+                lv.Tag = dr["销售票ID"];
                 lv.ImageKey = "已收款";
                 lv.Group = this.lstv_已收款.Groups[0];
                 this.lstv_已收款.Items.Add(lv);
@@ -161,7 +161,7 @@ namespace Stock
             {
                 if (this.dgv_草稿.CurrentRow == null)
                     return;
-                list删除.Add(Convert.ToInt32(this.dgv_草稿.CurrentRow.Cells[Ot_Piao_Out_Info.Field_ID].Value.ToString()));
+                list删除.Add(Convert.ToInt32(this.dgv_草稿.CurrentRow.Cells["销售票ID"].Value.ToString()));
             }
             else
             {
@@ -189,8 +189,8 @@ namespace Stock
             {
                 // Each ID is reloaded so only receipts still in draft state are erased; missing or
                 // non-draft ones are reported and skipped.
-                p1 = (o_Piao_Out)Query_ID_Obj(int_ID.ToString());
-                if (p1 == null || p1.Z状态 != "草稿")
+                p1 = biz_Piao_Out.Query_oByID(int_ID.ToString());
+                if (p1 == null || p1.票状态 != "草稿")
                 {
                     MessageBox.Show("指定销售票不存在！");
                     continue;
@@ -200,11 +200,11 @@ namespace Stock
                 k = 0;
                 if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, int_ID, ref k))
                 {
-                    string message = "销售票 " + p1.A员登录名 + "正在被 " + k + " 操作，不能删除！";
+                    string message = "销售票 " + p1.票号 + "正在被 " + k + " 操作，不能删除！";
                     MessageBox.Show(message);
                     continue;
                 }
-                str判断 = o_Piao_Out.Erase(int_ID.ToString());
+                str判断 = 销售出库.Delete_PiaoSoldalix_销售出库(int_ID.ToString());
                 // A non-empty string from Erase is an error message; that receipt is not counted.
                 if (str判断 != "")
                 {
@@ -218,6 +218,293 @@ namespace Stock
                 refresh_List草稿();
         }
 
-    }
+    
+        private string str_样式 = "";
+        private BusyState_功能 _myBusyState = BusyState_功能.销售出库;
+        private Frm_OutLib_Edit _FrmOutLibEdit;
+        private State_窗口票状态 _state_窗口票状态;
+
+        private void Frm_OutLib_Load(object sender, EventArgs e)
+        {
+            lb_Caption.Text = "销售出库";
+            dtp_日期.Value = DateTime.Now;
+            rb_今天.Checked = true;
+            set_样式(大图标ToolStripMenuItem.Text);
+            refresh_List草稿();
+            refresh_List已入库();
+        }
+
+        private void Frm_OutLib_Shown(object sender, EventArgs e)
+        {
+            lstv_草稿.Focus();
+        }
+
+        private void Frm_OutLib_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // An editor still open in the panel is closed first, so its busy mark is released.
+            if (_FrmOutLibEdit != null)
+            {
+                _FrmOutLibEdit.Close();
+                panel_编辑窗口容器.Visible = false;
+            }
+        }
+
+        private void panel_出库票编辑窗口的父容器_VisibleChanged(object sender, EventArgs e)
+        {
+            if (panel_编辑窗口容器.Visible || _FrmOutLibEdit == null)
+                return;
+            if (_state_窗口票状态 == State_窗口票状态.修改票)
+                Parameters.My_System.忙状态控制.CancelBusy_票(_myBusyState);
+            _FrmOutLibEdit = null;
+            _state_窗口票状态 = State_窗口票状态.未设置;
+            panel_Top.Visible = true;
+            panel_编辑窗口容器.Dock = DockStyle.None;
+            btn_新票.Enabled = true;
+            refresh_List草稿();
+            refresh_List已入库();
+        }
+
+        /// <summary> 刷新草稿表
+        /// </summary>
+        private void refresh_List草稿()
+        {
+            this.lstv_草稿.Items.Clear();
+            dgv_草稿.DataSource = null;
+            string str_Where = " where 票状态 = '草稿'";
+            if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
+                str_Where += " and 仓库ID = " + Frame.global_Set.LimitLibID.ToString();
+            DataSet ds = new db_Piao_Out().SelectByCond(str_Where + " order by 销售票ID desc");
+            if (ds == null || ds.Tables.Count == 0)
+                return;
+            dgv_草稿.DataSource = ds.Tables[0];
+            foreach (DataRow dr in ds.Tables[0].Rows)
+                Add_草稿票(dr);
+        }
+
+        private void set_样式(string 样式)
+        {
+            str_样式 = 样式;
+            bool is详细 = str_样式 == this.详细信息ToolStripMenuItem.Text;
+            dgv_草稿.Visible = dgv_审核.Visible = is详细;
+            lstv_草稿.Visible = lstv_已收款.Visible = !is详细;
+        }
+
+        /// <summary> 草稿表或详细表格中选中的票ID，没有选中时为0
+        /// </summary>
+        private int get_选中票ID(ListView lstv, DataGridView dgv)
+        {
+            if (str_样式 == this.详细信息ToolStripMenuItem.Text)
+                return dgv.CurrentRow == null ? 0 : Convert.ToInt32(dgv.CurrentRow.Cells["销售票ID"].Value);
+            return lstv.SelectedItems.Count < 1 ? 0 : Convert.ToInt32(lstv.SelectedItems[0].Tag.ToString());
+        }
+
+        private void Open_出库票(State_窗口票状态 state, int int_销售票ID)
+        {
+            if (state == State_窗口票状态.修改票)
+            {
+                int k = 0;
+                if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, int_销售票ID, ref k))
+                {
+                    MessageBox.Show("此销售票正在被 " + k + " 操作，无法编辑");
+                    return;
+                }
+                Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, int_销售票ID);
+            }
+            _state_窗口票状态 = state;
+            panel_编辑窗口容器.Controls.Clear();
+            panel_编辑窗口容器.Visible = true;
+            _FrmOutLibEdit = state == State_窗口票状态.新增票 ? new Frm_OutLib_Edit() : new Frm_OutLib_Edit(int_销售票ID, state == State_窗口票状态.只读票);
+            _FrmOutLibEdit.TopLevel = false;
+            // The editor hides the container when it closes; that refreshes the lists.
+            _FrmOutLibEdit.FormClosed += delegate { panel_编辑窗口容器.Visible = false; };
+            panel_编辑窗口容器.Controls.Add(_FrmOutLibEdit);
+            _FrmOutLibEdit.Dock = DockStyle.Fill;
+            _FrmOutLibEdit.Show();
+            panel_Top.Visible = false;
+            panel_编辑窗口容器.Dock = DockStyle.Fill;
+            panel_编辑窗口容器.BringToFront();
+            btn_新票.Enabled = false;
+        }
+
+        private void btn_新票_Click(object sender, EventArgs e)
+        {
+            Open_出库票(State_窗口票状态.新增票, 0);
+        }
+
+        private void btn_打开_Click(object sender, EventArgs e)
+        {
+            int id = get_选中票ID(lstv_草稿, dgv_草稿);
+            if (id > 0)
+                Open_出库票(State_窗口票状态.修改票, id);
+        }
+
+        private void btn_查看_Click(object sender, EventArgs e)
+        {
+            int id = get_选中票ID(lstv_已收款, dgv_审核);
+            if (id > 0)
+                Open_出库票(State_窗口票状态.只读票, id);
+        }
+
+        private void btn_清空_Click(object sender, EventArgs e)
+        {
+            if (lstv_草稿.Items.Count < 1)
+                return;
+            if (MessageBox.Show("确实要永久删除全部草稿销售单据吗？", "删除确认", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
+                return;
+            foreach (ListViewItem lv in lstv_草稿.Items)
+            {
+                int k = 0;
+                if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, Convert.ToInt32(lv.Tag.ToString()), ref k))
+                    continue;
+                string err = 销售出库.Delete_PiaoSoldalix_销售出库(lv.Tag.ToString());
+                if (err != "")
+                    MessageBox.Show(err);
+            }
+            refresh_List草稿();
+        }
+
+        private void btn_刷新_Click(object sender, EventArgs e)
+        {
+            refresh_List草稿();
+            refresh_List已入库();
+        }
+
+        private void btn_反审核_Click(object sender, EventArgs e)
+        {
+            int id = get_选中票ID(lstv_已收款, dgv_审核);
+            if (id < 1)
+                return;
+            if (MessageBox.Show("确定要反审核该单据吗？", "询问", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+                return;
+            string err = 销售出库.Auditing_Trans_销售反审核(id.ToString());
+            if (err != "")
+            {
+                MessageBox.Show(err, "反审核失败", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            refresh_List草稿();
+            refresh_List已入库();
+        }
+
+        /// <summary> 整单退货、复制出库单：按选中的已审核票生成一张新票，再打开它
+        /// </summary>
+        private void Create_新票(bool is_退货)
+        {
+            int id = get_选中票ID(lstv_已收款, dgv_审核);
+            if (id < 1)
+                return;
+            o_Piao_Out oPiaoOut = biz_Piao_Out.Query_oByID(id.ToString());
+            o_Piao_Out oPiaoOutN = biz_Piao_Out.Query_oByID(id.ToString());
+            if (oPiaoOut == null)
+                return;
+            oPiaoOutN.票状态 = "草稿";
+            oPiaoOutN.日期 = DateTime.Now;
+            oPiaoOutN.时间 = DateTime.Now;
+            oPiaoOutN.操作员 = Frame.global_Set.sNowOperatorName;
+            if (is_退货)
+                oPiaoOutN.销售方式 = "销售退货";
+            string err = is_退货 ? 销售出库.CreateAllPiaoOut_销售退货(oPiaoOut, oPiaoOutN) : 销售出库.CreateAllPiaoOut_销售出库(oPiaoOut, oPiaoOutN);
+            if (err != "")
+            {
+                MessageBox.Show(err);
+                return;
+            }
+            Open_出库票(State_窗口票状态.修改票, oPiaoOutN.销售票ID);
+        }
+
+        private void btn_整单退货_Click(object sender, EventArgs e)
+        {
+            Create_新票(true);
+        }
+
+        private void btn_复制销售单_Click(object sender, EventArgs e)
+        {
+            Create_新票(false);
+        }
+
+        private void btn_销售查询_Click(object sender, EventArgs e)
+        {
+            new Query.FrmQ_销售查询().Show();
+        }
+
+        private void btn_显示模式_Click(object sender, EventArgs e)
+        {
+            contextMenuStrip_样式.Show(btn_显示模式, 0, btn_显示模式.Height);
+        }
+
+        private void 大图标ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            set_样式(((ToolStripMenuItem)sender).Text);
+        }
+
+        private void 草稿隐藏列ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            dgvToolButton_草稿单.MenuItem_HideCol.PerformClick();
+        }
+
+        private void 草稿保存布局ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            dgvToolButton_草稿单.SaveSetting_用户自定义列宽度();
+        }
+
+        private void 审核隐藏列ToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            dgvToolButton_审核.MenuItem_HideCol.PerformClick();
+        }
+
+        private void 审核保存布局ToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            dgvToolButton_审核.SaveSetting_用户自定义列宽度();
+        }
+
+        private void dgv_草稿_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            btn_打开.PerformClick();
+        }
+
+        private void dgv_审核_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            btn_查看.PerformClick();
+        }
+
+        private void lstv_草稿_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                btn_打开.PerformClick();
+            else if (e.KeyCode == Keys.Delete)
+                btn_删除.PerformClick();
+        }
+
+        private void lstv_草稿_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+                contextMenuStrip_样式.Show(lstv_草稿, e.Location);
+        }
+
+        private void lstv_已收款_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+                contextMenuStrip_样式.Show(lstv_已收款, e.Location);
+        }
+
+        private void rb_日期_CheckedChanged(object sender, EventArgs e)
+        {
+            dtp_日期.Enabled = btn_指定日期加.Enabled = btn_指定日期减.Enabled = rb_指定日期.Checked;
+            if (((RadioButton)sender).Checked)
+                refresh_List已入库();
+        }
+
+        private void btn_指定日期加_Click(object sender, EventArgs e)
+        {
+            dtp_日期.Value = dtp_日期.Value.AddDays(1);
+            refresh_List已入库();
+        }
+
+        private void btn_指定日期减_Click(object sender, EventArgs e)
+        {
+            dtp_日期.Value = dtp_日期.Value.AddDays(-1);
+            refresh_List已入库();
+        }
+}
 
 }
