@@ -183,7 +183,7 @@ namespace Finance
             this.txt_付款人.FocusHighlightEnabled = true;
             this.txt_付款人.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte) 134);
             this.txt_付款人.inputStyle = Frame.TextNumBox.enum_字符输入控制.不限制;
-            this.txt_付款人.inputDataType = Frame.TextNumBox.enumInputType.String;
+            this.txt_付款人.inputDataType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_付款人.Location = new Point(100, 178);
             this.txt_付款人.MaxLenght = 8;
             this.txt_付款人.Name = "txt_付款人";
@@ -199,7 +199,7 @@ namespace Finance
             this.txt_收款人.FocusHighlightEnabled = true;
             this.txt_收款人.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte) 134);
             this.txt_收款人.inputStyle = Frame.TextNumBox.enum_字符输入控制.不限制;
-            this.txt_收款人.inputDataType = Frame.TextNumBox.enumInputType.String;
+            this.txt_收款人.inputDataType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_收款人.Location = new Point(100, 210);
             this.txt_收款人.MaxLenght = 8;
             this.txt_收款人.Name = "txt_收款人";
@@ -221,7 +221,7 @@ namespace Finance
             this.txt_备注.FocusHighlightEnabled = true;
             this.txt_备注.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte) 134);
             this.txt_备注.inputStyle = Frame.TextNumBox.enum_字符输入控制.不限制;
-            this.txt_备注.inputDataType = Frame.TextNumBox.enumInputType.String;
+            this.txt_备注.inputDataType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new Point(100, 242);
             this.txt_备注.MaxLenght = 199;
             this.txt_备注.Name = "txt_备注";
@@ -238,7 +238,7 @@ namespace Finance
             this.txt_实际收付金额.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte) 134);
             this.txt_实际收付金额.ImeMode = ImeMode.Disable;
             this.txt_实际收付金额.inputStyle = Frame.TextNumBox.enum_字符输入控制.不限制;
-            this.txt_实际收付金额.inputDataType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_实际收付金额.inputDataType = Frame.TextNumBox.enumInputType.小数;
             this.txt_实际收付金额.Location = new Point(100, 111);
             this.txt_实际收付金额.MaxLenght = 12;
             this.txt_实际收付金额.Name = "txt_实际收付金额";
@@ -379,7 +379,7 @@ namespace Finance
             this.txt_输入优惠额.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte) 134);
             this.txt_输入优惠额.ImeMode = ImeMode.Disable;
             this.txt_输入优惠额.inputStyle = Frame.TextNumBox.enum_字符输入控制.不限制;
-            this.txt_输入优惠额.inputDataType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_输入优惠额.inputDataType = Frame.TextNumBox.enumInputType.小数;
             this.txt_输入优惠额.Location = new Point(100, 146);
             this.txt_输入优惠额.MaxLenght = 12;
             this.txt_输入优惠额.Name = "txt_输入优惠额";
@@ -461,5 +461,33 @@ namespace Finance
             ((ISupportInitialize) this.dtp_日期).EndInit();
             this.ResumeLayout(false);
         }
+        private System.ComponentModel.IContainer components;
+        private Label lb_收付款日期;
+        private Label lb_收付款对象;
+        private Label lb_应收付金额;
+        private Label lb_付款方式;
+        private Label lb_付款人;
+        private Label lb_收款人;
+        private Frame.TextNumBox txt_付款人;
+        private Frame.TextNumBox txt_收款人;
+        private Label lb_备注;
+        private Frame.TextNumBox txt_备注;
+        private Frame.TextNumBox txt_实际收付金额;
+        private Label lb_实际收付金额;
+        private Label lb_欠款金额;
+        private Frame.MyControls.LableLine txt_收付款对象;
+        private Frame.MyControls.LableLine txt_应收付金额;
+        private Frame.MyControls.LableLine txt_欠款金额;
+        private CheckBox chk_收付款后打印;
+        private Frame.MyControls.LableLine txt_收付款日期;
+        private DevComponents.DotNetBar.ButtonX btn_银行设置;
+        private Label lb_以往欠款额;
+        private DevComponents.DotNetBar.ButtonX btn_优惠;
+        private Frame.MyControls.LableLine txt_显示预付款;
+        private Label lb_显示预付款;
+        private Label lb_输入优惠额;
+        private Frame.TextNumBox txt_输入优惠额;
+        private Common.MyComboBox cb_付款方式;
+        private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_日期;
     }
 }

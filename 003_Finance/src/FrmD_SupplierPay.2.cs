@@ -4,12 +4,9 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Parameters;
 using Frame;
-using Frame.Class;
-using Security;
 using DevComponents.DotNetBar.Data;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Finance.Common_Class.FramePublic;
 
 namespace Finance
 {

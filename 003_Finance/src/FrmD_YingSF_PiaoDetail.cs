@@ -41,6 +41,9 @@ namespace Finance
 
         public string _付款记录ID = "";
         public string _收款或付款 = "";
+        public PiaoType _票类型;
+        public string _票ID = "";
+        public enum PiaoType { 销售票, 采购票 }
 
         protected override void Dispose(bool disposing)
         {
@@ -521,7 +524,7 @@ namespace Finance
         {
 
             string tempID;
-            FrmD_PiaoDetail piaoDetail;
+            FrmD_YingSF_PiaoDetail piaoDetail;
             // Each guard returns silently, so a click with no rows, no selection or an empty 票ID
             // does nothing.
             if (this.dgv_detail_One.RowCount < 1) return;
@@ -531,18 +534,18 @@ namespace Finance
             if (this.dgv_detail_One.SelectedRows[0].Cells["票ID"].Value == null) return;
             tempID = this.dgv_detail_One.SelectedRows[0].Cells["票ID"].Value.ToString();
             if (tempID.Trim() == "") return;
-            piaoDetail = new FrmD_PiaoDetail();
+            piaoDetail = new FrmD_YingSF_PiaoDetail();
             // The ticket type follows the same mode string as the column layout; an unknown mode
             // creates the detail form but never shows it.
             switch (this._收款或付款)
             {
                 case "收款":
-                    piaoDetail._票类型 = FrmD_PiaoDetail.PiaoType.销售票;
+                    piaoDetail._票类型 = FrmD_YingSF_PiaoDetail.PiaoType.销售票;
                     piaoDetail._票ID = tempID;
                     piaoDetail.ShowDialog();
                     break;
                 case "付款":
-                    piaoDetail._票类型 = FrmD_PiaoDetail.PiaoType.采购票;
+                    piaoDetail._票类型 = FrmD_YingSF_PiaoDetail.PiaoType.采购票;
                     piaoDetail._票ID = tempID;
                     piaoDetail.ShowDialog();
                     break;

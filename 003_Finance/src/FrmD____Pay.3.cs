@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Frame;
-using Frame.Class;
-using Frame.GlobalMethod;
-using DALRONIA.Lib.Util;
 namespace Finance
 {
     public partial class FrmD_销售_Pay : Frame.FrmBaseDialog

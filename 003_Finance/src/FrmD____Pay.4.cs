@@ -7,7 +7,6 @@ using Frame;
 using Parameters;
 using RightManage;
 using ItemsSetting;
-using Common.Json;
 using Message = System.Windows.Forms.Message;
 
 namespace Finance
@@ -221,7 +220,7 @@ namespace Finance
             // 
             this.txt_收款1.Font = new System.Drawing.Font("宋体", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txt_收款1.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_收款1.InputType = Frame.TextNumBox.enumInputType.Number;
+            this.txt_收款1.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_收款1.Location = new System.Drawing.Point(129, 39);
             this.txt_收款1.Name = "txt_收款1";
             this.txt_收款1.Size = new System.Drawing.Size(130, 30);
@@ -322,7 +321,7 @@ namespace Finance
             // 
             this.txt_收款3.Font = new System.Drawing.Font("宋体", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txt_收款3.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_收款3.InputType = Frame.TextNumBox.enumInputType.Number;
+            this.txt_收款3.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_收款3.Location = new System.Drawing.Point(129, 2);
             this.txt_收款3.Name = "txt_收款3";
             this.txt_收款3.Size = new System.Drawing.Size(130, 30);
@@ -386,7 +385,7 @@ namespace Finance
             // 
             this.txt_收款2.Font = new System.Drawing.Font("宋体", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txt_收款2.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_收款2.InputType = Frame.TextNumBox.enumInputType.Number;
+            this.txt_收款2.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_收款2.Location = new System.Drawing.Point(129, 2);
             this.txt_收款2.Name = "txt_收款2";
             this.txt_收款2.Size = new System.Drawing.Size(130, 30);
@@ -521,7 +520,7 @@ namespace Finance
             // 
             this.txt_付款人.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txt_付款人.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_付款人.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_付款人.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_付款人.Location = new System.Drawing.Point(130, 80);
             this.txt_付款人.Name = "txt_付款人";
             this.txt_付款人.Size = new System.Drawing.Size(130, 26);
@@ -542,7 +541,7 @@ namespace Finance
             // 
             this.txt_收款人.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txt_收款人.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_收款人.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_收款人.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_收款人.Location = new System.Drawing.Point(130, 112);
             this.txt_收款人.Name = "txt_收款人";
             this.txt_收款人.Size = new System.Drawing.Size(130, 26);
@@ -552,7 +551,7 @@ namespace Finance
             // 
             this.txt_备注.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txt_备注.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(130, 144);
             this.txt_备注.Name = "txt_备注";
             this.txt_备注.Size = new System.Drawing.Size(321, 26);

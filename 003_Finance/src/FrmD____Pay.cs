@@ -37,52 +37,8 @@ namespace Finance
         readonly string _str_欠款文本 = Pub.GetKeyString(10074);
         readonly string _str_找零文本 = Pub.GetKeyString(10086);
 
-        private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Panel panel3;
-        private Frame.MyControls.LableLine txt_找零;
-        private System.Windows.Forms.Label lb_找零;
-        private System.Windows.Forms.Panel pl_3种付款;
-        private System.Windows.Forms.Label label5;
-        private Frame.TextNumBox txt_收款3;
-        private Common.MyComboBox cb_收款方式3;
-        private System.Windows.Forms.Panel pl_2种付款;
-        private System.Windows.Forms.Label label3;
-        private Frame.TextNumBox txt_收款2;
-        private Common.MyComboBox cb_收款方式2;
-        private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.Label label2;
-        private Frame.TextNumBox txt_收款1;
-        private Common.MyComboBox cb_收款方式1;
-        private Frame.MyControls.LableLine txt_应收金额;
-        private System.Windows.Forms.Label lb_应收付金额;
-        private System.Windows.Forms.Label lb_优惠;
-        private DevComponents.DotNetBar.ButtonX btn_说明;
-        private DevComponents.DotNetBar.LabelX lb_预收款;
-        private System.Windows.Forms.Label label1;
-        private Frame.TextNumBox txt_备注;
-        private DevComponents.DotNetBar.ButtonX btn_增加付款方式;
-        private System.Windows.Forms.CheckBox chk_收款后打印;
-        private System.Windows.Forms.Label lb_积分折现3;
-        private System.Windows.Forms.Label lb_积分折现2;
-        private System.Windows.Forms.Label lb_积分折现1;
-        private DevComponents.DotNetBar.LabelX lb_积分余额;
-        private DevComponents.DotNetBar.ButtonX btn_计算打折;
-        private Frame.TextNumBox txt_收款人;
-        private System.Windows.Forms.Label lb_收款人;
-        private Frame.TextNumBox txt_付款人;
-        private System.Windows.Forms.Label lb_付款人;
-        private System.Windows.Forms.Label lb_进预收款;
-        private Frame.MyControls.LableLine txt_优惠;
-        private DevComponents.DotNetBar.ButtonX btn_优惠;
-        private Frame.MyControls.LableLine txt_进预收款;
-        private DevComponents.DotNetBar.ButtonX btn_进预收款;
 
         #region 加载
-
-        public FrmD_销售_Pay()
-        {
-            InitializeComponent();
-        }
 
         private void FrmD_POS_Pay_Load(object sender, EventArgs e)
         {

@@ -72,7 +72,7 @@ namespace Finance
 			this.txt_付款金额.allowUp = true;
 			this.txt_付款金额.Border.Class = "制单1";
 			this.txt_付款金额.DecimalPlaces = 2;
-			this.txt_付款金额.InputType = Frame.TextNumBox.enumInputType.Money;
+			this.txt_付款金额.InputType = Frame.TextNumBox.enumInputType.小数;
 			this.txt_付款金额.Location = new Point(66, 55);
 			this.txt_付款金额.Name = "txt_付款金额";
 			this.txt_付款金额.Size = new Size(100, 23);

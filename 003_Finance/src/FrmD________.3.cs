@@ -8,7 +8,6 @@ using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
-using BLL.PubFun;
 using ItemsSetting;
 namespace Finance
 {

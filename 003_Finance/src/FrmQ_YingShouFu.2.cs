@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Parameters;
 using Common;
 using Frame;
-using Common.Define;
 
 namespace Finance
 {
@@ -199,7 +198,7 @@ namespace Finance
             string str_ID = null;
 
             //启动窗口
-            FrmD_PiaoDetail frm = new FrmD_PiaoDetail();
+            FrmD_YingSF_PiaoDetail frm = new FrmD_YingSF_PiaoDetail();
 
             switch (_yingSF)
             {
@@ -207,12 +206,12 @@ namespace Finance
                     // The database ID is looked up from the printed ticket number, because the
                     // detail form takes the ID rather than the number.
                     str_ID = new db_PiaoInfo().Query出票_By票号(str_票号).ToString();
-                    frm._票类型 = FrmD_PiaoDetail.PiaoType.采购票;
+                    frm._票类型 = FrmD_YingSF_PiaoDetail.PiaoType.采购票;
                     frm._票ID =str_ID;
                     break;
                 case YingSF.应收:
                     str_ID = new db_PiaoInfo().Query出票_By票号(str_票号).ToString();
-                    frm._票类型 = FrmD_PiaoDetail.PiaoType.销售票;
+                    frm._票类型 = FrmD_YingSF_PiaoDetail.PiaoType.销售票;
                     frm._票ID = str_ID;
                     break;
                 default:

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Finance.Class;
 using Frame;
 
 namespace Finance

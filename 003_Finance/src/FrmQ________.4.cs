@@ -11,7 +11,7 @@ namespace Finance
     {
         private int _i_顾客ID;
 
-        public event BoiledEventHandler Boiled;
+        public event FrmQ_往来记录_应付.BoiledEventHandler Boiled;
 
         public FrmQ_往来记录_应收()
         {

@@ -125,8 +125,8 @@ namespace Finance
                 fd.ShowDialog();
                 return;
             }
-            FrmD_PiaoDetail f = new FrmD_PiaoDetail();
-            f._票类型 = FrmD_PiaoDetail.PiaoType.销售票;
+            FrmD_YingSF_PiaoDetail f = new FrmD_YingSF_PiaoDetail();
+            f._票类型 = FrmD_YingSF_PiaoDetail.PiaoType.销售票;
             f._票ID = sID;
             f.ShowDialog();
         }

@@ -2,15 +2,9 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Depository;
-using ItemBase;
-using ItemMessage;
 using DevComponents.DotNetBar;
 using Parameters;
 using Common;
-using BasicSetup;
-using PrintSet;
-using Application;
 using Frame;
 using RightManage;
 
@@ -24,8 +18,8 @@ namespace Finance {
                 return;
             str票ID = dgv_Main.SelectedRows[0].Cells["PK_销售票ID"].Value.ToString();
            
-            FrmD_PiaoDetail frm明细 = new FrmD_PiaoDetail();
-            frm明细._票类型 = FrmD_PiaoDetail.PiaoType.销售票;
+            FrmD_YingSF_PiaoDetail frm明细 = new FrmD_YingSF_PiaoDetail();
+            frm明细._票类型 = FrmD_YingSF_PiaoDetail.PiaoType.销售票;
             frm明细._票ID = str票ID;
             if (frm明细.ShowFrame() == null)
             {

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Parameters;
 using RightManage;
 using ItemsSetting;
-using MyDataRelated.Yjj_Calculation;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Common;

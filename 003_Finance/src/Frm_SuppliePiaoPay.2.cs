@@ -206,8 +206,8 @@ namespace Finance
             if (dgv_PayFor.SelectedRows.Count < 1) { return; }
 
             string id = dgv_PayFor.SelectedRows[0].Cells["PiaoID"].Value.ToString();
-            FrmD_PiaoDetail frm = new FrmD_PiaoDetail();
-            frm._票类型 = FrmD_PiaoDetail.PiaoType.采购票;
+            FrmD_YingSF_PiaoDetail frm = new FrmD_YingSF_PiaoDetail();
+            frm._票类型 = FrmD_YingSF_PiaoDetail.PiaoType.采购票;
             frm._票ID = id;
             frm.ShowDialog();
         }  

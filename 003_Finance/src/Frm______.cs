@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using Frame;
-using Frame.Model;
 using Common;
 using RightManage;
 using Parameters;

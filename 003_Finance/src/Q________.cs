@@ -36,8 +36,8 @@ namespace Finance
                 return;
             }
             // Any other transaction type is shown as a purchase invoice.
-            var frmPiao = new FrmD_PiaoDetail();
-            frmPiao._票类型 = FrmD_PiaoDetail.PiaoType.采购票;
+            var frmPiao = new FrmD_YingSF_PiaoDetail();
+            frmPiao._票类型 = FrmD_YingSF_PiaoDetail.PiaoType.采购票;
             frmPiao._票ID = id;
             frmPiao.ShowDialog();
         }
