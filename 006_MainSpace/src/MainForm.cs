@@ -38,48 +38,6 @@ namespace MainSpace
         string str_网址 = "";
         DateTime dt_宣传日期 = DateTime.MinValue;
 
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.ToolStripMenuItem menu_Windows;
-        private System.Windows.Forms.ToolStripMenuItem menu_Windows1;
-        private System.Windows.Forms.ToolStripMenuItem menu_Windows2;
-        private System.Windows.Forms.ToolStripMenuItem menu_Windows3;
-        private System.Windows.Forms.ToolStripMenuItem menu_Help;
-        private System.Windows.Forms.ToolStripMenuItem menu_Calculator;
-        private System.Windows.Forms.ToolStripMenuItem menu_Register;
-        private System.Windows.Forms.ToolStripMenuItem menu_About;
-        private System.Windows.Forms.Timer tim_Action;
-        private System.Windows.Forms.MenuStrip m_MainMenu;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private DevComponents.DotNetBar.ButtonX btn_库存;
-        private DevComponents.DotNetBar.ButtonX btn_应付;
-        private DevComponents.DotNetBar.ButtonX btn_应收;
-        private DevComponents.DotNetBar.ButtonX btn_资金;
-        private DevComponents.DotNetBar.LabelX labelX1;
-        private DevComponents.DotNetBar.Bar bar_Status;
-        private DevComponents.DotNetBar.LabelItem labelItem_日期;
-        private DevComponents.DotNetBar.LabelItem labelItem_操作员;
-        private DevComponents.DotNetBar.LabelItem labelItem_数据库;
-        private DevComponents.DotNetBar.LabelItem labelItem_提示信息;
-        private DevComponents.DotNetBar.StyleManager styleManagerMain;
-        private DevComponents.DotNetBar.PanelEx tabPanel_ToolBar;
-        private DevComponents.DotNetBar.PanelEx panelEx2;
-        private System.Windows.Forms.Timer tim_TestDog;
-        private DevComponents.DotNetBar.LabelItem labelItem_公司;
-        private System.Windows.Forms.ContextMenuStrip menu_导航;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_Close;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
-        private DevComponents.DotNetBar.PanelEx panelEx1;
-        private DevComponents.DotNetBar.PanelEx panel_TabBg;
-        private DevComponents.DotNetBar.TabStrip tabStrip_Nav;
-        private DevComponents.DotNetBar.LabelX lb_About;
-        private DevComponents.DotNetBar.BalloonTip balloonTip1;
-        private System.ComponentModel.BackgroundWorker backgroundWorker_备份到云;
-        private System.Windows.Forms.Timer timer_定时执行云备份;
-        private System.ComponentModel.BackgroundWorker backgroundWorker_宣传;
 
         public void Reload_整个界面(string rightFileName)
         {
@@ -96,8 +54,7 @@ namespace MainSpace
             global_Set.xml_RightFile = rightFileName;
 
             db_Right dbRight = new db_Right();
-            dbRight.CheckRightFile();
-            string sError = dbRight.ErrorMessage;
+            string sError = dbRight.Compare();
             // A non-empty error means the permission file failed its check. The whole application
             // exits rather than building a menu from bad data.
             if (sError != "")
@@ -114,7 +71,7 @@ namespace MainSpace
             this.m_MainMenu.Items.Clear();
 
             //重新生成菜单
-            biz_Right.os_NowOperatorRights = biz_Right.GetOperatorRights(global_Set.sNowOperatorID);
+            biz_Right.os_NowOperatorRights = biz_Right.QueryAllByOperator(global_Set.sNowOperatorID);
             this.Load_menu(this.m_MainMenu, global_Set.sNowOperatorID, "");
 
             for (int i = 0; i < this.m_MainMenu.Items.Count; i++)
@@ -234,9 +191,9 @@ namespace MainSpace
 
                 if (global_Set.LimitLibID > 0)
                 {
-                    o_Lib o = Biz_Lib.GetLibByID(global_Set.LimitLibID.ToString());
+                    o_Lib o = biz_Lib.Query_oByID(global_Set.LimitLibID.ToString());
                     if (o != null)
-                        labelItem_数据库.Text += "     当前库房：[ " + o.libName + " ]";
+                        labelItem_数据库.Text += "     当前库房：[ " + o.仓库名称 + " ]";
                 }
             }
 
@@ -290,7 +247,7 @@ namespace MainSpace
             // The grid-tool right is only set when rights were loaded. Otherwise the global flag
             // keeps its previous value.
             if (Parameters.biz_Right.os_NowOperatorRights != null)
-                global_Set.IsHave_表格工具使用权 = biz_Right.CheckRight(biz_Right.os_NowOperatorRights, "表格工具", "使用");
+                global_Set.IsHave_表格工具使用权 = biz_Right.os_NowOperatorRights.HaveRight("表格工具", "使用");
 
             // The marker file's presence alone hides the company label and the vendor links. Its
             // contents are not read.
