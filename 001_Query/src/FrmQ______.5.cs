@@ -136,7 +136,7 @@ namespace Query
             this.panelEx2.Location = new System.Drawing.Point(0, 0);
             this.panelEx2.Name = "panelEx2";
             this.panelEx2.Size = new System.Drawing.Size(1181, 112);
-            this.panelEx2.Style.Alignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.panelEx2.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.panelEx2.Style.BackColor1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(95)))), ((int)(((byte)(168)))));
             this.panelEx2.Style.BackColor2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(95)))), ((int)(((byte)(168)))));
             this.panelEx2.Style.BackColorGradientAngle = 90;
@@ -220,7 +220,7 @@ namespace Query
             this.panelEx15.Location = new System.Drawing.Point(-115, -273);
             this.panelEx15.Name = "panelEx15";
             this.panelEx15.Size = new System.Drawing.Size(1, 1);
-            this.panelEx15.Style.Alignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.panelEx15.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.panelEx15.Style.BackColor1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(95)))), ((int)(((byte)(168)))));
             this.panelEx15.Style.BackColor2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(95)))), ((int)(((byte)(168)))));
             this.panelEx15.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
@@ -344,7 +344,7 @@ namespace Query
             this.panelEx5.Location = new System.Drawing.Point(0, 112);
             this.panelEx5.Name = "panelEx5";
             this.panelEx5.Size = new System.Drawing.Size(1181, 463);
-            this.panelEx5.Style.Alignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.panelEx5.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.panelEx5.Style.BackColor1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(169)))), ((int)(((byte)(199)))), ((int)(((byte)(240)))));
             this.panelEx5.Style.BackColor2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(169)))), ((int)(((byte)(199)))), ((int)(((byte)(240)))));
             this.panelEx5.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
