@@ -157,9 +157,9 @@ namespace Query {
             else {
                 string name;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {
-                    name = ds.Tables[0].Rows[i]["NAME"].ToString();
-                    string direction = ds.Tables[0].Rows[i]["DIRECTION"].ToString();
-                    // Any DIRECTION other than exactly 收入 is put in the expense list.
+                    name = ds.Tables[0].Rows[i]["名称"].ToString();
+                    string direction = ds.Tables[0].Rows[i]["收入或支出"].ToString();
+                    // Any 收入或支出 other than exactly 收入 is put in the expense list.
                     if (direction == "收入") {
                         chk_经营分类_收入.Items.Add(name);
                         if (isSelect(name)) {
