@@ -32,7 +32,7 @@ namespace Query
 		{
 			// The token is passed through unchanged. Nothing here checks the handle that comes
 			// back.
-			return JIeEb4un8IMKPGyRAi.M3rVYw9C4dON5ByYfI.idpF04HPbtdgA(token);
+			return MetadataSupport.MetadataTokenResolver.ResolveTypeHandle(token);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1164,7 +1164,6 @@ private void InitializeComponent()
         private MagicQuery MagicQuery;
         private DevComponents.DotNetBar.TabItem tab_明细;
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel单据;
-        private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.TabItem tabItem1;
         #endregion
     }

@@ -12,6 +12,11 @@ namespace Query
 {
 	public partial class FrmQ_费用登记查询 : Frame.FrmBaseFrame
 	{
+        /// <summary>
+        /// Container for designer-created components that need disposal; it stays null when the
+        /// form holds none, which is why Dispose checks it first.
+        /// </summary>
+        private System.ComponentModel.IContainer components;
 		private TabItem tab_收付款统计;
 		private DevComponents.DotNetBar.TabControl tabControl_Main;
 		private TabControlPanel tabControlPanel1;
