@@ -604,7 +604,7 @@ namespace Finance
 
             // A zero amount is refused. The amount box does not allow negatives, so only positive
             // amounts reach the records.
-            if (txt_金额.Text.strToDecimal() == 0)
+            if (DataType.strToDecimal(txt_金额.Text) == 0)
             {
                 MessageBox.Show("转账金额不能等于0", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 txt_金额.Focus();

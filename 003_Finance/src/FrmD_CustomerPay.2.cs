@@ -286,7 +286,7 @@ namespace Finance
                 // The chosen payment method is kept so it can be restored after the bank list is
                 // reloaded.
                 string fuban = cb_付款方式.Text;
-                ItemsSetting.Frm_ZiChan h = new ItemsSetting.Frm_ZiChan();                
+                Common.FrmD_InputZiChan h = new Common.FrmD_InputZiChan();                
                 h.ShowDialog();
                 cb_付款方式.g_ColumnColse();
                 cb_付款方式.Text = fuban;

@@ -238,7 +238,7 @@ namespace Finance
             else
                 stru_收款信息.日期 = Frame.global_Set.SysDate;
             stru_收款信息.备注 = txt_备注.Text;
-            stru_收款信息.财务记录类型 = enumFinanceRec.客户付款;
+            stru_收款信息.财务记录类型 = enumFinanceRec.顾客_应收;
 
             foreach (DataGridViewRow dr in dgv_票.Rows)
             {

@@ -14,7 +14,7 @@ namespace Finance
                 // The chosen method is remembered because the settings dialog may change the list.
                 // The text is put back afterwards.
                 string name_物料编码 = cb_付款方式.Text.ToString();
-                ItemsSetting.Frm_ZiChan frm_ZiChan = new ItemsSetting.Frm_ZiChan();
+                Common.FrmD_InputZiChan frm_ZiChan = new Common.FrmD_InputZiChan();
                 frm_ZiChan.ShowDialog();
                 cb_付款方式.Refresh();
                 cb_付款方式.Text = name_物料编码;

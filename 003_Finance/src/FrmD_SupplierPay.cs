@@ -135,7 +135,7 @@ namespace Finance
             }
 
             stru_付款信息.备注 = txt_备注.Text;
-            stru_付款信息.财务记录类型 = Parameters.enumFinanceRec.应付收货款;
+            stru_付款信息.财务记录类型 = Parameters.enumFinanceRec.供应商_应付;
             stru_付款信息.付款方式 = cb_付款方式.Text;
             stru_付款信息.付款人 = txt_付款人.Text;
             stru_付款信息.顾客或供应商 = _oSupplier.ToString();

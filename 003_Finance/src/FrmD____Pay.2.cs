@@ -57,9 +57,9 @@ namespace Finance {
             List<stru_销售一种收款信息> list = new List<stru_销售一种收款信息>();
             if (DataType.int_from_obj(cb_收款方式1.SelectedValue) > 0) {
                 decimal deci_mony = DataType.strToDecimal(txt_收款1.Text);
-                // Change is subtracted only from a row whose method text equals cst_找零文本. Rows
+                // Change is subtracted only from a row whose method text equals _str_找零文本. Rows
                 // that net to zero are then dropped.
-                if (cb_收款方式1.Text == cst_找零文本) {
+                if (cb_收款方式1.Text == _str_找零文本) {
                     deci_mony -= zhaoling;
                 }
                 if (deci_mony != 0) {
@@ -75,7 +75,7 @@ namespace Finance {
             }
             if (pl_2种付款.Visible && DataType.int_from_obj(cb_收款方式2.SelectedValue) > 0) {
                 decimal deci_mony = DataType.strToDecimal(txt_收款2.Text);
-                if (cb_收款方式2.Text == cst_找零文本) {
+                if (cb_收款方式2.Text == _str_找零文本) {
                     deci_mony -= zhaoling;
                 }
                 if (deci_mony != 0) {
@@ -92,7 +92,7 @@ namespace Finance {
             if (pl_3种付款.Visible && DataType.int_from_obj(cb_收款方式3.SelectedValue) > 0) {
                 decimal deci_mony = DataType.strToDecimal(txt_收款3.Text);
                 stru_销售收款.deci_收银 += DataType.decimal_from_obj(txt_收款3.Text); //  +=（收款3）  别让它变成=（收款3）
-                if (cb_收款方式3.Text == cst_找零文本) {
+                if (cb_收款方式3.Text == _str_找零文本) {
                     deci_mony -= zhaoling;
                 }
                 if (deci_mony != 0) {
@@ -186,18 +186,17 @@ namespace Finance {
         bool checkOk_欠款限额(decimal deci_本次欠款) {
             decimal deci_欠款 = 0;
             // This is the existing debt plus this sale's unpaid amount.
-            deci_欠款 = _oCustomer.deci_欠款额 + deci_本次欠款;
+            deci_欠款 = _oCustomer.应收额 + deci_本次欠款;
             // A strictly greater check, so a total debt exactly at the limit is allowed.
-            if (deci_欠款 > _oCustomer.deci_赊欠额上限) {
+            if (deci_欠款 > _oCustomer.欠款限额) {
                 string[] Tip = new string[5];
                 Tip[0] = "  当前欠款超限  ";
                 Tip[1] = deci_欠款.ToString("0.00");
                 Tip[2] = "  客户限额  ";
-                Tip[3] = _oCustomer.deci_赊欠额上限.ToString("0.00");
+                Tip[3] = _oCustomer.欠款限额.ToString("0.00");
                 Tip[4] = "本次操作失败";
 
-                frmD_错误提示 f = new frmD_错误提示();
-                f.ShowEx(Tip);
+                MyMessageBox.ShowInformation(string.Concat(Tip));
 
 
                 return false;
@@ -240,12 +239,11 @@ namespace Finance {
             if (Frame.global_Set.sCustomerDisplayPort == "[不启用]") return;
             try
             {
-                frmD_Help.CustomerDisplay(str_显示内容, PoleDisplayType.PoleDisplayType客户屏, global_Set.sCustomerDisplayPort, global_Set.sCustomerDisplayPortBit);
+                PoleDisplayer.Display(str_显示内容, PoleDisplayType.Total, global_Set.sCustomerDisplayPort, global_Set.sCustomerDisplayPortBit);
             }
             catch (Exception ex)
             {
-                frmD_错误提示 f = new frmD_错误提示();
-                f.ShowEx(ex, "客显调用异常！");
+                MyMessageBox.ShowInformation("客显调用异常！" + ex.Message);
             }
         }
 
@@ -268,15 +266,15 @@ namespace Finance {
             if (global_Set.payment.wx_启用微信支付) strSql += " and 资产分类名称<> '微信'";
 
 
-            DataSet dsInit = Parameters.biz_Finance_ZiChan.QueryDataSet(new Parameters.db_Finance_ZiChan(), strSql, true);
+            DataSet dsInit = new Parameters.db_Finance_ZiChan().SelectByCond_销售收款对话框(strSql, true);
             cb_付款方式.Items.Clear();
 
-            cb_付款方式.selectItemToValue = "资产分类ID";
-            cb_付款方式.selectItemToDisplay = "资产分类名称";
+            cb_付款方式.ValueMember = "资产分类ID";
+            cb_付款方式.DisplayMember = "资产分类名称";
             cb_付款方式.DataSource = dsInit.Tables[0]; ;
             // The query must return at least one row, because the first row becomes the displayed
             // default.
-            cb_付款方式.DisplayText = dsInit.Tables[0].Rows[0]["资产分类名称"].ToString();
+            cb_付款方式.Text = dsInit.Tables[0].Rows[0]["资产分类名称"].ToString();
 
         }
         #endregion

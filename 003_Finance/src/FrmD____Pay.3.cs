@@ -22,7 +22,7 @@ namespace Finance
                 lb_积分余额.Visible = true;
                 // Whole-number amount divided by the rate; F0 rounds, e.g. 250 / 100 = 2.5 shows
                 // "会员3积分". A zero rate throws DivideByZeroException.
-                Decimal scashSum1 = (Decimal)txt_收款1.Text.ToInt() / Frame.global_Set.JiFen_ZheXian;
+                Decimal scashSum1 = (Decimal)DataType.strToInt(txt_收款1.Text) / Frame.global_Set.JiFen_ZheXian;
                 lb_积分折现1.Text = ("会员" + scashSum1.ToString("F0") + "积分");
             }
             if (pl_2种付款.Visible)
@@ -33,7 +33,7 @@ namespace Finance
                     // The balance label is shared, so any bank-card line shows it.
                     lb_积分余额.Visible = true;
                     lb_积分折现2.Visible = true;
-                    Decimal scashSum2 = (Decimal)txt_收款2.Text.ToInt() / Frame.global_Set.JiFen_ZheXian;
+                    Decimal scashSum2 = (Decimal)DataType.strToInt(txt_收款2.Text) / Frame.global_Set.JiFen_ZheXian;
                     lb_积分折现2.Text = ("会员" + scashSum2.ToString("F0") + "积分");
                 }
             }
@@ -44,7 +44,7 @@ namespace Finance
                 {
                     lb_积分余额.Visible = true;
                     lb_积分折现3.Visible = true;
-                    Decimal scashSum3 = (Decimal)txt_收款3.Text.ToInt() / Frame.global_Set.JiFen_ZheXian;
+                    Decimal scashSum3 = (Decimal)DataType.strToInt(txt_收款3.Text) / Frame.global_Set.JiFen_ZheXian;
                     lb_积分折现3.Text = ("会员" + scashSum3.ToString("F0") + "积分");
                 }
             }

@@ -20,7 +20,7 @@ namespace Finance
         /// </summary>
         public o_Customer _oCustomer;//为null时表示无会员
         public string _PiaoType = "";
-        public DateTime _日期 = Frame.Function.ServeTime.Now.Date;
+        public DateTime _日期 = Frame.global_Set.SysDate.Date;
         public int _票ID;
         public bool _IS_POS销售 = false;
         public stru_销售收款参数集 stru_销售收款;
@@ -34,19 +34,19 @@ namespace Finance
 
         int _ID_经营分类 = -1;
         int _Int_付款方式种类 = 1;
-        readonly string _str_欠款文本 = Pub.GetKeyString(10074);
-        readonly string _str_找零文本 = Pub.GetKeyString(10086);
+        readonly string _str_欠款文本 = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(10074);
+        readonly string _str_找零文本 = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(10086);
 
 
         #region 加载
 
         private void FrmD_POS_Pay_Load(object sender, EventArgs e)
         {
-            _YouHuiJinE_Operator = Get_YouHuiJinE_Operator(Frame.global_Set.sNowOperatorID);
+            _YouHuiJinE_Operator = Parameters.biz_Operator.GetMaxYouHuiJinE(Frame.global_Set.sNowOperatorID);
 
-            _ID_经营分类 = MyComboBox.GetINTEmunLieBie(Type_JingYing.零售);
+            _ID_经营分类 = CommonBiz.get_经营分类ID(Type_JingYing.零售);
 
-            if (_PiaoType == Pub.GetKeyString(10098) || _PiaoType == Pub.GetKeyString(10112))
+            if (_PiaoType == (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(10098) || _PiaoType == (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(10112))
                 chk_收款后打印.Visible = false;
 
             // Each payment combo is filled before the customer's method is selected below, so the
@@ -60,16 +60,16 @@ namespace Finance
             if (_oCustomer != null)
             {
                 //有预收款
-                if (_oCustomer.ye_预付余额 > 0)
-                    lb_预收款.Text = Pub.GetKeyString(10126) + _oCustomer.ye_预付余额.ToString("0.00");
+                if (_oCustomer.预收款 > 0)
+                    lb_预收款.Text = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(10126) + _oCustomer.预收款.ToString("0.00");
 
-                if (_oCustomer.ye_欠款余额 > 0)
+                if (_oCustomer.应收额 > 0)
                 {
                     // A separator is added only when the prepaid-balance text is already present,
                     // so debt shown on its own has no leading separator.
                     if (lb_预收款.Text != "")
-                        lb_预收款.Text = lb_预收款.Text + Pub.GetKeyString(4296);
-                    lb_预收款.Text = lb_预收款.Text + Pub.GetKeyString(10138) + _oCustomer.ye_欠款余额.ToString("0.00");
+                        lb_预收款.Text = lb_预收款.Text + (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(4296);
+                    lb_预收款.Text = lb_预收款.Text + (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(10138) + _oCustomer.应收额.ToString("0.00");
                 }
 
                 decimal jifen = 0;
@@ -77,13 +77,13 @@ namespace Finance
                 // cash-out rate. For example, 150 points × 0.01 = 1.50. When the rate is 0 the
                 // value stays 0.
                 if (Frame.global_Set.JiFen_ZheXian != 0)
-                    jifen = Convert.ToDecimal(_oCustomer.ye_可用积分.ToString("0.00")) * Convert.ToDecimal(Frame.global_Set.JiFen_ZheXian);
+                    jifen = Convert.ToDecimal(_oCustomer.积分.ToString("0.00")) * Convert.ToDecimal(Frame.global_Set.JiFen_ZheXian);
 
-                lb_积分余额.Text = Pub.GetKeyString(10150) +
-                    _oCustomer.ye_可用积分.ToString("0.00") +
-                                    Pub.GetKeyString(10164) +
+                lb_积分余额.Text = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(10150) +
+                    _oCustomer.积分.ToString("0.00") +
+                                    (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(10164) +
                                      jifen.ToString("0.00") +
-                                     Pub.GetKeyString(9664);
+                                     (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(9664);
             }
 
             // Payer and receiver fields are shown only for non-POS sales.
@@ -91,15 +91,15 @@ namespace Finance
 
             if (_oCustomer != null)
             {
-                cb_收款方式1.SelectedValue = _oCustomer.i_付款方式;
+                cb_收款方式1.SelectedValue = _oCustomer.默认资产分类ID;
                 // If the customer's stored payment method is not in the list, the selection text
                 // is empty, so a default text is put in instead.
                 if (cb_收款方式1.Text == "")
-                    cb_收款方式1.Text = Pub.GetKeyString(2102);
+                    cb_收款方式1.Text = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2102);
             }
 
             // For these document types all payment amounts are read-only.
-            if (_PiaoType == Pub.GetKeyString(2892) || _PiaoType == Pub.GetKeyString(10112))
+            if (_PiaoType == (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2892) || _PiaoType == (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(10112))
             {
                 txt_收款1.ReadOnly = txt_收款2.ReadOnly = txt_收款3.ReadOnly = true;
             }
@@ -181,8 +181,8 @@ namespace Finance
             FrmD_两个值输入 rt = new FrmD_两个值输入();
 
             rt._isShow_名称 = true;
-            rt._Lb_Title = Pub.GetKeyString(6564);
-            rt._Lb_名称 = Pub.GetKeyString(9548);
+            rt._Lb_Title = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(6564);
+            rt._Lb_名称 = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(9548);
             rt._int_名称_小数位数 = 2;
             // The discount entered in the dialog cannot exceed the amount due.
             rt._deci_最大金额 = _YingShouFuJinE;
@@ -198,16 +198,16 @@ namespace Finance
                 // When no discount is entered yet, a suggested value is built from the part of the
                 // amount due from the decimal point onward. This happens only when the displayed
                 // text ends with that key string.
-                if (sHouFu.EndsWith(Pub.GetKeyString(10174)))
+                if (sHouFu.EndsWith((string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(10174)))
                 {
                     int xdIndex = sHouFu.IndexOf('.');
                     sHouFu = sHouFu.Substring(xdIndex, sHouFu.Length - xdIndex);
-                    sHouFu = Pub.GetKeyString(8) + sHouFu;
+                    sHouFu = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(8) + sHouFu;
 
                     // A nonzero amount due gets an extra prefix on the suggestion. A zero amount
                     // keeps only the fractional part.
                     if (_YingShouFuJinE != 0)
-                        sHouFu = Pub.GetKeyString(9686) + sHouFu;
+                        sHouFu = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(9686) + sHouFu;
 
                     rt.Value_名称 = sHouFu;
                 }
@@ -236,13 +236,13 @@ namespace Finance
         #region 帮助
         private void btn_说明_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(Pub.GetKeyString(10180));
+            MessageBox.Show((string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(10180));
         }
         #endregion
         #region 动态打折
         private void btn_计算打折_Click(object sender, EventArgs e)
         {
-            Frame.FrmD_计算打折 rt = new FrmD_计算打折();
+            Finance.FrmD_计算打折 rt = new FrmD_计算打折();
 
             if (rt.ShowDialog() == DialogResult.Cancel)
                 return;

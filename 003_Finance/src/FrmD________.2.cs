@@ -29,11 +29,11 @@ namespace Finance
 				lb_显示预付款.Visible = txt_显示预付款.Visible = true;
 
 				if( this._oCustomer != null )
-					this.txt_显示预付款.Text = this._oCustomer.本店可用的预收款.ToString("0.00");
+					this.txt_显示预付款.Text = this._oCustomer.预收款.ToString("0.00");
 
 				//显示预付款资金
 				if( this._oSupplier != null )
-					this.txt_显示预付款.Text = this._oSupplier.本店可用的预付款.ToString("0.00");
+					this.txt_显示预付款.Text = this._oSupplier.预付款.ToString("0.00");
 			}
 			else
 			{
@@ -58,9 +58,9 @@ namespace Finance
 		void btn_银行设置_Click(object sender, EventArgs e)
 		{
 			//权限
-			if( !biz_Right.os_NowOperatorRights.IsRightValid( "进货", "充值付款" ) )
+			if( !biz_Right.os_NowOperatorRights.HaveRight( "业务操作", "充值付款" ) )
 			{
-				Frame.Frm_BaseForm.m_ShowMeMessage( "没有权限" );
+				MessageBox.Show( "没有权限" );
 				return ;
 			}
 
@@ -68,7 +68,7 @@ namespace Finance
 			// and restored by text.
 			string oldType = this.cb_付款方式.Text ;
 
-			Frm_ZiChan frm = new Frm_ZiChan();
+			Common.FrmD_InputZiChan frm = new Common.FrmD_InputZiChan();
 			frm.ShowDialog();
 			Refresh_cb付款方式_and_欠款额();
 
@@ -151,19 +151,19 @@ namespace Finance
 			if( this._oSupplier != null)
 			{
 				//设置“收付款对象”
-				this.txt_收付款对象.Text = this._oSupplier.名称名 ;
+				this.txt_收付款对象.Text = this._oSupplier.名称 ;
 
 				//设置“以往欠款额”
-				if( this._oSupplier.以往欠款 != 0)
+				if( this._oSupplier.应付额 != 0)
 				{
-					this.lb_以往欠款额.Text = "以往欠款额：" + this._oSupplier.以往欠款.ToString("0.00") + "元";
+					this.lb_以往欠款额.Text = "以往欠款额：" + this._oSupplier.应付额.ToString("0.00") + "元";
 				}
 				else
 				{
 					lb_以往欠款额.Visible = false ;
 				}
 
-				if( this._recType != enumFinanceRec.购货付款 )
+				if( this._recType != enumFinanceRec.供应商_采购 )
 				{
 					// '赊欠还款' is offered to a supplier only when recording a 购货付款.
 					sql += " and 项目名称 <> '赊欠还款' " ;
@@ -173,26 +173,26 @@ namespace Finance
 			if( this._oCustomer != null )
 			{
 				//设置“收付款对象”
-				this.txt_收付款对象.Text  = this._oCustomer.名称名 ;
+				this.txt_收付款对象.Text  = this._oCustomer.顾客名称 ;
 
 				//设置“以往欠款额”
-				if( this._oCustomer.以往欠款 != 0)
+				if( this._oCustomer.应收额 != 0)
 				{
-					this.lb_以往欠款额.Text = "以往欠款额：" + this._oCustomer.以往欠款.ToString("0.00") + "元";
+					this.lb_以往欠款额.Text = "以往欠款额：" + this._oCustomer.应收额.ToString("0.00") + "元";
 				}
 				else
 				{
 					lb_以往欠款额.Visible = false ;
 				}
 
-				if( this._recType != enumFinanceRec.收款 )
+				if( this._recType != enumFinanceRec.顾客_应收 )
 				{
 					// '赊欠款' is offered to a customer only when recording a 收款.
 					sql += " and 项目名称 <> '赊欠款' " ;
 				}
 			}
 			
-			DataSet ds = new db_Finance_ZiChan().GetDataSetBySQLWhere( sql , this._rule.is允许欠款 );
+			DataSet ds = new db_Finance_ZiChan().SelectByCond_公共付款对话框( sql , this._rule.is允许欠款 );
 
 			// DataSource is assigned before DisplayMember and ValueMember, so SelectedIndexChanged
 			// may fire with the list already filled.

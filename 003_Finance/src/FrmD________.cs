@@ -11,6 +11,15 @@ namespace Finance
 {
     public partial class FrmD_公共付款对话框 : FrmBaseDialog
     {
+        public enumFinanceRec _recType;
+        public o_Supplier _oSupplier;
+        public o_Customer _oCustomer;
+        public decimal _JinE_应收付;
+        public stru_付款参数集 _stru_返回参数;
+        public DateTime _日期;
+        public string _str_备注;
+        public bool _IsPrint;
+        Parameters.Rule_公共付款 _rule;
         public FrmD_公共付款对话框(enumFinanceRec _recTypeIni, o_Supplier _oSupplierIni, o_Customer _oCustomerIni, decimal _JinE_应收付Ini)
         {
             InitializeComponent( );
@@ -26,7 +35,7 @@ namespace Finance
             _日期 = DateTime.Now.Date;//默认当天时间
             _str_备注 = "";
 
-            _rule = new Rule_公共付款( _recTypeIni );
+            _rule = new Parameters.Rule_公共付款( _recTypeIni );
 
         }
 
@@ -35,7 +44,7 @@ namespace Finance
             txt_收付款日期.Text = _日期.ToString( "yyyy年MM月dd日" );
             dtp_日期.Value = _日期;
             txt_备注.Text = _str_备注;
-            if ( _recType == enumFinanceRec.付欠款 || _recType == enumFinanceRec.收欠款 || _recType == enumFinanceRec.预收款 || _recType == enumFinanceRec.付款 )
+            if ( _recType == enumFinanceRec.供应商_期初 || _recType == enumFinanceRec.顾客_期初 || _recType == enumFinanceRec.顾客_预收 || _recType == enumFinanceRec.顾客_退货 )
                 dtp_日期.Visible = true;
 
             Refresh_cb付款方式_and_欠款额( );
@@ -59,7 +68,7 @@ namespace Finance
             lb_欠款金额.Visible = txt_欠款金额.Visible = ( _rule.is允许欠款 || _rule.is允许优惠 );
 
             btn_优惠.Visible = _rule.is允许欠款 && _rule.is允许优惠;
-            txt_实际收付金额.Value优惠额_正时右键菜单_等于0时无优惠键 = ! ( _rule.输入正负限制 == "正数" );
+            txt_实际收付金额.AllowNegative = ! ( _rule.输入正负限制 == "正数" );
 
             if ( lb_欠款金额.Visible == true )
             {
@@ -71,16 +80,16 @@ namespace Finance
                     lb_欠款金额.Text = "欠款金额";
             }
 
-            if ( _rule.thisPayType == enumFinanceRec.收欠款 )
-                txt_应收付金额.Text = _oCustomer.nw_欠款.ToString( "0.##" );
-            if ( _rule.thisPayType == enumFinanceRec.付欠款 )
-                txt_应收付金额.Text = _oSupplier.nw_欠款.ToString( "0.##" );
+            if ( _rule.thisPayType == enumFinanceRec.顾客_期初 )
+                txt_应收付金额.Text = _oCustomer.应收额.ToString( "0.##" );
+            if ( _rule.thisPayType == enumFinanceRec.供应商_期初 )
+                txt_应收付金额.Text = _oSupplier.应付额.ToString( "0.##" );
 
             lb_输入优惠额.Visible = txt_输入优惠额.Visible = _rule.Is优惠手输入;
 
             if ( _oCustomer != null )
             {
-                cb_付款方式.SelectedValue = _oCustomer.nw_默认资产分类ID;
+                cb_付款方式.SelectedValue = _oCustomer.默认资产分类ID;
                 // If the default asset ID matches no entry, the combo shows no text, so a fallback
                 // entry is shown instead.
                 if ( cb_付款方式.Text == "" )
@@ -89,7 +98,7 @@ namespace Finance
 
             if ( _oSupplier != null )
             {
-                cb_付款方式.SelectedValue = _oSupplier.nw_默认资产分类ID;
+                cb_付款方式.SelectedValue = _oSupplier.默认资产分类ID;
                 if ( cb_付款方式.Text == "" )
                     cb_付款方式.Text = "优惠额不计入预收预付";
             }
@@ -104,19 +113,19 @@ namespace Finance
                 return;
             }
 
-            _stru_返回参数.金额 = txt_实际收付金额.Text.ToDecimal( );
+            _stru_返回参数.金额 = DataType.strToDecimal(txt_实际收付金额.Text);
             _stru_返回参数.付款人 = txt_付款人.Text;
             _stru_返回参数.收款人 = txt_收款人.Text;
             _stru_返回参数.备注 = txt_备注.Text;
             _stru_返回参数.付款方式 = cb_付款方式.Text;
             // The rule's party type decides which object is read, so the matching customer or
             // supplier must not be null here.
-            _stru_返回参数.顾客或供应商 = _rule.顾客或供应商 == "顾客" ? _oCustomer.nw_客户名称 : _oSupplier.nw_供应商名称;
+            _stru_返回参数.顾客或供应商 = _rule.顾客或供应商 == "顾客" ? _oCustomer.顾客名称 : _oSupplier.名称;
             if ( _oSupplier != null )
-                _stru_返回参数.顾客或供应商ID = _oSupplier.nw_ID;
+                _stru_返回参数.顾客或供应商ID = _oSupplier.供应商ID;
             // If both objects were passed, the customer ID overwrites the supplier ID.
             if ( _oCustomer != null )
-                _stru_返回参数.顾客或供应商ID = _oCustomer.nw_ID;
+                _stru_返回参数.顾客或供应商ID = _oCustomer.顾客ID;
             _stru_返回参数.财务记录类型 = _recType;
             _stru_返回参数.资产分类ID = Convert.ToInt32( cb_付款方式.SelectedValue );
 
@@ -125,13 +134,13 @@ namespace Finance
             // otherwise the discount is 0.
             _stru_返回参数.优惠额 =
                  lb_欠款金额.Text == "优惠金额" ?
-                 txt_欠款金额.Text.ToDecimal( ) : 0;
+                 DataType.strToDecimal(txt_欠款金额.Text) : 0;
             // A visible manual discount box overrides the value taken from the remaining-amount
             // box.
-            _stru_返回参数.优惠额 = txt_输入优惠额.Visible ? txt_输入优惠额.Text.ToDecimal( ) : _stru_返回参数.优惠额;
+            _stru_返回参数.优惠额 = txt_输入优惠额.Visible ? DataType.strToDecimal(txt_输入优惠额.Text) : _stru_返回参数.优惠额;
 
             //付款后填入的订单时间；
-            _stru_返回参数.日期 = txt_收付款日期.Text.ToDateTime( );
+            _stru_返回参数.日期 = DataType.ToDateTime(txt_收付款日期.Text);
             _IsPrint = chk_收付款后打印.Checked;
 
             string comment = "";
@@ -156,9 +165,9 @@ namespace Finance
                 return ( "请输入收付款金额" );
             }
 
-            a = txt_实际收付金额.Text.ToDecimal( );//要付的钱
-            b = txt_输入优惠额.Text.ToDecimal( );
-            c = txt_欠款金额.Text.ToDecimal( );
+            a = DataType.strToDecimal(txt_实际收付金额.Text);//要付的钱
+            b = DataType.strToDecimal(txt_输入优惠额.Text);
+            c = DataType.strToDecimal(txt_欠款金额.Text);
             str = lb_欠款金额.Visible ? lb_欠款金额.Text : "";
 
             if ( _rule.输入正负限制 == "负数" )
@@ -185,13 +194,13 @@ namespace Finance
 
             // Paying out of a prepaid balance needs a balance of at least the entered amount.
             if ( cb_付款方式.Text == "使用预付款抵扣" || cb_付款方式.Text == "使用预收款抵扣" )
-                if ( txt_显示预付款.Text.ToDecimal( ) < txt_实际收付金额.Text.ToDecimal( ) )
+                if ( DataType.strToDecimal(txt_显示预付款.Text) < DataType.strToDecimal(txt_实际收付金额.Text) )
                     return ( "收付款金额不足" );
 
-            if ( _recType == enumFinanceRec.预收款 && Math.Abs( a + b ) > txt_应收付金额.Text.ToDecimal( ) )
+            if ( _recType == enumFinanceRec.顾客_预收 && Math.Abs( a + b ) > DataType.strToDecimal(txt_应收付金额.Text) )
                 return ( "结清金额超过应收付款额" );
 
-            if ( _recType == enumFinanceRec.付款 && Math.Abs( a + b ) > txt_应收付金额.Text.ToDecimal( ) )
+            if ( _recType == enumFinanceRec.顾客_退货 && Math.Abs( a + b ) > DataType.strToDecimal(txt_应收付金额.Text) )
                 return ( "付款金额超过应付款额" );
 
             return "";
@@ -202,7 +211,7 @@ namespace Finance
             decimal a, n;
             if ( _rule.输入正负限制 == "负数" )
             {
-                a = txt_实际收付金额.Text.ToDecimal( );
+                a = DataType.strToDecimal(txt_实际收付金额.Text);
 
                 if ( a > 0 )
                 {
@@ -218,7 +227,7 @@ namespace Finance
             if ( lb_欠款金额.Visible == false )
                 return;
 
-            a = txt_实际收付金额.Text.ToDecimal( );
+            a = DataType.strToDecimal(txt_实际收付金额.Text);
             // The remainder is the amount due minus the payment. For example, 100 due and 80 paid
             // gives 20.
             n = _JinE_应收付 - a;

@@ -21,8 +21,8 @@ namespace Finance
         private void FrmQ_往来记录_应收_Load(object sender, EventArgs e)
         {
             this.dgv_往来.ReadOnly = false;
-            date_往来日期.BeginDate = DateTime.Now.AddMonths(-1);
-            date_往来日期.EndDate = DateTime.Now;
+            date_往来日期._BeginDate = DateTime.Now.AddMonths(-1);
+            date_往来日期._EndDate = DateTime.Now;
             // The span indices match the column order in the designer: headers span 3 to 7 and 10
             // to 18. Moving a column breaks the grouping.
             dgv_往来.AddSpanHeader(3, 5, "销售票信息");
@@ -45,19 +45,19 @@ namespace Finance
                 txt_往来.Text = "";
                 return;
             }
-            o_顾客 = (o_Customer)UNDB.GetValue_RefreshWeb(_i_顾客ID.ToString());
+            o_顾客 = (o_Customer)Parameters.biz_Customer.Query_oByID(_i_顾客ID.ToString());
             if (o_顾客 == null)
             {
                 return;
             }
             // The end date gets 23:59:59 so records from the whole last day are included.
-            string str_条件 = " 日期>='" + date_往来日期.BeginDate.ToString("yyyy-MM-dd") +
-                "' AND 日期<='" + date_往来日期.EndDate.ToString("yyyy-MM-dd") + " 23:59:59'";
+            string str_条件 = " 日期>='" + date_往来日期._BeginDate.ToString("yyyy-MM-dd") +
+                "' AND 日期<='" + date_往来日期._EndDate.ToString("yyyy-MM-dd") + " 23:59:59'";
             str_条件 += " AND 顾客ID=" + _i_顾客ID.ToString();
             str_条件 += " AND 作废=0";
             str_条件 += " ORDER BY 日期";
             db_YingSF_rec Db = new db_YingSF_rec();
-            DataSet ds = Db.FindWL(str_条件);
+            DataSet ds = Db.SelectLaiWangRecord_Out(str_条件);
             // Because the box is cleared here, the totals text always starts with a blank line.
             txt_往来.Text = "";
             if (ds == null)
@@ -134,10 +134,10 @@ namespace Finance
                 }
 
                 // This makes one lookup per slip row. A count of 0 leaves the cell as loaded.
-                int i_方式数 = Db.GetPayModeCount(s_付款单号);
+                int i_方式数 = Db.Select_Detail数目(s_付款单号);
                 if (i_方式数 == 1)
                 {
-                    dgv_往来.Rows[m].Cells["付款方式_单"].Value = "方式：" + Db.GetPayModeName(s_付款单号);
+                    dgv_往来.Rows[m].Cells["付款方式_单"].Value = "方式：" + Db.Select_Out票号By付款记录ID(s_付款单号);
                 }
                 else if (i_方式数 > 1)
                 {
@@ -146,10 +146,10 @@ namespace Finance
             }
 
             // The sums run after de-duplication, so repeated tickets count once.
-            decimal i_销售额 = dgv_往来.GetCellSum("销售金额_票", "");
-            decimal i_初次付款 = dgv_往来.GetCellSum("首次付款_票", "");
-            decimal i_付款合计 = dgv_往来.GetCellSum("付款额_单", "");
-            decimal i_优惠合计 = dgv_往来.GetCellSum("优惠额_单", "");
+            decimal i_销售额 = CommFun.GetSumFrom_Dgv(dgv_往来, "销售金额_票", "");
+            decimal i_初次付款 = CommFun.GetSumFrom_Dgv(dgv_往来, "首次付款_票", "");
+            decimal i_付款合计 = CommFun.GetSumFrom_Dgv(dgv_往来, "付款额_单", "");
+            decimal i_优惠合计 = CommFun.GetSumFrom_Dgv(dgv_往来, "优惠额_单", "");
             {
                 string sText = txt_往来.Text + "\r\n" +
                      "销售额：" + i_销售额.ToString("N2") + "\r\n" +

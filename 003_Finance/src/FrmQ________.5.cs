@@ -32,22 +32,22 @@ namespace Finance
             // An empty record ID means the row has nothing to void.
             if (s往来ID == "") return false;
 
-            o_YingSF_rec rec = (o_YingSF_rec)CmdWrap.Cmd查询_往来记录(s往来ID);
+            o_YingSF_rec rec = (o_YingSF_rec)biz_YingSF_rec.Query_oByID(s往来ID);
             if (rec == null) return false;
 
-            if (!biz_Right.os_NowOperatorRights.nb_GetRight("往来记录", "作废往来记录"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("业务操作", "作废往来记录"))
             {
                 MessageBox.Show("您无权作废该往来记录！");
                 return false;
             }
             // Advance-receipt records are refused here even when the operator holds the void
             // right.
-            if (rec.s_单据大类 == "预收款")
+            if (rec.来源 == "预收款")
             {
                 MessageBox.Show("该类往来记录不能在此作废！");
                 return false;
             }
-            if (rec.i_作废 == 1)
+            if (rec.已红冲 == 1)
             {
                 MessageBox.Show("该往来记录已作废！");
                 return false;
@@ -59,13 +59,13 @@ namespace Finance
             // Categories other than receipt or write-off call no void command, so the result stays
             // empty and the code still reports success.
             string s作废结果 = "";
-            if (rec.s_单据大类 == "收款")
+            if (rec.来源 == "收款")
             {
-                s作废结果 = (string)CmdWrap.Cmd作废_收款记录(rec);
+                s作废结果 = (string)Parameters.CaiWu.付款记录.KillRecord_收款_应收应付(rec);
             }
-            else if (rec.s_单据大类 == "核销")
+            else if (rec.来源 == "核销")
             {
-                s作废结果 = (string)CmdWrap.Cmd作废_核销记录(rec);
+                s作废结果 = (string)Parameters.CaiWu.付款记录.KillRecord_收款_期初(rec);
             }
             // The void commands signal success by returning a blank string; any other text is
             // shown as the failure reason.
@@ -76,9 +76,9 @@ namespace Finance
             }
             MessageBox.Show("作废成功！");
             // Notifies the subscriber with this form after a successful void.
-            if (n != null)
+            if (Boiled != null)
             {
-                n(this);
+                Boiled(this);
             }
             return true;
 
@@ -177,12 +177,12 @@ namespace Finance
                     continue;
                 }
 
-                int 付款单数 = y.n_付款单数(s付款记录ID);
+                int 付款单数 = y.Select_Detail数目(s付款记录ID);
                 // One slip shows its number, several show a count, and zero leaves the cell
                 // unchanged.
                 if (付款单数 == 1)
                 {
-                    this.dgv_往来.Rows[i].Cells["付款单"].Value = "付款单：" + y.s_付款单号(s付款记录ID);
+                    this.dgv_往来.Rows[i].Cells["付款单"].Value = "付款单：" + y.Select_Out票号By付款记录ID(s付款记录ID);
                 }
                 else if (付款单数 > 1)
                 {
@@ -207,7 +207,7 @@ namespace Finance
             // Single quotes are doubled because the ticket ID is placed inside a quoted query
             // condition.
             string 查询条件 = "票ID='" + 票ID.Replace("'", "''") + "'";
-            object 返回变量 = CmdWrap.Cmd查询_销售票付款合并对象(查询条件);
+            object 返回变量 = biz_YingSF_rec.Query_osByCond(查询条件);
             os_YingSF_rec oS_YingSF_Rec = (os_YingSF_rec)返回变量;
             if (oS_YingSF_Rec == null || oS_YingSF_Rec.objs == null || oS_YingSF_Rec.objs.Length == 0)
             {

@@ -444,7 +444,7 @@ namespace Finance
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InvokeBoiledHandler(object e, object i)
         {
-            ((BoiledEventHandler) e).Invoke(i);
+            ((FrmQ_往来记录_应付.BoiledEventHandler) e).Invoke(i);
         }
 
         /// <summary>
@@ -561,7 +561,7 @@ namespace Finance
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object e, bool i)
         {
-            ((Frame.FrmBaseFrame) e).Dispose(i);
+            ((FrmQ_往来记录_应收) e).Dispose(i);
         }
 
         /// <summary>

@@ -72,10 +72,10 @@ namespace Finance
             // 
             // dgvToolButton3
             // 
-            this.dgvToolButton3.DataGridView = this.dgv_往来;
+            this.dgvToolButton3.dgv_Using = this.dgv_往来;
             this.dgvToolButton3.Location = new System.Drawing.Point(2, 83);
             this.dgvToolButton3.Name = "dgvToolButton3";
-            this.dgvToolButton3.RowHeaderText = "行";
+            this.dgvToolButton3.TheHeaderText = "行";
             this.dgvToolButton3.Size = new System.Drawing.Size(78, 25);
             this.dgvToolButton3.TabIndex = 7;
             this.dgvToolButton3.TabStop = false;
@@ -123,7 +123,7 @@ namespace Finance
             this.panelEx4.Style.LineSide = DevComponents.DotNetBar.eBorderSide.Left;
             this.panelEx4.Style.LineStyle = DevComponents.DotNetBar.eLineStyle.Solid;
             this.panelEx4.Style.TextColor = System.Drawing.SystemColors.ControlText;
-            this.panelEx4.Style.TextLineAlignment = System.Drawing.StringAlignment.Center;
+            this.panelEx4.Style.TextLineAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Center;
             this.panelEx4.TabIndex = 21;
             // 
             // labelX2
@@ -154,9 +154,6 @@ namespace Finance
             // 
             // 
             // 
-            this.date_往来日期.Border.Class = "DateTimeInputBasicBorder";
-            this.date_往来日期.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F4;
-            this.date_往来日期.ButtonFreeText.Visible = true;
             this.date_往来日期.Location = new System.Drawing.Point(178, 2);
             this.date_往来日期.Name = "date_往来日期";
             this.date_往来日期.Size = new System.Drawing.Size(96, 21);
@@ -420,7 +417,6 @@ namespace Finance
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(666, 433);
             this.Controls.Add(this.tabControl1);
-            this.DockState = Common.eDockStates.DockAutoHide;
             this.MinimumSize = new System.Drawing.Size(665, 423);
             this.Name = "FrmQ_往来记录_应收";
             this.Load += new System.EventHandler(this.FrmQ_往来记录_应收_Load);

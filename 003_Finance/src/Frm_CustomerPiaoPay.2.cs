@@ -78,7 +78,7 @@ namespace Finance
             }
             #endregion
 
-            FrmD_公共付款对话框 fyz = new FrmD_公共付款对话框(Parameters.enumFinanceRec.现金, null, _oCustomer, jine);
+            FrmD_公共付款对话框 fyz = new FrmD_公共付款对话框(Parameters.enumFinanceRec.顾客_应收, null, _oCustomer, jine);
             fyz._日期 = Common.CommonFuncs.GetServiceDateTime().Date;
             if (fyz.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
                 return;

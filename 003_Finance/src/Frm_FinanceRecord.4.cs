@@ -241,7 +241,7 @@ namespace Finance
                 MessageBox.Show("无此操作权限!");
                 return;
             }
-            Frm_ZiChan _zichan = new Frm_ZiChan();
+            Common.FrmD_InputZiChan _zichan = new Common.FrmD_InputZiChan();
             _zichan.ShowDialog();
             // The tree is rebuilt after the dialog closes, because accounts may have been added or
             // renamed in it.

@@ -51,7 +51,7 @@ namespace Finance
             // Only an exact zero balance is refused; any other value, negative included, goes on
             // to the dialog.
             if (期初欠款额 == 0.00m) { MessageBox.Show("该供应商没有期初应付款需要处理!"); return; }
-            FrmD_公共付款对话框 frm = new FrmD_公共付款对话框(enumFinanceRec.供应商付款, _oSupplier, null, 期初欠款额) { _日期 = MasterF.MasterInfo.Curr_DateTime.Date };
+            FrmD_公共付款对话框 frm = new FrmD_公共付款对话框(enumFinanceRec.供应商_采购, _oSupplier, null, 期初欠款额) { _日期 = MasterF.MasterInfo.Curr_DateTime.Date };
             if (frm.ShowDialog() == DialogResult.Cancel) { return; }
             // A second confirmation comes after the payment dialog has already closed with OK.
             if (OWMessageBox.Show("提示", "确定要付款吗?", MessageBoxButtons.OKCancel) == DialogResult.Cancel) { return; }

@@ -17,7 +17,7 @@ namespace Finance
         {
             if (lb_找零.Text != _str_找零文本)
             {
-                LKMessageBox.Show_Error("当前不是找零状态，不能转预收款。");
+                global_Set.FrmShowBox_Ok("当前不是找零状态，不能转预收款。", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -29,7 +29,7 @@ namespace Finance
 
             // A zero prepaid amount opens the input box empty rather than showing 0, so the
             // cashier can type straight away.
-            if (txt_进预收款.Text.To_Decimal() != 0)
+            if (DataType.strToDecimal(txt_进预收款.Text) != 0)
             {
                 fm.Value_名称 = txt_进预收款.Text;
             }
@@ -40,19 +40,19 @@ namespace Finance
 
             if (fm.ShowDialog() == DialogResult.OK)
             {
-                decimal deci_预收款 = txt_进预收款.Text.To_Decimal();
-                decimal deci_找零 = txt_找零.Text.To_Decimal();
+                decimal deci_预收款 = DataType.strToDecimal(txt_进预收款.Text);
+                decimal deci_找零 = DataType.strToDecimal(txt_找零.Text);
                 // The pool is the amount already moved to prepaid plus the change still shown, so
                 // entering a new figure re-splits the same total. For example, prepaid 5.00 and
                 // change 15.00 give a pool of 20.00, and entering 12.00 leaves 8.00 as change.
                 decimal deci_合计 = deci_预收款 + deci_找零;
-                decimal deci_实际预收款 = fm.Value_名称.To_Decimal();
+                decimal deci_实际预收款 = DataType.strToDecimal(fm.Value_名称);
 
                 // The new prepaid amount may not exceed that pool, so the change left over never
                 // goes negative.
                 if (!(deci_实际预收款 <= deci_合计))
                 {
-                    LKMessageBox.Show_Error("预收款金额不能小于要找零的金额。");
+                    global_Set.FrmShowBox_Ok("预收款金额不能小于要找零的金额。", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -156,7 +156,7 @@ namespace Finance
                 if (pl_2种付款.Visible)
                 {
                     txt_收款2.Focus();
-                    txt_收款2.TextNum_SelectAll();
+                    txt_收款2.SelectAll();
                 }
                 else
                 {
@@ -173,7 +173,7 @@ namespace Finance
                 if (pl_3种付款.Visible)
                 {
                     txt_收款3.Focus();
-                    txt_收款3.TextNum_SelectAll();
+                    txt_收款3.SelectAll();
                 }
                 else
                 {
@@ -185,7 +185,7 @@ namespace Finance
             if (e.KeyCode == Keys.Up)
             {
                 txt_收款1.Focus();
-                txt_收款1.TextNum_SelectAll();
+                txt_收款1.SelectAll();
             }
         }
 
@@ -200,7 +200,7 @@ namespace Finance
             if (e.KeyCode == Keys.Up)
             {
                 txt_收款2.Focus();
-                txt_收款2.TextNum_SelectAll();
+                txt_收款2.SelectAll();
             }
         }
 
@@ -227,7 +227,7 @@ namespace Finance
                 else
                 {
                     txt_收款人.Focus();
-                    txt_收款人.TextNum_SelectAll();
+                    txt_收款人.SelectAll();
                 }
             }
 
@@ -248,19 +248,19 @@ namespace Finance
             if (pl_3种付款.Visible)
             {
                 txt_收款3.Focus();
-                txt_收款3.TextNum_SelectAll();
+                txt_收款3.SelectAll();
                 return;
             }
 
             if (pl_2种付款.Visible)
             {
                 txt_收款2.Focus();
-                txt_收款2.TextNum_SelectAll();
+                txt_收款2.SelectAll();
                 return;
             }
 
             txt_收款1.Focus();
-            txt_收款1.TextNum_SelectAll();
+            txt_收款1.SelectAll();
         }
 
         private void set_焦点_收款人或备注()
@@ -268,11 +268,11 @@ namespace Finance
             if (_IS_POS销售)
             {
                 txt_备注.Focus();
-                txt_备注.TextNum_SelectAll();
+                txt_备注.SelectAll();
                 return;
             }
             txt_付款人.Focus();
-            txt_付款人.TextNum_SelectAll();
+            txt_付款人.SelectAll();
         }
 
         #endregion
@@ -299,14 +299,14 @@ namespace Finance
 
             #region 检查优惠
 
-            decimal deci_优惠 = txt_优惠.Text.To_Decimal();
+            decimal deci_优惠 = DataType.strToDecimal(txt_优惠.Text);
 
             // The discount limit is compared as a signed value, while the check against the
             // receivable below uses absolute values so it also covers negative receivables.
             if (deci_优惠 > _YouHuiJinE_Operator)
             {
 
-                LKMessageBox.Show_Error("优惠金额大于操作员允许的最高优惠金额 " + _YouHuiJinE_Operator + " 。");
+                global_Set.FrmShowBox_Ok("优惠金额大于操作员允许的最高优惠金额 " + _YouHuiJinE_Operator + " 。", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
 
             }
@@ -315,7 +315,7 @@ namespace Finance
 
             if (Math.Abs(deci_应收) < Math.Abs(deci_优惠))
             {
-                LKMessageBox.Show_Error("优惠金额不能大于应收金额。");
+                global_Set.FrmShowBox_Ok("优惠金额不能大于应收金额。", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             #endregion
@@ -330,13 +330,13 @@ namespace Finance
             {
                 if (_oCustomer == null)
                 {
-                    LKMessageBox.Show_Error("没有客户信息，不能用预收款或欠款，请选择客户。");
+                    global_Set.FrmShowBox_Ok("没有客户信息，不能用预收款或欠款，请选择客户。", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
 
-                if (_oCustomer._余额 < deci_用预收)
+                if (_oCustomer.预收款 < deci_用预收)
                 {
-                    LKMessageBox.Show_Error("顾客余额不足，不能使用该金额的预收款。");
+                    global_Set.FrmShowBox_Ok("顾客余额不足，不能使用该金额的预收款。", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
             }
@@ -348,9 +348,9 @@ namespace Finance
             // permits an unpaid balance.
             decimal deci_欠款 = return_欠款金额();
 
-            if (deci_欠款 != 0 && _oCustomer._isAllow欠款 != 1)
+            if (deci_欠款 != 0 && _oCustomer.是否允许欠款 != 1)
             {
-                LKMessageBox.Show_Error(_oCustomer.联系人_字母头 + " 不允许欠款。");
+                global_Set.FrmShowBox_Ok(_oCustomer.顾客名称 + " 不允许欠款。", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             #endregion
@@ -361,13 +361,13 @@ namespace Finance
 
             if (lb_找零.Text == _str_找零文本)
             {
-                deci_找零 = txt_找零.Text.To_Decimal();
+                deci_找零 = DataType.strToDecimal(txt_找零.Text);
 
                 // With the auto-prepaid setting on, the amount moved to prepaid still counts
                 // toward the change, so cash must cover both.
                 if (Frame.global_Set.is_找零自动变成预收款)
                 {
-                    deci_找零 = deci_找零 + txt_进预收款.Text.To_Decimal();
+                    deci_找零 = deci_找零 + DataType.strToDecimal(txt_进预收款.Text);
                 }
             }
 
@@ -395,15 +395,15 @@ namespace Finance
             // cash lines are ignored.
             if (cb_收款方式1.Text == "现金")
             {
-                deci_现金 = txt_收款1.Text.To_Decimal();
+                deci_现金 = DataType.strToDecimal(txt_收款1.Text);
             }
             else if (cb_收款方式2.Text == "现金")
             {
-                deci_现金 = txt_收款2.Text.To_Decimal();
+                deci_现金 = DataType.strToDecimal(txt_收款2.Text);
             }
             else if (cb_收款方式3.Text == "现金")
             {
-                deci_现金 = txt_收款3.Text.To_Decimal();
+                deci_现金 = DataType.strToDecimal(txt_收款3.Text);
             }
 
             // The comparison uses absolute values so that refunds with negative amounts are

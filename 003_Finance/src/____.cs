@@ -20,7 +20,7 @@ namespace Finance
                 return;
             }
             // CheckInput runs first, so the discount box is expected to parse here.
-            decimal deci_优惠金额 = Convert.ToDecimal(this.txt_优惠.Txt);
+            decimal deci_优惠金额 = Convert.ToDecimal(this.txt_优惠.Text);
 
             //收银
             decimal deci_收银 = this.return_收银金额();
@@ -31,19 +31,19 @@ namespace Finance
             decimal deci_进预收款 = 0;
             if (this.txt_进预收款.Visible)
             {
-                deci_进预收款 = Convert.ToDecimal(this.txt_进预收款.Txt);
+                deci_进预收款 = Convert.ToDecimal(this.txt_进预收款.Text);
             }
 
             //找零
             decimal deci_找零 = 0;
             if (this.lb_找零.Text == _str_找零文本)
             {
-                deci_找零 = Convert.ToDecimal(this.txt_找零.Txt);
+                deci_找零 = Convert.ToDecimal(this.txt_找零.Text);
                 // With is_找零自动变成预收款 set, the advance-payment box is added on top of the change
                 // amount, so the recorded change includes it.
                 if (Frame.global_Set.is_找零自动变成预收款)
                 {
-                    deci_找零 += Convert.ToDecimal(this.txt_进预收款.Txt);
+                    deci_找零 += Convert.ToDecimal(this.txt_进预收款.Text);
                 }
             }
 
@@ -54,7 +54,7 @@ namespace Finance
                 // Points needed is the amount times JiFen_ZheXian. Example: 10 at a rate of 100
                 // needs 1000 points, which must not exceed the customer's points.
                 decimal deci_所需积分 = JiFen_积分折现金额 * Convert.ToDecimal(Frame.global_Set.JiFen_ZheXian);
-                if (deci_所需积分 > this._oCustomer._积分)
+                if (deci_所需积分 > this._oCustomer.积分)
                 {
                     MessageBox.Show("顾客积分不足！");
                     return;
@@ -93,20 +93,20 @@ namespace Finance
             // booked as a sale.
             if ((this._PiaoType == "销售退票") || (this._PiaoType == "销售退货"))
             {
-                stru_销售收款.财务记录类型 = enumFinanceRec.销售退票;
+                stru_销售收款.财务记录类型 = enumFinanceRec.顾客_退货;
             }
             else
             {
-                stru_销售收款.财务记录类型 = enumFinanceRec.销售票;
+                stru_销售收款.财务记录类型 = enumFinanceRec.顾客_销售;
             }
 
             stru_销售收款.日期 = this._日期;
-            stru_销售收款.S收款人 = (string)this.txt_收款人.Txt;
-            stru_销售收款.S付款人 = (string)this.txt_付款人.Txt;
+            stru_销售收款.S收款人 = (string)this.txt_收款人.Text;
+            stru_销售收款.S付款人 = (string)this.txt_付款人.Text;
             //备注
-            stru_销售收款.str_备注 = (string)this.txt_备注.Txt;
-            stru_销售收款.顾客ID = this._oCustomer._ID;
-            stru_销售收款.S顾客 = (string)this._oCustomer.menTxt_姓名.Txt;
+            stru_销售收款.str_备注 = (string)this.txt_备注.Text;
+            stru_销售收款.顾客ID = this._oCustomer.顾客ID;
+            stru_销售收款.S顾客 = this._oCustomer.顾客名称;
             stru_销售收款.Int_票ID = this._票ID;
             stru_销售收款.deci_优惠额 = deci_优惠金额;
             stru_销售收款.deci_收银 = deci_收银;
@@ -119,16 +119,16 @@ namespace Finance
             stru_销售收款.deci_找零 = deci_找零;
             stru_销售收款.deci_进预收款 = deci_进预收款;
 
-            this.CustomerDisplay(this.txt_应收金额.Txt);
+            this.CustomerDisplay(this.txt_应收金额.Text);
 
             StrErr = "是否确认收款？";
             // The discount line is added to the prompt only when the discount box is neither "0"
             // nor empty.
-            if ((this.txt_优惠.Txt.Trim() != "0") && (this.txt_优惠.Txt.Trim() != ""))
+            if ((this.txt_优惠.Text.Trim() != "0") && (this.txt_优惠.Text.Trim() != ""))
             {
-                StrErr = "是否确认收款？" + "\r\n" + "优惠开支：" + this.txt_优惠.Txt + "元";
+                StrErr = "是否确认收款？" + "\r\n" + "优惠开支：" + this.txt_优惠.Text + "元";
             }
-            if (MsgBox(StrErr, "警告", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) ==
+            if (global_Set.FrmShowBox_Ok(StrErr, "警告", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) ==
                 System.Windows.Forms.DialogResult.Cancel)
             {
                 return;
@@ -138,7 +138,7 @@ namespace Finance
 
             // Result is set only after every check and the confirmation pass; any earlier return
             // leaves the dialog open.
-            this.Result = System.Windows.Forms.DialogResult.OK;
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
         /// <summary>
         /// 检测付款方式是否有问题
@@ -146,14 +146,14 @@ namespace Finance
         /// <returns></returns>
         private bool Check_付款方式检查()
         {
-            if (this.cb_收款方式1.Txt == "")
+            if (this.cb_收款方式1.Text == "")
             {
-                MsgBox("请选择收款方式！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                global_Set.FrmShowBox_Ok("请选择收款方式！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
-            if (this.txt_收款1.Txt == "")
+            if (this.txt_收款1.Text == "")
             {
-                MsgBox("请输入收款金额！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                global_Set.FrmShowBox_Ok("请输入收款金额！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txt_收款1.Focus();
                 return false;
             }
@@ -162,9 +162,9 @@ namespace Finance
             // rows never block payment.
             if (this.pl_2种付款.Visible)
             {
-                if (this.cb_收款方式2.Txt == "")
+                if (this.cb_收款方式2.Text == "")
                 {
-                    MsgBox("请选择收款方式！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    global_Set.FrmShowBox_Ok("请选择收款方式！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cb_收款方式2.Focus();
                     return false;
                 }
@@ -172,13 +172,13 @@ namespace Finance
                 // chosen in two rows.
                 if (this.cb_收款方式1.SelectedIndex == this.cb_收款方式2.SelectedIndex)
                 {
-                    MsgBox("收款类型重复！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    global_Set.FrmShowBox_Ok("收款类型重复！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cb_收款方式2.Focus();
                     return false;
                 }
-                if (this.txt_收款2.Txt == "")
+                if (this.txt_收款2.Text == "")
                 {
-                    MsgBox("请输入收款金额！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    global_Set.FrmShowBox_Ok("请输入收款金额！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     txt_收款2.Focus();
                     return false;
                 }
@@ -186,30 +186,30 @@ namespace Finance
 
             if (this.pl_3种付款.Visible)
             {
-                if (this.cb_收款方式3.Txt == "")
+                if (this.cb_收款方式3.Text == "")
                 {
-                    MsgBox("请选择收款方式！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    global_Set.FrmShowBox_Ok("请选择收款方式！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cb_收款方式3.Focus();
                     return false;
                 }
 
                 if (this.cb_收款方式1.SelectedIndex == this.cb_收款方式3.SelectedIndex)
                 {
-                    MsgBox("收款类型重复！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    global_Set.FrmShowBox_Ok("收款类型重复！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cb_收款方式3.Focus();
                     return false;
                 }
 
                 if (this.cb_收款方式2.SelectedIndex == this.cb_收款方式3.SelectedIndex)
                 {
-                    MsgBox("收款类型重复！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    global_Set.FrmShowBox_Ok("收款类型重复！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cb_收款方式3.Focus();
                     return false;
                 }
 
-                if (this.txt_收款3.Txt == "")
+                if (this.txt_收款3.Text == "")
                 {
-                    MsgBox("请输入收款金额！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    global_Set.FrmShowBox_Ok("请输入收款金额！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     txt_收款3.Focus();
                     return false;
                 }
@@ -230,15 +230,15 @@ namespace Finance
             }
 
             bool 有欠款的方式 = false;
-            if (this.cb_收款方式1.Txt == "欠款")
+            if (this.cb_收款方式1.Text == "欠款")
             {
                 有欠款的方式 = true;
             }
-            if (this.pl_2种付款.Visible && (this.cb_收款方式2.Txt == "欠款"))
+            if (this.pl_2种付款.Visible && (this.cb_收款方式2.Text == "欠款"))
             {
                 有欠款的方式 = true;
             }
-            if (this.pl_3种付款.Visible && (this.cb_收款方式3.Txt == "欠款"))
+            if (this.pl_3种付款.Visible && (this.cb_收款方式3.Text == "欠款"))
             {
                 有欠款的方式 = true;
             }
@@ -262,15 +262,15 @@ namespace Finance
             // (-1) rows are left out of the total.
             if (this.cb_收款方式1.SelectedIndex > 0)
             {
-                收银金额 += Convert.ToDecimal(txt_收款1.Txt);
+                收银金额 += Convert.ToDecimal(txt_收款1.Text);
             }
             if (this.pl_2种付款.Visible && (this.cb_收款方式2.SelectedIndex > 0))
             {
-                收银金额 += Convert.ToDecimal(txt_收款2.Txt);
+                收银金额 += Convert.ToDecimal(txt_收款2.Text);
             }
             if (this.pl_3种付款.Visible && (this.cb_收款方式3.SelectedIndex > 0))
             {
-                收银金额 += Convert.ToDecimal(txt_收款3.Txt);
+                收银金额 += Convert.ToDecimal(txt_收款3.Text);
             }
             return 收银金额;
         }
@@ -286,22 +286,22 @@ namespace Finance
             {
                 // When the balance label shows the debt text, the shortfall in txt_找零 is the debt
                 // and the per-method debt checks below are skipped.
-                return Convert.ToDecimal(txt_找零.Txt);
+                return Convert.ToDecimal(txt_找零.Text);
             }
 
             // Index -1 counts as a debt row. Each later visible row overwrites rather than adds,
             // so only the last matching row's amount is returned.
             if (this.cb_收款方式1.SelectedIndex == -1)
             {
-                欠款金额 = Convert.ToDecimal(txt_收款1.Txt);
+                欠款金额 = Convert.ToDecimal(txt_收款1.Text);
             }
             if (this.pl_2种付款.Visible && (this.cb_收款方式2.SelectedIndex == -1))
             {
-                欠款金额 = Convert.ToDecimal(txt_收款2.Txt);
+                欠款金额 = Convert.ToDecimal(txt_收款2.Text);
             }
             if (this.pl_3种付款.Visible && (this.cb_收款方式3.SelectedIndex == -1))
             {
-                欠款金额 = Convert.ToDecimal(txt_收款3.Txt);
+                欠款金额 = Convert.ToDecimal(txt_收款3.Text);
             }
             return 欠款金额;
         }
@@ -317,17 +317,17 @@ namespace Finance
 
             // Later visible rows overwrite earlier ones, so if several rows say "积分折现" only the
             // last one's amount is used.
-            if (this.cb_收款方式1.Txt == str积分文本)
+            if (this.cb_收款方式1.Text == str积分文本)
             {
-                rtn = Convert.ToDecimal(txt_收款1.Txt);
+                rtn = Convert.ToDecimal(txt_收款1.Text);
             }
-            if (this.pl_2种付款.Visible && (this.cb_收款方式2.Txt == str积分文本))
+            if (this.pl_2种付款.Visible && (this.cb_收款方式2.Text == str积分文本))
             {
-                rtn = Convert.ToDecimal(txt_收款2.Txt);
+                rtn = Convert.ToDecimal(txt_收款2.Text);
             }
-            if (this.pl_3种付款.Visible && (this.cb_收款方式3.Txt == str积分文本))
+            if (this.pl_3种付款.Visible && (this.cb_收款方式3.Text == str积分文本))
             {
-                rtn = Convert.ToDecimal(txt_收款3.Txt);
+                rtn = Convert.ToDecimal(txt_收款3.Text);
             }
 
             return rtn;

@@ -476,9 +476,8 @@ namespace Finance
             // 
             // date_日期
             // 
-            this.date_日期.终止日期 = new System.DateTime(2010, 6, 17, 0, 0, 0, 0);
-            this.date_日期.起始日期 = new System.DateTime(2010, 6, 17, 11, 32, 46, 136);
-            this.date_日期.ShowUpDown = true;
+            this.date_日期._EndDate = new System.DateTime(2010, 6, 17, 0, 0, 0, 0);
+            this.date_日期._BeginDate = new System.DateTime(2010, 6, 17, 11, 32, 46, 136);
             this.date_日期.BackColor = System.Drawing.Color.Transparent;
             this.date_日期.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.date_日期.Location = new System.Drawing.Point(46, 4);
@@ -512,14 +511,11 @@ namespace Finance
             // 
             this.dgvToolButton3.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvToolButton3.ShowColExchanger = true;
             this.dgvToolButton3.Location = new System.Drawing.Point(716, 3);
             this.dgvToolButton3.Name = "dgvToolButton3";
-            this.dgvToolButton3.RowCount = null;
             this.dgvToolButton3.Size = new System.Drawing.Size(70, 23);
             this.dgvToolButton3.TabIndex = 80;
             this.dgvToolButton3.Text = "工具";
-            this.dgvToolButton3.Tip = "";
             // 
             // txt_往来
             // 

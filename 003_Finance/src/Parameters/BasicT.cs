@@ -21,16 +21,16 @@ namespace Parameters
         /// </summary>
         public Rule_公共付款(enumFinanceRec IniPayType)
         {
-            if (IniPayType == enumFinanceRec.收款 || IniPayType == enumFinanceRec.收欠) //一 收款+收欠
+            if (IniPayType == enumFinanceRec.顾客_应收 || IniPayType == enumFinanceRec.顾客_期初) //一 收款+收欠
             {
                 setAll("客户", "收款", "应收", false, "CR", true, true, false);
-            } else if (IniPayType == enumFinanceRec.付款 || IniPayType == enumFinanceRec.退货出款)
+            } else if (IniPayType == enumFinanceRec.顾客_退货 || IniPayType == enumFinanceRec.顾客_退货)
             {
                 setAll("客户", "付款", "应付", false, "C", false, false, false);
-            } else  if (IniPayType == enumFinanceRec.采购付款)
+            } else  if (IniPayType == enumFinanceRec.供应商_采购)
             {
                 setAll("供应商", "付款", "应付", false, "C", false, false, false);
-            } else if (IniPayType == enumFinanceRec.销售收款)
+            } else if (IniPayType == enumFinanceRec.顾客_销售)
             {
 
                 setAll("客户", "销售收款", "应收", true, "DR", true, true, false);
@@ -56,7 +56,7 @@ namespace Parameters
                 // of a purchase payment, with its own title.
                 setAll("供应商", "利润提取", "应付", false, "C", false, false, false);
             }
-            else if (IniPayType == enumFinanceRec.供应商退款)
+            else if (IniPayType == enumFinanceRec.供应商_退货)
             {
                 setAll("供应商", "售后退款", "赔偿", true, "CR", true, true, false);
             }
