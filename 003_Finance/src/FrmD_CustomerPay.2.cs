@@ -281,7 +281,7 @@ namespace Finance
 
         private void btn_银行设置_Click(object sender, EventArgs e)
         {            
-            if (Parameters.biz_Right.os_NowOperatorRights.IsHaveRights("frmM_ZiChan_Brower4", "FrmGuoSoldalixInfo"))
+            if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "银行账号"))
             {
                 // The chosen payment method is kept so it can be restored after the bank list is
                 // reloaded.

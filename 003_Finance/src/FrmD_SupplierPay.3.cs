@@ -9,7 +9,7 @@ namespace Finance
     {
         private void btn_银行设置_Click(object sender, EventArgs e)
         {
-            if (Parameters.biz_Right.IsRight(Parameters.biz_Right.os_NowOperatorRights, "条码签核系统", "超级管理员"))
+            if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "银行账号"))
             {
                 // The chosen method is remembered because the settings dialog may change the list.
                 // The text is put back afterwards.

@@ -42,7 +42,7 @@ namespace Finance
 
             // Only operators with this right may change the payment date. Otherwise it stays at
             // the current time set above.
-            dtp_日期.Enabled = Parameters.biz_Right.os_NowOperatorRights.Is_HaveRight("财务管理", "修改付款日期");
+            dtp_日期.Enabled = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "修改付款日期");
 
             txt_金额.Text = txt_欠款额.Text = _JinE_总应付金额.ToString("F2");
 

@@ -198,7 +198,7 @@ namespace Finance
             Parameters.o_YingSF_rec obj = (Parameters.o_YingSF_rec)Parameters.biz_YingSF_rec.GetObj_ByUuid(sWhere);
             if (obj == null) return false;
 
-            if (Parameters.biz_Right.os_NowOperatorRights.HasRight("用户权限", "作废应收单据") == false)
+            if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "作废应收单据") == false)
             {
                 //权限不足
                 MessageBox.Show("权限不足, 无法作废该单据。");

@@ -24,7 +24,7 @@ namespace Finance
 
             // Without the cost and profit permission, the 进价 and 利润 columns are hidden and the
             // print button's text says so.
-            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.Exists("进价利润查看权");
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
 
                      Frame.MyControls.dgvToolButton tb;
             this.lb_Caption.Text = "客户票结算【" + _oCustomer.str_名称 + "】";

@@ -236,7 +236,7 @@ namespace Finance
         {
             // The user needs the bank-account right under basic data before the asset editor can
             // open.
-            if (!Parameters.biz_Right.check_UserHasRight(Parameters.biz_Right.os_NowOperatorRights, "基础数据", "银行账号"))
+            if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "银行账号"))
             {
                 MessageBox.Show("无此操作权限!");
                 return;

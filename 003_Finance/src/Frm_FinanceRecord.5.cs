@@ -86,7 +86,7 @@ namespace Finance
             // The selected tree node is captured before the void so the same branch can be shown
             // again after the tree is rebuilt.
             TreeNode tn = null;
-            if (Parameters.biz_Right.os_NowOperatorRights.Contains("答辩权力", "作废购销"))
+            if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "作废购销"))
             {
                 tn = tree_资产.SelectedNode;
                 // On failure or cancel the tree is left as is and is not rebuilt.
@@ -108,7 +108,7 @@ namespace Finance
         {
             // Both void buttons require the same right, so the business and asset voids are gated
             // together.
-            if (Parameters.biz_Right.os_NowOperatorRights.Contains("答辩权力", "作废购销"))
+            if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "作废购销"))
             {
                 KillRecord("经营", dgv_经营);
             }
@@ -176,7 +176,7 @@ namespace Finance
         {
             // Editing the item menus needs a settings right that is separate from the right to
             // record entries.
-            if (!Parameters.biz_Right.os_NowOperatorRights.Contains("设置权力", "经营项目"))
+            if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "经营项目"))
             {
                 MessageBox.Show("权限不够！");
                 return;
@@ -233,7 +233,7 @@ namespace Finance
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MenuItem_编辑支出_Click(object sender, EventArgs e)
         {
-            if (!Parameters.biz_Right.os_NowOperatorRights.Contains("设置权力", "经营项目"))
+            if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "经营项目"))
             {
                 MessageBox.Show("权限不够！");
                 return;
