@@ -258,23 +258,23 @@ namespace Finance {
             if (_PiaoType == "零售" || _PiaoType == "会员充值") {
                 strSql += "使用范围 <> '进货结算'";
             } else strSql += "使用范围 = '销售结算'";
-            if (Frame.global_Set.JiFen_ZheXian != 0) strSql += " and 资产分类名称 <> '积分抵消'";
+            if (Frame.global_Set.JiFen_ZheXian != 0) strSql += " and 名称 <> '积分抵消'";
 
             // When integrated Alipay or WeChat payment is on, the plain asset classes of that name
             // are hidden from the list.
-            if (global_Set.payment.ali_启用支付宝支付) strSql += " and 资产分类名称<> '支付宝'";
-            if (global_Set.payment.wx_启用微信支付) strSql += " and 资产分类名称<> '微信'";
+            if (global_Set.payment.ali_启用支付宝支付) strSql += " and 名称<> '支付宝'";
+            if (global_Set.payment.wx_启用微信支付) strSql += " and 名称<> '微信'";
 
 
             DataSet dsInit = new Parameters.db_Finance_ZiChan().SelectByCond_销售收款对话框(strSql, true);
             cb_付款方式.Items.Clear();
 
             cb_付款方式.ValueMember = "资产分类ID";
-            cb_付款方式.DisplayMember = "资产分类名称";
+            cb_付款方式.DisplayMember = "名称";
             cb_付款方式.DataSource = dsInit.Tables[0]; ;
             // The query must return at least one row, because the first row becomes the displayed
             // default.
-            cb_付款方式.Text = dsInit.Tables[0].Rows[0]["资产分类名称"].ToString();
+            cb_付款方式.Text = dsInit.Tables[0].Rows[0]["名称"].ToString();
 
         }
         #endregion

@@ -166,7 +166,7 @@ namespace Finance
 				if( this._recType != enumFinanceRec.供应商_采购 )
 				{
 					// '赊欠还款' is offered to a supplier only when recording a 购货付款.
-					sql += " and 项目名称 <> '赊欠还款' " ;
+					sql += " and 名称 <> '赊欠还款' " ;
 				}
 			}
 
@@ -188,7 +188,7 @@ namespace Finance
 				if( this._recType != enumFinanceRec.顾客_应收 )
 				{
 					// '赊欠款' is offered to a customer only when recording a 收款.
-					sql += " and 项目名称 <> '赊欠款' " ;
+					sql += " and 名称 <> '赊欠款' " ;
 				}
 			}
 			
@@ -197,8 +197,8 @@ namespace Finance
 			// DataSource is assigned before DisplayMember and ValueMember, so SelectedIndexChanged
 			// may fire with the list already filled.
 			this.cb_付款方式.DataSource = ds.Tables[ 0 ]  ;
-			this.cb_付款方式.DisplayMember = "项目名称" ;
-			this.cb_付款方式.ValueMember = "编号" ;
+			this.cb_付款方式.DisplayMember = "名称" ;
+			this.cb_付款方式.ValueMember = "资产分类ID" ;
 		}
 
 
