@@ -15,7 +15,7 @@ namespace Common
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MagicCond));
+            System.Resources.ResourceManager resources = global::Common.Properties.Resources.ResourceManager;
             this.cb_符号 = new Common.MyComboBox();
             this.等于 = new DevComponents.Editors.ComboItem();
             this.大于 = new DevComponents.Editors.ComboItem();

@@ -105,5 +105,25 @@ namespace Enterprise.Tests
             Assert.Equal("楼下", libs.objs[0].备注);
             Assert.Equal("仓库图片1", libs.objs[0].图片编号);
         }
+
+        [Fact]
+        public void ConditionQuery_ContainsConditionOnAColumn_BuildsItsWhere()
+        {
+            using (var dgv = new DataGridView())
+            using (var mq = new MagicQuery())
+            {
+                var col = new DataGridViewTextBoxColumn { DataPropertyName = "品名", HeaderText = "品名", ValueType = typeof(string) };
+                dgv.Columns.Add(col);
+                mq.dgv_Using = dgv;
+                var msg = mq.GetType().GetMethod("getColumnMsg", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mq, new object[] { col });
+                var dialog = Field<Frm_添加条件>(mq, "_Frm_新条件");
+                dialog.DataType = typeof(string);
+                dialog.cb_符号.Text = "包含";
+                dialog.txt_条件值.Text = "笔";
+                mq.GetType().GetMethod("Add_新条件", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mq, new[] { msg });
+                Assert.Equal(" 1=1 and 品名 like '%笔%' ", mq.getWhere());
+                Assert.Equal(" 1=1 ", mq.getHaving());
+            }
+        }
     }
 }
