@@ -125,5 +125,19 @@ namespace Enterprise.Tests
                 Assert.Equal(" 1=1 ", mq.getHaving());
             }
         }
+
+        [Fact]
+        public void DateRange_LastMonthFromItsMenu_RunsFromTheFirstToTheLastDayOfThatMonth()
+        {
+            using (var range = new DateInterval())
+            {
+                range._CurrentDate = new DateTime(2024, 3, 15);
+                var item = Field<ToolStripMenuItem>(range, "Menu_上月");
+                range.GetType().GetMethod("Menu_Main_ItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(range, new object[] { null, new ToolStripItemClickedEventArgs(item) });
+                Assert.Equal("2024-02-01", range._strBeginDate);
+                Assert.Equal("2024-02-29", range._strEndDate);
+            }
+        }
     }
 }
