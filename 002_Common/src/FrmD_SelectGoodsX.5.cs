@@ -363,12 +363,5 @@ namespace Common
         }
 
         #endregion
-
-        /// <summary>The settings button opens the query-style settings; the new style applies at once.</summary>
-        private void btn_设置_Click(object sender, EventArgs e)
-        {
-            if (new FrmD_设置查询方式().ShowDialog() == DialogResult.OK)
-                _queryStyle = Frame.CommonX.LoadReg(DI.UserReg, DI.RegPath, "查询方式", 0);
-        }
     }
 }
