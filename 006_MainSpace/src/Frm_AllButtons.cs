@@ -9,7 +9,6 @@ using Parameters;
 using Common;
 using ItemsSetting;
 using System.Linq;
-using MainSpace.Report;
 
 namespace MainSpace
 {
@@ -53,7 +52,7 @@ namespace MainSpace
             if (panel_Nav.Controls.Count >= 2)
             {
                 Control cur = panel_Nav.Controls[0] as Control;
-                if (cur.Visible && cur.GetType() == typeof(Style1))
+                if (cur.Visible && cur.GetType() == typeof(LabelX))
                 {
                     btn_ItemSet_Click(cur, EventArgs.Empty);
                 }
@@ -103,7 +102,7 @@ namespace MainSpace
 
             // Moving onto a hidden or non-Style1 control still updates _OrderNumber but activates
             // nothing.
-            if (cur.Visible && cur.GetType() == typeof(Style1))
+            if (cur.Visible && cur.GetType() == typeof(LabelX))
             {
                 btn_ItemSet_Click(cur, EventArgs.Empty);
             }

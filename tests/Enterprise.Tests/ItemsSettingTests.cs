@@ -115,6 +115,48 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void CustomerTypes_window_saves_an_added_type()
+        {
+            using (TempDb db = new TempDb())
+            {
+                using (ItemsSetting.Frm_CustomerType frm = new ItemsSetting.Frm_CustomerType())
+                {
+                    frm.Show();
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    dgv.Rows.Add(null, "批发客户", "0.9", "");
+                    frm.AcceptButton.PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+                Parameters.o_CustomerType t = Parameters.biz_CustomerType.Query_oByCond("类型名称='批发客户'");
+                Assert.NotNull(t);
+                Assert.Equal(0.9m, t.折扣);
+            }
+        }
+
+        [Fact]
+        public void DatabaseUpdate_shows_the_stored_and_the_program_version()
+        {
+            using (TempDb db = new TempDb())
+            {
+                string oldVer = Frame.global_Set.sSoftVersion;
+                Frame.global_Set.sSoftVersion = "3.5.2";
+                try
+                {
+                    using (ItemsSetting.Frm_DatabaseUpdate frm = new ItemsSetting.Frm_DatabaseUpdate())
+                    {
+                        frm.Show();
+                        Assert.Equal("1.0", frm.Controls.Find("txt_当前版本", true)[0].Text);
+                        Assert.Equal("3.5", frm.Controls.Find("txt_目标版本", true)[0].Text);
+                    }
+                }
+                finally
+                {
+                    Frame.global_Set.sSoftVersion = oldVer;
+                }
+            }
+        }
+
+        [Fact]
         public void SendMessage_sends_an_sms_through_the_gateway()
         {
             Frame.global_Set.qydm_短信群发 = "person:shop1";
@@ -152,6 +194,11 @@ namespace Enterprise.Tests
             string file = Frame.global_Set.save_log_Path + "Log203001.log";
             Frame.SymmetryCrypt symm = new Frame.SymmetryCrypt(Frame.SymmetryCrypt.SymmetryProvEnum.DES);
             File.WriteAllLines(file, new[] { symm.EncryptString("10:20:30.5-->(销售单保存)") }, Encoding.Default);
+            // xunit's shadow copy moves Frame.dll away from bin/, where its Kernel32 stand-in is.
+            string frameDir = Path.GetDirectoryName(typeof(Frame.LPTControl).Assembly.Location);
+            string lib = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libKernel32.so");
+            if (File.Exists(lib) && !File.Exists(Path.Combine(frameDir, "libKernel32.so")))
+                File.Copy(lib, Path.Combine(frameDir, "libKernel32.so"));
             try
             {
                 using (ItemsSetting.Frm_LogManage frm = new ItemsSetting.Frm_LogManage())
