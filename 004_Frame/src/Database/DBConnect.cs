@@ -968,9 +968,9 @@ namespace Frame.Database
                 object rObj = dbCommandBase.ExecuteScalar();
                 if (rObj != null && rObj.GetType() != typeof(DBNull))
                 {
-                    // This is a direct unbox, so it needs a DateTime scalar. Any other type goes
-                    // to the catch.
-                    uiValue = (DateTime)rObj;
+                    // A DateTime scalar is unboxed; SQLite keeps dates as text, which is read as a
+                    // date. Any other type goes to the catch.
+                    uiValue = rObj is string ? DateTime.Parse((string)rObj) : (DateTime)rObj;
                 }
             }
             catch (Exception exp)
