@@ -182,267 +182,7 @@ namespace Frame.Service1.Web1 {
 
     public partial class Service1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetNewSeaID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("GetNewSeaIDResult")]
-        public string GetNewSeaID(int Number) {
-            object[] results = this.Invoke("GetNewSeaID", new object[] {
-                        Number});
-            return ((string)(results[0]));
-        }
-        
-        public void GetNewSeaIDAsync(int Number, object userState) {
-            this.InvokeAsync("GetNewSeaID", new object[] {
-                        Number}, this.GetNewSeaIDOperationCompleted, userState);
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseGetNewSeaIDCompleted(object handler, object sender, object args) {
-            ((GetNewSeaIDCompletedEventHandler)handler).Invoke(sender, (GetNewSeaIDCompletedEventArgs)args);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetNewSeaIDObjectCell", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("GetNewSeaIDObjectCellResult")]
-        public string GetNewSeaIDObjectCell(int Number, string 用户名密码) {
-            object[] results = this.Invoke("GetNewSeaIDObjectCell", new object[] {
-                        Number,
-                        用户名密码});
-            return ((string)(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseGetNewSeaIDObjectCellCompleted(object handler, object sender, object args) {
-            ((GetNewSeaIDObjectCellCompletedEventHandler)handler).Invoke(sender, (GetNewSeaIDObjectCellCompletedEventArgs)args);
-        }
-        
-        public void GetNewSeaIDObjectCellAsync(int Number, string 用户名密码, object userState) {
-            this.InvokeAsync("GetNewSeaIDObjectCell", new object[] {
-                        Number,
-                        用户名密码}, this.GetNewSeaIDObjectCellOperationCompleted, userState);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Get_QQs", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("Get_QQsResult", DataType="base64Binary")]
-        public byte[] Get_QQs() {
-            object[] results = this.Invoke("Get_QQs", new object[0]);
-            return ((byte[])(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseGet_QQsCompleted(object handler, object sender, object args) {
-            ((Get_QQsCompletedEventHandler)handler).Invoke(sender, (Get_QQsCompletedEventArgs)args);
-        }
-        
-        public void Get_QQsAsync(object userState) {
-            this.InvokeAsync("Get_QQs", new object[0], this.Get_QQsOperationCompleted, userState);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Get_osXHKF", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("Get_osXHKFResult")]
-        public string Get_osXHKF(string MessageKey) {
-            object[] results = this.Invoke("Get_osXHKF", new object[] {
-                        MessageKey});
-            return ((string)(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseGet_osXHKFCompleted(object handler, object sender, object args) {
-            ((Get_osXHKFCompletedEventHandler)handler).Invoke(sender, (Get_osXHKFCompletedEventArgs)args);
-        }
-        
-        public void Get_osXHKFAsync(string MessageKey, object userState) {
-            this.InvokeAsync("Get_osXHKF", new object[] {
-                        MessageKey}, this.Get_osXHKFOperationCompleted, userState);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Add_oXHKF", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("Add_oXHKFResult")]
-        public string Add_oXHKF(string key, string value) {
-            object[] results = this.Invoke("Add_oXHKF", new object[] {
-                        key,
-                        value});
-            return ((string)(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseAdd_oXHKFCompleted(object handler, object sender, object args) {
-            ((Add_oXHKFCompletedEventHandler)handler).Invoke(sender, (Add_oXHKFCompletedEventArgs)args);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Edit_oXHKF", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("Edit_oXHKFResult")]
-        public string Edit_oXHKF(string key, string value) {
-            object[] results = this.Invoke("Edit_oXHKF", new object[] {
-                        key,
-                        value});
-            return ((string)(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseEdit_oXHKFCompleted(object handler, object sender, object args) {
-            ((Edit_oXHKFCompletedEventHandler)handler).Invoke(sender, (Edit_oXHKFCompletedEventArgs)args);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Get_UserCloudServers", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("Get_UserCloudServersResult")]
-        public string Get_UserCloudServers(string UserName, string UsePassword) {
-            object[] results = this.Invoke("Get_UserCloudServers", new object[] {
-                        UserName,
-                        UsePassword});
-            return ((string)(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseGet_UserCloudServersCompleted(object handler, object sender, object args) {
-            ((Get_UserCloudServersCompletedEventHandler)handler).Invoke(sender, (Get_UserCloudServersCompletedEventArgs)args);
-        }
-        
-        public void Get_UserCloudServersAsync(string UserName, string UsePassword, object userState) {
-            this.InvokeAsync("Get_UserCloudServers", new object[] {
-                        UserName,
-                        UsePassword}, this.Get_UserCloudServersOperationCompleted, userState);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Add_CloudUser", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("Add_CloudUserResult")]
-        public string Add_CloudUser(string SoftWareName, string UserName, string UsePassword) {
-            object[] results = this.Invoke("Add_CloudUser", new object[] {
-                        SoftWareName,
-                        UserName,
-                        UsePassword});
-            return ((string)(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseAdd_CloudUserCompleted(object handler, object sender, object args) {
-            ((Add_CloudUserCompletedEventHandler)handler).Invoke(sender, (Add_CloudUserCompletedEventArgs)args);
-        }
-        
-        public void Add_CloudUserAsync(string SoftWareName, string UserName, string UsePassword, object userState) {
-            this.InvokeAsync("Add_CloudUser", new object[] {
-                        SoftWareName,
-                        UserName,
-                        UsePassword}, this.Add_CloudUserOperationCompleted, userState);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Get_CloudUsers", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("Get_CloudUsersResult")]
-        public string Get_CloudUsers(string SoftWareName, string UserName, string UsePassword) {
-            object[] results = this.Invoke("Get_CloudUsers", new object[] {
-                        SoftWareName,
-                        UserName,
-                        UsePassword});
-            return ((string)(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseGet_CloudUsersCompleted(object handler, object sender, object args) {
-            ((Get_CloudUsersCompletedEventHandler)handler).Invoke(sender, (Get_CloudUsersCompletedEventArgs)args);
-        }
-        
-        public void Get_CloudUsersAsync(string SoftWareName, string UserName, string UsePassword, object userState) {
-            this.InvokeAsync("Get_CloudUsers", new object[] {
-                        SoftWareName,
-                        UserName,
-                        UsePassword}, this.Get_CloudUsersOperationCompleted, userState);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Edit_CloudUser", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("Edit_CloudUserResult")]
-        public string Edit_CloudUser(string SoftWareName, string UserName, string UsePassword, string NewUserPassword) {
-            object[] results = this.Invoke("Edit_CloudUser", new object[] {
-                        SoftWareName,
-                        UserName,
-                        UsePassword,
-                        NewUserPassword});
-            return ((string)(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseEdit_CloudUserCompleted(object handler, object sender, object args) {
-            ((Edit_CloudUserCompletedEventHandler)handler).Invoke(sender, (Edit_CloudUserCompletedEventArgs)args);
-        }
-        
-        public void Edit_CloudUserAsync(string SoftWareName, string UserName, string UsePassword, string NewUserPassword, object userState) {
-            this.InvokeAsync("Edit_CloudUser", new object[] {
-                        SoftWareName,
-                        UserName,
-                        UsePassword,
-                        NewUserPassword}, this.Edit_CloudUserOperationCompleted, userState);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Add_CloudServer", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("Add_CloudServerResult")]
-        public string Add_CloudServer(string SoftWareName, string ServerName, string ServerPassword, string Span, string Server, string UserName, string UsePassword) {
-            object[] results = this.Invoke("Add_CloudServer", new object[] {
-                        SoftWareName,
-                        ServerName,
-                        ServerPassword,
-                        Span,
-                        Server,
-                        UserName,
-                        UsePassword});
-            return ((string)(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseAdd_CloudServerCompleted(object handler, object sender, object args) {
-            ((Add_CloudServerCompletedEventHandler)handler).Invoke(sender, (Add_CloudServerCompletedEventArgs)args);
-        }
-        
-        public void Add_CloudServerAsync(string SoftWareName, string ServerName, string ServerPassword, string Span, string Server, string UserName, string UsePassword, object userState) {
-            this.InvokeAsync("Add_CloudServer", new object[] {
-                        SoftWareName,
-                        ServerName,
-                        ServerPassword,
-                        Span,
-                        Server,
-                        UserName,
-                        UsePassword}, this.Add_CloudServerOperationCompleted, userState);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Get_CloudServers", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("Get_CloudServersResult")]
-        public string Get_CloudServers(string SoftWareName, string ServerName, string ServerPassword, string Span, string Server, string UserName, string UsePassword) {
-            object[] results = this.Invoke("Get_CloudServers", new object[] {
-                        SoftWareName,
-                        ServerName,
-                        ServerPassword,
-                        Span,
-                        Server,
-                        UserName,
-                        UsePassword});
-            return ((string)(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseGet_CloudServersCompleted(object handler, object sender, object args) {
-            ((Get_CloudServersCompletedEventHandler)handler).Invoke(sender, (Get_CloudServersCompletedEventArgs)args);
-        }
-        
-        public void Get_CloudServersAsync(string SoftWareName, string ServerName, string ServerPassword, string Span, string Server, string UserName, string UsePassword, object userState) {
-            this.InvokeAsync("Get_CloudServers", new object[] {
-                        SoftWareName,
-                        ServerName,
-                        ServerPassword,
-                        Span,
-                        Server,
-                        UserName,
-                        UsePassword}, this.Get_CloudServersOperationCompleted, userState);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Edit_CloudServer", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Edit_CloudServerResult")]
         public string Edit_CloudServer(string SoftWareName, string ServerName, string ServerPassword, string Span, string Server, string UserName, string UsePassword) {
@@ -473,7 +213,7 @@ namespace Frame.Service1.Web1 {
                         UsePassword}, this.Edit_CloudServerOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Check_ClientCheckNumber", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Check_ClientCheckNumberResult")]
         public string Check_ClientCheckNumber() {
@@ -490,7 +230,7 @@ namespace Frame.Service1.Web1 {
             this.InvokeAsync("Check_ClientCheckNumber", new object[0], this.Check_ClientCheckNumberOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Check_ClientCheck", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Check_ClientCheckResult")]
         public string Check_ClientCheck(string Number) {
@@ -509,7 +249,7 @@ namespace Frame.Service1.Web1 {
                         Number}, this.Check_ClientCheckOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Add_ClientCheck", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Add_ClientCheckResult")]
         public string Add_ClientCheck(string Number, string Date, int CountLimit, string Optional) {
@@ -534,7 +274,7 @@ namespace Frame.Service1.Web1 {
                         Optional}, this.Add_ClientCheckOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Modify_ClientCheck", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Modify_ClientCheckResult")]
         public string Modify_ClientCheck(int EnforceInt, string Number, string Date, int CountLimit, string Optional) {
@@ -561,7 +301,7 @@ namespace Frame.Service1.Web1 {
                         Optional}, this.Modify_ClientCheckOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Get_ClientCheckPWD", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Get_ClientCheckPWDResult")]
         public string Get_ClientCheckPWD() {
@@ -578,7 +318,7 @@ namespace Frame.Service1.Web1 {
             this.InvokeAsync("Get_ClientCheckPWD", new object[0], this.Get_ClientCheckPWDOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GET_WEBJxc", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("GET_WEBJxcResult", DataType="base64Binary")]
         public byte[] GET_WEBJxc(int JxcServerNumber) {
@@ -597,7 +337,7 @@ namespace Frame.Service1.Web1 {
                         JxcServerNumber}, this.GET_WEBJxcOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/AddWEJxc", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("AddWEJxcResult")]
         public string AddWEJxc(string ID, string User, string Computer) {
@@ -620,29 +360,6 @@ namespace Frame.Service1.Web1 {
                         Computer}, this.AddWEJxcOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/EditWEJxc", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("EditWEJxcResult")]
-        public string EditWEJxc(string ID, string User, string Computer) {
-            object[] results = this.Invoke("EditWEJxc", new object[] {
-                        ID,
-                        User,
-                        Computer});
-            return ((string)(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseEditWEJxcCompleted(object handler, object sender, object args) {
-            ((EditWEJxcCompletedEventHandler)handler).Invoke(sender, (EditWEJxcCompletedEventArgs)args);
-        }
-        
-        public void EditWEJxcAsync(string ID, string User, string Computer, object userState) {
-            this.InvokeAsync("EditWEJxc", new object[] {
-                        ID,
-                        User,
-                        Computer}, this.EditWEJxcOperationCompleted, userState);
-        }
-        
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseWebJxc_Client_QueryItemsCompleted(object handler, object sender, object args) {
             ((WebJxc_Client_QueryItemsCompletedEventHandler)handler).Invoke(sender, (WebJxc_Client_QueryItemsCompletedEventArgs)args);
@@ -653,84 +370,12 @@ namespace Frame.Service1.Web1 {
             ((WebJxc_Client_RemoveItemCompletedEventHandler)handler).Invoke(sender, (WebJxc_Client_RemoveItemCompletedEventArgs)args);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/MobileServiceInformation", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("MobileServiceInformationResult", DataType="base64Binary")]
-        public byte[] MobileServiceInformation(string UserName, string UserPassword) {
-            object[] results = this.Invoke("MobileServiceInformation", new object[] {
-                        UserName,
-                        UserPassword});
-            return ((byte[])(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseMobileServiceInformationCompleted(object handler, object sender, object args) {
-            ((MobileServiceInformationCompletedEventHandler)handler).Invoke(sender, (MobileServiceInformationCompletedEventArgs)args);
-        }
-        
-        public void MobileServiceInformationAsync(string UserName, string UserPassword, object userState) {
-            this.InvokeAsync("MobileServiceInformation", new object[] {
-                        UserName,
-                        UserPassword}, this.MobileServiceInformationOperationCompleted, userState);
-        }
-        
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseWebJxc_Client_LoginCompleted(object handler, object sender, object args) {
             ((WebJxc_Client_LoginCompletedEventHandler)handler).Invoke(sender, (WebJxc_Client_LoginCompletedEventArgs)args);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/WebJxc_ConnectInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("WebJxc_ConnectInfoResult", DataType="base64Binary")]
-        public byte[] WebJxc_ConnectInfo() {
-            object[] results = this.Invoke("WebJxc_ConnectInfo", new object[0]);
-            return ((byte[])(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseWebJxc_ConnectInfoCompleted(object handler, object sender, object args) {
-            ((WebJxc_ConnectInfoCompletedEventHandler)handler).Invoke(sender, (WebJxc_ConnectInfoCompletedEventArgs)args);
-        }
-        
-        public void WebJxc_ConnectInfoAsync(object userState) {
-            this.InvokeAsync("WebJxc_ConnectInfo", new object[0], this.WebJxc_ConnectInfoOperationCompleted, userState);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Get_DownLoadURL", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("Get_DownLoadURLResult")]
-        public string Get_DownLoadURL() {
-            object[] results = this.Invoke("Get_DownLoadURL", new object[0]);
-            return ((string)(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseGet_DownLoadURLCompleted(object handler, object sender, object args) {
-            ((Get_DownLoadURLCompletedEventHandler)handler).Invoke(sender, (Get_DownLoadURLCompletedEventArgs)args);
-        }
-        
-        public void Get_DownLoadURLAsync(object userState) {
-            this.InvokeAsync("Get_DownLoadURL", new object[0], this.Get_DownLoadURLOperationCompleted, userState);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Get_TestMsg", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("Get_TestMsgResult")]
-        public string Get_TestMsg() {
-            object[] results = this.Invoke("Get_TestMsg", new object[0]);
-            return ((string)(results[0]));
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RaiseGet_TestMsgCompleted(object handler, object sender, object args) {
-            ((Get_TestMsgCompletedEventHandler)handler).Invoke(sender, (Get_TestMsgCompletedEventArgs)args);
-        }
-        
-        public void Get_TestMsgAsync(object userState) {
-            this.InvokeAsync("Get_TestMsg", new object[0], this.Get_TestMsgOperationCompleted, userState);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/QueryXuanChuan", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("QueryXuanChuanResult", DataType="base64Binary")]
         public byte[] QueryXuanChuan(string 标题, int 软件ID) {
@@ -751,7 +396,7 @@ namespace Frame.Service1.Web1 {
                         软件ID}, this.QueryXuanChuanOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/addXuanChuan", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("addXuanChuanResult")]
         public string addXuanChuan(string 标题, string 序号, string 内部标题, string 图片, string 链接, int 软件ID) {
@@ -780,7 +425,7 @@ namespace Frame.Service1.Web1 {
                         软件ID}, this.addXuanChuanOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/editXuanChuan", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("editXuanChuanResult")]
         public string editXuanChuan(string 标题, string 序号, string 内部标题, string 图片, string 链接, int 软件ID, string 旧标题, int ID) {
@@ -813,7 +458,7 @@ namespace Frame.Service1.Web1 {
                         ID}, this.editXuanChuanOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/querySoftXuanChuan", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("querySoftXuanChuanResult", DataType="base64Binary")]
         public byte[] querySoftXuanChuan(int 软件ID) {
@@ -832,28 +477,12 @@ namespace Frame.Service1.Web1 {
                         软件ID}, this.querySoftXuanChuanOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/querySoftXuanChuanDateTime", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("querySoftXuanChuanDateTimeResult", DataType="base64Binary")]
-        public byte[] querySoftXuanChuanDateTime(int 软件ID, string 查询字符) {
-            object[] results = this.Invoke("querySoftXuanChuanDateTime", new object[] {
-                        软件ID,
-                        查询字符});
-            return ((byte[])(results[0]));
-        }
-        
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseQuerySoftXuanChuanDateTimeCompleted(object handler, object sender, object args) {
             ((querySoftXuanChuanDateTimeCompletedEventHandler)handler).Invoke(sender, (querySoftXuanChuanDateTimeCompletedEventArgs)args);
         }
         
-        public void querySoftXuanChuanDateTimeAsync(int 软件ID, string 查询字符, object userState) {
-            this.InvokeAsync("querySoftXuanChuanDateTime", new object[] {
-                        软件ID,
-                        查询字符}, this.querySoftXuanChuanDateTimeOperationCompleted, userState);
-        }
-        
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Query_SimpleService", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Query_SimpleServiceResult", DataType="base64Binary")]
         public byte[] Query_SimpleService(int 起始, int 显示数量, int 软件键, string 键值类型, [System.Xml.Serialization.XmlIgnoreAttribute()] bool 键值类型Specified, string 键值, string 业务功能, [System.Xml.Serialization.XmlIgnoreAttribute()] bool 业务功能Specified, string 服务名称, [System.Xml.Serialization.XmlIgnoreAttribute()] bool 服务名称Specified) {
@@ -890,7 +519,7 @@ namespace Frame.Service1.Web1 {
                         服务名称Specified}, this.Query_SimpleServiceOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Add_SimpleService", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Add_SimpleServiceResult")]
         public string Add_SimpleService(int 软件键, string 键值类型, string 键值, string 业务功能, string 服务名称) {
@@ -917,7 +546,7 @@ namespace Frame.Service1.Web1 {
                         服务名称}, this.Add_SimpleServiceOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Modify_SimpleService", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Modify_SimpleServiceResult")]
         public string Modify_SimpleService(int ID, int 软件键, string 键值类型, string 键值, string 业务功能, string 服务名称) {
@@ -946,7 +575,7 @@ namespace Frame.Service1.Web1 {
                         服务名称}, this.Modify_SimpleServiceOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Check_WenXinZhiFu", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Check_WenXinZhiFuResult")]
         public bool Check_WenXinZhiFu() {
@@ -963,7 +592,7 @@ namespace Frame.Service1.Web1 {
             this.InvokeAsync("Check_WenXinZhiFu", new object[0], this.Check_WenXinZhiFuOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Get_CardGameServerIP", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Get_CardGameServerIPResult")]
         public string Get_CardGameServerIP() {
@@ -980,7 +609,7 @@ namespace Frame.Service1.Web1 {
             this.InvokeAsync("Get_CardGameServerIP", new object[0], this.Get_CardGameServerIPOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Get_PaySet", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Get_PaySetResult")]
         public string Get_PaySet(int 商家号) {
@@ -999,7 +628,7 @@ namespace Frame.Service1.Web1 {
                         商家号}, this.Get_PaySetOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Get_PaySetPublic_Private", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Get_PaySetPublic_PrivateResult")]
         public string Get_PaySetPublic_Private(int 商家号) {
@@ -1018,7 +647,7 @@ namespace Frame.Service1.Web1 {
                         商家号}, this.Get_PaySetPublic_PrivateOperationCompleted, userState);
         }
         
-        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationValue")]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Get_Reports", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Get_ReportsResult")]
         public os_Reports Get_Reports(int 模板ID) {
