@@ -417,7 +417,7 @@ namespace Frame
 
         /// <summary>
         /// The T-SQL forms the program's SQL uses that SQLite lacks: getdate(), len(), datediff(),
-        /// convert(), table hints (nolock) and the N prefix of text literals.
+        /// convert(), table hints (nolock), the dbo schema and the N prefix of text literals.
         /// </summary>
         static string SqlLite_TSql函数转换(string sql)
         {
@@ -428,7 +428,10 @@ namespace Frame
 
             sql = Regex.Replace(sql, @"\blen\s*\(", "length(", RegexOptions.IgnoreCase);
 
-            sql = Regex.Replace(sql, @"\s*\bwith\s*\(\s*nolock\s*\)|\s*\(\s*nolock\s*\)", "", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\s*\bwith\s*\(\s*(nolock|readuncommitted|repeatableread)\s*\)|\s*\(\s*nolock\s*\)", "", RegexOptions.IgnoreCase);
+
+            // SQLite has no schemas: dbo.Table is Table.
+            sql = Regex.Replace(sql, @"(?<![\w\.])dbo\.", "", RegexOptions.IgnoreCase);
 
             sql = Regex.Replace(sql, @"(?<=[\s,(=<>+]|^)N'", "'");
 

@@ -94,7 +94,7 @@ namespace Enterprise.Tests
         public void RewrittenSql_RunsOnSQLiteThroughDBConnect()
         {
             var db = Connect();
-            Assert.Equal("分仓", db.GetStringValue("select top 1 仓库名称 from Lib with (nolock) where isnull(已停用,0)=0 order by 仓库ID desc"));
+            Assert.Equal("分仓", db.GetStringValue("select top 1 仓库名称 from dbo.Lib with (nolock) where isnull(已停用,0)=0 order by 仓库ID desc"));
             Assert.Equal(1, db.GetIntValue("select sum(isnull(已停用,0)) from Lib"));
             Assert.Equal(7, db.GetIntValue("select datediff(d, getdate()-7, getdate())"));
             Assert.True(Math.Abs((db.GetDateTimeValue("select GetDate()") - DateTime.Now).TotalMinutes) < 1);
