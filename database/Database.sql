@@ -151,7 +151,12 @@ CREATE TABLE "资产信息" (
   "资产类别" TEXT,
   "图片编号" TEXT,
   "备注" TEXT,
-  "停用" INTEGER DEFAULT 0
+  "停用" INTEGER DEFAULT 0,
+  "全称" TEXT,
+  "卡号" TEXT,
+  "联系人" TEXT,
+  "联系电话" TEXT,
+  "删除" INTEGER DEFAULT 0
 );
 
 -- GongYi_Detail (db_GongYi_Detail)
