@@ -125,7 +125,7 @@ namespace Parameters.CaiGou
                     if ((int)enum_库存初始化方式 == 0)
                     {
                         str_msg = Parameters.ShangPin.序列号.SoldalixIn_增减序列号(doc_items_Inx, p.仓库ID,
-                            p.入库方式 == Enum入库方式.采购退货.ToString() ? "-1" : 定义和常量.新增序列号);
+                            p.入库方式 == Enum入库方式.采购退货.ToString() ? "删除" : 定义和常量.新增序列号);
                         if (str_msg != "")
                         {
                             //报错--------
@@ -482,7 +482,7 @@ namespace Parameters.CaiGou
                     // The serial direction is the opposite of the audit: a return adds its serials
                     // back, and a receipt removes them.
                     strP_Msg = Parameters.ShangPin.序列号.SoldalixIn_增减序列号(item, piao.仓库ID,
-                        piao.入库方式 == Enum入库方式.采购退货.ToString() ? 定义和常量.新增序列号 : "-1");
+                        piao.入库方式 == Enum入库方式.采购退货.ToString() ? 定义和常量.新增序列号 : "删除");
                     if (strP_Msg != "")
                     {
                         throw new System.Exception(strP_Msg);
@@ -659,7 +659,7 @@ namespace Parameters.CaiGou
 
                     //执行序列号操作-------
                     strP_Msg2 = Parameters.ShangPin.序列号.SoldalixIn_增减序列号(item, piao.仓库ID,
-                        piao.入库方式 == Enum入库方式.报溢.ToString() ? "-1" : 定义和常量.新增序列号);
+                        piao.入库方式 == Enum入库方式.报溢.ToString() ? "删除" : 定义和常量.新增序列号);
                     if (strP_Msg2 != "")
                     { throw new System.Exception(strP_Msg2); }
                 }
@@ -734,7 +734,7 @@ namespace Parameters.CaiGou
                 { return strP_Msg; }
 
                 strP_Msg = Parameters.ShangPin.序列号.SoldalixIn_增减序列号(item, oPiaoIn.仓库ID,
-                    oPiaoIn.入库方式 == Enum入库方式.报损.ToString() ? "-1" : 定义和常量.新增序列号);
+                    oPiaoIn.入库方式 == Enum入库方式.报损.ToString() ? "删除" : 定义和常量.新增序列号);
                 if (strP_Msg != "")
                 { return strP_Msg; }
             }
