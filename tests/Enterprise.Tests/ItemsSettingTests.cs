@@ -1,8 +1,11 @@
 using System;
+using System.Data;
+using System.Reflection;
 using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -30,6 +33,127 @@ namespace Enterprise.Tests
             });
             th.Start();
             return th;
+        }
+
+        // A fresh SQLite database from the shipped database/Database.sql, reached as the program
+        // reaches it (global_Set names the file, base_db.dbFunction connects).
+        private sealed class TempDb : IDisposable
+        {
+            readonly string dir, oldPath, oldDb;
+
+            public TempDb()
+            {
+                oldPath = Frame.global_Set.AppStartPath;
+                oldDb = Frame.global_Set.sIniDataBase;
+                dir = Path.Combine(Path.GetTempPath(), "its_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                Frame.global_Set.AppStartPath = dir;
+                Frame.global_Set.sIniDataBase = "Database";
+                Frame.global_Set.isAccessDatabase = true;
+                Frame.global_Set.str_单机数据库类型 = "SQLite";
+                using (System.Data.SQLite.SQLiteConnection c = new System.Data.SQLite.SQLiteConnection("Data Source=" + dir + "/Database.db"))
+                {
+                    c.Open();
+                    System.Data.SQLite.SQLiteCommand cmd = c.CreateCommand();
+                    cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql"));
+                    cmd.ExecuteNonQuery();
+                }
+                Assert.True(Frame.Database.base_db.dbFunction.IniConnect(new Frame.Database.ConnectMsg()), Frame.Database.base_db.dbFunction.sErrMsg);
+            }
+
+            public void Dispose()
+            {
+                Frame.Database.base_db.dbFunction.CloseConnect();
+                Frame.global_Set.AppStartPath = oldPath;
+                Frame.global_Set.sIniDataBase = oldDb;
+                System.Data.SQLite.SQLiteConnection.ClearAllPools();
+                try { Directory.Delete(dir, true); } catch { }
+            }
+        }
+
+        // Answers every message box the code under test shows with the given result.
+        private static System.Windows.Forms.Timer AnswerMessageBoxes(DialogResult answer)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Modal && f.GetType().Name == "MessageBoxForm")
+                    {
+                        f.DialogResult = answer;
+                        break;
+                    }
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        [Fact]
+        public void ResetPoints_clears_the_ticked_point_totals_of_every_customer()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三", 积分 = 50m, 累计积分 = 80m, 累计消费金额 = 900m }, ref id));
+
+                using (ItemsSetting.Frm_Choose清空项 frm = new ItemsSetting.Frm_Choose清空项())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.Yes))
+                {
+                    frm.Show();
+                    ((CheckBox)frm.Controls.Find("chk_积分", true)[0]).Checked = true;
+                    ((CheckBox)frm.Controls.Find("chk_累计积分", true)[0]).Checked = true;
+                    ((Button)frm.Controls.Find("btn_积分清零", true)[0]).PerformClick();
+                }
+
+                Parameters.o_Customer c = Parameters.biz_Customer.Query_oByID(id.ToString());
+                Assert.Equal(0m, c.积分);
+                Assert.Equal(0m, c.累计积分);
+                Assert.Equal(900m, c.累计消费金额);
+            }
+        }
+
+        [Fact]
+        public void CustomerTypes_window_saves_an_added_type()
+        {
+            using (TempDb db = new TempDb())
+            {
+                using (ItemsSetting.Frm_CustomerType frm = new ItemsSetting.Frm_CustomerType())
+                {
+                    frm.Show();
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    dgv.Rows.Add(null, "批发客户", "0.9", "");
+                    frm.AcceptButton.PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+                Parameters.o_CustomerType t = Parameters.biz_CustomerType.Query_oByCond("类型名称='批发客户'");
+                Assert.NotNull(t);
+                Assert.Equal(0.9m, t.折扣);
+            }
+        }
+
+        [Fact]
+        public void DatabaseUpdate_shows_the_stored_and_the_program_version()
+        {
+            using (TempDb db = new TempDb())
+            {
+                string oldVer = Frame.global_Set.sSoftVersion;
+                Frame.global_Set.sSoftVersion = "3.5.2";
+                try
+                {
+                    using (ItemsSetting.Frm_DatabaseUpdate frm = new ItemsSetting.Frm_DatabaseUpdate())
+                    {
+                        frm.Show();
+                        Assert.Equal("1.0", frm.Controls.Find("txt_当前版本", true)[0].Text);
+                        Assert.Equal("3.5", frm.Controls.Find("txt_目标版本", true)[0].Text);
+                    }
+                }
+                finally
+                {
+                    Frame.global_Set.sSoftVersion = oldVer;
+                }
+            }
         }
 
         [Fact]
@@ -62,6 +186,37 @@ namespace Enterprise.Tests
 
             th.Join(5000);
             Assert.Equal("密码错", ex.Message);
+        }
+        [Fact]
+        public void LogManage_lists_the_month_logs_and_shows_the_chosen_one()
+        {
+            Directory.CreateDirectory(Frame.global_Set.save_log_Path);
+            string file = Frame.global_Set.save_log_Path + "Log203001.log";
+            Frame.SymmetryCrypt symm = new Frame.SymmetryCrypt(Frame.SymmetryCrypt.SymmetryProvEnum.DES);
+            File.WriteAllLines(file, new[] { symm.EncryptString("10:20:30.5-->(销售单保存)") }, Encoding.Default);
+            // xunit's shadow copy moves Frame.dll away from bin/, where its Kernel32 stand-in is.
+            string frameDir = Path.GetDirectoryName(typeof(Frame.LPTControl).Assembly.Location);
+            string lib = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libKernel32.so");
+            if (File.Exists(lib) && !File.Exists(Path.Combine(frameDir, "libKernel32.so")))
+                File.Copy(lib, Path.Combine(frameDir, "libKernel32.so"));
+            try
+            {
+                using (ItemsSetting.Frm_LogManage frm = new ItemsSetting.Frm_LogManage())
+                {
+                    frm.Show();
+                    ListBox lst = (ListBox)frm.Controls.Find("lst_日志列表", true)[0];
+                    int i = lst.Items.IndexOf("2030年01月 日志 大小：00.10 MB");
+                    Assert.True(i >= 0);
+
+                    lst.SelectedIndex = i;
+
+                    Assert.Contains("10:20:30.5", ((RichTextBox)frm.Controls.Find("txt_日志内容", true)[0]).Text);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }
