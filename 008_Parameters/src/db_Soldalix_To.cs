@@ -188,7 +188,7 @@ namespace Parameters
                 strSql_Select = strSql_Select + " where 调库票ID IN ( select 调库票ID from 调库票 where 调库票ID='" + (ToPiaoID == null ? null : ToPiaoID.Replace("'", "''")) + "' ) ";
             }
             
-            return (DataSet)Frame.Database.base_db.dbFunction.GetDataSet(strSql_Select, Frame.CommonX.const_COLUMN_主表主键, false);
+            return (DataSet)Frame.Database.base_db.dbFunction.GetDataSet(strSql_Select, "调库", false);
         }
 
         public Boolean DeleteByPiao(String str_调库票ID)
