@@ -274,7 +274,8 @@ CREATE TABLE "o_NowLib" (
   "副数量" NUMERIC DEFAULT 0,
   "序列号" TEXT,
   "有效期" DATETIME,
-  "供应商ID" INTEGER DEFAULT 0
+  "供应商ID" INTEGER DEFAULT 0,
+  "平均进价修复时间" DATETIME
 );
 
 -- d_NowLib_serial (db_NowLib_serial)

@@ -673,7 +673,7 @@ GROUP BY 商品ID,品名,规格,单位) AS 进销存 {条件}";
         public bool Update_字段值(string str_修改值, string str_商品id)
         {
             string strSQL = null;
-            strSQL = @"UPDATE Goods SET 最低限价=" + str_修改值 + " WHERE 商品ID =" + str_商品id;
+            strSQL = @"UPDATE Goods SET " + str_修改值 + " WHERE 商品ID =" + str_商品id;
             return dbFunction.ExecuteSQL(strSQL);
         }
 

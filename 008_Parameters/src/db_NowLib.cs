@@ -756,14 +756,14 @@ namespace Parameters
         public decimal SelectByID_库存数量(string str_商品Id)
         {          
 
-            string strSql = "select 库存数量 from o_NowLib where 库存ID = " + str_商品Id;
+            string strSql = "select sum(数量) from o_NowLib where 商品ID = " + str_商品Id;
             decimal num = dbFunction.GetDecimalValue( strSql);
             return num;
         }
         public decimal SelectByID_库存数量(int int_商品ID, int int_仓库ID)
         {
         
-            string strSql = "select 库存数量 from o_NowLib where 商品ID = {商品ID} and 仓库ID={仓库ID}";
+            string strSql = "select 数量 from o_NowLib where 商品ID = {商品ID} and 仓库ID={仓库ID}";
             strSql = strSql.Replace("{商品ID}", int_商品ID.ToString());
             strSql = strSql.Replace("{仓库ID}", int_仓库ID.ToString());
             decimal num = dbFunction.GetDecimalValue( strSql);

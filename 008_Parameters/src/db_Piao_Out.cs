@@ -1529,9 +1529,9 @@ SELECT Piao_Out.品种数 票品种数
 		, isnull(t.明细销售金额,0) 明细销售金额
 		, isnull(t.明细成本金额,0) 明细成本金额
 	FROM Piao_Out WITH(NOLOCK)
-		left join (select piaoID, count(*) 行数, sum(金额) 明细销售金额, sum(成本金额) 明细成本金额
-			from Piao_Out_Detail WITH(NOLOCK) group by piaoID) t on t.piaoID = Piao_Out.ID
-	WHERE Piao_Out.ID = " + ID_销售票.ToString() + " ";
+		left join (select 销售票ID, count(*) 行数, sum(销售金额) 明细销售金额, sum(成本金额) 明细成本金额
+			from hg_Soldalix_Out WITH(NOLOCK) group by 销售票ID) t on t.销售票ID = Piao_Out.销售票ID
+	WHERE Piao_Out.销售票ID = " + ID_销售票.ToString() + " ";
       ds = dbFunction.GetDataSet(strSql);
       if (ds == null || ds.Tables[0].Rows.Count == 0)
       {
@@ -1564,9 +1564,9 @@ SELECT Piao_Out.品种数 票品种数
       }
 
       strSql = @"
-SELECT ID 明细ID, 金额 销售金额
-	FROM Piao_Out_Detail WITH(NOLOCK)
-	WHERE isnull(商品ID,0)=0 and piaoID = " + ID_销售票.ToString();
+SELECT 销售帐ID 明细ID, 销售金额 销售金额
+	FROM hg_Soldalix_Out WITH(NOLOCK)
+	WHERE isnull(商品ID,0)=0 and 销售票ID = " + ID_销售票.ToString();
       ds = dbFunction.GetDataSet(strSql);
       if (ds == null)
       {
@@ -1602,9 +1602,9 @@ SELECT Piao_Out.品种数 票品种数
 		, isnull(t.明细销售金额,0) 明细销售金额
 		, isnull(t.明细成本金额,0) 明细成本金额
 	FROM Piao_Out WITH(NOLOCK)
-		left join (select piaoID, count(*) 行数, sum(金额) 明细销售金额, sum(成本金额) 明细成本金额
-			from Piao_Out_Detail WITH(NOLOCK) group by piaoID) t on t.piaoID = Piao_Out.ID
-	WHERE Piao_Out.ID = " + int_销售票ID.ToString() + " ";
+		left join (select 销售票ID, count(*) 行数, sum(销售金额) 明细销售金额, sum(成本金额) 明细成本金额
+			from hg_Soldalix_Out WITH(NOLOCK) group by 销售票ID) t on t.销售票ID = Piao_Out.销售票ID
+	WHERE Piao_Out.销售票ID = " + int_销售票ID.ToString() + " ";
 
         ds = dbFunction.GetDataSet(strSql);
         if (ds == null)
@@ -1655,7 +1655,7 @@ update  piao_out set
 优惠额=" + s_优惠额 + @",
 收银=" + s_收银 + @",
 付款说明 ='" + (s_付款说明 ?? "").Replace("'", "''") + @"'
-where id= " + str_票ID;
+where 销售票ID= " + str_票ID;
       return dbFunction.ExecuteSQL(strSql); 
     }
 

@@ -443,7 +443,7 @@ namespace Parameters
 		/// <returns></returns>
 		public System.Data.DataSet SelectByCond(string cond)
 		{
-			string sql="select * from hg_Soldalix_Out where " + cond;
+			string sql="select * from hg_Soldalix_Out o where " + cond;
 			return base_db.dbFunction.GetDataSet(sql );
 		}
 

@@ -137,5 +137,27 @@ namespace Enterprise.Tests
             Assert.NotEqual("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = -8, 进价 = 2 }, keep, false));
             Assert.Equal(7m, Stock(g));
         }
+            [Fact]
+        public void SalesOut_Audit_LowersStockAndMarksBill()
+        {
+            int g = AddGoods("钢笔");
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            int c = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "零售顾客", 是否默认顾客 = 1 }, ref c));
+            var bill = new o_Piao_Out { 顾客ID = c, 仓库ID = 1, 销售方式 = "销售出库", 票状态 = "已销售", 票号 = "XS1", 品种数 = 1,
+                日期 = DateTime.Today, 时间 = DateTime.Now, 销售金额 = 15, 收款额 = 15 };
+            int b = 0;
+            Assert.True(biz_Piao_Out.Add(bill, ref b));
+            Assert.True(biz_Soldalix_Out.Add(new o_Soldalix_Out { 销售票ID = b, 序号 = 1, 商品ID = g, 仓库ID = 1, 数量 = 3, 卖价 = 5,
+                销售金额 = 15, 进价 = 2, 成本金额 = 6, 时间 = DateTime.Now }));
+            var pay = new Parameters.XiaoShou.stru_销售收款参数集 { Int_票ID = b, 顾客ID = c, 日期 = DateTime.Today, S收款人 = "admin",
+                deci_收款额 = 15, stru_收款方式 = new Parameters.XiaoShou.stru_销售一种收款信息[0] };
+            Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay));
+            Assert.Equal(7m, Stock(g));
+            var audited = biz_Piao_Out.Query_oByID(b.ToString());
+            Assert.Equal("已审核", audited.票状态);
+            Assert.Equal(6m, audited.成本金额);
+        }
     }
 }

@@ -56,7 +56,7 @@ namespace Parameters.ShangPin
             // The new total is computed from the value read before the update. The average below
             // therefore uses that value plus the change, not a fresh read of the stored total.
             decimal deci_库存总金额 = o基础信息.库存总金额 + deci_增减金额;
-            string sql = "UPDATE 基础信息表 SET 库存总金额=库存总金额+" + deci_增减金额.ToString();
+            string sql = "库存总金额=库存总金额+" + deci_增减金额.ToString();
             if (!new db_Goods().Update_字段值(sql, str_商品Id))
                 return "add by pelnonix 在更新基础信息表【库存总金额】时失败！";
             decimal deci_库存数量 = new db_NowLib().SelectByID_库存数量(str_商品Id);

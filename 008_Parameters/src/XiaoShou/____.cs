@@ -806,7 +806,7 @@ namespace Parameters.XiaoShou
             {
                 return "";
             }
-            var o = (o_HistoryPrice)biz_HistoryPrice.Query_oByCond("商品ID=" + str_商品ID.ToString() + " and 顾客ID=" + str_顾客ID.ToString());
+            var o = (o_HistoryPrice)biz_HistoryPrice.Query_oByCond(" and 商品ID=" + str_商品ID.ToString() + " and 顾客ID=" + str_顾客ID.ToString());
             if (o == null)
             {
                 //新建一个历史价格
