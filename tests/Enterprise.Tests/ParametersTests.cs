@@ -140,7 +140,8 @@ namespace Enterprise.Tests
             [Fact]
         public void SalesOut_Audit_LowersStockAndMarksBill()
         {
-            int g = AddGoods("钢笔");
+            int g = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "钢笔", 单位 = "支", 库存总金额 = 20 }, ref g));
             Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
                 Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
             int c = 0;
