@@ -24,7 +24,7 @@ namespace Finance
 
             // Without the cost and profit permission, the 进价 and 利润 columns are hidden and the
             // print button's text says so.
-            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.Exists("进价利润查看权");
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
 
                      Frame.MyControls.dgvToolButton tb;
             this.lb_Caption.Text = "客户票结算【" + _oCustomer.str_名称 + "】";
@@ -78,7 +78,7 @@ namespace Finance
             }
             #endregion
 
-            FrmD_公共付款对话框 fyz = new FrmD_公共付款对话框(Parameters.enumFinanceRec.现金, null, _oCustomer, jine);
+            FrmD_公共付款对话框 fyz = new FrmD_公共付款对话框(Parameters.enumFinanceRec.顾客_应收, null, _oCustomer, jine);
             fyz._日期 = Common.CommonFuncs.GetServiceDateTime().Date;
             if (fyz.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
                 return;
