@@ -151,7 +151,12 @@ CREATE TABLE "资产信息" (
   "资产类别" TEXT,
   "图片编号" TEXT,
   "备注" TEXT,
-  "停用" INTEGER DEFAULT 0
+  "停用" INTEGER DEFAULT 0,
+  "全称" TEXT,
+  "卡号" TEXT,
+  "联系人" TEXT,
+  "联系电话" TEXT,
+  "删除" INTEGER DEFAULT 0
 );
 
 -- GongYi_Detail (db_GongYi_Detail)
@@ -269,7 +274,8 @@ CREATE TABLE "o_NowLib" (
   "副数量" NUMERIC DEFAULT 0,
   "序列号" TEXT,
   "有效期" DATETIME,
-  "供应商ID" INTEGER DEFAULT 0
+  "供应商ID" INTEGER DEFAULT 0,
+  "平均进价修复时间" DATETIME
 );
 
 -- d_NowLib_serial (db_NowLib_serial)
