@@ -64,7 +64,7 @@ namespace ItemsSetting
         public Frm_售价管理()
         {
             InitializeComponent();
-            this.函数美化(this);
+            FrmBaseFrame.ZoomInit(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -82,13 +82,13 @@ namespace ItemsSetting
                 dgv_售价.Columns["参考售价3"].Visible = false;
                 // Appending to HideColumns keeps the tool button's column chooser from showing
                 // columns hidden here.
-                dgvToolButton3.HideColumns = dgvToolButton3.HideColumns + ",参考售价1,参考售价2,参考售价3";
+                dgvToolButton3.NoShowColumns = dgvToolButton3.NoShowColumns + ",参考售价1,参考售价2,参考售价3";
             }
 
             if (Frame.global_Set.is_售价方案 == "True")
             {
                 dgv_售价.Columns["折扣"].Visible = false;
-                dgvToolButton3.HideColumns = dgvToolButton3.HideColumns + ",折扣";
+                dgvToolButton3.NoShowColumns = dgvToolButton3.NoShowColumns + ",折扣";
             }
 
             cb_是否特价.Text = "全部商品";
@@ -236,7 +236,7 @@ namespace ItemsSetting
 
             sql += " order by 分类 ";
 
-            ds = new Parameters.db_Goods().Get_Data_Set(sql);
+            ds = Frame.Database.base_db.dbFunction.GetDataSet(sql);
 
             // A failed query leaves the table null, which clears the grid and the total, and
             // disables the unsaved-changes checks.
@@ -270,7 +270,7 @@ namespace ItemsSetting
 
             if (!isDgv_数据修改了())
             {
-                zj_Alert("数据并没有修改", "提示");
+                MessageBox.Show("数据并没有修改", "提示");
                 return;
             }
 
@@ -295,7 +295,7 @@ namespace ItemsSetting
 
                 // The cast builds the goods object from its ID string. A null result skips the row
                 // without any message.
-                goods = (Parameters.o_Goods)(goodsId.ToString());
+                goods = Parameters.biz_Goods.Query_oByID(goodsId.ToString());
 
                 if (goods == null)
                 {
@@ -304,18 +304,18 @@ namespace ItemsSetting
 
                 // Every price field is written back, even when only one was edited. An empty or
                 // DBNull cell converts to 0.
-                goods.售价 = Convert.ToDecimal(item.Cells["售价"].Value);
-                goods.参考售价1 = Convert.ToDecimal(item.Cells["参考售价1"].Value);
-                goods.参考售价2 = Convert.ToDecimal(item.Cells["参考售价2"].Value);
-                goods.参考售价3 = Convert.ToDecimal(item.Cells["参考售价3"].Value);
+                goods.零售价 = Convert.ToDecimal(item.Cells["售价"].Value);
+                goods.参考售价 = Convert.ToDecimal(item.Cells["参考售价1"].Value);
+                goods.参考价2 = Convert.ToDecimal(item.Cells["参考售价2"].Value);
+                goods.参考价3 = Convert.ToDecimal(item.Cells["参考售价3"].Value);
                 goods.普通限价 = Convert.ToDecimal(item.Cells["普通限价"].Value);
                 goods.最低限价 = Convert.ToDecimal(item.Cells["最低限价"].Value);
-                goods.商品特价 = Convert.ToDecimal(item.Cells["商品特价"].Value);
-                goods.折扣 = Convert.ToDecimal(item.Cells["折扣"].Value);
+                goods.特价 = Convert.ToDecimal(item.Cells["商品特价"].Value);
+                goods.商品折扣 = Convert.ToDecimal(item.Cells["折扣"].Value);
 
                 // Each row is saved on its own. A failure shows that goods ID and moves on, so
                 // earlier rows stay saved.
-                if (goods.GetUpdateString("售价管理"))
+                if (Parameters.biz_Goods.Modify(goods))
                 {
                     continue;
                 }
@@ -323,7 +323,7 @@ namespace ItemsSetting
                 MessageBox.Show("售价保存失败,商品ID:" + goodsId.ToString());
             }
             // The success message is shown even when some rows failed above.
-            Get_保存信息Alert("数据保存成功");
+            MessageBox.Show("数据保存成功");
             // Clearing the table before re-querying makes isDgv_数据修改了 return false, so the
             // re-query below does not ask again to save rows that were just written.
             _dt_售价 = null;

@@ -22,21 +22,21 @@ namespace ItemsSetting
             {
                 return;
             }
-            Parameters.o_Goods goods = (Parameters.o_Goods) InstanceForm.GetDataSetByCode(num.ToString());
+            Parameters.o_Goods goods = Parameters.biz_Goods.Query_oByID(num.ToString());
             if (goods != null)
             {
                 // Toggles between 1 and 0; any value other than 1 becomes 1.
-                if (goods.特价方式 != 1)
+                if (goods.是否特价商品 != 1)
                 {
-                    goods.特价方式 = 1;
+                    goods.是否特价商品 = 1;
                 }
                 else
                 {
-                    goods.特价方式 = 0;
+                    goods.是否特价商品 = 0;
                 }
                 // The grid is reloaded only when the update succeeds, so a failed toggle still
                 // shows the old row values.
-                if (goods.Update("商品编码"))
+                if (Parameters.biz_Goods.Modify(goods))
                 {
                     this.btn_查询售价.PerformClick();
                 }
@@ -47,7 +47,7 @@ namespace ItemsSetting
             }
             // Reselects the same item after the reload so the cursor stays on the edited row, also
             // when no goods record was found.
-            this.dgv_售价.Find("itemID", num.ToString());
+            Frame.CommFun.SelectEditRow(this.dgv_售价, "itemID", num.ToString());
         }
         private void btn_批量调整折扣_Click(object sender, EventArgs e)
         {
