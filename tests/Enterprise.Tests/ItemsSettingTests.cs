@@ -203,6 +203,50 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void SalePrices_batch_discount_sets_the_member_discount_of_the_ticked_rows()
+        {
+            using (TempDb db = new TempDb())
+            using (ItemsSetting.Frm_售价管理 frm = new ItemsSetting.Frm_售价管理())
+            {
+                frm.Show();
+                DataTable dt = new DataTable();
+                dt.Columns.Add("商品ID", typeof(int));
+                dt.Columns.Add("选择", typeof(bool));
+                dt.Columns.Add("会员折扣", typeof(decimal));
+                dt.Columns.Add("是否修改", typeof(string));
+                dt.Rows.Add(1, true, 1m, "0");
+                dt.Rows.Add(2, false, 1m, "0");
+                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_售价", true)[0];
+                dgv.DataSource = dt;
+
+                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f is ItemsSetting.FrmD_批量设置折扣)
+                        {
+                            f.Controls.Find("txt_浮动比例", true)[0].Text = "0.85";
+                            ((Button)f.AcceptButton).PerformClick();
+                            break;
+                        }
+                        if (f.Modal && f.GetType().Name == "MessageBoxForm")
+                        {
+                            f.DialogResult = DialogResult.OK;
+                            break;
+                        }
+                    }
+                };
+                t.Start();
+                ((Button)frm.Controls.Find("btn_批量调整折扣", true)[0]).PerformClick();
+                t.Dispose();
+
+                Assert.Equal(0.85m, Convert.ToDecimal(dgv.Rows[0].Cells["会员折扣"].Value));
+                Assert.Equal(1m, Convert.ToDecimal(dgv.Rows[1].Cells["会员折扣"].Value));
+            }
+        }
+
+        [Fact]
         public void SendMessage_sends_an_sms_through_the_gateway()
         {
             Frame.global_Set.qydm_短信群发 = "person:shop1";
