@@ -284,11 +284,6 @@ namespace Enterprise.Tests
             string file = Frame.global_Set.save_log_Path + "Log203001.log";
             Frame.SymmetryCrypt symm = new Frame.SymmetryCrypt(Frame.SymmetryCrypt.SymmetryProvEnum.DES);
             File.WriteAllLines(file, new[] { symm.EncryptString("10:20:30.5-->(销售单保存)") }, Encoding.Default);
-            // xunit's shadow copy moves Frame.dll away from bin/, where its Kernel32 stand-in is.
-            string frameDir = Path.GetDirectoryName(typeof(Frame.LPTControl).Assembly.Location);
-            string lib = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libKernel32.so");
-            if (File.Exists(lib) && !File.Exists(Path.Combine(frameDir, "libKernel32.so")))
-                File.Copy(lib, Path.Combine(frameDir, "libKernel32.so"));
             try
             {
                 using (ItemsSetting.Frm_LogManage frm = new ItemsSetting.Frm_LogManage())
