@@ -71,5 +71,26 @@ namespace Enterprise.Tests
             Assert.IsType<MainSpace.Frm_票忙状态列表>(ic);
             ((System.Windows.Forms.Form)ic).Dispose();
         }
+
+        /// <summary>
+        /// F2's screen lock: it will not close until the current operator's password is given.
+        /// </summary>
+        [Fact]
+        public void ScreenLock_ClosesOnlyWithTheOperatorsPassword()
+        {
+            global_Set.sNowOperatorID = "1";
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var t = typeof(MainSpace.Frm_屏幕锁定);
+            using (var f = new MainSpace.Frm_屏幕锁定())
+            {
+                f.Show();
+                f.Close();
+                Assert.True(f.Visible);
+
+                ((System.Windows.Forms.Control)t.GetField("txt_Old", flags).GetValue(f)).Text = "";
+                t.GetMethod("btn_解除锁定_Click", flags).Invoke(f, new object[] { f, EventArgs.Empty });
+                Assert.False(f.Visible);
+            }
+        }
     }
 }
