@@ -167,7 +167,7 @@ namespace Stock
             // 
             // 仓库ID
             // 
-            this.仓库ID.DataPropertyName = "编号";
+            this.仓库ID.DataPropertyName = "仓库ID";
             this.仓库ID.HeaderText = "编号";
             this.仓库ID.Name = "编号";
             this.仓库ID.Visible = false;

@@ -128,20 +128,8 @@ namespace Stock
             ((MyComboBox)comboBox).Add_Space = value;
         }
 
-        internal static void SetAllowDown(object comboBox, bool value)
-        {
-            ((MyComboBox)comboBox).allowDown = value;
-        }
 
-        internal static void SetAllowEnter(object comboBox, bool value)
-        {
-            ((MyComboBox)comboBox).allowEnter = value;
-        }
 
-        internal static void SetAllowUp(object comboBox, bool value)
-        {
-            ((MyComboBox)comboBox).allowUp = value;
-        }
 
         internal static void SetContentType(object comboBox, EnumContentType contentType)
         {
@@ -220,10 +208,6 @@ namespace Stock
         /// <summary>
         /// 0 means no length limit. A negative value throws ArgumentOutOfRangeException.
         /// </summary>
-        internal static void SetMaxLength(object comboBox, int length)
-        {
-            ((ComboBox)comboBox).MaxLength = length;
-        }
 
         internal static void SetComboBoxExStyle(object comboBox, eDotNetBarStyle style)
         {

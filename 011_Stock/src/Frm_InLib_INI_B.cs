@@ -16,79 +16,6 @@ namespace Stock
     public partial class Frm_InLib_INI_B : FrmBaseSizeFrame
     {
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Panel panel_Bottom;
-        private DevComponents.DotNetBar.ButtonX btn_删除单据;
-        private DevComponents.DotNetBar.ButtonX btn_打印入库单;
-        private DevComponents.DotNetBar.ButtonX btn_审核入库;
-        private Frame.MyControls.dgvToolButton dgvToolButton_表格设置;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip_商品菜单;
-        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_显示图片;
-        private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.Panel ImgPanel_Center;
-        private System.Windows.Forms.DataGridView dgv_Main;
-        private System.Windows.Forms.Panel panel_PicTop;
-        private Frame.TextNumBox txt_单据号;
-        private System.Windows.Forms.Label lb_单据号标示;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_日期;
-        private System.Windows.Forms.Label label4;
-        private Frame.MyControls.LableLine txt_票号;
-        private Frame.MyControls.LableLine txt_日期;
-        private Frame.MyControls.LableLine lb_单据号;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
-        private Common.MyComboBox cb_仓库;
-        private Frame.MyControls.LableLine txt_仓库;
-        private System.Windows.Forms.Panel panel10;
-        private System.Windows.Forms.PictureBox pic_Left;
-        private System.Windows.Forms.Panel panel7;
-        private System.Windows.Forms.PictureBox pic_Right;
-        private System.Windows.Forms.Panel panel14;
-        private Frame.MyControls.LableLine txt_金额;
-        private DevComponents.DotNetBar.ButtonX btn_商品菜单;
-        private Common.btn_SmallDoc btn_小资料;
-        private Common.MyComboBox cb_备注;
-        private System.Windows.Forms.PictureBox pic_RightBottom;
-        private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.PictureBox pic_LeftBottom;
-        private Frame.MyControls.LableLine txt_备注;
-        private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.Label label3;
-        private Frame.MyControls.LableLine txt_数量;
-        private Frame.MyControls.LableLine txt_品种;
-        private System.Windows.Forms.Label lb_金额;
-        private System.Windows.Forms.PictureBox pic_Bottom;
-        private System.Windows.Forms.Panel panel13;
-        private System.Windows.Forms.Label lb_PiaoTitle;
-        private Frame.MyControls.LableLine lableLine2;
-        private Frame.MyControls.LableLine lableLine1;
-        private System.Windows.Forms.PictureBox pic_RightTop;
-        private System.Windows.Forms.PictureBox pic_LeftTop;
-        private System.Windows.Forms.PictureBox pic_Top;
-        private DevComponents.DotNetBar.ButtonX btn_打印价签;
-        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_按金额计算单价;
-        private System.Windows.Forms.ToolStripMenuItem 上移ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 下移ToolStripMenuItem;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 入库帐ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 入库票ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商品ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商家编码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品名;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 分类;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 规格;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 单位;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 进价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 金额;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 副数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 副单位;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品牌;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 条码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商品备注;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 备注;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 空白;
-        private System.Windows.Forms.DataGridViewButtonColumn btn_删除行;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 序号;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 要保存吗;
 
         public string _WindowState = "Normal";
         public string _PiaoInID = "";
@@ -99,7 +26,7 @@ namespace Stock
         bool _IsHave_单据审核权 = false;
         bool _Is_InitOk = false;
         private string _PiaoType = "";
-        My_System.BusyState_功能 _myBusyState;
+        Parameters.My_System.BusyState_功能 _myBusyState;
         /// <summary>
         /// -1 means no row is being edited.
         /// </summary>

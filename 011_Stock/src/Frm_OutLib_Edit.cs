@@ -24,7 +24,7 @@ namespace Stock
 	/// slip objects, the user's permission flags, the recycle bin of deleted grid rows and the log
 	/// of user edits.
 	/// </summary>
-	public class Frm_OutLib_Edit : Frame.FrmBaseSizeFrame
+	public partial class Frm_OutLib_Edit : Frame.FrmBaseSizeFrame
 	{
 		#region 窗体变量
 		/// <summary>

@@ -399,7 +399,10 @@ namespace Stock
 
         internal static void SetFocusHighlightEnabled(object control, bool value)
         {
-            ((DevComponents.Editors.VisualControlBase)control).FocusHighlightEnabled = value;
+            if (control is DevComponents.DotNetBar.Controls.TextBoxX)
+                ((DevComponents.DotNetBar.Controls.TextBoxX)control).FocusHighlightEnabled = value;
+            else
+                ((DevComponents.Editors.VisualControlBase)control).FocusHighlightEnabled = value;
         }
 
         internal static void SetDateFormat(object input, DevComponents.Editors.eDateTimePickerFormat format)

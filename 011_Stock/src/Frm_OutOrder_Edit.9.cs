@@ -411,13 +411,6 @@ namespace Stock
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetControls(object e)
-        {
-            // Returns the live collection; adding to it changes the control's children.
-            return ((Control)e).Controls;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AddControl(object e, object o)
         {
             ((Control.ControlCollection)e).Add((Control)o);
@@ -427,12 +420,6 @@ namespace Stock
         internal static void SetControlAutoSize(object e, bool o)
         {
             ((Control)e).AutoSize = o;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object e, object o)
-        {
-            ((Control)e).Name = (string)o;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -517,12 +504,6 @@ namespace Stock
         internal static object GetTextBoxBorder(object e)
         {
             return ((DevComponents.DotNetBar.Controls.TextBoxX)e).Border;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetFocusHighlightEnabled(object e, bool o)
-        {
-            ((DevComponents.DotNetBar.Controls.TextBoxX)e).FocusHighlightEnabled = o;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -10,7 +10,7 @@ using Common;
 
 namespace Stock
 {
-	public class Frm_分批盘点 : Frame.FrmBaseSizeFrame
+	public partial class Frm_分批盘点 : Frame.FrmBaseSizeFrame
 	{
 		
 		private Parameters.o_PanDianPi _oPanDianPi;

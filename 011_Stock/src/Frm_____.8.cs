@@ -14,7 +14,6 @@ namespace Stock
 
         o_Lib _oLib;
         o_PanDian _oPanDian;
-        o_PanDianPi _oPanDianPi;
         /// <summary>
         /// This is read-only access to the batch. It is null after an empty new batch is deleted on
         /// close, or when loading found no batch.
@@ -31,7 +30,6 @@ namespace Stock
 
         System.Windows.Forms.Label _lb_Cur;
 
-        private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.TabStrip tab_Libs;
         private DevComponents.DotNetBar.TabControl tabC_Main;
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel1;
@@ -44,7 +42,6 @@ namespace Stock
         private DevComponents.DotNetBar.ButtonX btn_录入盘点数;
         private DevComponents.DotNetBar.ButtonX btn_新建批盘点;
         private DevComponents.DotNetBar.LabelX labelX2;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_Main;
         private Frame.MyControls.dgvToolButton btn_工具;
         private Frame.TextBoxLine txt_合计;
         private System.Windows.Forms.Label lb_合计;
@@ -54,7 +51,6 @@ namespace Stock
         private System.Windows.Forms.Label lb_ColorFirst;
         private DevComponents.DotNetBar.ButtonX btn_保存盘点表;
         private System.Windows.Forms.CheckBox chk_显示无差异行;
-        private DevComponents.DotNetBar.LabelX lb_保存提示;
         private System.Windows.Forms.Panel panel_Libs;
         private DevComponents.DotNetBar.Controls.DataGridViewX dgv_PiInf;
         private System.Windows.Forms.Panel panel_汇总批信息;
@@ -81,7 +77,6 @@ namespace Stock
         private Frame.MyControls.dgvToolButton dgvToolButton1;
         private System.Windows.Forms.Label label1;
         private Frame.TextBoxLine txt_明细合计;
-        private DevComponents.DotNetBar.ButtonX btn_打印盘点表;
         private DevComponents.DotNetBar.ButtonX btn_打印复盘表;
         private System.Windows.Forms.Panel panel_A3;
         private DevComponents.DotNetBar.ButtonX btn_刷新全部库存明细;
@@ -118,21 +113,12 @@ namespace Stock
         private System.Windows.Forms.DataGridViewTextBoxColumn 全部盘点数量;
         private System.Windows.Forms.DataGridViewTextBoxColumn 全部差异数量;
         private System.Windows.Forms.DataGridViewTextBoxColumn 全部操作员;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 盘点明细ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 盘点批ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商品ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 供应商ID;
         private System.Windows.Forms.DataGridViewTextBoxColumn 品名;
         private System.Windows.Forms.DataGridViewTextBoxColumn 品牌;
         private System.Windows.Forms.DataGridViewTextBoxColumn 规格;
         private System.Windows.Forms.DataGridViewTextBoxColumn 单位;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 批号;
         private System.Windows.Forms.DataGridViewTextBoxColumn 条码;
         private System.Windows.Forms.DataGridViewTextBoxColumn 供应商;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 库存数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 盘点数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 差异数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 操作员;
         private System.Windows.Forms.DataGridViewTextBoxColumn 商品备注;
         private System.Windows.Forms.DataGridViewTextBoxColumn 副单位比率;
         private System.Windows.Forms.DataGridViewTextBoxColumn 修改标志;
