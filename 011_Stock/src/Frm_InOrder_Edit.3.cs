@@ -265,5 +265,11 @@ namespace Stock
         }
 
         public o_Piao_In_Order _oPiaoInOrderA { get { return _oPiaoInOrder; } }
+        // hidden string: read from the obfuscator's string table
+        private static string GetString(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+        }
+
     }
 }

@@ -184,5 +184,11 @@ namespace Stock
             }
             row.Cells[GetString(8514)].Value = discount;
         }
+        // hidden string: read from the obfuscator's string table
+        private static string GetString(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+        }
+
     }
 }

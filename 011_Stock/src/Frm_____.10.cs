@@ -208,5 +208,11 @@ namespace Stock
                 }
             }
         }
+        // hidden string: read from the obfuscator's string table
+        private static string GetText(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+        }
+
     }
 }

@@ -355,5 +355,11 @@ namespace Stock
         #endregion
 
 
+        // hidden string: read from the obfuscator's string table
+        private static string GetString(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+        }
+
     }
 }
