@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Frame;
 using Common;
 using RightManage;
-using DataQuery;
 using System.Drawing;
 
 namespace Stock
@@ -63,22 +62,22 @@ namespace Stock
             this.cb_添加同一商品方式.Text = global_Set.addGoodsType;
 
             // The hotkey table must be loaded from PosKey before any get call below reads from it.
-            p.init(global_Set.PosKey);
+            p.initDic(global_Set.PosKey);
 
-            txt_收款.Text = p.get("收款").ToString();
-            txt_改数量.Text = p.get("改数量").ToString();
-            txt_改单价.Text = p.get("改单价").ToString();
-            txt_全清.Text = p.get("全清").ToString();
-            txt_钱箱.Text = p.get("打开钱箱").ToString();
-            txt_挂单.Text = p.get("挂单").ToString();
-            txt_顾客.Text = p.get("调用顾客").ToString();
-            txt_POS设置.Text = p.get("POS设置").ToString();
-            txt_反审核.Text = p.get("反审核").ToString();
-            txt_赠品.Text = p.get("录赠").ToString();
-            txt_调单.Text = p.get("调单").ToString();
-            txt_重打.Text = p.get("重打小票").ToString();
-            txt_删除.Text = p.get("删除小票").ToString();
-            txt_切换退货状态.Text = p.get("退货状态").ToString();
+            txt_收款.Text = p.getKey("收款").ToString();
+            txt_改数量.Text = p.getKey("改数量").ToString();
+            txt_改单价.Text = p.getKey("改单价").ToString();
+            txt_全清.Text = p.getKey("全清").ToString();
+            txt_钱箱.Text = p.getKey("打开钱箱").ToString();
+            txt_挂单.Text = p.getKey("挂单").ToString();
+            txt_顾客.Text = p.getKey("调用顾客").ToString();
+            txt_POS设置.Text = p.getKey("POS设置").ToString();
+            txt_反审核.Text = p.getKey("反审核").ToString();
+            txt_赠品.Text = p.getKey("录赠").ToString();
+            txt_调单.Text = p.getKey("调单").ToString();
+            txt_重打.Text = p.getKey("重打小票").ToString();
+            txt_删除.Text = p.getKey("删除小票").ToString();
+            txt_切换退货状态.Text = p.getKey("退货状态").ToString();
 
             // Start with no colour so that a setting that was never saved shows as unset. The
             // reads below only replace this when a value is stored.
@@ -94,12 +93,12 @@ namespace Stock
             }
 
             // An empty default means the colour was never saved, so it is skipped.
-            string v = (string)ReadSetting("POS", "Setting", "BackColor", "");
+            string v = Frame.CommonX.LoadReg("POS", "Setting", "BackColor", "");
             if (v != "")
             {
                 color_背景色.SelectedColor = Color.FromArgb(getColorInt(v, "R4C2"), getColorInt(v, "R16C2"), getColorInt(v, "R28C2"), getColorInt(v, "R40C2"));
             }
-            v = (string)ReadSetting("POS", "Setting", "ForeColor", "");
+            v = Frame.CommonX.LoadReg("POS", "Setting", "ForeColor", "");
             if (v != "")
             {
                 color_字体颜色.SelectedColor = Color.FromArgb(getColorInt(v, "R4C2"), getColorInt(v, "R16C2"), getColorInt(v, "R28C2"), getColorInt(v, "R40C2"));
@@ -107,7 +106,7 @@ namespace Stock
 
             // Each saved name marks the rows whose column name matches it exactly. Names that
             // match no row are ignored, and repeated names just set the same cell again.
-            string[] w = ((string)ReadSetting("POS", "Setting", "HideColumn", "")).Split(',');
+            string[] w = (Frame.CommonX.LoadReg("POS", "Setting", "HideColumn", "")).Split(',');
             foreach (string x in w)
             {
                 for (int i = 0; i < dgv_隐藏列.RowCount; i++)

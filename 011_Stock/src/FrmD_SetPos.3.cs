@@ -91,34 +91,34 @@ namespace Stock
             Frame.global_Set.str_界面放大倍数 = this.cb_界面放大.Text;
             // Each SetKey call pairs a stored key name with the text of one shortcut box.
             POSGlobalKey key = new POSGlobalKey();
-            key.SetKey("相同商品合并", this.txt_收款.Text);
-            key.SetKey("批发\\销售", this.txt_顾客.Text);
-            key.SetKey("电子秤设置", this.txt_挂单.Text);
-            key.SetKey("打印前", this.txt_钱箱.Text);
-            key.SetKey("备注", this.txt_全清.Text);
-            key.SetKey("备注2", this.txt_改数量.Text);
-            key.SetKey("备注3", this.txt_改单价.Text);
-            key.SetKey("备注4", this.txt_删除.Text);
-            key.SetKey("返回", this.txt_重打.Text);
-            key.SetKey("确认", this.txt_调单.Text);
-            key.SetKey("折扣", this.txt_赠品.Text);
-            key.SetKey("备注5", this.txt_反审核.Text);
-            key.SetKey("电子秤设置", this.txt_POS设置.Text);
-            key.SetKey("退货", this.txt_切换退货状态.Text);
-            Frame.global_Set.PosKey = key.key;
+            key.SetKey("收款", this.txt_收款.Text);
+            key.SetKey("调用顾客", this.txt_顾客.Text);
+            key.SetKey("挂单", this.txt_挂单.Text);
+            key.SetKey("打开钱箱", this.txt_钱箱.Text);
+            key.SetKey("全清", this.txt_全清.Text);
+            key.SetKey("改数量", this.txt_改数量.Text);
+            key.SetKey("改单价", this.txt_改单价.Text);
+            key.SetKey("删除小票", this.txt_删除.Text);
+            key.SetKey("重打小票", this.txt_重打.Text);
+            key.SetKey("调单", this.txt_调单.Text);
+            key.SetKey("录赠", this.txt_赠品.Text);
+            key.SetKey("反审核", this.txt_反审核.Text);
+            key.SetKey("POS设置", this.txt_POS设置.Text);
+            key.SetKey("退货状态", this.txt_切换退货状态.Text);
+            Frame.global_Set.PosKey = key.getSaveStr();
             // Global settings are saved before the ini writes. If one of the writes below fails,
             // these settings stay saved and the dialog stays open.
             Frame.global_Set.Save();
             // An unselected colour is stored as an empty string rather than the text of
             // Color.Empty.
             string backColor = (this.color_背景色.SelectedColor != Color.Empty) ? this.color_背景色.SelectedColor.ToString() : "";
-            if (!Common.IniFile.WriteValue("PosSet", "Pos", "BackColor", backColor))
+            if (!Frame.CommonX.SaveReg("POS", "Setting", "BackColor", backColor))
             {
                 MessageBox.Show("保存背景色失败");
                 return;
             }
             string foreColor = (this.color_字体颜色.SelectedColor != Color.Empty) ? this.color_字体颜色.SelectedColor.ToString() : "";
-            if (!Common.IniFile.WriteValue("PosSet", "Pos", "ForeColor", foreColor))
+            if (!Frame.CommonX.SaveReg("POS", "Setting", "ForeColor", foreColor))
             {
                 MessageBox.Show("保存字体颜色失败");
                 return;
@@ -135,7 +135,7 @@ namespace Stock
             }
             // The trailing comma is removed. If no rows are checked, an empty string is stored.
             hiddenColumns = hiddenColumns.TrimEnd(new char[] { ',' });
-            if (!Common.IniFile.WriteValue("PosSet", "Pos", "HiddenColumns", hiddenColumns))
+            if (!Frame.CommonX.SaveReg("POS", "Setting", "HideColumn", hiddenColumns))
             {
                 MessageBox.Show("保存隐藏列失败");
                 return;
@@ -182,7 +182,7 @@ namespace Stock
             try
             {
                 POSGlobalKey key = new POSGlobalKey();
-                str = key.GetKeyText(str);
+                str = key.keyConver(str);
             }
             catch (Exception exception)
             {
@@ -240,6 +240,21 @@ namespace Stock
             list.Add(this.txt_POS设置);
             list.Add(this.txt_切换退货状态);
             return list;
+        }
+
+        /// <summary>
+        /// 当前获得焦点的快捷键输入框
+        /// </summary>
+        private TextBox getTextBox()
+        {
+            foreach (TextBox box in this.getTextBoxList())
+            {
+                if (box.Focused)
+                {
+                    return box;
+                }
+            }
+            return null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -139,7 +139,7 @@ namespace Stock
         private void initKey()
         {
             //POS快捷键
-            _postKey.fromOld(Frame.global_Set.PosKey);
+            _postKey.initDic(Frame.global_Set.PosKey);
 
             List<ButtonX> btns = getButtonXList();
             foreach (ButtonX cbn in btns)

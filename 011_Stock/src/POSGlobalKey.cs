@@ -39,6 +39,14 @@ namespace Stock
         }
 
         /// <summary>
+        /// 设置按钮快捷键
+        /// </summary>
+        public void SetKey(string str_按钮名称, string str_快捷键)
+        {
+            dic[str_按钮名称] = str_快捷键;
+        }
+
+        /// <summary>
         /// 获取保存顺序格式
         /// </summary>
         /// <returns></returns>

@@ -7,16 +7,17 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// 011_Stock: the POS cash-drawer password dialogs and the POS hot-key table.
+    /// 011_Stock: the POS settings (hot keys), the cash-drawer password dialogs and the hot-key table.
     /// </summary>
     public class StockTests : IDisposable
     {
-        readonly string dir, oldPath, oldPwd;
+        readonly string dir, oldPath, oldPwd, oldKeys;
 
         public StockTests()
         {
             oldPath = global_Set.AppStartPath;
             oldPwd = global_Set.str_弹出钱箱密码;
+            oldKeys = global_Set.PosKey;
             dir = Path.Combine(Path.GetTempPath(), "st_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             global_Set.AppStartPath = dir;
@@ -26,6 +27,7 @@ namespace Enterprise.Tests
         {
             global_Set.AppStartPath = oldPath;
             global_Set.str_弹出钱箱密码 = oldPwd;
+            global_Set.PosKey = oldKeys;
             try { Directory.Delete(dir, true); } catch { }
         }
 
@@ -117,5 +119,42 @@ namespace Enterprise.Tests
             Assert.Equal("", loaded.getKey("全清"));
             Assert.Equal("挂单", loaded.get按钮名称("F6"));
         }
-    }
+    
+        [Fact]
+        public void PosSettings_saves_the_hot_keys_and_loads_them_back()
+        {
+            using (Form frm = new Stock.FrmD_SetPos())
+            using (Timer t = AnswerMessageBoxes())
+            {
+                frm.Show();
+                Type(frm, "txt_收款", "F5");
+                Type(frm, "txt_挂单", "F6");
+                Type(frm, "txt_全清", "F7");
+                Ok(frm);
+            }
+            Assert.Equal("", global_Set.LoadAll_LocalSetting());
+            using (Form frm = new Stock.FrmD_SetPos())
+            {
+                frm.Show();
+                Assert.Equal("F5", frm.Controls.Find("txt_收款", true)[0].Text);
+                Assert.Equal("F6", frm.Controls.Find("txt_挂单", true)[0].Text);
+                Assert.Equal("F7", frm.Controls.Find("txt_全清", true)[0].Text);
+            }
+        }
+
+        [Fact]
+        public void PosSettings_refuses_the_same_hot_key_twice()
+        {
+            global_Set.PosKey = "";
+            using (Form frm = new Stock.FrmD_SetPos())
+            using (Timer t = AnswerMessageBoxes())
+            {
+                frm.Show();
+                Type(frm, "txt_收款", "F5");
+                Type(frm, "txt_挂单", "F5");
+                Ok(frm);
+            }
+            Assert.Equal("", global_Set.PosKey);
+        }
+}
 }
