@@ -163,10 +163,10 @@ namespace Stock
             // The stock rows are matched on the serial's goods and warehouse. Under cost
             // accounting they must also share its purchase price, so only batches at that cost are
             // listed.
-            string strSQL库存条件 = " GoodsID = " + obj序列.商品ID.ToString() + " and StorageID = " + obj序列.仓库ID.ToString();
+            string strSQL库存条件 = " and 商品ID = " + obj序列.商品ID.ToString() + " and 仓库ID = " + obj序列.仓库ID.ToString();
             if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
             {
-                strSQL库存条件 = strSQL库存条件 + " and PrimeCost = " + obj序列.进价.ToString();
+                strSQL库存条件 = strSQL库存条件 + " and 进价 = " + obj序列.进价.ToString();
             }
             strSQL库存条件 = strSQL库存条件 + " and DelFlag = 0";
             DataSet ds = (new Parameters.db_NowLib()).get_序列号管理(strSQL库存条件);
