@@ -281,12 +281,12 @@ namespace Finance
 
         private void btn_银行设置_Click(object sender, EventArgs e)
         {            
-            if (Parameters.biz_Right.os_NowOperatorRights.IsHaveRights("frmM_ZiChan_Brower4", "FrmGuoSoldalixInfo"))
+            if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "银行账号"))
             {
                 // The chosen payment method is kept so it can be restored after the bank list is
                 // reloaded.
                 string fuban = cb_付款方式.Text;
-                ItemsSetting.Frm_ZiChan h = new ItemsSetting.Frm_ZiChan();                
+                Common.FrmD_InputZiChan h = new Common.FrmD_InputZiChan();                
                 h.ShowDialog();
                 cb_付款方式.g_ColumnColse();
                 cb_付款方式.Text = fuban;
