@@ -430,8 +430,8 @@ namespace Frame
 
             sql = Regex.Replace(sql, @"\s*\bwith\s*\(\s*(nolock|readuncommitted|repeatableread)\s*\)|\s*\(\s*nolock\s*\)", "", RegexOptions.IgnoreCase);
 
-            // SQLite has no schemas: dbo.Table is Table.
-            sql = Regex.Replace(sql, @"(?<![\w\.])dbo\.", "", RegexOptions.IgnoreCase);
+            // SQLite has no schemas: dbo.Table and [dbo].[Table] are Table and [Table].
+            sql = Regex.Replace(sql, @"(?<![\w\.])(?:dbo|\[dbo\])\.", "", RegexOptions.IgnoreCase);
 
             sql = Regex.Replace(sql, @"(?<=[\s,(=<>+]|^)N'", "'");
 

@@ -95,7 +95,7 @@ namespace Enterprise.Tests
         {
             var db = Connect();
             Assert.Equal("分仓", db.GetStringValue("select top 1 仓库名称 from dbo.Lib with (nolock) where isnull(已停用,0)=0 order by 仓库ID desc"));
-            Assert.Equal(1, db.GetIntValue("select sum(isnull(已停用,0)) from Lib"));
+            Assert.Equal(1, db.GetIntValue("select sum(isnull(已停用,0)) from [dbo].[Lib]"));
             Assert.Equal(7, db.GetIntValue("select datediff(d, getdate()-7, getdate())"));
             Assert.True(Math.Abs((db.GetDateTimeValue("select GetDate()") - DateTime.Now).TotalMinutes) < 1);
             Assert.Equal("2024-05-06", db.GetStringValue("select convert(varchar(10), '2024-05-06 10:11:12', 120)"));

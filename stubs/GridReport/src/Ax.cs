@@ -52,6 +52,8 @@ namespace AxgrdesLib
     public class AxGRDesigner : Control, ISupportInitialize
     {
         public AxHost.State OcxState { get; set; }
+        /// <summary>The report being designed.</summary>
+        public grproLib.GridppReport Report { get; set; }
         public bool ShowToolbar { get; set; }
         public bool ShowExplorer { get; set; }
         public bool ShowInspector { get; set; }
@@ -61,6 +63,10 @@ namespace AxgrdesLib
 
         public void DoAction(grdesLib.GRDesignerAction action) { }
         public void PrepareInsertControl(short objectType) { }
+        /// <summary>Shows the report again; the stand-in shows nothing, so there is nothing to redraw.</summary>
+        public void Reload() { }
+        /// <summary>Writes edits back into Report; the stand-in makes no edits.</summary>
+        public void Post() { }
 
         public void BeginInit() { }
         public void EndInit() { }

@@ -18,8 +18,11 @@ namespace grproLib
     {
         private readonly Dictionary<string, IGRControl> controls = new Dictionary<string, IGRControl>();
         private readonly Dictionary<object, IGRReportHeader> headers = new Dictionary<object, IGRReportHeader>();
+        private readonly Dictionary<string, IGRParameter> parameters = new Dictionary<string, IGRParameter>();
+        private string template;
 
         public string FileName { get; private set; }
+        public string RegisterCode { get; private set; }
         public DataTable DataSource { get; set; }
 
         /// <summary>The detail grid of the template; none, as the stand-in reads no template.</summary>
@@ -30,7 +33,41 @@ namespace grproLib
         public bool LoadFromFile(string fileName)
         {
             FileName = fileName;
-            return System.IO.File.Exists(fileName);
+            if (!System.IO.File.Exists(fileName)) return false;
+            template = System.IO.File.ReadAllText(fileName);
+            return true;
+        }
+
+        /// <summary>Writes the template as it was loaded (empty after Clear); the stand-in edits none.</summary>
+        public void SaveToFile(string fileName)
+        {
+            System.IO.File.WriteAllText(fileName, template ?? "");
+            FileName = fileName;
+        }
+
+        /// <summary>Empties the report: no template, controls, parameters or records.</summary>
+        public void Clear()
+        {
+            FileName = null;
+            template = null;
+            DataSource = null;
+            DetailGrid = null;
+            controls.Clear();
+            headers.Clear();
+            parameters.Clear();
+        }
+
+        /// <summary>Keeps the registration code; the stand-in validates none, so it reports false.</summary>
+        public bool Register(string code)
+        {
+            RegisterCode = code;
+            return false;
+        }
+
+        public IGRParameter ParameterByName(string name)
+        {
+            if (!parameters.TryGetValue(name, out IGRParameter p)) parameters[name] = p = new IGRParameter { Name = name };
+            return p;
         }
 
         public IGRControl ControlByName(string name)
@@ -86,6 +123,20 @@ namespace grproLib
         public int Height { get; set; }
         public IGRChart AsChart { get; } = new IGRChart();
         public IGRStaticBox AsStaticBox { get; } = new IGRStaticBox();
+        public IGRSubReport AsSubReport { get; } = new IGRSubReport();
+    }
+
+    /// <summary>A sub-report box: the report placed in it.</summary>
+    public class IGRSubReport
+    {
+        public GridppReport Report { get; set; }
+    }
+
+    /// <summary>A report parameter: its name and value as text.</summary>
+    public class IGRParameter
+    {
+        public string Name { get; set; }
+        public string AsString { get; set; } = "";
     }
 
     public class IGRStaticBox
