@@ -208,7 +208,7 @@ namespace DevComponents.DotNetBar
         protected TabHost()
         {
             Tabs = new TabsCollection(this);
-            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.SupportsTransparentBackColor, true);
         }
 
         public TabsCollection Tabs { get; }
