@@ -510,5 +510,23 @@ namespace Frame
             }
             return true;
         }
+
+        /// <summary>
+        /// Integrity check of the program's first DLL pair, as checkDllFile_Base checks the driver
+        /// pair: each file beside the program must have its recorded byte size. The pair's file
+        /// names and sizes are in no file of the project (checkDllFile_Base's come from the
+        /// hidden-string table), so no file can be matched and the check fails; the start then
+        /// only clears isDllFileOk.
+        /// </summary>
+        public static bool checkDllFile()
+        {
+            return false;
+        }
+
+        /// <summary>The same check for the program's second DLL pair; it fails for the same reason.</summary>
+        public static bool checkDllFile2()
+        {
+            return false;
+        }
     }
 }
