@@ -95,18 +95,18 @@ namespace Common
 			// A selected value that finds no goods record means the upper item must be created
 			// here from the current item's name, cost, category, 单位2 and Parent_ID plus the upper
 			// tab's unit, spec and price.
-			goods = (o_Goods)biz_Goods.GetModel(select_ID.ToString());
+			goods = biz_Goods.Query_oByID(select_ID.ToString());
 			if (goods == null)
 			{
 				goods = new o_Goods();
 				goods.品名 = this._oGoods.品名;
-				goods.进货价 = this._oGoods.进货价;
+				goods.默认进价 = this._oGoods.默认进价;
 				goods.单位 = cb_单位_上级商品.Text;
 				goods.规格 = txt_规格_上级商品.Text;
-				goods.零售价 = Convert.ToDouble(txt_售价_上级商品.Text);
-				goods.类别_ID = this._oGoods.类别_ID;
-				goods.单位2 = this._oGoods.单位2;
-				goods.Parent_ID = this._oGoods.Parent_ID;
+				goods.零售价 = Convert.ToDecimal(txt_售价_上级商品.Text);
+				goods.分类编号 = this._oGoods.分类编号;
+				goods.副单位 = this._oGoods.副单位;
+				goods.分类1ID = this._oGoods.分类1ID;
 				current_ID = 0;
 
 				if (!biz_Goods.Add(goods, ref current_ID))
@@ -116,14 +116,14 @@ namespace Common
 				}
 				// The new item's key comes back through the ref argument; the ratio row must use
 				// it, so it is copied onto the model before the link is built.
-				goods.商品_ID = current_ID;
+				goods.商品ID = current_ID;
 			}
 			// A link already stored for this item as the lower unit blocks a new one only when its
 			// _比例 and 比例 differ as text; otherwise a second link row is added.
-			_oGoodsBili_上级 = (o_GoodsBili)biz_GoodsBili.GetModel("下级商品_ID=" + this._oGoods.商品_ID);
+			_oGoodsBili_上级 = biz_GoodsBili.Query_oByCond(" where 下级ID=" + this._oGoods.商品ID);
 			if (_oGoodsBili_上级 != null)
 			{
-				if (!string.Equals(_oGoodsBili_上级._比例.ToString(), _oGoodsBili_上级.比例.ToString()))
+				if (!string.Equals(_oGoodsBili_上级.拆分比例.ToString(), _oGoodsBili_上级.拆分比例.ToString()))
 				{
 					MessageBox.Show("该商品已设置拆分比例！");
 					return false;
@@ -132,9 +132,9 @@ namespace Common
 			_oGoodsBili_上级 = new o_GoodsBili();
 			// The current item is the lower unit here; the lower-unit save below swaps the roles
 			// and looks up existing links by 上级商品_ID instead.
-			_oGoodsBili_上级.上级商品_ID = goods.商品_ID;
-			_oGoodsBili_上级.下级商品_ID = this._oGoods.商品_ID;
-			_oGoodsBili_上级.比例 = Convert.ToDouble(txt_换算比例_上级商品.Text);
+			_oGoodsBili_上级.上级ID = goods.商品ID;
+			_oGoodsBili_上级.下级ID = this._oGoods.商品ID;
+			_oGoodsBili_上级.拆分比例 = Convert.ToDecimal(txt_换算比例_上级商品.Text);
 			if (!biz_GoodsBili.Add(_oGoodsBili_上级))
 			{
 				MessageBox.Show("保存拆分比例未成功！");
@@ -149,18 +149,18 @@ namespace Common
 			int current_ID;
 			o_Goods goods;
 			select_ID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
-			goods = (o_Goods)biz_Goods.GetModel(select_ID.ToString());
+			goods = biz_Goods.Query_oByID(select_ID.ToString());
 			if (goods == null)
 			{
 				goods = new o_Goods();
 				goods.品名 = this._oGoods.品名;
-				goods.进货价 = this._oGoods.进货价;
-				goods.单位2 = this._oGoods.单位2;
+				goods.默认进价 = this._oGoods.默认进价;
+				goods.副单位 = this._oGoods.副单位;
 				goods.单位 = cb_单位_下级商品.Text;
 				goods.规格 = txt_规格_下级商品.Text;
-				goods.零售价 = Convert.ToDouble(txt_售价_下级商品.Text);
-				goods.类别_ID = this._oGoods.类别_ID;
-				goods.Parent_ID = this._oGoods.Parent_ID;
+				goods.零售价 = Convert.ToDecimal(txt_售价_下级商品.Text);
+				goods.分类编号 = this._oGoods.分类编号;
+				goods.分类1ID = this._oGoods.分类1ID;
 				current_ID = 0;
 
 				if (!biz_Goods.Add(goods, ref current_ID))
@@ -168,21 +168,21 @@ namespace Common
 					MessageBox.Show("新增商品未成功！");
 					return false;
 				}
-				goods.商品_ID = current_ID;
+				goods.商品ID = current_ID;
 			}
-			_oGoodsBili_下级 = (o_GoodsBili)biz_GoodsBili.GetModel("上级商品_ID=" + this._oGoods.商品_ID);
+			_oGoodsBili_下级 = biz_GoodsBili.Query_oByCond(" where 上级ID=" + this._oGoods.商品ID);
 			if (_oGoodsBili_下级 != null)
 			{
-				if (!string.Equals(_oGoodsBili_下级._比例.ToString(), _oGoodsBili_下级.比例.ToString()))
+				if (!string.Equals(_oGoodsBili_下级.拆分比例.ToString(), _oGoodsBili_下级.拆分比例.ToString()))
 				{
 					MessageBox.Show("该商品已设置拆分比例！");
 					return false;
 				}
 			}
 			_oGoodsBili_下级 = new o_GoodsBili();
-			_oGoodsBili_下级.上级商品_ID = this._oGoods.商品_ID;
-			_oGoodsBili_下级.下级商品_ID = goods.商品_ID;
-			_oGoodsBili_下级.比例 = Convert.ToDouble(txt_换算比例_下级商品.Text);
+			_oGoodsBili_下级.上级ID = this._oGoods.商品ID;
+			_oGoodsBili_下级.下级ID = goods.商品ID;
+			_oGoodsBili_下级.拆分比例 = Convert.ToDecimal(txt_换算比例_下级商品.Text);
 			if (!biz_GoodsBili.Add(_oGoodsBili_下级))
 			{
 				MessageBox.Show("保存拆分比例未成功！");
@@ -210,12 +210,12 @@ namespace Common
 			// The selection is read before the data source is replaced, because rebinding resets
 			// it.
 			select_ID = Convert.ToInt32(cb_选择上级商品.SelectedValue);
-			goodss = (o_Goods[])get_同名商品列表(str_品名, int_商品ID);
+			goodss = get_同名商品列表(str_品名, int_商品ID);
 			upward_go_arrg = new o_Goods[goodss.Length];
 			goodss.CopyTo(upward_go_arrg, 0);
 			cb_选择上级商品.DataSource = upward_go_arrg;
 			cb_选择上级商品.DisplayMember = "显示名";
-			cb_选择上级商品.ValueMember = "商品_ID";
+			cb_选择上级商品.ValueMember = "商品ID";
 			// With nothing chosen before (value 0 or less), the last entry is selected; otherwise
 			// the earlier choice is restored by value.
 			if (select_ID <= 0)
@@ -234,12 +234,12 @@ namespace Common
 			o_Goods[] goodss;
 			o_Goods[] downward_go_arrg;
 			select_ID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
-			goodss = (o_Goods[])get_同名商品列表(str_品名, int_商品ID);
+			goodss = get_同名商品列表(str_品名, int_商品ID);
 			downward_go_arrg = new o_Goods[goodss.Length];
 			goodss.CopyTo(downward_go_arrg, 0);
 			cb_选择下级商品.DataSource = downward_go_arrg;
 			cb_选择下级商品.DisplayMember = "显示名";
-			cb_选择下级商品.ValueMember = "商品_ID";
+			cb_选择下级商品.ValueMember = "商品ID";
 			if (select_ID <= 0)
 			{
 				cb_选择下级商品.SelectedIndex = cb_选择下级商品.Items.Count - 1;

@@ -29,7 +29,7 @@ namespace Common
 
             // Only the first link whose lower unit is this product is followed, so one branch is
             // climbed.
-            o_GoodsBili _o_GoodsBili = (o_GoodsBili)new TableBLL_GoodsBili().FirstModelBywhere("[DownGoodsID]=" + int_下级商品ID.ToString());
+            o_GoodsBili _o_GoodsBili = biz_GoodsBili.Query_oByCond(" where [下级ID]=" + int_下级商品ID.ToString());
 
             o_Goods _o_Goods;
             if (_o_GoodsBili == null)
@@ -39,21 +39,21 @@ namespace Common
                 return "";
             }
 
-            int int_当前商品ID = _o_GoodsBili.UpGoodsID;
+            int int_当前商品ID = _o_GoodsBili.上级ID;
 
-            _o_Goods = (o_Goods)new bllGoods().Single(int_当前商品ID.ToString());
+            _o_Goods = biz_Goods.Query_oByID(int_当前商品ID.ToString());
 
-            _o_Goods.GoodsName = str_当前商品品名;
+            _o_Goods.品名 = str_当前商品品名;
 
-            if (new bllGoods().Update(_o_Goods, ""))
+            if (biz_Goods.Modify(_o_Goods))
             {
-                return Do_递归更新_上级商品品名(_o_GoodsBili.UpGoodsID, str_当前商品品名);
+                return Do_递归更新_上级商品品名(_o_GoodsBili.上级ID, str_当前商品品名);
             }
             else
             {
                 // A failed save stops the walk and returns that product's ID, naming the level
                 // left unrenamed.
-                return _o_GoodsBili.UpGoodsID.ToString();
+                return _o_GoodsBili.上级ID.ToString();
             }
 
         }
@@ -88,7 +88,7 @@ namespace Common
             int_递归循环次数++;
 
             // Only the first link whose upper unit is this product is followed.
-            o_GoodsBili _o_GoodsBili = (o_GoodsBili)new TableBLL_GoodsBili().FirstModelBywhere("[UpGoodsID]=" + int_下级商品ID.ToString());
+            o_GoodsBili _o_GoodsBili = biz_GoodsBili.Query_oByCond(" where [上级ID]=" + int_下级商品ID.ToString());
 
             o_Goods _o_Goods;
             if (_o_GoodsBili == null)
@@ -96,19 +96,19 @@ namespace Common
                 return "";
             }
 
-            int int_当前商品ID = _o_GoodsBili.DownGoodsID;
+            int int_当前商品ID = _o_GoodsBili.下级ID;
 
-            _o_Goods = (o_Goods)new bllGoods().Single(int_当前商品ID.ToString());
+            _o_Goods = biz_Goods.Query_oByID(int_当前商品ID.ToString());
 
-            _o_Goods.GoodsName = str_当前商品品名;
+            _o_Goods.品名 = str_当前商品品名;
 
-            if (new bllGoods().Update(_o_Goods, ""))
+            if (biz_Goods.Modify(_o_Goods))
             {
-                return Do_递归更新_下级商品品名(_o_GoodsBili.DownGoodsID, str_当前商品品名);
+                return Do_递归更新_下级商品品名(_o_GoodsBili.下级ID, str_当前商品品名);
             }
             else
             {
-                return _o_GoodsBili.DownGoodsID.ToString();
+                return _o_GoodsBili.下级ID.ToString();
             }
 
         }

@@ -15,6 +15,119 @@ namespace Common
     /// </summary>
     public partial class FrmD_InputGoods : Frame.FrmBaseDialog
     {
+        #region 构造函数 字段
+        public string _GoodsTypeNumber = "";
+        public string _GoodsTypeName = "";
+        private string _sPicType = "Jpeg";
+        private string _Is_新增or修改图片 = "0";
+        private bool _Is_保存图片 = false;
+        private bool _is_切换过_多单位分页 = false;
+        private int int_递归循环次数 = 0;
+
+        public FrmD_InputGoods()
+        {
+            InitializeComponent();
+        }
+        #endregion
+
+        #region 载入 保存
+        private void FrmD_InputGoods_Load(object sender, EventArgs e)
+        {
+            txt_商品分类.Text = _GoodsTypeName;
+            if (_oGoods != null)
+            {
+                txt_品名.Text = _oGoods.品名;
+                txt_拼音码.Text = _oGoods.拼音码;
+                txt_条码.Text = _oGoods.条码;
+                txt_规格.Text = _oGoods.规格;
+                cb_单位.Text = _oGoods.单位;
+                txt_零售价.Text = _oGoods.零售价.ToString("0.00");
+                txt_商品备注.Text = _oGoods.商品备注;
+                chk_是否特价商品.Checked = _oGoods.是否特价商品 == 1;
+                chk_不计算库存.Checked = _oGoods.不计算库存 == 1;
+                chk_启用序列号.Checked = _oGoods.启用序列号 == 1;
+                ShowPicture();
+            }
+            Init_多单位分页显示(_oGoods);
+        }
+
+        /// <summary>
+        /// 修改 (or Edit) writes the loaded item back; every other operator type adds a new row,
+        /// a copy keeping the source item's other fields.
+        /// </summary>
+        private bool Save_商品资料()
+        {
+            if (txt_品名.Text.Trim() == "")
+            {
+                MessageBox.Show("请输入 品名 !", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txt_品名.Focus();
+                return false;
+            }
+            bool is修改 = _oGoods != null && (_strOperatorType == "修改" || _strOperatorType == "Edit");
+            o_Goods o = _oGoods ?? new o_Goods();
+            o.品名 = txt_品名.Text.Trim();
+            o.拼音码 = txt_拼音码.Text.Trim() == "" ? My_数据转换.ShuRuMa(o.品名) : txt_拼音码.Text.Trim();
+            o.条码 = txt_条码.Text.Trim();
+            o.规格 = txt_规格.Text.Trim();
+            o.单位 = cb_单位.Text.Trim();
+            o.零售价 = DataType.decimal_from_obj(txt_零售价.Text);
+            o.分类编号 = _GoodsTypeNumber ?? "";
+            o.商品备注 = txt_商品备注.Text;
+            o.是否特价商品 = chk_是否特价商品.Checked ? 1 : 0;
+            o.不计算库存 = chk_不计算库存.Checked ? 1 : 0;
+            o.启用序列号 = chk_启用序列号.Checked ? 1 : 0;
+            if (is修改)
+            {
+                if (!biz_Goods.Modify(o))
+                {
+                    MessageBox.Show("保存商品资料失败");
+                    return false;
+                }
+            }
+            else
+            {
+                int id = 0;
+                if (!biz_Goods.Add(o, ref id))
+                {
+                    MessageBox.Show("保存商品资料失败");
+                    return false;
+                }
+                o.商品ID = id;
+            }
+            _oGoods = o;
+            return SavePicture();
+        }
+
+        /// <summary>
+        /// Goods of the same name except the item itself, after an empty first entry that stands
+        /// for "a new item" (index 0 enables the unit, spec and price boxes).
+        /// </summary>
+        private o_Goods[] get_同名商品列表(string str_品名, int int_商品ID)
+        {
+            System.Collections.Generic.List<o_Goods> list = new System.Collections.Generic.List<o_Goods>();
+            list.Add(new o_Goods());
+            os_Goods os = biz_Goods.Query_osByCond(" where 品名='" + str_品名.Replace("'", "''") + "' and 商品ID<>" + int_商品ID);
+            if (os != null)
+            {
+                list.AddRange(os.objs);
+            }
+            return list.ToArray();
+        }
+
+        /// <summary>
+        /// Scales a picture down so that its longer side is at most maxSide pixels.
+        /// </summary>
+        private Image ReductionImageSize(Image image, int maxSide)
+        {
+            int longer = Math.Max(image.Width, image.Height);
+            if (longer <= maxSide)
+            {
+                return image;
+            }
+            return new Bitmap(image, image.Width * maxSide / longer, image.Height * maxSide / longer);
+        }
+        #endregion
+
         #region 方法_获取图片大小
         /// <summary>
         /// 获取图片按当前格式保存后的字节数
@@ -99,22 +212,22 @@ namespace Common
                     return;
                 }
 
-                Parameters.os_Picture os = (Parameters.os_Picture)DataSection.GetFrm主业务().mainAppMrg.execCmd("CLOUD即点即卖品目详情查询", _oGoods.GoodsID.ToString());
+                Parameters.os_Picture os = biz_Picture.Query_osByGroupAndName("Images_3", _oGoods.商品ID.ToString());
 
                 if (os == null)
                 {
-                    DataSection.ShowSuccess("未查询到该商品的图片信息。");
+                    MessageBox.Show("未查询到该商品的图片信息。");
                     return;
                 }
 
                 // Only the first returned picture is used; an os whose objs list is empty would
                 // throw here.
-                int picId = os.objs[0].PicId;
-                // When the picture is still linked elsewhere, the form keeps showing it and the
+                int picId = os.objs[0].PIC_ID;
+                // When the record cannot be deleted, the form keeps showing the picture and the
                 // flags stay unchanged, so nothing is cleared locally.
-                if (DataSection.SqlHelper().YN_可删除图片(picId.ToString()) != true)
+                if (biz_Picture.Delete(picId.ToString()) != true)
                 {
-                    DataSection.ShowSuccess("已取消商品图片的关联,由于该图片已关联到非“即点即卖”商品,因此并未真正删除该图片。");
+                    MessageBox.Show("已取消商品图片的关联,由于该图片已关联到非“即点即卖”商品,因此并未真正删除该图片。");
                     return;
                 }
                 // Resetting the flag to new picture means a later delete click clears without
@@ -170,7 +283,7 @@ namespace Common
             {
                 this.Panel_上级商品.Enabled = true;
                 // A new goods item with no _oGoods passes 0 as the ID.
-                int id上级商品 = _oGoods == null ? 0 : _oGoods.GoodsID;
+                int id上级商品 = _oGoods == null ? 0 : _oGoods.商品ID;
                 // The list loads only once; if the name changes later, the list keeps the items
                 // built from the old name.
                 if (this.cb_选择上级商品.Items.Count < 1)
@@ -189,7 +302,7 @@ namespace Common
             if (this.chk_设置下级商品.Checked == true)
             {
                 this.panel_下级商品.Enabled = true;
-                int id下级商品 = _oGoods == null ? 0 : _oGoods.GoodsID;
+                int id下级商品 = _oGoods == null ? 0 : _oGoods.商品ID;
                 if (this.cb_选择下级商品.Items.Count < 1)
                 {
                     refresh_下级品名列表((string)txt_品名.Text, id下级商品);
@@ -235,15 +348,15 @@ namespace Common
                 return;
             }
 
-            this.lb_规格_上级商品.Text = oTemp.Spec;
-            this.lb_单位_上级商品.Text = oTemp.UnitName;
-            this.lb_售价_上级商品.Text = oTemp.fPrice.ToString("0.00");
+            this.lb_规格_上级商品.Text = oTemp.规格;
+            this.lb_单位_上级商品.Text = oTemp.单位;
+            this.lb_售价_上级商品.Text = oTemp.零售价.ToString("0.00");
 
             //4.参照比例 ——文本描述信息变更
-            this.lb_换算说明_上级商品.Text = "即 1" + oTemp.UnitName + "=";
+            this.lb_换算说明_上级商品.Text = "即 1" + oTemp.单位 + "=";
             // Setting the unit box text raises its change handlers, which rewrite the same labels
             // again.
-            this.cb_单位_上级商品.Text = oTemp.UnitName;
+            this.cb_单位_上级商品.Text = oTemp.单位;
         }
         #endregion
 
@@ -278,13 +391,13 @@ namespace Common
                 return;
             }
 
-            this.lb_规格_下级商品.Text = oTemp.Spec;
-            this.lb_单位_下级商品.Text = oTemp.UnitName;
-            this.lb_售价_下级商品.Text = oTemp.fPrice.ToString("0.00");
+            this.lb_规格_下级商品.Text = oTemp.规格;
+            this.lb_单位_下级商品.Text = oTemp.单位;
+            this.lb_售价_下级商品.Text = oTemp.零售价.ToString("0.00");
 
             //4.参照比例 ——文本描述信息变更
             this.lb_换算说明_下级商品.Text = "即 1" + this.lb_单位_当前商品.Text + "=";
-            this.cb_单位_下级商品.Text = oTemp.UnitName;
+            this.cb_单位_下级商品.Text = oTemp.单位;
         }
         #endregion
 
@@ -350,7 +463,7 @@ namespace Common
         private void lb_关于售价_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string url = @"http://help.example/showMain.do?g=SD&p=savePriceRateAdjustment";
-            DataSection.ShowSuccess(url);
+            MessageBox.Show(url);
         }
 
 

@@ -21,46 +21,46 @@ namespace Common
             // Enter in the last field acts like pressing OK.
             if (e.KeyCode == Keys.Return)
             {
-                PressButtonCtrl(btn_Ok);
+                btn_Ok.PerformClick();
             }
         }
         private void txt_名称_Leave(object sender, EventArgs e)
         {
             #region 拼音码为空 则生成拼音码
             // Fills the code only when it is empty, so a code the user typed is not overwritten.
-            if (txt_拼音码.GetValue() == "")
+            if (txt_拼音码.Text == "")
             {
                 string sName = null;
 
-                sName = (string)txt_品名.GetValue();
+                sName = txt_品名.Text;
 
-                txt_拼音码.SetValue(PinYin.Get(sName));
+                txt_拼音码.Text = My_数据转换.ShuRuMa(sName);
             }
             #endregion
 
-            txt_品名.SetValue(txt_品名.GetValue().Trim());
+            txt_品名.Text = txt_品名.Text.Trim();
         }
         private void cb_单位_TextChanged(object sender, EventArgs e)
         {
-            lb_主单位.Text = cb_单位.GetValue();
+            lb_主单位.Text = cb_单位.Text;
         }
         private void btn_生成拼音码_Click(object sender, EventArgs e)
         {
             #region 拼音
             string sName = null;
 
-            sName = (string)txt_品名.GetValue();
+            sName = txt_品名.Text;
 
-            txt_拼音码.SetValue(PinYin.Get(sName));
+            txt_拼音码.Text = My_数据转换.ShuRuMa(sName);
             #endregion
 
             #region 拼音码 字段长度截取
             // Cuts the code to the field length, e.g. a 12-character code with a length of 10
             // keeps the first 10 characters.
-            txt_拼音码.SetValue(txt_拼音码.GetValue().Length > txt_拼音码.GetLengths() ? txt_拼音码.GetValue().Substring(0, txt_拼音码.GetLengths()) : txt_拼音码.GetValue());
+            txt_拼音码.Text = txt_拼音码.Text.Length > txt_拼音码.MaxLength ? txt_拼音码.Text.Substring(0, txt_拼音码.MaxLength) : txt_拼音码.Text;
             #endregion
 
-            txt_品名.SetValue(txt_品名.GetValue().Trim());
+            txt_品名.Text = txt_品名.Text.Trim();
         }
         private void btn_多条码_Click(object sender, EventArgs e)
         {
@@ -68,11 +68,10 @@ namespace Common
 
             // The editor gets the current barcode string. Its result replaces the box only when it
             // is closed with OK.
-            frmD_EditTiaoMa.txt_Hide.SetValue(txt_条码.GetValue());
-
+            frmD_EditTiaoMa.txt_Hide.Text = txt_条码.Text;
             if (frmD_EditTiaoMa.ShowDialog() == DialogResult.OK)
             {
-                txt_条码.SetValue(frmD_EditTiaoMa.txt_Hide.GetValue());
+                txt_条码.Text = frmD_EditTiaoMa.txt_Hide.Text;
             }
         }
         /// <summary>
@@ -93,10 +92,9 @@ namespace Common
 
                 // The number and name are kept in fields for saving; the text box shows only the
                 // name.
-                _GoodsTypeNumber = _oGoodsType.GoodsTypeNumber.Value;
+                _GoodsTypeNumber = _oGoodsType.分类编号;
 
-                txt_商品分类.SetValue(_GoodsTypeName = _oGoodsType.GoodsTypeName.Value);
-
+                txt_商品分类.Text = _GoodsTypeName = frmD_SelectGoodsType._GoodsTypeName;
             }
         }
         #endregion
@@ -116,7 +114,7 @@ namespace Common
             #region 条码不为空 则不需要生成条码
             // A typed barcode is kept as it is. Only a blank box or the placeholder text "自动生成"
             // leads to generating one.
-            if (txt_条码.GetValue() != "" && txt_条码.GetValue().Trim() != "自动生成")
+            if (txt_条码.Text != "" && txt_条码.Text.Trim() != "自动生成")
             {
                 return "";
             }
@@ -127,13 +125,13 @@ namespace Common
             #region 查询今天生成的条码
             sSqlWhere = Biz_Goods条码规则.getTodaySqlWhere(Biz_Goods条码规则.get_商品规则());
             _db_Goods = new db_Goods();
-            _DS = _db_Goods.GetList(sSqlWhere);
+            _DS = _db_Goods.SelectByCond(" where 1=1" + sSqlWhere);
             #endregion
 
             #region 今天还没有条码 则生成第一个条码
             // A null DataSet means no barcode matching today's rule exists yet, so numbering
             // starts at 1.
-            if (_DS == null)
+            if (_DS == null || _DS.Tables[0].Rows.Count == 0)
             {
                 sBarcode = Biz_Goods条码规则.get_条码(Biz_Goods条码规则.get_商品规则(), 1);
 
@@ -147,7 +145,7 @@ namespace Common
                         sBarcode = string.Concat(",", sBarcode, ",");
                     }
 
-                    txt_条码.SetValue(sBarcode);
+                    txt_条码.Text = sBarcode;
                     return "";
                 }
 
@@ -159,7 +157,7 @@ namespace Common
             // The number part of the barcode in row 0 is the base. The new number is one higher,
             // e.g. a number part of "0057" gives 58. Convert.ToInt32 throws if the extracted part
             // is not numeric.
-            iNumber = Convert.ToInt32(Biz_Goods条码规则.get_数字(_DS.Tables[0].Rows[0]["Barcode"].ToString(), Biz_Goods条码规则.get_商品规则()));
+            iNumber = Convert.ToInt32(Biz_Goods条码规则.get_数字(_DS.Tables[0].Rows[0]["条码"].ToString(), Biz_Goods条码规则.get_商品规则()));
             iNumber++;
             #endregion
 
@@ -181,7 +179,7 @@ namespace Common
                     sBarcode = string.Concat(",", sBarcode, ",");
                 }
 
-                txt_条码.SetValue(sBarcode);
+                txt_条码.Text = sBarcode;
                 return "";
             }
 
@@ -220,7 +218,7 @@ namespace Common
                 {
                     // A non-empty text means generation failed. Cancel keeps the dialog open; OK
                     // continues saving with the barcode box unchanged.
-                    if (MessageBoxShow.Show(sBarcode, "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK)
+                    if (MessageBox.Show(sBarcode, "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK)
                     {
                         return;
                     }
@@ -243,7 +241,7 @@ namespace Common
             #region 不计算库存的商品 不能启用序列号
             if (chk_不计算库存.Checked && chk_启用序列号.Checked)
             {
-                MessageBoxShow.Show("不计算库存的商品不能启用序列号");
+                MessageBox.Show("不计算库存的商品不能启用序列号");
                 return;
             }
             #endregion
@@ -260,7 +258,7 @@ namespace Common
             #region 保存多单位设置
             if (_is_切换过_多单位分页)
             {
-                if (save_多单位设置(_oGoods.Id.Value, _oGoods.GoodsName.Value) == false)
+                if (save_多单位设置(_oGoods.商品ID, _oGoods.品名) == false)
                 {
                     return;
                 }
@@ -272,17 +270,17 @@ namespace Common
             // keeps the dialog open.
             if (chk_设置上级商品.Checked == true || chk_设置下级商品.Checked == true)
             {
-                sRetrun = Update_上级商品品名(_oGoods.Id.Value, _oGoods.GoodsName.Value);
+                sRetrun = Update_上级商品品名(_oGoods.商品ID, _oGoods.品名);
                 if (sRetrun != "")
                 {
-                    MessageBoxShow.Show(sRetrun);
+                    MessageBox.Show(sRetrun);
                     return;
                 }
 
-                sRetrun = Update_下级商品品名(_oGoods.Id.Value, _oGoods.GoodsName.Value);
+                sRetrun = Update_下级商品品名(_oGoods.商品ID, _oGoods.品名);
                 if (sRetrun != "")
                 {
-                    MessageBoxShow.Show(sRetrun);
+                    MessageBox.Show(sRetrun);
                     return;
                 }
             }
@@ -303,10 +301,10 @@ namespace Common
             // SavePicture update that record.
             if (_strOperatorType != "0")
             {
-                os_图片 = (os_Picture)获得商品图片("Images_3", _oGoods.Id.Value.ToString());
+                os_图片 = biz_Picture.Query_osByGroupAndName("Images_3", _oGoods.商品ID.ToString());
                 if (os_图片 != null)
                 {
-                    pic_商品.Image = os_图片.objs[0].Image;
+                    pic_商品.Image = os_图片.objs[0].数据;
                     _Is_新增or修改图片 = "1";
                 }
                 else
@@ -340,45 +338,44 @@ namespace Common
                 if (_Is_新增or修改图片 == "0")
                 {
                     _o_Picture = new o_Picture();
-                    _o_Picture.zlqzhw.Value = "Images_3";
-                    _o_Picture._Id.Value = _oGoods.Id.Value.ToString();
-                    _o_Picture.Describe.Value = "";
-                    _o_Picture.Picture.Value = "";
-                    _o_Picture.Image = (Bitmap)pic_商品.Image;
-                    Base64.ImageToBase64(_o_Picture, _sPicType);
+                    _o_Picture.分组 = "Images_3";
+                    _o_Picture.名称 = _oGoods.商品ID.ToString();
+                    _o_Picture.备注 = "";
+                    _o_Picture.数据 = (Bitmap)pic_商品.Image;
+                    _o_Picture.图片格式 = _sPicType;
 
                     #region Insert 新增图片
-                    if (_o_Picture.Insert())
+                    if (biz_Picture.Add(_o_Picture))
                     {
                         return true;
                     }
 
-                    MessageBoxShow.Show("图片保存失败");
+                    MessageBox.Show("图片保存失败");
                     return false;
                     #endregion
                 }
                 else if (_Is_新增or修改图片 == "1")
                 {
-                    o_图片 = (os_Picture)获得商品图片("Images_3", _oGoods.Id.Value.ToString());
+                    o_图片 = biz_Picture.Query_osByGroupAndName("Images_3", _oGoods.商品ID.ToString());
 
                     // The stored record is read again here; if it no longer exists, the update
                     // cannot run and saving fails.
                     if (o_图片 == null)
                     {
-                        MessageBoxShow.Show("图片删除/保存失败");
+                        MessageBox.Show("图片删除/保存失败");
                         return false;
                     }
 
-                    o_图片.objs[0].Image = (Bitmap)pic_商品.Image;
-                    Base64.ImageToBase64(o_图片.objs[0], _sPicType);
+                    o_图片.objs[0].数据 = (Bitmap)pic_商品.Image;
+                    o_图片.objs[0].图片格式 = _sPicType;
 
                     #region Update 修改图片
-                    if (o_图片.objs[0].Update())
+                    if (biz_Picture.Modify(o_图片.objs[0]))
                     {
                         return true;
                     }
 
-                    MessageBoxShow.Show("图片保存失败");
+                    MessageBox.Show("图片保存失败");
                     return false;
                     #endregion
                 }
@@ -434,7 +431,7 @@ namespace Common
             }
             catch (Exception error)
             {
-                MessageBoxShow.Show(error.Message);
+                MessageBox.Show(error.Message);
                 return;
             }
 

@@ -139,5 +139,29 @@ namespace Enterprise.Tests
                 Assert.Equal("2024-02-29", range._strEndDate);
             }
         }
+
+        [Fact]
+        public void GoodsEditor_AddingAnItemAndSaving_WritesTheGoodsRow()
+        {
+            using (var frm = new FrmD_InputGoods())
+            {
+                frm._strOperatorType = "新增";
+                frm._GoodsTypeNumber = "01";
+                frm._GoodsTypeName = "饮料";
+                frm.Show();
+                Field<Control>(frm, "txt_品名").Text = "矿泉水";
+                Field<Control>(frm, "txt_条码").Text = "6901234567892";
+                Field<Control>(frm, "cb_单位").Text = "瓶";
+                Field<Control>(frm, "txt_零售价").Text = "2.50";
+                Click(frm, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            var saved = biz_Goods.Query_oByCond(" where 条码='6901234567892'");
+            Assert.NotNull(saved);
+            Assert.Equal("矿泉水", saved.品名);
+            Assert.Equal("瓶", saved.单位);
+            Assert.Equal("01", saved.分类编号);
+            Assert.Equal(2.50m, saved.零售价);
+        }
     }
 }
