@@ -27,7 +27,7 @@ namespace Finance
             // The start ID is locked while a run is in progress. Clear_变量2 unlocks it.
             this.txt_供应商ID2.Enabled = false;
 
-            this._dt_供应商应付2 = CheckData.Get_供应商应付();
+            this._dt_供应商应付2 = CheckData.Get_所有供应商();
             if (this._dt_供应商应付2 == null)
             {
                 return;
@@ -64,12 +64,12 @@ namespace Finance
                 {
                     break;
                 }
-                // The start-ticket filter applies only while the saved index is still 0, so it
+                // The start-ID filter applies only while the saved index is still 0, so it
                 // works on a fresh run. Once a row has been recorded, a resume continues from that
                 // index without skipping again.
                 if (count > 0 && this._当前数组下标2 < 1)
                 {
-                    if (Convert.ToInt32(this._dt_供应商应付2.Rows[i]["票ID"]) < count)
+                    if (Convert.ToInt32(this._dt_供应商应付2.Rows[i]["供应商ID"]) < count)
                     {
                         i += 1;
                         continue;
@@ -78,14 +78,13 @@ namespace Finance
                     // so skipped rows still count as progress.
                     this.progressBar2.Value = i;
                 }
-                this.lb_检索位置2.Text = "当前检索票ID：" + this._dt_供应商应付2.Rows[i]["票ID"].ToString();
+                this.lb_检索位置2.Text = "当前检索票ID：" + this._dt_供应商应付2.Rows[i]["供应商ID"].ToString();
 
-                string str_票编号 = this._dt_供应商应付2.Rows[i]["票ID"].ToString();
                 string str_供应商ID = Convert.ToString(this._dt_供应商应付2.Rows[i]["供应商ID"]);
-                string str_应付金额 = Convert.ToString(this._dt_供应商应付2.Rows[i]["应付金额"]);
+                string str_应付金额 = Convert.ToString(this._dt_供应商应付2.Rows[i]["应付额"]);
 
-                if (CheckData.Check_应付_By票(str_票编号, str_供应商ID, str_应付金额
-                    , ref deci_统计应付额) == false)
+                if (CheckData.Check_应付_By票(str_供应商ID, Convert.ToDecimal(str_应付金额)
+                    , Convert.ToDecimal(this._dt_供应商应付2.Rows[i]["期初欠款额"]), ref deci_统计应付额) == false)
                 {
                     this.Add_异常应付2(i, deci_统计应付额);
                 }
@@ -107,9 +106,9 @@ namespace Finance
         private void Add_异常应付2(int i, decimal deci_统计应付额)
         {
             DataRow dr = this._dt_应付差异2.NewRow();
-            dr["票ID"] = this._dt_供应商应付2.Rows[i]["票ID"];
+            dr["票ID"] = this._dt_供应商应付2.Rows[i]["供应商ID"];
             dr["供应商ID"] = Convert.ToString(this._dt_供应商应付2.Rows[i]["供应商ID"]);
-            dr["应付金额"] = this._dt_供应商应付2.Rows[i]["应付金额"].ToString();
+            dr["应付金额"] = this._dt_供应商应付2.Rows[i]["应付额"].ToString();
             dr["统计应付额"] = deci_统计应付额;
             this._dt_应付差异2.Rows.Add(dr);
         }//添加 异常应付数据
@@ -185,7 +184,7 @@ namespace Finance
                 return;
             }
 
-            DataSet ds_供应商应付 = Frame.Database.base_db.dbFunction(new db_YingSF_rec(), str_供应商ID);
+            DataSet ds_供应商应付 = new db_YingSF_rec().Select_供应商应付明细2(str_供应商ID);
             if (ds_供应商应付 == null)
             {
                 this.dgv_往来2.DataSource = null;
@@ -215,7 +214,7 @@ namespace Finance
         {
             string str_sql = "";
             DataSet ds = new DataSet();
-            ds = (DataSet)Frame.Database.base_db.dbFunction(str_sql);
+            ds = Frame.Database.base_db.dbFunction.GetDataSet(str_sql);
             if (ds == null)
             {
                 MessageBox.Show("查询失败。");

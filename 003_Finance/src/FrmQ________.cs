@@ -13,7 +13,7 @@ namespace Finance
     public partial class FrmQ_往来记录_应付 : FrmBaseFrame
     {
         #region --构造函数--
-        public event BoiledEventHandler Boiled { add { l += value; } remove { l -= value; } }
+        public event BoiledEventHandler Boiled { add { _boiledHandler += value; } remove { _boiledHandler -= value; } }
 
         /// <summary>
         /// 供应商往来记录
@@ -28,13 +28,11 @@ namespace Finance
         private void FrmQ_供应商往来记录_应付_Load(object sender, EventArgs e)
         {
             //初始化控件
-            this.dgv_往来.ireadOnly = false;
-            // The default range is the last month up to the server's current time, not the client
-            // clock.
-            this.date_日期.障Date_Start = D2010.ServerTime.Now.AddMonths(-1);
-            this.date_日期.障Date_End = D2010.ServerTime.Now;
-            this.dgv_往来.AddColumnsButton01(3, 4, "应收管理_往来记录_应付_显示");
-            this.dgv_往来.AddColumnsButton01(9, 9, "应收管理_往来记录_应付_备注");
+            this.dgv_往来.ReadOnly = false;
+            this.date_日期._BeginDate = Frame.global_Set.SysDate.AddMonths(-1);
+            this.date_日期._EndDate = Frame.global_Set.SysDate;
+            this.dgv_往来.AddSpanHeader(3, 4, "应收管理_往来记录_应付_显示");
+            this.dgv_往来.AddSpanHeader(9, 9, "应收管理_往来记录_应付_备注");
         }
         #endregion
 
@@ -52,12 +50,12 @@ namespace Finance
             // rather than queried.
             if (_供应商ID < 1)
             {
-                dgv_往来.ItemsSource = null;
+                dgv_往来.DataSource = null;
                 txt_往来.Text = "";
                 return;
             }
 
-            Parameters.o_Supplier supplier = MBiz_Supplier.GetSupplierObj_WhereStr(_供应商ID.ToString());
+            Parameters.o_Supplier supplier = (Parameters.o_Supplier)Parameters.biz_Supplier.Query_oByID(_供应商ID.ToString());
             // An unknown supplier leaves the grid and summary as they were.
             if (supplier == null) return;
 
@@ -69,10 +67,10 @@ namespace Finance
                            left JOIN [Item_Basis].[dbo].[bas_Group] as s on od.i_ModelID=s.i_ID
                            WHERE d_Date>='";
             // Dates are cut to yyyy-MM-dd, so the range is compared by whole days at both ends.
-            sqls[1] = this.date_日期.障Date_Start.ToString("yyyy-MM-dd");
+            sqls[1] = this.date_日期._BeginDate.ToString("yyyy-MM-dd");
             sqls[2] = @"' 
                            AND d_Date<='";
-            sqls[3] = this.date_日期.障Date_End.ToString("yyyy-MM-dd");
+            sqls[3] = this.date_日期._EndDate.ToString("yyyy-MM-dd");
             sqls[4] = @"' ";
             string sql = string.Concat(sqls);
             sql = sql + " AND vch_SFID=" + _供应商ID.ToString();
@@ -81,19 +79,19 @@ namespace Finance
             sql = sql + " order by d_Date";
             sql = sql + ",dt_updatetime ASC";
 
-            System.Data.DataSet sr = new Parameters.db_YingSF_rec().GetDatabase(sql);
+            System.Data.DataSet sr = Frame.Database.base_db.dbFunction.GetDataSet(sql);
             txt_往来.Text = "";
             Parameters.db_YingSF_rec sql1 = new Parameters.db_YingSF_rec();
 
             // A null result clears the display the same way as having no supplier.
             if (sr == null)
             {
-                dgv_往来.ItemsSource = null;
+                dgv_往来.DataSource = null;
                 txt_往来.Text = "";
                 return;
             }
 
-            dgv_往来.ItemsSource = sr.Tables[0];
+            dgv_往来.DataSource = sr.Tables[0];
             #endregion
 
             #region --显示当前数据--
@@ -133,10 +131,10 @@ namespace Finance
 
                 // One lookup per row: a single settlement shows its bill number, several show only
                 // the count, and zero leaves the remark as returned by the query.
-                int verifyCount = sql1.GetVerifyCount(uuid);
+                int verifyCount = sql1.Select_Detail数目(uuid);
                 if (verifyCount == 1)
                 {
-                    cells["备注"].Value = "核销单号:" + sql1.GetVerifyBillNo(uuid);
+                    cells["备注"].Value = "核销单号:" + sql1.Select_In票号By付款记录ID(uuid);
                 }
                 else if (verifyCount > 1)
                 {
@@ -146,10 +144,10 @@ namespace Finance
 
             // Totals are summed from the grid after binding, so they cover exactly the rows of the
             // chosen date range and supplier.
-            decimal periodRecovable = dgv_往来.zSumColumn("应付", "");
-            decimal periodRecoup = dgv_往来.zSumColumn("收款", "");
-            decimal periodSosei = dgv_往来.zSumColumn("返利", "");
-            decimal periodTotal = dgv_往来.zSumColumn("余额", "");
+            decimal periodRecovable = CommFun.GetSumFrom_Dgv(dgv_往来, "应付", "");
+            decimal periodRecoup = CommFun.GetSumFrom_Dgv(dgv_往来, "收款", "");
+            decimal periodSosei = CommFun.GetSumFrom_Dgv(dgv_往来, "返利", "");
+            decimal periodTotal = CommFun.GetSumFrom_Dgv(dgv_往来, "余额", "");
 
             txt_往来.Text = txt_往来.Text
                 + "[已核应收:]" + periodRecovable.ToString("0.00")
@@ -195,7 +193,7 @@ namespace Finance
             string sWhere = dgv_往来.SelectedRows[0].Cells["uuid"].Value.ToString();
             if (sWhere == "") return false;
 
-            Parameters.o_YingSF_rec obj = (Parameters.o_YingSF_rec)Parameters.biz_YingSF_rec.GetObj_ByUuid(sWhere);
+            Parameters.o_YingSF_rec obj = (Parameters.o_YingSF_rec)Parameters.biz_YingSF_rec.Query_oByID(sWhere);
             if (obj == null) return false;
 
             if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "作废应收单据") == false)
@@ -207,13 +205,13 @@ namespace Finance
 
             // Payable records are voided from their source bill, so this screen only handles the
             // types listed below.
-            if (obj.vch_Type == "应付")
+            if (obj.来源 == "应付")
             {
                 MessageBox.Show("应付记录请在原单据中作废。");
                 return false;
             }
 
-            if (obj.i_IsVoid == 1)
+            if (obj.已红冲 == 1)
             {
                 MessageBox.Show("该记录已作废。");
                 return false;
@@ -229,13 +227,13 @@ namespace Finance
             string result = "";
             // A type other than rebate or payment leaves result empty and is reported as a
             // success.
-            if (obj.vch_Type == "折让")
+            if (obj.来源 == "折让")
             {
-                result = obj.VoidRebate();
+                result = Parameters.CaiWu.付款记录.KillRecord_付款_期初(obj);
             }
-            else if (obj.vch_Type == "付款")
+            else if (obj.来源 == "付款")
             {
-                result = obj.VoidPayment();
+                result = Parameters.CaiWu.付款记录.KillRecord_付款_应收应付(obj);
             }
 
             // The void methods return an empty string on success and an error text otherwise.
@@ -247,7 +245,7 @@ namespace Finance
 
             MessageBox.Show("作废成功。");
             //刷新当前页面
-            if (this.l != null) this.l(this);
+            if (this._boiledHandler != null) this._boiledHandler(this);
             return true;
         }
         #endregion

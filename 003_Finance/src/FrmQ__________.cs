@@ -103,7 +103,7 @@ namespace Finance
 
             // A null result returns after the box has been disabled. The button text stays at
             // 开始执行, so the user can click again.
-            this._dt_供应商应付 = Parameters.db_YingSF.GetAll();
+            this._dt_供应商应付 = Common.CheckData.Get_所有供应商();
             if (this._dt_供应商应付 == null) { return; }
 
             this.progressBar.Minimum = 0;
@@ -160,7 +160,7 @@ namespace Finance
 
                 // A false return marks a mismatch. deci_差值 is passed by ref, so the value the
                 // check writes into it becomes the 统计应付额 column of the listed row.
-                if (!Common.CheckData.Check_应付_By付款记录(this._dt_供应商应付.Rows[i]["供应商ID"].ToString(), Convert.ToDecimal(this._dt_供应商应付.Rows[i]["应付额"]), Convert.ToDecimal(this._dt_供应商应付.Rows[i]["统计应付金额"]), ref deci_差值))
+                if (!Common.CheckData.Check_应付_By付款记录(this._dt_供应商应付.Rows[i]["供应商ID"].ToString(), Convert.ToDecimal(this._dt_供应商应付.Rows[i]["应付额"]), Convert.ToDecimal(this._dt_供应商应付.Rows[i]["期初应付额"]), ref deci_差值))
                 {
                     Add_异常应付(i, deci_差值);
                 }
@@ -271,7 +271,7 @@ namespace Finance
                 return;
             }
 
-            DataSet ds = new Parameters.db_YingSF_rec().Q_By供应商ID(str_供应商ID);
+            DataSet ds = new Parameters.db_YingSF_rec().Select_供应商应付明细(str_供应商ID);
 
             if (ds == null)
             {

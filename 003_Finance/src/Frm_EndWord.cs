@@ -7,6 +7,7 @@ using Parameters;
 using Common;
 using RightManage;
 using ItemsSetting;
+using Parameters.CaiWu;
 
 namespace Finance
 {
@@ -83,12 +84,12 @@ namespace Finance
         /// </summary>
         private void Frm_EndWord_Load(object sender, EventArgs e)
         {
-            F_BaseMethod.ControlUsing.GraphicsFun.Form_DataGridView_自动调整位置_从右到左(dgv_票, false);
-            F_BaseMethod.ControlUsing.GraphicsFun.Form_DataGridView_自动调整位置_从右到左(dgv_Stat, false);
+            dgv_票.AutoGenerateColumns = false;
+            dgv_Stat.AutoGenerateColumns = false;
             // The history range defaults to the month up to the current time from
             // Frame.global_Set.dtime.
-            dtp_日期.开始日期 = Frame.global_Set.dtime.AddMonths(-1);
-            dtp_日期.结束日期 = Frame.global_Set.dtime;
+            dtp_日期._BeginDate = Frame.global_Set.dtime.AddMonths(-1);
+            dtp_日期._EndDate = Frame.global_Set.dtime;
             RefreshStat();
             RefreshDetail();
             RefreshHisRec();
@@ -103,20 +104,20 @@ namespace Finance
             txt_交班操作员.Text = Frame.global_Set.sNowOperatorName;
             txt_交班时间.Text = Frame.global_Set.dtime.ToString("yyyy-MM-dd HH:mm");
             db_ChangeGroup gw = new db_ChangeGroup();
-            // This is formatted "0.00" and is parsed back to a double in btn_Ok_Click, so the
+            // This is formatted "0.00" and is parsed back to a decimal in btn_Ok_Click, so the
             // value recorded as takings is rounded to two decimals. For example, 123.456 is
             // recorded as 123.46.
-            txt_收款金额.Text = dgv_Stat.GetSum("总小记").ToString("0.00");
-            txt_优惠额.Text = "包含优惠额：" + gw.YHJE().ToString("0.00") + "元";
-            os_Operator ops = (os_Operator)db_Operator.fromSql("select * from db_Operator");
+            txt_收款金额.Text = CommFun.GetSumFrom_Dgv(dgv_Stat, "总小记").ToString("0.00");
+            txt_优惠额.Text = "包含优惠额：" + gw.Select_优惠额_交接班().ToString("0.00") + "元";
+            os_Operator ops = biz_Operator.QueryAll();
             if (ops == null || ops.objs == null || ops.objs.Length <= 0)
             {
                 cb_接班操作员.DataSource = null;
                 return;
             }
             cb_接班操作员.DataSource = ops.objs;
-            cb_接班操作员.DisplayMember = "Name";
-            cb_接班操作员.ValueMember = "ID";
+            cb_接班操作员.DisplayMember = "姓名";
+            cb_接班操作员.ValueMember = "操作员ID";
             // Binding selects the first operator, so the text is cleared to force an explicit
             // choice. The empty-name check in btn_Ok_Click relies on this.
             cb_接班操作员.Text = "";
@@ -127,7 +128,7 @@ namespace Finance
         void RefreshStat()
         {
             db_ChangeGroup cg = new db_ChangeGroup();
-            System.Data.DataSet ds = cg.收款记录汇总();
+            System.Data.DataSet ds = cg.SelectStatShouKuanByOperator();
             if (ds == null || ds.Tables == null || ds.Tables[0].Rows.Count <= 0)
             {
                 dgv_Stat.DataSource = null;
@@ -142,7 +143,7 @@ namespace Finance
         void RefreshDetail()
         {
             db_ChangeGroup cg = new db_ChangeGroup();
-            System.Data.DataSet ds = cg.Ticket_交班表查询();
+            System.Data.DataSet ds = cg.SelectShouKuanByOperator();
             if (ds == null)
             {
                 dgv_票.DataSource = null;
@@ -152,23 +153,19 @@ namespace Finance
             dgv_票.DataSource = ds.Tables[0];
             txt_票合计.Text =
                 "合计票数：" + dgv_票.RowCount +
-                "     现金销售：" + dgv_票.GetSum("现金").ToString() +
-                "     电子销售：" + dgv_票.GetSum("刷卡_微信_支付宝").ToString("0.00") +
-                "     总销售：" + dgv_票.GetSum("销售金额").ToString("0.00") + "";
+                "     现金销售：" + CommFun.GetSumFrom_Dgv(dgv_票, "现金").ToString() +
+                "     电子销售：" + CommFun.GetSumFrom_Dgv(dgv_票, "刷卡_微信_支付宝").ToString("0.00") +
+                "     总销售：" + CommFun.GetSumFrom_Dgv(dgv_票, "销售金额").ToString("0.00") + "";
         }
         /// <summary>
         /// "between" includes both ends of the range. Rows are listed newest handover first.
         /// </summary>
         void RefreshHisRec()
         {
-            string sql = "select ID, start_数据库时间,End_数据库时间 ,"+
-                Frame.WinConfig.公共范围查询SQL +" from db_ChangeGroup where " +
-               
-                Frame.WinConfig.公共范围查询SQL + "  "+
-                "and start_数据库时间 between '" + dtp_日期.时间开始 + "' and '" + dtp_日期.时间结束 + "' "+
-                " order by start_数据库时间 desc";
+            string cond = "where 交班时间 between '" + dtp_日期._strBeginDate + "' and '" + dtp_日期._strEndDate + "' "+
+                " order by 交班时间 desc";
 
-            os_ChangeGroup cg = (os_ChangeGroup)db_ChangeGroup.fromSql(sql);
+            os_ChangeGroup cg = biz_ChangeGroup.Query_osByCond(cond);
             if (cg == null || cg.objs == null || cg.objs.Length <= 0)
             {
                 dgv_His.DataSource = null;
@@ -203,7 +200,7 @@ namespace Finance
                 return;
 
             // The receiving operator is passed by display text, not by the combo's ID value.
-            string result = db_ChangeGroup.Change_交班(cb_接班操作员.Text, double.Parse(txt_交班金额.Text), txt_备注.Text, double.Parse(txt_收款金额.Text));
+            string result = 交接班.EndWork(cb_接班操作员.Text, DataType.strToDecimal(txt_交班金额.Text), txt_备注.Text, DataType.strToDecimal(txt_收款金额.Text));
 
             // An empty string means the handover was recorded. Any other text is the error, which
             // is appended to the message, and the dialog stays open so the cashier can retry.

@@ -93,9 +93,9 @@ namespace Finance
                     continue;
                 }
                 // A count of 0 leaves column 8 unchanged. For example, 3 gives "3张票".
-                票数 = 汇总.获得付款票数(id);
+                票数 = 汇总.Select_Detail数目(id);
                 if (票数 == 1)
-                    row.Cells[8].Value = "票号：" + 汇总.获得付款票号(id);
+                    row.Cells[8].Value = "票号：" + 汇总.Select_In票号By付款记录ID(id);
                 else if (票数 > 1)
                     row.Cells[8].Value = 票数.ToString() + "张票";
             }
@@ -111,7 +111,7 @@ namespace Finance
             var 票号 = dgv_往来.CurrentRow.Cells[4].Value.ToString();
             // Doubling single quotes keeps an id containing ' inside the SQL string literal.
             var sql = "select id from yingsf_rec where piao_id = '" + id.Replace("'", "''") + "'";
-            var objs = (os_YingSF_rec)Query.First(sql);
+            var objs = biz_YingSF_rec.Query_应收付记录(sql);
             if (objs == null || objs.objs == null || objs.objs.Length == 0)
             {
                 MessageBox.Show("没有此票的付款记录");
@@ -130,7 +130,7 @@ namespace Finance
                 }
                 return;
             }
-            set_定位(Convert.ToInt32(objs.objs[0]));
+            set_定位(objs.objs[0].付款记录ID);
         }
 
         private void set_定位(int 付款记录ID)
