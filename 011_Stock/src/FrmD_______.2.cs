@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using DataQuery;
 
 namespace Stock
 {

@@ -5,7 +5,6 @@ using DevComponents.DotNetBar.Controls;
 
 using Common;
 using Frame;
-using DataQuery;
 using Parameters;
 using Finance;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using DevComponents.DotNetBar;
-using DataQuery;
 using Common;
 using System.Drawing;
 using DevComponents.DotNetBar.Controls;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Parameters;
-using DataQuery;
 using Frame;
 using Common;
 using System.Collections.Generic;

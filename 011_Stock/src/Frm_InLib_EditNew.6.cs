@@ -10,7 +10,6 @@ using DevComponents.DotNetBar;
 using Frame;
 using Common;
 using Parameters;
-using DataQuery;
 
 
 namespace Stock

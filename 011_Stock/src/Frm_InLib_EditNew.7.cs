@@ -5,7 +5,6 @@ using Parameters;
 using Common;
 using Frame;
 using RightManage;
-using DataQuery;
 
 namespace Stock
 {

@@ -13,7 +13,6 @@ using DevComponents.DotNetBar.Controls;
 using Frame;
 using Frame.MyControls;
 using Parameters;
-using DataQuery;
 
 namespace Stock
 {

@@ -9,7 +9,6 @@ using Frame.MyControls;
 using Frame;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using DataQuery;
 using Finance;
 using Parameters.My_System;
 

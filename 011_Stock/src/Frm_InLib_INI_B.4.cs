@@ -4,7 +4,6 @@ using Common;
 using Frame;
 using Parameters;
 using RightManage;
-using DataQuery;
 using DevComponents.DotNetBar;
 namespace Stock
 {

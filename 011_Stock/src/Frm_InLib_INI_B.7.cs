@@ -12,7 +12,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Designer;
 using RightManage;
-using DataQuery;
 
 namespace Stock
 {

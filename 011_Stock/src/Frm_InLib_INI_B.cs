@@ -9,7 +9,6 @@ using Frame;
 using Frame.Database;
 using Frame.MyControls;
 using Parameters;
-using DataQuery;
 
 namespace Stock
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DataQuery;
 using Frame;
 using DevComponents.DotNetBar;
 using Parameters;

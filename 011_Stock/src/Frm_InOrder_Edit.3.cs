@@ -6,7 +6,6 @@ using Frame;
 using Frame.MyControls;
 using Common;
 using Parameters;
-using DataQuery;
 using Finance;
 
 namespace Stock

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Parameters;
 using Frame;
 using Common;
-using DataQuery;
 using System.Collections;
 using System.Collections.Generic;
 

@@ -2,7 +2,6 @@ using System;
 using Frame;
 using System.Windows.Forms;
 using Parameters;
-using DataQuery;
 using Common;
 
 namespace Stock

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using Common;
-using DataQuery;
 using System.Linq;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Common;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DataQuery;
 using Finance;
 using Frame;
 using Parameters;

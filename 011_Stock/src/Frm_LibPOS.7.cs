@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
 using Parameters;
-using DataQuery;
 using RightManage;
 using Frame;
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using Common;
-using DataQuery;
 using DevComponents.DotNetBar;
 using Frame;
 using RightManage;

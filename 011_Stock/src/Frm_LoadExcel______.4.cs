@@ -7,7 +7,6 @@ using DevComponents.DotNetBar;
 
 
 
-using DataQuery;
 using Common;
 using Parameters;
 

@@ -10,7 +10,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Text;
 using Finance;
-using DataQuery;
 using Common;
 
 

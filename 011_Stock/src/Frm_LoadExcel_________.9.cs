@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Parameters;
-using DataQuery;
 
 namespace Stock
 {

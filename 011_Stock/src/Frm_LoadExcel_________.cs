@@ -2,7 +2,6 @@ using System.Data;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using DataQuery;
 using Common;
 
 namespace Stock

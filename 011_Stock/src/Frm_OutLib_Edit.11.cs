@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Frame;
 using DevComponents.DotNetBar;
 using Parameters;
-using DataQuery;
 using Common;
 using Frame.MyControls;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
 
-using DataQuery;
 using RightManage;
 using Frame;
 

@@ -10,7 +10,6 @@ using Finance;
 using RightManage;
 using Frame;
 using Parameters.My_System;
-using DataQuery;
 using Common;
 using DevComponents.DotNetBar;
 

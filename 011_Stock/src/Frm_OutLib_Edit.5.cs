@@ -8,7 +8,6 @@ using System.Runtime.CompilerServices;
 using Frame.MyControls;
 using Parameters;
 using Parameters.My_System;
-using DataQuery;
 using System.Data.SqlClient;
 namespace Stock
 {

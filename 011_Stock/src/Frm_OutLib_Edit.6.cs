@@ -5,7 +5,6 @@ using Frame;
 using DevComponents.DotNetBar;
 using Parameters;
 using Common;
-using DataQuery;
 namespace Stock
 {
     public partial class Frm_OutLib_Edit : FrmBaseSizeFrame

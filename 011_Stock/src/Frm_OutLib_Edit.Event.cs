@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using Parameters;
-using DataQuery;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using Frame;

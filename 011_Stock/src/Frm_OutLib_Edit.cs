@@ -11,7 +11,6 @@ using DevComponents.DotNetBar.Controls;
 using Common;
 using Frame;
 using Frame.MyControls;
-using DataQuery;
 using RightManage;
 
 using BalloonTip = DevComponents.DotNetBar.BalloonTip;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using Parameters;
-using DataQuery;
 
 namespace Stock
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Common;
-using DataQuery;
 using Parameters;
 using Frame;
 using Frame.MyControls;

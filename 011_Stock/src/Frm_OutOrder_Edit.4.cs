@@ -6,7 +6,6 @@ using System.Xml.Linq;
 using Parameters;
 using RightManage;
 using Frame;
-using DataQuery;
 using System.Data;
 using Common;
 

@@ -5,7 +5,6 @@ using Frame;
 using Parameters;
 using DevComponents.DotNetBar;
 using RightManage;
-using DataQuery;
 
 namespace Stock
 {

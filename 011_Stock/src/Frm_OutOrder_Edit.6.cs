@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Common;
 using Parameters;
 using Frame;
-using DataQuery;
 using DevComponents.DotNetBar;
 using Finance;
 

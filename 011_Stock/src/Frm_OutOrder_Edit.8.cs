@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Frame;
-using DataQuery;
 using System.Drawing.Printing;
 
 namespace Stock

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using RightManage;
 using Parameters;
-using DataQuery;
 
 namespace Stock
 {

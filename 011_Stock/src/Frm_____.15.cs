@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using DataQuery;
 using Finance;
 using Common;
 

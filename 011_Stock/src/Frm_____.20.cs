@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using DataQuery;
 using Common;
 using DevComponents.DotNetBar;
 

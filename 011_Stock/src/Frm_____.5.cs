@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Parameters;
-using DataQuery;
 using DevComponents.DotNetBar;
 using Frame;
 

@@ -5,7 +5,6 @@ using Parameters;
 using RightManage;
 using Frame;
 using Common;
-using DataQuery;
 using DevComponents.DotNetBar;
 
 namespace Stock

@@ -8,7 +8,6 @@ using System.Linq;
 using DevComponents.DotNetBar;
 using Parameters;
 using Frame;
-using DataQuery;
 
 namespace Stock
 {

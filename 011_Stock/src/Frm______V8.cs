@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Frame;
 using Common;
 using Parameters;
-using DataQuery;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Parameters;
 using RightManage;
 using Common;
-using DataQuery;
 
 namespace Stock
 {

@@ -10,7 +10,6 @@ using DevComponents.DotNetBar.Controls;
 using Finance;
 using RightManage;
 using System.Reflection;
-using DataQuery;
 using System.IO;
 
 namespace Stock
