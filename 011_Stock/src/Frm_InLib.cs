@@ -20,26 +20,26 @@ namespace Stock
             lstv_已入库.Items.Clear();
 
             string strSQL = " select * " +
-                            " from os_Piao_In " +
-                            " where txt_功能 = '" + FunctionName + "'";
-            strSQL += " and is_作废 = " + 0 + " and is_开单 = " + 1 + " ";
+                            " from Piao_In " +
+                            " where 入库方式 = '" + FunctionName + "'";
+            strSQL += " and is_作废 = " + 0 + " and 票状态 = '已入库' ";
 
             if (rb_今天.Checked)
             {
                 DateTime dt = DateTime.Now;
-                strSQL += " and tm_Check >= '" + dt.ToString("yyyy-MM-dd") + "'";
+                strSQL += " and 日期 >= '" + dt.ToString("yyyy-MM-dd") + "'";
             }
             else if (rb_昨天.Checked)
             {
                 DateTime dt = DateTime.Now;
                 dt = dt.AddDays(-1);
                 // This is only a lower bound, so "yesterday" also takes in today's receipts.
-                strSQL += " and tm_Check >= '" + dt.ToString("yyyy-MM-dd") + "'";
+                strSQL += " and 日期 >= '" + dt.ToString("yyyy-MM-dd") + "'";
             }
             else if (rb_指定日期.Checked)
             {
                 DateTime dt = dtp_日期.Value;
-                strSQL += " and tm_Check >= '" + dt.ToString("yyyy-MM-dd") + "'";
+                strSQL += " and 日期 >= '" + dt.ToString("yyyy-MM-dd") + "'";
             }
 
             // The location limit applies only when a limit id is set and chain mode is on;
@@ -47,13 +47,13 @@ namespace Stock
             if (Frame.global_Set.LimitLibID != 0)
             {
                 if (global_Set.is_连锁模式)
-                    strSQL += " and id_Lib = " + Frame.global_Set.LimitLibID;
+                    strSQL += " and 仓库ID = " + Frame.global_Set.LimitLibID;
             }
 
-            strSQL += " order by tm_Check desc";
+            strSQL += " order by 日期 desc";
 
             os_Piao_In oPiao_in =
-                (os_Piao_In)m_AccessData.GetObjs(strSQL);
+                biz_Piao_In.Query_osByCond(strSQL.Substring(strSQL.IndexOf(" where ")));
             // The list was already cleared, so a null result leaves it empty.
             if (oPiao_in == null)
                 return;
@@ -66,19 +66,19 @@ namespace Stock
                 // empty.
                 if (FunctionName == "采购入库" || FunctionName == "采购退货")
                 {
-                    int id_supplier = int.Parse(oPiao_in.objs[n].id_Supplier.ToString());
-                    o_Supplier os = (o_Supplier)m_AccessData.GetObj(id_supplier.ToString());
+                    int id_supplier = int.Parse(oPiao_in.objs[n].供应商ID.ToString());
+                    o_Supplier os = biz_Supplier.Query_oByID(id_supplier.ToString());
                     if (os != null)
-                        supplier = os.txt_名称.ToString();
+                        supplier = os.名称.ToString();
                     else
                         supplier = "未知";
                 }
                 else if (FunctionName == "调拨入库" || FunctionName == "盘点入库")
                 {
-                    int id_Lib = int.Parse(oPiao_in.objs[n].id_Lib.ToString());
-                    o_Lib ol = (o_Lib)m_AccessData.GetObj(id_Lib.ToString());
+                    int id_Lib = int.Parse(oPiao_in.objs[n].仓库ID.ToString());
+                    o_Lib ol = biz_Lib.Query_oByID(id_Lib.ToString());
                     if (ol != null)
-                        supplier = ol.txt_名称.ToString();
+                        supplier = ol.仓库名称.ToString();
                     else
                         supplier = "未知";
                 }
@@ -86,10 +86,10 @@ namespace Stock
                 string[] str = new string[5];
                 str[0] = supplier;
                 str[1] = "";
-                str[2] = "单号 : " + oPiao_in.objs[n].txt_单号;
+                str[2] = "单号 : " + oPiao_in.objs[n].票号;
                 str[3] = "";
                 // The total is shown with two decimals, for example 12.5 becomes "12.50".
-                str[4] = "数量 : " + oPiao_in.objs[n].num_Count.ToString() + " 总额 : " + oPiao_in.objs[n].num_PiaoValue.ToString("0.00");
+                str[4] = "数量 : " + oPiao_in.objs[n].品种数.ToString() + " 总额 : " + oPiao_in.objs[n].入库金额.ToString("0.00");
 
                 ListViewItem lvi = new ListViewItem(str);
                 lvi.Tag = oPiao_in.objs[n];
@@ -128,18 +128,18 @@ namespace Stock
 
             // Only drafts move the date controls; for a finished slip they keep their current
             // setting.
-            if (oPiaoIn.is_开单.ToString() == "0")
+            if (oPiaoIn.票状态 == "草稿")
             {
-                if (oPiaoIn.dt_Input.Date == DateTime.Now.Date)      // 今天
+                if (oPiaoIn.日期.Date == DateTime.Now.Date)      // 今天
                     rb_今天.Checked = true;
-                else if (oPiaoIn.dt_Input.Date == DateTime.Now.AddDays(-1).Date)
+                else if (oPiaoIn.日期.Date == DateTime.Now.AddDays(-1).Date)
                     rb_昨天.Checked = true;
                 else
                 {
                     rb_指定日期.Checked = true;
                     // Enable the picker so the chosen day can be changed afterwards.
                     dtp_日期.Enabled = true;
-                    dtp_日期.Value = oPiaoIn.dt_Input;
+                    dtp_日期.Value = oPiaoIn.日期;
                 }
             }
 
@@ -192,12 +192,12 @@ namespace Stock
                     continue;
                 }
 
-                int nID = ((o_Piao_In)lvi.Tag).id;
-                o_Piao_In oPiaoIn = (o_Piao_In)m_AccessData.GetObj(nID.ToString());
+                int nID = ((o_Piao_In)lvi.Tag).入库票ID;
+                o_Piao_In oPiaoIn = biz_Piao_In.Query_oByID(nID.ToString());
                 // Re-read the slip by id instead of trusting the list item's Tag, since it may
-                // have been finalized or removed after the list was filled; only slips whose is_开单
-                // is still 0 may be deleted.
-                if (oPiaoIn == null || oPiaoIn.is_开单.ToString() != "0")
+                // have been finalized or removed after the list was filled; only slips whose 票状态
+                // is still 草稿 may be deleted.
+                if (oPiaoIn == null || oPiaoIn.票状态 != "草稿")
                 {
                     MessageBox.Show("该入库票已不存在或已开单，不能删除");
                     continue;
@@ -208,7 +208,7 @@ namespace Stock
                 // user for the message.
                 if (忙状态控制.TestBusy_票(_myBusyState, nID, ref nUser))
                 {
-                    MessageBox.Show("入库票 " + oPiaoIn.txt_单号 + " 正在被用户 " + nUser + " 使用，不能删除");
+                    MessageBox.Show("入库票 " + oPiaoIn.票号 + " 正在被用户 " + nUser + " 使用，不能删除");
                     continue;
                 }
 

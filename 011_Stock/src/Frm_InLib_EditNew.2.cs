@@ -53,7 +53,7 @@ namespace Stock
 
             // Each list is filled only when its query returns rows. A null or empty result leaves
             // that column's drop-down empty.
-            pinmu = (os_doc_small_items)CommonDataQuery.MyDataQuery.select("select * from o_doc_small_items where sType='品目'");
+            pinmu = biz_doc_small_items.QueryByClass("品目");
             if (pinmu != null && pinmu.objs != null && pinmu.objs.Length > 0)
             {
                 foreach (o_doc_small_items item in pinmu.objs)
@@ -62,7 +62,7 @@ namespace Stock
                 }
             }
 
-            tiaoxingma = (os_doc_small_items)CommonDataQuery.MyDataQuery.select("select * from o_doc_small_items where sType='条码'");
+            tiaoxingma = biz_doc_small_items.QueryByClass("条码");
             if (tiaoxingma != null && tiaoxingma.objs != null && tiaoxingma.objs.Length > 0)
             {
                 foreach (o_doc_small_items item in tiaoxingma.objs)
@@ -72,7 +72,7 @@ namespace Stock
             }
 
             // Items of type 备注 are loaded into the 仓库 column, not a 备注 column.
-            beizu = (os_doc_small_items)CommonDataQuery.MyDataQuery.select("select * from o_doc_small_items where sType='备注'");
+            beizu = biz_doc_small_items.QueryByClass("备注");
             if (beizu != null && beizu.objs != null && beizu.objs.Length > 0)
             {
                 for (int i = 0; i < beizu.objs.Length; i++)
@@ -174,7 +174,7 @@ namespace Stock
 
                 // Reloads the saved row by id, so that _oPiaoIn carries the values written by the
                 // save before printing.
-                o_Piao_In oStore = (o_Piao_In)CommonDataQuery.MyDataQuery.selectone(string.Format("select * from o_Piao_In where id={0}", _oPiaoIn.id.ToString()));
+                o_Piao_In oStore = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
                 if (oStore == null)
                 {
                     MessageBox.Show("未找到入库单数据", "入库单", MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -73,7 +73,7 @@ namespace Stock
             Parameters.o_Piao_In _o票据;
             // The receipt is read back by ID after saving; null means it no longer exists, so
             // nothing further is done.
-            _o票据 = (Parameters.o_Piao_In)DataQuery.DataQuery.Get_Parameters_One("o_Piao_In_ID=" + _oPiaoIn.Int_ID.ToString());
+            _o票据 = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
             if (_o票据 == null)
             {
                 MessageBox.Show("修改的票据已终止,无法打印", _oPiaoIn.Str_票据类型, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -83,7 +83,7 @@ namespace Stock
             _o票据.Datetime_票据日期 = _o票据.Datetime_票据日期.Date;
             _oPiaoIn = _o票据;
 
-            Parameters.o_Lib _oLib = (Parameters.o_Lib)DataQuery.DataQuery.Get_Lib_One(_oPiaoIn.Int_仓库ID.ToString());
+            Parameters.o_Lib _oLib = biz_Lib.Query_oByID(_oPiaoIn.仓库ID.ToString());
             if (_oLib == null)
             {
                 cb_仓库.SelectAll();
@@ -102,7 +102,7 @@ namespace Stock
             // A non-empty message means the barcode-approval check refused the receipt, and the
             // form stays editable.
             Parameters.stru_付款返回 _stru付款返回 = (Parameters.stru_付款返回)
-    DataQuery.DataQuery.Check_IsCanCancel_3(_o票据.Int_ID.ToString(), null, Parameters.Enum_库存初始化方式.条码审核入库);
+    AuditPurchaseInbound(_o票据.入库票ID.ToString(), null, Parameters.Enum_库存初始化方式.条码审核入库);
             if (_stru付款返回.strMsg != "")
             {
                 MessageBox.Show(_stru付款返回.strMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -111,7 +111,7 @@ namespace Stock
 
             // The receipt is reloaded so the form holds the state written by approval.
             _oPiaoIn = (Parameters.o_Piao_In)
-                DataQuery.DataQuery.Get_Piao_In_One(_o票据.Int_ID.ToString());
+                biz_Piao_In.Query_oByID(_o票据.入库票ID.ToString());
 
             // View mode with read-only controls stops a second approval or edit of the approved
             // receipt.
@@ -120,7 +120,7 @@ namespace Stock
             setControlsReadOnly();
 
             // 播放动画
-            PlayDongHua(_PiaoType, (int)_oPiaoIn.Int_票据ID, (int)_oPiaoIn.Int_ID);
+            PlayDongHua(_PiaoType, (int)_oPiaoIn.Int_票据ID, (int)_oPiaoIn.入库票ID);
 
             clear_ControlErrr();
         }
@@ -136,8 +136,8 @@ namespace Stock
                 }
                 Parameters.o_Piao_In _o票据;
                 _o票据 = (Parameters.o_Piao_In)
-                    DataQuery.DataQuery.Get_Parameters_One(
-                    "o_Piao_In_ID=" + _oPiaoIn.Int_ID.ToString());
+                    biz_Piao_In.Query_oByID(
+                    _oPiaoIn.入库票ID.ToString());
                 if (_o票据 == null)
                 {
                     MessageBox.Show("修改的票据已终止,无法打印", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -170,10 +170,10 @@ namespace Stock
                 return;
 
             // An ID of 0 skips the database delete and only clears the form.
-            if (_oPiaoIn.Int_ID != 0)
+            if (_oPiaoIn.入库票ID != 0)
             {
-                int _票据id = _oPiaoIn.Int_ID;
-                string _msg = (string)DataQuery.DataQuery.Delete_Piao_In(_票据id.ToString());
+                int _票据id = _oPiaoIn.入库票ID;
+                string _msg = (string)DeletePurchaseInbound(_票据id.ToString());
                 if (_msg != "")
                 {
                     MessageBox.Show(_msg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -194,9 +194,7 @@ namespace Stock
         /// </summary>
         private bool checkGoods(int piaoId)
         {
-            Parameters.o_Soldalix_In _o票据 = new o_Soldalix_In();
-            _o票据.Int_票据ID = piaoId;
-            return DataQuery.DataQuery.Exists_Soldalix_In(_o票据);
+            return biz_Soldalix_In.Query_osByCond("入库票ID=" + piaoId) != null;
         }
 
         /// <summary>

@@ -45,7 +45,7 @@ namespace Stock
             this.lstv_草稿.Items.Clear();
 
             #region SQL
-            string sql = "select * from os_Piao_In_Order where is_Draft=1 and LibID='__id__' and XianShi=1";
+            string sql = " and is_Draft=1 and LibID='__id__' and XianShi=1";
             if (Frame.global_Set.LimitLibID != 0)
             {
                 if (Frame.global_Set.is_连锁模式)
@@ -57,7 +57,7 @@ namespace Stock
             sql = sql + " order by ID desc";
             #endregion
 
-            os_Piao_In_Order os草稿 = (os_Piao_In_Order)SqlHelper.is_Piao_In_Order(sql);
+            os_Piao_In_Order os草稿 = biz_Piao_In_Order.Query_osByCond(sql);
             if (os草稿 == null)
             {
                 return;
@@ -105,7 +105,7 @@ namespace Stock
             #endregion
 
             #region SQL
-            string sql = "select * from os_Piao_In_Order where is_Draft=0 and LibID='__id__' and XianShi=1";
+            string sql = " and is_Draft=0 and LibID='__id__' and XianShi=1";
 
             //按供应商筛选
             if (txt_供应商.Tag != null)
@@ -136,7 +136,7 @@ namespace Stock
             sql = sql + " order by SetTime desc";
             #endregion
 
-            os_Piao_In_Order os已审核 = (os_Piao_In_Order)SqlHelper.is_Piao_In_Order(sql);
+            os_Piao_In_Order os已审核 = biz_Piao_In_Order.Query_osByCond(sql);
 
             // With no approved orders, the inbound list of the earlier selection is emptied so it
             // does not show stale rows.
@@ -160,7 +160,7 @@ namespace Stock
                 string s供应商 = "";
                 // A supplier that can no longer be found is still listed, under a placeholder
                 // name, so the order stays visible.
-                o_Supplier os供应商 = SqlHelper.Get供应商(objs_SetTime.SupplierID.ToString());
+                o_Supplier os供应商 = biz_Supplier.Query_oByID(objs_SetTime.SupplierID.ToString());
                 if (os供应商 == null)
                 {
                     s供应商 = "未知供应商";

@@ -155,7 +155,7 @@ namespace Stock
             // This reads _oPiaoTo.id, so every path needs _oPiaoTo set by this point, including
             // the direct pass.
             int i_id = _oPiaoTo.id;
-            check = DataQuery.PiaoTo.check_库存(i_id.ToString(), s调库方式);
+            check = Parameters.KuCun.调库管理.AuditingPiaoTo(i_id.ToString(), s调库方式);
             if (check != "")
             {
                 System.Windows.Forms.MessageBox.Show(check, "错误",
@@ -175,7 +175,7 @@ namespace Stock
             _WindowState = "浏览";
             Frame.global_Set.set_刷新("调库单");
             // The bill is re-read after approval so the read-only view shows its new state.
-            _oPiaoTo = DataQuery.PiaoTo.get_Piao(_oPiaoTo.id.ToString());
+            _oPiaoTo = biz_Piao_To.Query_oByID(_oPiaoTo.id.ToString());
             setPiaoReadOnly();
             RightManage.Right.set_窗体权限(this);
             #endregion

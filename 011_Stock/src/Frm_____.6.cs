@@ -45,7 +45,7 @@ namespace Stock
             }
 
             //商品的实体类
-            o_Goods oGoods = (o_Goods)DataQuery.GetGoods.GetData(int_商品ID.ToString());
+            o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
             if (oGoods == null)
             {
                 string_StockBase.ShowInfo("没有找到该商品的资料！");
@@ -99,7 +99,7 @@ namespace Stock
                 }
 
                 //商品的实体类
-                o_Goods oGoods = (o_Goods)DataQuery.GetGoods.GetData(int_商品ID.ToString());
+                o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
                 if (oGoods == null)
                 {
                     string_StockBase.ShowInfo("没有找到该商品的资料！");

@@ -185,7 +185,7 @@ namespace Stock
             {
                 // "FormUpdate" loads the batch named by _oPanDianID. The caller must set that ID
                 // and this mode before the form loads.
-                _oPanDian = (o_PanDian)SqlHelper.GetObject(_oPanDianID);
+                _oPanDian = biz_PanDian.Query_oByID(_oPanDianID);
                 if (_oPanDian == null)
                 {
                     MessageBox.Show("无对应的盘点批信息！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);

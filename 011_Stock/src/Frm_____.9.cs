@@ -243,7 +243,7 @@ namespace Stock
         {
 
             Parameters.db_PanDianDetail _dboc = new Parameters.db_PanDianDetail();
-            DataSet _ds = (DataSet)DataQuery.Format.Sales.DataSearch.SearchData(_dboc, PanDianPiID, PanDianType);
+            DataSet _ds = _dboc.GetPiDetailByPanDianPiID(PanDianPiID, PanDianType);
             // Printing needs at least one detail row for this batch and sheet type; a null result
             // also counts as nothing to print.
             if (_ds == null || _ds.Tables[0].Rows.Count < 1)
