@@ -38,6 +38,14 @@ namespace Frame
         {
             _debugMsg = "";
         }
+
+        /// <summary>
+        /// 用户卡号: the card number saved in the settings (global_Set.str_用户卡号), "" when none.
+        /// </summary>
+        public static string GetUserCardNumber()
+        {
+            return global_Set.str_用户卡号 ?? "";
+        }
         #endregion
 
 

@@ -27,6 +27,11 @@ namespace Frame
 
         public bool isClickRoule;
 
+        /// <summary>
+        /// The linked-functions mark at the button's right edge; the linked pop-up opens beside it.
+        /// </summary>
+        public Label lb_roule = new Label();
+
         private Image image;
         private Size imageSize = Size.Empty;
 
@@ -36,6 +41,10 @@ namespace Frame
             this.FlatAppearance.BorderSize = 0;
             this.BackColor = Color.Transparent;
             this.TextImageRelation = TextImageRelation.ImageAboveText;
+            lb_roule.Dock = DockStyle.Right;
+            lb_roule.Width = 12;
+            lb_roule.BackColor = Color.Transparent;
+            this.Controls.Add(lb_roule);
         }
 
         /// <summary>

@@ -135,6 +135,22 @@ namespace Frame {
 		移动加权平均法
 	}
 
+	/// <summary>Registration by dongle, as global_Set.reg_type names it: time-limited, count-limited, unlimited.</summary>
+	public enum RegistWay {
+		锁限制期限 = 1,
+		锁限制数量,
+		锁无限制
+	}
+
+	/// <summary>The enumerations of the main window's picture buttons.</summary>
+	public static class EnumClass {
+		/// <summary>A button's picture state, a part of its picture's resource name (tag_state_背景).</summary>
+		public enum ButtonImageStatus {
+			Default,
+			Mouse_Move
+		}
+	}
+
 	public enum en_软件版本 {
 		ver_精简版 = 1,
 		ver_标准版,
