@@ -1,5 +1,5 @@
 // The error-report web service proxy (DataErrorService) that SaveLog sends SQL errors to, with
-// only the call and the record SaveLog uses, written as wsdl.exe writes them. Its address is the
+// only the calls and records SaveLog and the data check (Frm_CheckData) use, written as wsdl.exe writes them. Its address is the
 // setting Frame_com_norvovan_www_DataErrorService.
 namespace Frame.com.norvovan.www {
     
@@ -20,6 +20,12 @@ namespace Frame.com.norvovan.www {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/add_ErrorLog", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void add_ErrorLog(o_Error_Log model) {
             this.Invoke("add_ErrorLog", new object[] {
+                        model});
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/add_DataScan", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void add_DataScan(o_Data_Scan model) {
+            this.Invoke("add_DataScan", new object[] {
                         model});
         }
         
@@ -142,6 +148,113 @@ namespace Frame.com.norvovan.www {
             }
             set {
                 this.异常信息Field = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public partial class o_Data_Scan {
+        
+        private decimal 扫描时长Field;
+
+        private int 供应商错误数Field;
+
+        private int 顾客错误数Field;
+
+        private int 商品错误数Field;
+
+        private string 用户编号Field;
+
+        private string 软件名称Field;
+
+        private string 软件版本Field;
+
+        private string 票帐错误Field;
+
+        private string 其他错误Field;
+
+        public decimal 扫描时长 {
+            get {
+                return this.扫描时长Field;
+            }
+            set {
+                this.扫描时长Field = value;
+            }
+        }
+
+        public int 供应商错误数 {
+            get {
+                return this.供应商错误数Field;
+            }
+            set {
+                this.供应商错误数Field = value;
+            }
+        }
+
+        public int 顾客错误数 {
+            get {
+                return this.顾客错误数Field;
+            }
+            set {
+                this.顾客错误数Field = value;
+            }
+        }
+
+        public int 商品错误数 {
+            get {
+                return this.商品错误数Field;
+            }
+            set {
+                this.商品错误数Field = value;
+            }
+        }
+
+        public string 用户编号 {
+            get {
+                return this.用户编号Field;
+            }
+            set {
+                this.用户编号Field = value;
+            }
+        }
+
+        public string 软件名称 {
+            get {
+                return this.软件名称Field;
+            }
+            set {
+                this.软件名称Field = value;
+            }
+        }
+
+        public string 软件版本 {
+            get {
+                return this.软件版本Field;
+            }
+            set {
+                this.软件版本Field = value;
+            }
+        }
+
+        public string 票帐错误 {
+            get {
+                return this.票帐错误Field;
+            }
+            set {
+                this.票帐错误Field = value;
+            }
+        }
+
+        public string 其他错误 {
+            get {
+                return this.其他错误Field;
+            }
+            set {
+                this.其他错误Field = value;
             }
         }
     }
