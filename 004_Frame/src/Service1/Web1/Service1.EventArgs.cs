@@ -834,6 +834,28 @@ namespace Frame.Service1.Web1 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public partial class o_PaySetAll {
+        
+        private o_PaySetPublic oPublicField;
+        
+        private o_PaySet oPaySetField;
+        
+        public o_PaySetPublic oPublic {
+            get {
+                return this.oPublicField;
+            }
+            set {
+                this.oPublicField = value;
+            }
+        }
+        
+        public o_PaySet oPaySet {
+            get {
+                return this.oPaySetField;
+            }
+            set {
+                this.oPaySetField = value;
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3062.0")]
@@ -842,6 +864,146 @@ namespace Frame.Service1.Web1 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public partial class o_PaySetPublic {
+        
+        private string wx应用AppIDField;
+        
+        private string wx商户号Field;
+        
+        private string wx商户支付秘钥Field;
+        
+        private string ali开发者AppIDField;
+        
+        private string ali系统商PIDField;
+        
+        private string ali开发者私钥Field;
+        
+        private string ali支付宝公钥Field;
+        
+        public string wx应用AppID {
+            get {
+                return this.wx应用AppIDField;
+            }
+            set {
+                this.wx应用AppIDField = value;
+            }
+        }
+        
+        public string wx商户号 {
+            get {
+                return this.wx商户号Field;
+            }
+            set {
+                this.wx商户号Field = value;
+            }
+        }
+        
+        public string wx商户支付秘钥 {
+            get {
+                return this.wx商户支付秘钥Field;
+            }
+            set {
+                this.wx商户支付秘钥Field = value;
+            }
+        }
+        
+        public string ali开发者AppID {
+            get {
+                return this.ali开发者AppIDField;
+            }
+            set {
+                this.ali开发者AppIDField = value;
+            }
+        }
+        
+        public string ali系统商PID {
+            get {
+                return this.ali系统商PIDField;
+            }
+            set {
+                this.ali系统商PIDField = value;
+            }
+        }
+        
+        public string ali开发者私钥 {
+            get {
+                return this.ali开发者私钥Field;
+            }
+            set {
+                this.ali开发者私钥Field = value;
+            }
+        }
+        
+        public string ali支付宝公钥 {
+            get {
+                return this.ali支付宝公钥Field;
+            }
+            set {
+                this.ali支付宝公钥Field = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3062.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public partial class o_PaySet {
+        
+        private string aliAppAuthTokenField;
+        
+        private string ali子商户PIDField;
+        
+        private int ali已停用Field;
+        
+        private string wx子商户账号Field;
+        
+        private int wx已停用Field;
+        
+        public string aliAppAuthToken {
+            get {
+                return this.aliAppAuthTokenField;
+            }
+            set {
+                this.aliAppAuthTokenField = value;
+            }
+        }
+        
+        public string ali子商户PID {
+            get {
+                return this.ali子商户PIDField;
+            }
+            set {
+                this.ali子商户PIDField = value;
+            }
+        }
+        
+        public int ali已停用 {
+            get {
+                return this.ali已停用Field;
+            }
+            set {
+                this.ali已停用Field = value;
+            }
+        }
+        
+        public string wx子商户账号 {
+            get {
+                return this.wx子商户账号Field;
+            }
+            set {
+                this.wx子商户账号Field = value;
+            }
+        }
+        
+        public int wx已停用 {
+            get {
+                return this.wx已停用Field;
+            }
+            set {
+                this.wx已停用Field = value;
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3062.0")]

@@ -612,10 +612,13 @@ namespace Frame.Service1.Web1 {
         [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Get_PaySet", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Get_PaySetResult")]
-        public string Get_PaySet(int 商家号) {
+        public o_PaySetAll Get_PaySet(string 卡号, string 密码, ref string str_Err) {
             object[] results = this.Invoke("Get_PaySet", new object[] {
-                        商家号});
-            return ((string)(results[0]));
+                        卡号,
+                        密码,
+                        str_Err});
+            str_Err = ((string)(results[1]));
+            return ((o_PaySetAll)(results[0]));
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -623,9 +626,11 @@ namespace Frame.Service1.Web1 {
             ((Get_PaySetCompletedEventHandler)handler).Invoke(sender, (Get_PaySetCompletedEventArgs)args);
         }
         
-        public void Get_PaySetAsync(int 商家号, object userState) {
+        public void Get_PaySetAsync(string 卡号, string 密码, string str_Err, object userState) {
             this.InvokeAsync("Get_PaySet", new object[] {
-                        商家号}, this.Get_PaySetOperationCompleted, userState);
+                        卡号,
+                        密码,
+                        str_Err}, this.Get_PaySetOperationCompleted, userState);
         }
         
         [System.Web.Services.Protocols.SoapHeaderAttribute("CertificationProxyValue")]
