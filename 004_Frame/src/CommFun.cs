@@ -703,5 +703,15 @@ namespace Frame
             return str;
         }
 
+        /// <summary>
+        /// The check code of a registration text: the last part of a machine code (Safety.sUseCode)
+        /// and of a registration code (Safety.checkNumber, Frm_UseReg.testRegist). Its algorithm is
+        /// in no file of the project, so no check code can be computed here: it gives none (null),
+        /// which no part of an entered code equals, and every such check fails.
+        /// </summary>
+        public static string ChkHexCode(string text)
+        {
+            return null;
+        }
     }
 }
