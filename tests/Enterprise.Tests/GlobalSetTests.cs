@@ -84,7 +84,7 @@ namespace Enterprise.Tests
         [Fact]
         public void ServerSettings_SavedThenLoaded_ComeBack()
         {
-            string oldPath = global_Set.AppStartPath, oldDb = global_Set.sIniDataBase, oldLog = global_Set.save_log_Path;
+            string oldPath = global_Set.AppStartPath, oldDb = global_Set.sIniDataBase, oldLog = global_Set.save_log_Path, oldCost = global_Set.str_成本核算;
             string dir = Path.Combine(Path.GetTempPath(), "gs_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             try
@@ -128,6 +128,7 @@ namespace Enterprise.Tests
             {
                 global_Set.is_连锁模式 = false;
                 global_Set.i商品近效期天数 = 0;
+                global_Set.str_成本核算 = oldCost;
                 global_Set.Used_用户号 = "";
                 global_Set.payment = new MobilePayMent();
                 global_Set.AppStartPath = oldPath;
