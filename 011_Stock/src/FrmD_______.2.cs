@@ -90,7 +90,7 @@ namespace Stock
                     throw new Exception(result);
 
                 //公共**************************************************
-                Database.base_db.dbFunction.CommitTransaction();
+                Database.base_db.dbFunction.Commit();
                 //公共**************************************************
                 result = "";
             }
@@ -99,7 +99,7 @@ namespace Stock
                 // Every failure, whether thrown by the business layer or raised from a returned
                 // message, ends here, and its text becomes the return value; an empty string means
                 // the save succeeded.
-                Database.base_db.dbFunction.RollbackTransaction(ex);
+                Database.base_db.dbFunction.RollBack(ex);
                 result = ex.Message;
             }
 

@@ -153,7 +153,7 @@ namespace Stock
 			}
 			if (this._PiaoType == "客户借货入库单" || this._PiaoType == "盘点单")
 			{
-				Common.FrmD_InputSerial frmD_InputSerial = new Common.FrmD_InputSerial();
+				Common.FrmD_SelectSerial frmD_InputSerial = new Common.FrmD_SelectSerial();
 				frmD_InputSerial._str_序列号s = str;
 				if (frmD_InputSerial.ShowDialog() == DialogResult.OK)
 				{

@@ -115,9 +115,9 @@ namespace Stock
         /// <returns></returns>
         public String Save_PiaoSoldalix_采购入库(o_Piao_In oPiaoIn, string SaveState)
         {
-            // Everything from here to CommitTrans runs in one transaction. Any thrown exception
+            // Everything from here to Commit runs in one transaction. Any thrown exception
             // rolls back the header, the folder, the first-day record and all lines together.
-            Frame.Database.base_db.dbFunction.BeginTrans();
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             //----------------------
             try
             {
@@ -184,12 +184,12 @@ namespace Stock
                 str_Result = (string)new db_Piao_In().Update_保存整票(oPiaoIn.ID);
                 if (str_Result != "") throw new Exception(str_Result);
                 //--------------------
-                Frame.Database.base_db.dbFunction.CommitTrans();
+                Frame.Database.base_db.dbFunction.Commit();
                 return "";
             }
             catch (Exception ex)
             {
-                Frame.Database.base_db.dbFunction.RollbackTrans(ex);
+                Frame.Database.base_db.dbFunction.RollBack(ex);
                 // Failure is returned as the message text, and an empty string means success.
                 // Callers must test for "" rather than catch.
                 return ex.Message;

@@ -324,7 +324,7 @@ namespace Stock
             string oldSerial;
 
             //序列号窗口
-            FrmD_InputSerial f;
+            FrmD_SelectSerial f;
 
             //查看序列号
             FrmD_QuerySerial f查询;
@@ -349,7 +349,7 @@ namespace Stock
             }
 
             //处理序列号，包括填入，赋初试值等操作
-            f = new FrmD_InputSerial();
+            f = new FrmD_SelectSerial();
             f._str_序列号s = oldSerial;
             if (f.ShowDialog() != DialogResult.OK)
             {

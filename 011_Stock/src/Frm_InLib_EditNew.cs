@@ -182,7 +182,7 @@ namespace Stock
             dgv_Main.Columns["进价"].HeaderCell.Style.ForeColor = Color.Blue;
             dgv_Main.Columns["金额"].HeaderCell.Style.ForeColor = Color.Blue;
 
-            cb_备注.LoadItems("入库单备注");
+            cb_备注.option = "入库单备注";
 
             if (_WindowState == "修改" || _WindowState == "查看")
             {

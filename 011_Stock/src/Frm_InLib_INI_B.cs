@@ -190,14 +190,14 @@ namespace Stock
                     throw new Exception(ret);
                 }
 
-                base_db.dbFunction.CommitTransaction();
+                base_db.dbFunction.Commit();
                 return "";
             }
             catch (System.Exception error)
             {
                 // Any failure above lands here, and the transaction is rolled back. The caller
                 // gets the message; an empty string means success.
-                base_db.dbFunction.RollbackTransaction(error);
+                base_db.dbFunction.RollBack(error);
                 return error.Message;
             }
         }

@@ -112,12 +112,12 @@ namespace Stock
                 if (retMessage != "")
                     throw new System.Exception("保存帐时发生失败："+retMessage);
                 #endregion
-                Database.base_db.dbFunction.CommitTransaction();
+                Database.base_db.dbFunction.Commit();
                 return "";
             }
             catch (System.Exception ex)
             {
-                Database.base_db.dbFunction.RollbackTransaction(ex);
+                Database.base_db.dbFunction.RollBack(ex);
                 // An empty string means success; any other value is the error text after the
                 // rollback.
                 return ex.Message;

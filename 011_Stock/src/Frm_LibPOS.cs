@@ -276,7 +276,7 @@ namespace Stock
 		/// </summary>
 		public string Save_PiaoSoldalix_销售出库(Parameters.o_Piao_Out oPiaoOut, string SaveState)
 		{
-			Frame.Database.base_db.dbFunction.StartTransaction();
+			Frame.Database.base_db.dbFunction.BeginTransaction();
 			string result;
 			try
 			{

@@ -170,7 +170,7 @@ namespace Stock
                     dr.Cells[GlobalNames.SellID].Value = 0;
                     dr.Cells[GlobalNames.AccountFlow].Value = 0;
                 }
-                base_db.dbFunction.Rollback(eee);
+                base_db.dbFunction.RollBack(eee);
                 rev1 = eee.Message;
             }
             return rev1;

@@ -39,7 +39,7 @@ namespace Stock
             frmD_Select.set_批量添加(ref dgv_Main, _strOutLibType);
             frmD_Select._IniCode = strCode;
             // The picker raises Boiled, and setRedColorRow_赠品 handles it for lines that are 赠品.
-            frmD_Select.Boiled += new FrmD_SelectGoodsX.BoiledEventHandler(setRedColorRow_赠品);
+            frmD_Select.do_销售出库_对赠品标记为红色字体 += new FrmD_SelectGoodsX.BoiledEventHandler(setRedColorRow_赠品);
             if (_strOutLibType.Equals(_str_OutLibType.销售_出库))
             {
                 frmD_Select.set_选择商品类型(Common.enum_选择商品类型.选择商品_显示当前库存);

@@ -78,7 +78,7 @@ namespace Stock
             // the sales branch below.
             if (this._strOutLibType == Enum_StockOutLibType.组装)
             {
-                Common.FrmD_InputSerial _FrmD_InputSerial = new Common.FrmD_InputSerial();
+                Common.FrmD_SelectSerial _FrmD_InputSerial = new Common.FrmD_SelectSerial();
 
                 _FrmD_InputSerial._str_序列号s = _str_序列号s;
 

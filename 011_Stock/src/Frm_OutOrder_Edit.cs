@@ -178,7 +178,7 @@ string	Temp未出库数量 = DataRow["未出库数量"].ToString();
                 }
                 // Commit is reached only after the header, every line and every deletion have been
                 // attempted without a thrown error.
-                base_db.dbFunction.CommitTransaction();
+                base_db.dbFunction.Commit();
                 
                 return "";
             }
@@ -186,7 +186,7 @@ string	Temp未出库数量 = DataRow["未出库数量"].ToString();
             {
                 // The rollback receives the exception, and its message is returned to the caller
                 // instead of being rethrown.
-                base_db.dbFunction.RollbackTransaction(exp);
+                base_db.dbFunction.RollBack(exp);
                 return exp.Message;
             }
         }

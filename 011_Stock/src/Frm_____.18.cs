@@ -187,7 +187,7 @@ namespace Stock
         {
             // The detail rows and the production details are deleted in one transaction, so a
             // failure in either step rolls back both.
-            base_db.dbFunction.BeginTran();
+            base_db.dbFunction.BeginTransaction();
             try
             {
                 if (!words.Delete(new db_GongYi_Detail(), _工艺ID))
@@ -198,12 +198,12 @@ namespace Stock
                 {
                     throw new Exception("删除失败");
                 }
-                base_db.dbFunction.CommitTran();
+                base_db.dbFunction.Commit();
                 return "";
             }
             catch (Exception ex)
             {
-                base_db.dbFunction.RollbackTran(ex);
+                base_db.dbFunction.RollBack(ex);
                 // An empty string means success; callers treat any other value as the failure
                 // reason to show.
                 return ex.Message;
@@ -296,8 +296,8 @@ namespace Stock
             }
             data.Rows.Add(dataRow);
             Frm_PrintBase frm_ = new Frm_PrintBase("工艺打印", "", printType.查看打印);
-            frm_.printHelper(data);
-            frm_.Is_显示工具条 = true;
+            frm_._SetReportDataTable(data);
+            frm_._IsShowButton = true;
             frm_.ShowDialog();
         }
     }

@@ -140,7 +140,7 @@ namespace Stock
 
             // The tree must be loaded before RefreshData, because the filter reads SelectedNode.
             // With no node selected, every category is listed.
-            GoodsTypeTree.LoadTree();
+            GoodsTypeTree.Refresh_Tree();
 
 
             RefreshData();

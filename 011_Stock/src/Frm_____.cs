@@ -36,7 +36,7 @@ namespace Stock
         {
             _IsHave_单据审核权 = Global.Is_Having_Tsi31(Parameters.biz_Right.os_NowOperatorRights, Global._Sys_ModuleID_单据审核权, Global._Sys_RightName_单据审核权);
 
-            tree_Goods.Tree_Init(); //商品树初始化
+            tree_Goods.Refresh_Tree(); //商品树初始化
 
             _oCurrentPanDian = set_当前盘点();
 

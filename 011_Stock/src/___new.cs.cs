@@ -248,14 +248,14 @@ namespace Stock
           throw new Exception("保存【入库帐】失败：" + dbInfo);
         // Commit happens only after the receipt header and all of its lines have succeeded, so a
         // partial receipt is never left in the database.
-        base_db.dbFunction.CommitTransaction();
+        base_db.dbFunction.Commit();
         return "";
       }
       catch (Exception ex)
       {
         // Any exception from either branch or from the line save lands here; the transaction is
         // rolled back and the message is returned to the caller instead of being rethrown.
-        base_db.dbFunction.RollbackTransaction(ex);
+        base_db.dbFunction.RollBack(ex);
         return ex.Message;
       }
     }
