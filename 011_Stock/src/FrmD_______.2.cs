@@ -246,8 +246,8 @@ namespace Stock
             if (o == null)
                 return;
 
-            dgv_原料.CurrentRow.Cells[Package_Operation.Gy_dgvColumn_仓库ID].Value = o.FLibId;
-            dgv_原料.CurrentRow.Cells[Package_Operation.Gy_dgvColumn_仓库].Value = o.FLibName;
+            dgv_原料.CurrentRow.Cells[Package_Operation.Gy_dgvColumn_仓库ID].Value = o.仓库ID;
+            dgv_原料.CurrentRow.Cells[Package_Operation.Gy_dgvColumn_仓库].Value = o.仓库名称;
             // A saved, unchanged row is marked Modify so the new warehouse is written on save;
             // rows already marked Add or Modify keep their state.
             if (dgv_原料.CurrentRow.Cells[Package_Operation.Gy_dgvColumn_原料状态].Value.ToString() == Biz_Operation.const_str_NoChange)

@@ -57,7 +57,7 @@ namespace Stock
             if (this._WindowState == eDataWindowState.添加.ToString() || this._oPiaoIn == null)
             {
                 this._oPiaoIn = new o_Piao_In();
-                this._oPiaoIn._状态 = "未审核";
+                this._oPiaoIn.票状态 = "未审核";
             }
             #endregion
 
@@ -89,9 +89,9 @@ namespace Stock
             #region 设置供应商信息,绑定当前单据的供应商
             // Only a positive ID is looked up. Zero and negative IDs keep whatever _oSupplier
             // already holds, or fall to the default supplier below.
-            if (this._oPiaoIn._SupplierID > 0)
+            if (this._oPiaoIn.供应商ID > 0)
             {
-                this._oSupplier = biz_Supplier.in_GetOneSupplier(this._oPiaoIn._SupplierID.ToString());
+                this._oSupplier = biz_Supplier.in_GetOneSupplier(this._oPiaoIn.供应商ID.ToString());
             }
             if (this._oSupplier == null)
             {
@@ -109,7 +109,7 @@ namespace Stock
             // Runs after the default-supplier fallback and can replace it. A document with no
             // supplier gets the supplier named "散户" and takes its ID. If that supplier is missing,
             // an empty supplier is used instead of the default.
-            if (this._oPiaoIn._SupplierID == 0)
+            if (this._oPiaoIn.供应商ID == 0)
             {
                 o_Supplier oSupplier = biz_Supplier.in_GetOneSupplierByName("散户");
                 if (oSupplier == null)
@@ -118,7 +118,7 @@ namespace Stock
                 }
                 else
                 {
-                    this._oPiaoIn._SupplierID = oSupplier._ID;
+                    this._oPiaoIn.供应商ID = oSupplier._ID;
                     this._oSupplier = oSupplier;
                 }
             }
@@ -171,7 +171,7 @@ namespace Stock
             #endregion
 
             #region 供应商
-            this.txt_供应商.Text = this._oSupplier._名称;
+            this.txt_供应商.Text = this._oSupplier.名称;
             #endregion
 
             #region 单据标题
@@ -188,7 +188,7 @@ namespace Stock
             this.dgv_Main.AutoGenerateColumns = false;
             // The document ID is read after the fallback, so a new document loads its details with
             // the blank object's ID.
-            this.Read_Soldalix_To_Dgv(this._oPiaoIn._ID);
+            this.Read_Soldalix_To_Dgv(this._oPiaoIn.入库票ID);
             this.set_刷新合计();
             #endregion
 

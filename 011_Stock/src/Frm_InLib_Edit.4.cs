@@ -21,19 +21,19 @@ namespace Stock
 
             // Reloads the note by its ID so the fields show the stored values, not the in-memory
             // copy; if the reload returns null, the form keeps its current contents.
-            o_Piao_In oPI = (o_Piao_In)f_GetPiaoIn(_oPiaoIn._ID.ToString());
+            o_Piao_In oPI = (o_Piao_In)f_GetPiaoIn(_oPiaoIn.入库票ID.ToString());
             if (oPI == null)
                 return;
 
             _oPiaoIn = oPI;
 
-            txt_票号.Text = _oPiaoIn._PiaoNO;
-            dtp_日期.Value = _oPiaoIn._日期;
+            txt_票号.Text = _oPiaoIn.票号;
+            dtp_日期.Value = _oPiaoIn.日期;
 
-            cb_采购员.Text = _oPiaoIn._采购员;
+            cb_采购员.Text = _oPiaoIn.采购员;
             txt_采购员.Text = cb_采购员.Text;
 
-            txt_单据号.Text = _oPiaoIn._No;
+            txt_单据号.Text = _oPiaoIn.票号;
 
             if (_oPiaoIn._ckodeID > 0)
             {
@@ -50,8 +50,8 @@ namespace Stock
                 cb_仓库.SelectedIndex = -1;
             }
 
-            cb_备注.Text = _oPiaoIn._备注;
-            txt_备注.Text = _oPiaoIn._备注;
+            cb_备注.Text = _oPiaoIn.备注;
+            txt_备注.Text = _oPiaoIn.备注;
         }
 
         /// <summary>
@@ -200,7 +200,7 @@ namespace Stock
 
                 // Reloads the saved note; a null result means it could not be read back after
                 // saving, so printing is stopped.
-                o_Piao_In opin = (o_Piao_In)f_GetPublicPiao(o_Table_InFlieID.入库单, _oPiaoIn._ID.ToString());
+                o_Piao_In opin = (o_Piao_In)f_GetPublicPiao(o_Table_InFlieID.入库单, _oPiaoIn.入库票ID.ToString());
                 if (opin == null)
                 {
                     MessageBox.Show("入库单已修改,入库单需要重新保存", "入库单", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -239,9 +239,9 @@ namespace Stock
 
             // An ID of 0 means the note was never saved, so there is nothing to delete in the
             // database and the form simply closes.
-            if (_oPiaoIn._ID != 0)
+            if (_oPiaoIn.入库票ID != 0)
             {
-                var piaoid = _oPiaoIn._ID;
+                var piaoid = _oPiaoIn.入库票ID;
                 var ms = (String)d_Pub_del_data(piaoid.ToString());
                 if (ms != "")
                 {
@@ -274,7 +274,7 @@ namespace Stock
             }
 
             _oSupplier = fchos.oSupplier;
-            txt_供应商.Text = _oSupplier._Name;
+            txt_供应商.Text = _oSupplier.名称;
             txt_供应商IME.Text = _oSupplier._Code;
             SetSupplierInfo();
 

@@ -23,7 +23,7 @@ namespace Stock
         {
             // Only an unapproved receipt can be approved, and an already approved window state is
             // ignored too.
-            if( _oPiaoIn.str_状态 != global_Cult.Str_未审核 ) {
+            if( _oPiaoIn.票状态 != global_Cult.Str_未审核 ) {
                 return;
             }
 
@@ -91,35 +91,35 @@ namespace Stock
             }
 
             if( _PiaoType == db_Piao.str_Catalog_检验入库单 || _PiaoType == db_Piao.str_Catalog_采购入库单 ) {
-                if( b_pub_Check库存(_oPiaoIn.int_Id.ToString(), _oPiaoIn.int_LibId.ToString(), "入库") == false ) {
+                if( b_pub_Check库存(_oPiaoIn.入库票ID.ToString(), _oPiaoIn.仓库ID.ToString(), "入库") == false ) {
                     return;
                 }
             }
 
             if( _PiaoType == db_Piao.str_Catalog_采购入库单 ) {
-                if( Check_供应商(_oPiaoIn.int_Id.ToString(), _oPiaoIn.int_供应商Id.ToString()) == false ) {
+                if( Check_供应商(_oPiaoIn.入库票ID.ToString(), _oPiaoIn.供应商ID.ToString()) == false ) {
                     return;
                 }
             }
 
             // The receipt is re-read from storage so posting uses the saved values. The time part
             // of the date is dropped so only the day is kept.
-            o_Piao_In _o = (o_Piao_In)b_pub_Read_o_Piao_In(" int_Id=" + _oPiaoIn.int_Id.ToString());
+            o_Piao_In _o = (o_Piao_In)b_pub_Read_o_Piao_In(" int_Id=" + _oPiaoIn.入库票ID.ToString());
             if( _o == null ) {
                 MessageBox.Show("读取单据失败!", _oPiaoIn.str_ToString(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            _o.dat_日期 = _o.dat_日期.Date;
+            _o.日期 = _o.日期.Date;
 
             _oPiaoIn = _o;
-            str = b_pub_入库(_oPiaoIn.int_Id, _oPiaoIn.str_ToString(), false);
+            str = b_pub_入库(_oPiaoIn.入库票ID, _oPiaoIn.str_ToString(), false);
             if( str != "" ) {
                 MessageBox.Show(str, _oPiaoIn.str_ToString());
                 dgv_Main.Focus();
                 return;
             }
 
-            o_Lib _oLib = (o_Lib)b_pub_Read_o_Lib(_oPiaoIn.int_LibId.ToString());
+            o_Lib _oLib = (o_Lib)b_pub_Read_o_Lib(_oPiaoIn.仓库ID.ToString());
             if( _oLib == null ) {
                 cb_仓库.Refresh();
                 txt_仓库.Text = cb_仓库.Text;
@@ -134,7 +134,7 @@ namespace Stock
             // their goods posted already. Other types open the payment dialog, and cancelling it
             // stops before payment or approval.
             if( _PiaoType == db_Piao.str_Catalog_检验入库单 || _PiaoType == db_Piao.str_Catalog_零售开票 ) {
-                if( checkGoods(_oPiaoIn.int_Id) == true ) {
+                if( checkGoods(_oPiaoIn.入库票ID) == true ) {
                     MessageBox.Show("商品已入库!");
                     return;
                 }
@@ -168,10 +168,10 @@ namespace Stock
             // also returns the payment record id used for printing. Other types use plain
             // approval.
             if( _PiaoType == db_Piao.str_Catalog_采购退货单 || _PiaoType == db_Piao.str_Catalog_采购入库单 ) {
-                _return = (stru_付款返回)b_pub_付款(_o.int_Id.ToString(), _stru_参数集, Enum_库存初始化方式.不初始化);
+                _return = (stru_付款返回)b_pub_付款(_o.入库票ID.ToString(), _stru_参数集, Enum_库存初始化方式.不初始化);
                 _str_msg = _return.strMsg;
             } else {
-                _str_msg = (string)b_pub_审核(_o.int_Id.ToString());
+                _str_msg = (string)b_pub_审核(_o.入库票ID.ToString());
             }
 
             if( _str_msg != "" ) {
@@ -180,14 +180,14 @@ namespace Stock
             }
 
             // 刷新页面数据
-            _oPiaoIn = (o_Piao_In)b_pub_ReadById_o_Piao_In(_o.int_Id.ToString());
+            _oPiaoIn = (o_Piao_In)b_pub_ReadById_o_Piao_In(_o.入库票ID.ToString());
 
             // The lines are reloaded from storage only for inspection receipts under moving
             // weighted average costing.
             if( _PiaoType == db_Piao.str_Catalog_检验入库单
                 && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均.ToString() ) {
                 dgv_Main.Rows.Clear();
-                Read_Soldalix_To_Dgv(_oPiaoIn.int_Id);
+                Read_Soldalix_To_Dgv(_oPiaoIn.入库票ID);
                 set_刷新合计();
             }
 

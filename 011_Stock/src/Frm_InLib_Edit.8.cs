@@ -37,8 +37,8 @@ namespace Stock
                 }
                 info += "\r\n结转日期：" + _oSupplier.GuoSoldalixRiQi.ToString("yyyy-MM-dd");
 
-                info += "\r\n地址：" + _oSupplier.DiZhi;
-                info += "\r\n电话：" + _oSupplier.TelePhone;
+                info += "\r\n地址：" + _oSupplier.地址;
+                info += "\r\n电话：" + _oSupplier.联系电话;
                 info += "\r\nEmail：" + _oSupplier.Email;
                 info += "\r\n传真：" + _oSupplier.Fax;
                 info += "\r\n手机：" + _oSupplier.Mobilephone;
@@ -50,7 +50,7 @@ namespace Stock
             }
 
             // Reaching here requires a non-null supplier, because the null branch returns early.
-            string msg = "供应商信息：" + info + "\r\n\r\n" +"供应商拼音码：" + _oSupplier.PingYinMa;
+            string msg = "供应商信息：" + info + "\r\n\r\n" +"供应商拼音码：" + _oSupplier.拼音码;
             this.balloonTip_供应商.SetBalloonText(this.txt_供应商, msg);
         }
 
@@ -103,11 +103,11 @@ namespace Stock
             // then records supplier 0.
             if (_oSupplier != null && this.txt_供应商.Text != "")
             {
-                _oPiaoIn.JinHuoDanWeiID = _oSupplier.BianHao;
+                _oPiaoIn.供应商ID = _oSupplier.BianHao;
             }
             else
             {
-                _oPiaoIn.JinHuoDanWeiID = 0;
+                _oPiaoIn.供应商ID = 0;
             }
 
             // The warehouse is taken from the combo's selected item and parsed as an integer, so
@@ -198,7 +198,7 @@ namespace Stock
             // document as new.
             if (err==""&&_WindowState == My_HeardAccount.Enum_WindowState.New.ToString())
             {
-                _PiaoInID = _oPiaoIn.ID.ToString();
+                _PiaoInID = _oPiaoIn.入库票ID.ToString();
 
                 this.refresh_票显示();
             }
@@ -259,7 +259,7 @@ namespace Stock
                     return;
                 }               
             }
-            else if (_oPiaoIn.ID > 0)
+            else if (_oPiaoIn.入库票ID > 0)
             {
                 string msg = ("请保存当前单据，再转入下一单操作。\r\n");
 

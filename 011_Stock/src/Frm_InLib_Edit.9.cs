@@ -39,7 +39,7 @@ namespace Stock
                 string error_帐 = this.check_SoldalixInfo();
                 if (error_帐 == "")
                 {
-                    string error_票 = check_PiaoInfo(_oPiaoIn.ID.ToString());
+                    string error_票 = check_PiaoInfo(_oPiaoIn.入库票ID.ToString());
                     if (error_票 != "")
                     {
                         MessageBox.Show(error_票);
@@ -77,21 +77,21 @@ namespace Stock
             int computer = 0;
             // A receipt that is busy on another computer is skipped silently; a busy mark held by
             // this computer still allows loading.
-            if (My_System.忙状态控制.TestBusy_票(_myBusyState, o票.ID, ref computer)
+            if (My_System.忙状态控制.TestBusy_票(_myBusyState, o票.入库票ID, ref computer)
                 && computer != Frame.global_Set.ComputerNum)
                 return;
 
             setControlsEdit();
             _is_进行了直接开新单操作 = true;
             _WindowState = "Edit";
-            _PiaoInID = o票.ID.ToString();
+            _PiaoInID = o票.入库票ID.ToString();
             _oPiaoIn = o票;
             _oSupplier = (o_Supplier)Query.t_Supplier.GetOneByID(_oPiaoIn._iSupplierID_供应商.ToString());
             #endregion
 
             // The busy mark is taken before ReLoad so no other station can open the same receipt
             // while it is shown here.
-            if (!My_System.忙状态控制.SetBusy_票(_myBusyState, _oPiaoIn.ID))
+            if (!My_System.忙状态控制.SetBusy_票(_myBusyState, _oPiaoIn.入库票ID))
             {
                 MessageBox.Show("这张票正处于编辑状态，无法调单。");
                 return;

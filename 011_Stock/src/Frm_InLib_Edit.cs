@@ -135,8 +135,8 @@ namespace Stock
                     if (!biz_Piao_In.Add(oPiaoIn, ref oNewId))
                         throw new Exception("增加单据过程有错!");
                     //-------------------------------
-                    oPiaoIn.ID = oNewId;        //  填送ID
-                    if (_myBusyState.聚文件夹_操作(_oPiaoIn.ID) == false)
+                    oPiaoIn.入库票ID = oNewId;        //  填送ID
+                    if (_myBusyState.聚文件夹_操作(_oPiaoIn.入库票ID) == false)
                         throw new Exception("增加单据过程有错：增加文件夹错误!");
                 }
                 //  手工结算时再写入,不然退货操作的所有相关票帐都看不到了                    
@@ -153,7 +153,7 @@ namespace Stock
                         continue;
 
                     //  更改票ID
-                    dgv_row.Cells[db_Soldalix_In.s_Piao_ID].Value = oPiaoIn.ID;
+                    dgv_row.Cells[db_Soldalix_In.s_Piao_ID].Value = oPiaoIn.入库票ID;
 
                     // This column is renumbered from 1 on every save, so the display order becomes
                     // the stored sequence even after rows were deleted or recycled.
@@ -181,7 +181,7 @@ namespace Stock
                 // is turned back into an exception here to trigger the rollback.
                 if (str_Result != "") throw new Exception("--" + str_Result);
                 //--------------------------
-                str_Result = (string)new db_Piao_In().Update_保存整票(oPiaoIn.ID);
+                str_Result = (string)new db_Piao_In().Update_保存整票(oPiaoIn.入库票ID);
                 if (str_Result != "") throw new Exception(str_Result);
                 //--------------------
                 Frame.Database.base_db.dbFunction.Commit();

@@ -161,7 +161,7 @@ namespace Stock
 
             // A non-empty message means the payment failed. Prices are then not updated and the
             // form stays editable.
-            stru_付款返回 _oFuKuan = Supplier_Helper.付款(oPiao.int_ID.ToString(), str_参数, _enum_库存初始化方式);
+            stru_付款返回 _oFuKuan = Supplier_Helper.付款(oPiao.入库票ID.ToString(), str_参数, _enum_库存初始化方式);
             if (_oFuKuan.strMsg != "")
             {
                 MessageBox.Show(_oFuKuan.strMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -199,7 +199,7 @@ namespace Stock
             }
 
             // The receipt is reloaded so the form shows its approved state before it is locked.
-            _oPiaoIn = Piao_In_Helper.Get_oPiao_In_ByID(oPiao.int_ID.ToString());
+            _oPiaoIn = Piao_In_Helper.Get_oPiao_In_ByID(oPiao.入库票ID.ToString());
             _WindowState = "查看";
             setControlsReadOnly();
             PlayDongHua(_PiaoType, _oPiaoIn.int_ID, _oPiaoIn.str_单据编号);

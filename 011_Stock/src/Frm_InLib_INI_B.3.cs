@@ -63,7 +63,7 @@ namespace Stock
             if (this._WindowState == "new" || _oPiaoIn == null)
             {
                 _oPiaoIn = new o_Piao_In();
-                _oPiaoIn.d_PiaoState = "未审核";
+                _oPiaoIn.票状态 = "未审核";
             }
 
             // 是否启用副单位
@@ -126,7 +126,7 @@ namespace Stock
             dgv_Main.AutoGenerateColumns = false;
 
             //加载表格数据
-            Read_Soldalix_To_Dgv(this._oPiaoIn.d_Id);
+            Read_Soldalix_To_Dgv(this._oPiaoIn.入库票ID);
             // Totals are computed after the lines are loaded.
             set_刷新合计();
 
@@ -187,7 +187,7 @@ namespace Stock
         {
             if (_oPiaoIn == null) return;
 
-            int iden = _oPiaoIn.d_Id;
+            int iden = _oPiaoIn.入库票ID;
 
             // 票据
             Parameters.o_Piao_In tempPiaoIn = (o_Piao_In)BasicService.Getinfo(iden.ToString());
@@ -197,11 +197,11 @@ namespace Stock
             _oPiaoIn = tempPiaoIn;
 
             //票号
-            this.txt_票号.Text = _oPiaoIn.d_PiaoNO;
+            this.txt_票号.Text = _oPiaoIn.票号;
             //日期
-            this.dtp_日期.Value = _oPiaoIn.d_CreateDate;
+            this.dtp_日期.Value = _oPiaoIn.时间;
             //单据号
-            this.txt_单据号.Text = _oPiaoIn.d_BillNO;
+            this.txt_单据号.Text = _oPiaoIn.单据号;
             //仓库
             if (_oPiaoIn.d_StkID <= 0)
             { cb_仓库.SelectedIndex = -1; }
@@ -211,8 +211,8 @@ namespace Stock
                 txt_仓库.Text = cb_仓库.Text;
             }
             //备注
-            cb_备注.Text = _oPiaoIn.d_Remark;
-            this.txt_备注.Text = _oPiaoIn.d_Remark;
+            cb_备注.Text = _oPiaoIn.备注;
+            this.txt_备注.Text = _oPiaoIn.备注;
         }
 
         // 设定控件 只读属性

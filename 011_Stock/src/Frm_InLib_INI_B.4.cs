@@ -16,7 +16,7 @@ namespace Stock
         {
             // Only a receipt still in the "未审核" state can be approved; anything else returns
             // without a message.
-            if (_oPiaoIn.Str_状态 != "未审核")
+            if (_oPiaoIn.票状态 != "未审核")
             {
                 return;
             }
@@ -80,7 +80,7 @@ namespace Stock
                 return;
             }
             // The receipt date keeps only its day part, so the time of day is dropped.
-            _o票据.Datetime_票据日期 = _o票据.Datetime_票据日期.Date;
+            _o票据.日期 = _o票据.日期.Date;
             _oPiaoIn = _o票据;
 
             Parameters.o_Lib _oLib = biz_Lib.Query_oByID(_oPiaoIn.仓库ID.ToString());
@@ -120,7 +120,7 @@ namespace Stock
             setControlsReadOnly();
 
             // 播放动画
-            PlayDongHua(_PiaoType, (int)_oPiaoIn.Int_票据ID, (int)_oPiaoIn.入库票ID);
+            PlayDongHua(_PiaoType, (int)_oPiaoIn.入库票ID, (int)_oPiaoIn.入库票ID);
 
             clear_ControlErrr();
         }
@@ -160,7 +160,7 @@ namespace Stock
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
             // An approved receipt has been posted to the stock accounts and cannot be deleted.
-            if (_oPiaoIn.Str_状态 == "已审核")
+            if (_oPiaoIn.票状态 == "已审核")
             {
                 MessageBox.Show("单据已经入账,无法删除", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -140,30 +140,30 @@ namespace Stock
             if (_WindowState == "修改")
             {
                 // When editing, the slip must still exist before it is overwritten.
-                o_Piao_In oldPiao = (o_Piao_In)db_Piao_In.SelectByID(_oPiaoIn.ID.ToString());
+                o_Piao_In oldPiao = (o_Piao_In)db_Piao_In.SelectByID(_oPiaoIn.入库票ID.ToString());
                 if (oldPiao == null)
-                    return "单据" + _oPiaoIn.ID.ToString() + "不存在";
+                    return "单据" + _oPiaoIn.入库票ID.ToString() + "不存在";
             }
 
             //先填充票信息            
-            _oPiaoIn.DanHao = this.txt_单据号.Text;
-            _oPiaoIn.Date = this.dtp_日期.Value.Date;
+            _oPiaoIn.票号 = this.txt_单据号.Text;
+            _oPiaoIn.日期 = this.dtp_日期.Value.Date;
 
             _oPiaoIn.PiaoType = _PiaoType;
 
-            _oPiaoIn.CangKuID = Convert.ToInt32(cb_仓库.SelectedValue == null || txt_仓库.Text == "" ? "0"
+            _oPiaoIn.仓库ID = Convert.ToInt32(cb_仓库.SelectedValue == null || txt_仓库.Text == "" ? "0"
                 : cb_仓库.SelectedValue.ToString());         //当Value为Null时,db_CangKu.InsertByDanHao,会由于参数不同而出错.
 
-            _oPiaoIn.OperatorName = global_Set.sNowOperatorName;
+            _oPiaoIn.操作员 = global_Set.sNowOperatorName;
 
-            _oPiaoIn.BeiZhu = cb_备注.Text;
+            _oPiaoIn.备注 = cb_备注.Text;
             //执行保存操作,并返回结后果
             string ret = Save_PiaoSoldalix_采购入库(_oPiaoIn, _WindowState);
             if (ret == "")
             {
                 // The ID is set only after a successful save, so a failed save leaves the previous
                 // value in place.
-                _PiaoInID = _oPiaoIn.ID.ToString();  //给父窗体提供保存后的ID
+                _PiaoInID = _oPiaoIn.入库票ID.ToString();  //给父窗体提供保存后的ID
                 refresh_票显示();
             }
             return ret;

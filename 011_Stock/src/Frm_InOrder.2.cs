@@ -38,7 +38,7 @@ namespace Stock
                 MessageBox.Show("[" + item.Text + "]的数据无效！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            int iID = ((o_Piao_In_Order)item.Tag).ID;
+            int iID = ((o_Piao_In_Order)item.Tag).订单票ID;
             // Reloads by ID, because the Tag holds the object as it was when the list was filled.
             // Another session may have deleted the order or changed its status since then.
             oPiaoOrd = (o_Piao_In_Order)Query.GetInStance(iID.ToString());
@@ -62,7 +62,7 @@ namespace Stock
             int id_po = 0;
             // If the order is held open elsewhere, id_po receives the ID of whoever holds it, and
             // that ID is shown in the message.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库订单, oPiaoOrd.ID, ref id_po))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库订单, oPiaoOrd.订单票ID, ref id_po))
             {
                 MessageBox.Show("此票被[" + id_po.ToString() + "]占用！");
                 return;
@@ -101,7 +101,7 @@ namespace Stock
                 return;
             }
             oPiaoIn = (o_Piao_In)item.Tag;
-            int iID = oPiaoIn.ID;
+            int iID = oPiaoIn.入库票ID;
 
             oPiaoIn = (o_Piao_In)Query.GetInStance(iID.ToString());
             if (oPiaoIn == null)
@@ -111,21 +111,21 @@ namespace Stock
                 return;
             }
             // Only receipts still in draft may be deleted.
-            if (oPiaoIn.状态 != "草稿")
+            if (oPiaoIn.票状态 != "草稿")
             {
-                MessageBox.Show("该单当前状态为：" + oPiaoIn.状态);
+                MessageBox.Show("该单当前状态为：" + oPiaoIn.票状态);
                 ReFresh_list审核订单对应入库单();
                 return;
             }
             int id_po = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库单, oPiaoIn.ID, ref id_po))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库单, oPiaoIn.入库票ID, ref id_po))
             {
                 MessageBox.Show("此票被[" + id_po.ToString() + "]占用！");
                 return;
             }
             if (MessageBox.Show("你确定要删除这张单吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel) return;
 
-            int iPo = oPiaoIn.ID;
+            int iPo = oPiaoIn.入库票ID;
             string sErr = (string)o_Piao_In.Del(iPo.ToString());
             if (sErr != "")
             {
@@ -151,7 +151,7 @@ namespace Stock
             // Records where the user clicked, in list coordinates, before the order window opens.
             _ClosePoint = lstv_已完成.PointToClient(_UserMousePostion);
             oPiaoOrd = (o_Piao_In_Order)lstv_已完成.SelectedItems[0].Tag;
-            int iID = oPiaoOrd.ID;
+            int iID = oPiaoOrd.订单票ID;
             oPiaoOrd = (o_Piao_In_Order)Query.GetInStance(iID.ToString());
             if (oPiaoOrd == null)
             {
@@ -171,7 +171,7 @@ namespace Stock
                 return;
             }
             int id_po = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库订单, oPiaoOrd.ID, ref id_po))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库订单, oPiaoOrd.订单票ID, ref id_po))
             {
                 MessageBox.Show("此票被[" + id_po.ToString() + "]占用！");
                 return;
@@ -239,7 +239,7 @@ namespace Stock
             if (lstv_入库单_完成订单.SelectedItems.Count < 1) return;
             _ClosePoint = lstv_入库单_完成订单.PointToClient(_UserMousePostion);
             oPiaoIn = (o_Piao_In)lstv_入库单_完成订单.SelectedItems[0].Tag;
-            int iID = oPiaoIn.ID;
+            int iID = oPiaoIn.入库票ID;
             oPiaoIn = (o_Piao_In)Query.GetInStance(iID.ToString());
             if (oPiaoIn == null)
             {
@@ -248,14 +248,14 @@ namespace Stock
                 return;
             }
             int id_po = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库单, oPiaoIn.ID, ref id_po))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库单, oPiaoIn.入库票ID, ref id_po))
             {
                 MessageBox.Show("此票被[" + id_po.ToString() + "]占用！");
                 return;
             }
             // The lock check runs before the editable/read-only choice, so a receipt locked
             // elsewhere is never opened in either mode.
-            if (oPiaoIn.状态 == "草稿")
+            if (oPiaoIn.票状态 == "草稿")
             {
                 Open_入库单(State_窗口票状态.修改, oPiaoIn);
                 Refresh_list完成订单对应入库单();

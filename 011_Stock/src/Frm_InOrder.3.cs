@@ -56,7 +56,7 @@ namespace Stock
                     return;
                 }
 
-                int int_订单票ID = o订单票.ID;
+                int int_订单票ID = o订单票.订单票ID;
 
                 // The row's Tag holds the copy loaded when the list was filled, so only its ID is
                 // trusted. The order is read again so the state checks below see the current
@@ -73,9 +73,9 @@ namespace Stock
 
                 // Only a draft can be approved. Any other state means someone else has moved the
                 // order, so the lists are refreshed to show where it now is.
-                if (o订单票.审核状态 != "草稿")
+                if (o订单票.状态 != "草稿")
                 {
-                    MessageBox.Show(string.Format("订单当前状态为【{0}】，不能进行此操作！", o订单票.审核状态));
+                    MessageBox.Show(string.Format("订单当前状态为【{0}】，不能进行此操作！", o订单票.状态));
                     refresh_List草稿();
                     refresh_List已审核();
                     refresh_List已完成();
@@ -84,7 +84,7 @@ namespace Stock
 
                 // TestBusy_票 fills i忙状态 with the ID of the user holding the order, and that number
                 // is shown in the message.
-                if (Parameters.My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.进货订单, o订单票.ID, ref i忙状态))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.进货订单, o订单票.订单票ID, ref i忙状态))
                 {
                     MessageBox.Show(string.Format("进货订单被用户【{0}】正在处理。", i忙状态));
                     return;
@@ -122,7 +122,7 @@ namespace Stock
                 // Any answer except Cancel counts as consent.
                 if(MessageBox.Show("确定要对此进货订单进行审核吗？", "", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
                 {
-                    o订单票.审核状态 = "已审核";
+                    o订单票.状态 = "已审核";
                     // Only the 审核状态 column is written. On failure the lists are left as they were,
                     // so the order stays where it is shown.
                     if (o订单票.Update("审核状态") == false)
@@ -163,7 +163,7 @@ namespace Stock
             // With several rows selected, only the first one is revoked.
             o订单票 = (Parameters.o_Piao_In_Order)this.lstv_已审核.SelectedItems[0].Tag;
 
-            int int_订单票ID = o订单票.ID;
+            int int_订单票ID = o订单票.订单票ID;
 
             str检查信息 = this.checkCode_反审核(int_订单票ID);
 
@@ -174,10 +174,10 @@ namespace Stock
                     // The checks run again after the confirmation box closes, because another user
                     // may have changed, completed or opened the order while the box was up. Only a
                     // second empty result lets the status change go ahead.
-                    str检查信息 = this.checkCode_反审核(o订单票.ID);
+                    str检查信息 = this.checkCode_反审核(o订单票.订单票ID);
                     if (str检查信息 == "")
                     {
-                        o订单票.审核状态 = "草稿";
+                        o订单票.状态 = "草稿";
 
                         if (o订单票.Update("审核状态") == false)
                         {
@@ -221,24 +221,24 @@ namespace Stock
                 refresh_List已完成();
                 return "进货订单不存在，请刷新后重试！";
             }
-            if (o订单票.审核状态 != "已审核")
+            if (o订单票.状态 != "已审核")
             {
                 refresh_List草稿();
                 refresh_List已审核();
                 ReFresh_list审核订单对应入库单();
                 refresh_List已完成();
-                return string.Format("订单当前状态为【{0}】，不能进行此操作！", o订单票.审核状态);
+                return string.Format("订单当前状态为【{0}】，不能进行此操作！", o订单票.状态);
             }
 
             int i忙状态 = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.进货订单, o订单票.ID, ref i忙状态))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.进货订单, o订单票.订单票ID, ref i忙状态))
             {
                 return string.Format("进货订单被用户【{0}】正在处理。", i忙状态);
             }
 
             // The query name carries the order ID after the colon. Any single receipt row found
             // for this order blocks the revoke.
-            string str = string.Format("DataQuery_进货订单检索_订单票id:{0}", o订单票.ID.ToString());
+            string str = string.Format("DataQuery_进货订单检索_订单票id:{0}", o订单票.订单票ID.ToString());
             Parameters.os_Piao_In osid = (Parameters.os_Piao_In)base.SQLUtils.QuerySingleTable<Parameters.os_Piao_In>(str);
             if (osid != null)
             {
@@ -273,7 +273,7 @@ namespace Stock
 
                 // Only the first selected order is marked complete, even when more are selected.
                 o = (Parameters.o_Piao_In_Order)this.lstv_已审核.SelectedItems[0].Tag;
-                int int_订单票ID = o.ID;
+                int int_订单票ID = o.订单票ID;
                 o = Read_Piao_In_Order.read.GetModel(int_订单票ID.ToString());
                 
                 if (o == null)
@@ -284,9 +284,9 @@ namespace Stock
                     refresh_List已完成();
                     return;
                 }
-                else if (o.审核状态 != "已审核")
+                else if (o.状态 != "已审核")
                 {
-                    MessageBox.Show(string.Format("订单当前状态为【{0}】，不能进行此操作！", o.审核状态));
+                    MessageBox.Show(string.Format("订单当前状态为【{0}】，不能进行此操作！", o.状态));
                     refresh_List草稿();
                     refresh_List已审核();
                     refresh_List已完成();
@@ -294,7 +294,7 @@ namespace Stock
                 }
 
                 int i忙状态 = 0;
-                if (Parameters.My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.进货订单, o.ID, ref i忙状态))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.进货订单, o.订单票ID, ref i忙状态))
                 {
                     MessageBox.Show(string.Format("进货订单被用户【{0}】正在处理。", i忙状态));
                     return;
@@ -302,7 +302,7 @@ namespace Stock
 
                 // A completed order leaves the approved list, so both the approved and completed
                 // lists and their receipt lists are refreshed. The draft list is not affected.
-                o.审核状态 = "已完成";
+                o.状态 = "已完成";
 
                 if (o.Update("审核状态") == false)
                 {

@@ -28,7 +28,7 @@ namespace Stock
             }
 
             oPiaoInOrder = (o_Piao_In_Order)lstv_已完成.SelectedItems[0].Tag;
-            int u = oPiaoInOrder.IID;
+            int u = oPiaoInOrder.订单票ID;
             // Re-read by IID because the list item's Tag may be stale. If the order is gone, all
             // three lists are refreshed so the screen matches the store.
             oPiaoInOrder = o_Piao_In_Order.GetByIID(u.ToString());
@@ -52,7 +52,7 @@ namespace Stock
             }
             // A true result means the order is busy. p receives the number of the order that is in
             // use, for the message.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入订单, oPiaoInOrder.IID, ref p))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入订单, oPiaoInOrder.订单票ID, ref p))
             {
                 Show_提示上端("票据编号为 " + p + " 的入订单正在操作中,请联系忙状态释放工具!");
                 return;
@@ -94,7 +94,7 @@ namespace Stock
                 {
                     // Only modify mode asks for the busy lock, and this overload returns false
                     // when the lock cannot be taken. New and read-only modes open without locking.
-                    if (!Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入订单, oPiaoInOrder.IID))
+                    if (!Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入订单, oPiaoInOrder.订单票ID))
                     {
                         Show_提示上端("此入库单正在被编辑,无法编辑");
                         return;
@@ -115,7 +115,7 @@ namespace Stock
             _FrmInOrderEdit = new Frm_InOrder_Edit();
             _FrmInOrderEdit.TopLevel = false;
             _FrmInOrderEdit._WindowState = state_窗口票状态.ToString();
-            _FrmInOrderEdit._PiaoInOrderID = (oPiaoInOrder != null ? oPiaoInOrder.IID.ToString() : "");
+            _FrmInOrderEdit._PiaoInOrderID = (oPiaoInOrder != null ? oPiaoInOrder.订单票ID.ToString() : "");
             _FrmInOrderEdit.Show();
             panel_编辑窗口容器.Controls.Add(_FrmInOrderEdit);
             _FrmInOrderEdit.Dock = DockStyle.Fill;
@@ -255,12 +255,12 @@ namespace Stock
             if (_oPiaoIn == null || _oPiaoIn.Info状态 == "" || _oPiaoIn.Info编码 == "")
             {
                 panel_Top.Visible = true;
-                refresh_List入库单(oPiaoInOrder.IID, lstv);
+                refresh_List入库单(oPiaoInOrder.订单票ID, lstv);
                 ClearAll_入库票窗口打开操作所使用的变量();
                 return;
             }
             panel_Top.Visible = true;
-            refresh_List入库单(oPiaoInOrder.IID, lstv);
+            refresh_List入库单(oPiaoInOrder.订单票ID, lstv);
             ClearAll_入库票窗口打开操作所使用的变量();
             System.Windows.Forms.Cursor.Position = _ClosePoint;
         }

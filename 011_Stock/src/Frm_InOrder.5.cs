@@ -160,14 +160,14 @@ namespace Stock
                 string s供应商 = "";
                 // A supplier that can no longer be found is still listed, under a placeholder
                 // name, so the order stays visible.
-                o_Supplier os供应商 = biz_Supplier.Query_oByID(objs_SetTime.SupplierID.ToString());
+                o_Supplier os供应商 = biz_Supplier.Query_oByID(objs_SetTime.供应商ID.ToString());
                 if (os供应商 == null)
                 {
                     s供应商 = "未知供应商";
                 }
                 else
                 {
-                    s供应商 = os供应商.Name;
+                    s供应商 = os供应商.名称;
                 }
 
                 string[] s订单票 = new string[5];
@@ -176,12 +176,12 @@ namespace Stock
 
                 s订单票[1] = "";
 
-                s订单票[2] = "订单编号：" + objs_SetTime.ID;
+                s订单票[2] = "订单编号：" + objs_SetTime.订单票ID;
 
                 s订单票[3] = "";
 
                 // Money is shown with two decimals, e.g. 12.5 becomes 12.50.
-                s订单票[4] = "数量：" + objs_SetTime.Count.ToString() + "  金额：" + objs_SetTime.Money.ToString("0.00");
+                s订单票[4] = "数量：" + objs_SetTime.品种数.ToString() + "  金额：" + objs_SetTime.订单金额.ToString("0.00");
 
                 ListViewItem item = new ListViewItem(s订单票);
                 // The order object is kept on the item so selection handlers can read its ID.
@@ -193,17 +193,17 @@ namespace Stock
                 // Groups follow the descending SetTime order from the query, so each new calendar
                 // date opens one group and later rows of the same date join it; group_index always
                 // points at the last group added.
-                string s日期 = objs_SetTime.SetTime.Date.ToString("yyyy-MM-dd");
+                string s日期 = objs_SetTime.录入日期.Date.ToString("yyyy-MM-dd");
                 if (s分组日期 != s日期)
                 {
                     s分组日期 = s日期;
-                    分组起始日 = objs_SetTime.SetTime.Date.Day;
+                    分组起始日 = objs_SetTime.录入日期.Date.Day;
 
                     // Day 21 onward is the late part of the month, whose label shows the real
                     // month end, e.g. 21-28 for February 2023 or 21-31 for January.
                     if (分组起始日 > 20)
                     {
-                        int 月末 = DateTime.DaysInMonth(objs_SetTime.SetTime.Year, objs_SetTime.SetTime.Month);
+                        int 月末 = DateTime.DaysInMonth(objs_SetTime.录入日期.Year, objs_SetTime.录入日期.Month);
                         this.lstv_已审核.Groups.Add("分组_" + s分组日期, s分组日期 + " 下旬(21-" + 月末.ToString() + "日)");
                         当前期 = 21;
                     }
@@ -221,7 +221,7 @@ namespace Stock
                 }
                 else
                 {
-                    int 订单日期 = objs_SetTime.SetTime.Date.Day;
+                    int 订单日期 = objs_SetTime.录入日期.Date.Day;
 
                     if (当前期 == 21 && 订单日期 < 21 && 订单日期 >= 11)
                     {
@@ -264,7 +264,7 @@ namespace Stock
             }
 
             o_Piao_In_Order o选中 = (o_Piao_In_Order)this.lstv_已审核.SelectedItems[0].Tag;
-            refresh_List入库单(o选中.ID, this.lstv_入库单_审核订单);
+            refresh_List入库单(o选中.订单票ID, this.lstv_入库单_审核订单);
         }
         #endregion
     }

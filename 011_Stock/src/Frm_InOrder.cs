@@ -66,7 +66,7 @@ namespace Stock
 
             // The tag object may be stale, so only its id is kept and the order is re-read; a
             // deleted or re-stated order is caught below instead of being opened from old data.
-            int a = o.id;
+            int a = o.订单票ID;
 
             //重新读取订单
             o = o_Piao_In_Order.Get_ByID(a.ToString());
@@ -83,9 +83,9 @@ namespace Stock
 
             // Only an order still in the approved state may be viewed from this list; any other
             // state means the lists are out of date, so all three are refreshed.
-            if (o.state != "已审核")
+            if (o.状态 != "已审核")
             {
-                MessageBox.Show("此单据当前状态为：" + o.state);
+                MessageBox.Show("此单据当前状态为：" + o.状态);
 
                 this.refresh_List草稿();
                 this.refresh_List已审核();
@@ -98,7 +98,7 @@ namespace Stock
             // TestBusy_票 returns true when another workstation holds this order; n then receives
             // that workstation's number for the message.
             if (!My_System.忙状态控制.TestBusy_票
-                (My_System.BusyState_功能.进货订单, o.id, ref n))
+                (My_System.BusyState_功能.进货订单, o.订单票ID, ref n))
             {
                 this.Open_订单票(State_窗口票状态.只读, o);
 
@@ -180,43 +180,43 @@ namespace Stock
 
             o_Piao_In oPiaoIn = new o_Piao_In();
 
-            oPiaoIn.client_id = o订单.client_id;
+            oPiaoIn.供应商ID = o订单.client_id;
 
-            oPiaoIn.lib_id = o订单.lib_id;
+            oPiaoIn.仓库ID = o订单.lib_id;
 
             #region 仓库
             // In chain mode a nonzero LimitLibID overrides the order's warehouse, so the note is
             // booked to this workstation's warehouse.
             if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
             {
-                oPiaoIn.lib_id = global_Set.LimitLibID;
+                oPiaoIn.仓库ID = global_Set.LimitLibID;
             }
             #endregion
 
-            oPiaoIn.oper_name = global_Set.sNowOperatorName;
+            oPiaoIn.操作员 = global_Set.sNowOperatorName;
 
-            oPiaoIn.employee_name = o订单.employee_name;
+            oPiaoIn.采购员 = o订单.employee_name;
 
             // The note number is generated from the "RK" prefix and the database time, so
             // numbering follows the server clock rather than the local one.
-            oPiaoIn.piao_no = o_Piao_In.Get_NewPiaoNo("RK", global_Set.database_now);
+            oPiaoIn.票号 = o_Piao_In.Get_NewPiaoNo("RK", global_Set.database_now);
 
-            oPiaoIn.state = "草稿";
+            oPiaoIn.票状态 = "草稿";
 
-            oPiaoIn.memo = o订单.memo;
+            oPiaoIn.备注 = o订单.memo;
 
-            oPiaoIn.date = global_Set.database_now.Date;
+            oPiaoIn.日期 = global_Set.database_now.Date;
 
             oPiaoIn.piao_type = "采购入库";
 
-            oPiaoIn.pay_mode = o订单.pay_mode;
+            oPiaoIn.付款方式 = o订单.pay_mode;
 
-            oPiaoIn.input_time = global_Set.database_now;
+            oPiaoIn.时间 = global_Set.database_now;
 
             //添加当前信息
-            oPiaoIn.order_id = o订单.id;
+            oPiaoIn.订单票ID = o订单.id;
 
-            oPiaoIn.client_id = o订单.client_id;
+            oPiaoIn.供应商ID = o订单.client_id;
 
             oPiaoIn.client_name = o订单.client_name;
 
@@ -228,7 +228,7 @@ namespace Stock
 
             db_Soldalix_In_Order db_Read = new db_Soldalix_In_Order();
 
-            int order_id = o订单.id;
+            int order_id = o订单.订单票ID;
 
             DataSet dSet = db_Read.Read_账目(order_id.ToString(), "未入库");
 
@@ -278,7 +278,7 @@ namespace Stock
             }
 
             //重新读取入库单
-            oPiaoIn = o_Piao_In.Get_ByWhere("piao_no='" + oPiaoIn.piao_no + "'");
+            oPiaoIn = o_Piao_In.Get_ByWhere("piao_no='" + oPiaoIn.票号 + "'");
 
             if (null == oPiaoIn)
             {
@@ -324,7 +324,7 @@ namespace Stock
 
             _ClosePoint = this.lstv_入库单_审核订单.PointToScreen(_UserMousePostion);
 
-            int a = o.id;
+            int a = o.入库票ID;
 
             //重新读取入库单
             o = o_Piao_In.Get_ByID(a.ToString());
@@ -342,11 +342,11 @@ namespace Stock
             // Receipt notes use the stock-in busy category, separate from the purchase-order
             // category above, so the two kinds of document are locked independently.
             if (!My_System.忙状态控制.TestBusy_票
-                (My_System.BusyState_功能.库存进货, o.id, ref n))
+                (My_System.BusyState_功能.库存进货, o.入库票ID, ref n))
             {
                 // Only drafts open for editing, and the list is refreshed after an edit; notes in
                 // any other state open read-only.
-                if (o.state == "草稿")
+                if (o.票状态 == "草稿")
                 {
                     this.Open_入库单(State_窗口票状态.修改, o);
 

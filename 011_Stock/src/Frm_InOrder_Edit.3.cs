@@ -107,9 +107,9 @@ namespace Stock
                 this.dgv_Main.Columns[GetString(53318)].Visible = false;
             }
 
-            if (_oPiaoInOrder._SupplierID > 0)
+            if (_oPiaoInOrder.供应商ID > 0)
             {
-                _oSupplier = (o_Supplier)Get_Supplier(_oPiaoInOrder._SupplierID.ToString());
+                _oSupplier = (o_Supplier)Get_Supplier(_oPiaoInOrder.供应商ID.ToString());
             }
 
             // After this block _oSupplier is never null; later code reads its fields without
@@ -173,7 +173,7 @@ namespace Stock
         *************************************************/
         private void Init初始化通用外观()
         {
-            txt_供应商.Text = _oSupplier._Name;
+            txt_供应商.Text = _oSupplier.名称;
 
             btn_回收站.Image = Get_Image(GetString(11748));
             btn_回收站.Text = GetString(11762);
@@ -183,7 +183,7 @@ namespace Stock
 
             // Rows are read and totals refreshed before the header fields, for new and saved
             // orders alike.
-            Read_Soldalix_To_Dgv(_oPiaoInOrder._ID);
+            Read_Soldalix_To_Dgv(_oPiaoInOrder.订单票ID);
             set_刷新合计();
 
             if (_WindowState == GetString(2724) || _WindowState == GetString(6810))
@@ -208,7 +208,7 @@ namespace Stock
                 }
 
                 txt_仓库.Text = cb_仓库.Text;
-                txt_单据号.Text = _oPiaoInOrder._单据号;
+                txt_单据号.Text = _oPiaoInOrder.单据号;
             }
         }
 
@@ -224,7 +224,7 @@ namespace Stock
                 return;
             }
 
-            int int_ID = _oPiaoInOrder._ID;
+            int int_ID = _oPiaoInOrder.订单票ID;
             // The header is read again by ID instead of from the cached object; when that read
             // fails, the current display is kept.
             o_Piao_In_Order oPiao = (o_Piao_In_Order)Get_PiaoInOrder(int_ID.ToString());
@@ -234,26 +234,26 @@ namespace Stock
             }
 
             _oPiaoInOrder = oPiao;
-            txt_票号.Text = _oPiaoInOrder._票号;
-            dtp_日期.Value = _oPiaoInOrder._日期;
+            txt_票号.Text = _oPiaoInOrder.票号;
+            dtp_日期.Value = _oPiaoInOrder.录入日期;
             // MinValue means no delivery date, and the picker keeps its current value instead of
             // being set to an out-of-range date.
-            if (_oPiaoInOrder._交货日期 != DateTime.MinValue)
+            if (_oPiaoInOrder.交货日期 != DateTime.MinValue)
             {
-                dtp_交货日期.Value = _oPiaoInOrder._交货日期;
+                dtp_交货日期.Value = _oPiaoInOrder.交货日期;
             }
 
-            cb_经办人.Text = _oPiaoInOrder._经办人;
-            txt_经办人.Text = _oPiaoInOrder._经办人;
-            txt_单据号.Text = _oPiaoInOrder._单据号;
-            cb_备注.Text = _oPiaoInOrder._备注;
-            txt_备注.Text = _oPiaoInOrder._备注;
+            cb_经办人.Text = _oPiaoInOrder.经办人;
+            txt_经办人.Text = _oPiaoInOrder.经办人;
+            txt_单据号.Text = _oPiaoInOrder.单据号;
+            cb_备注.Text = _oPiaoInOrder.备注;
+            txt_备注.Text = _oPiaoInOrder.备注;
 
             // An ID of 0 or less means no warehouse, and the default text is shown in both
             // controls.
-            if (_oPiaoInOrder._仓库ID > 0)
+            if (_oPiaoInOrder.仓库ID > 0)
             {
-                cb_仓库.SelectedValue = _oPiaoInOrder._仓库ID;
+                cb_仓库.SelectedValue = _oPiaoInOrder.仓库ID;
                 txt_仓库.Text = cb_仓库.Text;
             }
             else

@@ -67,7 +67,7 @@ namespace Stock
         {
             // A posted receipt has its ledger data saved before printing. Any message returned is
             // an error and stops the print.
-            if (_oPiaoInOrder.sState == "已记账")
+            if (_oPiaoInOrder.状态 == "已记账")
             {
                 string wh = SavePiaoSoldalixData();
                 if (wh != "")
@@ -79,7 +79,7 @@ namespace Stock
 
             // The receipt is read back from the global schema, so printing fails when the ID is no
             // longer present there.
-            Parameters.o_Piao_In_Order oPiaoInOrder = (Parameters.o_Piao_In_Order)Frame.frmMDIMain.globleSchema.GetByKey("Piao_In_Order", "ID", _oPiaoInOrder.ID.ToString());
+            Parameters.o_Piao_In_Order oPiaoInOrder = (Parameters.o_Piao_In_Order)Frame.frmMDIMain.globleSchema.GetByKey("Piao_In_Order", "ID", _oPiaoInOrder.订单票ID.ToString());
             if (oPiaoInOrder == null)
             {
                 MessageBox.Show("编号没有找到相应的入库单", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -95,9 +95,9 @@ namespace Stock
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
             // Posted receipts cannot be deleted here and must first be voided in the ledger.
-            if (_oPiaoInOrder.sState == "已记账".ToString())
+            if (_oPiaoInOrder.状态 == "已记账".ToString())
             {
-                MessageBox.Show(_oPiaoInOrder.sState + ",已记账,请先到审核采购账本中作废后再删除!",
+                MessageBox.Show(_oPiaoInOrder.状态 + ",已记账,请先到审核采购账本中作废后再删除!",
                     "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -107,9 +107,9 @@ namespace Stock
                 return;
             }
             // A receipt with ID 0 has no stored row to delete, so the window simply closes.
-            if (_oPiaoInOrder.ID != 0)
+            if (_oPiaoInOrder.订单票ID != 0)
             {
-                int id = _oPiaoInOrder.ID;
+                int id = _oPiaoInOrder.订单票ID;
                 string delSql = get_DeleteSql(id);
                 string r = sExcuteCommand(delSql).ToString();
                 if (r != "")
@@ -141,7 +141,7 @@ namespace Stock
             }
             _oSupplier = t.oSupplier;
             txt_供应商.Text = _oSupplier.ToString();
-            txt_供应商IME.Text = _oSupplier.Name;
+            txt_供应商IME.Text = _oSupplier.名称;
             #endregion
 
             SetSupplierInfo();
@@ -179,9 +179,9 @@ namespace Stock
         {
             // A stored discount of 0 means none was set, so it counts as 1 (full price). Example:
             // price 20, discount 0.9 gives 18, and quantity 5 then gives an amount of 90.
-            decimal 折扣 = _oSupplier.dec_采购折扣 == 0
+            decimal 折扣 = _oSupplier.采购折扣 == 0
                 ? 1
-                : _oSupplier.dec_采购折扣;
+                : _oSupplier.采购折扣;
             dec_入库价格 = dec_入库价格 * 折扣;
             decimal dec_金额;
             // An empty quantity cell counts as "0", so the amount becomes 0 and nothing is thrown.

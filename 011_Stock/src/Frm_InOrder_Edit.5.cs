@@ -19,7 +19,7 @@ namespace Stock
         /// </summary>
         private void btn_审核入库_Click(object sender, EventArgs e)
         {
-            if (_oPiaoInOrder.Status != "未审核")
+            if (_oPiaoInOrder.状态 != "未审核")
             {
                 return;
             }
@@ -76,14 +76,14 @@ namespace Stock
                 return;
             }
 
-            int index = _oPiaoInOrder.One_In_Order_ID;
+            int index = _oPiaoInOrder.订单票ID;
             // Reload the saved receipt by its ID, so the checks and the status update below work
             // on the stored record. The time part of Order_Time is dropped when the record is
             // loaded.
             o_Piao_In_Order oLog = yh_CommCls.GetObject_入库单("select * from o_Piao_In_Order where One_In_Order_ID=" + index.ToString());
             if (oLog != null)
             {
-                oLog.Order_Time = oLog.Order_Time.Date;
+                oLog.录入日期 = oLog.录入日期.Date;
             }
             if (oLog == null)
             {
@@ -99,7 +99,7 @@ namespace Stock
             // Once the receipt has been saved, it stays saved even if auditing stops here. A
             // non-empty result from Check_入库资料 lists problem lines, and the dialog reports that
             // auditing was skipped but the save succeeded.
-            int int_入库单ID = _oPiaoInOrder.One_In_Order_ID;
+            int int_入库单ID = _oPiaoInOrder.订单票ID;
             DataTable dt = yh_CommCls.Check_入库资料(int_入库单ID.ToString());
             if (dt != null && dt.Rows.Count != 0)
             {
@@ -117,16 +117,16 @@ namespace Stock
             }
             // The status is set before the update call and put back to "未审核" if the update fails,
             // so the form never shows a status the database does not hold.
-            _oPiaoInOrder.Status = "已审核";
+            _oPiaoInOrder.状态 = "已审核";
             if (!yh_CommCls.UpdateObject(_oPiaoInOrder, "One_In_Order_ID"))
             {
                 MessageBox.Show("审核失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                _oPiaoInOrder.Status = "未审核";
+                _oPiaoInOrder.状态 = "未审核";
                 return;
             }
             // Reload after the update so the form holds the stored record, then lock the controls,
             // because "Audit" makes the first checks of this handler return early.
-            _oPiaoInOrder = yh_CommCls.Get_入库单(oLog.One_In_Order_ID.ToString());
+            _oPiaoInOrder = yh_CommCls.Get_入库单(oLog.订单票ID.ToString());
             _WindowState = "Audit";
             setControlsReadOnly();
             Refresh();

@@ -134,8 +134,8 @@ namespace Stock
 
                 _oPiaoTo.单据号 = txt_票号.Text;
 
-                _oPiaoTo.调入库ID = _oLibTo.库ID;//调入库
-                _oPiaoTo.调出库ID = _oLibFrom.库ID;//调出库
+                _oPiaoTo.调入库ID = _oLibTo.仓库ID;//调入库
+                _oPiaoTo.调出库ID = _oLibFrom.仓库ID;//调出库
 
                 _oPiaoTo.日期 = dtp_日期.Value.Date;
 
@@ -298,7 +298,7 @@ namespace Stock
             FrmD_SelectSerial._str_序列号s = str_序列号s;
             // Serial numbers are picked from the outgoing warehouse, because that is where the
             // goods leave from.
-            FrmD_SelectSerial._int_仓库ID = _oLibFrom.库ID;//调出库
+            FrmD_SelectSerial._int_仓库ID = _oLibFrom.仓库ID;//调出库
             FrmD_SelectSerial._deci_进价 = _deci_成本;//单价而已
 
             if (FrmD_SelectSerial.ShowDialog() == DialogResult.OK)

@@ -46,26 +46,26 @@ namespace Stock
             }
 
             o_Piao_In oPiao_In = new o_Piao_In();
-            oPiao_In.str_单号 = string.Format(GetText(16884), DateTime.Now);
+            oPiao_In.票号 = string.Format(GetText(16884), DateTime.Now);
             oPiao_In.str_Lei = GetText(5892);
             oPiao_In.int_行数 = dgv_Main.RowCount;
-            oPiao_In.int_仓库ID = _oLib.int_ID;
-            oPiao_In.str_操作员 = Frame.global_Set.sNowOperatorName;
-            oPiao_In.dt_日期 = DateTime.Now.Date;
+            oPiao_In.仓库ID = _oLib.int_ID;
+            oPiao_In.操作员 = Frame.global_Set.sNowOperatorName;
+            oPiao_In.日期 = DateTime.Now.Date;
             oPiao_In.str_类别 = GetText(16894);
             oPiao_In.str_单据类型 = GetText(16902);
-            oPiao_In.dt_制单时间 = DateTime.Now;
+            oPiao_In.时间 = DateTime.Now;
 
             o_Piao_In oPiao_Out = new o_Piao_In();
-            oPiao_Out.str_单号 = string.Format(GetText(16884), DateTime.Now);
+            oPiao_Out.票号 = string.Format(GetText(16884), DateTime.Now);
             oPiao_Out.str_Lei = GetText(5892);
             oPiao_Out.int_行数 = dgv_Main.RowCount;
-            oPiao_Out.int_仓库ID = _oLib.int_ID;
-            oPiao_Out.str_操作员 = Frame.global_Set.sNowOperatorName;
-            oPiao_Out.dt_日期 = DateTime.Now.Date;
+            oPiao_Out.仓库ID = _oLib.int_ID;
+            oPiao_Out.操作员 = Frame.global_Set.sNowOperatorName;
+            oPiao_Out.日期 = DateTime.Now.Date;
             oPiao_Out.str_类别 = GetText(16914);
             oPiao_Out.str_单据类型 = GetText(16902);
-            oPiao_Out.dt_制单时间 = DateTime.Now;
+            oPiao_Out.时间 = DateTime.Now;
 
             List<o_Soldalix_In> _o_Soldalix_Ins = new List<o_Soldalix_In>();
 
@@ -171,8 +171,8 @@ namespace Stock
                 }
             }
 
-            oPiao_Out.dec_总金额 = dec_金额2;
-            oPiao_In.dec_总金额 = dec_金额1;
+            oPiao_Out.入库金额 = dec_金额2;
+            oPiao_In.入库金额 = dec_金额1;
             oPiao_Out.int_行数 = _o_Soldalix_Ins2.Count;
             oPiao_In.int_行数 = _o_Soldalix_Ins1.Count;
 

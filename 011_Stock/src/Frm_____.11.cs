@@ -110,16 +110,16 @@ namespace Stock
                 {
                     LabelX labelX = new LabelX();
                     labelX.AutoSize = false;
-                    labelX.Text = "" + os_Lib.objs[i].F_LibraryName;
-                    labelX.Tag = os_Lib.objs[i].F_library_ID;
-                    labelX.Name = os_Lib.objs[i].F_LibraryName;
+                    labelX.Text = "" + os_Lib.objs[i].仓库名称;
+                    labelX.Tag = os_Lib.objs[i].仓库ID;
+                    labelX.Name = os_Lib.objs[i].仓库名称;
                     labelX.Left = 15;
                     // Each warehouse takes a 55 px slot, e.g. the third one (i = 2) sits at Top
                     // 130. The bar uses the same Top so it lines up with its label.
                     labelX.Top = 20 + i * 55;
                     labelX.Width = 130;
                     labelX.Height = 35;
-                    Image thumbnailImage = (Image)Common.ImageHelper.GetImage(os_Lib.objs[i].F_LibImage);
+                    Image thumbnailImage = (Image)Common.ImageHelper.GetImage(os_Lib.objs[i].图片编号);
                     if (thumbnailImage != null)
                     {
                         labelX.Image = thumbnailImage.GetThumbnailImage(35, 35, callback, IntPtr.Zero);
@@ -127,8 +127,8 @@ namespace Stock
                     labelX.Parent = panel_Libs;
 
                     Common.MyCountBar myCountBar = new Common.MyCountBar();
-                    myCountBar.Text = "" + os_Lib.objs[i].F_LibraryName;
-                    myCountBar.Tag = os_Lib.objs[i].F_library_ID;
+                    myCountBar.Text = "" + os_Lib.objs[i].仓库名称;
+                    myCountBar.Tag = os_Lib.objs[i].仓库ID;
                     myCountBar.Height = 35;
                     // The bar starts at x = 150 and ends 15 px short of the panel's right edge.
                     // The Right anchor keeps that gap when the panel is resized.
@@ -139,14 +139,14 @@ namespace Stock
                     myCountBar.SelectedItemChanged += new Common.MyCountBar.ItemClickHandler(this.mcb_SelectedItemChanged);
                     myCountBar.Parent = panel_Libs;
 
-                    decimal decimPi_Total = this.GetSumByLib(_oPanDian.F_ID.ToString(), os_Lib.objs[i].F_library_ID.ToString());
+                    decimal decimPi_Total = this.GetSumByLib(_oPanDian.F_ID.ToString(), os_Lib.objs[i].仓库ID.ToString());
                     // When the total is 0, Maximum is left at its existing value.
                     if (decimPi_Total > 0)
                     {
                         myCountBar.Maximum = decimPi_Total;
                     }
 
-                    Parameters.os_PanDianPi os_PanDianPi = (Parameters.os_PanDianPi)DataQuery.ParameterUtil.GetList("@PiForPanDian," + _oPanDian.F_ID + "," + os_Lib.objs[i].F_library_ID + ",Done");
+                    Parameters.os_PanDianPi os_PanDianPi = (Parameters.os_PanDianPi)DataQuery.ParameterUtil.GetList("@PiForPanDian," + _oPanDian.F_ID + "," + os_Lib.objs[i].仓库ID + ",Done");
                     decimal decimPi = 0;
                     if (os_PanDianPi != null && os_PanDianPi.objs != null && os_PanDianPi.objs.Length > 0)
                     {
@@ -158,10 +158,10 @@ namespace Stock
                     if (decimPi > 0)
                     {
                         // Finished share of the total, rounded, e.g. 30 finished of 120 gives 25%.
-                        myCountBar.UpdateText(_cColorFour, "[ 完成 ]　进度：" + System.Math.Round(decimPi / decimPi_Total * 100) + "%", decimPi, os_Lib.objs[i].F_library_ID);
+                        myCountBar.UpdateText(_cColorFour, "[ 完成 ]　进度：" + System.Math.Round(decimPi / decimPi_Total * 100) + "%", decimPi, os_Lib.objs[i].仓库ID);
                     }
 
-                    os_PanDianPi = (Parameters.os_PanDianPi)DataQuery.ParameterUtil.GetList("@PiForPanDian," + _oPanDian.F_ID + "," + os_Lib.objs[i].F_library_ID + ",Doing");
+                    os_PanDianPi = (Parameters.os_PanDianPi)DataQuery.ParameterUtil.GetList("@PiForPanDian," + _oPanDian.F_ID + "," + os_Lib.objs[i].仓库ID + ",Doing");
                     decimal decimPi_Pro = 0;
                     if (os_PanDianPi != null && os_PanDianPi.objs != null && os_PanDianPi.objs.Length > 0)
                     {
@@ -173,7 +173,7 @@ namespace Stock
                     if (decimPi_Pro > 0)
                     {
                         // Running share, worked out the same way, e.g. 18 of 120 gives 15%.
-                        myCountBar.UpdateText(_cColorPro, "[ 进行中 ]　进度：" + System.Math.Round(decimPi_Pro / decimPi_Total * 100) + "%", decimPi_Pro, os_Lib.objs[i].F_library_ID);
+                        myCountBar.UpdateText(_cColorPro, "[ 进行中 ]　进度：" + System.Math.Round(decimPi_Pro / decimPi_Total * 100) + "%", decimPi_Pro, os_Lib.objs[i].仓库ID);
                     }
 
                     // Remaining is what is neither finished nor running, e.g. (120 - 30 - 18) /

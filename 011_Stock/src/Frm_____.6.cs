@@ -26,14 +26,14 @@ namespace Stock
             {
                 return;
             }
-            int int_商品ID = Common_BaseClass.StrToInt(this.dgv_Main.CurrentRow.Cells[Pub_Class.Pub_GoodTable.INT_ID].Value);
+            int int_商品ID = DataType.int_from_obj(this.dgv_Main.CurrentRow.Cells[Pub_Class.Pub_GoodTable.INT_ID].Value);
             if (int_商品ID < 1)
             {
                 return;
             }
             _商品ID = int_商品ID;
 
-            decimal decCurr_结存数量 = Common_BaseClass.StrToDecimal(this.dgv_Main.CurrentRow.Cells[Pub_Class.Pub_GoodTable.decCurr_结存数量].Value);
+            decimal decCurr_结存数量 = DataType.decimal_from_obj(this.dgv_Main.CurrentRow.Cells[Pub_Class.Pub_GoodTable.decCurr_结存数量].Value);
             //首先判断全局参数中是否允许 产生负库存
             if (!global_Set.Allow产生负库存)
             {
@@ -78,14 +78,14 @@ namespace Stock
                 {
                     return;
                 }
-                int int_商品ID = Common_BaseClass.StrToInt(this.dgv_Main.CurrentRow.Cells[Pub_Class.Pub_GoodTable.INT_ID].Value);
+                int int_商品ID = DataType.int_from_obj(this.dgv_Main.CurrentRow.Cells[Pub_Class.Pub_GoodTable.INT_ID].Value);
                 if (int_商品ID < 1)
                 {
                     return;
                 }
                 _商品ID = int_商品ID;
 
-                decimal decCurr_结存数量 = Common_BaseClass.StrToDecimal(this.dgv_Main.CurrentRow.Cells[Pub_Class.Pub_GoodTable.decCurr_结存数量].Value);
+                decimal decCurr_结存数量 = DataType.decimal_from_obj(this.dgv_Main.CurrentRow.Cells[Pub_Class.Pub_GoodTable.decCurr_结存数量].Value);
                 //首先判断全局参数中是否允许 产生负库存
                 if (!global_Set.Allow产生负库存)
                 {
@@ -197,7 +197,7 @@ namespace Stock
             for (int i = 0; i < this.dgv_票明细.Rows.Count; i++) //得到这一行
             {
                 //转换表的ID
-                int_转换票ID = Common_BaseClass.StrToInt(this.dgv_票明细.Rows[i].Cells[Pub_Class.str_Col_declInvoiceID].Value);
+                int_转换票ID = DataType.int_from_obj(this.dgv_票明细.Rows[i].Cells[Pub_Class.str_Col_declInvoiceID].Value);
 
                 // The same ref strings are reused for every row. get_帐信息 clears them on entry,
                 // which keeps one record's data out of the next.
@@ -258,22 +258,22 @@ namespace Stock
                 // aligned by position.
                 if (str_数量 != "")
                 {
-                    str_进价 = str_进价 + "/" + (Common_BaseClass.StrToDecimal(dv[i][Pub_Class.Pub_PiaoTable_Change.decIN_PRICE]).ToString("0.00"));
-                    str_批号 = str_批号 + "/" + Common_BaseClass.ObjectToStr(dv[i][Pub_Class.Pub_PiaoTable_Change.qyBatchNumber]);
-                    str_数量 = str_数量 + "/" + (Common_BaseClass.StrToDecimal(dv[i][Pub_Class.Pub_PiaoTable_Change.qyQty]).ToString("0.00"));
-                    str_供应商 = str_供应商 + "/" + Common_BaseClass.ObjectToStr(dv[i][Pub_Class.Pub_PiaoTable_Change.str原供应商贷款方]);
+                    str_进价 = str_进价 + "/" + (DataType.decimal_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.decIN_PRICE]).ToString("0.00"));
+                    str_批号 = str_批号 + "/" + DataType.string_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.qyBatchNumber]);
+                    str_数量 = str_数量 + "/" + (DataType.decimal_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.qyQty]).ToString("0.00"));
+                    str_供应商 = str_供应商 + "/" + DataType.string_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.str原供应商贷款方]);
                 }
                 else
                 {
-                    str_进价 = str_进价 + (Common_BaseClass.StrToDecimal(dv[i][Pub_Class.Pub_PiaoTable_Change.decIN_PRICE]).ToString("0.00"));
-                    str_批号 = str_批号 + Common_BaseClass.ObjectToStr(dv[i][Pub_Class.Pub_PiaoTable_Change.qyBatchNumber]);
-                    str_数量 = str_数量 + (Common_BaseClass.StrToDecimal(dv[i][Pub_Class.Pub_PiaoTable_Change.qyQty]).ToString("0.00"));
-                    str_供应商 = str_供应商 + Common_BaseClass.ObjectToStr(dv[i][Pub_Class.Pub_PiaoTable_Change.str原供应商贷款方]);
+                    str_进价 = str_进价 + (DataType.decimal_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.decIN_PRICE]).ToString("0.00"));
+                    str_批号 = str_批号 + DataType.string_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.qyBatchNumber]);
+                    str_数量 = str_数量 + (DataType.decimal_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.qyQty]).ToString("0.00"));
+                    str_供应商 = str_供应商 + DataType.string_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.str原供应商贷款方]);
                 }
             }
 
-            str_单位 = str_单位 + Common_BaseClass.ObjectToStr(dv[0][Pub_Class.Pub_PiaoTable_Change.STR_单位]);
-            str_规格 = str_规格 + Common_BaseClass.ObjectToStr(dv[0][Pub_Class.Pub_PiaoTable_Change.STR_规格]);
+            str_单位 = str_单位 + DataType.string_from_obj(dv[0][Pub_Class.Pub_PiaoTable_Change.STR_单位]);
+            str_规格 = str_规格 + DataType.string_from_obj(dv[0][Pub_Class.Pub_PiaoTable_Change.STR_规格]);
         }
 
         private void chk_只显示有上下级单位的_CheckedChanged(object sender, EventArgs e)

@@ -58,7 +58,7 @@ namespace Stock
 
             // Returns null if adding the batch fails; set_简易盘点批状态 later reads its 盘点状态 without a
             // null check.
-            _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.ID_盘点, _oCurrentLib.ID_仓库);
+            _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.ID_盘点, _oCurrentLib.仓库ID);
 
             // Import from the counting device is hidden when counts track supplier or batch
             // number.
@@ -220,11 +220,11 @@ namespace Stock
                 Parameters.o_Lib o_Lib = o_LibArray[i];
 
                 DevComponents.DotNetBar.TabItem oTabItem = new DevComponents.DotNetBar.TabItem();
-                oTabItem.Text = "【" + o_Lib.名称 + "】";
-                oTabItem.Name = o_Lib.名称;
-                oTabItem.Tag = o_Lib.ID_仓库;
+                oTabItem.Text = "【" + o_Lib.仓库名称 + "】";
+                oTabItem.Name = o_Lib.仓库名称;
+                oTabItem.Tag = o_Lib.仓库ID;
 
-                Image image = Global.ByteToImage(o_Lib.图片);
+                Image image = Global.ByteToImage(o_Lib.图片编号);
 
                 if (image != null)
                 {
@@ -238,7 +238,7 @@ namespace Stock
                 if (_oCurrentPanDian != null)
                 {
                     //盘点进行检查盘点批的记录
-                    set_当前盘点批(_oCurrentPanDian.ID_盘点, o_Lib.ID_仓库);
+                    set_当前盘点批(_oCurrentPanDian.ID_盘点, o_Lib.仓库ID);
                 }
             }
         }
@@ -277,7 +277,7 @@ namespace Stock
             // edits of the warehouse being left are written against its own batch.
             Save_盘点商品列表(null); //先保存刚修改并离开这个仓库的商品数据
             _oCurrentLib = (Parameters.o_Lib)biz_Lib.FindByID(Global._TabItem_Lib + tab_Libs.SelectedTab.Tag.ToString());
-            _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.ID_盘点, _oCurrentLib.ID_仓库);
+            _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.ID_盘点, _oCurrentLib.仓库ID);
 
             Refresh_盘点商品列表();
             set_简易盘点批状态();

@@ -12,7 +12,7 @@ namespace Stock
         private void btn_修正库存_Click(object sender, EventArgs e)
         {
             if (_oCurrentPanDianPi == null) return;
-            if (MessageBox.Show("确定要修正【" + _oCurrentLib.LibName + "】的库存吗？", "提示",
+            if (MessageBox.Show("确定要修正【" + _oCurrentLib.仓库名称 + "】的库存吗？", "提示",
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) return;
 
             chk_只显示差异行.Checked = true;
@@ -41,33 +41,33 @@ namespace Stock
             if (u == null || u.objs.Length == 0)
             {
                 if (o != null) o.Dispose();
-                MessageBox.Show("仓库【" + _oCurrentLib.LibName + "】没有盘点明细！");
+                MessageBox.Show("仓库【" + _oCurrentLib.仓库名称 + "】没有盘点明细！");
                 return;
             }
 
             #region 入库单、出库单
             o_Piao_In _pdStock = new o_Piao_In();
-            _pdStock._str_单号 = string.Format("PR{0:yyyyMMddHHmmssfff}", DateTime.Now);
+            _pdStock.票号 = string.Format("PR{0:yyyyMMddHHmmssfff}", DateTime.Now);
             _pdStock._str_单据类型 = "盘点";
             _pdStock._int_明细数 = dgv_Main.RowCount;
-            _pdStock.LibID = _oCurrentLib.LibID;
-            _pdStock._str_操作员 = Frame.global_Set.sNowOperatorName;
-            _pdStock._dt_创建时间 = DateTime.Now.Date;
-            _pdStock._str_备注 = "盘点溢出";
-            _pdStock._str_状态 = "0";
+            _pdStock.仓库ID = _oCurrentLib.LibID;
+            _pdStock.操作员 = Frame.global_Set.sNowOperatorName;
+            _pdStock.时间 = DateTime.Now.Date;
+            _pdStock.备注 = "盘点溢出";
+            _pdStock.票状态 = "0";
             _pdStock._dt_修改时间 = DateTime.Now;
 
             o_Piao_In _pdStock1 = new o_Piao_In();
             // Both vouchers take their number from the current time to the millisecond, so the two
             // numbers can come out identical.
-            _pdStock1._str_单号 = string.Format("PR{0:yyyyMMddHHmmssfff}", DateTime.Now);
+            _pdStock1.票号 = string.Format("PR{0:yyyyMMddHHmmssfff}", DateTime.Now);
             _pdStock1._str_单据类型 = "盘点";
             _pdStock1._int_明细数 = dgv_Main.RowCount;
-            _pdStock1.LibID = _oCurrentLib.LibID;
-            _pdStock1._str_操作员 = Frame.global_Set.sNowOperatorName;
-            _pdStock1._dt_创建时间 = DateTime.Now.Date;
-            _pdStock1._str_备注 = "盘点丢失";
-            _pdStock1._str_状态 = "0";
+            _pdStock1.仓库ID = _oCurrentLib.LibID;
+            _pdStock1.操作员 = Frame.global_Set.sNowOperatorName;
+            _pdStock1.时间 = DateTime.Now.Date;
+            _pdStock1.备注 = "盘点丢失";
+            _pdStock1.票状态 = "0";
             _pdStock1._dt_修改时间 = DateTime.Now;
             #endregion
 
@@ -100,7 +100,7 @@ namespace Stock
                 // The lookup narrows by supplier and by batch only when those distinctions are
                 // switched on. The batch value has its quotes doubled before it is placed in the
                 // SQL text.
-                string where = "商品ID=" + detail.GoodsID.ToString() + " and 仓库ID=" + _oCurrentLib.LibID;
+                string where = "商品ID=" + detail.GoodsID.ToString() + " and 仓库ID=" + _oCurrentLib.仓库ID;
                 where += _区分供应商 == 1 ? " and 供应商ID=" + detail.SupplierID : "";
                 where += _区分批号 == 1 ? " and 批号='" + SqlText(detail.Batch) + "'" : "";
                 os_NowLib oNowLib = os_NowLib.GetByWhere(where);
@@ -204,8 +204,8 @@ namespace Stock
             }
             // The detail counts set earlier from the grid row count are replaced here by the real
             // number of entries in each voucher.
-            _pdStock1._dec_金额 = dOutAmount;
-            _pdStock._dec_金额 = dInAmount;
+            _pdStock1.入库金额 = dOutAmount;
+            _pdStock.入库金额 = dInAmount;
             _pdStock1._int_明细数 = OutList.Count;
             _pdStock._int_明细数 = inList.Count;
 
@@ -251,7 +251,7 @@ namespace Stock
             // completion notice and the refresh.
             if (message == "")
             {
-                message = "仓库【" + _oCurrentLib.LibName + "】修正库存完成！";
+                message = "仓库【" + _oCurrentLib.仓库名称 + "】修正库存完成！";
                 MessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Refresh_盘点商品列表();
                 set_简易盘点批状态();
