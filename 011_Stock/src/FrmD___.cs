@@ -208,7 +208,7 @@ namespace Stock
                     oList = new List<o_NowLib>();
                     oKuCun = new o_NowLib();
                     oKuCun.商品ID = int_物品ID;
-                    oKuCun.进价 = oGoods.进价;
+                    oKuCun.进价 = oGoods.默认进价;
                     // Count-only goods get one synthetic row with no stock ID and the goods' list
                     // price. The recipe quantity is rounded with the default precision before it
                     // is multiplied, unlike the four-place rounding used for batch lookup.

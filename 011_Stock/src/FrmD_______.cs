@@ -18,7 +18,7 @@ namespace Stock
         private void Add_新行(DataGridViewRow row, o_Goods oGoods, String str_原料或产品, o_NowLib oNowLib)
         {
             row.Cells["编号_" + str_原料或产品].Value = oGoods.n_GoodsIndex;
-            row.Cells["名称_" + str_原料或产品].Value = oGoods.str_GoodsName;
+            row.Cells["名称_" + str_原料或产品].Value = oGoods.品名;
             row.Cells["型号_" + str_原料或产品].Value = oGoods.str_GoodsNO;
             row.Cells["规格_" + str_原料或产品].Value = oGoods.str_Property;
             if (str_原料或产品 == "原料")
@@ -53,7 +53,7 @@ namespace Stock
                 row.Cells["库存_原料"].Value = n_仓库;
                 row.Cells["存品_原料"].Value = str_仓库;
             }
-            row.Cells["备注_" + str_原料或产品].Value = oGoods.str_Memo;
+            row.Cells["备注_" + str_原料或产品].Value = oGoods.商品备注;
             row.Cells["状态_" + str_原料或产品].Value = "新增";
         }
 
@@ -68,7 +68,7 @@ namespace Stock
                 // Compared as strings, so the index cell must never be null in any row.
                 if (dataGridViewRow.Cells["编号_" + str_原料或产品].Value.ToString() == oGoods.n_GoodsIndex.ToString())
                 {
-                    MessageBox.Show(oGoods.str_GoodsName + "已存在！");
+                    MessageBox.Show(oGoods.品名 + "已存在！");
                     return false;
                 }
             }

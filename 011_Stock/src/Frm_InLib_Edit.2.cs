@@ -43,24 +43,24 @@ namespace Stock
             Parameters.o_Soldalix_In inDeal = new Parameters.o_Soldalix_In();
             // The ID cells must hold integer text; an empty cell yields "" and makes
             // Convert.ToInt32 throw.
-            inDeal.SoldalixInID = Convert.ToInt32(this.getCellText(row.Cells["SoldalixInID"]));
-            inDeal.PiaoInID = Convert.ToInt32(this.getCellText(row.Cells["PiaoInID"]));
-            inDeal.GoodsID = Convert.ToInt32(this.getCellText(row.Cells["GoodsID"]));
+            inDeal.入库帐ID = Convert.ToInt32(this.getCellText(row.Cells["SoldalixInID"]));
+            inDeal.入库票ID = Convert.ToInt32(this.getCellText(row.Cells["PiaoInID"]));
+            inDeal.商品ID = Convert.ToInt32(this.getCellText(row.Cells["GoodsID"]));
             inDeal.GoodsNumber = Convert.ToDecimal(row.Cells["GoodsNumber"].Value);
-            inDeal.GoodsPrice = Convert.ToDecimal(row.Cells["GoodsPrice"].Value);
+            inDeal.进价 = Convert.ToDecimal(row.Cells["GoodsPrice"].Value);
             // The stored amount is always recomputed from quantity times price and rounded to two
             // decimals, ignoring the grid's GoodsMoney cell; e.g. 3 × 1.235 = 3.705 becomes 3.70
             // under banker's rounding.
-            inDeal.GoodsMoney = Math.Round(inDeal.GoodsNumber * inDeal.GoodsPrice, 2);
-            inDeal.StockPrice = Convert.ToDecimal(row.Cells["GoodsFactPrice"].Value);
+            inDeal.金额 = Math.Round(inDeal.GoodsNumber * inDeal.进价, 2);
+            inDeal.进价 = Convert.ToDecimal(row.Cells["GoodsFactPrice"].Value);
             inDeal.HuoWei = this.getCellText(row.Cells["huowei"]);
             inDeal.GysName = this.getCellText(row.Cells["gysname"]);
             inDeal.GoodsPropertyID = Convert.ToInt32(this.getCellText(row.Cells["GoodsPropertyID"]));
             inDeal.EditDate = DateTime.Now;
-            inDeal.Remark = this.getCellText(row.Cells["Remark"]);
-            inDeal.GysID = Convert.ToInt32(row.Cells["gysID"].Value);
+            inDeal.帐备注 = this.getCellText(row.Cells["Remark"]);
+            inDeal.帐供应商ID = Convert.ToInt32(row.Cells["gysID"].Value);
             string dateInput = this.getCellText(row.Cells["rkdate"]);
-            Console.WriteLine(inDeal.GoodsID + "," + inDeal.GoodsNumber);
+            Console.WriteLine(inDeal.商品ID + "," + inDeal.GoodsNumber);
             // An empty date leaves RkDate unset; a non-empty one that fails to parse aborts the
             // save with a message naming the bad text.
             if (dateInput != "")
@@ -129,14 +129,14 @@ namespace Stock
                 this.dgv_Main.Rows.Add();
                 this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.RowCount - 2].Cells["GoodsCode"];
             }
-            this.dgv_Main.CurrentRow.Cells["GoodsID"].Value = oGoods.GoodsID;
+            this.dgv_Main.CurrentRow.Cells["GoodsID"].Value = oGoods.商品ID;
             this.dgv_Main.CurrentRow.Cells["GoodsCode"].Value = oGoods.code;
             this.dgv_Main.CurrentRow.Cells["GoodsFullName"].Value = oGoods.fullName;
-            this.dgv_Main.CurrentRow.Cells["GoodsName"].Value = oGoods.name;
-            this.dgv_Main.CurrentRow.Cells["GoodsSpec"].Value = oGoods.spec;
-            this.dgv_Main.CurrentRow.Cells["goodsunit"].Value = oGoods.unit;
+            this.dgv_Main.CurrentRow.Cells["GoodsName"].Value = oGoods.品名;
+            this.dgv_Main.CurrentRow.Cells["GoodsSpec"].Value = oGoods.规格;
+            this.dgv_Main.CurrentRow.Cells["goodsunit"].Value = oGoods.单位;
             this.dgv_Main.CurrentRow.Cells["cheweixinghao"].Value = oGoods.cheweixinghao;
-            this.dgv_Main.CurrentRow.Cells["GoodsBrand"].Value = oGoods.brand;
+            this.dgv_Main.CurrentRow.Cells["GoodsBrand"].Value = oGoods.品牌;
             this.dgv_Main.CurrentRow.Cells["GoodsArea"].Value = oGoods.area;
             this.dgv_Main.CurrentRow.Cells["apartGoods"].Value = oGoods.apartGoods;
             this.dgv_Main.CurrentRow.Cells["gysname"].Value = "";
@@ -151,20 +151,20 @@ namespace Stock
             {
                 if (oNowLib != null)
                 {
-                    this.dgv_Main.CurrentRow.Cells["GoodsPrice"].Value = oNowLib.rkPrice;
+                    this.dgv_Main.CurrentRow.Cells["GoodsPrice"].Value = oNowLib.进价;
                     this.dgv_Main.CurrentRow.Cells["huowei"].Value = oNowLib.huoWei;
                     this.dgv_Main.CurrentRow.Cells["gysname"].Value = oNowLib.gysName;
                     // DateTime.MinValue marks a missing stock date, so the cell is left as it was.
-                    if (oNowLib.rkDate != DateTime.MinValue)
+                    if (oNowLib.入库日期 != DateTime.MinValue)
                     {
-                        this.dgv_Main.CurrentRow.Cells["rkdate"].Value = oNowLib.rkDate;
+                        this.dgv_Main.CurrentRow.Cells["rkdate"].Value = oNowLib.入库日期;
                     }
-                    this.dgv_Main.CurrentRow.Cells["gysID"].Value = oNowLib.gysID;
+                    this.dgv_Main.CurrentRow.Cells["gysID"].Value = oNowLib.供应商ID;
                 }
             }
             else if (this._PiaoType == "入库单")
             {
-                this.dgv_Main.CurrentRow.Cells["GoodsPrice"].Value = oGoods.buyPrize;
+                this.dgv_Main.CurrentRow.Cells["GoodsPrice"].Value = oGoods.默认进价;
                 // In sell-price input mode the purchase price just set is replaced by the sell
                 // price times the supplier discount, and only when a supplier is set.
                 if ((Frame.global_Set.type_入库价格输入 == "输入在售价") && (this._oSupplier != null))

@@ -208,7 +208,7 @@ namespace Stock
         
         private bool checkGoods(int piaoId){
             o_Soldalix_In _o = new o_Soldalix_In();
-            _o._PiaoId = piaoId;
+            _o.入库票ID = piaoId;
             return db_Soldalix_In.b_pub_CheckExist(_o);
         }
 

@@ -162,7 +162,7 @@ namespace Stock
         #region 加载单个商品信息
         private void Add_一行商品(o_Soldalix_In oSoldalix)
         {
-            o_Goods oGoods = (o_Goods)Query.t_Goods.GetOneByID(oSoldalix._iGoodsID_.ToString());
+            o_Goods oGoods = (o_Goods)Query.t_Goods.GetOneByID(oSoldalix.商品ID.ToString());
             o_NowLib oLib = (o_NowLib)Query.t_NowLib.GetOneByName(cb_仓库.SelectedItem.ToString());
             Add_一行商品(oGoods, oLib);
 
@@ -170,7 +170,7 @@ namespace Stock
             // positive.
             dgv_Main.CurrentRow.Cells["col_数量"].Value = Math.Abs(oSoldalix._iShiJiShuLiang);
             dgv_Main.CurrentRow.Cells["col_成本"].Value = oSoldalix._fPrice_成本;
-            dgv_Main.CurrentRow.Cells["col_单价"].Value = oSoldalix._fPrice_单价;
+            dgv_Main.CurrentRow.Cells["col_单价"].Value = oSoldalix.进价;
             dgv_Main.CurrentRow.Cells["col_规格"].Value = oSoldalix._sGuiGe;
 
             if (oSoldalix._temp_有效期_到 != DateTime.MinValue)
@@ -182,7 +182,7 @@ namespace Stock
             // A batch number is kept only for goods with batch management set to 1; otherwise the
             // cell is cleared.
             if (oGoods._i批号管理 == 1)
-                dgv_Main.CurrentRow.Cells["col_批号"].Value = oSoldalix._sPiHao;
+                dgv_Main.CurrentRow.Cells["col_批号"].Value = oSoldalix.批号;
             else
                 dgv_Main.CurrentRow.Cells["col_批号"].Value = "";
         }

@@ -188,10 +188,10 @@ namespace Stock
                         // A purchase price is filled in only when it is still zero, and never
                         // overwritten. For example, goods with a price of 0 received at 12.5 get
                         // 12.5, while goods already at 10 keep 10.
-                        if (oSoldalix.dec_单价 <= 0) continue;
-                        o_Goods oGoods = DataConverter.ToStongGoods(oSoldalix.int_商品ID.ToString());
-                        if (oGoods == null || oGoods.dec_进价 != 0) continue;
-                        oGoods.dec_进价 = oSoldalix.dec_单价;//商品未设进价时取本次入库单价
+                        if (oSoldalix.进价 <= 0) continue;
+                        o_Goods oGoods = DataConverter.ToStongGoods(oSoldalix.商品ID.ToString());
+                        if (oGoods == null || oGoods.默认进价 != 0) continue;
+                        oGoods.默认进价 = oSoldalix.dec_单价;//商品未设进价时取本次入库单价
                         oGoods.Update("dec_进价");
                     }
                 }

@@ -146,15 +146,15 @@ namespace Stock
                 // Lines whose GID does not resolve to goods are skipped without being reported.
                 if ((object)_oGoods != null)
                 {
-                    if (_oGoods._Bool_序列号管理 == 1)
+                    if (_oGoods.启用序列号 == 1)
                     {
-                        str_return = str_return + _oGoods._商品名称;
+                        str_return = str_return + _oGoods.品名;
 
-                        if (_oGoods._条码 != "" || _oGoods._商家编码 != "")
+                        if (_oGoods.条码 != "" || _oGoods.商家编码 != "")
                         {
                             // The code and merchant code are added when either one is filled, so
                             // one part inside the brackets may be empty.
-                            str_return = string.Concat(new string[] { str_return, "(", _oGoods._条码, ",", _oGoods._商家编码, ")" });
+                            str_return = string.Concat(new string[] { str_return, "(", _oGoods.条码, ",", _oGoods.商家编码, ")" });
                         }
 
                         // Each listed item ends with "\n\r", in that order, before the next name.

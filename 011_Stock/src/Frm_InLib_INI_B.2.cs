@@ -20,19 +20,19 @@ namespace Stock
             // Stlid, 核算方式, GDsID and 销售单号 must hold numbers.
             e.Stlid = Convert.ToInt32(getCellText(row.Cells["Stlid"]));
             e.Ptid = Convert.ToInt32(getCellText(row.Cells["核算方式"]));
-            e.GDsID = Convert.ToInt32(getCellText(row.Cells["GDsID"]));
+            e.商品ID = Convert.ToInt32(getCellText(row.Cells["GDsID"]));
             // Convert.ToDecimal on a null Value returns 0, so a blank quantity or price saves as
             // zero instead of failing.
-            e.Num = Convert.ToDecimal(row.Cells["数量"].Value);
+            e.数量 = Convert.ToDecimal(row.Cells["数量"].Value);
             e.BJ = Convert.ToDecimal(row.Cells["结算价"].Value);
             // Money is rounded to 2 decimals after multiplying, e.g. Num 3 × BJ 12.345 = 37.035,
             // stored as 37.04 (banker's rounding would give 37.04 here; 0.125 would go to 0.12).
-            e.Money = Math.Round(e.Num * e.BJ, 2);
+            e.金额 = Math.Round(e.数量 * e.BJ, 2);
             e.LsPrice = Convert.ToDecimal(row.Cells["零售价"].Value);
             e.SFXdh = Convert.ToInt32(getCellText(row.Cells["销售单号"]));
             e.Sdate = SystemParam.GetWorkDate();
             e.Mark = getCellText(row.Cells["Mark"]);
-            Console.WriteLine(e.Stlid + "," + e.GDsID);
+            Console.WriteLine(e.Stlid + "," + e.商品ID);
             o = false;
             if (editType.Equals("增加"))
             {
@@ -86,16 +86,16 @@ namespace Stock
                 this.dgv_Main.Rows.Add();
                 this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.RowCount - 2].Cells["条形码"];
             }
-            this.dgv_Main.CurrentRow.Cells["GDsID"].Value = oGoods.ID;
-            this.dgv_Main.CurrentRow.Cells["条形码"].Value = oGoods.Barcode;
+            this.dgv_Main.CurrentRow.Cells["GDsID"].Value = oGoods.商品ID;
+            this.dgv_Main.CurrentRow.Cells["条形码"].Value = oGoods.条码;
             this.dgv_Main.CurrentRow.Cells["货号"].Value = oGoods.Code;
-            this.dgv_Main.CurrentRow.Cells["品名"].Value = oGoods.Name;
+            this.dgv_Main.CurrentRow.Cells["品名"].Value = oGoods.品名;
             this.dgv_Main.CurrentRow.Cells["颜色"].Value = oGoods.Color;
             this.dgv_Main.CurrentRow.Cells["尺码"].Value = oGoods.Size;
-            this.dgv_Main.CurrentRow.Cells["计量单位"].Value = oGoods.Unit;
-            this.dgv_Main.CurrentRow.Cells["品牌"].Value = oGoods.Pinpai;
-            this.dgv_Main.CurrentRow.Cells["批发价"].Value = oGoods.jjPrice;
-            this.dgv_Main.CurrentRow.Cells["零售价"].Value = oGoods.LsPrice;
+            this.dgv_Main.CurrentRow.Cells["计量单位"].Value = oGoods.单位;
+            this.dgv_Main.CurrentRow.Cells["品牌"].Value = oGoods.品牌;
+            this.dgv_Main.CurrentRow.Cells["批发价"].Value = oGoods.默认进价;
+            this.dgv_Main.CurrentRow.Cells["零售价"].Value = oGoods.零售价;
             this.dgv_Main.CurrentRow.Cells["备注"].Value = "";
             // Single quotes are doubled so a type code containing ' stays inside the SQL string
             // literal.

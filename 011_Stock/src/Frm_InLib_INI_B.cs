@@ -97,7 +97,7 @@ namespace Stock
             Parameters.o_GoodsType cateModel = Parameters.biz_GoodsType.getGoods_TypeByTypeID(goods.商品类别ID + ",");
             if (cateModel == null)
             {
-                MessageBox.Show("商品【" + goods.name + "】的类别不存在！");
+                MessageBox.Show("商品【" + goods.品名 + "】的类别不存在！");
                 return;
             }
             dgvrow.Cells["分类"].Value = cateModel.Name;

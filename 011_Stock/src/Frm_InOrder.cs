@@ -246,11 +246,11 @@ namespace Stock
             {
                 oSoldalixIn = new o_Soldalix_In();
 
-                oSoldalixIn.goods_id = Convert.ToInt32(item["goods_id"]);
+                oSoldalixIn.商品ID = Convert.ToInt32(item["goods_id"]);
 
-                oSoldalixIn.money = "";
+                oSoldalixIn.金额 = "";
 
-                oSoldalixIn.count = Convert.ToDecimal(item["count"]);
+                oSoldalixIn.数量 = Convert.ToDecimal(item["count"]);
 
                 oSoldalixIn.date = global_Set.database_now;
 
@@ -258,9 +258,9 @@ namespace Stock
 
                 // count_base is count times unit_rate, e.g. 5 packs at a rate of 12 give 60 base
                 // units; unit_rate is not set from the row here.
-                oSoldalixIn.count_base = oSoldalixIn.count * oSoldalixIn.unit_rate;
+                oSoldalixIn.count_base = oSoldalixIn.数量 * oSoldalixIn.unit_rate;
 
-                oSoldalixIn.remark = Convert.ToString(item["remark"]);
+                oSoldalixIn.帐备注 = Convert.ToString(item["remark"]);
 
                 list_In账.Add(oSoldalixIn);
             }

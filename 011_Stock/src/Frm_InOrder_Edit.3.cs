@@ -39,16 +39,16 @@ namespace Stock
                 this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.RowCount - 2].Cells[GetString(8410)];
             }
 
-            this.dgv_Main.CurrentRow.Cells[GetString(2906)].Value = oGoods._ID;
+            this.dgv_Main.CurrentRow.Cells[GetString(2906)].Value = oGoods.商品ID;
             this.dgv_Main.CurrentRow.Cells[GetString(8410)].Value = oGoods._编号;
-            this.dgv_Main.CurrentRow.Cells[GetString(8690)].Value = oGoods._名称;
-            this.dgv_Main.CurrentRow.Cells[GetString(2946)].Value = oGoods._规格;
-            this.dgv_Main.CurrentRow.Cells[GetString(8604)].Value = oGoods._单位;
-            this.dgv_Main.CurrentRow.Cells[GetString(2928)].Value = oGoods._条码;
+            this.dgv_Main.CurrentRow.Cells[GetString(8690)].Value = oGoods.品名;
+            this.dgv_Main.CurrentRow.Cells[GetString(2946)].Value = oGoods.规格;
+            this.dgv_Main.CurrentRow.Cells[GetString(8604)].Value = oGoods.单位;
+            this.dgv_Main.CurrentRow.Cells[GetString(2928)].Value = oGoods.条码;
             this.dgv_Main.CurrentRow.Cells[GetString(2964)].Value = oGoods._型号;
             this.dgv_Main.CurrentRow.Cells[GetString(2982)].Value = oGoods._产地;
             this.dgv_Main.CurrentRow.Cells[GetString(8576)].Value = oGoods._类别;
-            this.dgv_Main.CurrentRow.Cells[GetString(5204)].Value = oGoods._进货价;
+            this.dgv_Main.CurrentRow.Cells[GetString(5204)].Value = oGoods.默认进价;
             this.dgv_Main.CurrentRow.Cells[GetString(16004)].Value = dec_库存数量;
 
             // The supplier discount is applied only when entry prices exclude tax, and only once a

@@ -171,7 +171,7 @@ namespace Stock
                 if (dgv_Main.Rows[i].IsNewRow)
                     continue;
                 o_Goods oGoods = (o_Goods)Frame.frmMDIMain.globleSchema.GetByKey("Goods", dgv_Main.Rows[i].Cells["col_CommodityID"].Value.ToString());
-                set_采购折扣核算进价及金额(i, oGoods.dec_采购价);
+                set_采购折扣核算进价及金额(i, oGoods.默认进价);
             }
             set_刷新合计();
         }

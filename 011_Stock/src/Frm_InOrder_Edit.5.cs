@@ -164,7 +164,7 @@ namespace Stock
                 o_Goods oGoods = frm._oGoods;
                 // Stock on hand is read for the warehouse currently chosen in cb_仓库 and passed
                 // with the goods into the new row.
-                decimal dec_库存 = new db_NowLib().Get_库存数量(oGoods.ID.ToString(), Convert.ToInt32(cb_仓库.SelectedValue));
+                decimal dec_库存 = new db_NowLib().Get_库存数量(oGoods.商品ID.ToString(), Convert.ToInt32(cb_仓库.SelectedValue));
                 Add_一行商品(oGoods, dec_库存);
                 if (dgv_Main.CurrentRow.Cells["数量"].Visible)
                 {

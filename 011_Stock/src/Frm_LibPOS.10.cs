@@ -30,7 +30,7 @@ namespace Stock
 
             if (oPiaoOut != null)
             {
-                Read_Soldalix_To_Dgv(oPiaoOut.fID);
+                Read_Soldalix_To_Dgv(oPiaoOut.销售票ID);
             }
 
             this.setRedColorRow_赠品();
@@ -78,14 +78,14 @@ namespace Stock
             if (this._oCustomer == null)
             {
                 string str = "";
-                int i = oGoods.fID;
+                int i = oGoods.商品ID;
                 fDanJia = Convert.ToDecimal(ReadCustomerGoodsPrice(str, i.ToString()));
             }
             else
             {
-                int iCustomerID = this._oCustomer.fID;
+                int iCustomerID = this._oCustomer.顾客ID;
 
-                fDanJia = Convert.ToDecimal(ReadCustomerGoodsPrice(iCustomerID.ToString(), oGoods.fID.ToString()));
+                fDanJia = Convert.ToDecimal(ReadCustomerGoodsPrice(iCustomerID.ToString(), oGoods.商品ID.ToString()));
             }
 
             decimal fShuliang = Convert.ToDecimal(this.dgv_Main.Rows[iRowIndex].Cells["fShuLiang"].Value);
@@ -119,9 +119,9 @@ namespace Stock
 
         private bool SavePiaoSoldalix()
         {
-            if (this._oPiaoOut != null && this._oPiaoOut.fID > 0)
+            if (this._oPiaoOut != null && this._oPiaoOut.销售票ID > 0)
             {
-                int lPiao_ID = this._oPiaoOut.fID;
+                int lPiao_ID = this._oPiaoOut.销售票ID;
 
                 o_Piao_Out oPiaoOut = (o_Piao_Out)ReadOnePiaoByPiaoID(lPiao_ID.ToString());
                 if (oPiaoOut == null)
@@ -152,37 +152,37 @@ namespace Stock
             if (this._oPiaoOut == null)
             {
                 this._oPiaoOut = new o_Piao_Out();
-                this._oPiaoOut.fDate = DateTime.Now.Date;
+                this._oPiaoOut.日期 = DateTime.Now.Date;
             }
 
             // fMemo is set again from the notes box below, so this empty value never reaches the
             // save.
-            this._oPiaoOut.fMemo = "";
-            this._oPiaoOut.fYeWuYuan = this.cb_业务员.Text;
-            this._oPiaoOut.fOperator = Frame.global_Set.sNowOperatorName;
-            this._oPiaoOut.fCustomID = ((this._oCustomer == null) ? 0 : this._oCustomer.fID);
-            this._oPiaoOut.fOrderID = GetOrderID();
+            this._oPiaoOut.备注 = "";
+            this._oPiaoOut.业务员 = this.cb_业务员.Text;
+            this._oPiaoOut.操作员 = Frame.global_Set.sNowOperatorName;
+            this._oPiaoOut.顾客ID = ((this._oCustomer == null) ? 0 : this._oCustomer.顾客ID);
+            this._oPiaoOut.订单票ID = GetOrderID();
             // The total quantity field gets the count of valid rows, not the sum of the fShuLiang
             // values.
             this._oPiaoOut.ft总数量 = count;
-            this._oPiaoOut.ft总金额 = sumOutJinE;
+            this._oPiaoOut.销售金额 = sumOutJinE;
             // The tax total adds up the fShuiLv cells, matching how ReCompute takes them off the
             // net amount.
             this._oPiaoOut.ft总税额 = sumInJinE;
             // An empty status label marks a new document; any text in it marks an edit.
-            this._oPiaoOut.fStatus = this.lb_状态.Text.Equals("") ? "新增" : "编辑";
+            this._oPiaoOut.票状态 = this.lb_状态.Text.Equals("") ? "新增" : "编辑";
             this._oPiaoOut.ft无税金额 = sumOutJinE - sumInJinE;
-            this._oPiaoOut.fPiaoHao = "";
-            this._oPiaoOut.fMemo = this.txt_备注.Text;
+            this._oPiaoOut.票号 = "";
+            this._oPiaoOut.备注 = this.txt_备注.Text;
             // In chain mode with a fixed warehouse, that warehouse overrides the combo box and
             // fSourceLibID is left as it was.
             if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
             {
-                this._oPiaoOut.fLibID = Frame.global_Set.LimitLibID;
+                this._oPiaoOut.仓库ID = Frame.global_Set.LimitLibID;
             }
             else
             {
-                this._oPiaoOut.fLibID = Convert.ToInt32(this.cb_仓库.SelectedValue);
+                this._oPiaoOut.仓库ID = Convert.ToInt32(this.cb_仓库.SelectedValue);
                 this._oPiaoOut.fSourceLibID = Convert.ToInt32(this.cb_仓库.SelectedValue);
             }
 
@@ -196,7 +196,7 @@ namespace Stock
             // After the first successful save the form switches to edit, so the next save updates
             // the same document instead of adding another.
             this._WindowState = "edit";
-            int lSavedID = this._oPiaoOut.fID;
+            int lSavedID = this._oPiaoOut.销售票ID;
             // The document is reread so the form holds the stored values, including the number
             // assigned on save; if the reread fails, the in-memory copy is kept.
             o_Piao_Out oSaved = (o_Piao_Out)ReadOnePiaoByPiaoID(lSavedID.ToString());
@@ -204,7 +204,7 @@ namespace Stock
             {
                 this._oPiaoOut = oSaved;
             }
-            this.txt_单号.Text = this._oPiaoOut.fPiaoHao;
+            this.txt_单号.Text = this._oPiaoOut.票号;
             return true;
         }
 

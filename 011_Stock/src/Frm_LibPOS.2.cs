@@ -22,7 +22,7 @@ namespace Stock
             // Cells read through getCellText give "" when empty, and Convert.ToInt32("") throws a
             // FormatException, so an empty ID, customer or goods cell aborts the save with an
             // exception.
-            vMain.int_ID = Convert.ToInt32(getCellText(row.Cells["cln_ID"]));
+            vMain.销售帐ID = Convert.ToInt32(getCellText(row.Cells["cln_ID"]));
             vMain.int_客户ID = Convert.ToInt32(getCellText(row.Cells["cln_客户ID"]));
             // A row with no customer (ID below 1) is not saved, and false goes back to the caller.
             if (vMain.int_客户ID < 1)
@@ -30,17 +30,17 @@ namespace Stock
                 return false;
             }
 
-            vMain.int_商品ID = Convert.ToInt32(getCellText(row.Cells["cln_商品ID"]));
-            vMain.int_供应商ID = Convert.ToInt32(getCellText(row.Cells["cln_供应商ID"]));
-            vMain.deci_成本金额 = Convert.ToDecimal(row.Cells["cln_成本金额"].Value);
-            vMain.deci_进价 = Convert.ToDecimal(row.Cells["cln_进价"].Value);
-            vMain.deci_利润 = Convert.ToDecimal(row.Cells["cln_利润"].Value);
-            vMain.deci_出库价格 = Convert.ToDecimal(row.Cells["cln_出库价格"].Value);
-            vMain.str_批号 = getCellText(row.Cells["cln_批号"]);
-            vMain.deci_数量 = Convert.ToDecimal(row.Cells["cln_数量"].Value);
-            vMain.deci_金额 = Convert.ToDecimal(row.Cells["cln_金额"].Value);
+            vMain.商品ID = Convert.ToInt32(getCellText(row.Cells["cln_商品ID"]));
+            vMain.帐供应商ID = Convert.ToInt32(getCellText(row.Cells["cln_供应商ID"]));
+            vMain.成本金额 = Convert.ToDecimal(row.Cells["cln_成本金额"].Value);
+            vMain.进价 = Convert.ToDecimal(row.Cells["cln_进价"].Value);
+            vMain.利润 = Convert.ToDecimal(row.Cells["cln_利润"].Value);
+            vMain.卖价 = Convert.ToDecimal(row.Cells["cln_出库价格"].Value);
+            vMain.批号 = getCellText(row.Cells["cln_批号"]);
+            vMain.数量 = Convert.ToDecimal(row.Cells["cln_数量"].Value);
+            vMain.销售金额 = Convert.ToDecimal(row.Cells["cln_金额"].Value);
             vMain.int_操作员ID = Convert.ToInt32(row.Cells["cln_操作员ID"].Value);
-            vMain.dt_出库时间 = DateTime.Now;
+            vMain.时间 = DateTime.Now;
             vMain.int_库存ID = Convert.ToInt32(row.Cells["cln_库存ID"].Value);
 
             // The user-specified goods code is optional. When it is present but not numeric, the
@@ -117,9 +117,9 @@ namespace Stock
             decimal deci_金额;
             decimal deci_利润;
 
-            dgv_Main.CurrentRow.Cells["cln_商品ID"].Value = oGoods.int_ID;
+            dgv_Main.CurrentRow.Cells["cln_商品ID"].Value = oGoods.商品ID;
             dgv_Main.CurrentRow.Cells["cln_商品编码"].Value = oGoods.str_商品编号;
-            dgv_Main.CurrentRow.Cells["cln_商品名称"].Value = oGoods.str_商品名称;
+            dgv_Main.CurrentRow.Cells["cln_商品名称"].Value = oGoods.品名;
             dgv_Main.CurrentRow.Cells["cln_规格型号"].Value = oGoods.str_规格型号;
             dgv_Main.CurrentRow.Cells["cln_计量单位"].Value = oGoods.str_计量单位;
             dgv_Main.CurrentRow.Cells["cln_生产厂家"].Value = oGoods.str_生产厂家;
@@ -134,8 +134,8 @@ namespace Stock
             else
             {
                 int cur_客户ID;
-                cur_客户ID = _oCustomer.int_ID;
-                deci_单价 = Convert.ToDecimal(biz_Goods.Get_客户商品单价(cur_客户ID.ToString(), oGoods.int_ID.ToString()));
+                cur_客户ID = _oCustomer.顾客ID;
+                deci_单价 = Convert.ToDecimal(biz_Goods.Get_客户商品单价(cur_客户ID.ToString(), oGoods.商品ID.ToString()));
             }
 
             dgv_Main.CurrentRow.Cells["cln_零售价"].Value = oGoods.deci_零售价.ToString("0.00");
@@ -162,17 +162,17 @@ namespace Stock
 
             // For type 0, oNowLib must not be null, because its purchase price, batch and supplier
             // are read here.
-            dgv_Main.CurrentRow.Cells["cln_进价"].Value = oNowLib.deci_进价.ToString("0.00");
-            dgv_Main.CurrentRow.Cells["cln_批号"].Value = oNowLib.str_批号;
-            dgv_Main.CurrentRow.Cells["cln_供应商ID"].Value = oNowLib.int_供应商ID;
-            dgv_Main.CurrentRow.Cells["cln_供应商"].Value = biz_供应商.GetModel(oNowLib.int_供应商ID.ToString()).str_供应商名称;
-            dgv_Main.CurrentRow.Cells["cln_成本金额"].Value = Math.Round(oNowLib.deci_进价 * deci_数量, 2);
+            dgv_Main.CurrentRow.Cells["cln_进价"].Value = oNowLib.进价.ToString("0.00");
+            dgv_Main.CurrentRow.Cells["cln_批号"].Value = oNowLib.批号;
+            dgv_Main.CurrentRow.Cells["cln_供应商ID"].Value = oNowLib.供应商ID;
+            dgv_Main.CurrentRow.Cells["cln_供应商"].Value = biz_供应商.GetModel(oNowLib.供应商ID.ToString()).str_供应商名称;
+            dgv_Main.CurrentRow.Cells["cln_成本金额"].Value = Math.Round(oNowLib.进价 * deci_数量, 2);
             // Profit is rounded once on the unrounded difference, for example (5 − 3.333) × 3 =
             // 5.001 becomes 5.00. Because of that single rounding, it can differ from the rounded
             // amount minus the rounded cost.
-            deci_利润 = Math.Round(deci_单价 * deci_数量 - oNowLib.deci_进价 * deci_数量, 2);
+            deci_利润 = Math.Round(deci_单价 * deci_数量 - oNowLib.进价 * deci_数量, 2);
             dgv_Main.CurrentRow.Cells["cln_利润"].Value = deci_利润;
-            dgv_Main.CurrentRow.Cells["cln_库存ID"].Value = oNowLib.int_ID;
+            dgv_Main.CurrentRow.Cells["cln_库存ID"].Value = oNowLib.库存ID;
         }
 
         protected override void Dispose(bool disposing)

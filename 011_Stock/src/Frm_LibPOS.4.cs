@@ -89,7 +89,7 @@ namespace Stock
             }
             else
             {
-                this.txt_顾客.Text = this._oCustomer.Name;
+                this.txt_顾客.Text = this._oCustomer.顾客名称;
 
                 this.txt_积分.Text = this._oCustomer.积分.ToString("N2");
 
@@ -111,7 +111,7 @@ namespace Stock
                 //初始化业务员
                 if (this.cb_业务员.Text == "")
                 {
-                    this.cb_业务员.KeyValue = this._oCustomer.int_业务员;
+                    this.cb_业务员.KeyValue = this._oCustomer.默认业务员ID;
                 }
                 
             }

@@ -140,7 +140,7 @@ namespace Stock
                 deci_进价 = now.进价;
                 text_批号 = now.批号;
                 int_仓库ID = now.仓库ID;
-                int_库存位置ID = now.ID;
+                int_库存位置ID = now.库存ID;
             }
 
             decimal _deci_数量 = 1;
@@ -185,7 +185,7 @@ namespace Stock
 
             // A line counts as the same goods only if goods ID, stock location, warehouse, cost
             // price and batch all match.
-            int int_行号 = DataGridViewHelper.get_相同商品行号(this.dgv_Main, good.ID, int_库存位置ID, int_仓库ID, deci_进价, text_批号);
+            int int_行号 = DataGridViewHelper.get_相同商品行号(this.dgv_Main, good.商品ID, int_库存位置ID, int_仓库ID, deci_进价, text_批号);
             if (int_行号 < 0)
             {
                 this.AddNewRow(now, good, this.lb_状态.Text == "退货" ? -1 : _deci_数量, _deci_单价);

@@ -40,7 +40,7 @@ namespace Stock
                 // retail prices read from the row are kept.
                 if (_oCustomer != null)
                 {
-                    int int_customerID = _oCustomer.o_CustomerID;
+                    int int_customerID = _oCustomer.顾客ID;
                     Price_卖价 = GetCustomerPrice(int_customerID.ToString(), oGoods.o_GoodsID.ToString());
                     Price_零售价 = oGoods.o_RetailPrice;
                 }

@@ -42,7 +42,7 @@ namespace Stock
             if (_oPiaoOut.f_票_编号() == "") return;
 
             // 重新读取票据
-            _oPiaoOut = (o_Piao_Out)o_Piao_Out.get_by_Where("ID=" + _oPiaoOut.f_票_ID().ToString());
+            _oPiaoOut = (o_Piao_Out)o_Piao_Out.get_by_Where("ID=" + _oPiaoOut.销售票ID().ToString());
             if (_oPiaoOut == null)
             {
                 MessageBox.Show("未找到该票据!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -168,8 +168,8 @@ namespace Stock
             p._PiaoType = lb_状态.Text == "" ? "POS销售单" : "POS挂单销售单";
             p._YingShouFuJinE = _oPiaoOut.f_技术_附加金额();
             p._oCustomer = _oCustomer;
-            p._日期 = _oPiaoOut.f_票_日期().Date;
-            p._票ID = _oPiaoOut.f_票_ID();
+            p._日期 = _oPiaoOut.日期().Date;
+            p._票ID = _oPiaoOut.销售票ID();
             p._IS_POS销售 = true;
             if (p.ShowDialog() == DialogResult.Cancel)
             {
@@ -198,7 +198,7 @@ namespace Stock
             {
                 if (Frame.global_Set.iPrintPiaoWithPay == 1)
                 {
-                    Print(_oPiaoOut.f_票_ID().ToString(), false);
+                    Print(_oPiaoOut.销售票ID().ToString(), false);
                 }
             }
             catch (Exception vE)

@@ -297,7 +297,7 @@ namespace Stock
 					// A new document number is consumed only for a ticket that is not voided.
 					if (oPiaoOut.作废 == "否")
 					{
-						if (!Parameters.My_System.Get_NewID(Parameters.My_System.BusyState_功能.销售出库, this._oPiaoOut.PiaoID))
+						if (!Parameters.My_System.Get_NewID(Parameters.My_System.BusyState_功能.销售出库, this._oPiaoOut.销售票ID))
 						{
 							throw new Exception("更新使用单据号没有成功");
 						}
@@ -305,7 +305,7 @@ namespace Stock
 				}
 				if (SaveState == "保存")
 				{
-					if (oPiaoOut.PiaoID < 1)
+					if (oPiaoOut.销售票ID < 1)
 					{
 						throw new Exception("没有获得票据ID信息，保存票据没有成功，请验证数据库是否正常！！");
 					}
@@ -327,7 +327,7 @@ namespace Stock
 						DataGridViewRow dataGridViewRow = (DataGridViewRow)enumerator.Current;
 						if (!dataGridViewRow.IsNewRow)
 						{
-							dataGridViewRow.Cells["销售票ID"].Value = oPiaoOut.PiaoID;
+							dataGridViewRow.Cells["销售票ID"].Value = oPiaoOut.销售票ID;
 						}
 					}
 				}

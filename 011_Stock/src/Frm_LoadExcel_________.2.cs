@@ -72,7 +72,7 @@ namespace Stock
                                 if (_objs.objs[0].d_Tag17 == 1)
                                 {
                                     _DataGridViewRow0.Cells["匹配结果"].Value = "有";
-                                    _DataGridViewRow0.Cells["商品ID"].Value = _objs.objs[0].ID;
+                                    _DataGridViewRow0.Cells["商品ID"].Value = _objs.objs[0].商品ID;
                                     _int_匹配数++;
                                 }
                                 else //库存匹配
@@ -80,7 +80,7 @@ namespace Stock
                                     // _仓库ID and the goods ID are placed in the filter unquoted, so
                                     // both must be numeric. With 商品编号 matching, the FirstCode
                                     // clause is repeated on the stock lookup.
-                                    string str_filter2 = "NowLib.StockContact = 1" + " and NowLib.WareHouseID = " + _仓库ID + " and NowLib.GoodsID =" + _objs.objs[0].ID;//库存也需要匹配 
+                                    string str_filter2 = "NowLib.StockContact = 1" + " and NowLib.WareHouseID = " + _仓库ID + " and NowLib.GoodsID =" + _objs.objs[0].商品ID;//库存也需要匹配 
                                     if (_匹配方式 == "商品编号")
                                     {
                                         str_filter2 +=(" and FirstCode = '" + _dt.Rows[i]["商品编号"].ToString().Replace("'", "''") + "'");
@@ -97,7 +97,7 @@ namespace Stock
                                     else
                                     {
                                         _DataGridViewRow0.Cells["匹配结果"].Value = "有";
-                                        _DataGridViewRow0.Cells["商品ID"].Value = _objs.objs[0].ID;
+                                        _DataGridViewRow0.Cells["商品ID"].Value = _objs.objs[0].商品ID;
                                         _int_匹配数++;
                                     }
                                 }

@@ -49,7 +49,7 @@ namespace Stock
                      if (om_Goods == null) continue;
 
                      Parameters.o_Soldalix_Out_Order oSoldalixOutOrder = new Parameters.o_Soldalix_Out_Order();
-                     oSoldalixOutOrder.Goods_ID = om_Goods.ID;
+                     oSoldalixOutOrder.Goods_ID = om_Goods.商品ID;
                      oSoldalixOutOrder.Number = System.Convert.ToDecimal(dgv_Main.Rows[i].Cells["data0"].Value);
                      oSoldalixOutOrder.Price = System.Convert.ToDecimal(dgv_Main.Rows[i].Cells["商品编号"].Value);
 
@@ -182,7 +182,7 @@ namespace Stock
                     else if (om_Goods.objs.Length == 1)
                     {
                         row.Cells["状态"].Value = "匹配成功";
-                        row.Cells["匹配商品ID"].Value = om_Goods.objs[0].ID;
+                        row.Cells["匹配商品ID"].Value = om_Goods.objs[0].商品ID;
                         _int_匹配数 = _int_匹配数 + 1;
                     }
                     //匹配多条数据

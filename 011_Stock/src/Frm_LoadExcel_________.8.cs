@@ -63,7 +63,7 @@ namespace Stock
                 o_Goods oGoodsOld = goodsHelper.GetGoodsForXIaoShou(dgv_Main.Rows[i].Cells["商品编码"].Value.ToString());
                 if (oGoodsOld == null)
                     continue;
-                oSoldalixIn.货品id = oGoodsOld.id;
+                oSoldalixIn.货品id = oGoodsOld.商品ID;
                 // An empty quantity cell leaves 采购数量 at its default, and the amount follows from
                 // that.
                 if (this.dgv_Main.Rows[i].Cells["数量"].Value != null)
@@ -73,7 +73,7 @@ namespace Stock
                 // price 1.23456 becomes 1.2346, and times 3 gives 3.7038, stored as 3.70.
                 oSoldalixIn.采购金额 = Math.Round(oSoldalixIn.采购价 * oSoldalixIn.采购数量, 2);
                 oSoldalixIn.供应商 = dgv_Main.Rows[i].Cells["供应商"].Value == null ? "" : dgv_Main.Rows[i].Cells["供应商"].Value.ToString();
-                oSoldalixIn.备注 = Convert.ToString(dgv_Main.Rows[i].Cells["备注"].Value);
+                oSoldalixIn.帐备注 = Convert.ToString(dgv_Main.Rows[i].Cells["备注"].Value);
                 // An empty cell or DateTime.MinValue leaves 生产日期 unset. Text that cannot be parsed
                 // as a date throws here.
                 if (this.dgv_Main.Rows[i].Cells["生产日期"].Value != null && DateTime.Parse(this.dgv_Main.Rows[i].Cells["生产日期"].Value.ToString()) != DateTime.MinValue)

@@ -34,9 +34,9 @@ namespace Stock
                 {
                     return "单据(" + _state_PiaoOut.I_PiaoID.ToString() + ")不存在！";
                 }
-                if (oPiao_DB.S_State != "未审核")
+                if (oPiao_DB.票状态 != "未审核")
                 {
-                    return "单据状态为：" + oPiao_DB.S_State + "，不能修改！";
+                    return "单据状态为：" + oPiao_DB.票状态 + "，不能修改！";
                 }
             }
 
@@ -44,20 +44,20 @@ namespace Stock
             // the 总价格 and 总成本 columns.
             refresh_dgv_金额_成本_利润();
 
-            _oPiaoOut.D_Date_Out = this.dtp_日期.Value.Date;
-            _oPiaoOut.S_BZ = this.cb_备注.Text;
+            _oPiaoOut.日期 = this.dtp_日期.Value.Date;
+            _oPiaoOut.备注 = this.cb_备注.Text;
             _oPiaoOut.S_Name_Piao = this.cb_业务员.Text;
-            _oPiaoOut.S_Operator = global_Set.sNowOperatorName;
-            _oPiaoOut.I_CustomerID = _oCustomer.I_ID;
+            _oPiaoOut.操作员 = global_Set.sNowOperatorName;
+            _oPiaoOut.顾客ID = _oCustomer.顾客ID;
             _oPiaoOut.D_Date_Edit = DateTime.Now;
             // Subtracts the grid's trailing new-entry row, so an empty grid gives zero items.
-            _oPiaoOut.I_Count = dgv_Main.Rows.Count - 1;
-            _oPiaoOut.N_SumMoney = GFun.Round(GFun.Sum_Column(dgv_Main, "总价格", ""), 2);
-            _oPiaoOut.N_SumCost = GFun.Round(GFun.Sum_Column(dgv_Main, "总成本", ""), 2);
+            _oPiaoOut.品种数 = dgv_Main.Rows.Count - 1;
+            _oPiaoOut.销售金额 = GFun.Round(GFun.Sum_Column(dgv_Main, "总价格", ""), 2);
+            _oPiaoOut.成本金额 = GFun.Round(GFun.Sum_Column(dgv_Main, "总成本", ""), 2);
             _oPiaoOut.S_OutLibType = _strOutLibType;
             // Profit comes from the already rounded sums, e.g. 10.00 - 7.35 = 2.65.
-            _oPiaoOut.N_Profit = GFun.Round(_oPiaoOut.N_SumMoney - _oPiaoOut.N_SumCost, 2);
-            _oPiaoOut.S_DanjuNO = this.txt_单据号.Text;
+            _oPiaoOut.利润 = GFun.Round(_oPiaoOut.销售金额 - _oPiaoOut.成本金额, 2);
+            _oPiaoOut.单据号 = this.txt_单据号.Text;
 
             // The post warehouse is set only in chain mode with a limited warehouse, otherwise it
             // keeps its earlier value.
@@ -177,15 +177,15 @@ namespace Stock
             // they pass a slip.
             if (oPiaoOut == null) return;
 
-            this.dtp_日期.Value = oPiaoOut.D_Date_Out;
-            this.txt_票号.Text = oPiaoOut.S_PiaoNO;
+            this.dtp_日期.Value = oPiaoOut.日期;
+            this.txt_票号.Text = oPiaoOut.票号;
             this.cb_业务员.Text = oPiaoOut.S_Name_Piao;
-            this.cb_备注.Text = oPiaoOut.S_BZ;
-            this.txt_备注.Text = oPiaoOut.S_BZ;
-            this.txt_单据号.Text = oPiaoOut.S_DanjuNO;
+            this.cb_备注.Text = oPiaoOut.备注;
+            this.txt_备注.Text = oPiaoOut.备注;
+            this.txt_单据号.Text = oPiaoOut.单据号;
             this.txt_业务员.Text = this.cb_业务员.Text;
             this.txt_日期.Text = this.dtp_日期.Value.ToString("yyyy-MM-dd");
-            this.txt_顾客.Text = oCustomer.S_Name + Get_顾客_折扣(oCustomer, oCustomerType);
+            this.txt_顾客.Text = oCustomer.顾客名称 + Get_顾客_折扣(oCustomer, oCustomerType);
 
             // Order shipments use the order warehouse and sales shipments use the limit warehouse,
             // matching how SavePiaoSoldalixData stores them.
@@ -194,7 +194,7 @@ namespace Stock
             #endregion
 
             // An unsaved slip has ID 0 and no ledger rows to look up.
-            if (oPiaoOut.I_PiaoID == 0) return;
+            if (oPiaoOut.销售票ID == 0) return;
 
             string strFormula = "";
             if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
@@ -202,7 +202,7 @@ namespace Stock
                 strFormula = " where N_Post_LibID=" + global_Set.LimitLibID.ToString();
             }
 
-            DataSet ds = (DataSet)DB_PDA.Data_Solve(new db_Soldalix_Out_Order(), oPiaoOut.I_PiaoID.ToString(), strFormula);
+            DataSet ds = (DataSet)DB_PDA.Data_Solve(new db_Soldalix_Out_Order(), oPiaoOut.销售票ID.ToString(), strFormula);
             if (ds == null) return;
 
             if (ds.Tables[0] == null) return;
@@ -240,7 +240,7 @@ namespace Stock
         private string Get_顾客_折扣(o_Customer oCustomer, o_CustomerType oCustomerType)
         {
             // Customers with an ID below 1 get no suffix.
-            if (oCustomer.I_ID < 1) return "";
+            if (oCustomer.顾客ID < 1) return "";
 
             // When 售价方案 is "0", the customer's price type is shown instead of a discount.
             if (global_Set.is_售价方案 == "0")

@@ -22,11 +22,11 @@ namespace Stock
             string rev2;
             o_Soldalix_Out oSoldalixOut;
             int xx;
-            int int_票ID_old = oPiaoOut.SellID;//保存原始状态的值
+            int int_票ID_old = oPiaoOut.销售票ID;//保存原始状态的值
             retrun_新增票ID = 0;
             // The ticket ID passed in must match the form's state. Otherwise an add or update
             // could target another ticket.
-            if (oPiaoOut.SellID != _state_PiaoOut.PiaoID)
+            if (oPiaoOut.销售票ID != _state_PiaoOut.PiaoID)
                 return "票状态有误,不能进行保存操作!!!";
 
             // All ticket and line writes share one transaction, so any exception below rolls back
@@ -59,8 +59,8 @@ namespace Stock
                         throw new Frame.NoSendMessageException("票录入失败！");
                     // The new ticket ID must be set before the lines are built, because each new
                     // line takes this ID as its owner.
-                    oPiaoOut.SellID = retrun_新增票ID;
-                    if (!My_System.Save_BusyState(_myBusyState, oPiaoOut.SellID))
+                    oPiaoOut.销售票ID = retrun_新增票ID;
+                    if (!My_System.Save_BusyState(_myBusyState, oPiaoOut.销售票ID))
                         throw new Exception("销售出库(未保存)->");
                 }
                 else if (_state_PiaoOut.State == Enum_State.已保存)
@@ -80,7 +80,7 @@ namespace Stock
                     }
                     // A line gets the ticket's current ID, which is the new ID when the ticket was
                     // just added.
-                    oSoldalixOut = return_SoldalixByRow(dr, oPiaoOut.SellID);
+                    oSoldalixOut = return_SoldalixByRow(dr, oPiaoOut.销售票ID);
                     if (str_行状态 == GlobalNames.State_Modified)
                     {
                         if (!biz_Soldalix_Out.Modify(oSoldalixOut))
@@ -119,7 +119,7 @@ namespace Stock
 
                 // The ticket is sent only after all database writes succeed. A non-empty result is
                 // an error and is thrown so the transaction rolls back.
-                string err2 = new db_Piao_Out().SendData_Exec(oPiaoOut.SellID);
+                string err2 = new db_Piao_Out().SendData_Exec(oPiaoOut.销售票ID);
                 if (err2 != "")
                     throw new Exception(err2);
 
@@ -146,7 +146,7 @@ namespace Stock
                         continue;
                     if (getCellText(dr.Cells[GlobalNames.RowState]) == GlobalNames.State_Saved)
                         continue;
-                    dr.Cells[GlobalNames.SellID].Value = oPiaoOut.SellID;
+                    dr.Cells[GlobalNames.SellID].Value = oPiaoOut.销售票ID;
                     dr.Cells[GlobalNames.RowState].Value = GlobalNames.State_Saved;
                 }
                 base_db.dbFunction.Commit();
@@ -157,7 +157,7 @@ namespace Stock
             {
                 // The original ticket ID is restored so that a retry after failure follows the
                 // same add or update path as the first attempt.
-                oPiaoOut.SellID = int_票ID_old;
+                oPiaoOut.销售票ID = int_票ID_old;
                 foreach (DataGridViewRow dr in dgv_Main.Rows)
                 {
                     if (dr.IsNewRow)
@@ -236,7 +236,7 @@ namespace Stock
         Parameters.o_Soldalix_Out return_SoldalixByRow(DataGridViewRow row, int int_销售票ID)
         {
             Parameters.o_Soldalix_Out rev1 = new Parameters.o_Soldalix_Out();
-            rev1.SellID = int_销售票ID;
+            rev1.销售票ID = int_销售票ID;
             rev1.AccountflowID = Convert.ToInt32(getCellText(row.Cells[GlobalNames.AccountFlow]));
             rev1.Unit = Convert.ToInt32(getCellText(row.Cells[GlobalNames.Unit]));
             rev1.BankID = Convert.ToInt32(getCellText(row.Cells[GlobalNames.BankID]));

@@ -80,29 +80,29 @@ namespace Stock {
                 // add, and index 3 is the new row.
                 dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["goods_Bar"];
             }
-            dgv_Main.CurrentRow.Cells["goods_id"].Value = oGoods.id;
+            dgv_Main.CurrentRow.Cells["goods_id"].Value = oGoods.商品ID;
             dgv_Main.CurrentRow.Cells["goods_Bar"].Value = oGoods.bar;
-            dgv_Main.CurrentRow.Cells["goods_Name"].Value = oGoods.name;
+            dgv_Main.CurrentRow.Cells["goods_Name"].Value = oGoods.品名;
             dgv_Main.CurrentRow.Cells["goods_Type_id"].Value = oGoods.goods_type_id;
             dgv_Main.CurrentRow.Cells["bar特"].Value = oGoods.bar特;
             dgv_Main.CurrentRow.Cells["jgd_价1"].Value = oGoods.jgd_价1;
             dgv_Main.CurrentRow.Cells["jgd_价2"].Value = oGoods.jgd_价2;
             dgv_Main.CurrentRow.Cells["is_批准文号"].Value = oGoods.is_批准文号;
-            dgv_Main.CurrentRow.Cells["goods_Spec"].Value = oGoods.spec;
-            dgv_Main.CurrentRow.Cells["goods_Unit"].Value = oGoods.unit;
-            dgv_Main.CurrentRow.Cells["bulk_ratio"].Value = oGoods.bulk_ratio.ToString("F");
+            dgv_Main.CurrentRow.Cells["goods_Spec"].Value = oGoods.规格;
+            dgv_Main.CurrentRow.Cells["goods_Unit"].Value = oGoods.单位;
+            dgv_Main.CurrentRow.Cells["bulk_ratio"].Value = oGoods.副单位比率.ToString("F");
 
             string value = oGoods.sale_Piao.ToString("F");
             dgv_Main.CurrentRow.Cells["sale_price"].Value = value;
             dgv_Main.CurrentRow.Cells["priceCost"].Value = oGoods.Piao_Cost.ToString("F");
 
-            customer_id = _oCustomer.id;
-            客户价格 = DataChange.Get_客户价格(customer_id.ToString(), oGoods.id.ToString());
+            customer_id = _oCustomer.顾客ID;
+            客户价格 = DataChange.Get_客户价格(customer_id.ToString(), oGoods.商品ID.ToString());
 
             // The bulk price is the customer price divided by the bulk ratio. Example: price 12.00
             // with ratio 4 gives 3.00. A zero ratio would divide by zero, so the bulk price falls
             // back to 1.
-            if ((oGoods.bulk_ratio) != 0) 批发换算 = 客户价格 / oGoods.bulk_ratio;
+            if ((oGoods.副单位比率) != 0) 批发换算 = 客户价格 / oGoods.副单位比率;
             else 批发换算 = 1;
             dgv_Main.CurrentRow.Cells["base_price"].Value = (double)客户价格;
             dgv_Main.CurrentRow.Cells["bulk_price"].Value = 批发换算;
@@ -124,7 +124,7 @@ namespace Stock {
                 dgv_Main.CurrentRow.Cells["StockCheck_id"].Value = 0;
                 return;
             }
-            dgv_Main.CurrentRow.Cells["NowLibCount"].Value = oNowLib.count_库存.ToString("F");
+            dgv_Main.CurrentRow.Cells["NowLibCount"].Value = oNowLib.数量.ToString("F");
             dgv_Main.CurrentRow.Cells["jgd_价3"].Value = oNowLib.pb_Done;
             dgv_Main.CurrentRow.Cells["serial"].Value = (oNowLib_serial != null) ? oNowLib_serial.serial : "";
             dgv_Main.CurrentRow.Cells["serial_son_id"].Value = oNowLib.serial_son_id;

@@ -60,15 +60,15 @@ namespace Stock
             {
                 // A type ID of zero or less means the customer has no type, and the type keeps
                 // whatever it already held.
-                if (_oCustomer.ID_o_CustomerType > 0)
+                if (_oCustomer.顾客类型ID > 0)
                 {
-                    _oCustomerType = (o_CustomerType)new DAO_o_CustomerType().getObject(_oCustomer.ID_o_CustomerType.ToString());
+                    _oCustomerType = (o_CustomerType)new DAO_o_CustomerType().getObject(_oCustomer.顾客类型ID.ToString());
                 }
-                txt_顾客.Text = _oCustomer.c_name + Get_顾客_折扣(_oCustomer, _oCustomerType);
+                txt_顾客.Text = _oCustomer.顾客名称 + Get_顾客_折扣(_oCustomer, _oCustomerType);
                 if (cb_业务员.Items.Count > 0)
                 {
                     // Selecting the salesman is only tried when the list has items.
-                    cb_业务员.SelectedValue = _oCustomer.ID_o_SalesMan;
+                    cb_业务员.SelectedValue = _oCustomer.默认业务员ID;
                 }
             }
             #endregion
@@ -127,23 +127,23 @@ namespace Stock
             {
                 return "未找到出库票ID=" + int_销售票ID;
             }
-            if (oPiaoOut.ID_o_Customer > 0)
+            if (oPiaoOut.顾客ID > 0)
             {
-                oCustomer = (o_Customer)new DAO_o_Customer().getObject(oPiaoOut.ID_o_Customer.ToString());
+                oCustomer = (o_Customer)new DAO_o_Customer().getObject(oPiaoOut.顾客ID.ToString());
             }
             // A customer ID of zero or less leaves the passed customer unchanged, so a non-null
             // customer from the caller would be used here.
             if (oCustomer == null)
             {
-                return "出库票单的客户ID不正确 期待值 大于0 实际值 ＝" + oPiaoOut.ID_o_Customer;
+                return "出库票单的客户ID不正确 期待值 大于0 实际值 ＝" + oPiaoOut.顾客ID;
             }
-            if (oCustomer.ID_o_CustomerType <= 0)
+            if (oCustomer.顾客类型ID <= 0)
             {
                 oCustomerType = null;
             }
             else
             {
-                oCustomerType = (o_CustomerType)new DAO_o_CustomerType().getObject(oCustomer.ID_o_CustomerType.ToString());
+                oCustomerType = (o_CustomerType)new DAO_o_CustomerType().getObject(oCustomer.顾客类型ID.ToString());
             }
             // Header fields are filled before the rows are read, and totals and gift highlighting
             // run only after the rows exist.
@@ -215,16 +215,16 @@ namespace Stock
 
             #region 顾客
             _oCustomerType = null;
-            if (_oCustomer.ID_o_CustomerType > 0)
+            if (_oCustomer.顾客类型ID > 0)
             {
-                _oCustomerType = (o_CustomerType)new DAO_o_CustomerType().getObject(_oCustomer.ID_o_CustomerType.ToString());
+                _oCustomerType = (o_CustomerType)new DAO_o_CustomerType().getObject(_oCustomer.顾客类型ID.ToString());
             }
-            txt_顾客.Text = _oCustomer.c_name + Get_顾客_折扣(_oCustomer, _oCustomerType);
-            txt_顾客IME.Text = _oCustomer.c_pim;
+            txt_顾客.Text = _oCustomer.顾客名称 + Get_顾客_折扣(_oCustomer, _oCustomerType);
+            txt_顾客IME.Text = _oCustomer.拼音码;
             // A salesman ID of 0 keeps the salesman already selected.
-            if (_oCustomer.ID_o_SalesMan != 0)
+            if (_oCustomer.默认业务员ID != 0)
             {
-                cb_业务员.SelectedValue = _oCustomer.ID_o_SalesMan;
+                cb_业务员.SelectedValue = _oCustomer.默认业务员ID;
             }
             #endregion
 
@@ -281,7 +281,7 @@ namespace Stock
                 {
                     str_价格类别ID = _oCustomer.ID_o_PriceType.ToString();
                 }
-                decimal decimal_折价 = Convert.ToDecimal(DAO_o_Goods.get_顾客价格(str_价格类别ID, o_商品.ID.ToString()));
+                decimal decimal_折价 = Convert.ToDecimal(DAO_o_Goods.get_顾客价格(str_价格类别ID, o_商品.商品ID.ToString()));
 
                 decimal decimal_数量 = Convert.ToDecimal(row.Cells["实际数量"].Value);
                 decimal decimal_其它费用 = Convert.ToDecimal(row.Cells["其它费用"].Value);

@@ -25,7 +25,7 @@ namespace Stock
         void SelectGoods(string strCode)
         {
             //如果用户没选择顾客，提示要选顾客
-            if (_oCustomer == null || _oCustomer._ID < 1)
+            if (_oCustomer == null || _oCustomer.顾客ID < 1)
             {
                 ShowMsg.ShowHand("单据必须完整，请选择客户");
                 txt_顾客IME.Focus();
@@ -43,7 +43,7 @@ namespace Stock
             if (_strOutLibType.Equals(_str_OutLibType.销售_出库))
             {
                 frmD_Select.set_选择商品类型(Common.enum_选择商品类型.选择商品_显示当前库存);
-                frmD_Select._顾客ID = _oCustomer._ID;
+                frmD_Select._顾客ID = _oCustomer.顾客ID;
                 // A warehouse key of 0 or less leaves _仓库ID unset on the picker.
                 int rukid = Convert.ToInt32(cb_仓库.get_SelectKeyID());
                 if (rukid > 0)
@@ -54,7 +54,7 @@ namespace Stock
             if (_strOutLibType.Equals(_str_OutLibType.采购_入库))
             {
                 frmD_Select.set_选择商品类型(Common.enum_选择商品类型.选择商品_不显示当前库存);
-                frmD_Select._顾客ID = _oCustomer._ID;
+                frmD_Select._顾客ID = _oCustomer.顾客ID;
             }
             #region 当商品选择时
             if (frmD_Select.ShowDialog() == DialogResult.OK)
@@ -65,7 +65,7 @@ namespace Stock
                 Add_一行商品_用商品选择窗口(goods, nowLib);
                 // When the picked goods has _ID 0, the 赠品 column becomes read-only and grey for
                 // the whole grid, not just this row.
-                if (goods._ID == 0)
+                if (goods.商品ID == 0)
                 {
                     dgv_Main.Columns["赠品"].ReadOnly = true;
                     dgv_Main.Columns["赠品"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);

@@ -44,12 +44,12 @@ namespace Stock
                     && Convert.ToString(dgv_Main.Rows[RowIndex].Cells[COLUMN_GOODSID].Value) != "")
                 {
                     Parameters.o_Goods goodTemp = (Parameters.o_Goods)Basic.Property.GetGoodsInfoById(dgv_Main.Rows[RowIndex].Cells[COLUMN_GOODSID].Value.ToString());
-                    if (goodTemp != null && goodTemp.Int_ConvertRate != 0)
+                    if (goodTemp != null && goodTemp.副单位比率 != 0)
                     {
                         // Quantities are in the smaller unit, so the secondary quantity is the
                         // main quantity divided by the conversion rate, rounded to 2 decimals. For
                         // example, 25 at rate 12 gives 2.08.
-                        assistCountVlaue = countVlaue / goodTemp.Int_ConvertRate;
+                        assistCountVlaue = countVlaue / goodTemp.副单位比率;
                         assistCountVlaue = Convert.ToDecimal(assistCountVlaue.ToString("f" + 2));
                         dgv_Main.Rows[RowIndex].Cells[COLUMN_ASSISTCOUNT].Value = assistCountVlaue;
                     }
@@ -65,12 +65,12 @@ namespace Stock
                     && Frame.global_Set.Is_自动计算主单位数量)
                 {
                     Parameters.o_Goods goodTemp = (Parameters.o_Goods)Basic.Property.GetGoodsInfoById(dgv_Main.Rows[RowIndex].Cells[COLUMN_GOODSID].Value.ToString());
-                    if (goodTemp != null && goodTemp.Int_ConvertRate != 0)
+                    if (goodTemp != null && goodTemp.副单位比率 != 0)
                     {
                         // This is the reverse of the conversion above and runs only when automatic
                         // main-quantity calculation is enabled. For example, 2.5 at rate 12 gives
                         // 30.00.
-                        countVlaue = assistCountVlaue * goodTemp.Int_ConvertRate;
+                        countVlaue = assistCountVlaue * goodTemp.副单位比率;
                         countVlaue = Convert.ToDecimal(countVlaue.ToString("f" + 2));
                         dgv_Main.Rows[RowIndex].Cells[COLUMN_SMALLCOUNT].Value = countVlaue;
                     }

@@ -269,27 +269,27 @@ namespace Stock
             // Four decimals, e.g. 12.5 shows as "12.5000".
             this.MenuItem_参考售价.Text = "参考售价：" + goods.decimal_全国统一参考价.ToString("F4");
             this.MenuItem_参考价2.ToolTipText = "参考价2";
-            this.MenuItem_参考价2.Text = "参考价2：" + goods.decimal_参考价2.ToString("F4");
+            this.MenuItem_参考价2.Text = "参考价2：" + goods.参考价2.ToString("F4");
             this.MenuItem_参考价3.ToolTipText = "参考价3";
-            this.MenuItem_参考价3.Text = "参考价3：" + goods.decimal_参考价3.ToString("F4");
+            this.MenuItem_参考价3.Text = "参考价3：" + goods.参考价3.ToString("F4");
             this.MenuItem_普通限价.ToolTipText = "普通限价";
-            this.MenuItem_普通限价.Text = "普通限价：" + goods.decimal_普通限价.ToString("F4");
+            this.MenuItem_普通限价.Text = "普通限价：" + goods.普通限价.ToString("F4");
             this.MenuItem_最低限价.ToolTipText = "最低限价";
-            this.MenuItem_最低限价.Text = "最低限价：" + goods.decimal_最低限价.ToString("F4");
+            this.MenuItem_最低限价.Text = "最低限价：" + goods.最低限价.ToString("F4");
             this.MenuItem_售价.ToolTipText = "售价";
             this.MenuItem_售价.Text = "售价：" + goods.decimal_普通售价.ToString("F4");
             this.MenuItem_特价.ToolTipText = "特价";
-            this.MenuItem_特价.Text = "特价：" + goods.decimal_特价.ToString("F4");
+            this.MenuItem_特价.Text = "特价：" + goods.特价.ToString("F4");
 
             // The Tag keeps the exact decimal, so whatever reads it does not have to parse the
             // formatted text.
             this.MenuItem_参考售价.Tag = goods.decimal_全国统一参考价;
-            this.MenuItem_参考价2.Tag = goods.decimal_参考价2;
-            this.MenuItem_参考价3.Tag = goods.decimal_参考价3;
-            this.MenuItem_普通限价.Tag = goods.decimal_普通限价;
-            this.MenuItem_最低限价.Tag = goods.decimal_最低限价;
+            this.MenuItem_参考价2.Tag = goods.参考价2;
+            this.MenuItem_参考价3.Tag = goods.参考价3;
+            this.MenuItem_普通限价.Tag = goods.普通限价;
+            this.MenuItem_最低限价.Tag = goods.最低限价;
             this.MenuItem_售价.Tag = goods.decimal_普通售价;
-            this.MenuItem_特价.Tag = goods.decimal_特价;
+            this.MenuItem_特价.Tag = goods.特价;
         }
     }
 }

@@ -67,19 +67,19 @@ namespace Stock
             #region 出库票表头
             o_piao_出库单 = new o_Piao_Out();
             o_piao_出库单.收货方 = oPiaoOut_order.业务单位;
-            o_piao_出库单.制单人 = Frame.global_Set.sNowOperatorName;
+            o_piao_出库单.操作员 = Frame.global_Set.sNowOperatorName;
             o_piao_出库单.经办人 = oPiaoOut_order.经办人;
-            o_piao_出库单.出库单号 = Frame.Fun.GetBillNO("CK", Frame.Fun.GetDateNow());
+            o_piao_出库单.票号 = Frame.Fun.GetBillNO("CK", Frame.Fun.GetDateNow());
             o_piao_出库单.摘要 = oPiaoOut_order.摘要;
             o_piao_出库单.单价变动 = "";
             o_piao_出库单.出库数量 = 0;
-            o_piao_出库单.出库日期 = Frame.Fun.GetDateNow().Date;
+            o_piao_出库单.日期 = Frame.Fun.GetDateNow().Date;
             o_piao_出库单.数量变动 = "";
             o_piao_出库单.零售销售额 = 0;
             o_piao_出库单.销售额 = 0;
             o_piao_出库单.批发销售额 = 0;
             o_piao_出库单.录入日期 = Frame.Fun.GetDateNow();
-            o_piao_出库单.ordered_id = oPiaoOut_order.ID;
+            o_piao_出库单.订单票ID = oPiaoOut_order.ID;
             o_piao_出库单.ordered_bill_NO = oPiaoOut_order.bill_NO;
             if (li库房列表.Count == 1)
             {
@@ -146,23 +146,23 @@ namespace Stock
                     // from a batch.
                     o_NowLib o_nowlib = new o_NowLib();
                     o_Soldalix_Out o_soldalix_out_生成 = new o_Soldalix_Out();
-                    o_soldalix_out_生成.出库数量 = 申请出库数量;
-                    o_soldalix_out_生成.单价 = o_nowlib.货位单价;
+                    o_soldalix_out_生成.数量 = 申请出库数量;
+                    o_soldalix_out_生成.卖价 = o_nowlib.货位单价;
                     o_soldalix_out_生成.批发价 = 批发价;
-                    o_soldalix_out_生成.小计 = o_soldalix_out_生成.出库数量 * o_soldalix_out_生成.批发价;
-                    o_soldalix_out_生成.金额 = o_soldalix_out_生成.出库数量 * o_soldalix_out_生成.单价;
-                    o_soldalix_out_生成.流通金额 = o_soldalix_out_生成.小计 - o_soldalix_out_生成.金额;
+                    o_soldalix_out_生成.小计 = o_soldalix_out_生成.数量 * o_soldalix_out_生成.批发价;
+                    o_soldalix_out_生成.销售金额 = o_soldalix_out_生成.数量 * o_soldalix_out_生成.卖价;
+                    o_soldalix_out_生成.流通金额 = o_soldalix_out_生成.小计 - o_soldalix_out_生成.销售金额;
                     o_soldalix_out_生成.进定价 = o_nowlib.定价;
-                    o_soldalix_out_生成.goods_id = id;
+                    o_soldalix_out_生成.商品ID = id;
                     o_soldalix_out_生成.标识 = o_nowlib.标识;
                     o_soldalix_out_生成.名称 = o_nowlib.商品名称;
                     o_soldalix_out_生成.型号 = o_nowlib.商品型号;
                     o_soldalix_out_生成.零售价 = 零售价;
-                    o_soldalix_out_生成.备注 = 备注;
+                    o_soldalix_out_生成.帐备注 = 备注;
                     o_soldalix_out_生成.录入日期 = Frame.Fun.GetDateNow();
-                    o_soldalix_out_生成.流通税选 = o_soldalix_out_生成.单价 != 0 ? 1 : 0;
+                    o_soldalix_out_生成.流通税选 = o_soldalix_out_生成.卖价 != 0 ? 1 : 0;
                     o_piao_出库单.销售额 = o_piao_出库单.销售额 + o_soldalix_out_生成.小计;
-                    o_piao_出库单.零售销售额 = o_piao_出库单.零售销售额 + o_soldalix_out_生成.金额;
+                    o_piao_出库单.零售销售额 = o_piao_出库单.零售销售额 + o_soldalix_out_生成.销售金额;
                     o_piao_出库单.批发销售额 = o_piao_出库单.批发销售额 + o_soldalix_out_生成.流通金额;
 
                     // The slip's 出库数量 counts lines, not units: each added line adds 1 whatever its
@@ -194,44 +194,44 @@ namespace Stock
 
                         foreach (o_NowLib o_lib in arr_o_lib)
                         {
-                            if (o_lib.帐面数量 <= 0)
+                            if (o_lib.数量 <= 0)
                                 continue;
 
                             o_Soldalix_Out o_soldalix_out_生成 = new o_Soldalix_Out();
                             // A batch holding at least the remaining request covers all of it.
                             // Otherwise it is emptied and the rest carries on. Example: request
                             // 10, batches of 4 and 8 give lines of 4 and 6.
-                            if (o_lib.帐面数量 >= 申请出库数量)
+                            if (o_lib.数量 >= 申请出库数量)
                             {
                                 出库数量 = 申请出库数量;
                                 申请出库数量 = 0;
                             }
                             else
                             {
-                                出库数量 = o_lib.帐面数量;
+                                出库数量 = o_lib.数量;
                                 申请出库数量 -= 出库数量;
                             }
 
-                            o_soldalix_out_生成.出库数量 = 出库数量;
-                            o_soldalix_out_生成.单价 = o_lib.货位单价;
+                            o_soldalix_out_生成.数量 = 出库数量;
+                            o_soldalix_out_生成.卖价 = o_lib.货位单价;
                             o_soldalix_out_生成.批发价 = 批发价;
-                            o_soldalix_out_生成.小计 = o_soldalix_out_生成.出库数量 * o_soldalix_out_生成.批发价;
-                            o_soldalix_out_生成.金额 = o_soldalix_out_生成.出库数量 * o_soldalix_out_生成.单价;
+                            o_soldalix_out_生成.小计 = o_soldalix_out_生成.数量 * o_soldalix_out_生成.批发价;
+                            o_soldalix_out_生成.销售金额 = o_soldalix_out_生成.数量 * o_soldalix_out_生成.卖价;
                             // 流通金额 is 小计 minus 金额. Example: 3 units, 批发价 5, 货位单价 4 give 小计 15, 金额
                             // 12, 流通金额 3.
-                            o_soldalix_out_生成.流通金额 = o_soldalix_out_生成.小计 - o_soldalix_out_生成.金额;
+                            o_soldalix_out_生成.流通金额 = o_soldalix_out_生成.小计 - o_soldalix_out_生成.销售金额;
                             o_soldalix_out_生成.进定价 = o_lib.定价;
                             o_soldalix_out_生成.型号 = o_lib.商品型号;
-                            o_soldalix_out_生成.goods_id = id;
+                            o_soldalix_out_生成.商品ID = id;
                             o_soldalix_out_生成.标识 = o_lib.标识;
                             o_soldalix_out_生成.名称 = o_lib.商品名称;
                             o_soldalix_out_生成.零售价 = 零售价;
-                            o_soldalix_out_生成.备注 = 备注;
+                            o_soldalix_out_生成.帐备注 = 备注;
                             o_soldalix_out_生成.录入日期 = Frame.Fun.GetDateNow();
                             // 流通税选 is set only when the batch has a non-zero unit price.
-                            o_soldalix_out_生成.流通税选 = o_soldalix_out_生成.单价 != 0 ? 1 : 0;
+                            o_soldalix_out_生成.流通税选 = o_soldalix_out_生成.卖价 != 0 ? 1 : 0;
                             o_piao_出库单.销售额 = o_piao_出库单.销售额 + o_soldalix_out_生成.小计;
-                            o_piao_出库单.零售销售额 = o_piao_出库单.零售销售额 + o_soldalix_out_生成.金额;
+                            o_piao_出库单.零售销售额 = o_piao_出库单.零售销售额 + o_soldalix_out_生成.销售金额;
                             o_piao_出库单.批发销售额 = o_piao_出库单.批发销售额 + o_soldalix_out_生成.流通金额;
 
                             o_piao_出库单.出库数量 = o_piao_出库单.出库数量 + 1;
@@ -271,7 +271,7 @@ namespace Stock
 
             // The saved slip is read back by its bill number so the opened form works on the
             // stored record rather than the in-memory one.
-            o_piao_出库单 = (o_Piao_Out)Frame.Fun.FindObject(" 出库单号='" + o_piao_出库单.出库单号 + "'");
+            o_piao_出库单 = (o_Piao_Out)Frame.Fun.FindObject(" 出库单号='" + o_piao_出库单.票号 + "'");
             if (o_piao_出库单 == null)
             {
                 MessageBoxEx.Show("找不到生成的出库票", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);

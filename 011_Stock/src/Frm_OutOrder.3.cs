@@ -120,7 +120,7 @@ namespace Stock {
             int_flag = 0;
             // The lock is checked against int_订单票ID of the slip, under the outbound-slip function,
             // not the order function used for orders.
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.出库_出库单, oP_入库票_选中.int_订单票ID, ref int_flag)) {
+            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.出库_出库单, oP_入库票_选中.订单票ID, ref int_flag)) {
                 MessageBox.Show("选中的票据已被员工ID为" + int_flag + "的员工占用，无法操作！");
                 return;
             }
@@ -128,7 +128,7 @@ namespace Stock {
             // Only a slip still in the draft state (str_出库票) opens for editing; any other state
             // opens read-only, and the slip list is refreshed after editing since its state may
             // have changed.
-            if (oP_入库票_选中.str_单号 == Library.string_总库.str_出库票) {
+            if (oP_入库票_选中.票号 == Library.string_总库.str_出库票) {
                 Open_出库单(State_窗口票状态.修改, oP_入库票_选中);
                 Refresh_list完成订单对应出库单();
             }

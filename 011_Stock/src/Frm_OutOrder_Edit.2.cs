@@ -85,7 +85,7 @@ namespace Stock
                 dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["商品ID"];
             }
             DataGridViewRow row = dgv_Main.CurrentRow;
-            row.Cells["序号"].Value = oGoods.ID;
+            row.Cells["序号"].Value = oGoods.商品ID;
             row.Cells["商品ID"].Value = oGoods.chrID;
             row.Cells["品名"].Value = oGoods.chrTitle;
             row.Cells["备注"].Value = oGoods.chrRemark;
@@ -99,8 +99,8 @@ namespace Stock
             row.Cells["成本价"].Value = oGoods.dcmCostPrice.ToString("0.00");
             row.Cells["采购价"].Value = oGoods.dcmPurEach.ToString("0.00");
             // _oCustomer is never null after Load, so this works even when no customer was found.
-            int num2 = _oCustomer.itype;
-            decimal d = biz_Goods.GetCustomerTypePrice(num2.ToString(), oGoods.ID.ToString());
+            int num2 = _oCustomer.顾客类型ID;
+            decimal d = biz_Goods.GetCustomerTypePrice(num2.ToString(), oGoods.商品ID.ToString());
             // The customer-type price is rounded to a whole number, but the discount below uses
             // the unrounded value. With a price of 95.6 and a list price of 100, the grid shows 96
             // with discount 0.956.
@@ -117,7 +117,7 @@ namespace Stock
                 num3 = d / oGoods.dcmPrice;
             }
             row.Cells["折扣"].Value = num3;
-            decimal num6 = new db_NowLib().GetNowAmount("类型='" + oGoods.ID.ToString());
+            decimal num6 = new db_NowLib().GetNowAmount("类型='" + oGoods.商品ID.ToString());
             row.Cells["库存"].Value = num6;
         }
 
@@ -188,9 +188,9 @@ namespace Stock
             }
             // With no positive itype, _oCustomerType is cleared rather than left from an earlier
             // load.
-            if (this._oCustomer.itype > 0)
+            if (this._oCustomer.顾客类型ID > 0)
             {
-                this._oCustomerType = (o_CustomerType)biz_CustomerType.GetModel(this._oCustomer.itype.ToString());
+                this._oCustomerType = (o_CustomerType)biz_CustomerType.GetModel(this._oCustomer.顾客类型ID.ToString());
             }
             else
             {

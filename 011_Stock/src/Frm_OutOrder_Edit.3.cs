@@ -64,7 +64,7 @@ namespace Stock
             txt_日期.Text = dtp_日期.Value.ToString("yyyy/MM/dd");
             #endregion
 
-            txt_顾客.Text = string.Concat(_oCustomer.o_Customer_Name, GetCustomerZheKou());
+            txt_顾客.Text = string.Concat(_oCustomer.顾客名称, GetCustomerZheKou());
             txt_单据号.Text = _oPiaoOutOrder.o_PiaoOut_Order_DanJuHao;
 
             #region 交货日期
@@ -160,15 +160,15 @@ namespace Stock
 
             #region 显示这个顾客对应的顾客类型
             // A customer type ID of zero or less means no type, and any previous type is cleared.
-            if (_oCustomer.o_CustomerType_ID > 0)
+            if (_oCustomer.顾客类型ID > 0)
             {
-                _oCustomerType = (o_CustomerType)Read_CustomerType(_oCustomer.o_CustomerType_ID.ToString());
+                _oCustomerType = (o_CustomerType)Read_CustomerType(_oCustomer.顾客类型ID.ToString());
             }
             else _oCustomerType = null;
             #endregion
 
-            txt_顾客.Text = string.Concat(_oCustomer.o_Customer_Name, GetCustomerZheKou());
-            txt_顾客IME.Text = _oCustomer.o_Customer_PIM;
+            txt_顾客.Text = string.Concat(_oCustomer.顾客名称, GetCustomerZheKou());
+            txt_顾客IME.Text = _oCustomer.拼音码;
 
             #region 读取开单数据
             //当选择完顾客以后，统一将折扣和顾客价格重新计算
@@ -219,7 +219,7 @@ namespace Stock
                 string str_顾客ID = "";
                 if (_oCustomer != null)
                 {
-                    str_顾客ID = _oCustomer.o_Customer_ID.ToString();
+                    str_顾客ID = _oCustomer.顾客ID.ToString();
                 }
 
                 // The customer price is rounded to a whole number before use, so the price cell
@@ -287,7 +287,7 @@ namespace Stock
             #region 顾客为空时不能选择商品
             // Goods can only be chosen after a customer is picked, because goods are priced per
             // customer.
-            if (_oCustomer.o_Customer_ID < 1)
+            if (_oCustomer.顾客ID < 1)
             {
                 MessageBox.Show("请先选择顾客");
                 return;
@@ -312,7 +312,7 @@ namespace Stock
 
             if (this._oCustomer != null)
             {
-                oFrmD._CustomerID = _oCustomer.o_Customer_ID;
+                oFrmD._CustomerID = _oCustomer.顾客ID;
             }
 
             if (oFrmD.ShowDialog() != DialogResult.OK)

@@ -224,7 +224,7 @@ namespace Stock
 		private string check_PiaoInfo()
 		{
 			string backstr="";
-			if (_oCustomer.ID < 1)
+			if (_oCustomer.顾客ID < 1)
 			{
 			    backstr = backstr + "";
 			}

@@ -142,7 +142,7 @@ namespace Stock
                 this.btn_顾客.Enabled = true;
             }
             // The balloon is shown only for a customer with an ID of 1 or more.
-            if (_oCustomer.客户ID < 1) return;
+            if (_oCustomer.顾客ID < 1) return;
 
             this.balloonTip_顾客.SetBalloonCaption(this.txt_顾客, "顾客信息");
             this.balloonTip_顾客.SetBalloonText(this.txt_顾客, this.GetCustomerInfo());
@@ -159,7 +159,7 @@ namespace Stock
             // written, but with no value.
             if (_oCustomer == null) return strInfo;
 
-            strInfo = strInfo + "客户名称：" + _oCustomer.客户名称 + "\r\n";
+            strInfo = strInfo + "客户名称：" + _oCustomer.顾客名称 + "\r\n";
             if (_oCustomerType != null)
             {
                 strInfo = strInfo + "客户类型：" + _oCustomerType.类型名称 + "\r\n";
@@ -173,10 +173,10 @@ namespace Stock
             strInfo = strInfo + "折扣：" + _oCustomer.折扣.ToString("N2") + "\r\n";
             strInfo = strInfo + "联系人：" + _oCustomer.联系人 + "\r\n";
             strInfo = strInfo + "登记日期：" + _oCustomer.登记日期.ToString("yyyy-MM-dd") + "\r\n";
-            strInfo = strInfo + "电话：" + _oCustomer.电话 + "\r\n";
+            strInfo = strInfo + "电话：" + _oCustomer.联系电话 + "\r\n";
             strInfo = strInfo + "手机：" + _oCustomer.手机 + "\r\n";
-            strInfo = strInfo + "地址：" + _oCustomer.地址 + "\r\n";
-            strInfo = strInfo + "备注：" + _oCustomer.备注 + "\r\n";
+            strInfo = strInfo + "地址：" + _oCustomer.顾客地址 + "\r\n";
+            strInfo = strInfo + "备注：" + _oCustomer.顾客备注 + "\r\n";
             return strInfo;
         }
 

@@ -67,7 +67,7 @@ namespace Stock
             {
                 return;
             }
-            Read_Soldalix_To_Dgv(_oPiaoTo.ID);
+            Read_Soldalix_To_Dgv(_oPiaoTo.调库票ID);
             set_刷新合计();
 
             if (_WindowState == en_WindowState.状态_查看)
@@ -83,11 +83,11 @@ namespace Stock
             // even without the approval right.
             if (Frame.global_Set.LimitLibID > 0 && Frame.global_Set.is_连锁模式)
             {
-                if (_oPiaoTo.Piao_State == "未审核")
+                if (_oPiaoTo.票状态 == "未审核")
                 {
                     btn_审核.Text = "审核";
                 }
-                if (_oPiaoTo.Piao_State == "已审核")
+                if (_oPiaoTo.票状态 == "已审核")
                 {
                     setPiaoReadOnly();
                     btn_审核.Text = "反审核";
@@ -155,17 +155,17 @@ namespace Stock
                         MessageBox.Show("该单据不存在！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
-                    txt_票号.Text = _oPiaoTo.Piao_PiaoHao;
-                    dtp_日期.Value = _oPiaoTo.Piao_ShiDate;
-                    this._oLibFrom = (Parameters.o_Lib)biz_Lib.o_LibGet(_oPiaoTo.Piao_LibID.ToString());//为了后面添加账
-                    this._oLibTo = (Parameters.o_Lib)biz_Lib.o_LibGet(_oPiaoTo.Piao_ToLibID.ToString());//为了后面添加账  
+                    txt_票号.Text = _oPiaoTo.票号;
+                    dtp_日期.Value = _oPiaoTo.日期;
+                    this._oLibFrom = (Parameters.o_Lib)biz_Lib.o_LibGet(_oPiaoTo.从仓库ID.ToString());//为了后面添加账
+                    this._oLibTo = (Parameters.o_Lib)biz_Lib.o_LibGet(_oPiaoTo.到仓库ID.ToString());//为了后面添加账  
                     if (_oLibFrom != null && _oLibTo != null)
                     {
                         lb_从仓库.Text = StockPublic.GetLibNameByLibObject(_oLibFrom);
                         lb_到仓库.Text = StockPublic.GetLibNameByLibObject(_oLibTo);
                     }
-                    cb_备注.Text = _oPiaoTo.Piao_BeiZhu;
-                    txt_备注.Text = _oPiaoTo.Piao_BeiZhu;
+                    cb_备注.Text = _oPiaoTo.备注;
+                    txt_备注.Text = _oPiaoTo.备注;
                     break;
             }
 
@@ -178,7 +178,7 @@ namespace Stock
                     return;
                 }
                 this._oPiaoTo = new Parameters.o_Piao_To();
-                _oPiaoTo.Piao_State = "未审核";
+                _oPiaoTo.票状态 = "未审核";
                 dtp_日期.Value = DateTime.Now;
                 // The order number is "TD" plus the current time to the second. For example,
                 // 2024-03-05 14:07:09 gives TD20240305140709.
@@ -195,7 +195,7 @@ namespace Stock
         {
             // An order whose state is 已记账 can never be deleted here, neither as a new unsaved
             // order nor as a stored one.
-            if (_oPiaoTo.Piao_State == "已记账")
+            if (_oPiaoTo.票状态 == "已记账")
             {
                 MessageBox.Show("该单据已记账，不能删除！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -215,7 +215,7 @@ namespace Stock
 
             // An order with ID 0 has no stored row to delete, so the form stops here without a
             // second prompt.
-            if (_oPiaoTo.ID == 0)
+            if (_oPiaoTo.调库票ID == 0)
             {
                 return;
             }
@@ -224,7 +224,7 @@ namespace Stock
                 return;//增加取消
             }
 
-            int _oneTiaoKuID = _oPiaoTo.ID;//调库单ID
+            int _oneTiaoKuID = _oPiaoTo.调库票ID;//调库单ID
             // An empty message means the service deleted the order. Any other text is shown to the
             // user, and the form stays open with the order kept.
             string _delMsg = (string)biz_Op_Do.o_Piao_ToDel(_oneTiaoKuID.ToString());
@@ -260,14 +260,14 @@ namespace Stock
 
             // The order is read back from storage after saving, so printing uses the stored state
             // and the ID given by the save.
-            Parameters.o_Piao_To _pritOneTiaoKu = (Parameters.o_Piao_To)biz_Op_Do.o_Piao_ToGetWhere("ID=" + _oPiaoTo.ID.ToString());//用于打印的
+            Parameters.o_Piao_To _pritOneTiaoKu = (Parameters.o_Piao_To)biz_Op_Do.o_Piao_ToGetWhere("ID=" + _oPiaoTo.调库票ID.ToString());//用于打印的
             if (_pritOneTiaoKu == null)
             {
                 MessageBox.Show("请先加载该单据，才能打印!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             _oPiaoTo = _pritOneTiaoKu;
-            _PiaoToID = _pritOneTiaoKu.ID.ToString();
+            _PiaoToID = _pritOneTiaoKu.调库票ID.ToString();
 
             if (_PiaoToID != "" && _PiaoToID != null)
             {

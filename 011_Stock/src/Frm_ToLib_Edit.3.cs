@@ -79,11 +79,11 @@ namespace Stock
                 {
                     CheckPiaoTo("计划调库");
                 }
-                else if (_oPiaoTo.状态 == "新增")
+                else if (_oPiaoTo.票状态 == "新增")
                 {
                     CheckPiaoTo("计划调库");
                 }
-                else if (_oPiaoTo.状态 == "检查")
+                else if (_oPiaoTo.票状态 == "检查")
                 {
                     CheckPiaoTo("真实调库");
                 }
@@ -138,7 +138,7 @@ namespace Stock
                     Frame.VMsg.Warning(strSave); return;
                 }
 
-                err = DataQuery.PiaoTo.set_调库(_oPiaoTo.id, s调库方式, _oPiaoTo.lib_from, _oPiaoTo.lib_to);
+                err = DataQuery.PiaoTo.set_调库(_oPiaoTo.调库票ID, s调库方式, _oPiaoTo.从仓库ID, _oPiaoTo.到仓库ID);
                 if (err != "")
                 {
                     MessageBox.Show(err, "调库单");
@@ -154,7 +154,7 @@ namespace Stock
 
             // This reads _oPiaoTo.id, so every path needs _oPiaoTo set by this point, including
             // the direct pass.
-            int i_id = _oPiaoTo.id;
+            int i_id = _oPiaoTo.调库票ID;
             check = Parameters.KuCun.调库管理.AuditingPiaoTo(i_id.ToString(), s调库方式);
             if (check != "")
             {
@@ -168,14 +168,14 @@ namespace Stock
             if (s调库方式 == "计划调库" && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.实时核算.ToString())
             {
                 dgv_Main.Rows.Clear();
-                Read_Soldalix_To_Dgv(_oPiaoTo.id);
+                Read_Soldalix_To_Dgv(_oPiaoTo.调库票ID);
                 set_刷新合计();
             }
 
             _WindowState = "浏览";
             Frame.global_Set.set_刷新("调库单");
             // The bill is re-read after approval so the read-only view shows its new state.
-            _oPiaoTo = biz_Piao_To.Query_oByID(_oPiaoTo.id.ToString());
+            _oPiaoTo = biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());
             setPiaoReadOnly();
             RightManage.Right.set_窗体权限(this);
             #endregion

@@ -134,8 +134,8 @@ namespace Stock
 
                 _oPiaoTo.单据号 = txt_票号.Text;
 
-                _oPiaoTo.调入库ID = _oLibTo.仓库ID;//调入库
-                _oPiaoTo.调出库ID = _oLibFrom.仓库ID;//调出库
+                _oPiaoTo.到仓库ID = _oLibTo.仓库ID;//调入库
+                _oPiaoTo.从仓库ID = _oLibFrom.仓库ID;//调出库
 
                 _oPiaoTo.日期 = dtp_日期.Value.Date;
 
@@ -154,7 +154,7 @@ namespace Stock
 
             // The ID is read only after a successful save, since the save step is where the
             // document gets its ID.
-            this._PiaoToID = _oPiaoTo.ID.ToString();
+            this._PiaoToID = _oPiaoTo.调库票ID.ToString();
 
             // After a successful save, this window state is switched to the editing state before
             // the form state is reloaded with the saved ID.
@@ -226,7 +226,7 @@ namespace Stock
             {
                 return;
             }
-            else if (this._oPiaoTo.状态.ToString() == "审核")
+            else if (this._oPiaoTo.票状态.ToString() == "审核")
             {
                 return;
             }

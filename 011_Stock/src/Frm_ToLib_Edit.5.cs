@@ -78,11 +78,11 @@ namespace Stock
             dgv_Main.CurrentRow.Cells["GoodsId"].Value = oGoods.GoodsId;
             dgv_Main.CurrentRow.Cells["GoodsName"].Value = oGoods.GoodsName;
             dgv_Main.CurrentRow.Cells["GoodsModel"].Value = oGoods.GoodsModel;
-            dgv_Main.CurrentRow.Cells["Unit"].Value = oGoods.Unit;
+            dgv_Main.CurrentRow.Cells["Unit"].Value = oGoods.单位;
             dgv_Main.CurrentRow.Cells["LibCode"].Value = oGoods.LibCode;
             dgv_Main.CurrentRow.Cells["GoodsType"].Value = oGoods.GoodsType;
             dgv_Main.CurrentRow.Cells["Brand"].Value = oGoods.Brand;
-            dgv_Main.CurrentRow.Cells["Spec"].Value = oGoods.Spec;
+            dgv_Main.CurrentRow.Cells["Spec"].Value = oGoods.规格;
             dgv_Main.CurrentRow.Cells["Color"].Value = oGoods.Color;
             dgv_Main.CurrentRow.Cells["Remark"].Value = oGoods.Remark;
             // The unit price is stored as text with two decimals, so 5 becomes "5.00". saveRow

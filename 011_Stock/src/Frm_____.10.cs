@@ -96,38 +96,38 @@ namespace Stock
                     //盘亏：依次从各批次扣减
                     foreach (o_NowLib oNowLib in oo_NowLib.objs)
                     {
-                        if (oNowLib.dec_数量 < -dec_数量)
+                        if (oNowLib.数量 < -dec_数量)
                         {
                             o_Soldalix_In oSoldalix_In = new o_Soldalix_In();
-                            oSoldalix_In.int_商品ID = int.Parse(dr.Cells[GetText(2906)].Value.ToString());
-                            oSoldalix_In.dt_时间 = DateTime.Now;
-                            oSoldalix_In.dec_数量 = -oNowLib.dec_数量;
+                            oSoldalix_In.商品ID = int.Parse(dr.Cells[GetText(2906)].Value.ToString());
+                            oSoldalix_In.时间 = DateTime.Now;
+                            oSoldalix_In.数量 = -oNowLib.dec_数量;
                             if (Frame.global_Set.Is_启用副单位 == GetText(2788) && dec_辅助比率 != 0)
                             {
-                                oSoldalix_In.dec_辅助数量 = oSoldalix_In.dec_数量 / dec_辅助比率;
+                                oSoldalix_In.副数量 = oSoldalix_In.数量 / dec_辅助比率;
                             }
                             oSoldalix_In.str_规格 = dr.Cells[GetText(5790)].Value.ToString();
-                            oSoldalix_In.dec_单价 = oNowLib.dec_成本价;
-                            oSoldalix_In.dec_金额 = oSoldalix_In.dec_单价 * oSoldalix_In.dec_数量;
-                            oSoldalix_In.str_批次号 = oNowLib.str_批次号;
+                            oSoldalix_In.进价 = oNowLib.dec_成本价;
+                            oSoldalix_In.金额 = oSoldalix_In.进价 * oSoldalix_In.数量;
+                            oSoldalix_In.批号 = oNowLib.str_批次号;
                             _o_Soldalix_Ins.Add(oSoldalix_In);
 
-                            dec_数量 += oNowLib.dec_数量;
+                            dec_数量 += oNowLib.数量;
                         }
                         else
                         {
                             o_Soldalix_In oSoldalix_In1 = new o_Soldalix_In();
-                            oSoldalix_In1.int_商品ID = int.Parse(dr.Cells[GetText(2906)].Value.ToString());
-                            oSoldalix_In1.dt_时间 = DateTime.Now;
-                            oSoldalix_In1.dec_数量 = dec_数量;
+                            oSoldalix_In1.商品ID = int.Parse(dr.Cells[GetText(2906)].Value.ToString());
+                            oSoldalix_In1.时间 = DateTime.Now;
+                            oSoldalix_In1.数量 = dec_数量;
                             if (Frame.global_Set.Is_启用副单位 == GetText(2788) && dec_辅助比率 != 0)
                             {
-                                oSoldalix_In1.dec_辅助数量 = oSoldalix_In1.dec_数量 / dec_辅助比率;
+                                oSoldalix_In1.副数量 = oSoldalix_In1.数量 / dec_辅助比率;
                             }
                             oSoldalix_In1.str_规格 = dr.Cells[GetText(5790)].Value.ToString();
-                            oSoldalix_In1.dec_单价 = oNowLib.dec_成本价;
-                            oSoldalix_In1.dec_金额 = oSoldalix_In1.dec_单价 * oSoldalix_In1.dec_数量;
-                            oSoldalix_In1.str_批次号 = oNowLib.str_批次号;
+                            oSoldalix_In1.进价 = oNowLib.dec_成本价;
+                            oSoldalix_In1.金额 = oSoldalix_In1.进价 * oSoldalix_In1.数量;
+                            oSoldalix_In1.批号 = oNowLib.str_批次号;
                             _o_Soldalix_Ins.Add(oSoldalix_In1);
                             break;
                         }
@@ -137,17 +137,17 @@ namespace Stock
                 {
                     //盘盈：记入第一个批次
                     o_Soldalix_In oSoldalix_In2 = new o_Soldalix_In();
-                    oSoldalix_In2.int_商品ID = int.Parse(dr.Cells[GetText(2906)].Value.ToString());
-                    oSoldalix_In2.dt_时间 = DateTime.Now;
-                    oSoldalix_In2.dec_数量 = dec_数量;
+                    oSoldalix_In2.商品ID = int.Parse(dr.Cells[GetText(2906)].Value.ToString());
+                    oSoldalix_In2.时间 = DateTime.Now;
+                    oSoldalix_In2.数量 = dec_数量;
                     if (Frame.global_Set.Is_启用副单位 == GetText(2788) && dec_辅助比率 != 0)
                     {
-                        oSoldalix_In2.dec_辅助数量 = oSoldalix_In2.dec_数量 / dec_辅助比率;
+                        oSoldalix_In2.副数量 = oSoldalix_In2.数量 / dec_辅助比率;
                     }
                     oSoldalix_In2.str_规格 = dr.Cells[GetText(5790)].Value.ToString();
-                    oSoldalix_In2.dec_单价 = oo_NowLib.objs[0].dec_成本价;
-                    oSoldalix_In2.dec_金额 = oSoldalix_In2.dec_单价 * oSoldalix_In2.dec_数量;
-                    oSoldalix_In2.str_批次号 = oo_NowLib.objs[0].str_批次号;
+                    oSoldalix_In2.进价 = oo_NowLib.objs[0].dec_成本价;
+                    oSoldalix_In2.金额 = oSoldalix_In2.进价 * oSoldalix_In2.数量;
+                    oSoldalix_In2.批号 = oo_NowLib.objs[0].str_批次号;
                     _o_Soldalix_Ins.Add(oSoldalix_In2);
                 }
             }
@@ -159,15 +159,15 @@ namespace Stock
 
             foreach (o_Soldalix_In oSoldalix_In in _o_Soldalix_Ins)
             {
-                if (oSoldalix_In.dec_数量 < 0)
+                if (oSoldalix_In.数量 < 0)
                 {
                     _o_Soldalix_Ins2.Add(oSoldalix_In);
-                    dec_金额2 += oSoldalix_In.dec_金额;
+                    dec_金额2 += oSoldalix_In.金额;
                 }
                 else
                 {
                     _o_Soldalix_Ins1.Add(oSoldalix_In);
-                    dec_金额1 += oSoldalix_In.dec_金额;
+                    dec_金额1 += oSoldalix_In.金额;
                 }
             }
 

@@ -107,7 +107,7 @@ namespace Stock
                 if (oNowLib == null || oNowLib.objs == null || oNowLib.objs.Length < 1)
                 {
                     if (o != null) o.Dispose();
-                    MessageBox.Show("商品【" + _oGoods.Code + " " + _oGoods.Name + " " + _oGoods.Spec + "】没有库存记录,无法修正库存！",
+                    MessageBox.Show("商品【" + _oGoods.Code + " " + _oGoods.品名 + " " + _oGoods.规格 + "】没有库存记录,无法修正库存！",
                         "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
@@ -122,15 +122,15 @@ namespace Stock
                     o_NowLib nowLib = oNowLib.objs[0];
                     o_Soldalix_In zhangru = new o_Soldalix_In();
                     zhangru._str_商品ID = detail.GoodsID;
-                    zhangru._dt_操作时间 = DateTime.Now;
-                    zhangru._dec_数量 = DeveQty;
+                    zhangru.时间 = DateTime.Now;
+                    zhangru.数量 = DeveQty;
                     // The secondary quantity is set only when secondary units are switched on and
                     // the rate is non-zero, which avoids dividing by zero.
                     if (Frame.global_Set.Is_启用副单位 == "1" && dRate != 0)
-                        zhangru._dec_副数量 = zhangru._dec_数量 / dRate;
-                    zhangru.Batch = nowLib.Batch;
-                    zhangru._dec_进价 = nowLib.CostPrice;
-                    zhangru._dec_金额 = zhangru._dec_进价 * zhangru._dec_数量;
+                        zhangru.副数量 = zhangru.数量 / dRate;
+                    zhangru.批号 = nowLib.Batch;
+                    zhangru.进价 = nowLib.CostPrice;
+                    zhangru.金额 = zhangru.进价 * zhangru.数量;
                     zhangru.Location = nowLib.Location;
                     soldalixList.Add(zhangru);
                 }
@@ -144,17 +144,17 @@ namespace Stock
                         // DeveQty is negative here, so -DeveQty is the quantity still to take out.
                         // A row holding at least that much receives the whole remainder, and the
                         // loop stops.
-                        if (nowLib.Qty >= -DeveQty)
+                        if (nowLib.数量 >= -DeveQty)
                         {
                             o_Soldalix_In zhangchu = new o_Soldalix_In();
                             zhangchu._str_商品ID = detail.GoodsID;
-                            zhangchu._dt_操作时间 = DateTime.Now;
-                            zhangchu._dec_数量 = DeveQty;
+                            zhangchu.时间 = DateTime.Now;
+                            zhangchu.数量 = DeveQty;
                             if (Frame.global_Set.Is_启用副单位 == "1" && dRate != 0)
-                                zhangchu._dec_副数量 = zhangchu._dec_数量 / dRate;
-                            zhangchu.Batch = nowLib.Batch;
-                            zhangchu._dec_进价 = nowLib.CostPrice;
-                            zhangchu._dec_金额 = zhangchu._dec_进价 * zhangchu._dec_数量;
+                                zhangchu.副数量 = zhangchu.数量 / dRate;
+                            zhangchu.批号 = nowLib.Batch;
+                            zhangchu.进价 = nowLib.CostPrice;
+                            zhangchu.金额 = zhangchu.进价 * zhangchu.数量;
                             zhangchu.Location = nowLib.Location;
                             soldalixList.Add(zhangchu);
                             break;
@@ -162,22 +162,22 @@ namespace Stock
 
                         // Empty rows are skipped so that no zero-quantity outbound entry is
                         // written.
-                        if (nowLib.Qty == 0) continue;
+                        if (nowLib.数量 == 0) continue;
 
                         o_Soldalix_In soldalix = new o_Soldalix_In();
                         soldalix._str_商品ID = detail.GoodsID;
-                        soldalix._dt_操作时间 = DateTime.Now;
-                        soldalix._dec_数量 = -nowLib.Qty;
+                        soldalix.时间 = DateTime.Now;
+                        soldalix.数量 = -nowLib.Qty;
                         if (Frame.global_Set.Is_启用副单位 == "1" && dRate != 0)
-                            soldalix._dec_副数量 = soldalix._dec_数量 / dRate;
-                        soldalix.Batch = nowLib.Batch;
-                        soldalix._dec_进价 = nowLib.CostPrice;
-                        soldalix._dec_金额 = soldalix._dec_进价 * soldalix._dec_数量;
+                            soldalix.副数量 = soldalix.数量 / dRate;
+                        soldalix.批号 = nowLib.Batch;
+                        soldalix.进价 = nowLib.CostPrice;
+                        soldalix.金额 = soldalix.进价 * soldalix.数量;
                         soldalix.Location = nowLib.Location;
                         soldalixList.Add(soldalix);
                         // Adding the row's quantity shrinks the remaining shortage toward zero. A
                         // shortage of -10 becomes -6 after a row of 4 is emptied.
-                        DeveQty = DeveQty + nowLib.Qty;
+                        DeveQty = DeveQty + nowLib.数量;
                     }
                 }
             }
@@ -191,15 +191,15 @@ namespace Stock
                 // Entries are split by sign. Zero or positive quantities go on the overflow
                 // voucher, negatives on the loss voucher. Loss amounts stay negative because
                 // quantity times price keeps the sign.
-                if (soldalix._dec_数量 >= 0)
+                if (soldalix.数量 >= 0)
                 {
                     inList.Add(soldalix);
-                    dInAmount = dInAmount + soldalix._dec_金额;
+                    dInAmount = dInAmount + soldalix.金额;
                 }
                 else
                 {
                     OutList.Add(soldalix);
-                    dOutAmount = dOutAmount + soldalix._dec_金额;
+                    dOutAmount = dOutAmount + soldalix.金额;
                 }
             }
             // The detail counts set earlier from the grid row count are replaced here by the real

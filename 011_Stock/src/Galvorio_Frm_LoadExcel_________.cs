@@ -50,11 +50,11 @@ namespace Stock {
                 if (dgv_Main.Rows[i].Cells["货号"].Value != null) {
                     o_soldalixOut._str_HuoHao = dgv_Main.Rows[i].Cells["货号"].Value.ToString();
                 }
-                o_soldalixOut._dec_ShuLiang = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["数量"].Value), 4);
+                o_soldalixOut.数量 = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["数量"].Value), 4);
                 // The amount uses the already-rounded price and quantity, then rounds to 2 places.
                 // For example, 1.2345 × 3 = 3.7035, which becomes 3.70.
-                o_soldalixOut._dec_HansuiJinE = Math.Round(o_soldalixOut._dec_HanshuiDanJia * o_soldalixOut._dec_ShuLiang, 2);
-                o_soldalixOut._str_Remark = Convert.ToString(dgv_Main.Rows[i].Cells["备注"].Value);
+                o_soldalixOut._dec_HansuiJinE = Math.Round(o_soldalixOut._dec_HanshuiDanJia * o_soldalixOut.数量, 2);
+                o_soldalixOut.帐备注 = Convert.ToString(dgv_Main.Rows[i].Cells["备注"].Value);
                 // Batch numbers are only set when the match mode includes 批号 and the goods has
                 // _byte_YaoPin 0. A blank batch is filled from the current-stock record for this
                 // warehouse and goods, keyed like "CkID:2,GoodsID:15". If there is no such record,
@@ -65,10 +65,10 @@ namespace Stock {
                         string key = string.Concat("CkID:", o_soldalixOut._str_Ck_ID, ",GoodsID:", o_soldalixOut._str_Goods_ID);
                         o_NowLib nowLib = (o_NowLib)o_NowLib.GetNowLib(key);
                         if (nowLib != null) {
-                            pihao = (string)nowLib._str_Pihao;
+                            pihao = (string)nowLib.批号;
                         }
                     }
-                    o_soldalixOut._str_Pihao = pihao;
+                    o_soldalixOut.批号 = pihao;
                 }
                 if (_frm_进度条 != null)
                     _frm_进度条.SetValue(dgv_Main.Rows.Count, i);
