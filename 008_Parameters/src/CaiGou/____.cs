@@ -73,9 +73,9 @@ namespace Parameters.CaiGou
 
                     // Existing ledger rows for this ticket are removed before rebuilding, so a
                     // second build does not add the rows twice.
-                    if (biz_Soldalix_In.Query_oByCond(Frame.global_Sql.SqlCond_入库票ID(p.入库票ID)) != null)
+                    if (biz_Soldalix_In.Query_oByCond(Parameters.My_System.global_Sql.SqlCond_入库票ID(p.入库票ID)) != null)
                     {
-                        if (new db_Soldalix_In().DeleteByCond(Frame.global_Sql.SqlCond_入库票ID(p.入库票ID)) == false)
+                        if (new db_Soldalix_In().DeleteByCond(Parameters.My_System.global_Sql.SqlCond_入库票ID(p.入库票ID)) == false)
                         { throw new System.Exception("原入库帐删除失败"); }
                     }
 
@@ -86,7 +86,7 @@ namespace Parameters.CaiGou
 
                 // Everything below works on the ledger rows, whichever path created them. An empty
                 // result aborts the audit.
-                os_Soldalix_In doc_items_In = (os_Soldalix_In)biz_Soldalix_In.Query_osByCond(Frame.global_Sql.SqlCond_入库票对应的子项表(p.入库票ID));//明细形成的帐
+                os_Soldalix_In doc_items_In = (os_Soldalix_In)biz_Soldalix_In.Query_osByCond(Parameters.My_System.global_Sql.SqlCond_入库票对应的子项表(p.入库票ID));//明细形成的帐
                 if (doc_items_In == null || doc_items_In.objs == null || doc_items_In.objs.Length < 1)
                 { throw new System.Exception("入帐记录已经过期"); }
 
@@ -183,7 +183,7 @@ namespace Parameters.CaiGou
         private static void AddNewGoods_UpdateGoodsID_throwException(object oPiaoIn)
         {
             os_Soldalix_InNew doc_items_InNew = (os_Soldalix_InNew)biz_Soldalix_InNew.Query_osByCond(
-                Frame.global_Sql.SqlCond_入库票ID(((o_Piao_In)oPiaoIn).入库票ID));
+                Parameters.My_System.global_Sql.SqlCond_入库票ID(((o_Piao_In)oPiaoIn).入库票ID));
             if (doc_items_InNew == null || doc_items_InNew.objs.Length < 1)
             { throw new Frame.NoSendMessageException("创建单据时，子项记录没有找到"); }
 
@@ -194,13 +194,13 @@ namespace Parameters.CaiGou
                 { continue; }
 
                 //---检查是否已有相同商品----------
-                string strCond = Frame.global_Sql.SqlCond_查询相同名与规格的商品(item.品名, item.规格, item.单位, item.品牌, item.分类编号);
+                string strCond = Parameters.My_System.global_Sql.SqlCond_查询相同名与规格的商品(item.品名, item.规格, item.单位, item.品牌, item.分类编号);
                 // With the setting "商家编码" the match is by barcode, so an empty barcode is refused.
                 if (Frame.global_Set.str_商品重复检测 == "商家编码")
                 {
                     if (item.条码.Trim() == "")
                     { throw new Frame.NoSendMessageException("条码不能为空"); }
-                    strCond = Frame.global_Sql.SqlCond_商品条码(item.条码);
+                    strCond = Parameters.My_System.global_Sql.SqlCond_商品条码(item.条码);
                 }
                 // With the setting "商品名规格" the match is by merchant code, so an empty merchant
                 // code is refused.
@@ -208,7 +208,7 @@ namespace Parameters.CaiGou
                 {
                     if (item.商家编码.Trim() == "")
                     { throw new Frame.NoSendMessageException("商家编码不能为空"); }
-                    strCond = Frame.global_Sql.SqlCond_商家编码(item.商家编码);
+                    strCond = Parameters.My_System.global_Sql.SqlCond_商家编码(item.商家编码);
                 }
 
                 o_Goods oGoodsExist_RepeatNow = (o_Goods)biz_Goods.Query_oByCond(strCond);
@@ -232,7 +232,7 @@ namespace Parameters.CaiGou
                     if (Frame.global_Set.UseMultiCode == 1)
                     {
                         //多条码时以分割字符包围
-                        oGoodsNew.条码 = Frame.global_Sql.str_分割字符 + item.条码 + Frame.global_Sql.str_分割字符;
+                        oGoodsNew.条码 = Parameters.My_System.global_Sql.str_分割字符 + item.条码 + Parameters.My_System.global_Sql.str_分割字符;
                     }
                     oGoodsNew.副单位 = item.副单位;
                     oGoodsNew.零售价 = item.零售价;
@@ -253,7 +253,7 @@ namespace Parameters.CaiGou
                     // A non-empty merchant code that is already used by any product stops the
                     // audit. An empty code skips this check.
                     if (oGoodsNew.商家编码 != ""
-                        && biz_Goods.Query_oByCond(Frame.global_Sql.SqlCond_多编码检查品(oGoodsNew.商家编码)) != null)
+                        && biz_Goods.Query_oByCond(Parameters.My_System.global_Sql.SqlCond_多编码检查品(oGoodsNew.商家编码)) != null)
                     { throw new System.Exception(oGoodsNew.品名 + oGoodsNew.规格 + oGoodsNew.单位 + "：商家编码已存在"); }
 
                     //添加子项对象产生新商品
@@ -280,7 +280,7 @@ namespace Parameters.CaiGou
         {
             os_Soldalix_InNew account_doc_service = (os_Soldalix_InNew)biz_Soldalix_InNew.Query_osByCond
                 (
-                    Frame.global_Sql.SqlCond_入库票ID(
+                    Parameters.My_System.global_Sql.SqlCond_入库票ID(
                         ((o_Piao_In)oPiaoIn).入库票ID)
                 );
             if (account_doc_service == null) return false;
@@ -289,7 +289,7 @@ namespace Parameters.CaiGou
             for (int pIntI = 0; pIntI < account_doc_service.objs.Length; pIntI++)
             {
                 //已登记的单位不再重复添加
-                string pStrCond = Frame.global_Sql.SqlCond_小单位(account_doc_service.objs[pIntI].单位);
+                string pStrCond = Parameters.My_System.global_Sql.SqlCond_小单位(account_doc_service.objs[pIntI].单位);
                 if (biz_doc_small_items.Query_oByCond(pStrCond) != null)
                 { continue; }
 
@@ -315,7 +315,7 @@ namespace Parameters.CaiGou
         {
             os_Soldalix_InNew account_doc_service = (os_Soldalix_InNew)biz_Soldalix_InNew.Query_osByCond
                 (
-                    Frame.global_Sql.SqlCond_入库票ID(
+                    Parameters.My_System.global_Sql.SqlCond_入库票ID(
                         ((o_Piao_In)oPiaoIn).入库票ID)
                 );
             if (account_doc_service == null) return false;
@@ -324,7 +324,7 @@ namespace Parameters.CaiGou
             for (int pIntI = 0; pIntI < account_doc_service.objs.Length; pIntI++)
             {
                 //已登记的品牌不再重复添加
-                string pStrCond = Frame.global_Sql.SqlCond_小品牌(account_doc_service.objs[pIntI].品牌);
+                string pStrCond = Parameters.My_System.global_Sql.SqlCond_小品牌(account_doc_service.objs[pIntI].品牌);
                 if (biz_doc_small_items.Query_oByCond(pStrCond) != null)
                 { continue; }
 
@@ -397,7 +397,7 @@ namespace Parameters.CaiGou
                 // it.
                 if (主票.欠款额 != 0)
                 {
-                    str_供应商更新 = Frame.global_Sql.SqlSet_供应商欠款额增加 + 主票.欠款额;
+                    str_供应商更新 = Parameters.My_System.global_Sql.SqlSet_供应商欠款额增加 + 主票.欠款额;
                 }
 
                 // When paying from prepayment, the balance is re-read now. If it is smaller than
@@ -416,8 +416,8 @@ namespace Parameters.CaiGou
                     // Several SET parts are joined with the separator and sent in one supplier
                     // update.
                     if (str_供应商更新 != "")
-                    { str_供应商更新 = str_供应商更新 + Frame.global_Sql.str_分割字符; }
-                    str_供应商更新 = str_供应商更新 + Frame.global_Sql.SqlSet_供应商预付款减少 + stru付款.金额;
+                    { str_供应商更新 = str_供应商更新 + Parameters.My_System.global_Sql.str_分割字符; }
+                    str_供应商更新 = str_供应商更新 + Parameters.My_System.global_Sql.SqlSet_供应商预付款减少 + stru付款.金额;
                 }
 
                 if (str_供应商更新 != "")
@@ -465,7 +465,7 @@ namespace Parameters.CaiGou
                 { throw new System.Exception("系统忙，请稍后重试!"); }
 
                 //获取子项目并增减库存
-                os_Soldalix_In doc_items_In = (os_Soldalix_In)biz_Soldalix_In.Query_osByCond(Frame.global_Sql.SqlCond_入库票对应的子项表(piao.入库票ID));
+                os_Soldalix_In doc_items_In = (os_Soldalix_In)biz_Soldalix_In.Query_osByCond(Parameters.My_System.global_Sql.SqlCond_入库票对应的子项表(piao.入库票ID));
                 if (doc_items_In == null || doc_items_In.objs == null || doc_items_In.objs.Length < 1)
                 { throw new System.Exception("入帐记录已经过期"); }
 
@@ -498,7 +498,7 @@ namespace Parameters.CaiGou
                 // audit. Those rows are removed so a re-audit builds them again.
                 if (piao.新商品标志 == 1)
                 {
-                    if (biz_Soldalix_In.DeleteByCond(Frame.global_Sql.SqlCond_物理删除_子项表(piao.入库票ID.ToString())) == false)
+                    if (biz_Soldalix_In.DeleteByCond(Parameters.My_System.global_Sql.SqlCond_物理删除_子项表(piao.入库票ID.ToString())) == false)
                     { throw new Frame.NoSendMessageException("系统忙，请稍后重试：" + piao.票号 + "。"); }
                 }
 
@@ -525,7 +525,7 @@ namespace Parameters.CaiGou
             string str_供应商更新 = "";
             bool bl_恢复欠款额 = true;
 
-            os_YingSF_rec os_rec = (os_YingSF_rec)biz_YingSF_rec.Query_应收付记录(Frame.global_Sql.SqlCond_应收付记录(str_票ID));
+            os_YingSF_rec os_rec = (os_YingSF_rec)biz_YingSF_rec.Query_应收付记录(Parameters.My_System.global_Sql.SqlCond_应收付记录(str_票ID));
             if (os_rec != null)
             {
                 // objs[0] is read only after this check, so exactly one record is handled.
@@ -540,7 +540,7 @@ namespace Parameters.CaiGou
                     if (rec.付款方式 == 定义和常量.付款方式_预付款)
                     {
                         //以预付款支付的，退回预付款
-                        str_供应商更新 = Frame.global_Sql.SqlSet_供应商预付款增加 + rec.金额;
+                        str_供应商更新 = Parameters.My_System.global_Sql.SqlSet_供应商预付款增加 + rec.金额;
                         bl_恢复欠款额 = false;
                     }
                     else
@@ -569,8 +569,8 @@ namespace Parameters.CaiGou
             if (bl_恢复欠款额 && deci_欠款额 != 0)
             {
                 if (str_供应商更新 != "")
-                { str_供应商更新 = str_供应商更新 + Frame.global_Sql.str_分割字符; }
-                str_供应商更新 = str_供应商更新 + Frame.global_Sql.SqlSet_供应商欠款额减少 + deci_欠款额.ToString();
+                { str_供应商更新 = str_供应商更新 + Parameters.My_System.global_Sql.str_分割字符; }
+                str_供应商更新 = str_供应商更新 + Parameters.My_System.global_Sql.SqlSet_供应商欠款额减少 + deci_欠款额.ToString();
             }
 
             // With nothing to change, the supplier row is not written at all.
@@ -642,7 +642,7 @@ namespace Parameters.CaiGou
 
             //获取子项目并增减库存
             os_Soldalix_In doc_items_In = (os_Soldalix_In)biz_Soldalix_In.Query_osByCond(
-                Frame.global_Sql.SqlCond_入库票对应的子项表(piao.入库票ID));
+                Parameters.My_System.global_Sql.SqlCond_入库票对应的子项表(piao.入库票ID));
             if (doc_items_In == null || doc_items_In.objs == null || doc_items_In.objs.Length < 1)
             { throw new System.Exception("入帐记录已经过期"); }
 
@@ -698,7 +698,7 @@ namespace Parameters.CaiGou
         public static string Auditing_报损报溢(o_Piao_In oPiaoIn, Frame.Frm_进度条 _frm_进度条)
         {
             os_Soldalix_In doc_items_In = (os_Soldalix_In)biz_Soldalix_In.Query_osByCond(
-                Frame.global_Sql.SqlCond_入库票对应的子项表(oPiaoIn.入库票ID));
+                Parameters.My_System.global_Sql.SqlCond_入库票对应的子项表(oPiaoIn.入库票ID));
             if (doc_items_In == null || doc_items_In.objs == null || doc_items_In.objs.Length < 1)
             { return "入帐记录已经过期"; }
 
@@ -782,13 +782,13 @@ namespace Parameters.CaiGou
 
                 if (piao.新商品标志 == 0)
                 {
-                    if (biz_Soldalix_In.DeleteByCond(Frame.global_Sql.SqlCond_物理删除_子项表(oPiaoInID)) == false)
+                    if (biz_Soldalix_In.DeleteByCond(Parameters.My_System.global_Sql.SqlCond_物理删除_子项表(oPiaoInID)) == false)
                     { throw new Frame.NoSendMessageException("系统忙，请稍后重试：" + piao.票号 + "。"); }
                 }
 
                 if (piao.新商品标志 == 1)
                 {
-                    if (biz_Soldalix_InNew.DeleteByCond(Frame.global_Sql.SqlCond_物理删除_子项表(oPiaoInID)) == false)
+                    if (biz_Soldalix_InNew.DeleteByCond(Parameters.My_System.global_Sql.SqlCond_物理删除_子项表(oPiaoInID)) == false)
                     { throw new Frame.NoSendMessageException("新商品明细删除失败：" + piao.票号 + "。"); }
                 }
 
@@ -939,9 +939,9 @@ namespace Parameters.CaiGou
                 { throw new Frame.NoSendMessageException("库存初始化入库票新增失败"); }
 
                 //按条件生成入库帐
-                string strSql = Frame.global_Sql.Sql_库存初始化入库帐
-                    .Replace(Frame.global_Sql.str_条件占位符, sql_Cond)
-                    .Replace(Frame.global_Sql.str_票ID占位符, int_入库票ID.ToString());
+                string strSql = Parameters.My_System.global_Sql.Sql_库存初始化入库帐
+                    .Replace(Parameters.My_System.global_Sql.str_条件占位符, sql_Cond)
+                    .Replace(Parameters.My_System.global_Sql.str_票ID占位符, int_入库票ID.ToString());
                 if (base_db.dbFunction.ExecuteSQL(strSql) == false)
                 { throw new System.Exception("库存初始化入库帐生成失败"); }
 
