@@ -672,6 +672,9 @@ CREATE TABLE "doc_small_items" (
   "序号" INTEGER DEFAULT 0,
   "备注" TEXT
 );
+-- v_Soldalix_In (queried by db_Soldalix_In.SelectByCond): the stock-in ledger lines
+CREATE VIEW "v_Soldalix_In" AS SELECT * FROM "入库帐";
+
 -- FinanceRecord (db_FinanceRecord: tableName, NAME_ columns)
 CREATE TABLE "FinanceRecord" (
   "费用记录ID" INTEGER PRIMARY KEY AUTOINCREMENT,

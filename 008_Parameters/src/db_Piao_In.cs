@@ -494,8 +494,8 @@ namespace Parameters
             loss = "";
 
             sql = "select t1.品种数 as 票品种数, t1.入库金额 as 票入库金额, t1.付款额+t1.欠款额+t1.优惠额 as 票应付金额,"
-                + " (select count(*) from Piao_In_Class as d2 where d2.入库票ID=t1.入库票ID) as 品种数,"
-                + " (select isnull(SUM(d2.入库数量 * d2.实际单价),0) from Piao_In_Class as d2 where d2.入库票ID=t1.入库票ID) as 入库金额"
+                + " (select count(*) from 入库帐 as d2 where d2.入库票ID=t1.入库票ID) as 品种数,"
+                + " (select isnull(SUM(d2.数量 * d2.进价),0) from 入库帐 as d2 where d2.入库票ID=t1.入库票ID) as 入库金额"
                 + " from Piao_In as t1 where t1.入库票ID=" + ID_入库票.ToString() + " ";
 
             ds = (DataSet)dbFunction.GetDataSet(sql);
@@ -549,7 +549,7 @@ namespace Parameters
                 return "未找到入库票：" + int_入库票ID;
             }
 
-            sql = "select count(*) as 品种数, isnull(SUM(入库数量 * 实际单价),0) as 入库金额 from Piao_In_Class where 入库票ID=" + int_入库票ID.ToString() + " ";
+            sql = "select count(*) as 品种数, isnull(SUM(数量 * 进价),0) as 入库金额 from 入库帐 where 入库票ID=" + int_入库票ID.ToString() + " ";
 
             ds = (DataSet)dbFunction.GetDataSet(sql);
             if (ds == null)
@@ -579,16 +579,16 @@ namespace Parameters
             string sql;
             string str_副单位字段;
 
-            sql = "select t2.商品ID, t3.商品名称, t2.入库数量, t4.库存数量 and_副单位字段_and and_供应商字段_and"
-                + " from Piao_In as t1 inner join Piao_In_Class as t2 on t1.入库票ID=t2.入库票ID"
+            sql = "select t2.商品ID, t3.商品名称, t2.数量, t4.库存数量 and_副单位字段_and and_供应商字段_and"
+                + " from Piao_In as t1 inner join 入库帐 as t2 on t1.入库票ID=t2.入库票ID"
                 + " inner join Goods as t3 on t2.商品ID=t3.商品ID"
                 + " inner join 商品库存 as t4 on t4.商品ID=t2.商品ID and t4.仓库ID=and_仓库ID_and and_供应商条件_and"
                 + " where t1.入库票ID=and_入库票ID_and and t4.库存数量<0";
 
             if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
             {
-                sql = "select t2.商品ID, t3.商品名称, t2.入库数量, t4.库存数量 and_副单位字段_and and_供应商字段_and"
-                    + " from Piao_In as t1 inner join Piao_In_Class as t2 on t1.入库票ID=t2.入库票ID"
+                sql = "select t2.商品ID, t3.商品名称, t2.数量, t4.库存数量 and_副单位字段_and and_供应商字段_and"
+                    + " from Piao_In as t1 inner join 入库帐 as t2 on t1.入库票ID=t2.入库票ID"
                     + " inner join Goods as t3 on t2.商品ID=t3.商品ID"
                     + " inner join 商品库存_移动平均 as t4 on t4.商品ID=t2.商品ID and t4.仓库ID=and_仓库ID_and and_供应商条件_and"
                     + " where t1.入库票ID=and_入库票ID_and and t4.库存数量<0";
@@ -622,7 +622,7 @@ namespace Parameters
         /// </summary>
         public decimal Get_草稿数量(string str_商品id, string Cond_in仓库, string Cond_out仓库)
         {
-            string sql = "select isnull(sum(t2.入库数量),0) from Piao_In as t1 inner join Piao_In_Class as t2 on t1.入库票ID=t2.入库票ID"
+            string sql = "select isnull(sum(t2.数量),0) from Piao_In as t1 inner join 入库帐 as t2 on t1.入库票ID=t2.入库票ID"
                 + " where t1.票状态='草稿' and t2.商品ID=and_商品id_and and_入仓库_and and_出仓库_and";
 
             sql = sql.Replace("and_商品id_and", str_商品id);
@@ -646,7 +646,7 @@ namespace Parameters
         public int Select_票金额错误()
         {
             string sql = "select count(*) from Piao_In as t1"
-                + " where abs(t1.入库金额-(select isnull(SUM(t2.入库数量 * t2.实际单价),0) from Piao_In_Class as t2 where t2.入库票ID=t1.入库票ID))>0.1"
+                + " where abs(t1.入库金额-(select isnull(SUM(t2.数量 * t2.进价),0) from 入库帐 as t2 where t2.入库票ID=t1.入库票ID))>0.1"
                 + " and_采购入库过滤条件_and";
             sql = sql.Replace("and_采购入库过滤条件_and", Biz_Common.get_采购入库过滤条件());
 
@@ -659,7 +659,7 @@ namespace Parameters
         public int Select_空票_采购票()
         {
             string sql = "select count(*) from Piao_In as t1"
-                + " where not exists(select 1 from Piao_In_Class as t2 where t2.入库票ID=t1.入库票ID)";
+                + " where not exists(select 1 from 入库帐 as t2 where t2.入库票ID=t1.入库票ID)";
 
             return dbFunction.GetIntValue(sql);
         }
@@ -670,7 +670,7 @@ namespace Parameters
         public int Select_空票_采购票_新商品入库草稿()
         {
             string sql = "select count(*) from Piao_In as t1"
-                + " where t1.新商品标志=1 and not exists(select 1 from Piao_In_Class as t2 where t2.入库票ID=t1.入库票ID)";
+                + " where t1.新商品标志=1 and not exists(select 1 from 入库帐 as t2 where t2.入库票ID=t1.入库票ID)";
 
             return dbFunction.GetIntValue(sql);
         }
@@ -679,7 +679,7 @@ namespace Parameters
         public DataSet Select_商品供应商信息(string str_商品ID)
         {
             string sql = "select t1.供应商ID, max(t1.日期) as 最后进货日期"
-                + " from Piao_In as t1 inner join Piao_In_Class as t2 on t1.入库票ID=t2.入库票ID"
+                + " from Piao_In as t1 inner join 入库帐 as t2 on t1.入库票ID=t2.入库票ID"
                 + " where t2.商品ID=and_商品ID_and group by t1.供应商ID";
             sql = sql.Replace("and_商品ID_and", str_商品ID);
 

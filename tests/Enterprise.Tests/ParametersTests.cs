@@ -160,5 +160,23 @@ namespace Enterprise.Tests
             Assert.Equal("已审核", audited.票状态);
             Assert.Equal(6m, audited.成本金额);
         }
+            [Fact]
+        public void PurchaseIn_Audit_RaisesStock()
+        {
+            int g = AddGoods("橡皮");
+            int sup = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "二号供应商" }, ref sup));
+            int b = 0;
+            Assert.True(biz_Piao_In.Add(new o_Piao_In { 供应商ID = sup, 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "UU", 票号 = "CG1",
+                品种数 = 1, 入库金额 = 20, 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            Assert.True(biz_Soldalix_In.Add(new o_Soldalix_In { 入库票ID = b, 序号 = 1, 商品ID = g, 数量 = 10, 进价 = 2, 金额 = 20,
+                帐供应商ID = sup, 时间 = DateTime.Now }));
+            var pay = new stru_付款参数集 { 顾客或供应商ID = sup, 日期 = DateTime.Today, 付款方式 = "现金" };
+            var ret = Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(b.ToString(), pay, Enum_库存初始化方式.普通入库);
+            Assert.Equal("", ret.strMsg);
+            Assert.Equal(10m, Stock(g));
+            Assert.Equal("U4", biz_Piao_In.Query_oByID(b.ToString()).票状态);
+            Assert.Equal(20m, biz_Supplier.Query_oByID(sup.ToString()).应付额);
+        }
     }
 }
