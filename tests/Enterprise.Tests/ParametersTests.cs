@@ -15,13 +15,15 @@ namespace Enterprise.Tests
     /// </summary>
     public class ParametersTests : IDisposable
     {
-        readonly string dir, oldPath, oldDb, oldLog;
+        readonly string dir, oldPath, oldDb, oldLog, oldCost;
 
         public ParametersTests()
         {
             oldPath = global_Set.AppStartPath;
             oldDb = global_Set.sIniDataBase;
             oldLog = global_Set.save_log_Path;
+            oldCost = global_Set.str_成本核算;
+            global_Set.str_成本核算 = Type_成本核算.移动加权平均法.ToString();
             dir = Path.Combine(Path.GetTempPath(), "pt_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir + "/Log");
             global_Set.AppStartPath = dir;
@@ -46,6 +48,7 @@ namespace Enterprise.Tests
             global_Set.AppStartPath = oldPath;
             global_Set.sIniDataBase = oldDb;
             global_Set.save_log_Path = oldLog;
+            global_Set.str_成本核算 = oldCost;
             SQLiteConnection.ClearAllPools();
             try { Directory.Delete(dir, true); } catch { }
         }
