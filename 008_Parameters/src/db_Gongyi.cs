@@ -37,11 +37,6 @@ using Frame.Database;
 			return(DataSet)base_db.dbFunction.GetDataSet(strSql);
         }
 
-        static db_Gongyi()
-        {
-            o_Gongyi obj1 = new o_Gongyi();
-            initFieldList(obj1);
-        }
 
         public bool Insert(o_Gongyi obj1)
         {

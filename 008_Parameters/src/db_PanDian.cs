@@ -47,7 +47,6 @@ namespace Parameters
 
         public db_PanDian()
         {
-            InitAll();
         }
 
 

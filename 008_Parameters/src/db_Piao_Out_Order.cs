@@ -39,7 +39,6 @@ namespace Parameters
         }
 		public db_Piao_Out_Order()
 		{
-			SetDBInfo(dbConst.DB_TABLE_Piao_Out_Order);
 		}
 
 		#region 新接口

@@ -127,7 +127,7 @@ namespace Parameters
         }
         #endregion      
 
-		public db_Soldalix_In_Order() {Instantiation();}
+		public db_Soldalix_In_Order() {}
 
         #region 增加 object增加(订单帐)
         /// <summary> 

@@ -14,7 +14,6 @@ namespace Parameters
         [MethodImpl(MethodImplOptions.NoInlining)]
         public db_Soldalix_Out_Order()
         {
-            this.SetConnect(database);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
