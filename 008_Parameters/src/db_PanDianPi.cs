@@ -42,6 +42,10 @@ namespace Parameters
 
          #region 数据操作
         
+        /// <summary>The table and key column this class's SQL is built on.</summary>
+        private string table_name;
+        private string key_field;
+
         public db_PanDianPi()
         {
             this.table_name = "bs_pandianPi";
@@ -185,7 +189,7 @@ namespace Parameters
 
             sql = "";
             sql += "delete from " + table_name;
-            sql += " where " + Key_field + " =" + ToKeyValue(str_盘点批ID);
+            sql += " where " + key_field + " =" + ToKeyValue(str_盘点批ID);
 
             return dbFunction.ExecuteSQL(sql);
         }
@@ -196,7 +200,7 @@ namespace Parameters
 
             sql = "";
             sql += "delete from " + table_name;
-            sql += " where " + Key_field + " =" + ToKeyValue(str_盘点批ID);
+            sql += " where " + key_field + " =" + ToKeyValue(str_盘点批ID);
 
             return sql;
         }
