@@ -6,7 +6,7 @@ using System.Data;
 
 namespace Parameters
 {
-    public class db_Piao_Change : Frame.Database.base_db
+    public partial class db_Piao_Change : Frame.Database.base_db
     {
         public DataSet SelectPiao_ChaiFenByCond(string cond)
         {
@@ -20,19 +20,19 @@ namespace Parameters
         }
         public DataSet SelectPiao_票信息(string cond)
         {
-            string sql = base_db.Sql_Piao_票信息;
+            string sql = Sql_Piao_票信息;
             sql = sql.Replace("$#", cond);
             return dbFunction.GetDataSet(sql);
         }
         public DataSet SelectSoldalix_明细信息(string cond)
         {
-            string sql = base_db.Sql_Soldalix_票信息;
+            string sql = Sql_Soldalix_票信息;
             sql = sql.Replace("$#", cond);
             return dbFunction.GetDataSet(sql);
         }
         public DataSet SelectPiaoSoldalix_加工明细查询(string cond)
         {
-            string sql = base_db.SqlPiaoSoldalix_加工明细查询;
+            string sql = SqlPiaoSoldalix_加工明细查询;
             sql = sql.Replace("$#", cond);
             return dbFunction.GetDataSet(sql);
         }
@@ -40,7 +40,7 @@ namespace Parameters
         //单品流通报表
         public DataSet Select_单品流通报表(int ID_商品, string str_批号, int 仓库ID)
         {
-            string sql = base_db.Sql_单品流通报表;
+            string sql = Sql_单品流通报表;
             if (仓库ID == 0)
             {
                 sql = sql.Replace("$调拨前", "1=1");
@@ -86,9 +86,6 @@ namespace Parameters
         /// </summary>
         public db_Piao_Change():base()
         {
-            base.fldID = "转换票ID";
-            base.obj = new o_Piao_Change();
-            base.tbl_Name = "T_Piao_转换票";
         }
 
         /// <summary>
