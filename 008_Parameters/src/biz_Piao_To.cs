@@ -8,6 +8,9 @@ namespace Parameters
 	/// </summary>
 	public class biz_Piao_To
 	{
+        /// <summary>Alias of the transfer ledger (调库) in conditions written as "where t.调库票ID=...".</summary>
+        public const string SQL_帐查询 = " t";
+
 		public biz_Piao_To() 
 		{ 
 		}

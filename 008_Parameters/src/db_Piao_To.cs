@@ -181,7 +181,7 @@ namespace Parameters
 		public string Check_票帐数据一致性(int ID_调库票)
 		{
 			string errString="";
-			string strSql=Parameters.Function.GetStringValue("()");
+			string strSql="select p.品种数, p.调库金额, (select count(*) from 调库 where 调库票ID=p.调库票ID) as 品种数_DATA, (select isnull(sum(金额),0) from 调库 where 调库票ID=p.调库票ID) as 合计_DATA from Piao_To p where p.调库票ID=PIAO_ID_VALUE";
 			strSql=strSql.Replace("PIAO_ID_VALUE",ID_调库票.ToString());
 
 			DataSet ds=dbFunction.GetDataSet(strSql);
