@@ -257,7 +257,8 @@ CREATE TABLE "Lib" (
   "仓库名称" TEXT,
   "图片编号" TEXT,
   "备注" TEXT,
-  "已停用" INTEGER DEFAULT 0
+  "已停用" INTEGER DEFAULT 0,
+  "createTime" DATETIME DEFAULT CURRENT_TIMESTAMP
 );
 
 -- o_NowLib (db_NowLib_GeneratedPart)
@@ -811,6 +812,36 @@ CREATE VIEW "VIEW_Role_Operator" AS
     CASE WHEN EXISTS (SELECT 1 FROM "T_OR_Operator_Role" t WHERE t."角色ID" = r."角色ID" AND t."操作员ID" = y."操作员ID") THEN '' ELSE '2' END AS "是否启用"
   FROM "y_Operator" y, "BASE_Role" r;
 
+-- GoodsBarCode (db_Goods, global_Set.Refresh_MultiCode): the goods' several barcodes
+CREATE TABLE "GoodsBarCode" (
+  "商品ID" INTEGER DEFAULT 0,
+  "条码" TEXT
+);
+-- a_序列号管理表 (db_NowLib.get_序列号管理): serial numbers in stock
+CREATE TABLE "a_序列号管理表" (
+  "库存ID" INTEGER DEFAULT 0,
+  "商品ID" INTEGER DEFAULT 0,
+  "仓库ID" INTEGER DEFAULT 0,
+  "进价" NUMERIC DEFAULT 0,
+  "批号" TEXT,
+  "仓库名称" TEXT,
+  "供应商" TEXT,
+  "供应商ID" INTEGER DEFAULT 0,
+  "DelFlag" INTEGER DEFAULT 0
+);
+-- 应收统计查询_最近交易 (db_Customer.Query_应收统计查询): each customer's receivables, dated by
+-- the customer's latest audited sale
+CREATE VIEW "应收统计查询_最近交易" AS
+  SELECT c."顾客ID", c."顾客名称", t."类型名称" AS "顾客类型", c."积分", c."联系电话",
+    c."期初欠款额" AS "期初余额", IFNULL(SUM(p."销售金额"), 0) AS "应收金额",
+    IFNULL(SUM(p."收款额"), 0) AS "实收金额", IFNULL(SUM(p."优惠额"), 0) AS "优惠金额",
+    c."应收额" AS "期末余额", c."顾客地址", c."顾客备注", c."拼音码", c."条码",
+    MAX(p."日期") AS "单据日期"
+  FROM "customer" c
+  LEFT JOIN "CustomerType" t ON t."顾客类型ID" = c."顾客类型ID"
+  LEFT JOIN "Piao_Out" p ON p."顾客ID" = c."顾客ID" AND p."票状态" = '已审核'
+  GROUP BY c."顾客ID";
+
 -- ---------------------------------------------------------------- rows the program needs to start
 -- The operator to log in with: an empty password, stored as Frame.SymmetryCrypt.MD5_Encrypt("")
 -- computes it in this build (its byte format is a hidden string, so bytes print as decimals).
@@ -819,3 +850,5 @@ INSERT INTO "y_Operator" ("操作员ID", "科室ID", "输入码", "权限类别"
 INSERT INTO "Lib" ("仓库ID", "仓库名称", "已停用") VALUES (1, '总仓库', 0);
 INSERT INTO "setting" ("id") VALUES (1);
 INSERT INTO "sys_version" ("ver") VALUES ('');
+-- IniSetting.selectAll() reads the settings table; LoadAll_ServerSetting needs a row in it.
+INSERT INTO "globalset" ("group", "name", "value", "data") VALUES ('功能设置', '用户号', '', 0);
