@@ -157,4 +157,76 @@ namespace Enterprise.Tests
             Assert.Equal("", global_Set.PosKey);
         }
 }
+
+    /// <summary>
+    /// 011_Stock's bill jobs on a fresh SQLite database made from database/Database.sql, through
+    /// the Parameters services its bill windows call.
+    /// </summary>
+    public class StockBillTests : IDisposable
+    {
+        readonly string dir, oldPath, oldDb, oldLog, oldCost;
+
+        public StockBillTests()
+        {
+            oldPath = global_Set.AppStartPath; oldDb = global_Set.sIniDataBase;
+            oldLog = global_Set.save_log_Path; oldCost = global_Set.str_成本核算;
+            global_Set.str_成本核算 = Type_成本核算.移动加权平均法.ToString();
+            dir = Path.Combine(Path.GetTempPath(), "sb_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir + "/Log");
+            global_Set.AppStartPath = dir;
+            global_Set.sIniDataBase = "Database";
+            global_Set.save_log_Path = dir + "/Log/";
+            global_Set.isAccessDatabase = true;
+            global_Set.str_单机数据库类型 = "SQLite";
+            using (var c = new System.Data.SQLite.SQLiteConnection("Data Source=" + dir + "/Database.db"))
+            {
+                c.Open();
+                var cmd = c.CreateCommand();
+                cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql"));
+                cmd.ExecuteNonQuery();
+            }
+            Assert.True(Frame.Database.base_db.dbFunction.IniConnect(new Frame.Database.ConnectMsg()), Frame.Database.base_db.dbFunction.sErrMsg);
+        }
+
+        public void Dispose()
+        {
+            Frame.Database.base_db.dbFunction.CloseConnect();
+            global_Set.AppStartPath = oldPath; global_Set.sIniDataBase = oldDb;
+            global_Set.save_log_Path = oldLog; global_Set.str_成本核算 = oldCost;
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        static decimal Stock(int goodsId, int libId)
+        {
+            var o = Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = goodsId, 仓库ID = libId });
+            return o == null ? 0 : o.数量;
+        }
+
+        static int GoodsWithStock(decimal qty)
+        {
+            int g = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支" }, ref g));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = qty, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            return g;
+        }
+
+        [Fact]
+        public void Transfer_Audit_MovesTheQuantityBetweenWarehouses()
+        {
+            int g = GoodsWithStock(10);
+            int lib2 = 0;
+            Assert.True(Parameters.biz_Lib.Add(new Parameters.o_Lib { 仓库名称 = "二号仓" }, ref lib2));
+            int b = 0;
+            Assert.True(Parameters.biz_Piao_To.Add(new Parameters.o_Piao_To { 从仓库ID = 1, 到仓库ID = lib2, 票号 = "DK1", 品种数 = 1,
+                调库金额 = 8, 票状态 = "草稿", 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            Assert.True(Parameters.biz_Soldalix_To.Add(new Parameters.o_Soldalix_To { 调库票ID = b, 序号 = 1, 商品ID = g, 数量 = 4, 进价 = 2,
+                金额 = 8, 时间 = DateTime.Now }));
+            string mode = Parameters.KuCun.调库方式枚举.调仓.ToString() + Parameters.KuCun.调库方式枚举.调销后待退.ToString();
+            Assert.Equal("", Parameters.KuCun.调库管理.AuditingPiaoTo(b.ToString(), mode));
+            Assert.Equal(6m, Stock(g, 1));
+            Assert.Equal(4m, Stock(g, lib2));
+        }
+    }
 }
