@@ -228,5 +228,20 @@ namespace Enterprise.Tests
             Assert.Equal(6m, Stock(g, 1));
             Assert.Equal(4m, Stock(g, lib2));
         }
+        [Fact]
+        public void Stocktake_SaveAndAudit_WritesTheSurplusIntoStock()
+        {
+            int g = GoodsWithStock(10);
+            Func<string, Parameters.o_Piao_In> bill = way => new Parameters.o_Piao_In { 仓库ID = 1, 入库方式 = way, 票状态 = "UU",
+                日期 = DateTime.Today, 时间 = DateTime.Now };
+            var surplus = new System.Collections.Generic.List<Parameters.o_Soldalix_In> {
+                new Parameters.o_Soldalix_In { 商品ID = g, 序号 = 1, 数量 = 2, 进价 = 2, 金额 = 4, 时间 = DateTime.Now } };
+            string msg = Parameters.KuCun.盘点.PanDian_SaveAndAuditing(bill(Parameters.CaiGou.Enum入库方式.报溢.ToString()), surplus,
+                bill(Parameters.CaiGou.Enum入库方式.报损.ToString()), new System.Collections.Generic.List<Parameters.o_Soldalix_In>(), null);
+            Assert.Equal("", msg);
+            Assert.Equal(12m, Stock(g, 1));
+            int bill报溢 = Parameters.biz_Piao_In.Query_osByCond(" where 入库方式 = '报溢'").objs[0].入库票ID;
+            Assert.Equal(2m, Parameters.biz_Soldalix_In.Query_osByCond("入库票ID=" + bill报溢).objs[0].数量);
+        }
     }
 }
