@@ -316,11 +316,11 @@ namespace Stock
         }
 
         /// <summary>
-        /// Runs on a FrmBaseFrame, so the form passed must derive from it.
+        /// Runs on this form (SetAll_双缓存 is protected in FrmBaseFrame).
         /// </summary>
         internal static void EnableDoubleBuffering(object form)
         {
-            ((FrmBaseFrame)form).SetAll_双缓存();
+            ((Frm_InLib_INI_B)form).SetAll_双缓存();
         }
 
         internal static object GetDefaultCellStyle(object band)

@@ -23,7 +23,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
 		private void Read_Soldalix_To_Dgv(int outPiaoID)
 		{
-			DataSet dataSet = new db_Soldalix_Out().Find(outPiaoID.ToString());
+			DataSet dataSet = new db_Soldalix_Out().SelectBy_OutPiaoID(outPiaoID.ToString());
 			// A null result returns early and leaves whatever rows the grid already holds.
 			if (dataSet == null)
 			{

@@ -22,9 +22,9 @@ namespace Stock
             string[] sList = new string[5];
 
             sList[0] = "{客户名称}";
-            sList[1] = dtp_日期.Value.ToString("{日期格式}");
+            sList[1] = dtp_日期._BeginDate.ToString("{日期格式}");
             sList[2] = "{查询期间值}";
-            sList[3] = dtp_日期.Value.ToString("{日期格式}");
+            sList[3] = dtp_日期._EndDate.ToString("{日期格式}");
             sList[4] = "{商品名称查询}";
 
             sSql = string.Concat(sList);
@@ -42,7 +42,7 @@ namespace Stock
 
             Parameters.db_Piao_Change _Db_Piao_Change = new global::Parameters.db_Piao_Change();
 
-            ds_Query = _Db_Piao_Change.get_ds(sSql);
+            ds_Query = Frame.Database.base_db.dbFunction.GetDataSet(sSql);
 
             // On a failed query the grid stays cleared and the count text is emptied.
             if (ds_Query == null)
