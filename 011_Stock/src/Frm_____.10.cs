@@ -15,7 +15,7 @@ namespace Stock
                 return;
             }
 
-            if (_oPanDianPi.int_状态 != 3)
+            if (_oPanDianPi.盘点进度 != 3)
             {
                 return;
             }
@@ -185,7 +185,7 @@ namespace Stock
                 return;
             }
 
-            _oPanDianPi.int_状态 = 4;
+            _oPanDianPi.盘点进度 = 4;
             if (!_oPanDianPi.Update())
             {
                 MessageBox.Show(GetText(17300), GetText(4620), MessageBoxButtons.OK, MessageBoxIcon.Hand);

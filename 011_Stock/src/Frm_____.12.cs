@@ -165,7 +165,7 @@ namespace Stock
                     decimal panNum = this.GetDetailSumByPi(oPanDianPi);
                     if (panNum != 0)
                     {
-                        this.CountBar.Add(this.GetColorByNum(oPanDianPi.PanDian_State), oPanDianPi.PanDianPi_RID.ToString(), panNum, oPanDianPi.PanDian_PhyNum);
+                        this.CountBar.Add(this.GetColorByNum(oPanDianPi.盘点进度), oPanDianPi.盘点批ID.ToString(), panNum, oPanDianPi.PanDian_PhyNum);
                     }
                 }
                 // Returning here skips the hide-and-disable block below, so a sheet that already

@@ -43,7 +43,7 @@ namespace Stock
             // gives 0.
             foreach (Parameters.o_PanDianDetail o in oos.objs)
             {
-                iTempNum += o.llPanDianSL;
+                iTempNum += o.盘点数量;
             }
 
 
@@ -57,7 +57,7 @@ namespace Stock
         private decimal GetDifferentAmount()
         {
             decimal llTempSoldalix = 0;
-            Parameters.os_PanDianDetail oos = DataQuery.DataQuery.getInstance().Search_PanDianDetail(_oPanDianPi.sPanDianID, "", "", "", "", "", "");
+            Parameters.os_PanDianDetail oos = DataQuery.DataQuery.getInstance().Search_PanDianDetail(_oPanDianPi.盘点ID, "", "", "", "", "", "");
             if (oos == null)
             {
                 // A missing result, a null list and an empty list all give a difference of 0.
@@ -92,10 +92,10 @@ namespace Stock
                     continue;
                 }
                 // Only the first matching stock row's warehouse is used for the book quantity.
-                Parameters.o_NowLib onl = DataQuery.DataQuery.getInstance().SearchNowLibOnlyByID(ocs.objs[0].sLibID);
+                Parameters.o_NowLib onl = Parameters.biz_NowLib.Query_oByID(ocs.objs[0].sLibID);
                 // The result is signed: surplus rows add positive values and shortages subtract,
                 // so they can cancel out. For example, counted 5 against book 3 adds 2.
-                llTempSoldalix += oDetail.llPanDianSL - onl.llNum;
+                llTempSoldalix += oDetail.盘点数量 - onl.llNum;
             }
 
             return llTempSoldalix;
@@ -108,7 +108,7 @@ namespace Stock
         private decimal GetDifferentSum()
         {
             decimal dbTotal = 0;
-            Parameters.os_PanDianDetail oos = DataQuery.DataQuery.getInstance().Search_PanDianDetail(_oPanDianPi.sPanDianID, "", "", "", "", "", "");
+            Parameters.os_PanDianDetail oos = DataQuery.DataQuery.getInstance().Search_PanDianDetail(_oPanDianPi.盘点ID, "", "", "", "", "", "");
             if (oos == null)
             {
                 return dbTotal;
@@ -126,7 +126,7 @@ namespace Stock
             for (int i = 0; i < oDetails.Length; i++)
             {
                 Parameters.o_PanDianDetail oDetail = oDetails[i];
-                dbTotal += oDetail.llPanDianSL;
+                dbTotal += oDetail.盘点数量;
             }
             return dbTotal;
         }
@@ -138,9 +138,9 @@ namespace Stock
         {
             string sSpace = "    ";
             this.lb_批信息.Text = "批次金额：" + _oPanDianPi.dbSumMoney.ToString("0.00") + sSpace;
-            this.lb_批信息.Text = this.lb_批信息.Text + "批次名称：" + _oPanDianPi.sPanDianName + sSpace;
-            this.lb_批信息.Text = this.lb_批信息.Text + "批次编号：" + _oPanDianPi.sPanDianID + sSpace;
-            this.lb_批信息.Text = this.lb_批信息.Text + "备注：" + _oPanDianPi.sMemo;
+            this.lb_批信息.Text = this.lb_批信息.Text + "批次名称：" + _oPanDianPi.批名称 + sSpace;
+            this.lb_批信息.Text = this.lb_批信息.Text + "批次编号：" + _oPanDianPi.盘点ID + sSpace;
+            this.lb_批信息.Text = this.lb_批信息.Text + "备注：" + _oPanDianPi.备注;
             // The detail list is loaded only after the batch label has been filled in.
             InitPiDetail();
         }
@@ -149,7 +149,7 @@ namespace Stock
         {
             decimal dbTotal = 0;
             Parameters.db_PanDianDetail dbn = new Parameters.db_PanDianDetail();
-            System.Data.DataSet ds = (System.Data.DataSet)(dbn.GetObjs(" where PanDianID='" + EscapeSql(oPanDianPi.sPanDianID) + "'"));
+            System.Data.DataSet ds = (System.Data.DataSet)(dbn.GetObjs(" where PanDianID='" + EscapeSql(oPanDianPi.盘点ID) + "'"));
             if (ds == null)
             {
                 return dbTotal;

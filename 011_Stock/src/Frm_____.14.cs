@@ -26,8 +26,8 @@ namespace Stock
             // In the CHECK stage only rows with a nonzero difference are loaded, whatever the
             // checkbox says. In AUDIT the checkbox decides, and INPUT and RESULT always load every
             // row.
-            if (_oPanDianPi.pan_ZhuangTai == cons_CheckStatus.CHECK
-                || (_oPanDianPi.pan_ZhuangTai == cons_CheckStatus.AUDIT && !chk_显示无差异行.Checked))
+            if (_oPanDianPi.盘点进度 == cons_CheckStatus.CHECK
+                || (_oPanDianPi.盘点进度 == cons_CheckStatus.AUDIT && !chk_显示无差异行.Checked))
             {
                 //只显示有差异的行
                 _dataSet = dbConn.NewDataSet(new db_PanDianDetail(), "pan_Bianhao=" + _oPanDianPi.pan_Bianhao + " and pan_CuoYu<>0");
@@ -84,7 +84,7 @@ namespace Stock
             }
             // In INPUT and AUDIT the recount column is locked and shown white. In RESULT and CHECK
             // it becomes editable and takes _cColorFour to mark it as an input field.
-            if (_oPanDianPi.pan_ZhuangTai == cons_CheckStatus.INPUT || _oPanDianPi.pan_ZhuangTai == cons_CheckStatus.AUDIT)
+            if (_oPanDianPi.盘点进度 == cons_CheckStatus.INPUT || _oPanDianPi.盘点进度 == cons_CheckStatus.AUDIT)
             {
                 this.dgv_Main.Columns["pan_FuPanKuCun"].DefaultCellStyle.BackColor = Color.White;
                 this.dgv_Main.Columns["pan_FuPanKuCun"].ReadOnly = true;
@@ -115,7 +115,7 @@ namespace Stock
             // Each stage sets every button, the checkbox and all four borders, so nothing from the
             // previous stage carries over. A status not listed here leaves the controls as they
             // were.
-            switch (_oPanDianPi.pan_ZhuangTai)
+            switch (_oPanDianPi.盘点进度)
             {
                 case cons_CheckStatus.INPUT: //录入
                     btn_录入盘点数.Enabled = true;//盘点数

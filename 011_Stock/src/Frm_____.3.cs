@@ -40,7 +40,7 @@ namespace Stock
             {
                 return;
             }
-            new Frm_报表打印(_oCurrentPanDianPi.盘点批ID, _oCurrentPanDianPi.盘点批名, sType, getCond_报表打印()).ShowForm();
+            new Frm_报表打印(_oCurrentPanDianPi.盘点批ID, _oCurrentPanDianPi.批名称, sType, getCond_报表打印()).ShowForm();
         }
         
          /// <summary>

@@ -34,7 +34,7 @@ namespace Stock
 
             // Every filter below is appended with " and ...", so this base clause limiting rows to
             // the current batch must stay first.
-            string _sql = "select * from T_PanDianDetail where PanDianPiID=" + _oCurrentPanDianPi.PanDianPiID.ToString();
+            string _sql = "select * from T_PanDianDetail where PanDianPiID=" + _oCurrentPanDianPi.盘点批ID.ToString();
 
             _sql += chk_只显示差异行.Checked ? " and (实盘数量<>账面数量)" : "";
 
@@ -86,7 +86,7 @@ namespace Stock
                     DataGridViewRow _gridRow = dgv_Main.Rows[j];
 
                     _gridRow.Cells["GoodsID"].Value = _row["GoodsID"];
-                    _gridRow.Cells["PanDianPiID"].Value = _oCurrentPanDianPi.PanDianPiID;
+                    _gridRow.Cells["PanDianPiID"].Value = _oCurrentPanDianPi.盘点批ID;
                     _gridRow.Cells["WarehouseID"].Value = _row["WarehouseID"];
                     _gridRow.Cells["BarCode1"].Value = _row["BarCode1"];
                     _gridRow.Cells["BarCode2"].Value = _row["BarCode2"];

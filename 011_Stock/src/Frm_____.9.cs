@@ -46,7 +46,7 @@ namespace Stock
             }
 
             decimal dDetailCount = 0;
-            DataSet _ds = (DataSet)DataQuery.Format.Sales.DataSearch.SearchData(new Parameters.db_PanDianDetail(), " WHERE PanDianPiID = " + _oPanDianPi.iID);
+            DataSet _ds = new Parameters.db_PanDianDetail().SelectByCond(" WHERE 盘点批ID = " + _oPanDianPi.盘点批ID);
             if (_ds != null && _ds.Tables[0] != null)
                 dDetailCount = Finance.CashierOperation.Sails.SQLOper.GetNumber(_ds.Tables[0], Parameters.DBColumnNamesManager.NowLibNum);
 
@@ -54,7 +54,7 @@ namespace Stock
             // never stays in the database or gets a bar.
             if (dDetailCount == 0)
             {
-                int _iPanDianID = _oPanDianPi.iID;
+                int _iPanDianID = _oPanDianPi.盘点批ID;
                 // The ID is passed as a string because the delete call takes an ID list in text
                 // form.
                 Parameters.KuCun.盘点.DeletePanDian_Pi(_iPanDianID.ToString());
@@ -77,7 +77,7 @@ namespace Stock
 
             // The new bar's length is the batch's summed quantity, measured against the store's
             // total stock.
-            CountBar.AddBar(_cColorOne, _oPanDianPi.iBillID, dDetailCount, _oPanDianPi.iID);
+            CountBar.AddBar(_cColorOne, _oPanDianPi.iBillID, dDetailCount, _oPanDianPi.盘点批ID);
         }
         #endregion 新建批盘点
 
@@ -135,14 +135,14 @@ namespace Stock
             }
             // Counting can only start from state 1, or from state 3 to go back from recount to
             // count.
-            if (_oPanDianPi.iBillState != 1 && _oPanDianPi.iBillState != 3)
+            if (_oPanDianPi.盘点进度 != 1 && _oPanDianPi.盘点进度 != 3)
             {
                 return;
             }
 
             // The state is set before saving, so the new state is written together with the
             // current grid quantities.
-            _oPanDianPi.iBillState = 2;//盘点录入
+            _oPanDianPi.盘点进度 = 2;//盘点录入
 
             if (dgv_Main.Rows.Count > 0)
             {
@@ -177,12 +177,12 @@ namespace Stock
             {
                 return;
             }
-            else if (_oPanDianPi.iBillState != 2)
+            else if (_oPanDianPi.盘点进度 != 2)
             {
                 return;
             }
 
-            _oPanDianPi.iBillState = 3;//复盘录入
+            _oPanDianPi.盘点进度 = 3;//复盘录入
 
             //复盘数
             string sError = Parameters.KuCun.盘点.SavePanDian_Pi(_oPanDianPi, GetPiDetails_通过盘点表获取(), Parameters.o_PanDian.PanDianType, null);
@@ -209,13 +209,13 @@ namespace Stock
                 return;
             }
             // A negative ID means the batch has no saved record, so there is nothing to print.
-            if (_oPanDianPi.iID < 0)
+            if (_oPanDianPi.盘点批ID < 0)
             {
                 return;
             }
-            if (IsAllowToPrint(_oPanDianPi.iID, PublicStaticClass.Public.Check_Context_First_Table))
+            if (IsAllowToPrint(_oPanDianPi.盘点批ID, PublicStaticClass.Public.Check_Context_First_Table))
             {
-                JALLEBEXPrinter.XJLabelConfigManager.Print(_oPanDianPi.iID, _oPanDianPi.iState, PublicStaticClass.Public.Check_Context_First_Table);
+                JALLEBEXPrinter.XJLabelConfigManager.Print(_oPanDianPi.盘点批ID, _oPanDianPi.盘点进度, PublicStaticClass.Public.Check_Context_First_Table);
             }
         }
         #endregion 打印盘点表
@@ -229,9 +229,9 @@ namespace Stock
             }
             // Unlike the count sheet, this path does not check for a negative ID; a batch with no
             // detail rows is still refused by IsAllowToPrint.
-            if (IsAllowToPrint(_oPanDianPi.iID, PublicStaticClass.Public.Check_Context_Second_Table))
+            if (IsAllowToPrint(_oPanDianPi.盘点批ID, PublicStaticClass.Public.Check_Context_Second_Table))
             {
-                JALLEBEXPrinter.XJLabelConfigManager.Print(_oPanDianPi.iID, _oPanDianPi.iState, PublicStaticClass.Public.Check_Context_Second_Table);
+                JALLEBEXPrinter.XJLabelConfigManager.Print(_oPanDianPi.盘点批ID, _oPanDianPi.盘点进度, PublicStaticClass.Public.Check_Context_Second_Table);
             }
         }
         #endregion 打印复盘表

@@ -58,7 +58,7 @@ namespace Stock
 
             // Returns null if adding the batch fails; set_简易盘点批状态 later reads its 盘点状态 without a
             // null check.
-            _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.ID_盘点, _oCurrentLib.仓库ID);
+            _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.盘点ID, _oCurrentLib.仓库ID);
 
             // Import from the counting device is hidden when counts track supplier or batch
             // number.
@@ -113,9 +113,9 @@ namespace Stock
             if (_WindowState == Global._WindowState_新增) //新增状态
             {
                 o_PanDian = new o_PanDian();
-                o_PanDian.日期 = DateTime.Now;
-                o_PanDian.盘点状态 = 0;
-                o_PanDian.说明 = "";
+                o_PanDian.开始日期 = DateTime.Now;
+                o_PanDian.盘点结束 = 0;
+                o_PanDian.备注 = "";
                 o_PanDian.区分供应商 = _区分供应商;
                 o_PanDian.区分批号 = _区分批号;
 
@@ -124,7 +124,7 @@ namespace Stock
                 // Count is filled with the new count ID only when Add succeeds.
                 if (biz_PanDian.Add(o_PanDian, ref Count)) //新增的盘点ID
                 {
-                    o_PanDian.ID_盘点 = Count;
+                    o_PanDian.盘点ID = Count;
                 }
                 else
                 {
@@ -135,7 +135,7 @@ namespace Stock
 
                 // The busy check needs the new ID, so it runs after the count row is already
                 // added; a busy result returns null with that row kept.
-                if (!Global.系统繁忙检查(Parameters.My_System.BusyState_功能.简易盘点操作, o_PanDian.ID_盘点))
+                if (!Global.系统繁忙检查(Parameters.My_System.BusyState_功能.简易盘点操作, o_PanDian.盘点ID))
                 {
                     System.Windows.Forms.MessageBox.Show("系统繁忙，请稍后再试！");
 
@@ -173,10 +173,10 @@ namespace Stock
             }
 
             o_PanDianPi = new o_PanDianPi();
-            o_PanDianPi.ID_仓库 = ID_仓库;
-            o_PanDianPi.ID_盘点 = ID_盘点;
-            o_PanDianPi.说明 = "";
-            o_PanDianPi.日期 = DateTime.Now;
+            o_PanDianPi.仓库ID = ID_仓库;
+            o_PanDianPi.盘点ID = ID_盘点;
+            o_PanDianPi.备注 = "";
+            o_PanDianPi.开始时间 = DateTime.Now;
 
             string Msg = biz_PanDianPi.Add(o_PanDianPi, _区分供应商, _区分批号);
 
@@ -238,7 +238,7 @@ namespace Stock
                 if (_oCurrentPanDian != null)
                 {
                     //盘点进行检查盘点批的记录
-                    set_当前盘点批(_oCurrentPanDian.ID_盘点, o_Lib.仓库ID);
+                    set_当前盘点批(_oCurrentPanDian.盘点ID, o_Lib.仓库ID);
                 }
             }
         }
@@ -247,7 +247,7 @@ namespace Stock
         {
             // Status 4 locks the counted quantity, shows only difference rows and hides stock
             // correction.
-            if (_oCurrentPanDianPi.盘点状态 == 4)
+            if (_oCurrentPanDianPi.盘点进度 == 4)
             {
                 dgv_Main.Columns[Global._FieldAlias_实盘数量].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
                 dgv_Main.Columns[Global._FieldAlias_实盘数量].ReadOnly = true;
@@ -277,7 +277,7 @@ namespace Stock
             // edits of the warehouse being left are written against its own batch.
             Save_盘点商品列表(null); //先保存刚修改并离开这个仓库的商品数据
             _oCurrentLib = (Parameters.o_Lib)biz_Lib.FindByID(Global._TabItem_Lib + tab_Libs.SelectedTab.Tag.ToString());
-            _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.ID_盘点, _oCurrentLib.仓库ID);
+            _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.盘点ID, _oCurrentLib.仓库ID);
 
             Refresh_盘点商品列表();
             set_简易盘点批状态();

@@ -27,7 +27,7 @@ namespace Stock
 
             // A non-empty result lists the bad rows. The correction is refused before any voucher
             // is built.
-            string p = Parameters.KuCun.盘点.Check_PanDianDetail(_oCurrentPanDianPi.ID);
+            string p = Parameters.KuCun.盘点.Check_PanDianDetail(_oCurrentPanDianPi.盘点批ID);
             if (p != "")
             {
                 o.Close();
@@ -37,7 +37,7 @@ namespace Stock
             }
 
             tree_Goods.SelectedNode = tree_Goods.Nodes[0];
-            os_PanDianDetail u = os_PanDianDetail.GetByWhere("批ID=" + _oCurrentPanDianPi.ID.ToString());
+            os_PanDianDetail u = os_PanDianDetail.GetByWhere("批ID=" + _oCurrentPanDianPi.盘点批ID.ToString());
             if (u == null || u.objs.Length == 0)
             {
                 if (o != null) o.Dispose();
@@ -85,24 +85,24 @@ namespace Stock
                 if (o != null) o.SetProgress(u.objs.Length, x);
                 // Lines with no difference create no entries, but they still advance the progress
                 // bar.
-                if (detail.DiffQty == 0) continue;
+                if (detail.差异数量 == 0) continue;
 
                 // Any line whose goods or stock rows are missing stops the whole correction before
                 // anything is saved, so no partial voucher is written.
-                o_Goods _oGoods = o_Goods.GetByID(detail.GoodsID.ToString());
+                o_Goods _oGoods = o_Goods.GetByID(detail.商品ID.ToString());
                 if (_oGoods == null)
                 {
                     if (o != null) o.Dispose();
-                    MessageBox.Show("商品ID：" + detail.GoodsID.ToString() + " 不存在！");
+                    MessageBox.Show("商品ID：" + detail.商品ID.ToString() + " 不存在！");
                     return;
                 }
 
                 // The lookup narrows by supplier and by batch only when those distinctions are
                 // switched on. The batch value has its quotes doubled before it is placed in the
                 // SQL text.
-                string where = "商品ID=" + detail.GoodsID.ToString() + " and 仓库ID=" + _oCurrentLib.仓库ID;
-                where += _区分供应商 == 1 ? " and 供应商ID=" + detail.SupplierID : "";
-                where += _区分批号 == 1 ? " and 批号='" + SqlText(detail.Batch) + "'" : "";
+                string where = "商品ID=" + detail.商品ID.ToString() + " and 仓库ID=" + _oCurrentLib.仓库ID;
+                where += _区分供应商 == 1 ? " and 供应商ID=" + detail.供应商ID : "";
+                where += _区分批号 == 1 ? " and 批号='" + SqlText(detail.批号) + "'" : "";
                 os_NowLib oNowLib = os_NowLib.GetByWhere(where);
                 if (oNowLib == null || oNowLib.objs == null || oNowLib.objs.Length < 1)
                 {
@@ -112,7 +112,7 @@ namespace Stock
                     return;
                 }
 
-                decimal DeveQty = detail.DiffQty;
+                decimal DeveQty = detail.差异数量;
                 decimal dRate = _oGoods.换算率;
 
                 // A surplus goes entirely onto the first matching stock row, using that row's
@@ -121,7 +121,7 @@ namespace Stock
                 {
                     o_NowLib nowLib = oNowLib.objs[0];
                     o_Soldalix_In zhangru = new o_Soldalix_In();
-                    zhangru._str_商品ID = detail.GoodsID;
+                    zhangru._str_商品ID = detail.商品ID;
                     zhangru.时间 = DateTime.Now;
                     zhangru.数量 = DeveQty;
                     // The secondary quantity is set only when secondary units are switched on and
@@ -147,7 +147,7 @@ namespace Stock
                         if (nowLib.数量 >= -DeveQty)
                         {
                             o_Soldalix_In zhangchu = new o_Soldalix_In();
-                            zhangchu._str_商品ID = detail.GoodsID;
+                            zhangchu._str_商品ID = detail.商品ID;
                             zhangchu.时间 = DateTime.Now;
                             zhangchu.数量 = DeveQty;
                             if (Frame.global_Set.Is_启用副单位 == "1" && dRate != 0)
@@ -165,7 +165,7 @@ namespace Stock
                         if (nowLib.数量 == 0) continue;
 
                         o_Soldalix_In soldalix = new o_Soldalix_In();
-                        soldalix._str_商品ID = detail.GoodsID;
+                        soldalix._str_商品ID = detail.商品ID;
                         soldalix.时间 = DateTime.Now;
                         soldalix.数量 = -nowLib.Qty;
                         if (Frame.global_Set.Is_启用副单位 == "1" && dRate != 0)
@@ -227,7 +227,7 @@ namespace Stock
 
             // Status 4 marks the batch as corrected. It is set only after both vouchers have been
             // saved and audited.
-            _oCurrentPanDianPi._int_状态 = 4;
+            _oCurrentPanDianPi.盘点进度 = 4;
             if (!_oCurrentPanDianPi.Update())
             {
                 message = "更新盘点批状态失败！";
@@ -239,7 +239,7 @@ namespace Stock
             if (!string.IsNullOrEmpty(_oCurrentPanDianPi._str_盘点单号))
             {
                 _oCurrentPanDian._dt_修正时间 = DateTime.Now;
-                _oCurrentPanDian._int_状态 = 1;
+                _oCurrentPanDian.盘点结束 = 1;
                 if (!_oCurrentPanDian.Update())
                 {
                     message = "更新盘点单失败！";
