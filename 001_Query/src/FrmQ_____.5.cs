@@ -26,16 +26,10 @@ namespace Query
 
             if (Frame.global_Set.Is_启用副单位 != "1")
             {
-                Common.DataGridViewUnit.EnableOnce(this.dgv_明细, Parameters.p_Text_Tip.purchase_管理采购);
-                Common.DataGridViewUnit.EnableOnce(this.dgv_明细, Parameters.p_Text_Tip.Query_擦门);
-                Common.DataGridViewUnit.EnableOnce(this.dgv_全部明细, Parameters.p_Text_Tip.Query_全部明细);
-                Common.DataGridViewUnit.EnableOnce(this.dgv_全部明细, Parameters.p_Text_Tip.Purchase_全部采购);
             }
 
             if (!Frame.global_Set.Is_启用有效期)
             {
-                Common.DataGridViewUnit.EnableOnce(this.dgv_明细, Parameters.p_Text_Tip.Query_门擦);
-                Common.DataGridViewUnit.EnableOnce(this.dgv_全部明细, Parameters.p_Text_Tip.Query_全部明细_有效期);
             }
 
             _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
@@ -53,7 +47,7 @@ namespace Query
 
         private void FrmQ_销售查询_Shown(object sender, EventArgs e)
         {
-            Common.DataGridViewUnit.InitializeDataGridView(dgvToolButton_销售明细);
+            dgvToolButton_销售明细.Read_RegSetting();
             this.myInit();
         }
 
@@ -70,18 +64,12 @@ namespace Query
 
             if (!_IsHave_进价利润查看权)
             {
-                Common.DataGridViewUnit.EnableOnce(this.dgv_票, Parameters.p_Text_Tip.Piao_管理销售单);
-                Common.DataGridViewUnit.EnableOnce(this.dgv_票, Parameters.p_Text_Tip.Query_删除明细);
-                Common.DataGridViewUnit.EnableOnce(this.dgv_票, Parameters.p_Text_Tip.Query_结算明细);
-                Common.DataGridViewUnit.EnableOnce(this.dgv_全部明细, Parameters.p_Text_Tip.Purchase_agent);
-                Common.DataGridViewUnit.EnableOnce(this.dgv_全部明细, Parameters.p_Text_Tip.Piao_管理触摸屏);
-                Common.DataGridViewUnit.EnableOnce(this.dgv_全部明细, Parameters.p_Text_Tip.Query_明细进价);
             }
 
             string functionName = base.FunctionName.Trim();
             if (functionName != "")
             {
-                _flowType = Common.OtherUnit.BizTypeToFlowType(functionName);
+                _flowType = int.Parse(functionName);
             }
 
             Show_分组查询(_flowType);
@@ -94,17 +82,17 @@ namespace Query
             this.panel_网络版.Visible = !Frame.global_Set.isAccessDatabase;
 
             DateTime endValue = Convert.ToDateTime(DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59");
-            this.dtp_日期_采购明细.EndValue = endValue;
-            this.dtp_日期1.EndValue = endValue;
+            this.dtp_日期_采购明细._EndDate = endValue;
+            this.dtp_日期1._EndDate = endValue;
             DateTime beginValue = DateTime.Today;
-            this.dtp_日期_采购明细.BeginValue = beginValue;
-            this.dtp_日期1.BeginValue = beginValue;
+            this.dtp_日期_采购明细._BeginDate = beginValue;
+            this.dtp_日期1._BeginDate = beginValue;
 
             this.RefreshData_Piao();
             this.RefreshData_AllMingXi();
 
-            Common.DataGridViewUnit.EnableOnce((Control)this.Query_销售单);
-            Common.DataGridViewUnit.EnableOnce((Control)this.Query_销售明细);
+            this.Query_销售单.refresh_Dgv所有列();
+            this.Query_销售明细.refresh_Dgv所有列();
         }
 
 
@@ -113,13 +101,13 @@ namespace Query
         #region 分组查询
         private string getPiaoCond()
         {
-            string text = " and datetime>='" + this.dtp_日期1.BeginValue.ToString("yyyy-MM-dd HH:mm:ss") + "' and datetime<='" + this.dtp_日期1.EndValue.ToString("yyyy-MM-dd HH:mm:ss") + "'";
+            string text = " 日期>='" + this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd HH:mm:ss") + "' and 日期<='" + this.dtp_日期1._EndDate.ToString("yyyy-MM-dd HH:mm:ss") + "'";
 
             if (this.chk_顾客.Checked)
             {
                 if (this.txt_顾客.Text.Trim() != "")
                 {
-                    text = text + " and basFCompany=" + this._oCustomer.FID.ToString();
+                    text = text + " and 顾客ID=" + this._oCustomer.顾客ID.ToString();
                 }
             }
             if (this.txt_拼音码.Text.Trim() != "")
@@ -164,7 +152,7 @@ namespace Query
                     break;
             }
 
-            text = text + " and " + this.Query_销售单.SearchConditionStr;
+            text = text + " and " + this.Query_销售单.getWhere();
 
             if (this.cb_票状态.SelectedValue != null)
             {
@@ -179,7 +167,7 @@ namespace Query
 
         private string getPiaoCond_日期()
         {
-            string text = " and basBillDate>='" + this.dtp_日期1.BeginValue.ToString("yyyy-MM-dd HH:mm:ss") + "' and basBillDate<='" + this.dtp_日期1.EndValue.ToString("yyyy-MM-dd HH:mm:ss") + "'";
+            string text = " and basBillDate>='" + this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd HH:mm:ss") + "' and basBillDate<='" + this.dtp_日期1._EndDate.ToString("yyyy-MM-dd HH:mm:ss") + "'";
 
             return text;
         }
@@ -191,13 +179,13 @@ namespace Query
 
         private string getMingXiCond()
         {
-            string text = " and datetime>='" + this.dtp_日期_采购明细.BeginValue.ToString("yyyy-MM-dd HH:mm:ss") + "' and datetime<='" + this.dtp_日期_采购明细.EndValue.ToString("yyyy-MM-dd HH:mm:ss") + "'";
+            string text = " where 日期>='" + this.dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd HH:mm:ss") + "' and 日期<='" + this.dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd HH:mm:ss") + "'";
 
             if (this.chk_顾客_采购明细.Checked)
             {
                 if (this.txt_顾客_采购明细.Text.Trim() != "")
                 {
-                    text = text + " and basFCompany=" + this._oCustomer.FID.ToString();
+                    text = text + " and 顾客ID=" + this._oCustomer.顾客ID.ToString();
                 }
             }
             if (this.txt_拼音码_销售明细.Text.Trim() != "")
@@ -238,7 +226,7 @@ namespace Query
                 }
             }
 
-            text = text + " and " + this.Query_销售明细.SearchConditionStr;
+            text = text + " and " + this.Query_销售明细.getWhere();
 
             if (this.cb_票明细状态.SelectedValue != null)
             {

@@ -14,7 +14,7 @@ namespace Query
         void RefreshData_Piao()
         {
             db_Piao_Out dbLocal = new db_Piao_Out();
-            DataSet dataSet = (DataSet)dbLocal.getPiao(this.getPiaoCond());
+            DataSet dataSet = (DataSet)dbLocal.SelectPiaoInfoByCond(this.getPiaoCond());
             if (dataSet != null)
             {
                 this.dgv_票.DataSource = dataSet.Tables[0];
@@ -23,23 +23,23 @@ namespace Query
                 // from the summary text.
                 if (this.dgv_票.Columns["运费"].Visible)
                 {
-                    this.txt_票合计.Text = this.txt_票合计.Text + "   运费:" + this.dgv_票.getDecimalSum("运费", "").ToString();
+                    this.txt_票合计.Text = this.txt_票合计.Text + "   运费:" + CommFun.GetSumFrom_Dgv(this.dgv_票, "运费", "").ToString();
                 }
                 if (this.dgv_票.Columns["总数量"].Visible)
                 {
-                    this.txt_票合计.Text = this.txt_票合计.Text + "   总数量:" + this.dgv_票.getDecimalSum("总数量", "").ToString("f2") + " ";
+                    this.txt_票合计.Text = this.txt_票合计.Text + "   总数量:" + CommFun.GetSumFrom_Dgv(this.dgv_票, "总数量", "").ToString("f2") + " ";
                 }
                 if (this.dgv_票.Columns["总价"].Visible)
                 {
-                    this.txt_票合计.Text = this.txt_票合计.Text + "  商品金额:" + this.dgv_票.getDecimalSum("总价", "").ToString("f2") + " ";
+                    this.txt_票合计.Text = this.txt_票合计.Text + "  商品金额:" + CommFun.GetSumFrom_Dgv(this.dgv_票, "总价", "").ToString("f2") + " ";
                 }
                 if (this.dgv_票.Columns["进价金额"].Visible)
                 {
-                    this.txt_票合计.Text = this.txt_票合计.Text + "  进价金额:" + this.dgv_票.getDecimalSum("进价金额", "").ToString("f2") + " ";
+                    this.txt_票合计.Text = this.txt_票合计.Text + "  进价金额:" + CommFun.GetSumFrom_Dgv(this.dgv_票, "进价金额", "").ToString("f2") + " ";
                 }
                 if (this.dgv_票.Columns["折扣前金额"].Visible)
                 {
-                    this.txt_票合计.Text = this.txt_票合计.Text + "   折扣前金额:" + this.dgv_票.getDecimalSum("折扣前金额", "").ToString("f2") + " ";
+                    this.txt_票合计.Text = this.txt_票合计.Text + "   折扣前金额:" + CommFun.GetSumFrom_Dgv(this.dgv_票, "折扣前金额", "").ToString("f2") + " ";
                 }
                 // Profit and allocation totals are added only for users with the cost and profit
                 // right, even when their columns are visible.
@@ -47,15 +47,15 @@ namespace Query
                 {
                     if (this.dgv_票.Columns["利润"].Visible)
                     {
-                        this.txt_票合计.Text = this.txt_票合计.Text + "  利润:" + this.dgv_票.getDecimalSum("利润", "").ToString("f2") + " ";
+                        this.txt_票合计.Text = this.txt_票合计.Text + "  利润:" + CommFun.GetSumFrom_Dgv(this.dgv_票, "利润", "").ToString("f2") + " ";
                     }
                     if (this.dgv_票.Columns["分摊办事处"].Visible)
                     {
-                        this.txt_票合计.Text = this.txt_票合计.Text + "  分摊办事处:" + this.dgv_票.getDecimalSum("分摊办事处", "").ToString("f2") + " ";
+                        this.txt_票合计.Text = this.txt_票合计.Text + "  分摊办事处:" + CommFun.GetSumFrom_Dgv(this.dgv_票, "分摊办事处", "").ToString("f2") + " ";
                     }
                     if (this.dgv_票.Columns["分摊业务员"].Visible)
                     {
-                        this.txt_票合计.Text = this.txt_票合计.Text + "  分摊业务员:" + this.dgv_票.getDecimalSum("分摊业务员", "").ToString("f2") + " ";
+                        this.txt_票合计.Text = this.txt_票合计.Text + "  分摊业务员:" + CommFun.GetSumFrom_Dgv(this.dgv_票, "分摊业务员", "").ToString("f2") + " ";
                     }
                 }
             }
@@ -70,11 +70,11 @@ namespace Query
             // The '@' separates conditions and the end date is left without its closing quote, so
             // whatever consumes xData must supply it; only dates are passed, so the export covers
             // whole days.
-            string cond = "单据类型='票销'@日期>='" + this.dtp_日期1.datStratTime.ToString("yyyy-MM-dd") + "'@日期<='" + this.dtp_日期1.datEndTime.ToString("yyyy-MM-dd");
-            this.dgvToolButton_销售单.xData = cond;
+            string cond = "单据类型='票销'@日期>='" + this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd") + "'@日期<='" + this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
+            this.dgvToolButton_销售单.TheHeaderText = cond;
             // Set after the summary text is complete, so the tool button receives the same totals
             // the user sees.
-            this.dgvToolButton_销售单.xSumText = this.txt_票合计.Text;
+            this.dgvToolButton_销售单.TheEndText = this.txt_票合计.Text;
         }
         void RefreshData_MingXi()
         {
@@ -88,7 +88,7 @@ namespace Query
             db_Soldalix_Out dbLocal = new db_Soldalix_Out();
             // The detail query is keyed by the 票ID of the bound DataRowView of the current invoice
             // row.
-            DataSet dataSet = (DataSet)dbLocal.getSoldalix(((DataRowView)this.dgv_票.CurrentRow.DataBoundItem).Row["票ID"].ToString());
+            DataSet dataSet = (DataSet)dbLocal.SelectSoldalixInfoByPiaoID(((DataRowView)this.dgv_票.CurrentRow.DataBoundItem).Row["销售票ID"].ToString());
             if (dataSet == null)
             {
                 this.dgv_明细.DataSource = null;
@@ -99,18 +99,18 @@ namespace Query
         void RefreshData_AllMingXi()
         {
             db_Piao_Out dbLocal = new db_Piao_Out();
-            DataSet dataSet = (DataSet)dbLocal.getMingXi(this.getMingXiCond());
+            DataSet dataSet = (DataSet)dbLocal.selectPiaoSoldalixByCond(this.getMingXiCond());
             if (dataSet != null)
             {
                 this.dgv_全部明细.DataSource = dataSet.Tables[0];
                 this.txt_明细合计.Text = string.Concat("行数:", (object)this.dgv_全部明细.RowCount, "  ");
                 if (this.dgv_全部明细.Columns["数量"].Visible)
                 {
-                    this.txt_明细合计.Text = this.txt_明细合计.Text + "  数量:" + this.dgv_全部明细.getDecimalSum("数量", "").ToString("f2");
+                    this.txt_明细合计.Text = this.txt_明细合计.Text + "  数量:" + CommFun.GetSumFrom_Dgv(this.dgv_全部明细, "数量", "").ToString("f2");
                 }
                 if (this.dgv_全部明细.Columns["金额"].Visible)
                 {
-                    this.txt_明细合计.Text = this.txt_明细合计.Text + "  销售金额:" + this.dgv_全部明细.getDecimalSum("金额", "").ToString("f2");
+                    this.txt_明细合计.Text = this.txt_明细合计.Text + "  销售金额:" + CommFun.GetSumFrom_Dgv(this.dgv_全部明细, "金额", "").ToString("f2");
                 }
                 // The secondary quantity total is shown only when the global setting enables
                 // secondary units.
@@ -118,7 +118,7 @@ namespace Query
                 {
                     if (this.dgv_全部明细.Columns["副数量"].Visible)
                     {
-                        this.txt_明细合计.Text = this.txt_明细合计.Text + "  副数量:" + this.dgv_全部明细.getDecimalSum("副数量", "").ToString("f2");
+                        this.txt_明细合计.Text = this.txt_明细合计.Text + "  副数量:" + CommFun.GetSumFrom_Dgv(this.dgv_全部明细, "副数量", "").ToString("f2");
                     }
                 }
                 if (this._IsHave_进价利润查看权)
@@ -127,11 +127,11 @@ namespace Query
                     {
                         // The line break puts the profit and cost totals on a second line of the
                         // summary.
-                        this.txt_明细合计.Text = this.txt_明细合计.Text + "\r\n 利润:" + this.dgv_全部明细.getDecimalSum("利润", "").ToString("f2") + " ";
+                        this.txt_明细合计.Text = this.txt_明细合计.Text + "\r\n 利润:" + CommFun.GetSumFrom_Dgv(this.dgv_全部明细, "利润", "").ToString("f2") + " ";
                     }
                     if (this.dgv_全部明细.Columns["进价金额"].Visible)
                     {
-                        this.txt_明细合计.Text = this.txt_明细合计.Text + "   进价金额:" + this.dgv_全部明细.getDecimalSum("进价金额", "").ToString("f2") + " ";
+                        this.txt_明细合计.Text = this.txt_明细合计.Text + "   进价金额:" + CommFun.GetSumFrom_Dgv(this.dgv_全部明细, "进价金额", "").ToString("f2") + " ";
                     }
                 }
             }
@@ -141,9 +141,9 @@ namespace Query
                 this.txt_明细合计.Text = "";
             }
             // Uses the line-item tab's own date picker, not the invoice tab's range.
-            string cond = "单据类型='票销'@日期>='" + this.dtp_日期_采购明细.datStratTime.ToString("yyyy-MM-dd") + "'@日期<='" + this.dtp_日期_采购明细.datEndTime.ToString("yyyy-MM-dd");
-            this.dgvToolButton_销售明细.xData = cond;
-            this.dgvToolButton_销售明细.xSumText = this.txt_明细合计.Text;
+            string cond = "单据类型='票销'@日期>='" + this.dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd") + "'@日期<='" + this.dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd");
+            this.dgvToolButton_销售明细.TheHeaderText = cond;
+            this.dgvToolButton_销售明细.TheEndText = this.txt_明细合计.Text;
         }
 
         private void btn_供应商_Click(object sender, EventArgs e)
@@ -157,7 +157,7 @@ namespace Query
             if (frmD_ChooseCustomer.oCustomer != null)
             {
                 this._oCustomer = frmD_ChooseCustomer.oCustomer;
-                this.txt_顾客.Text = this._oCustomer.著名商号;
+                this.txt_顾客.Text = this._oCustomer.顾客名称;
             }
         }
 
@@ -182,7 +182,7 @@ namespace Query
             if (frmD_ChooseCustomer.oCustomer != null)
             {
                 this._oCustomer = frmD_ChooseCustomer.oCustomer;
-                this.txt_顾客_采购明细.Text = this._oCustomer.著名商号;
+                this.txt_顾客_采购明细.Text = this._oCustomer.顾客名称;
             }
         }
         /// <summary>

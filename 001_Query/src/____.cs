@@ -16,7 +16,7 @@ namespace Query
             if (dgv_全部明细.RowCount < 1) { return; }
             if (dgv_全部明细.CurrentRow == null) { return; }
             Common.FrmD_QuerySerial _FrmD_QuerySerial = new Common.FrmD_QuerySerial();
-            _FrmD_QuerySerial._str_序列号 = (dgv_全部明细.CurrentRow.Cells[_FS.i_明细_明_序列号]).Value.ToString();
+            _FrmD_QuerySerial._str_序列号 = (dgv_全部明细.CurrentRow.Cells["序列号"]).Value.ToString();
             _FrmD_QuerySerial.ShowDialog();
         }
         #region 商品缩略图
@@ -32,8 +32,8 @@ namespace Query
             }
             // With no current row an empty code is passed, so the thumbnail window is still shown
             // rather than skipped.
-            _FrmD_商品图片.getIndex(dgv_全部明细.CurrentRow == null ? "" : (dgv_全部明细.CurrentRow.Cells[_FS.i_明细_明_商品编码]).Value.ToString());
-            _FrmD_商品图片.Show(true);
+            _FrmD_商品图片.Show_图片(dgv_全部明细.CurrentRow == null ? "" : (dgv_全部明细.CurrentRow.Cells["商品ID"]).Value.ToString());
+            _FrmD_商品图片.Show();
             // Focus goes back to this form so the grid keeps keyboard input after the owned window
             // appears.
             this.Focus();
@@ -60,11 +60,11 @@ namespace Query
             {
                 return;
             }
-            string _PiaoPH = (dgv_票.CurrentRow.Cells[_FS.i_票_票_票据编号])
+            string _PiaoPH = (dgv_票.CurrentRow.Cells["销售票ID"])
                 .Value.ToString();
             // The first argument is a fixed identifier string passed alongside the receipt number;
             // the rating handler calls the one-argument overload instead.
-            Parameters.o_Piao_Out _SelectedPiao = ManagePiaoLogic.LoadSelectPiaoOut("97f85ae00095415394915ade5b011033", _PiaoPH);
+            Parameters.o_Piao_Out _SelectedPiao = biz_Piao_Out.Query_oByID(_PiaoPH);
             if (_SelectedPiao == null)
             {
                 MessageBox.Show("从服务器获得的票据信息为空，无法打印", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -79,7 +79,7 @@ namespace Query
             {
                 return;
             }
-            Parameters.o_Piao_Out _SelectedPiao = Query.myLogic.ManagePiaoLogic.LoadSelectPiaoOut((dgv_票.CurrentRow.Cells[_FS.i_票_票_票据编号]).Value.ToString());
+            Parameters.o_Piao_Out _SelectedPiao = biz_Piao_Out.Query_oByID((dgv_票.CurrentRow.Cells["销售票ID"]).Value.ToString());
             if (_SelectedPiao == null)
             {
                 MessageBox.Show("未能获取票据信息！");
@@ -87,7 +87,7 @@ namespace Query
             }
             Frm_InputDialog _Frm = new Frm_InputDialog();
             _Frm.CaptionText = "请为此次服务评价，不超过40字。";
-            _Frm.returnText = _SelectedPiao.顾客评价;
+            _Frm.returnText = _SelectedPiao.评价;
             if (_Frm.ShowDialog() == DialogResult.Cancel) { return; }
             string _VipYJ = _Frm.returnText;
             // Input over 40 characters is cut, not rejected; for example 55 characters keep the
@@ -96,8 +96,8 @@ namespace Query
             {
                 _VipYJ = _VipYJ.Substring(0, 40);
             }
-            _SelectedPiao.顾客评价 = _VipYJ;
-            if (!ManagePiaoLogic.UpdatePiao(_SelectedPiao, "顾客评价"))
+            _SelectedPiao.评价 = _VipYJ;
+            if (!biz_Piao_Out.Modify(_SelectedPiao, "评价"))
             {
                 MessageBox.Show("评价保存失败！");
             }
