@@ -65,5 +65,21 @@ namespace Enterprise.Tests
                 Assert.Equal(",利息,房租,工资", frm._ColumnNames);
             }
         }
+            [Fact]
+        public void SalesQuery_lists_the_bills_of_the_date_range()
+        {
+            int today = 0, old = 0;
+            Assert.True(Parameters.biz_Piao_Out.Add(new Parameters.o_Piao_Out { 日期 = DateTime.Today.AddHours(9), 票号 = "T1" }, ref today));
+            Assert.True(Parameters.biz_Piao_Out.Add(new Parameters.o_Piao_Out { 日期 = DateTime.Today.AddDays(-10), 票号 = "T2" }, ref old));
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_销售查询 frm = new Query.FrmQ_销售查询())
+            {
+                frm.Execute(null, new Frame.ControlParameters { Caption = "", FunctionName = "" });
+                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_票", true)[0];
+                Assert.Equal(1, dgv.RowCount);
+                Assert.Equal(today.ToString(), dgv.Rows[0].Cells["销售票ID"].Value.ToString());
+                frm.Close();
+            }
+        }
     }
 }
