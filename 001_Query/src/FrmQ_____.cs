@@ -44,7 +44,7 @@ namespace Query
 				dgv_全部明细.Columns.Remove("Col_596");
 				dgv_票.Columns.Remove("Col_11524");
 			}
-			dgvToolButton_采购明细.LoadColumnSetting();
+			dgvToolButton_采购明细.Read_RegSetting();
 			myInit();
 		}
 
@@ -66,41 +66,41 @@ namespace Query
 			dgv_票.AutoGenerateColumns = false;
 			dgv_明细.AutoGenerateColumns = false;
 			dgv_全部明细.AutoGenerateColumns = false;
-			dtp_日期_采购单.StartDate = dtp_日期_采购明细.StartDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00");
-			dtp_日期_采购单.EndDate = dtp_日期_采购明细.EndDate = DateTime.Now;
+			dtp_日期_采购单._BeginDate = dtp_日期_采购明细._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00");
+			dtp_日期_采购单._EndDate = dtp_日期_采购明细._EndDate = DateTime.Now;
 			RefreshData_Piao();
 			RefreshData_AllMingXi();
-			Query_采购单.Init();
-			Query_采购明细.Init();
+			Query_采购单.refresh_Dgv所有列();
+			Query_采购明细.refresh_Dgv所有列();
 		}
 
 		private void RefreshData_Piao()
 		{
 			db_Piao_In db_Piao_In = new db_Piao_In();
-			DataSet obj = (DataSet)db_Piao_In.GetData(getPiaoCond());
+			DataSet obj = (DataSet)db_Piao_In.SelectPiaoInfoByCond(getPiaoCond());
 			if (obj != null)
 			{
 				dgv_票.DataSource = obj.Tables[0];
 				txt_票合计.Text = "Text_8402" + dgv_票.RowCount.ToString() + "Text_12584";
 				if (dgv_票.Columns.Contains("Col_11494") && dgv_票.Columns["Col_11494"].Visible)
 				{
-					txt_票合计.Text = txt_票合计.Text + "采购开单:" + CommForm.GetColumnSum(dgv_票, "Col_11494", "").ToString();
+					txt_票合计.Text = txt_票合计.Text + "采购开单:" + CommFun.GetSumFrom_Dgv(dgv_票, "Col_11494", "").ToString();
 				}
 				if (dgv_票.Columns.Contains("Col_11524") && dgv_票.Columns["Col_11524"].Visible)
 				{
-					txt_票合计.Text = txt_票合计.Text + "零售开单:" + CommForm.GetColumnSum(dgv_票, "Col_11524", "").ToString("0.00") + " 付款:";
+					txt_票合计.Text = txt_票合计.Text + "零售开单:" + CommFun.GetSumFrom_Dgv(dgv_票, "Col_11524", "").ToString("0.00") + " 付款:";
 				}
 				if (dgv_票.Columns.Contains("Col_11580") && dgv_票.Columns["Col_11580"].Visible)
 				{
-					txt_票合计.Text = txt_票合计.Text + "Text_12630" + CommForm.GetColumnSum(dgv_票, "Col_11580", "").ToString("0.00") + " 付款:";
+					txt_票合计.Text = txt_票合计.Text + "Text_12630" + CommFun.GetSumFrom_Dgv(dgv_票, "Col_11580", "").ToString("0.00") + " 付款:";
 				}
 				if (dgv_票.Columns.Contains("Col_11562") && dgv_票.Columns["Col_11562"].Visible)
 				{
-					txt_票合计.Text = txt_票合计.Text + "车销开单(预订单):" + CommForm.GetColumnSum(dgv_票, "Col_11562", "").ToString("0.00") + " 订金:";
+					txt_票合计.Text = txt_票合计.Text + "车销开单(预订单):" + CommFun.GetSumFrom_Dgv(dgv_票, "Col_11562", "").ToString("0.00") + " 订金:";
 				}
 				if (dgv_票.Columns.Contains("Col_11544") && dgv_票.Columns["Col_11544"].Visible)
 				{
-					txt_票合计.Text = txt_票合计.Text + "零售/赠送金额:" + CommForm.GetColumnSum(dgv_票, "Col_11544", "").ToString("0.00") + " 付款:";
+					txt_票合计.Text = txt_票合计.Text + "零售/赠送金额:" + CommFun.GetSumFrom_Dgv(dgv_票, "Col_11544", "").ToString("0.00") + " 付款:";
 				}
 			}
 			else
@@ -109,9 +109,9 @@ namespace Query
 				dgv_明细.DataSource = null;
 				txt_票合计.Text = "";
 			}
-			string title = "Text_8490" + dtp_日期_采购单.StartDate.ToString("yyyy-MM-dd") + "Text_8498" + dtp_日期_采购单.EndDate.ToString("yyyy-MM-dd");
-			dgvToolButton_采购查询.SubTitle = title;
-			dgvToolButton_采购查询.FootText = txt_票合计.Text;
+			string title = "Text_8490" + dtp_日期_采购单._BeginDate.ToString("yyyy-MM-dd") + "Text_8498" + dtp_日期_采购单._EndDate.ToString("yyyy-MM-dd");
+			dgvToolButton_采购查询.TheHeaderText = title;
+			dgvToolButton_采购查询.TheEndText = txt_票合计.Text;
 		}
 
 		private string getPiaoCond()
@@ -119,25 +119,25 @@ namespace Query
 			string access;
 			string[] array = new string[5];
 			array[0] = "Text_12678";
-			array[1] = dtp_日期_采购单.StartDate.ToString("yyyy-MM-dd");
+			array[1] = dtp_日期_采购单._BeginDate.ToString("yyyy-MM-dd");
 			array[2] = " 23:59:59";
-			array[3] = dtp_日期_采购单.EndDate.ToString("yyyy-MM-dd");
+			array[3] = dtp_日期_采购单._EndDate.ToString("yyyy-MM-dd");
 			array[4] = "'";
 			access = string.Concat(array);
 			if (chk_供应商.Checked && txt_供应商.Text.Trim() != "")
 			{
-				access = access + " and RefID=" + _oSupplier_采购单.ID.ToString();
+				access = access + " and RefID=" + _oSupplier_采购单.供应商ID.ToString();
 			}
 			if (txt_拼音码.Text.Trim() != "")
 			{
-				access = access + CommForm.GetPinYinCond(txt_拼音码.Text, "Text_8724");
+				access = access + " and " + "Text_8724" + " like '" + txt_拼音码.Text.Replace("'", "''") + "%'";
 			}
 			if (cb_仓库.Text.Trim() != "<全部>")
 			{
 				access = access + " and 库房ID=" + Convert.ToString(cb_仓库.SelectedValue);
 			}
 			access = access + AddCond();
-			access = access + " and 单据状态=" + Query_采购单.GetCondition();
+			access = access + " and 单据状态=" + Query_采购单.getWhere();
 			if (cb_票状态.SelectedItem != null && cb_票状态.SelectedItem.ToString() != "全部")
 			{
 				access = access + " and 单据日期 between '" + cb_票状态.SelectedItem.ToString() + "' and '";

@@ -121,6 +121,7 @@ namespace Query
             this.dgv_票.Name = "dgv_票";
             this.dgv_票.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_票.ReadOnly = true;
+            this.dgv_票.AllowUserToAddRows = false;
             this.dgv_票.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.tabPanel_票.Controls.Add(this.dgv_票);
             // 
@@ -193,6 +194,7 @@ namespace Query
             this.dgv_明细.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.dgv_明细.Height = 150;
             this.dgv_明细.ReadOnly = true;
+            this.dgv_明细.AllowUserToAddRows = false;
             this.tabPanel_票.Controls.Add(this.dgv_明细);
             // 
             // txt_票合计
@@ -326,6 +328,7 @@ namespace Query
             this.dgv_全部明细.Name = "dgv_全部明细";
             this.dgv_全部明细.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_全部明细.ReadOnly = true;
+            this.dgv_全部明细.AllowUserToAddRows = false;
             this.dgv_全部明细.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.tabPanel_明细.Controls.Add(this.dgv_全部明细);
             // 

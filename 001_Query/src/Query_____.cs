@@ -20,15 +20,15 @@ namespace Query
             // by calendar day only; a range of 2024-03-01 to 2024-03-05 yields "入库式 Between
             // '2024-03-01' AND '2024-03-05'".
             str[0] = "入库式 Between '";
-            str[1] = dtp_日期_采购明细.StartDate.ToString("yyyy-MM-dd");
+            str[1] = dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd");
             str[2] = "' AND '";
-            str[3] = dtp_日期_采购明细.EndDate.ToString("yyyy-MM-dd");
+            str[3] = dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd");
             str[4] = "'";
             cond = string.Concat(str);
             // The supplier filter applies only when the box is ticked and a name is shown; the ID
             // comes from the supplier last chosen in the chooser, not from the typed text.
             if (cb_供应商_采购明细.Checked && txt_供应商_采购明细.Text != "")
-                cond += " AND pi.Supplier_ID=" + _oSupplier_采购明细.Supplier_ID.ToString();
+                cond += " AND pi.Supplier_ID=" + _oSupplier_采购明细.供应商ID.ToString();
             if (txt_拼音码明细.Text != "")
                 cond += " AND pi.PinYinShort like '" + txt_拼音码明细.Text.Replace("'", "''") + "%'";
             // The placeholder text means no warehouse is chosen, so no storage filter is added.
@@ -39,7 +39,7 @@ namespace Query
             // this runs; the query events call getValue_分组名称 first for that reason.
             cond += AddCond();
 
-            cond += " " + Query_采购明细.Get_Cond();
+            cond += " " + Query_采购明细.getWhere();
             // A selected value of -1 means all invoice states; any other value is put straight
             // inside IN (...), so it may hold a comma-separated list of states.
             if (cb_明细票状态.SelectedValue != null && cb_明细票状态.SelectedValue.ToString() != "-1")
@@ -58,7 +58,7 @@ namespace Query
             {
               // Line items are loaded for the receipt in the current row of the receipt grid; with
               // no current row the detail grid is cleared.
-              ds = f.SelectDataSet(new db_Soldalix_In(), dgv_票.CurrentRow.Cells["Piao_ID"].Value.ToString());
+              ds = new db_Soldalix_In().SelectSoldalixInfoByPiaoID(dgv_票.CurrentRow.Cells["入库票ID"].Value.ToString());
             }
             if (ds == null)
             {
@@ -73,7 +73,7 @@ namespace Query
             #region "查询全部明细到全部明细表"
             DataSet ds = null;
             string cond = "";
-            ds = f.SelectDataSet(new db_Piao_In(), getMingXiCond());
+            ds = new db_Piao_In().selectPiaoSoldalixByCond_无票状态(getMingXiCond());
             if (ds == null)
             {
                 dgv_全部明细.DataSource = null;
@@ -86,22 +86,22 @@ namespace Query
                 // Each total is added only when its column exists and is visible, so hidden
                 // columns never show up in the summary text.
                 if (dgv_全部明细.Columns.Contains("入库式") && dgv_全部明细.Columns["入库式"].Visible)
-                    txt_明细合计.Text = txt_明细合计.Text + "  数量：" + f.ColumnSum(dgv_全部明细, "入库式", "").ToString("#####0.00");
+                    txt_明细合计.Text = txt_明细合计.Text + "  数量：" + CommFun.GetSumFrom_Dgv(dgv_全部明细, "入库式", "").ToString("#####0.00");
                 if (dgv_全部明细.Columns.Contains("重量") && dgv_全部明细.Columns["重量"].Visible)
-                    txt_明细合计.Text = txt_明细合计.Text + "  重量：" + f.ColumnSum(dgv_全部明细, "重量", "").ToString("#####0.00");
+                    txt_明细合计.Text = txt_明细合计.Text + "  重量：" + CommFun.GetSumFrom_Dgv(dgv_全部明细, "重量", "").ToString("#####0.00");
                 // The secondary-quantity total also needs the secondary-unit setting to be "1".
                 if (global_Set.Is_启用副单位 == "1" && dgv_全部明细.Columns.Contains("副数量") && dgv_全部明细.Columns["副数量"].Visible)
-                    txt_明细合计.Text = txt_明细合计.Text + "  副数量：" + f.ColumnSum(dgv_全部明细, "副数量", "").ToString("#####0.00");
+                    txt_明细合计.Text = txt_明细合计.Text + "  副数量：" + CommFun.GetSumFrom_Dgv(dgv_全部明细, "副数量", "").ToString("#####0.00");
             }
             // This print title has no closing quote, unlike the filter built in getMingXiCond.
             cond = "入库式 Between '"
-                        + dtp_日期_采购明细.StartDate.ToString("yyyy-MM-dd")
+                        + dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd")
                         + "' AND '"
-                        + dtp_日期_采购明细.EndDate.ToString("yyyy-MM-dd");
-            dgvToolButton_采购明细.PrintTitle = cond;
+                        + dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd");
+            dgvToolButton_采购明细.TheHeaderText = cond;
             // The status bar shows the same text as the total box, including the empty text when
             // the query returned nothing.
-            dgvToolButton_采购明细.SetRecordStatBar(txt_明细合计.Text);
+            dgvToolButton_采购明细.TheEndText = txt_明细合计.Text;
             #endregion
         }
 
@@ -115,7 +115,7 @@ namespace Query
             if(frm.oSupplier!=null)
             {
                 _oSupplier_采购单 = frm.oSupplier;
-                txt_供应商.Text = _oSupplier_采购单.Supplier_Name;
+                txt_供应商.Text = _oSupplier_采购单.名称;
             }
         }
 
@@ -132,7 +132,7 @@ namespace Query
             if( frm.oSupplier != null)
             {
                 _oSupplier_采购明细 = frm.oSupplier;
-                txt_供应商_采购明细.Text = _oSupplier_采购明细.Supplier_Name;
+                txt_供应商_采购明细.Text = _oSupplier_采购明细.名称;
             }
         }
 
