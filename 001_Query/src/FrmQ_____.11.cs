@@ -63,15 +63,15 @@ namespace Query
                 this.cb_票状态_调库明细.Visible = this.cb_票状态.Visible = this.lb_票状态_调库明细.Visible = this.lb_票状态.Visible = false;
             }
             
-            this.dtp_日期_调库单.From = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            this.dtp_日期_调库单.To = DateTime.Now;
-            this.dtp_日期_调库明细.From = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            this.dtp_日期_调库明细.To = DateTime.Now;
+            this.dtp_日期_调库单._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            this.dtp_日期_调库单._EndDate = DateTime.Now;
+            this.dtp_日期_调库明细._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            this.dtp_日期_调库明细._EndDate = DateTime.Now;
             
             this.RefreshData_Piao();
             this.RefreshData_AllMingXi();
-            this.Query_调库单.Init();
-            this.Query_调库明细.Init();
+            this.Query_调库单.refresh_Dgv所有列();
+            this.Query_调库明细.refresh_Dgv所有列();
         }
         
         /// <summary>
@@ -83,9 +83,9 @@ namespace Query
             string cond = "";
             string[] arr_cnd = new string[5];
             arr_cnd[0] = "日期 >= #";
-            arr_cnd[1] = this.dtp_日期_调库单.From.ToString("yyyy-MM-dd");
+            arr_cnd[1] = this.dtp_日期_调库单._BeginDate.ToString("yyyy-MM-dd");
             arr_cnd[2] = "# and 日期 <= #";
-            arr_cnd[3] = this.dtp_日期_调库单.To.ToString("yyyy-MM-dd");
+            arr_cnd[3] = this.dtp_日期_调库单._EndDate.ToString("yyyy-MM-dd");
             arr_cnd[4] = "#";
             cond = string.Concat(arr_cnd);
             
@@ -114,7 +114,7 @@ namespace Query
             {
                 cond = cond + " and [tmp_仓库表_到仓库].[仓库编号] =" + this.cb_到仓库.SelectedValue.ToString();
             }
-            cond = cond + " " + this.Query_调库单.批发调库_GetQueryCond();
+            cond = cond + " " + "and " + this.Query_调库单.getWhere();
             return cond;
         }
         
@@ -125,7 +125,7 @@ namespace Query
         private void RefreshData_Piao()
         {
             Parameters.db_Piao_To calculate = new Parameters.db_Piao_To();
-            DataSet ds = calculate.Calculate(this.getPiaoCond());
+            DataSet ds = calculate.SelectPiaoInfoByCond(this.getPiaoCond());
             if (ds == null)
             {
                 this.dgv_票.DataSource = null;
@@ -135,15 +135,15 @@ namespace Query
             else
             {
                 this.dgv_票.DataSource = ds.Tables[0];
-                this.txt_票合计.Text = "数量:" + this.dgv_票.RowCount.ToString() + " 金额:" + this.dgv_票.GetColumnSum("合计", "").ToString();
+                this.txt_票合计.Text = "数量:" + this.dgv_票.RowCount.ToString() + " 金额:" + CommFun.GetSumFrom_Dgv(this.dgv_票, "合计", "").ToString();
                 if (this._IsHave_进价利润查看权)
                 {
-                    this.txt_票合计.Text = this.txt_票合计.Text + " 毛利:" + this.dgv_票.GetColumnSum("毛利", "").ToString("N2") + "";
+                    this.txt_票合计.Text = this.txt_票合计.Text + " 毛利:" + CommFun.GetSumFrom_Dgv(this.dgv_票, "毛利", "").ToString("N2") + "";
                 }
             }
-            string _cond = "从:" + this.dtp_日期_调库单.From.ToString("yyyy-MM-dd") + " 到:" + this.dtp_日期_调库单.To.ToString("yyyy-MM-dd");
-            this.dgvToolButton_调库单.BtCond = _cond;
-            this.dgvToolButton_调库单.BtTotal = this.txt_票合计.Text;
+            string _cond = "从:" + this.dtp_日期_调库单._BeginDate.ToString("yyyy-MM-dd") + " 到:" + this.dtp_日期_调库单._EndDate.ToString("yyyy-MM-dd");
+            this.dgvToolButton_调库单.TheHeaderText = _cond;
+            this.dgvToolButton_调库单.TheEndText = this.txt_票合计.Text;
         }
         
         /// <summary>
@@ -155,9 +155,9 @@ namespace Query
             string cond = "";
             string[] arr_cnd = new string[5];
             arr_cnd[0] = "日期 >= #";
-            arr_cnd[1] = this.dtp_日期_调库明细.From.ToString("yyyy-MM-dd");
+            arr_cnd[1] = this.dtp_日期_调库明细._BeginDate.ToString("yyyy-MM-dd");
             arr_cnd[2] = "# and 日期 <= #";
-            arr_cnd[3] = this.dtp_日期_调库明细.To.ToString("yyyy-MM-dd");
+            arr_cnd[3] = this.dtp_日期_调库明细._EndDate.ToString("yyyy-MM-dd");
             arr_cnd[4] = "#";
             cond = string.Concat(arr_cnd);
             
@@ -190,7 +190,7 @@ namespace Query
             {
                 cond = cond + " and (" + this.txt_拼音码_明细.Text.Trim() + ")";
             }
-            cond = cond + " " + this.Query_调库明细.批发调库_GetQueryCond();
+            cond = cond + " " + "and " + this.Query_调库明细.getWhere();
             return cond;
         }
         
@@ -208,7 +208,7 @@ namespace Query
             
             // 明细信息查询
             Parameters.db_Soldalix_To calculate = new Parameters.db_Soldalix_To();
-            DataSet ds = calculate.Calculate(this.dgv_票.CurrentRow.Cells["调库单Id"].Value.ToString());
+            DataSet ds = calculate.SelectSoldalixInfoByPiaoID(this.dgv_票.CurrentRow.Cells["调库单Id"].Value.ToString());
             if (ds == null)
             {
                 this.dgv_明细.DataSource = null;

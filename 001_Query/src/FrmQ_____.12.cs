@@ -21,7 +21,7 @@ namespace Query
             db_Piao_To piao = new db_Piao_To();
             // The conditions object comes from getMingXiCond, so every filter on the detail tab is
             // read at the moment the query runs.
-            DataSet set = (DataSet) wjOIb74uYZ3960xaQ3ry(piao, this.getMingXiCond());
+            DataSet set = piao.selectPiaoSoldalixByCond(this.getMingXiCond());
             // A null result from the query clears both the grid and the summary text, so stale
             // lines and totals from an earlier range never stay on screen.
             if (set != null)
@@ -29,19 +29,19 @@ namespace Query
                 this.dgv_全部明细.DataSource = set.Tables[0];
                 // The summary line is built from the rows actually bound to the grid, so the count
                 // and totals always match what the user sees rather than the raw query result.
-                this.txt_明细合计.Text = (string) GetString(8992) + this.dgv_全部明细.Rows.Count + (string) GetString(60052) + this.dgv_全部明细.getColumnTotal((string) GetString(528), "").ToString((string) GetString(4366)) + (string) GetString(188);
+                this.txt_明细合计.Text = (string) GetString(8992) + this.dgv_全部明细.Rows.Count + (string) GetString(60052) + CommFun.GetSumFrom_Dgv(this.dgv_全部明细, (string) GetString(528), "").ToString((string) GetString(4366)) + (string) GetString(188);
                 // The secondary-unit total is appended only when the global setting enables
                 // secondary units; otherwise that column's sum is left out of the summary
                 // entirely.
                 if (Frame.global_Set.Is_启用副单位 == (string) GetString(12578))
                 {
-                    this.txt_明细合计.Text = this.txt_明细合计.Text + (string) GetString(26136) + this.dgv_全部明细.getColumnTotal((string) GetString(11868), "").ToString((string) GetString(536));
+                    this.txt_明细合计.Text = this.txt_明细合计.Text + (string) GetString(26136) + CommFun.GetSumFrom_Dgv(this.dgv_全部明细, (string) GetString(11868), "").ToString((string) GetString(536));
                 }
                 // The cost total is appended only for users who hold the purchase-price and profit
                 // viewing permission, so cost figures never reach the summary text without it.
                 if (this._IsHave_进价利润查看权)
                 {
-                    this.txt_明细合计.Text = this.txt_明细合计.Text + (string) GetString(60076) + this.dgv_全部明细.getColumnTotal((string) GetString(46980), "").ToString((string) GetString(604)) + (string) GetString(188);
+                    this.txt_明细合计.Text = this.txt_明细合计.Text + (string) GetString(60076) + CommFun.GetSumFrom_Dgv(this.dgv_全部明细, (string) GetString(46980), "").ToString((string) GetString(604)) + (string) GetString(188);
                 }
             }
             else
@@ -52,7 +52,7 @@ namespace Query
             // The header text for export and print is built from the detail tab's own start and
             // end pickers, so it reflects the range chosen there and not the one on the
             // transfer-bill tab.
-            string strHaving = (string) GetString(8490) + this.dtp_日期_调库明细.DtpStart.Value.ToString((string) GetString(382)) + (string) GetString(8498) + this.dtp_日期_调库明细.DtpEnd.Value.ToString((string) GetString(382));
+            string strHaving = (string) GetString(8490) + this.dtp_日期_调库明细._BeginDate.ToString((string) GetString(382)) + (string) GetString(8498) + this.dtp_日期_调库明细._EndDate.ToString((string) GetString(382));
             this.dgvToolButton_调库明细.TheHeaderText = strHaving;
             // The end text is copied from the bill tab's total box, not from the detail summary
             // just built above.
@@ -74,7 +74,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object e, bool i)
         {
-            ((FrmBaseFrame) e).Dispose(i);
+            ((FrmQ_调库查询) e).Dispose(i);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -505,12 +505,12 @@ namespace Query
         {
             // Each warehouse checkbox enables or disables its matching combo box, and the
             // warehouse filter applies only while the box is ticked.
-            Public.Setcb(this.cb_到仓库, this.chk_到仓库.Checked);
+            this.cb_到仓库.Enabled = this.chk_到仓库.Checked;
         }
 
         private void chk_从仓库_CheckedChanged(object sender, EventArgs e)
         {
-            Public.Setcb(this.cb_从仓库, this.chk_从仓库.Checked);
+            this.cb_从仓库.Enabled = this.chk_从仓库.Checked;
         }
 
         /// <summary>
@@ -519,12 +519,12 @@ namespace Query
         /// </summary>
         private void chk_从仓库_调库明细_CheckedChanged(object sender, EventArgs e)
         {
-            Public.Setcb(this.cb_从仓库_调库明细, this.chk_从仓库_调库明细.Checked);
+            this.cb_从仓库_调库明细.Enabled = this.chk_从仓库_调库明细.Checked;
         }
 
         private void chk_到仓库_调库明细_CheckedChanged(object sender, EventArgs e)
         {
-            Public.Setcb(this.cb_到仓库_调库明细, this.chk_到仓库_调库明细.Checked);
+            this.cb_到仓库_调库明细.Enabled = this.chk_到仓库_调库明细.Checked;
         }
 
         private void txt_拼音码_明细_TextChanged(object sender, EventArgs e)

@@ -59,7 +59,7 @@ namespace Query
 
         internal static object FilterSpecialChars(object text)
         {
-            return Common.CommonBiz.To_过滤特殊字符((string)text);
+            return Frame.My_数据转换.To_过滤特殊字符((string)text);
         }
 
         internal static DialogResult ShowDialogOf(object form)

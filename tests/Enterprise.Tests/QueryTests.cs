@@ -81,5 +81,20 @@ namespace Enterprise.Tests
                 frm.Close();
             }
         }
+            [Fact]
+        public void TransferQuery_lists_the_transfer_bills_with_their_warehouses()
+        {
+            Assert.True(Parameters.biz_Piao_To.Add(new Parameters.o_Piao_To { 从仓库ID = 1, 到仓库ID = 1, 日期 = DateTime.Today, 时间 = DateTime.Now, 票号 = "D1", 调库金额 = 12.5m }));
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_调库查询 frm = new Query.FrmQ_调库查询())
+            {
+                frm.Show();
+                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_票", true)[0];
+                Assert.Equal(1, dgv.RowCount);
+                Assert.Equal("D1", dgv.Rows[0].Cells["票号_票"].Value);
+                Assert.Equal("总仓库", dgv.Rows[0].Cells["出库_票"].Value);
+                frm.Close();
+            }
+        }
     }
 }
