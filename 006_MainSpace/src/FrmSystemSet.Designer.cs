@@ -265,7 +265,7 @@ namespace MainSpace
             this.btn_Ok.Text = "确定";
             this.btn_Cancel.Text = "取消";
             this.cb_成本核算方式.Items.AddRange(System.Enum.GetNames(typeof(Frame.Type_成本核算)));
-            this.cb_重复检测.Items.AddRange(new object[] { "写入时就检测重复", "写入库时审核才重复", "不检测重复" });
+            this.cb_重复检测.Items.AddRange(new object[] { "", "写入库时审核才重复", "不检测重复" });
             this.cb_积分小数位数.Items.AddRange(new object[] { "0", "1", "2" });
             Place(this.panel_No精简版1, this.cb_成本核算方式, this.chk_启用供应商区分库存, this.chk_允许销售产生负库存);
             this.panel_No精简版1.Height = 30 * 2 + 10;

@@ -229,9 +229,9 @@ namespace MainSpace
             chk_强制刷卡选顾客.Checked = global_Set.Is_强制刷卡选顾客;
 
             // Only the root of the stored backup path is shown, so "D:\Backup\Shop" appears as
-            // "D:\". A path with no root gives an empty box, which leaves the backup-path box
-            // unchecked.
-            txt_备份路径.Text = Path.GetPathRoot(global_Set.DB_备份路径);
+            // "D:\". No path or a path with no root gives an empty box, which leaves the
+            // backup-path box unchecked.
+            txt_备份路径.Text = global_Set.DB_备份路径 == "" ? "" : Path.GetPathRoot(global_Set.DB_备份路径);
             chk_数据库备份路径.Checked = txt_备份路径.Text != string.Empty;
 
             txt_CompanyName.Text = global_Set.printCompanyName;
