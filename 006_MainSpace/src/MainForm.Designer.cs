@@ -598,6 +598,8 @@ namespace MainSpace
             this.Controls.Add(this.panelEx2);
             this.Controls.Add(this.bar_Status);
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.IsMdiContainer = true;
+            this.KeyPreview = true;
             this.MainMenuStrip = this.m_MainMenu;
             this.Name = "MainForm";
             this.Text = "主界面";
