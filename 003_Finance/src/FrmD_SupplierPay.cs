@@ -42,7 +42,7 @@ namespace Finance
 
             // Only operators with this right may change the payment date. Otherwise it stays at
             // the current time set above.
-            dtp_日期.Enabled = Parameters.biz_Right.os_NowOperatorRights.Is_HaveRight("财务管理", "修改付款日期");
+            dtp_日期.Enabled = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "修改付款日期");
 
             txt_金额.Text = txt_欠款额.Text = _JinE_总应付金额.ToString("F2");
 
@@ -135,7 +135,7 @@ namespace Finance
             }
 
             stru_付款信息.备注 = txt_备注.Text;
-            stru_付款信息.财务记录类型 = Parameters.enumFinanceRec.应付收货款;
+            stru_付款信息.财务记录类型 = Parameters.enumFinanceRec.供应商_应付;
             stru_付款信息.付款方式 = cb_付款方式.Text;
             stru_付款信息.付款人 = txt_付款人.Text;
             stru_付款信息.顾客或供应商 = _oSupplier.ToString();

@@ -417,15 +417,21 @@ namespace Frame
 
         /// <summary>
         /// The T-SQL forms the program's SQL uses that SQLite lacks: getdate(), len(), datediff(),
-        /// convert(), table hints (nolock) and the N prefix of text literals.
+        /// convert(), table hints (nolock), the dbo schema and the N prefix of text literals.
         /// </summary>
         static string SqlLite_TSql函数转换(string sql)
         {
+            // getdate()-7 is a date seven days back, not a number.
+            sql = Regex.Replace(sql, @"\bgetdate\s*\(\s*\)\s*([-+])\s*(\d+)\b", "datetime('now','localtime','$1$2 days')", RegexOptions.IgnoreCase);
+
             sql = Regex.Replace(sql, @"\bgetdate\s*\(\s*\)", "datetime('now','localtime')", RegexOptions.IgnoreCase);
 
             sql = Regex.Replace(sql, @"\blen\s*\(", "length(", RegexOptions.IgnoreCase);
 
-            sql = Regex.Replace(sql, @"\s*\bwith\s*\(\s*nolock\s*\)|\s*\(\s*nolock\s*\)", "", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\s*\bwith\s*\(\s*(nolock|readuncommitted|repeatableread)\s*\)|\s*\(\s*nolock\s*\)", "", RegexOptions.IgnoreCase);
+
+            // SQLite has no schemas: dbo.Table and [dbo].[Table] are Table and [Table].
+            sql = Regex.Replace(sql, @"(?<![\w\.])(?:dbo|\[dbo\])\.", "", RegexOptions.IgnoreCase);
 
             sql = Regex.Replace(sql, @"(?<=[\s,(=<>+]|^)N'", "'");
 

@@ -1,14 +1,11 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Frame.用户控件;
 using Common;
 using Frame;
 using DevComponents.DotNetBar;
 using System.Runtime.CompilerServices;
 using Frame.MyControls;
-using Stock.Library;
-using Stock.Library.Things;
 using Parameters;
 using Parameters.My_System;
 using DataQuery;
@@ -370,6 +367,12 @@ namespace Stock
             _is_直接调单_关闭动画 = true;
             _is_直接新单_关闭动画 = false;
 
+        }
+
+        // hidden string: read from the obfuscator's string table
+        private static string GetString(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
 
     }

@@ -115,6 +115,138 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void CustomerTypes_window_saves_an_added_type()
+        {
+            using (TempDb db = new TempDb())
+            {
+                using (ItemsSetting.Frm_CustomerType frm = new ItemsSetting.Frm_CustomerType())
+                {
+                    frm.Show();
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    dgv.Rows.Add(null, "批发客户", "0.9", "");
+                    frm.AcceptButton.PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+                Parameters.o_CustomerType t = Parameters.biz_CustomerType.Query_oByCond("类型名称='批发客户'");
+                Assert.NotNull(t);
+                Assert.Equal(0.9m, t.折扣);
+            }
+        }
+
+        [Fact]
+        public void DatabaseUpdate_shows_the_stored_and_the_program_version()
+        {
+            using (TempDb db = new TempDb())
+            {
+                string oldVer = Frame.global_Set.sSoftVersion;
+                Frame.global_Set.sSoftVersion = "3.5.2";
+                try
+                {
+                    using (ItemsSetting.Frm_DatabaseUpdate frm = new ItemsSetting.Frm_DatabaseUpdate())
+                    {
+                        frm.Show();
+                        Assert.Equal("1.0", frm.Controls.Find("txt_当前版本", true)[0].Text);
+                        Assert.Equal("3.5", frm.Controls.Find("txt_目标版本", true)[0].Text);
+                    }
+                }
+                finally
+                {
+                    Frame.global_Set.sSoftVersion = oldVer;
+                }
+            }
+        }
+
+        [Fact]
+        public void SalePrices_batch_price_raises_the_ticked_rows_by_the_given_share()
+        {
+            using (TempDb db = new TempDb())
+            using (ItemsSetting.Frm_售价管理 frm = new ItemsSetting.Frm_售价管理())
+            {
+                frm.Show();
+                DataTable dt = new DataTable();
+                dt.Columns.Add("商品ID", typeof(int));
+                dt.Columns.Add("选择", typeof(bool));
+                dt.Columns.Add("售价", typeof(decimal));
+                dt.Columns.Add("是否修改", typeof(string));
+                dt.Rows.Add(1, true, 10m, "0");
+                dt.Rows.Add(2, false, 20m, "0");
+                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_售价", true)[0];
+                dgv.DataSource = dt;
+
+                // The batch-price dialog gets 10 (percent) on the sale price; the closing message
+                // box is answered.
+                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f is ItemsSetting.FrmD_批量设置价格)
+                        {
+                            f.Controls.Find("txt_浮动比例", true)[0].Text = "10";
+                            ((Button)f.AcceptButton).PerformClick();
+                            break;
+                        }
+                        if (f.Modal && f.GetType().Name == "MessageBoxForm")
+                        {
+                            f.DialogResult = DialogResult.OK;
+                            break;
+                        }
+                    }
+                };
+                t.Start();
+                ((Button)frm.Controls.Find("btn_批量调整价格", true)[0]).PerformClick();
+                t.Dispose();
+
+                Assert.Equal(11m, Convert.ToDecimal(dgv.Rows[0].Cells["售价"].Value));
+                Assert.Equal(20m, Convert.ToDecimal(dgv.Rows[1].Cells["售价"].Value));
+            }
+        }
+
+        [Fact]
+        public void SalePrices_batch_discount_sets_the_member_discount_of_the_ticked_rows()
+        {
+            using (TempDb db = new TempDb())
+            using (ItemsSetting.Frm_售价管理 frm = new ItemsSetting.Frm_售价管理())
+            {
+                frm.Show();
+                DataTable dt = new DataTable();
+                dt.Columns.Add("商品ID", typeof(int));
+                dt.Columns.Add("选择", typeof(bool));
+                dt.Columns.Add("会员折扣", typeof(decimal));
+                dt.Columns.Add("是否修改", typeof(string));
+                dt.Rows.Add(1, true, 1m, "0");
+                dt.Rows.Add(2, false, 1m, "0");
+                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_售价", true)[0];
+                dgv.DataSource = dt;
+
+                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f is ItemsSetting.FrmD_批量设置折扣)
+                        {
+                            f.Controls.Find("txt_浮动比例", true)[0].Text = "0.85";
+                            ((Button)f.AcceptButton).PerformClick();
+                            break;
+                        }
+                        if (f.Modal && f.GetType().Name == "MessageBoxForm")
+                        {
+                            f.DialogResult = DialogResult.OK;
+                            break;
+                        }
+                    }
+                };
+                t.Start();
+                ((Button)frm.Controls.Find("btn_批量调整折扣", true)[0]).PerformClick();
+                t.Dispose();
+
+                Assert.Equal(0.85m, Convert.ToDecimal(dgv.Rows[0].Cells["会员折扣"].Value));
+                Assert.Equal(1m, Convert.ToDecimal(dgv.Rows[1].Cells["会员折扣"].Value));
+            }
+        }
+
+        [Fact]
         public void SendMessage_sends_an_sms_through_the_gateway()
         {
             Frame.global_Set.qydm_短信群发 = "person:shop1";

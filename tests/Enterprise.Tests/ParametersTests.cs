@@ -15,13 +15,15 @@ namespace Enterprise.Tests
     /// </summary>
     public class ParametersTests : IDisposable
     {
-        readonly string dir, oldPath, oldDb, oldLog;
+        readonly string dir, oldPath, oldDb, oldLog, oldCost;
 
         public ParametersTests()
         {
             oldPath = global_Set.AppStartPath;
             oldDb = global_Set.sIniDataBase;
             oldLog = global_Set.save_log_Path;
+            oldCost = global_Set.str_成本核算;
+            global_Set.str_成本核算 = Type_成本核算.移动加权平均法.ToString();
             dir = Path.Combine(Path.GetTempPath(), "pt_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir + "/Log");
             global_Set.AppStartPath = dir;
@@ -46,6 +48,7 @@ namespace Enterprise.Tests
             global_Set.AppStartPath = oldPath;
             global_Set.sIniDataBase = oldDb;
             global_Set.save_log_Path = oldLog;
+            global_Set.str_成本核算 = oldCost;
             SQLiteConnection.ClearAllPools();
             try { Directory.Delete(dir, true); } catch { }
         }
@@ -136,6 +139,47 @@ namespace Enterprise.Tests
             Assert.Equal(7m, Stock(g));
             Assert.NotEqual("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = -8, 进价 = 2 }, keep, false));
             Assert.Equal(7m, Stock(g));
+        }
+            [Fact]
+        public void SalesOut_Audit_LowersStockAndMarksBill()
+        {
+            int g = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "钢笔", 单位 = "支", 库存总金额 = 20 }, ref g));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            int c = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "零售顾客", 是否默认顾客 = 1 }, ref c));
+            var bill = new o_Piao_Out { 顾客ID = c, 仓库ID = 1, 销售方式 = "销售出库", 票状态 = "已销售", 票号 = "XS1", 品种数 = 1,
+                日期 = DateTime.Today, 时间 = DateTime.Now, 销售金额 = 15, 收款额 = 15 };
+            int b = 0;
+            Assert.True(biz_Piao_Out.Add(bill, ref b));
+            Assert.True(biz_Soldalix_Out.Add(new o_Soldalix_Out { 销售票ID = b, 序号 = 1, 商品ID = g, 仓库ID = 1, 数量 = 3, 卖价 = 5,
+                销售金额 = 15, 进价 = 2, 成本金额 = 6, 时间 = DateTime.Now }));
+            var pay = new Parameters.XiaoShou.stru_销售收款参数集 { Int_票ID = b, 顾客ID = c, 日期 = DateTime.Today, S收款人 = "admin",
+                deci_收款额 = 15, stru_收款方式 = new Parameters.XiaoShou.stru_销售一种收款信息[0] };
+            Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay));
+            Assert.Equal(7m, Stock(g));
+            var audited = biz_Piao_Out.Query_oByID(b.ToString());
+            Assert.Equal("已审核", audited.票状态);
+            Assert.Equal(6m, audited.成本金额);
+        }
+            [Fact]
+        public void PurchaseIn_Audit_RaisesStock()
+        {
+            int g = AddGoods("橡皮");
+            int sup = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "二号供应商" }, ref sup));
+            int b = 0;
+            Assert.True(biz_Piao_In.Add(new o_Piao_In { 供应商ID = sup, 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "UU", 票号 = "CG1",
+                品种数 = 1, 入库金额 = 20, 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            Assert.True(biz_Soldalix_In.Add(new o_Soldalix_In { 入库票ID = b, 序号 = 1, 商品ID = g, 数量 = 10, 进价 = 2, 金额 = 20,
+                帐供应商ID = sup, 时间 = DateTime.Now }));
+            var pay = new stru_付款参数集 { 顾客或供应商ID = sup, 日期 = DateTime.Today, 付款方式 = "现金" };
+            var ret = Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(b.ToString(), pay, Enum_库存初始化方式.普通入库);
+            Assert.Equal("", ret.strMsg);
+            Assert.Equal(10m, Stock(g));
+            Assert.Equal("U4", biz_Piao_In.Query_oByID(b.ToString()).票状态);
+            Assert.Equal(20m, biz_Supplier.Query_oByID(sup.ToString()).应付额);
         }
     }
 }

@@ -388,8 +388,8 @@ namespace Frame.Database
                     if (global_Set.isAccessDatabase)//单机版
                     {
                         erow = dbCommandBase.ExecuteNonQuery();
-                        // This runs as a second command on the same open connection, so @@identity
-                        // still refers to the insert just executed. Closing the connection between
+                        // This runs as a second command on the same open connection, so the last
+                        // identity still refers to the insert just executed. Closing the connection between
                         // the two commands would lose it.
                         dbCommandBase.CommandText = LastIdSql();
                         AutoID = System.Convert.ToInt32(dbCommandBase.ExecuteScalar());
@@ -968,9 +968,9 @@ namespace Frame.Database
                 object rObj = dbCommandBase.ExecuteScalar();
                 if (rObj != null && rObj.GetType() != typeof(DBNull))
                 {
-                    // This is a direct unbox, so it needs a DateTime scalar. Any other type goes
-                    // to the catch.
-                    uiValue = (DateTime)rObj;
+                    // A DateTime scalar is unboxed; SQLite keeps dates as text, which is read as a
+                    // date. Any other type goes to the catch.
+                    uiValue = rObj is string ? DateTime.Parse((string)rObj) : (DateTime)rObj;
                 }
             }
             catch (Exception exp)
