@@ -92,5 +92,19 @@ namespace Enterprise.Tests
                 Assert.False(f.Visible);
             }
         }
+
+        /// <summary>
+        /// The login's own check accepts the schema's operator with its empty password, and after a
+        /// password change (as Frm_ChangePassword saves it) only the new one.
+        /// </summary>
+        [Fact]
+        public void ChangePassword_ChangesWhatLoginAccepts()
+        {
+            Assert.Equal("", MainSpace.FrmLogin.Check_登录("admin", ""));
+            Assert.Equal("1", global_Set.sNowOperatorID);
+            Assert.True(biz_Operator.ChangePassword("1", "abc"));
+            Assert.NotEqual("", MainSpace.FrmLogin.Check_登录("admin", ""));
+            Assert.Equal("", MainSpace.FrmLogin.Check_登录("admin", "abc"));
+        }
     }
 }
