@@ -115,6 +115,48 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ImportSuppliers_saves_the_rows_of_the_read_sheet()
+        {
+            using (TempDb db = new TempDb())
+            {
+                DataTable sheet = new DataTable();
+                foreach (string c in new[] { "供应商分类", "名称", "拼音码", "地址", "联系人", "联系电话", "期初应付额", "期初预付额", "已停用", "供应商备注", "账号", "税号", "联系电话2" })
+                    sheet.Columns.Add(c);
+                sheet.Rows.Add("", "甲公司", "", "北京", "王", "010-1", "100", "", "否", "", "", "", "");
+                sheet.Rows.Add("", "乙公司", "YGS", "上海", "李", "021-2", "", "20", "是", "", "", "", "");
+                string file = Path.GetTempFileName();
+                try
+                {
+                    using (ItemsSetting.Frm_LoadExcel_供应商资料 frm = new ItemsSetting.Frm_LoadExcel_供应商资料())
+                    using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                    {
+                        frm.Show();
+                        // The sheet itself is read through OleDb's Jet/ACE provider, which this
+                        // machine lacks; the table it reads is handed to the window instead.
+                        typeof(ItemsSetting.Frm_LoadExcel_供应商资料).GetField("_dt_XmlDataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, sheet);
+                        frm.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
+                        ComboBox cb = (ComboBox)frm.Controls.Find("cb_ExcelWorkSheet", true)[0];
+                        cb.Items.Add(" ");
+                        cb.SelectedIndex = 0;
+                        ((Button)frm.Controls.Find("btn_下一步", true)[0]).PerformClick();
+                        ((Button)frm.Controls.Find("btn_导入数据", true)[0]).PerformClick();
+                    }
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
+
+                Parameters.o_Supplier b = Parameters.biz_Supplier.Query_oByCond(" where 名称='乙公司'");
+                Assert.NotNull(b);
+                Assert.Equal("YGS", b.拼音码);
+                Assert.Equal(20m, b.期初预付额);
+                Assert.Equal(1, b.已停用);
+                Assert.Equal(100m, Parameters.biz_Supplier.Query_oByCond(" where 名称='甲公司'").期初应付额);
+            }
+        }
+
+        [Fact]
         public void CustomerTypes_window_saves_an_added_type()
         {
             using (TempDb db = new TempDb())
