@@ -690,7 +690,7 @@ namespace Common
                 return false;
             }
             // Single quotes are doubled so the name stays inside the SQL string literal.
-            string strCond = "名称='" + this.txt_名称.Text.Trim().Replace("'", "''") + "'";
+            string strCond = " and 名称='" + this.txt_名称.Text.Trim().Replace("'", "''") + "'";
             if (this._strOperatorType == "修 改")
             {
                 // In edit mode the record's own row is excluded, so keeping its name is not

@@ -163,5 +163,54 @@ namespace Enterprise.Tests
             Assert.Equal("01", saved.分类编号);
             Assert.Equal(2.50m, saved.零售价);
         }
+
+        [Fact]
+        public void SupplierEditor_InputANewSupplier_WritesItsRow()
+        {
+            Assert.True(biz_Finance_ZiChan.Add(new o_Finance_ZiChan { 名称 = "现金", 资产类别 = "资产", 图片编号 = "现金" }));
+            using (var frm = new FrmD_InputSupplier())
+            {
+                frm._strOperatorType = "Input";
+                frm.Show();
+                Field<Control>(frm, "txt_名称").Text = "华光文具厂";
+                Field<Control>(frm, "txt_联系人").Text = "李四";
+                Click(frm, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            var os = biz_Supplier.Query_osByCond(" where 名称='华光文具厂'");
+            Assert.NotNull(os);
+            Assert.Equal("李四", os.objs[0].联系人);
+        }
+
+        [Fact]
+        public void EmployeeEditor_AddingAnEmployee_WritesTheRow()
+        {
+            using (var frm = new FrmD_InputEmployee())
+            {
+                frm._strOperatorType = strOperateType.add;
+                frm.Show();
+                Field<Control>(frm, "txt_姓名").Text = "王五";
+                Click(frm, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            var os = biz_Employee.Query_osByCond(" where 姓名='王五'");
+            Assert.Single(os.objs);
+        }
+
+        [Fact]
+        public void AssetEditor_NewPaymentAccount_WritesItsRow()
+        {
+            using (var frm = new FrmD_InputZiChan())
+            {
+                frm._strOperatorType = "新 增";
+                frm.Show();
+                Field<Control>(frm, "txt_名称").Text = "备用金";
+                Click(frm, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            var os = biz_Finance_ZiChan.Query_osByCond(" and 名称='备用金'");
+            Assert.NotNull(os);
+            Assert.Equal("资产", os.objs[0].资产类别);
+        }
     }
 }
