@@ -40,9 +40,9 @@ namespace Common
 				// rather than count as zero.
 				deci_统计数量 = DataType.decimal_from_obj(ds.Tables[0].Rows[0]["数量"]);
 			}
-            // Which comparison runs depends on the global costing mode: 进销价核算 compares quantity
-            // only, 库存核算 compares quantity and amount, and any other mode always returns true.
-            if (global_Set.str_成本核算 == Type_成本核算.进销价核算.ToString())
+            // Which comparison runs depends on the global costing mode: 个别计价法 compares quantity
+            // only, 移动加权平均法 compares quantity and amount, and any other mode always returns true.
+            if (global_Set.str_成本核算 == Type_成本核算.个别计价法.ToString())
             {
                 //明显有误，求得的数量与库存不一致
                 if (deci_统计数量 != deci_库存数量)
@@ -50,7 +50,7 @@ namespace Common
                     return false;
                 }
             }
-            else if (global_Set.str_成本核算 == Type_成本核算.库存核算.ToString())
+            else if (global_Set.str_成本核算 == Type_成本核算.移动加权平均法.ToString())
             {
                 //库存核算下需要重新计算 //周二 2021-10-26
                 if (ds != null)

@@ -212,5 +212,14 @@ namespace Enterprise.Tests
             Assert.NotNull(os);
             Assert.Equal("资产", os.objs[0].资产类别);
         }
+
+        [Fact]
+        public void DataCheck_SupplierPayable_MatchesOpeningPlusRecords_OtherwiseFlagsIt()
+        {
+            decimal total = 0;
+            Assert.True(CheckData.Check_应付_By付款记录("1", 200m, 200m, ref total));
+            Assert.Equal(200m, total);
+            Assert.False(CheckData.Check_应付_By付款记录("1", 250m, 200m, ref total));
+        }
     }
 }
