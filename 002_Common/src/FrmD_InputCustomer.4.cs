@@ -418,7 +418,7 @@ namespace Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object FilterSpecialChars(object b)
         {
-            return CommonBiz.To_过滤特殊字符((string)b);
+            return My_数据转换.To_过滤特殊字符((string)b);
         }
 
         /// <summary>

@@ -206,7 +206,7 @@ namespace Common
             // txt_拼音码
             // 
             this.txt_拼音码.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拼音码.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_拼音码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_拼音码.Location = new System.Drawing.Point(96, 50);
             this.txt_拼音码.MaxLength = 60;
             this.txt_拼音码.Name = "txt_拼音码";
@@ -226,7 +226,7 @@ namespace Common
             // txt_条码
             // 
             this.txt_条码.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_条码.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_条码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_条码.Location = new System.Drawing.Point(96, 79);
             this.txt_条码.MaxLength = 20;
             this.txt_条码.Name = "txt_条码";
@@ -246,7 +246,7 @@ namespace Common
             // txt_证件号码
             // 
             this.txt_证件号码.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_证件号码.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_证件号码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_证件号码.Location = new System.Drawing.Point(96, 108);
             this.txt_证件号码.MaxLength = 20;
             this.txt_证件号码.Name = "txt_证件号码";
@@ -276,7 +276,7 @@ namespace Common
             // txt_积分
             // 
             this.txt_积分.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_积分.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_积分.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_积分.Location = new System.Drawing.Point(687, 344);
             this.txt_积分.Name = "txt_积分";
             this.txt_积分.ReadOnly = true;
@@ -297,7 +297,7 @@ namespace Common
             // txt_应收额
             // 
             this.txt_应收额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_应收额.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_应收额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_应收额.Location = new System.Drawing.Point(532, 282);
             this.txt_应收额.Name = "txt_应收额";
             this.txt_应收额.ReadOnly = true;
@@ -327,7 +327,7 @@ namespace Common
             // txt_联系电话
             // 
             this.txt_联系电话.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_联系电话.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_联系电话.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_联系电话.Location = new System.Drawing.Point(532, 79);
             this.txt_联系电话.MaxLength = 40;
             this.txt_联系电话.Name = "txt_联系电话";
@@ -346,7 +346,7 @@ namespace Common
             // 
             // txt_顾客地址
             // 
-            this.txt_顾客地址.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_顾客地址.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_顾客地址.Location = new System.Drawing.Point(96, 282);
             this.txt_顾客地址.MaxLength = 100;
             this.txt_顾客地址.Name = "txt_顾客地址";
@@ -366,7 +366,7 @@ namespace Common
             // 
             // txt_顾客备注
             // 
-            this.txt_顾客备注.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_顾客备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_顾客备注.Location = new System.Drawing.Point(96, 311);
             this.txt_顾客备注.MaxLength = 75;
             this.txt_顾客备注.Name = "txt_顾客备注";
@@ -396,7 +396,7 @@ namespace Common
             // 
             this.txt_期初应收额.BackColor = System.Drawing.SystemColors.Window;
             this.txt_期初应收额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_期初应收额.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_期初应收额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_期初应收额.Location = new System.Drawing.Point(532, 253);
             this.txt_期初应收额.MaxLength = 15;
             this.txt_期初应收额.Name = "txt_期初应收额";
@@ -717,7 +717,7 @@ namespace Common
             // 
             this.txt_顾客名称.BackColor = System.Drawing.SystemColors.Window;
             this.txt_顾客名称.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_顾客名称.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_顾客名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_顾客名称.Location = new System.Drawing.Point(96, 21);
             this.txt_顾客名称.MaxLength = 60;
             this.txt_顾客名称.Name = "txt_顾客名称";
@@ -784,7 +784,7 @@ namespace Common
             // txt_联系人
             // 
             this.txt_联系人.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_联系人.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_联系人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_联系人.Location = new System.Drawing.Point(532, 50);
             this.txt_联系人.MaxLength = 20;
             this.txt_联系人.Name = "txt_联系人";
@@ -804,7 +804,7 @@ namespace Common
             // txt_联系电话2
             // 
             this.txt_联系电话2.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_联系电话2.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_联系电话2.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_联系电话2.Location = new System.Drawing.Point(532, 108);
             this.txt_联系电话2.MaxLength = 40;
             this.txt_联系电话2.Name = "txt_联系电话2";
@@ -824,7 +824,7 @@ namespace Common
             // txt_QQ
             // 
             this.txt_QQ.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_QQ.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_QQ.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_QQ.Location = new System.Drawing.Point(532, 166);
             this.txt_QQ.MaxLength = 40;
             this.txt_QQ.Name = "txt_QQ";
@@ -844,7 +844,7 @@ namespace Common
             // txt_Email
             // 
             this.txt_Email.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_Email.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_Email.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_Email.Location = new System.Drawing.Point(532, 137);
             this.txt_Email.MaxLength = 40;
             this.txt_Email.Name = "txt_Email";
@@ -864,7 +864,7 @@ namespace Common
             // txt_传真
             // 
             this.txt_传真.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_传真.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_传真.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_传真.Location = new System.Drawing.Point(532, 195);
             this.txt_传真.MaxLength = 40;
             this.txt_传真.Name = "txt_传真";
@@ -996,7 +996,7 @@ namespace Common
             // txt_预收款
             // 
             this.txt_预收款.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_预收款.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_预收款.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_预收款.Location = new System.Drawing.Point(533, 344);
             this.txt_预收款.Name = "txt_预收款";
             this.txt_预收款.ReadOnly = true;
@@ -1017,7 +1017,7 @@ namespace Common
             // txt_累计消费金额
             // 
             this.txt_累计消费金额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_累计消费金额.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_累计消费金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_累计消费金额.Location = new System.Drawing.Point(533, 373);
             this.txt_累计消费金额.Name = "txt_累计消费金额";
             this.txt_累计消费金额.ReadOnly = true;
@@ -1028,7 +1028,7 @@ namespace Common
             // txt_累计积分
             // 
             this.txt_累计积分.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_累计积分.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_累计积分.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_累计积分.Location = new System.Drawing.Point(687, 373);
             this.txt_累计积分.Name = "txt_累计积分";
             this.txt_累计积分.ReadOnly = true;
@@ -1060,7 +1060,7 @@ namespace Common
             // 
             this.txt_欠款限额.BackColor = System.Drawing.SystemColors.Window;
             this.txt_欠款限额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_欠款限额.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_欠款限额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_欠款限额.Location = new System.Drawing.Point(532, 224);
             this.txt_欠款限额.MaxLength = 15;
             this.txt_欠款限额.Name = "txt_欠款限额";
@@ -1140,7 +1140,7 @@ namespace Common
             // 
             this.txt_期初预收额.BackColor = System.Drawing.SystemColors.Window;
             this.txt_期初预收额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_期初预收额.IntegralLable = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_期初预收额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_期初预收额.Location = new System.Drawing.Point(533, 311);
             this.txt_期初预收额.MaxLength = 15;
             this.txt_期初预收额.Name = "txt_期初预收额";

@@ -19,7 +19,7 @@ namespace Common
             _CustomerTreeText = "";
             _strObjectName = "顾客";
             _str顾客ID = "";
-            _IsHave_顾客类型编辑权 = frb.Have_TheRight(biz_Right.os_NowOperatorRights, "顾客资料", "顾客类型");
+            _IsHave_顾客类型编辑权 = biz_Right.os_NowOperatorRights.HaveRight("业务操作", "顾客类型");
 
             InitializeComponent();
             // Runs after InitializeComponent because it sets the visibility of designer-created
@@ -62,13 +62,13 @@ namespace Common
 
             if (global_Set.is_启用顾客积分自定义)
             {
-                // The points checkbox is offered only for a new customer (no object yet, or oppid
+                // The points checkbox is offered only for a new customer (no object yet, or 顾客ID
                 // of 0), so an existing customer's points setting is not shown here.
-                if (_oCustomer == null || this._oCustomer.oppid == 0)
+                if (_oCustomer == null || this._oCustomer.顾客ID == 0)
                     this.chk_是否积分.Visible = true;
             }
 
-            this.txt_所属区域.setInit(util.cStrings.所属区域);
+            this.txt_所属区域.option = "所属区域";
 
             txt_分类.Text = _CustomerTreeText;
 
@@ -90,7 +90,7 @@ namespace Common
         {
             // Everything below runs only in view-only mode; any other operator type leaves the
             // inputs as they are.
-            if (_strOperatorType != util.cStrings.ShopOperatorType.SetRead)
+            if (_strOperatorType != "View")
                 return;
 
             this.btn_Close.Visible = true;
@@ -133,18 +133,14 @@ namespace Common
         private void Refresh_cb付款方式_and_欠款额(MyComboBox cb_付款方式)
         {
             string cb_Value_Member = "";
-            DataSet ds =
-                QF.ObjectSelect(new db_Finance_ZiChan(),
-                cb_Value_Member
-                , true
-                );
+            DataSet ds = new db_Finance_ZiChan().SelectByCond(" and 停用=0");
 
             // Only the first table of the result is bound; an empty table leaves the list with no
             // choices.
             cb_付款方式.DataSource = ds.Tables[0];
 
             cb_付款方式.DisplayMember = "名称";
-            cb_付款方式.ValueMember = "ID";
+            cb_付款方式.ValueMember = "资产分类ID";
         }
         #endregion
     }

@@ -221,5 +221,34 @@ namespace Enterprise.Tests
             Assert.Equal(200m, total);
             Assert.False(CheckData.Check_应付_By付款记录("1", 250m, 200m, ref total));
         }
+
+        [Fact]
+        public void CustomerEditor_AddingACustomer_WritesItsRowWithTheOpeningReceivableAsOwed()
+        {
+            Assert.True(biz_Finance_ZiChan.Add(new o_Finance_ZiChan { 名称 = "现金", 资产类别 = "资产", 图片编号 = "现金" }));
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = new FrmD_InputCustomer())
+                {
+                    frm._strOperatorType = "Add";
+                    frm.Show();
+                    Field<Control>(frm, "txt_顾客名称").Text = "张三";
+                    Field<Control>(frm, "txt_期初应收额").Text = "120";
+                    Field<Control>(frm, "txt_期初预收额").Text = "0";
+                    Field<Control>(frm, "txt_预收款").Text = "0";
+                    Field<Control>(frm, "txt_欠款限额").Text = "0";
+                    Click(frm, "btn_Ok_Click");
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+            }
+            finally { biz_Right.os_NowOperatorRights = rights; }
+            var saved = biz_Customer.Query_oByCond("顾客名称='张三'");
+            Assert.NotNull(saved);
+            Assert.Equal(120m, saved.期初应收额);
+            Assert.Equal(120m, saved.应收额);
+            Assert.Equal("ZS", saved.拼音码);
+        }
     }
 }
