@@ -20,7 +20,6 @@ namespace Finance
 
         public FrmQ_往来记录_预付()
         {
-            ControlCommFun.Init_Control(this);
             InitializeComponent();
         }
 

@@ -181,8 +181,8 @@ namespace Finance
                 MessageBox.Show("权限不够！");
                 return;
             }
-            Frm_JingYing frm = new Frm_JingYing();
-            frm.BeginTag = "收入";
+            Common.FrmD_InputJingYing frm = new Common.FrmD_InputJingYing();
+            frm._ShouRuZhiChu = "收入";
             frm.ShowDialog();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -238,8 +238,8 @@ namespace Finance
                 MessageBox.Show("权限不够！");
                 return;
             }
-            Frm_JingYing frm = new Frm_JingYing();
-            frm.BeginTag = "支出";
+            Common.FrmD_InputJingYing frm = new Common.FrmD_InputJingYing();
+            frm._ShouRuZhiChu = "支出";
             frm.ShowDialog();
         }
         #endregion
