@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Finance;
@@ -49,6 +50,68 @@ namespace Enterprise.Tests
                 Handler(frm, "btn_Ok_Click");
                 Assert.Equal(0.85m, frm.dec_折扣);
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+        }
+
+        // A fresh SQLite database from the shipped database/Database.sql, reached as the program
+        // reaches it (global_Set names the file, base_db.dbFunction connects).
+        private sealed class TempDb : IDisposable
+        {
+            readonly string dir, oldPath, oldDb;
+
+            public TempDb()
+            {
+                oldPath = Frame.global_Set.AppStartPath;
+                oldDb = Frame.global_Set.sIniDataBase;
+                dir = Path.Combine(Path.GetTempPath(), "fin_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                Frame.global_Set.AppStartPath = dir;
+                Frame.global_Set.sIniDataBase = "Database";
+                Frame.global_Set.isAccessDatabase = true;
+                Frame.global_Set.str_单机数据库类型 = "SQLite";
+                using (System.Data.SQLite.SQLiteConnection c = new System.Data.SQLite.SQLiteConnection("Data Source=" + dir + "/Database.db"))
+                {
+                    c.Open();
+                    System.Data.SQLite.SQLiteCommand cmd = c.CreateCommand();
+                    cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql"));
+                    cmd.ExecuteNonQuery();
+                }
+                Assert.True(Frame.Database.base_db.dbFunction.IniConnect(new Frame.Database.ConnectMsg()), Frame.Database.base_db.dbFunction.sErrMsg);
+            }
+
+            public void Dispose()
+            {
+                Frame.Database.base_db.dbFunction.CloseConnect();
+                Frame.global_Set.AppStartPath = oldPath;
+                Frame.global_Set.sIniDataBase = oldDb;
+                System.Data.SQLite.SQLiteConnection.ClearAllPools();
+                try { Directory.Delete(dir, true); } catch { }
+            }
+        }
+
+        [Fact]
+        public void Handover_lists_past_handovers_and_offers_the_operators_by_name()
+        {
+            using (new TempDb())
+            using (Frm_EndWord frm = new Frm_EndWord())
+            {
+                Parameters.o_ChangeGroup past = new Parameters.o_ChangeGroup();
+                past.交班时间 = DateTime.Now.AddDays(-3);
+                past.交班操作员 = "admin";
+                past.接班操作员 = "cashier";
+                past.交班金额 = 100m;
+                past.收款金额 = 120m;
+                Assert.True(Parameters.biz_ChangeGroup.Add(past));
+
+                Handler(frm, "Frm_EndWord_Load");
+                Parameters.o_ChangeGroup[] his = Assert.IsType<Parameters.o_ChangeGroup[]>(Field<DataGridView>(frm, "dgv_His").DataSource);
+                Assert.Equal("cashier", Assert.Single(his).接班操作员);
+                ComboBox cb = Field<ComboBox>(frm, "cb_接班操作员");
+                Assert.Equal("姓名", cb.DisplayMember);
+                Parameters.o_Operator[] ops = Assert.IsType<Parameters.o_Operator[]>(cb.DataSource);
+                Assert.Contains(ops, o => o.姓名 == "admin");
+                Assert.Equal("", cb.Text);
+                Assert.Equal(Frame.global_Set.sNowOperatorName, Field<Control>(frm, "txt_交班操作员").Text);
             }
         }
     }
