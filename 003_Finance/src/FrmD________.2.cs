@@ -146,7 +146,7 @@ namespace Finance
 		void Refresh_cb付款方式_and_欠款额()
 		{
 			//设置“付款方式”
-			string sql = " 所有者类型 in ( '公共','供应商','会员' ) " ;
+			string sql = " and 所有者类型 in ( '公共','供应商','会员' ) " ;
 
 			if( this._oSupplier != null)
 			{

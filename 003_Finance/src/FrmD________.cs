@@ -64,7 +64,7 @@ namespace Finance
             this.lb_Caption.Text = _rule.付款窗口标题;
             lb_应收付金额.Text = _rule.应收付额显示文字;
             lb_收付款对象.Text = _rule.顾客或供应商;
-            lb_实际收付金额.Text = _rule.顾客或供应商 == "顾客" ? "收    款" : "付    款";
+            lb_实际收付金额.Text = _rule.顾客或供应商 == "客户" ? "收    款" : "付    款";
             lb_欠款金额.Visible = txt_欠款金额.Visible = ( _rule.is允许欠款 || _rule.is允许优惠 );
 
             btn_优惠.Visible = _rule.is允许欠款 && _rule.is允许优惠;
@@ -120,7 +120,7 @@ namespace Finance
             _stru_返回参数.付款方式 = cb_付款方式.Text;
             // The rule's party type decides which object is read, so the matching customer or
             // supplier must not be null here.
-            _stru_返回参数.顾客或供应商 = _rule.顾客或供应商 == "顾客" ? _oCustomer.顾客名称 : _oSupplier.名称;
+            _stru_返回参数.顾客或供应商 = _rule.顾客或供应商 == "客户" ? _oCustomer.顾客名称 : _oSupplier.名称;
             if ( _oSupplier != null )
                 _stru_返回参数.顾客或供应商ID = _oSupplier.供应商ID;
             // If both objects were passed, the customer ID overwrites the supplier ID.
