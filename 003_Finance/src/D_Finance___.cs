@@ -587,14 +587,14 @@ namespace Finance
 
             // Accounts are looked up by their display name, so names must be unique. Single quotes
             // are doubled first because the name is placed inside a quoted condition string.
-            o_Finance_ZiChan y = (o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByCond("名称='" + cb_从资产分类.Text.Replace("'", "''") + "'");
+            o_Finance_ZiChan y = (o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByCond(" and 名称='" + cb_从资产分类.Text.Replace("'", "''") + "'");
             if (y == null)
             {
                 MessageBox.Show("流出账户不存在", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 cb_从资产分类.Focus();
                 return;
             }
-            o_Finance_ZiChan z = (o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByCond("名称='" + cb_到资产分类.Text.Replace("'", "''") + "'");
+            o_Finance_ZiChan z = (o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByCond(" and 名称='" + cb_到资产分类.Text.Replace("'", "''") + "'");
             if (z == null)
             {
                 MessageBox.Show("流入账户不存在", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

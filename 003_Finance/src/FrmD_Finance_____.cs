@@ -554,7 +554,7 @@ namespace Finance
 
             // Single quotes are doubled because the category name is embedded in a quoted
             // condition string.
-            Parameters.o_Finance_ZiChan o_zichan = (Parameters.o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByCond("名称 = '" + this.cb_资产分类.Text.Replace("'", "''") + "'");
+            Parameters.o_Finance_ZiChan o_zichan = (Parameters.o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByCond(" and 名称 = '" + this.cb_资产分类.Text.Replace("'", "''") + "'");
             if (o_zichan == null)
             {
                 MessageBox.Show("资产分类不存在,请重新选择!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

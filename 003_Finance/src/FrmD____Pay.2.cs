@@ -126,7 +126,7 @@ namespace Finance {
                 } else if (list.Count < 1) {
                     // With a partial discount and no paid rows, the row is booked against the
                     // sale-settlement asset class. The sale cannot be settled without one.
-                    o_Finance_ZiChan o = Parameters.biz_Finance_ZiChan.Query_oByCond("使用范围='销售结算'");
+                    o_Finance_ZiChan o = Parameters.biz_Finance_ZiChan.Query_oByCond(" and 使用范围='销售结算'");
                     if (o == null) {
                         err = "系统中没有销售结算资产分类，无法进行结算!";
                         return null;
