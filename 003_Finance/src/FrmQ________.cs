@@ -21,8 +21,6 @@ namespace Finance
         public FrmQ_往来记录_应付()
         {
             InitializeComponent();
-
-            this.Load += new EventHandler(FrmQ_供应商往来记录_应付_Load);
         }
 
         private void FrmQ_供应商往来记录_应付_Load(object sender, EventArgs e)
