@@ -49,7 +49,7 @@ namespace Finance
             //检查ID条件
             if (txt_顾客ID.Text.Trim() != "" && int.Parse(txt_顾客ID.Text.Trim()) <= 0)
             {
-                MyMessageBox.ShowBox(FindIetm.顾客ID无效);
+                MessageBox.Show(FindIetm.顾客ID无效);
                 return;
             }
             // The ID box stays locked while a scan holds its position; only Clear_变量 unlocks it.
@@ -247,7 +247,7 @@ namespace Finance
             }
             DataSet ds;
             Parameters.db_YingSF_rec pamYSR = new Parameters.db_YingSF_rec();
-            ds = pamYSR.Customer_YingSF_rec(str_顾客ID);
+            ds = pamYSR.Select_顾客应收明细(str_顾客ID);
             DataTable dt_sub = null;
             if (ds != null)
             {
@@ -268,9 +268,9 @@ namespace Finance
                     + Convert.ToDecimal(dr[Log_Type.应收代办金额]) 
                     - Convert.ToDecimal(dr[Log_Type.应收调整金额]) 
                     - Convert.ToDecimal(dr[Log_Type.应收还问]));
-                // Writes into a "合计" column that the returned table must already have; the total
+                // Writes into a "结余金额" column that the returned table must already have; the total
                 // follows row order as returned.
-                dr["合计"] = deci_合计;
+                dr["结余金额"] = deci_合计;
             }
             dgv_往来.DataSource = dt_sub;
         }
@@ -285,7 +285,7 @@ namespace Finance
             //检查ID条件
             if (txt_顾客ID2.Text.Trim() != "" && int.Parse(txt_顾客ID2.Text.Trim()) <= 0)
             {
-                MyMessageBox.ShowBox(FindIetm.顾客ID无效);
+                MessageBox.Show(FindIetm.顾客ID无效);
                 return;
             }
             txt_顾客ID2.Enabled = false;

@@ -151,7 +151,7 @@ namespace Finance
 			// 
 			this.日期_往来记录.Name = "日期_往来记录";
 			this.日期_往来记录.HeaderText = "日期_往来记录";
-			this.日期_往来记录.DataPropertyName = "日期_往来记录";
+			this.日期_往来记录.DataPropertyName = "日期";
 			// 
 			// 原因
 			// 
@@ -175,7 +175,7 @@ namespace Finance
 			// 
 			this.付款方式_往来记录.Name = "付款方式_往来记录";
 			this.付款方式_往来记录.HeaderText = "付款方式_往来记录";
-			this.付款方式_往来记录.DataPropertyName = "付款方式_往来记录";
+			this.付款方式_往来记录.DataPropertyName = "付款方式";
 			// 
 			// 付款金额
 			// 
@@ -254,6 +254,12 @@ namespace Finance
 			// dgv_往来2
 			// 
 			this.dgv_往来2.Name = "dgv_往来2";
+			this.dgv_往来2.Columns.AddRange(new DataGridViewColumn[] {
+			this.dataGridViewTextBoxColumn6,
+			this.dataGridViewTextBoxColumn7,
+			this.dataGridViewTextBoxColumn8,
+			this.欠款额,
+			this.dataGridViewTextBoxColumn14});
 			this.dgv_往来2.Size = new Size(700, 180);
 			this.dgv_往来2.Location = new Point(8, 4);
 			this.tabControlPanel2.Controls.Add(this.dgv_往来2);
@@ -266,12 +272,7 @@ namespace Finance
 			this.dataGridViewTextBoxColumn2,
 			this.dataGridViewTextBoxColumn3,
 			this.dataGridViewTextBoxColumn4,
-			this.dataGridViewTextBoxColumn5,
-			this.dataGridViewTextBoxColumn6,
-			this.dataGridViewTextBoxColumn7,
-			this.dataGridViewTextBoxColumn8,
-			this.欠款额,
-			this.dataGridViewTextBoxColumn14});
+			this.dataGridViewTextBoxColumn5});
 			this.dgv_应收差异2.Size = new Size(700, 180);
 			this.dgv_应收差异2.Location = new Point(8, 188);
 			this.tabControlPanel2.Controls.Add(this.dgv_应收差异2);
@@ -314,29 +315,33 @@ namespace Finance
 			// 
 			// 顾客ID2
 			// 
-			this.顾客ID2.Name = "顾客ID2";
-			this.顾客ID2.HeaderText = "顾客ID2";
-			this.顾客ID2.DataPropertyName = "顾客ID2";
+			this.顾客ID2.Name = "顾客ID";
+			this.顾客ID2.HeaderText = "顾客ID";
+			this.顾客ID2.DataPropertyName = "顾客ID";
 			// 
 			// dataGridViewTextBoxColumn2
 			// 
 			this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
 			this.dataGridViewTextBoxColumn2.HeaderText = "dataGridViewTextBoxColumn2";
+			this.dataGridViewTextBoxColumn2.DataPropertyName = "顾客名称";
 			// 
 			// dataGridViewTextBoxColumn3
 			// 
 			this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
 			this.dataGridViewTextBoxColumn3.HeaderText = "dataGridViewTextBoxColumn3";
+			this.dataGridViewTextBoxColumn3.DataPropertyName = "联系电话";
 			// 
 			// dataGridViewTextBoxColumn4
 			// 
 			this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
 			this.dataGridViewTextBoxColumn4.HeaderText = "dataGridViewTextBoxColumn4";
+			this.dataGridViewTextBoxColumn4.DataPropertyName = "应收额";
 			// 
 			// dataGridViewTextBoxColumn5
 			// 
 			this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
 			this.dataGridViewTextBoxColumn5.HeaderText = "dataGridViewTextBoxColumn5";
+			this.dataGridViewTextBoxColumn5.DataPropertyName = "统计应收额";
 			// 
 			// btn_票检查
 			// 
@@ -369,6 +374,8 @@ namespace Finance
 			// 
 			this.dataGridViewTextBoxColumn14.Name = "dataGridViewTextBoxColumn14";
 			this.dataGridViewTextBoxColumn14.HeaderText = "dataGridViewTextBoxColumn14";
+			this.btn_控制进度条.Text = Const_Sys_Control.开始;
+			this.btn_控制进度条2.Text = "开始检索";
 			this.btn_控制进度条2.Click += this.btn_控制进度条2_Click;
 			this.btn_票检查.Click += this.btn_票检查_Click;
 			this.Load += this.FrmQ_查询异常应收_Load;

@@ -44,7 +44,7 @@ namespace Finance
                 lb_检索位置2.Text = "当前检索到:货贷编号 = " + _dt_顾客应收2.Rows[j][2918].ToString();
                 // When the check fails, the recalculated amount it returns through the out
                 // parameter is recorded next to the row.
-                if (!Common.CheckData.Check_应收_By票(_dt_顾客应收2.Rows[j][2918].ToString(), Convert.ToString(_dt_顾客应收2.Rows[j][6152]), Convert.ToString(_dt_顾客应收2.Rows[j][3712]), out deci_统计应付额))
+                if (!Common.CheckData.Check_应收_By票(_dt_顾客应收2.Rows[j][2918].ToString(), Convert.ToDecimal(_dt_顾客应收2.Rows[j][6152]), Convert.ToDecimal(_dt_顾客应收2.Rows[j][3712]), ref deci_统计应付额))
                 {
                     Add_异常应付2(j, deci_统计应付额);
                 }
@@ -135,7 +135,7 @@ namespace Finance
             if (str_顾客ID != "")
             {
      
-                DataSet db = new Parameters.db_YingSF_rec().ReadByCustomerID(str_顾客ID);
+                DataSet db = new Parameters.db_YingSF_rec().Select_顾客应收明细2(str_顾客ID);
                 if (db != null)
                 {
                
@@ -175,7 +175,7 @@ namespace Finance
         {
             string sql = "sp_应收明细_where : 缴货日期 like '2010-05-31%'";
 
-            DataSet dsDataList =base_db.dbFunction(sql);
+            DataSet dsDataList =base_db.dbFunction.GetDataSet(sql);
 
             if (dsDataList != null)
             {
