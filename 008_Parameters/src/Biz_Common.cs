@@ -83,6 +83,22 @@ namespace Parameters
             {
                 cmdText = @"select max(单据编号) as number from xs_营销活动 where 单据编号 like '";
             }
+            else if (type == "PA" || type == "预收付款") // payment records (db_YingSF_rec)
+            {
+                cmdText = @"select max(单据号) as number from pl_应付款_sr where 单据号 like '";
+            }
+            else if (type == "入库票表" || type == "UB") // stock-in bills (db_Piao_In)
+            {
+                cmdText = @"select max(票号) as number from Piao_In where 票号 like '";
+            }
+            else if (type == "p") // split/merge bills (db_Piao_Change)
+            {
+                cmdText = @"select max(票号) as number from T_Piao_转换票 where 票号 like '";
+            }
+            else if (type == "Piao_In_Order")
+            {
+                cmdText = @"select max(票号) as number from Piao_In_Order where 票号 like '";
+            }
 
 
             // A yyMM prefix match means numbering restarts every month. A date in March 2025
@@ -103,14 +119,14 @@ namespace Parameters
             }
             else
             {
-                // The first nine characters are dropped, and the remaining digits are read as the
-                // sequence to increment.
-                tt = num.Remove(0, 9);
+                // The yyMM prefix is dropped, and the remaining digits are read as the sequence to
+                // increment.
+                tt = num.Remove(0, 4);
             }
 
-            // The result keeps the same yyMM prefix. Tax sequences are padded to four digits and
-            // others to five.
-            return PiaoDate.ToString("yyMM") + (type== Word.SERIAL_ENCODE_TAX ?  (int.Parse(tt) + 1).ToString("0000"): (int.Parse(tt) + 1).ToString("00000"));
+            // The result keeps the same yyMM prefix. Tax sequences are padded to three digits and
+            // others to four, the widths of the first numbers above.
+            return PiaoDate.ToString("yyMM") + (type== Word.SERIAL_ENCODE_TAX ?  (int.Parse(tt) + 1).ToString("000"): (int.Parse(tt) + 1).ToString("0000"));
         }
 
         /// <summary>

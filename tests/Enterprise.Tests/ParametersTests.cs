@@ -140,7 +140,7 @@ namespace Enterprise.Tests
             Assert.NotEqual("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = -8, 进价 = 2 }, keep, false));
             Assert.Equal(7m, Stock(g));
         }
-            [Fact]
+        [Fact]
         public void SalesOut_Audit_LowersStockAndMarksBill()
         {
             int g = 0;
@@ -163,7 +163,7 @@ namespace Enterprise.Tests
             Assert.Equal("已审核", audited.票状态);
             Assert.Equal(6m, audited.成本金额);
         }
-            [Fact]
+        [Fact]
         public void PurchaseIn_Audit_RaisesStock()
         {
             int g = AddGoods("橡皮");
@@ -180,6 +180,20 @@ namespace Enterprise.Tests
             Assert.Equal(10m, Stock(g));
             Assert.Equal("U4", biz_Piao_In.Query_oByID(b.ToString()).票状态);
             Assert.Equal(20m, biz_Supplier.Query_oByID(sup.ToString()).应付额);
+        }
+        [Fact]
+        public void Split_MovesStockAndNumbersBill()
+        {
+            int box = AddGoods("整箱"), piece = AddGoods("单支");
+            Assert.True(biz_GoodsBili.Add(new o_GoodsBili { 上级ID = box, 下级ID = piece, 拆分比例 = 10 }));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = box, 仓库ID = 1, 数量 = 5, 进价 = 20 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            Assert.Equal("", Parameters.KuCun.拆分合并加工.Do_商品拆分(1, box, 2, 0));
+            Assert.Equal("", Parameters.KuCun.拆分合并加工.Do_商品拆分(1, box, 1, 0));
+            Assert.Equal(2m, Stock(box));
+            Assert.Equal(30m, Stock(piece));
+            string yyMM = DateTime.Today.ToString("yyMM");
+            Assert.Equal(yyMM + "1002", base_db.dbFunction.GetStringValue("select max(票号) from T_Piao_转换票"));
         }
     }
 }
