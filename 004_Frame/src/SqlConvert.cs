@@ -435,6 +435,9 @@ namespace Frame
 
             sql = Regex.Replace(sql, @"(?<=[\s,(=<>+]|^)N'", "'");
 
+            // T-SQL lets FROM be left out of DELETE: delete Table where ... is delete from Table where ...
+            sql = Regex.Replace(sql, @"(?<=^|;|\s)delete\s+(?!from\b)(?=[\w\[`""])", "delete from ", RegexOptions.IgnoreCase);
+
             sql = ReplaceCall(sql, "datediff", a => a.Count == 3 ? SqlLite_datediff(a[0].Trim().ToLower(), a[1], a[2]) : "datediff(" + string.Join(",", a) + ")");
 
             sql = ReplaceCall(sql, "convert", a => a.Count >= 2 ? SqlLite_convert(a[0].Trim().ToLower(), a[1], a.Count > 2 ? a[2].Trim() : "") : "convert(" + string.Join(",", a) + ")");

@@ -195,5 +195,18 @@ namespace Enterprise.Tests
             string yyMM = DateTime.Today.ToString("yyMM");
             Assert.Equal(yyMM + "1002", base_db.dbFunction.GetStringValue("select max(票号) from T_Piao_转换票"));
         }
+        [Fact]
+        public void SalesOut_CreateThenDeleteBeforeAudit_LeavesNoRows()
+        {
+            int g = AddGoods("尺子");
+            var bill = new o_Piao_Out { 顾客ID = 0, 仓库ID = 1, 销售方式 = "销售出库", 票状态 = "已销售", 票号 = "XS2", 品种数 = 1,
+                日期 = DateTime.Today, 时间 = DateTime.Now, 销售金额 = 4 };
+            var lines = new[] { new o_Soldalix_Out { 商品ID = g, 仓库ID = 1, 数量 = 2, 卖价 = 2, 销售金额 = 4, 时间 = DateTime.Now } };
+            Assert.Equal("", Parameters.XiaoShou.销售订单.Create销售出库单(bill, lines));
+            Assert.NotNull(biz_Piao_Out.Query_oByID(bill.销售票ID.ToString()));
+            Assert.Equal("", Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(bill.销售票ID.ToString()));
+            Assert.Null(biz_Piao_Out.Query_oByID(bill.销售票ID.ToString()));
+            Assert.Equal(0, base_db.dbFunction.GetIntValue("select count(*) from hg_Soldalix_Out where 销售票ID=" + bill.销售票ID));
+        }
     }
 }
