@@ -208,5 +208,22 @@ namespace Enterprise.Tests
             Assert.Null(biz_Piao_Out.Query_oByID(bill.销售票ID.ToString()));
             Assert.Equal(0, base_db.dbFunction.GetIntValue("select count(*) from hg_Soldalix_Out where 销售票ID=" + bill.销售票ID));
         }
+        [Fact]
+        public void Transfer_Audit_MovesQuantityBetweenWarehouses()
+        {
+            int g = AddGoods("胶水");
+            int lib2 = 0;
+            Assert.True(biz_Lib.Add(new o_Lib { 仓库名称 = "分仓" }, ref lib2));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 3 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            int b = 0;
+            Assert.True(biz_Piao_To.Add(new o_Piao_To { 从仓库ID = 1, 到仓库ID = lib2, 票号 = "TD1", 品种数 = 1, 调库金额 = 12,
+                票状态 = "未审核", 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            Assert.True(biz_Soldalix_To.Add(new o_Soldalix_To { 调库票ID = b, 序号 = 1, 商品ID = g, 数量 = 4, 进价 = 3, 金额 = 12, 时间 = DateTime.Now }));
+            Assert.Equal("", Parameters.KuCun.调库管理.AuditingPiaoTo(b.ToString(), "调仓调销后待退"));
+            Assert.Equal(6m, Stock(g));
+            var to = Parameters.KuCun.库存管理.Select_NowLib(new o_NowLib { 商品ID = g, 仓库ID = lib2, 进价 = 3 });
+            Assert.Equal(4m, to.数量);
+        }
     }
 }
