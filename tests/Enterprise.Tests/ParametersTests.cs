@@ -225,5 +225,21 @@ namespace Enterprise.Tests
             var to = Parameters.KuCun.库存管理.Select_NowLib(new o_NowLib { 商品ID = g, 仓库ID = lib2, 进价 = 3 });
             Assert.Equal(4m, to.数量);
         }
+        [Fact]
+        public void Stocktake_WritesOverageAndLoss()
+        {
+            int up = AddGoods("盘盈品"), down = AddGoods("盘亏品");
+            var add = Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存;
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = up, 仓库ID = 1, 数量 = 10, 进价 = 2 }, add, false));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = down, 仓库ID = 1, 数量 = 5, 进价 = 2 }, add, false));
+            var over = new o_Piao_In { 仓库ID = 1, 入库方式 = "报溢", 票号 = "PY1", 品种数 = 1, 日期 = DateTime.Today, 时间 = DateTime.Now };
+            var loss = new o_Piao_In { 仓库ID = 1, 入库方式 = "报损", 品种数 = 1, 日期 = DateTime.Today, 时间 = DateTime.Now };
+            var pl = new System.Collections.Generic.List<o_Soldalix_In> { new o_Soldalix_In { 序号 = 1, 商品ID = up, 数量 = 2, 进价 = 2, 金额 = 4, 时间 = DateTime.Now } };
+            var nl = new System.Collections.Generic.List<o_Soldalix_In> { new o_Soldalix_In { 序号 = 1, 商品ID = down, 数量 = -2, 进价 = 2, 金额 = -4, 时间 = DateTime.Now } };
+            Assert.Equal("", Parameters.KuCun.盘点.PanDian_SaveAndAuditing(over, pl, loss, nl, null));
+            Assert.Equal(12m, Stock(up));
+            Assert.Equal(3m, Stock(down));
+            Assert.Equal(DateTime.Today.ToString("yyMM") + "1001", biz_Piao_In.Query_oByID(loss.入库票ID.ToString()).票号);
+        }
     }
 }
