@@ -505,7 +505,8 @@ CREATE TABLE "入库帐" (
   "序列号" TEXT,
   "有效期" DATETIME,
   "帐备注" TEXT,
-  "帐供应商ID" INTEGER DEFAULT 0
+  "帐供应商ID" INTEGER DEFAULT 0,
+  "停用" INTEGER DEFAULT 0
 );
 
 -- Soldalix_InShangHao (db_Soldalix_InNew)

@@ -241,5 +241,26 @@ namespace Enterprise.Tests
             Assert.Equal(3m, Stock(down));
             Assert.Equal(DateTime.Today.ToString("yyMM") + "1001", biz_Piao_In.Query_oByID(loss.入库票ID.ToString()).票号);
         }
+        [Fact]
+        public void PurchaseReturn_WholeBill_AuditLowersStock()
+        {
+            int g = AddGoods("退货品");
+            int sup = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "三号供应商" }, ref sup));
+            int b = 0;
+            Assert.True(biz_Piao_In.Add(new o_Piao_In { 供应商ID = sup, 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "UU", 票号 = "CG2",
+                品种数 = 1, 入库金额 = 20, 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            Assert.True(biz_Soldalix_In.Add(new o_Soldalix_In { 入库票ID = b, 序号 = 1, 商品ID = g, 数量 = 10, 进价 = 2, 金额 = 20,
+                帐供应商ID = sup, 时间 = DateTime.Now }));
+            var pay = new stru_付款参数集 { 顾客或供应商ID = sup, 日期 = DateTime.Today, 付款方式 = "现金" };
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(b.ToString(), pay, Enum_库存初始化方式.普通入库).strMsg);
+            var ret = new o_Piao_In { 供应商ID = sup, 仓库ID = 1, 入库方式 = "采购退货", 票状态 = "UU", 票号 = "TH1",
+                品种数 = 1, 入库金额 = -20, 日期 = DateTime.Today, 时间 = DateTime.Now };
+            Assert.Equal("", Parameters.CaiGou.采购入库.New_采购整单退货(biz_Piao_In.Query_oByID(b.ToString()), ret));
+            Assert.Equal(-10m, base_db.dbFunction.GetDecimalValue("select sum(数量) from 入库帐 where 入库票ID=" + ret.入库票ID));
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(ret.入库票ID.ToString(), pay, Enum_库存初始化方式.普通入库).strMsg);
+            Assert.Equal(0m, Stock(g));
+            Assert.Equal(0m, biz_Supplier.Query_oByID(sup.ToString()).应付额);
+        }
     }
 }
