@@ -140,7 +140,7 @@ namespace Enterprise.Tests
             Assert.NotEqual("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = -8, 进价 = 2 }, keep, false));
             Assert.Equal(7m, Stock(g));
         }
-            [Fact]
+        [Fact]
         public void SalesOut_Audit_LowersStockAndMarksBill()
         {
             int g = 0;
@@ -163,7 +163,7 @@ namespace Enterprise.Tests
             Assert.Equal("已审核", audited.票状态);
             Assert.Equal(6m, audited.成本金额);
         }
-            [Fact]
+        [Fact]
         public void PurchaseIn_Audit_RaisesStock()
         {
             int g = AddGoods("橡皮");
@@ -180,6 +180,87 @@ namespace Enterprise.Tests
             Assert.Equal(10m, Stock(g));
             Assert.Equal("U4", biz_Piao_In.Query_oByID(b.ToString()).票状态);
             Assert.Equal(20m, biz_Supplier.Query_oByID(sup.ToString()).应付额);
+        }
+        [Fact]
+        public void Split_MovesStockAndNumbersBill()
+        {
+            int box = AddGoods("整箱"), piece = AddGoods("单支");
+            Assert.True(biz_GoodsBili.Add(new o_GoodsBili { 上级ID = box, 下级ID = piece, 拆分比例 = 10 }));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = box, 仓库ID = 1, 数量 = 5, 进价 = 20 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            Assert.Equal("", Parameters.KuCun.拆分合并加工.Do_商品拆分(1, box, 2, 0));
+            Assert.Equal("", Parameters.KuCun.拆分合并加工.Do_商品拆分(1, box, 1, 0));
+            Assert.Equal(2m, Stock(box));
+            Assert.Equal(30m, Stock(piece));
+            string yyMM = DateTime.Today.ToString("yyMM");
+            Assert.Equal(yyMM + "1002", base_db.dbFunction.GetStringValue("select max(票号) from T_Piao_转换票"));
+        }
+        [Fact]
+        public void SalesOut_CreateThenDeleteBeforeAudit_LeavesNoRows()
+        {
+            int g = AddGoods("尺子");
+            var bill = new o_Piao_Out { 顾客ID = 0, 仓库ID = 1, 销售方式 = "销售出库", 票状态 = "已销售", 票号 = "XS2", 品种数 = 1,
+                日期 = DateTime.Today, 时间 = DateTime.Now, 销售金额 = 4 };
+            var lines = new[] { new o_Soldalix_Out { 商品ID = g, 仓库ID = 1, 数量 = 2, 卖价 = 2, 销售金额 = 4, 时间 = DateTime.Now } };
+            Assert.Equal("", Parameters.XiaoShou.销售订单.Create销售出库单(bill, lines));
+            Assert.NotNull(biz_Piao_Out.Query_oByID(bill.销售票ID.ToString()));
+            Assert.Equal("", Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(bill.销售票ID.ToString()));
+            Assert.Null(biz_Piao_Out.Query_oByID(bill.销售票ID.ToString()));
+            Assert.Equal(0, base_db.dbFunction.GetIntValue("select count(*) from hg_Soldalix_Out where 销售票ID=" + bill.销售票ID));
+        }
+        [Fact]
+        public void Transfer_Audit_MovesQuantityBetweenWarehouses()
+        {
+            int g = AddGoods("胶水");
+            int lib2 = 0;
+            Assert.True(biz_Lib.Add(new o_Lib { 仓库名称 = "分仓" }, ref lib2));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 3 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            int b = 0;
+            Assert.True(biz_Piao_To.Add(new o_Piao_To { 从仓库ID = 1, 到仓库ID = lib2, 票号 = "TD1", 品种数 = 1, 调库金额 = 12,
+                票状态 = "未审核", 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            Assert.True(biz_Soldalix_To.Add(new o_Soldalix_To { 调库票ID = b, 序号 = 1, 商品ID = g, 数量 = 4, 进价 = 3, 金额 = 12, 时间 = DateTime.Now }));
+            Assert.Equal("", Parameters.KuCun.调库管理.AuditingPiaoTo(b.ToString(), "调仓调销后待退"));
+            Assert.Equal(6m, Stock(g));
+            var to = Parameters.KuCun.库存管理.Select_NowLib(new o_NowLib { 商品ID = g, 仓库ID = lib2, 进价 = 3 });
+            Assert.Equal(4m, to.数量);
+        }
+        [Fact]
+        public void Stocktake_WritesOverageAndLoss()
+        {
+            int up = AddGoods("盘盈品"), down = AddGoods("盘亏品");
+            var add = Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存;
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = up, 仓库ID = 1, 数量 = 10, 进价 = 2 }, add, false));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = down, 仓库ID = 1, 数量 = 5, 进价 = 2 }, add, false));
+            var over = new o_Piao_In { 仓库ID = 1, 入库方式 = "报溢", 票号 = "PY1", 品种数 = 1, 日期 = DateTime.Today, 时间 = DateTime.Now };
+            var loss = new o_Piao_In { 仓库ID = 1, 入库方式 = "报损", 品种数 = 1, 日期 = DateTime.Today, 时间 = DateTime.Now };
+            var pl = new System.Collections.Generic.List<o_Soldalix_In> { new o_Soldalix_In { 序号 = 1, 商品ID = up, 数量 = 2, 进价 = 2, 金额 = 4, 时间 = DateTime.Now } };
+            var nl = new System.Collections.Generic.List<o_Soldalix_In> { new o_Soldalix_In { 序号 = 1, 商品ID = down, 数量 = -2, 进价 = 2, 金额 = -4, 时间 = DateTime.Now } };
+            Assert.Equal("", Parameters.KuCun.盘点.PanDian_SaveAndAuditing(over, pl, loss, nl, null));
+            Assert.Equal(12m, Stock(up));
+            Assert.Equal(3m, Stock(down));
+            Assert.Equal(DateTime.Today.ToString("yyMM") + "1001", biz_Piao_In.Query_oByID(loss.入库票ID.ToString()).票号);
+        }
+        [Fact]
+        public void PurchaseReturn_WholeBill_AuditLowersStock()
+        {
+            int g = AddGoods("退货品");
+            int sup = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "三号供应商" }, ref sup));
+            int b = 0;
+            Assert.True(biz_Piao_In.Add(new o_Piao_In { 供应商ID = sup, 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "UU", 票号 = "CG2",
+                品种数 = 1, 入库金额 = 20, 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            Assert.True(biz_Soldalix_In.Add(new o_Soldalix_In { 入库票ID = b, 序号 = 1, 商品ID = g, 数量 = 10, 进价 = 2, 金额 = 20,
+                帐供应商ID = sup, 时间 = DateTime.Now }));
+            var pay = new stru_付款参数集 { 顾客或供应商ID = sup, 日期 = DateTime.Today, 付款方式 = "现金" };
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(b.ToString(), pay, Enum_库存初始化方式.普通入库).strMsg);
+            var ret = new o_Piao_In { 供应商ID = sup, 仓库ID = 1, 入库方式 = "采购退货", 票状态 = "UU", 票号 = "TH1",
+                品种数 = 1, 入库金额 = -20, 日期 = DateTime.Today, 时间 = DateTime.Now };
+            Assert.Equal("", Parameters.CaiGou.采购入库.New_采购整单退货(biz_Piao_In.Query_oByID(b.ToString()), ret));
+            Assert.Equal(-10m, base_db.dbFunction.GetDecimalValue("select sum(数量) from 入库帐 where 入库票ID=" + ret.入库票ID));
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(ret.入库票ID.ToString(), pay, Enum_库存初始化方式.普通入库).strMsg);
+            Assert.Equal(0m, Stock(g));
+            Assert.Equal(0m, biz_Supplier.Query_oByID(sup.ToString()).应付额);
         }
     }
 }
