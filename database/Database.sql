@@ -369,7 +369,8 @@ CREATE TABLE "Piao_In" (
   "采购员" TEXT,
   "供应商ID" INTEGER DEFAULT 0,
   "订单票ID" INTEGER DEFAULT 0,
-  "新商品标志" INTEGER DEFAULT 0
+  "新商品标志" INTEGER DEFAULT 0,
+  "is_作废" INTEGER DEFAULT 0
 );
 
 -- Piao_In_Order (db_Piao_In_Order)

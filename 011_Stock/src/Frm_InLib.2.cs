@@ -185,8 +185,32 @@ namespace Stock
 
         #endregion
 
-
-
+        #region 代理方法
+        static int qC8pVRWDZSYDGM52PCig(object items) { return ((ListView.ListViewItemCollection)items).Count; }
+        static object MnRoLEWHC0PThi9CFmru(object lstv) { return ((ListView)lstv).Items; }
+        static int psY2FDWDHAMCUPmH9lp0(object items) { return ((ListView.SelectedListViewItemCollection)items).Count; }
+        static object juZfUeWDBGG7c57omsL9(object lstv) { return ((ListView)lstv).SelectedItems; }
+        static object Ml6hJOWDNERc1HUd2Zsr(object items, int index) { return ((ListView.SelectedListViewItemCollection)items)[index]; }
+        static object fmPpPfWDgQNVlcyCfHEJ(object item) { return ((ListViewItem)item).Tag; }
+        static DialogResult JJYpBIWK753uQPrJVpA2(object text, object caption, MessageBoxButtons buttons) { return MessageBox.Show((string)text, (string)caption, buttons); }
+        static object SqJssgWDOrhxNxiaEqWA(object id) { return biz_Piao_In.Query_oByID((string)id); }
+        static int U0dbeFWDqHA4sAS2tmwP(object piao) { return ((o_Piao_In)piao).入库票ID; }
+        static void j3jU8vWDjfmSdqoB04ah(object text) { MessageBox.Show((string)text); }
+        static bool bNgpSTWDMIAlZW824EIF(object a, object b) { return (string)a != (string)b; }
+        static bool Q2KMVRWHtGykL3cZ1xk9(object a, object b) { return (string)a == (string)b; }
+        static string ItdMWSWDEhLiaModQqcT(object piao) { return ((o_Piao_In)piao).票状态; }
+        static string k9yPpIWHkStkujYdKajm(object a, object b) { return (string)a + (string)b; }
+        static int lAhBDhWDAdcP8vnZjOV3(object piao) { return ((o_Piao_In)piao).新商品标志; }
+        static string i8NeVxWKRxRNp9f1eMPG(object piao) { return ((o_Piao_In)piao).入库方式; }
+        static int gKvaWOWHaWVyrdPO0WNA(object piao) { return ((o_Piao_In)piao).仓库ID; }
+        static bool j8Op42WKmsC6lO2sYy9N(object piaoId, object libId, object operation) { return Common.Common_库存唯一标识.Check入库票_数量超出库存((string)piaoId, (string)libId, (string)operation); }
+        static object z9YVK7WKccWGWh7L9CXa(int piaoId, object inType, bool isUnAudit) { return Parameters.ShangPin.序列号.Check_InLib_序列号(piaoId, (string)inType, isUnAudit); }
+        static bool zGbovHWKEhfEr4JQKLMo(object piaoId) { return biz_YingSF_rec.Check_票已经在应收应付收付款((string)piaoId); }
+        static object l1laFZWKyEZb2AnStJlq(object piaoId) { return Parameters.CaiGou.采购入库.UnAuditing_采购入库_采购退货((string)piaoId); }
+        static object cBStKHWKpy6opI5tGNBx(object piaoId) { return Parameters.CaiGou.采购入库.UnAuditing_报损_报溢((string)piaoId); }
+        static bool VtMshnWHxcYhbhYEAsJ4(object rights, object module, object right) { return ((os_Right)rights).HaveRight((string)module, (string)right); }
+        static void cLUvAOWDtYhnlXhAxbUI(object frm) { ((Form)frm).Show(); }
+        #endregion
     }
 
 

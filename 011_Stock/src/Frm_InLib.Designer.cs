@@ -214,6 +214,7 @@ namespace Stock
             // 
             this.ClientSize = new System.Drawing.Size(860, 468);
             this.Name = "Frm_InLib";
+            this.Load += new System.EventHandler(this.Frm_InLib_Load);
             this.tabPanel_框架.ResumeLayout(false);
             this.panel_left.ResumeLayout(false);
             this.panel_right.ResumeLayout(false);

@@ -12,6 +12,120 @@ namespace Stock
     /// </summary>
     public partial class Frm_InLib : Frame.FrmBaseFrame
     {
+        // Every stock-in bill shares the Piao_In id range, so one busy kind marks them all.
+        private BusyState_功能 _myBusyState = BusyState_功能.采购入库;
+        private o_Piao_In _oPiaoIn;
+
+        private void Frm_InLib_Load(object sender, EventArgs e)
+        {
+            lb_Caption.Text = FunctionName;
+            dtp_日期.Value = DateTime.Now;
+            rb_今天.Checked = true;
+            refresh_List草稿();
+            refresh_List已入库();
+        }
+
+        private void rb_日期_CheckedChanged(object sender, EventArgs e)
+        {
+            dtp_日期.Enabled = rb_指定日期.Checked;
+            if (((RadioButton)sender).Checked)
+                refresh_List已入库();
+        }
+
+        private void dtp_日期_ValueChanged(object sender, EventArgs e)
+        {
+            refresh_List已入库();
+        }
+
+        /// <summary>
+        /// 刷新列表－草稿
+        /// </summary>
+        private void refresh_List草稿()
+        {
+            lstv_草稿.Items.Clear();
+            string strCond = " where 入库方式 = '" + FunctionName + "' and is_作废 = 0 and 票状态 = '草稿'";
+            if (Frame.global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
+                strCond += " and 仓库ID = " + Frame.global_Set.LimitLibID;
+            os_Piao_In oPiao_in = biz_Piao_In.Query_osByCond(strCond + " order by 日期 desc");
+            if (oPiao_in == null)
+                return;
+            foreach (o_Piao_In o in oPiao_in.objs)
+            {
+                string name = "";
+                if (FunctionName == "采购入库" || FunctionName == "采购退货")
+                {
+                    o_Supplier os = biz_Supplier.Query_oByID(o.供应商ID.ToString());
+                    name = os != null ? os.名称 : "未知";
+                }
+                else if (FunctionName == "调拨入库" || FunctionName == "盘点入库")
+                {
+                    o_Lib ol = biz_Lib.Query_oByID(o.仓库ID.ToString());
+                    name = ol != null ? ol.仓库名称 : "未知";
+                }
+                ListViewItem lvi = new ListViewItem(new string[] { name, "", "单号 : " + o.票号, "",
+                    "数量 : " + o.品种数 + " 总额 : " + o.入库金额.ToString("0.00") });
+                lvi.Tag = o;
+                lvi.ImageKey = "入库票";
+                lvi.Group = lstv_草稿.Groups[0];
+                lstv_草稿.Items.Add(lvi);
+            }
+        }
+
+        /// <summary>
+        /// 打开选中的草稿票编辑，编辑期间标记忙状态
+        /// </summary>
+        private void Open_草稿票()
+        {
+            if (lstv_草稿.SelectedItems.Count < 1)
+                return;
+            _oPiaoIn = biz_Piao_In.Query_oByID(((o_Piao_In)lstv_草稿.SelectedItems[0].Tag).入库票ID.ToString());
+            if (_oPiaoIn == null || _oPiaoIn.票状态 != "草稿")
+            {
+                MessageBox.Show("该入库票已不存在或已开单");
+                refresh_List草稿();
+                return;
+            }
+            int nUser = 0;
+            if (忙状态控制.TestBusy_票(_myBusyState, _oPiaoIn.入库票ID, ref nUser))
+            {
+                MessageBox.Show("入库票 " + _oPiaoIn.票号 + " 正在被用户 " + nUser + " 使用，不能打开");
+                return;
+            }
+            setPiaoDate(_oPiaoIn);
+            忙状态控制.SetBusy_票(_myBusyState, _oPiaoIn.入库票ID);
+            Open_入库票("修改");
+            忙状态控制.CancelBusy_票(_myBusyState);
+            refresh_List草稿();
+            refresh_List已入库();
+        }
+
+        /// <summary>
+        /// 查看选中的已入库票
+        /// </summary>
+        private void Open_已审核的票()
+        {
+            if (lstv_已入库.SelectedItems.Count < 1)
+                return;
+            _oPiaoIn = (o_Piao_In)lstv_已入库.SelectedItems[0].Tag;
+            Open_入库票("查看");
+        }
+
+        private void Open_入库票(string windowState)
+        {
+            Frm_InLib_EditNew frm = new Frm_InLib_EditNew();
+            frm._WindowState = windowState;
+            frm._PiaoInID = _oPiaoIn.入库票ID.ToString();
+            frm.ShowDialog();
+        }
+
+        /// <summary>
+        /// 删除草稿票及其明细，返回错误信息，成功时为空
+        /// </summary>
+        private string Delete_草稿票(string str_入库票ID)
+        {
+            return Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库(str_入库票ID);
+        }
+
         /// <summary>
         /// 刷新列表－已入库
         /// </summary>

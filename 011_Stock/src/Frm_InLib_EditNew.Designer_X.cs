@@ -7,6 +7,11 @@ namespace Stock
 {
     public partial class Frm_InLib_EditNew : Frame.FrmBaseSizeFrame
     {
+        // Set by the list window (Frm_InLib) before it shows the editor: "新增", "修改" or "查看",
+        // and the id of the bill to load.
+        public string _WindowState = "新增";
+        public string _PiaoInID = "";
+
         /// <summary>
         /// Every helper here takes its target as object and casts it. A target of any other type
         /// throws InvalidCastException, and a null target throws NullReferenceException. NoInlining

@@ -243,5 +243,28 @@ namespace Enterprise.Tests
             int bill报溢 = Parameters.biz_Piao_In.Query_osByCond(" where 入库方式 = '报溢'").objs[0].入库票ID;
             Assert.Equal(2m, Parameters.biz_Soldalix_In.Query_osByCond("入库票ID=" + bill报溢).objs[0].数量);
         }
+
+        static string[] Numbers(ListView lstv)
+        {
+            return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<ListViewItem>(lstv.Items), i => i.SubItems[2].Text));
+        }
+
+        [Fact]
+        public void InLib_ListsTheDraftAndStockedInBillsOfItsFunction()
+        {
+            Func<string, string, string, Parameters.o_Piao_In> bill = (way, state, no) => new Parameters.o_Piao_In { 仓库ID = 1,
+                入库方式 = way, 票状态 = state, 票号 = no, 日期 = DateTime.Now, 时间 = DateTime.Now };
+            Assert.True(Parameters.biz_Piao_In.Add(bill("采购入库", "草稿", "CG1")));
+            Assert.True(Parameters.biz_Piao_In.Add(bill("采购入库", "已入库", "CG2")));
+            Assert.True(Parameters.biz_Piao_In.Add(bill("采购退货", "草稿", "TH1")));
+            using (var frm = new Stock.Frm_InLib())
+            {
+                frm.Execute(null, new ControlParameters { FunctionName = "采购入库", isMdiWindow = false });
+                var drafts = (ListView)frm.Controls.Find("lstv_草稿", true)[0];
+                var done = (ListView)frm.Controls.Find("lstv_已入库", true)[0];
+                Assert.Equal(new[] { "单号 : CG1" }, Numbers(drafts));
+                Assert.Equal(new[] { "单号 : CG2" }, Numbers(done));
+            }
+        }
     }
 }
