@@ -258,7 +258,7 @@ namespace Stock
             // btn_新票
             // 
             this.btn_新票.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.btn_新票.Image = ((System.Drawing.Image)(resources.GetObject("btn_新票.Image")));
+            this.btn_新票.Image = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("btn_新票.Image")));
             this.btn_新票.ImageFixedSize = new System.Drawing.Size(40, 40);
             this.btn_新票.Location = new System.Drawing.Point(9, 10);
             this.btn_新票.Name = "btn_新票";

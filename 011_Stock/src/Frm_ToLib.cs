@@ -35,6 +35,11 @@ namespace Stock
 
         #endregion
 
+        public Frm_ToLib()
+        {
+            InitializeComponent();
+        }
+
         #region 窗体事件
 
         private void Frm_ToLib_Load(object sender, EventArgs e)

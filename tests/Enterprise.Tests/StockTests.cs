@@ -244,6 +244,30 @@ namespace Enterprise.Tests
             Assert.Equal(2m, Parameters.biz_Soldalix_In.Query_osByCond("入库票ID=" + bill报溢).objs[0].数量);
         }
 
+        [Fact]
+        public void ToLib_ListsTheDraftAndAuditedTransfers()
+        {
+            int lib2 = 0;
+            Assert.True(Parameters.biz_Lib.Add(new Parameters.o_Lib { 仓库名称 = "二号仓" }, ref lib2));
+            Func<string, string, Parameters.o_Piao_To> bill = (state, no) => new Parameters.o_Piao_To { 从仓库ID = 1, 到仓库ID = lib2,
+                票号 = no, 票状态 = state, 日期 = DateTime.Now, 时间 = DateTime.Now };
+            int id = 0;
+            Assert.True(Parameters.biz_Piao_To.Add(bill("未审核", "DK1"), ref id));
+            Assert.True(Parameters.biz_Piao_To.Add(bill("已审核", "DK2"), ref id));
+            using (var frm = new Stock.Frm_ToLib())
+            {
+                frm.Execute(null, new ControlParameters { isMdiWindow = false });
+                Assert.Equal(new[] { "单号：DK1" }, Numbers(Field(frm, "lstv_草稿")));
+                Assert.Equal(new[] { "单号：DK2" }, Numbers(Field(frm, "lstv_已调库")));
+            }
+        }
+
+        // Frm_ToLib's designer names no list, so they are reached through their fields.
+        static ListView Field(Form frm, string name)
+        {
+            return (ListView)frm.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+        }
+
         static string[] Numbers(ListView lstv)
         {
             return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<ListViewItem>(lstv.Items), i => i.SubItems[2].Text));
