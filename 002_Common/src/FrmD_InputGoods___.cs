@@ -125,7 +125,7 @@ namespace Common
             #region 查询今天生成的条码
             sSqlWhere = Biz_Goods条码规则.getTodaySqlWhere(Biz_Goods条码规则.get_商品规则());
             _db_Goods = new db_Goods();
-            _DS = _db_Goods.SelectByCond(" where 1=1" + sSqlWhere);
+            _DS = _db_Goods.SelectByCond(" where 1=1" + sSqlWhere + " order by 条码 desc");
             #endregion
 
             #region 今天还没有条码 则生成第一个条码

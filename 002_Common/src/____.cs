@@ -217,7 +217,7 @@ namespace Common
             // In SQL LIKE, each '_' matches exactly one character. The pattern is the date format
             // with y, Y and M turned into '_', then the fixed text, then SeqLen '_' characters.
             // Single quotes are doubled so the text stays inside the string literal.
-            return " and goodsids like '" + str_需要添加的条码.Replace("'", "''") + "'";
+            return " and 条码 like '" + str_需要添加的条码.Replace("'", "''") + "'";
         }
         /// <summary>
         /// 查询当天sql语句条码部分 
@@ -266,13 +266,13 @@ namespace Common
             #endregion
             if (global_Set.UseMultiCode == 1)
             {
-                // When UseMultiCode is 1, the pattern has a leading "F", so only goodsids that
+                // When UseMultiCode is 1, the pattern has a leading "F", so only barcodes (条码) that
                 // start with F can match.
-                return (" and goodsids  like 'F" + str_需要添加的条码.Replace("'", "''") + "' ");
+                return (" and 条码 like 'F" + str_需要添加的条码.Replace("'", "''") + "' ");
             }
             else
             {
-                return (" and goodsids like '" + str_需要添加的条码.Replace("'", "''") + "'");
+                return (" and 条码 like '" + str_需要添加的条码.Replace("'", "''") + "'");
             }
 
         }

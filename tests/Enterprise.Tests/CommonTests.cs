@@ -250,5 +250,36 @@ namespace Enterprise.Tests
             Assert.Equal(120m, saved.应收额);
             Assert.Equal("ZS", saved.拼音码);
         }
+
+        [Fact]
+        public void GoodsEditor_BarcodeByRule_NumbersOnFromTheHighestOfTheRule()
+        {
+            string oldRule = global_Set.str_商品条码生成规则;
+            bool oldOn = global_Set.is_商品条码生成;
+            int oldMulti = global_Set.UseMultiCode;
+            global_Set.str_商品条码生成规则 = "IfDate=False;Ifstr=True;date=;AddText=SP;SeqLen=4";
+            global_Set.is_商品条码生成 = true;
+            global_Set.UseMultiCode = 0;
+            try
+            {
+                Assert.True(biz_Goods.Add(new o_Goods { 品名 = "乙", 条码 = "SP0003" }));
+                Assert.True(biz_Goods.Add(new o_Goods { 品名 = "甲", 条码 = "SP0007" }));
+                using (var frm = new FrmD_InputGoods())
+                {
+                    frm._strOperatorType = "新增";
+                    frm.Show();
+                    Field<Control>(frm, "txt_品名").Text = "丙";
+                    Click(frm, "btn_Ok_Click");
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+                Assert.NotNull(biz_Goods.Query_oByCond(" where 条码='SP0008' and 品名='丙'"));
+            }
+            finally
+            {
+                global_Set.str_商品条码生成规则 = oldRule;
+                global_Set.is_商品条码生成 = oldOn;
+                global_Set.UseMultiCode = oldMulti;
+            }
+        }
     }
 }
