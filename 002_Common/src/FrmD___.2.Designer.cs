@@ -119,10 +119,10 @@ namespace Common
             // 
             // txt_拆分比例
             // 
-            this.txt_拆分比例.Decimals = 4;
-            this.txt_拆分比例.for检测输入合法性 = true;
+            this.txt_拆分比例.DecimalPlaces = 4;
+            this.txt_拆分比例.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_拆分比例.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拆分比例.InputType = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_拆分比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
             this.txt_拆分比例.Location = new System.Drawing.Point(113, 148);
             this.txt_拆分比例.MaximumSize = new System.Drawing.Size(52, 23);
             this.txt_拆分比例.MaxLength = 40;
@@ -146,10 +146,10 @@ namespace Common
             // 
             // txt_售价_上级商品
             // 
-            this.txt_售价_上级商品.Decimals = 4;
-            this.txt_售价_上级商品.for检测输入合法性 = true;
+            this.txt_售价_上级商品.DecimalPlaces = 4;
+            this.txt_售价_上级商品.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_售价_上级商品.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_售价_上级商品.InputType = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_售价_上级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
             this.txt_售价_上级商品.Location = new System.Drawing.Point(49, 104);
             this.txt_售价_上级商品.MaxLength = 40;
             this.txt_售价_上级商品.Name = "txt_售价_上级商品";
@@ -158,10 +158,10 @@ namespace Common
             // 
             // txt_规格_上级商品
             // 
-            this.txt_规格_上级商品.Decimals = 4;
-            this.txt_规格_上级商品.for检测输入合法性 = true;
+            this.txt_规格_上级商品.DecimalPlaces = 4;
+            this.txt_规格_上级商品.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_规格_上级商品.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_规格_上级商品.InputType = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_规格_上级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
             this.txt_规格_上级商品.Location = new System.Drawing.Point(49, 48);
             this.txt_规格_上级商品.MaxLength = 40;
             this.txt_规格_上级商品.Name = "txt_规格_上级商品";
@@ -583,10 +583,10 @@ namespace Common
             // 
             // txt_合并数量
             // 
-            this.txt_合并数量.Decimals = 4;
-            this.txt_合并数量.for检测输入合法性 = true;
+            this.txt_合并数量.DecimalPlaces = 4;
+            this.txt_合并数量.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_合并数量.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_合并数量.InputType = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_合并数量.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
             this.txt_合并数量.Location = new System.Drawing.Point(360, 232);
             this.txt_合并数量.MaxLength = 40;
             this.txt_合并数量.Name = "txt_合并数量";

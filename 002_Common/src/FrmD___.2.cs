@@ -68,7 +68,7 @@ namespace Common
             int 选择下级商品Id = Convert.ToInt32(cb_选择下级商品.chose_id);//近当前商品所选的下级商品id
             if (选择下级商品Id > 0)
             {
-                os_GoodsBili 当前商品下级商品记录 = (os_GoodsBili)db_GoodsBili.finds_by_where("goodsId=" + 选择下级商品Id.ToString());
+                os_GoodsBili 当前商品下级商品记录 = biz_GoodsBili.Query_osByCond(" where 上级ID=" + 选择下级商品Id.ToString());
                 if (当前商品下级商品记录 != null)
                 {
                     o_GoodsBili oGoodsBili;
@@ -80,7 +80,7 @@ namespace Common
                         // empty objs array passes.
                         if (计数 >= 当前商品下级商品记录.objs.Length) { break; }
                         oGoodsBili = (o_GoodsBili)当前商品下级商品记录.objs[计数];
-                        if (oGoodsBili.from_goodsId != _oGoods_当前商品.id)
+                        if (oGoodsBili.下级ID != _oGoods_当前商品.商品ID)
                         {
                             cb_选择下级商品.Focus();
                             return "您不能拆分:当前商品已启用了一个或多个商品序列号管理规则，且当前的拆分关系涉及到序列号管理，您不能进行[拆分商品]操作，您应该使用：[增值商品]功能，[增值商品]功能提供目标商品启用的序列号管理规则中的相应序列号，以完成商品拆分。";
@@ -105,12 +105,12 @@ namespace Common
             o_Goods 下级商品 = null;
             string str_状态;
 
-            int 当前商品Id = _oGoods_当前商品.id;
-            o_GoodsBili oGoodsBili = (o_GoodsBili)db_GoodsBili.find_by_where("goodsId=" + 当前商品Id.ToString());
+            int 当前商品Id = _oGoods_当前商品.商品ID;
+            o_GoodsBili oGoodsBili = biz_GoodsBili.Query_oByCond(" where 上级ID=" + 当前商品Id.ToString());
             if (oGoodsBili != null)
             {
-                int 下级商品Id = oGoodsBili.from_goodsId;
-                下级商品 = (o_Goods)BeFixedDate.find_by_id(下级商品Id.ToString());
+                int 下级商品Id = oGoodsBili.下级ID;
+                下级商品 = biz_Goods.Query_oByID(下级商品Id.ToString());
             }
             str_状态 = "";
 
@@ -156,14 +156,14 @@ namespace Common
             {
                 return true;
             }
-            if (下级商品.spec.ToUpper() == lb_规格_下级商品.Text.Trim().ToUpper())
+            if (下级商品.规格.ToUpper() == lb_规格_下级商品.Text.Trim().ToUpper())
             {
                 if (lb_规格_下级商品.Text.Trim() != "")
                 {
                     str_状态 = str_状态 + "规格";
                 }
             }
-            if (下级商品.unit.ToUpper() == lb_单位_下级商品.Text.Trim().ToUpper())
+            if (下级商品.单位.ToUpper() == lb_单位_下级商品.Text.Trim().ToUpper())
             {
                 if (lb_单位_下级商品.Text.Trim() != "")
                 {
@@ -197,7 +197,7 @@ namespace Common
             int 当前仓库ID = Convert.ToInt32(cb_仓库_当前商品.chose_id);
             // Shows stock for the chosen warehouse, and check_转换条件 reads it back from this box, so
             // the stock rule depends on this text staying current.
-            decimal 库存数量 = new db_NowLib().get_库存数量(_oGoods_当前商品.id, 当前仓库ID);
+            decimal 库存数量 = new db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, 当前仓库ID);
             txt_数量_当前商品.Text = 库存数量.ToString("0.####");
         }
         #endregion
@@ -213,12 +213,12 @@ namespace Common
         #region 检查当前被拆分商品是否启用了序列号管理
         private string check_拆分的商品是否启用了序列号管理()
         {
-            int 当前商品id = _oGoods_当前商品.id;
-            o_Goods oGoods = (o_Goods)BeFixedDate.find_by_id(当前商品id.ToString());
+            int 当前商品id = _oGoods_当前商品.商品ID;
+            o_Goods oGoods = biz_Goods.Query_oByID(当前商品id.ToString());
             if (oGoods != null)
             {
                 // Only a return value of exactly 1 blocks the split; other values let it continue.
-                if (BeFixedDate.num_type启用序列号(oGoods) == 1)
+                if (oGoods.启用序列号 == 1)
                 {
                     return "您不能拆分 Success 商品，当前正在被拆分的商品启用了序列号管理规则，拆分商品的过程中涉及到序列号管理，商品序列号管理系统默认您不能进行[拆分商品]处理，您应该使用：[增值商品]功能，[增值商品]功能提供目标商品启用的序列号管理规则中的相应序列号，以完成商品转换";
                 }
@@ -295,7 +295,7 @@ namespace Common
             // stays and the dialog stays open.
             str = save_拆分比例();
             if (str != "") { MessageBoxEx.Show(str); return; }
-            str = proc_拆分商品(当前仓库ID, _oGoods_当前商品.id, 转换数量, 当前库存Id);
+            str = Parameters.KuCun.拆分合并加工.Do_商品拆分(当前仓库ID, _oGoods_当前商品.商品ID, 转换数量, 当前库存Id);
             if (str != "") { MessageBoxEx.Show(str); return; }
             DialogResult = DialogResult.OK;
             this.Close();

@@ -27,12 +27,12 @@ namespace Common
             // A given stock record means the batch option starts checked.
             if (nowLib != null) { chk_指定批次.Checked = true; }
             // The result is stored in _IsHave_进价利润查看权.
-            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.IsHaveOne(GetString(41406), GetString(41448));
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight(GetString(41406), GetString(41448));
 
-            lb_品名_当前商品.Text = _oGoods_当前商品.货品;
+            lb_品名_当前商品.Text = _oGoods_当前商品.品名;
             lb_规格_当前商品.Text = _oGoods_当前商品.规格;
             lb_单位_当前商品.Text = _oGoods_当前商品.单位;
-            lb_售价_当前商品.Text = _oGoods_当前商品.售价.ToString(GetString(2480));
+            lb_售价_当前商品.Text = _oGoods_当前商品.零售价.ToString(GetString(2480));
 
             // In chain mode with a limited warehouse, that warehouse is forced and cannot be
             // changed.
@@ -44,7 +44,7 @@ namespace Common
             }
             else if (_oLib != null)
             {
-                cb_仓库_当前商品.SelectedValue = _oLib.nid;
+                cb_仓库_当前商品.SelectedValue = _oLib.仓库ID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Enabled = false;
             }
@@ -53,11 +53,11 @@ namespace Common
 
             decimal v当前选中的库库存量;
 
-            v当前选中的库库存量 = (new db_NowLib()).GetNum(_oGoods_当前商品.nid, v当前选中的库);
+            v当前选中的库库存量 = (new db_NowLib()).SelectByID_库存数量(_oGoods_当前商品.商品ID, v当前选中的库);
 
             txt_数量_当前商品.Text = v当前选中的库库存量.ToString(GetString(3592));
 
-            o_Goods[] 上级商品数组 = (o_Goods[])biz_Goods.Get上级商品(_oGoods_当前商品.货品, _oGoods_当前商品.nid);
+            o_Goods[] 上级商品数组 = CommonBiz.Get_同名商品(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
             cb_选择上级商品.DataSource = 上级商品数组;
             cb_选择上级商品.DisplayMember = GetString(3542);
             cb_选择上级商品.ValueMember = GetString(6056);
@@ -69,11 +69,11 @@ namespace Common
 
             // When a ratio is already stored for this item, its parent and factor are shown and
             // locked. Only btn_编辑上级商品 unlocks them again.
-            this._oGoodsBili = (o_GoodsBili)biz_Goods.onlyGetBili(GetString(44500) + _oGoods_当前商品.nid.ToString());
+            this._oGoodsBili = biz_GoodsBili.Query_oByCond(GetString(44500) + _oGoods_当前商品.商品ID.ToString());
             if (this._oGoodsBili != null)
             {
-                txt_拆分比例.Text = this._oGoodsBili.合并系数.ToString(GetString(2480));
-                cb_选择上级商品.SelectedValue = this._oGoodsBili.GYS_ID;
+                txt_拆分比例.Text = this._oGoodsBili.拆分比例.ToString(GetString(2480));
+                cb_选择上级商品.SelectedValue = this._oGoodsBili.上级ID;
                 cb_选择上级商品.Enabled = lb_说明_选择上级商品.Enabled = txt_拆分比例.Enabled = false;
                 btn_编辑上级商品.Enabled = true;
             }
@@ -102,13 +102,13 @@ namespace Common
 
             if (!is批发合成)
             {
-                _oGoods_上级商品 = (o_Goods)biz_Goods.GetObj(v.ToString());
+                _oGoods_上级商品 = biz_Goods.Query_oByID(v.ToString());
                 if (_oGoods_上级商品 != null)
                 {
                     lb_规格_上级商品.Text = _oGoods_上级商品.规格;
                     lb_单位_上级商品.Text = _oGoods_上级商品.单位;
-                    lb_售价_上级商品.Text = _oGoods_上级商品.售价.ToString(GetString(2480));
-                    cb_选择上级商品.SelectedValue = _oGoods_上级商品.nid;
+                    lb_售价_上级商品.Text = _oGoods_上级商品.零售价.ToString(GetString(2480));
+                    cb_选择上级商品.SelectedValue = _oGoods_上级商品.商品ID;
                     cb_单位_上级商品.Text = _oGoods_上级商品.单位;
 
                     lb_换算说明_上级商品.Text = GetString(51144) + _oGoods_上级商品.单位 + GetString(44396);
@@ -171,7 +171,7 @@ namespace Common
             int v供应上级ID = Convert.ToInt32(cb_选择上级商品.SelectedValue);
 
             int v商品id;
-            o_Goods temp_Goods = (o_Goods)biz_Goods.GetObj(v供应上级ID.ToString());
+            o_Goods temp_Goods = biz_Goods.Query_oByID(v供应上级ID.ToString());
 
             // No existing parent with this ID, so a new item is created from the typed inputs. It
             // copies the current item's name and stock limits, and its short code is taken from
@@ -180,14 +180,14 @@ namespace Common
             {
                 temp_Goods = new o_Goods();
 
-                temp_Goods.货品 = _oGoods_当前商品.货品;
+                temp_Goods.品名 = _oGoods_当前商品.品名;
                 temp_Goods.单位 = cb_单位_上级商品.Text;
                 temp_Goods.规格 = txt_规格_上级商品.Text;
-                temp_Goods.售价 = Convert.ToDecimal(txt_售价_上级商品.Text);
-                temp_Goods.库存上限 = _oGoods_当前商品.库存上限;
-                temp_Goods.库存下限 = _oGoods_当前商品.库存下限;
-                string v助记码 = (string)Frame.PinYin.GetShortCode(_oGoods_当前商品.货品);
-                temp_Goods.助记码 = v助记码.ToUpper();
+                temp_Goods.零售价 = Convert.ToDecimal(txt_售价_上级商品.Text);
+                temp_Goods.预警下限 = _oGoods_当前商品.预警下限;
+                temp_Goods.预警下限 = _oGoods_当前商品.预警下限;
+                string v助记码 = My_数据转换.ShuRuMa(_oGoods_当前商品.品名);
+                temp_Goods.拼音码 = v助记码.ToUpper();
                 v商品id = 0;
                 if (!biz_Goods.Add(temp_Goods, ref v商品id))
                 {
@@ -195,17 +195,17 @@ namespace Common
                 }
 
                 // The generated ID is needed so the ratio row below points at the new parent.
-                temp_Goods.nid = v商品id;
+                temp_Goods.商品ID = v商品id;
             }
 
-            os_GoodsBili temp_Bilis = (os_GoodsBili)biz_Goods.GetBilis(GetString(44500) + _oGoods_当前商品.nid.ToString());
+            os_GoodsBili temp_Bilis = biz_GoodsBili.Query_osByCond(GetString(44500) + _oGoods_当前商品.商品ID.ToString());
             // Any existing ratio row for this item whose GYS_ID differs from its QLSL_ID stops the
             // save before a new row is added.
             if (temp_Bilis != null)
             {
                 foreach (o_GoodsBili item in temp_Bilis.objs)
                 {
-                    if (!string.Equals(item.GYS_ID.ToString(), item.QLSL_ID.ToString()))
+                    if (!string.Equals(item.上级ID.ToString(), item.下级ID.ToString()))
                     {
                         return GetString(44446);
                     }
@@ -215,10 +215,10 @@ namespace Common
             o_GoodsBili temp_objGoodsBili = new o_GoodsBili();
 
             // QLSL_ID holds the current (smaller-unit) item and GYS_ID holds its parent.
-            temp_objGoodsBili.QLSL_ID = _oGoods_当前商品.nid;
-            temp_objGoodsBili.GYS_ID = temp_Goods.nid;
-            temp_objGoodsBili.合并系数 = Convert.ToDecimal(txt_拆分比例.Text);
-            return biz_Goods.Add(temp_objGoodsBili) ? "" : GetString(44466);
+            temp_objGoodsBili.下级ID = _oGoods_当前商品.商品ID;
+            temp_objGoodsBili.上级ID = temp_Goods.商品ID;
+            temp_objGoodsBili.拆分比例 = Convert.ToDecimal(txt_拆分比例.Text);
+            return biz_GoodsBili.Add(temp_objGoodsBili) ? "" : GetString(44466);
         }
         private static string GetString(int id)
         {

@@ -17,19 +17,19 @@ namespace Common
         {
             int nWareHouseID = cb_仓库_当前商品.GetInt();
 
-            decimal deci_合并数量 = txt_合并数量.GetDeci();
+            decimal deci_合并数量 = DataType.strToDecimal(txt_合并数量.Text);
             // Checks run in a fixed order and stop at the first non-empty message, so the user
             // only ever sees one problem at a time.
             string strMsg = check_合并的商品是否启用了序列号管理();
             if (strMsg != "")
             {
-                this.msgInfo(strMsg);
+                MessageBox.Show(strMsg);
                 return;
             }
             strMsg = check_转换条件();
             if (strMsg != "")
             {
-                this.msgInfo(strMsg);
+                MessageBox.Show(strMsg);
                 return;
             }
             // Returns false when the user cancels either warning dialog; no message is shown here
@@ -43,7 +43,7 @@ namespace Common
             // by this test.
             if (this.txt_合并后数量.Text == "0")
             {
-                this.msgInfo("合并后的新商品数量需要大于0");
+                MessageBox.Show("合并后的新商品数量需要大于0");
                 return;
             }
             int n库存ID = 0;
@@ -77,13 +77,13 @@ namespace Common
             strMsg = this.save_合并比例();
             if (strMsg != "")
             {
-                this.msgInfo(strMsg);
+                MessageBox.Show(strMsg);
                 return;
             }
-            strMsg = do_合并(nWareHouseID, this._oGoods_当前商品.int_ID, deci_合并数量, n库存ID);
+            strMsg = (string)MergeGoods(nWareHouseID, this._oGoods_当前商品.商品ID, deci_合并数量, n库存ID);
             if (strMsg != "")
             {
-                this.msgInfo(strMsg);
+                MessageBox.Show(strMsg);
                 return;
             }
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -103,8 +103,8 @@ namespace Common
             int nWareHouseID = cb_仓库_当前商品.GetInt();
             // Reloads stock for the chosen warehouse into the quantity box, which check_转换条件 later
             // reads instead of querying the database again.
-            decimal deci_库存 = new Parameters.db_NowLib().get_商品库存额(this._oGoods_当前商品.int_ID, nWareHouseID);
-            this.txt_数量_当前商品.Text = deci_库存.ToString("N" + global_Var.intBit_商品数量);
+            decimal deci_库存 = new Parameters.db_NowLib().SelectByID_库存数量(this._oGoods_当前商品.商品ID, nWareHouseID);
+            this.txt_数量_当前商品.Text = deci_库存.ToString(GetString(3592));
         }
 
         /// <summary>
@@ -115,25 +115,25 @@ namespace Common
         {
             string strBack = "";
             int nWareHouseID = this.cb_仓库_当前商品.GetInt();
-            decimal deci_合并数量 = this.txt_合并数量.GetDeci();
+            decimal deci_合并数量 = DataType.strToDecimal(this.txt_合并数量.Text);
             // Warehouse IDs below 1 mean nothing is selected.
             if (nWareHouseID < 1)
             {
                 return "你要选择拆分出来的商品是从那个仓库拆分出来的！";
             }
-            if (this.txt_拆分比例.Text.Trim() == "" || this.txt_拆分比例.GetDeci() <= 0)
+            if (this.txt_拆分比例.Text.Trim() == "" || DataType.strToDecimal(this.txt_拆分比例.Text) <= 0)
             {
                 this.txt_拆分比例.Focus();
                 return "拆分比例需要大于0";
             }
-            if (this.txt_合并数量.Text.Trim() == "" || this.txt_合并数量.GetDeci() <= 0)
+            if (this.txt_合并数量.Text.Trim() == "" || DataType.strToDecimal(this.txt_合并数量.Text) <= 0)
             {
                 this.txt_合并数量.SelectAll();
                 this.txt_合并数量.Focus();
                 return "合并数量需要大于0";
             }
 
-            decimal deci_库存 = this.txt_数量_当前商品.GetDeci();
+            decimal deci_库存 = DataType.strToDecimal(this.txt_数量_当前商品.Text);
             // When negative stock is allowed, both stock checks are skipped and any positive merge
             // quantity passes.
             if (!Frame.global_Set.Allow产生负库存 && deci_库存 <= 0)
@@ -145,7 +145,7 @@ namespace Common
             {
                 this.txt_合并数量.SelectAll();
                 this.txt_合并数量.Focus();
-                return "当前商品的库存不足，只有" + deci_库存.ToString("N" + global_Var.intBit_商品数量) + " " + this.lb_单位_当前商品.Text;
+                return "当前商品的库存不足，只有" + deci_库存.ToString(GetString(3592)) + " " + this.lb_单位_当前商品.Text;
             }
 
             int i上级商品选择的规格ID = this.cb_选择上级商品.GetInt();
@@ -154,13 +154,12 @@ namespace Common
                 // Ratio records are looked up by the chosen spec ID prefixed with "8911"; every
                 // returned record must point back to the current product, and a null result
                 // passes.
-                Parameters.os_GoodsBili objs = (Parameters.os_GoodsBili)((Parameters.db_Goods)Frame.global_Var.database).GetObjs_该商品的规格(
-                    "8911" + i上级商品选择的规格ID.ToString());
+                Parameters.os_GoodsBili objs = biz_GoodsBili.Query_osByCond(" where 上级ID=" + i上级商品选择的规格ID.ToString());
                 if (objs != null)
                 {
                     foreach (Parameters.o_GoodsBili obj in objs.objs)
                     {
-                        if (obj.int_商品ID != this._oGoods_当前商品.int_ID)
+                        if (obj.下级ID != this._oGoods_当前商品.商品ID)
                         {
                             this.cb_选择上级商品.Focus();
                             strBack = "选择的上级商品不是由当前商品转换而来";
@@ -192,7 +191,7 @@ namespace Common
             this.lb_单位_上级商品.Text = this.cb_单位_上级商品.Text;
             this.lb_换算说明_上级商品.Text = "1" + this.lb_单位_上级商品.Text + "= ";
 
-            this.lb_当前商品_单位.Text = _oGoods_当前商品.str_单位;
+            this.lb_当前商品_单位.Text = _oGoods_当前商品.单位;
         }
         
         /// <summary>
@@ -201,15 +200,15 @@ namespace Common
         /// <returns></returns>
         private string check_合并的商品是否启用了序列号管理()
         {
-            int nGoodsId = this._oGoods_当前商品.int_ID;
+            int nGoodsId = this._oGoods_当前商品.商品ID;
             // The product is read fresh from the database, so the serial-number flag reflects the
             // stored record rather than the cached one.
-            Parameters.o_Goods objGoods = (Parameters.o_Goods)database.Get_obj_ByID(nGoodsId.ToString());
+            Parameters.o_Goods objGoods = biz_Goods.Query_oByID(nGoodsId.ToString());
             if (objGoods == null)
             {
                 return "没有找到当前商品的信息";
             }
-            if (objGoods.int_是否启用序列号管理 == 1)
+            if (objGoods.启用序列号 == 1)
             {
                 return "合并的号管理的商品是启用了序列号管理，禁止执行本操作，请先生成新的商品";
             }
@@ -223,11 +222,11 @@ namespace Common
 		private bool is_通过单位规格检查()
         {
             Parameters.o_Goods objGoods = null;
-            int i_ID = this._oGoods_当前商品.int_ID;
-            Parameters.o_GoodsBili obj = (Parameters.o_GoodsBili)((Parameters.db_Goods)Frame.global_Var.database).Get_obj_ByID("8911" + i_ID.ToString());
+            int i_ID = this._oGoods_当前商品.商品ID;
+            Parameters.o_GoodsBili obj = biz_GoodsBili.Query_oByCond(" where 下级ID=" + i_ID.ToString());
             if (obj != null)
             {
-                objGoods = (Parameters.o_Goods)((Parameters.db_Goods)Frame.global_Var.database).Get_obj_ByID(obj.int_关联商品ID.ToString());
+                objGoods = biz_Goods.Query_oByID(obj.上级ID.ToString());
             }
 
             string str = "";
@@ -259,12 +258,12 @@ namespace Common
             }
             // The linked product's spec and unit are lowercased but not trimmed, so trailing
             // spaces stored there prevent a match.
-            if (objGoods.str_规格.ToLower() == this.lb_规格_上级商品.Text.Trim().ToLower()
+            if (objGoods.规格.ToLower() == this.lb_规格_上级商品.Text.Trim().ToLower()
                 && this.lb_规格_上级商品.Text.Trim() != "")
             {
                 str += "规格相同 ";
             }
-            if (objGoods.str_单位.ToLower() == this.lb_单位_上级商品.Text.Trim().ToLower()
+            if (objGoods.单位.ToLower() == this.lb_单位_上级商品.Text.Trim().ToLower()
                 && this.lb_单位_上级商品.Text.Trim() != "")
             {
                 str += "单位相同 ";

@@ -223,7 +223,7 @@ namespace Common
 
 		internal static object MergeGoods(int b, int c, decimal e, int g)
 		{
-			return KuCun.拆分合并加工.Do_商品合并(b, c, e, g);
+			return Parameters.KuCun.拆分合并加工.Do_商品合并(b, c, e, g);
 		}
 
 		internal static void SetDialogResult(object b, DialogResult c)

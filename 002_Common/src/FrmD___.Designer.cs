@@ -124,9 +124,9 @@ namespace Common
             // 
             // txt_售价_下级商品
             // 
-            this.txt_售价_下级商品.Format = 4;
+            this.txt_售价_下级商品.DecimalPlaces = 4;
             this.txt_售价_下级商品.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_售价_下级商品.OperatorControl字符 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_售价_下级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_售价_下级商品.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_售价_下级商品.Location = new System.Drawing.Point(60, 103);
             this.txt_售价_下级商品.MaxLength = 40;
@@ -136,9 +136,9 @@ namespace Common
             // 
             // txt_规格_下级商品
             // 
-            this.txt_规格_下级商品.Format = 4;
+            this.txt_规格_下级商品.DecimalPlaces = 4;
             this.txt_规格_下级商品.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_规格_下级商品.OperatorControl字符 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_规格_下级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_规格_下级商品.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_规格_下级商品.Location = new System.Drawing.Point(60, 47);
             this.txt_规格_下级商品.MaxLength = 40;
@@ -495,9 +495,9 @@ namespace Common
             // 
             // txt_拆分数量
             // 
-            this.txt_拆分数量.Format = 4;
+            this.txt_拆分数量.DecimalPlaces = 4;
             this.txt_拆分数量.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拆分数量.OperatorControl字符 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_拆分数量.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_拆分数量.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_拆分数量.Location = new System.Drawing.Point(95, 246);
             this.txt_拆分数量.MaxLength = 40;
@@ -626,8 +626,8 @@ namespace Common
             // 
             // txt_拆分比例
             // 
-            this.txt_拆分比例.Format = 4;
-            this.txt_拆分比例.OperatorControl字符 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_拆分比例.DecimalPlaces = 4;
+            this.txt_拆分比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_拆分比例.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_拆分比例.Location = new System.Drawing.Point(60, 148);
             this.txt_拆分比例.Name = "txt_拆分比例";

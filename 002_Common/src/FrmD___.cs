@@ -63,13 +63,13 @@ namespace Common
                 chk_指定批次.Checked = true;
             }
 
-            this._IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.ReadRight("进价利润菜单", "进价利润菜单_查看进价利润");
+            this._IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("进价利润菜单", "进价利润菜单_查看进价利润");
 
             #region 显示指定商品
-            lb_品名_当前商品.Text = _oGoods_当前商品.GoodsName;
+            lb_品名_当前商品.Text = _oGoods_当前商品.品名;
             lb_规格_当前商品.Text = _oGoods_当前商品.规格;
             lb_单位_当前商品.Text = _oGoods_当前商品.单位;
-            lb_售价_当前商品.Text = _oGoods_当前商品.售价.ToString("0.###");
+            lb_售价_当前商品.Text = _oGoods_当前商品.零售价.ToString("0.###");
             lb_换算说明_下级商品.Text = string.Concat("说明：1", _oGoods_当前商品.单位, "= [比例数]");
             #endregion
 
@@ -86,19 +86,19 @@ namespace Common
             else if (_oLib != null)
             {
                 //入库单、生产单的直接采购
-                cb_仓库_当前商品.SelectedValue = _oLib.LibID;
+                cb_仓库_当前商品.SelectedValue = _oLib.仓库ID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Enabled = false;
             }
             // The warehouse ID must be settled before the stock query; if nothing is selected,
             // Convert.ToInt32 of null gives 0.
             int fint_库房ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            decimal fstr_小数_库存 = new Parameters.db_NowLib().li_某库房的库存(_oGoods_当前商品.GoodsID, fint_库房ID);
+            decimal fstr_小数_库存 = new Parameters.db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, fint_库房ID);
             txt_数量_当前商品.Text = fstr_小数_库存.ToString("0.####");
             #endregion
 
             //下级商品
-            Parameters.o_Goods[] objs = Common.global_Buffer.Goods_下级商品(_oGoods_当前商品.GoodsName, _oGoods_当前商品.GoodsID);
+            Parameters.o_Goods[] objs = CommonBiz.Get_同名商品(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
             cb_选择下级商品.DataSource = objs;
             cb_选择下级商品.DisplayMember = "GoodsName";
             cb_选择下级商品.ValueMember = "GoodsID";
@@ -112,14 +112,14 @@ namespace Common
 
             // A saved ratio is keyed "GoodsBili_" plus the current GoodsID, so product 12 reads
             // "GoodsBili_12"; save_拆分比例 reads the same key.
-            _oGoodsBili_下级 = (Parameters.o_GoodsBili)Common.global_Buffer.GoodsBili_Get("GoodsBili_" + _oGoods_当前商品.GoodsID.ToString());
+            _oGoodsBili_下级 = Parameters.biz_GoodsBili.Query_oByCond(" where 上级ID=" + _oGoods_当前商品.商品ID.ToString());
 
             #region 指定批次或商品
             // With a saved ratio the sub-product and ratio are preset and locked until the edit
             // button unlocks them.
             if (_oGoodsBili_下级 != null)
             {
-                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.GoodsBiliID;
+                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.下级ID;
                 txt_拆分比例.Text = _oGoodsBili_下级.拆分比例.ToString("0.###");
 
                 lb_说明_选择下级商品.Enabled = cb_选择下级商品.Enabled = txt_拆分比例.Enabled = false;
@@ -159,15 +159,15 @@ namespace Common
             if (!fbool_Enable)
             {
                 int fint_下级商品ID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
-                _oGoods_下级商品 = (o_Goods)Common.global_Buffer.Goods_Desc(fint_下级商品ID.ToString());
+                _oGoods_下级商品 = Parameters.biz_Goods.Query_oByID(fint_下级商品ID.ToString());
                 if (_oGoods_下级商品 != null)
                 {
                     lb_规格_下级商品.Text = _oGoods_下级商品.规格;
                     lb_换算说明_下级单位.Text = lb_单位_下级商品.Text = _oGoods_下级商品.单位;
-                    lb_售价_下级商品.Text = _oGoods_下级商品.售价.ToString("0.###");
+                    lb_售价_下级商品.Text = _oGoods_下级商品.零售价.ToString("0.###");
                     // Sets the combo's value again inside its own refresh, which can raise
                     // SelectedIndexChanged again.
-                    cb_选择下级商品.SelectedValue = _oGoods_下级商品.GoodsID;
+                    cb_选择下级商品.SelectedValue = _oGoods_下级商品.商品ID;
                     cb_单位_下级商品.Text = _oGoods_下级商品.单位;
                 }
             }
@@ -210,14 +210,14 @@ namespace Common
             {
                 return;
             }
-            decimal fd_比例 = CommonHelper.HelpType.ToDecimal(this.txt_拆分比例.Text);
+            decimal fd_比例 = Frame.DataType.strToDecimal(this.txt_拆分比例.Text);
             if (fd_比例 == 0)
             {
                 return;
             }
             // An empty quantity is passed to ToDecimal as is; with ratio 4 and quantity 10 the
             // result shows 2.5 in "0.####".
-            decimal fd_数量_比例 = CommonHelper.HelpType.ToDecimal(this.txt_拆分数量.Text.Trim());
+            decimal fd_数量_比例 = Frame.DataType.strToDecimal(this.txt_拆分数量.Text.Trim());
 
             this.txt_拆后数量.Text = (fd_数量_比例 / fd_比例).ToString("0.####");
         }
@@ -234,20 +234,20 @@ namespace Common
             // An ID the buffer cannot find, including 0, is treated as a new sub-product and added
             // to the goods table first.
             int fint_下级商品ID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
-            Parameters.o_Goods ogoods拆下商品 = (Parameters.o_Goods)Common.global_Buffer.Goods_Desc(fint_下级商品ID.ToString());
+            Parameters.o_Goods ogoods拆下商品 = Parameters.biz_Goods.Query_oByID(fint_下级商品ID.ToString());
             if (ogoods拆下商品 == null)
             {
                 #region 把拆下商品写入商品表
                 ogoods拆下商品 = new Parameters.o_Goods();
                 // The new sub-product takes the current product's name, category, origin and
                 // pinyin code, and only unit, spec and price from the form.
-                ogoods拆下商品.GoodsName = _oGoods_当前商品.GoodsName;
+                ogoods拆下商品.品名 = _oGoods_当前商品.品名;
                 ogoods拆下商品.单位 = cb_单位_下级商品.Text;
                 ogoods拆下商品.规格 = txt_规格_下级商品.Text;
-                ogoods拆下商品.售价 = CommonHelper.HelpType.ToDecimal(txt_售价_下级商品.Text);
-                ogoods拆下商品.类别ID = _oGoods_当前商品.类别ID;
-                ogoods拆下商品.产地 = _oGoods_当前商品.产地;
-                string fstr_拼音 = Common.global_appear.Get拼音(_oGoods_当前商品.GoodsName);
+                ogoods拆下商品.零售价 = Frame.DataType.strToDecimal(txt_售价_下级商品.Text);
+                ogoods拆下商品.分类编号 = _oGoods_当前商品.分类编号;
+                ogoods拆下商品.品牌 = _oGoods_当前商品.品牌;
+                string fstr_拼音 = Frame.My_数据转换.ShuRuMa(_oGoods_当前商品.品名);
                 ogoods拆下商品.拼音码 = fstr_拼音.ToUpper();
                 int fint_拆下商品ID = 0;
                 // Add failing here is reported as a name and spec clash with an existing product.
@@ -256,19 +256,19 @@ namespace Common
                     return "拆下的商品名、规格完全相等，请修改商品名或规格";
                 }
                 // The new ID is needed below as GoodsBiliID of the ratio record.
-                ogoods拆下商品.GoodsID = fint_拆下商品ID;
+                ogoods拆下商品.商品ID = fint_拆下商品ID;
                 #endregion
             }
 
             //获得原来的组合商品比例
-            Parameters.os_GoodsBili oGoodsBili原来 = (Parameters.os_GoodsBili)Common.global_Buffer.GoodsBili_Desc("GoodsBili_" + _oGoods_当前商品.GoodsID.ToString());
+            Parameters.os_GoodsBili oGoodsBili原来 = Parameters.biz_GoodsBili.Query_osByCond(" where 上级ID=" + _oGoods_当前商品.商品ID.ToString());
             if (oGoodsBili原来 != null)
             {
                 foreach (o_GoodsBili obj in oGoodsBili原来.objs)
                 {
                     // This compares each record's GoodsID with its own GoodsBiliID, not with the
                     // chosen sub-product.
-                    if (obj.GoodsID.ToString() == obj.GoodsBiliID.ToString())
+                    if (obj.上级ID.ToString() == obj.下级ID.ToString())
                     {
                         return "拆分比例已存在，请检查拆下的商品";
                     }
@@ -279,10 +279,10 @@ namespace Common
             // Stores one ratio linking the current product (GoodsID) to the sub-product
             // (GoodsBiliID); an unparsable ratio text is passed through ToDecimal as is.
             o_GoodsBili ogl = new o_GoodsBili();
-            ogl.GoodsID = _oGoods_当前商品.GoodsID;
-            ogl.GoodsBiliID = ogoods拆下商品.GoodsID;
-            ogl.拆分比例 = CommonHelper.HelpType.ToDecimal(txt_拆分比例.Text);
-            if (!ogl.Add())
+            ogl.上级ID = _oGoods_当前商品.商品ID;
+            ogl.下级ID = ogoods拆下商品.商品ID;
+            ogl.拆分比例 = Frame.DataType.strToDecimal(txt_拆分比例.Text);
+            if (!biz_GoodsBili.Add(ogl))
             {
                 return "保存拆分比例失败";
             }
