@@ -12,7 +12,7 @@ namespace Stock
         private void btn_修正库存_Click(object sender, EventArgs e)
         {
             if (_oCurrentPanDianPi == null) return;
-            if (MessageBox.Show("确定要修正【" + _oCurrentLib.LibName + "】的库存吗？", "提示",
+            if (MessageBox.Show("确定要修正【" + _oCurrentLib.仓库名称 + "】的库存吗？", "提示",
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) return;
 
             chk_只显示差异行.Checked = true;
@@ -27,7 +27,7 @@ namespace Stock
 
             // A non-empty result lists the bad rows. The correction is refused before any voucher
             // is built.
-            string p = Parameters.KuCun.盘点.Check_PanDianDetail(_oCurrentPanDianPi.ID);
+            string p = Parameters.KuCun.盘点.Check_PanDianDetail(_oCurrentPanDianPi.盘点批ID);
             if (p != "")
             {
                 o.Close();
@@ -37,37 +37,37 @@ namespace Stock
             }
 
             tree_Goods.SelectedNode = tree_Goods.Nodes[0];
-            os_PanDianDetail u = os_PanDianDetail.GetByWhere("批ID=" + _oCurrentPanDianPi.ID.ToString());
+            os_PanDianDetail u = os_PanDianDetail.GetByWhere("批ID=" + _oCurrentPanDianPi.盘点批ID.ToString());
             if (u == null || u.objs.Length == 0)
             {
                 if (o != null) o.Dispose();
-                MessageBox.Show("仓库【" + _oCurrentLib.LibName + "】没有盘点明细！");
+                MessageBox.Show("仓库【" + _oCurrentLib.仓库名称 + "】没有盘点明细！");
                 return;
             }
 
             #region 入库单、出库单
             o_Piao_In _pdStock = new o_Piao_In();
-            _pdStock._str_单号 = string.Format("PR{0:yyyyMMddHHmmssfff}", DateTime.Now);
+            _pdStock.票号 = string.Format("PR{0:yyyyMMddHHmmssfff}", DateTime.Now);
             _pdStock._str_单据类型 = "盘点";
             _pdStock._int_明细数 = dgv_Main.RowCount;
-            _pdStock.LibID = _oCurrentLib.LibID;
-            _pdStock._str_操作员 = Frame.global_Set.sNowOperatorName;
-            _pdStock._dt_创建时间 = DateTime.Now.Date;
-            _pdStock._str_备注 = "盘点溢出";
-            _pdStock._str_状态 = "0";
+            _pdStock.仓库ID = _oCurrentLib.LibID;
+            _pdStock.操作员 = Frame.global_Set.sNowOperatorName;
+            _pdStock.时间 = DateTime.Now.Date;
+            _pdStock.备注 = "盘点溢出";
+            _pdStock.票状态 = "0";
             _pdStock._dt_修改时间 = DateTime.Now;
 
             o_Piao_In _pdStock1 = new o_Piao_In();
             // Both vouchers take their number from the current time to the millisecond, so the two
             // numbers can come out identical.
-            _pdStock1._str_单号 = string.Format("PR{0:yyyyMMddHHmmssfff}", DateTime.Now);
+            _pdStock1.票号 = string.Format("PR{0:yyyyMMddHHmmssfff}", DateTime.Now);
             _pdStock1._str_单据类型 = "盘点";
             _pdStock1._int_明细数 = dgv_Main.RowCount;
-            _pdStock1.LibID = _oCurrentLib.LibID;
-            _pdStock1._str_操作员 = Frame.global_Set.sNowOperatorName;
-            _pdStock1._dt_创建时间 = DateTime.Now.Date;
-            _pdStock1._str_备注 = "盘点丢失";
-            _pdStock1._str_状态 = "0";
+            _pdStock1.仓库ID = _oCurrentLib.LibID;
+            _pdStock1.操作员 = Frame.global_Set.sNowOperatorName;
+            _pdStock1.时间 = DateTime.Now.Date;
+            _pdStock1.备注 = "盘点丢失";
+            _pdStock1.票状态 = "0";
             _pdStock1._dt_修改时间 = DateTime.Now;
             #endregion
 
@@ -85,34 +85,34 @@ namespace Stock
                 if (o != null) o.SetProgress(u.objs.Length, x);
                 // Lines with no difference create no entries, but they still advance the progress
                 // bar.
-                if (detail.DiffQty == 0) continue;
+                if (detail.差异数量 == 0) continue;
 
                 // Any line whose goods or stock rows are missing stops the whole correction before
                 // anything is saved, so no partial voucher is written.
-                o_Goods _oGoods = o_Goods.GetByID(detail.GoodsID.ToString());
+                o_Goods _oGoods = o_Goods.GetByID(detail.商品ID.ToString());
                 if (_oGoods == null)
                 {
                     if (o != null) o.Dispose();
-                    MessageBox.Show("商品ID：" + detail.GoodsID.ToString() + " 不存在！");
+                    MessageBox.Show("商品ID：" + detail.商品ID.ToString() + " 不存在！");
                     return;
                 }
 
                 // The lookup narrows by supplier and by batch only when those distinctions are
                 // switched on. The batch value has its quotes doubled before it is placed in the
                 // SQL text.
-                string where = "商品ID=" + detail.GoodsID.ToString() + " and 仓库ID=" + _oCurrentLib.LibID;
-                where += _区分供应商 == 1 ? " and 供应商ID=" + detail.SupplierID : "";
-                where += _区分批号 == 1 ? " and 批号='" + SqlText(detail.Batch) + "'" : "";
+                string where = "商品ID=" + detail.商品ID.ToString() + " and 仓库ID=" + _oCurrentLib.仓库ID;
+                where += _区分供应商 == 1 ? " and 供应商ID=" + detail.供应商ID : "";
+                where += _区分批号 == 1 ? " and 批号='" + SqlText(detail.批号) + "'" : "";
                 os_NowLib oNowLib = os_NowLib.GetByWhere(where);
                 if (oNowLib == null || oNowLib.objs == null || oNowLib.objs.Length < 1)
                 {
                     if (o != null) o.Dispose();
-                    MessageBox.Show("商品【" + _oGoods.Code + " " + _oGoods.Name + " " + _oGoods.Spec + "】没有库存记录,无法修正库存！",
+                    MessageBox.Show("商品【" + _oGoods.Code + " " + _oGoods.品名 + " " + _oGoods.规格 + "】没有库存记录,无法修正库存！",
                         "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
 
-                decimal DeveQty = detail.DiffQty;
+                decimal DeveQty = detail.差异数量;
                 decimal dRate = _oGoods.换算率;
 
                 // A surplus goes entirely onto the first matching stock row, using that row's
@@ -121,16 +121,16 @@ namespace Stock
                 {
                     o_NowLib nowLib = oNowLib.objs[0];
                     o_Soldalix_In zhangru = new o_Soldalix_In();
-                    zhangru._str_商品ID = detail.GoodsID;
-                    zhangru._dt_操作时间 = DateTime.Now;
-                    zhangru._dec_数量 = DeveQty;
+                    zhangru._str_商品ID = detail.商品ID;
+                    zhangru.时间 = DateTime.Now;
+                    zhangru.数量 = DeveQty;
                     // The secondary quantity is set only when secondary units are switched on and
                     // the rate is non-zero, which avoids dividing by zero.
                     if (Frame.global_Set.Is_启用副单位 == "1" && dRate != 0)
-                        zhangru._dec_副数量 = zhangru._dec_数量 / dRate;
-                    zhangru.Batch = nowLib.Batch;
-                    zhangru._dec_进价 = nowLib.CostPrice;
-                    zhangru._dec_金额 = zhangru._dec_进价 * zhangru._dec_数量;
+                        zhangru.副数量 = zhangru.数量 / dRate;
+                    zhangru.批号 = nowLib.Batch;
+                    zhangru.进价 = nowLib.CostPrice;
+                    zhangru.金额 = zhangru.进价 * zhangru.数量;
                     zhangru.Location = nowLib.Location;
                     soldalixList.Add(zhangru);
                 }
@@ -144,17 +144,17 @@ namespace Stock
                         // DeveQty is negative here, so -DeveQty is the quantity still to take out.
                         // A row holding at least that much receives the whole remainder, and the
                         // loop stops.
-                        if (nowLib.Qty >= -DeveQty)
+                        if (nowLib.数量 >= -DeveQty)
                         {
                             o_Soldalix_In zhangchu = new o_Soldalix_In();
-                            zhangchu._str_商品ID = detail.GoodsID;
-                            zhangchu._dt_操作时间 = DateTime.Now;
-                            zhangchu._dec_数量 = DeveQty;
+                            zhangchu._str_商品ID = detail.商品ID;
+                            zhangchu.时间 = DateTime.Now;
+                            zhangchu.数量 = DeveQty;
                             if (Frame.global_Set.Is_启用副单位 == "1" && dRate != 0)
-                                zhangchu._dec_副数量 = zhangchu._dec_数量 / dRate;
-                            zhangchu.Batch = nowLib.Batch;
-                            zhangchu._dec_进价 = nowLib.CostPrice;
-                            zhangchu._dec_金额 = zhangchu._dec_进价 * zhangchu._dec_数量;
+                                zhangchu.副数量 = zhangchu.数量 / dRate;
+                            zhangchu.批号 = nowLib.Batch;
+                            zhangchu.进价 = nowLib.CostPrice;
+                            zhangchu.金额 = zhangchu.进价 * zhangchu.数量;
                             zhangchu.Location = nowLib.Location;
                             soldalixList.Add(zhangchu);
                             break;
@@ -162,22 +162,22 @@ namespace Stock
 
                         // Empty rows are skipped so that no zero-quantity outbound entry is
                         // written.
-                        if (nowLib.Qty == 0) continue;
+                        if (nowLib.数量 == 0) continue;
 
                         o_Soldalix_In soldalix = new o_Soldalix_In();
-                        soldalix._str_商品ID = detail.GoodsID;
-                        soldalix._dt_操作时间 = DateTime.Now;
-                        soldalix._dec_数量 = -nowLib.Qty;
+                        soldalix._str_商品ID = detail.商品ID;
+                        soldalix.时间 = DateTime.Now;
+                        soldalix.数量 = -nowLib.Qty;
                         if (Frame.global_Set.Is_启用副单位 == "1" && dRate != 0)
-                            soldalix._dec_副数量 = soldalix._dec_数量 / dRate;
-                        soldalix.Batch = nowLib.Batch;
-                        soldalix._dec_进价 = nowLib.CostPrice;
-                        soldalix._dec_金额 = soldalix._dec_进价 * soldalix._dec_数量;
+                            soldalix.副数量 = soldalix.数量 / dRate;
+                        soldalix.批号 = nowLib.Batch;
+                        soldalix.进价 = nowLib.CostPrice;
+                        soldalix.金额 = soldalix.进价 * soldalix.数量;
                         soldalix.Location = nowLib.Location;
                         soldalixList.Add(soldalix);
                         // Adding the row's quantity shrinks the remaining shortage toward zero. A
                         // shortage of -10 becomes -6 after a row of 4 is emptied.
-                        DeveQty = DeveQty + nowLib.Qty;
+                        DeveQty = DeveQty + nowLib.数量;
                     }
                 }
             }
@@ -191,21 +191,21 @@ namespace Stock
                 // Entries are split by sign. Zero or positive quantities go on the overflow
                 // voucher, negatives on the loss voucher. Loss amounts stay negative because
                 // quantity times price keeps the sign.
-                if (soldalix._dec_数量 >= 0)
+                if (soldalix.数量 >= 0)
                 {
                     inList.Add(soldalix);
-                    dInAmount = dInAmount + soldalix._dec_金额;
+                    dInAmount = dInAmount + soldalix.金额;
                 }
                 else
                 {
                     OutList.Add(soldalix);
-                    dOutAmount = dOutAmount + soldalix._dec_金额;
+                    dOutAmount = dOutAmount + soldalix.金额;
                 }
             }
             // The detail counts set earlier from the grid row count are replaced here by the real
             // number of entries in each voucher.
-            _pdStock1._dec_金额 = dOutAmount;
-            _pdStock._dec_金额 = dInAmount;
+            _pdStock1.入库金额 = dOutAmount;
+            _pdStock.入库金额 = dInAmount;
             _pdStock1._int_明细数 = OutList.Count;
             _pdStock._int_明细数 = inList.Count;
 
@@ -227,7 +227,7 @@ namespace Stock
 
             // Status 4 marks the batch as corrected. It is set only after both vouchers have been
             // saved and audited.
-            _oCurrentPanDianPi._int_状态 = 4;
+            _oCurrentPanDianPi.盘点进度 = 4;
             if (!_oCurrentPanDianPi.Update())
             {
                 message = "更新盘点批状态失败！";
@@ -239,7 +239,7 @@ namespace Stock
             if (!string.IsNullOrEmpty(_oCurrentPanDianPi._str_盘点单号))
             {
                 _oCurrentPanDian._dt_修正时间 = DateTime.Now;
-                _oCurrentPanDian._int_状态 = 1;
+                _oCurrentPanDian.盘点结束 = 1;
                 if (!_oCurrentPanDian.Update())
                 {
                     message = "更新盘点单失败！";
@@ -251,7 +251,7 @@ namespace Stock
             // completion notice and the refresh.
             if (message == "")
             {
-                message = "仓库【" + _oCurrentLib.LibName + "】修正库存完成！";
+                message = "仓库【" + _oCurrentLib.仓库名称 + "】修正库存完成！";
                 MessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Refresh_盘点商品列表();
                 set_简易盘点批状态();
