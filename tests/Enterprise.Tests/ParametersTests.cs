@@ -262,5 +262,18 @@ namespace Enterprise.Tests
             Assert.Equal(0m, Stock(g));
             Assert.Equal(0m, biz_Supplier.Query_oByID(sup.ToString()).应付额);
         }
+        [Fact]
+        public void Clear0Db_StampsZeroStockAndDropsUntrackedGoods()
+        {
+            int zero = AddGoods("售完品"), free = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "服务费", 单位 = "次", 不计算库存 = 1 }, ref free));
+            var add = Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存;
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = zero, 仓库ID = 1, 数量 = 3, 进价 = 2 }, add, false));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = zero, 仓库ID = 1, 数量 = -3, 进价 = 2 }, add, false));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = free, 仓库ID = 1, 数量 = 5, 进价 = 1 }, add, false));
+            Assert.Equal("", Parameters.KuCun.库存管理.Clear0Db());
+            Assert.Equal(1, base_db.dbFunction.GetIntValue("select count(*) from o_NowLib where 商品ID=" + zero + " and 销完日期 is not null"));
+            Assert.Equal(0, base_db.dbFunction.GetIntValue("select count(*) from o_NowLib where 商品ID=" + free));
+        }
     }
 }

@@ -684,13 +684,13 @@ namespace Parameters.KuCun
                 // All three clean-up steps share one transaction. Any thrown error rolls back
                 // every step and returns the message. An empty string means success.
                 base_db.dbFunction.BeginTransaction();
-                // Only zero rows last changed more than i几天后清空0库存 days ago are removed. This keeps
+                // Only zero rows sold out (销完日期) more than i几天后清空0库存 days ago are removed. This keeps
                 // the number of deletions limited.
                 String str_之前日期 = DateTime.Today.AddDays(-1 * global_Set.i几天后清空0库存).ToString("yyyy-MM-dd");
-                if (base_db.dbFunction.GetRecordCount("Select    kc.id, kc.仓库ID, kc.供应商ID, kc.商品ID, kc.批号, kc.序列号, kc.入库日期,  kc.进价, kc.数量, x.销售次数  from  库存  kc     left outer join     (    select isnull(sum(单位数量),0)销售次数,kc.商品ID, xs.批次号  from 销售记录 xs     left outer join 库存 kc on kc.批号 =xs.批次号    group by kc.商品ID,kc.批号   )  x   on  kc.商品ID=x.商品ID and kc.批号=x.批次号  where kc.数量=0  and x.销售次数=0   and kc.修改时间<'" + str_之前日期 + "'") > 0)
+                if (base_db.dbFunction.GetRecordCount("Select    kc.库存ID, kc.仓库ID, kc.供应商ID, kc.商品ID, kc.批号, kc.序列号, kc.入库日期,  kc.进价, kc.数量, x.销售次数  from  o_NowLib  kc     left outer join     (    select isnull(sum(xs.数量),0)销售次数,kc.商品ID, xs.批号  from hg_Soldalix_Out xs     left outer join o_NowLib kc on kc.批号 =xs.批号    group by kc.商品ID,kc.批号   )  x   on  kc.商品ID=x.商品ID and kc.批号=x.批号  where kc.数量=0  and x.销售次数=0   and kc.销完日期<'" + str_之前日期 + "'") > 0)
                 {
-                    str_sql = "delete from 库存 where ID in (select   kc.ID     from  " +
-                              "(select ID,商品ID,批号,ifnull(0, 0) 销售次数 from 库存 where 数量=0 and 修改时间<'" + str_之前日期 + "') kc" +
+                    str_sql = "delete from o_NowLib where 库存ID in (select   kc.库存ID     from  " +
+                              "(select 库存ID,商品ID,批号,ifnull(0, 0) 销售次数 from o_NowLib where 数量=0 and 销完日期<'" + str_之前日期 + "') kc" +
                               " where 销售次数=0)";
                     if (!base_db.dbFunction.ExecuteSQL(str_sql))
                     {
@@ -700,20 +700,20 @@ namespace Parameters.KuCun
 
                 // Zero rows not yet stamped get today's date. A row modified back to non-zero
                 // stock has this date cleared in SaveNowLib.
-                if (base_db.dbFunction.GetRecordCount("Select ID from 库存 where 数量=0 and 销完日期 is null") > 0)
+                if (base_db.dbFunction.GetRecordCount("Select 库存ID from o_NowLib where 数量=0 and 销完日期 is null") > 0)
                 {
-                    str_sql = "update 库存 set 销完日期='" + str_date + "' where 数量=0 and 销完日期 is null";
+                    str_sql = "update o_NowLib set 销完日期='" + str_date + "' where 数量=0 and 销完日期 is null";
                     if (!base_db.dbFunction.ExecuteSQL(str_sql))
                     {
                         throw new Exception("设置销完日期错误");
                     }
                 }
 
-                if (base_db.dbFunction.GetRecordCount("Select kc.商品ID,sum(kc.数量)数量 from 库存 kc left join 商品 sp on kc.商品ID=sp.ID where sp.不计算库存=1 group by kc.商品ID") > 0)
+                if (base_db.dbFunction.GetRecordCount("Select kc.商品ID,sum(kc.数量)数量 from o_NowLib kc left join Goods sp on kc.商品ID=sp.商品ID where sp.不计算库存=1 group by kc.商品ID") > 0)
                 {
                     // Rows for goods marked as not stock-tracked are removed entirely, whatever
                     // their quantity.
-                    str_sql = " delete from 库存 where ID in (Select ID from 库存 kc where exists (Select sp.ID from 商品 sp where kc.商品ID=sp.ID and sp.不计算库存=1 ) )";
+                    str_sql = " delete from o_NowLib where 库存ID in (Select 库存ID from o_NowLib kc where exists (Select sp.商品ID from Goods sp where kc.商品ID=sp.商品ID and sp.不计算库存=1 ) )";
                     if (!base_db.dbFunction.ExecuteSQL(str_sql))
                     {
                         throw new Exception("不计算库存，的库存合并错误");
