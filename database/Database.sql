@@ -635,7 +635,8 @@ CREATE TABLE "供应商表" (
   "期初预付额" NUMERIC DEFAULT 0,
   "默认资产分类ID" INTEGER DEFAULT 0,
   "联系电话2" TEXT,
-  "采购折扣" NUMERIC DEFAULT 0
+  "采购折扣" NUMERIC DEFAULT 0,
+  "分公司ID" INTEGER DEFAULT 0
 );
 
 -- Comp_TiCheng_Setting (db_TiCheng_Setting)

@@ -239,7 +239,7 @@ namespace Parameters
         {
 
             string str_sql;
-            str_sql = "SELECT * FROM db_Soldalix_Out_Order"+cond;
+            str_sql = "SELECT * FROM db_Soldalix_Out_Order WHERE "+cond;
 
             return dbFunction.GetDataSet(str_sql);
         }

@@ -275,5 +275,24 @@ namespace Enterprise.Tests
             Assert.Equal(1, base_db.dbFunction.GetIntValue("select count(*) from o_NowLib where 商品ID=" + zero + " and 销完日期 is not null"));
             Assert.Equal(0, base_db.dbFunction.GetIntValue("select count(*) from o_NowLib where 商品ID=" + free));
         }
+        [Fact]
+        public void SalesOrder_MakesNumberedPurchaseOrder_BothDelete()
+        {
+            int g = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "订货品", 单位 = "个", 默认进价 = 3 }, ref g));
+            int o = 0;
+            Assert.True(biz_Piao_Out_Order.Add(new o_Piao_Out_Order { 票号 = "DD1", 品种数 = 1, 状态 = "已审核", 录入日期 = DateTime.Now }, ref o));
+            Assert.True(biz_Soldalix_Out_Order.Add(new o_Soldalix_Out_Order { 订单票ID = o, 商品ID = g, 数量 = 4, 售价 = 5 }));
+            Assert.Equal("", Parameters.CaiGou.采购订单.Check_销售订单单品唯一性(o.ToString()));
+            string no = "";
+            Assert.Equal("", Parameters.XiaoShou.销售订单.Create_PiaoSoldalix_采购订单(o.ToString(), ref no));
+            Assert.Equal(DateTime.Today.ToString("yyMM") + "1001", no);
+            var po = biz_Piao_In_Order.Query_oByCond(" and 票号='" + no + "'");
+            Assert.Equal(12m, po.订单金额);
+            Assert.Equal("", Parameters.CaiGou.采购订单.Delete_采购订单(po.订单票ID.ToString()));
+            Assert.Equal(0, base_db.dbFunction.GetIntValue("select count(*) from Soldalix_In_Order where 订单票ID=" + po.订单票ID));
+            Assert.Equal("", Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(o.ToString()));
+            Assert.Null(biz_Piao_Out_Order.Query_oByID(o.ToString()));
+        }
     }
 }

@@ -31,11 +31,11 @@ namespace Parameters.CaiGou
                 } 
 
                 // A partly received order is deletable only while no 采购入库单 references it through
-                // Inner_Out; both checks run inside the transaction, so a failure rolls back
+                // 订单票ID; both checks run inside the transaction, so a failure rolls back
                 // nothing yet written.
                 if (o.状态 == "部分入库")
                 {
-                    os_Piao_In os = biz_Piao_In.Query_osByCond("Inner_Out=" + o.订单票ID);
+                    os_Piao_In os = biz_Piao_In.Query_osByCond(" where 订单票ID=" + o.订单票ID);
                     if (os != null && os.objs.Length > 0)
                     {
                         throw new Exception("采购订单已包含采购入库单，无法删除");
@@ -44,7 +44,7 @@ namespace Parameters.CaiGou
 
                 // Lines go before the header, and a false result from either delete throws so the
                 // rollback undoes both.
-                if (!(new db_Soldalix_In_Order().DeleteByCond("SoldalixIn_Order_ID=" + Frame.DataType.int_from_obj(oPiaoInOrderID))))
+                if (!(new db_Soldalix_In_Order().DeleteByCond(" and 订单票ID=" + Frame.DataType.int_from_obj(oPiaoInOrderID))))
                 {
                     throw new Exception("采购订单 " + o.票号 + " 明细删除时发生错误");
                 }
@@ -126,7 +126,7 @@ namespace Parameters.CaiGou
 
             // With no lines, one row with an empty 商品名称 is returned rather than an empty table, so
             // callers can tell it apart from "no duplicates".
-            os_Soldalix_In_Order o = biz_Soldalix_In_Order.Query_osByCond("SoldalixIn_Order_ID=" + Frame.DataType.int_from_obj(str_订单票ID));
+            os_Soldalix_In_Order o = biz_Soldalix_In_Order.Query_osByCond(" and 订单票ID=" + Frame.DataType.int_from_obj(str_订单票ID));
             if (o == null || o.objs.Length < 1)
             {
                 System.Data.DataRow objR;
@@ -158,7 +158,7 @@ namespace Parameters.CaiGou
 
         public static String Check_销售订单单品唯一性(string str_订单票ID)
         {
-            os_Soldalix_Out_Order o = biz_Soldalix_Out_Order.Query_osByCond("SoldalixIn_Order_ID=" + Frame.DataType.int_from_obj(str_订单票ID));
+            os_Soldalix_Out_Order o = biz_Soldalix_Out_Order.Query_osByCond("订单票ID=" + Frame.DataType.int_from_obj(str_订单票ID));
             if (o == null || o.objs.Length < 1)
             {
                 return "订单没有明细";

@@ -33,13 +33,13 @@ namespace Parameters.XiaoShou {
                 }
 
                 //通过票获取订单明细
-                os_Soldalix_Out_Order osSoldalixOutOrder = (os_Soldalix_Out_Order)biz_Soldalix_Out_Order.Query_osByCond("销售订单ID=" + oPiaoOutOrder.订单票ID.ToString());
+                os_Soldalix_Out_Order osSoldalixOutOrder = (os_Soldalix_Out_Order)biz_Soldalix_Out_Order.Query_osByCond("订单票ID=" + oPiaoOutOrder.订单票ID.ToString());
                 if (osSoldalixOutOrder == null || osSoldalixOutOrder.objs == null || osSoldalixOutOrder.objs.Length < 1) {
                     throw new Exception("订单没有明细。");
                 }
                 // Only the supplier with branch ID 0 is looked up; if none exists, the purchase
                 // order is saved with no supplier ID.
-                o_Supplier oSupplier = (o_Supplier)biz_Supplier.Query_oByCond("分公司ID=0");
+                o_Supplier oSupplier = (o_Supplier)biz_Supplier.Query_oByCond(" where 分公司ID=0");
 
                 //2.0 票的写入。【写成了进货票定义】
                 o_Piao_In_Order oPiaoInOrder = new o_Piao_In_Order();
