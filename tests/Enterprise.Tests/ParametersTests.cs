@@ -294,5 +294,30 @@ namespace Enterprise.Tests
             Assert.Equal("", Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(o.ToString()));
             Assert.Null(biz_Piao_Out_Order.Query_oByID(o.ToString()));
         }
+        [Fact]
+        public void SerialNumbers_InOnPurchaseAudit_OutOnSalesAudit()
+        {
+            int g = AddGoods("手机");
+            int sup = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "四号供应商" }, ref sup));
+            int b = 0;
+            Assert.True(biz_Piao_In.Add(new o_Piao_In { 供应商ID = sup, 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "UU", 票号 = "CG3",
+                品种数 = 1, 入库金额 = 200, 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            Assert.True(biz_Soldalix_In.Add(new o_Soldalix_In { 入库票ID = b, 序号 = 1, 商品ID = g, 数量 = 2, 进价 = 100, 金额 = 200,
+                序列号 = "SN1,SN2", 帐供应商ID = sup, 时间 = DateTime.Now }));
+            var pay = new stru_付款参数集 { 顾客或供应商ID = sup, 日期 = DateTime.Today, 付款方式 = "现金" };
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(b.ToString(), pay, Enum_库存初始化方式.普通入库).strMsg);
+            Assert.Equal(2, base_db.dbFunction.GetIntValue("select count(*) from d_NowLib_serial where 商品ID=" + g));
+            int c = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "散客", 是否默认顾客 = 1 }, ref c));
+            var bill = new o_Piao_Out { 顾客ID = c, 仓库ID = 1, 销售方式 = "销售出库", 票状态 = "已销售", 票号 = "XS3", 品种数 = 1,
+                日期 = DateTime.Today, 时间 = DateTime.Now, 销售金额 = 150, 收款额 = 150 };
+            var lines = new[] { new o_Soldalix_Out { 商品ID = g, 仓库ID = 1, 数量 = 1, 卖价 = 150, 销售金额 = 150, 进价 = 100, 序列号 = "SN1", 时间 = DateTime.Now } };
+            Assert.Equal("", Parameters.XiaoShou.销售订单.Create销售出库单(bill, lines));
+            var sale = new Parameters.XiaoShou.stru_销售收款参数集 { Int_票ID = bill.销售票ID, 顾客ID = c, 日期 = DateTime.Today, S收款人 = "admin",
+                deci_收款额 = 150, stru_收款方式 = new Parameters.XiaoShou.stru_销售一种收款信息[0] };
+            Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(sale));
+            Assert.Equal("SN2", base_db.dbFunction.GetStringValue("select 序列号 from d_NowLib_serial where 商品ID=" + g));
+        }
     }
 }

@@ -107,7 +107,7 @@ namespace Parameters.ShangPin
             // A warehouse ID of 0 or less leaves the condition empty, so serials from every
             // warehouse are loaded.
             if(int仓库ID>0){
-               cond = cond + "仓库ID=" + int仓库ID.ToString(); 
+               cond = cond + " and 仓库ID=" + int仓库ID.ToString(); 
             }
             os_NowLib_serial o_serial = biz_NowLib_serial.Query_osByCond(cond);
             Dictionary<string, bool> dic_库存序列号 = new Dictionary<string, bool>();
@@ -239,7 +239,7 @@ namespace Parameters.ShangPin
                         continue;
                     }
                     // Single quotes are doubled to keep the serial a valid SQL string literal.
-                    string cond = "仓库ID=" + Int_仓库ID.ToString() + " and 序列号='" + o.Replace("'", "''") + "'";
+                    string cond = " and 仓库ID=" + Int_仓库ID.ToString() + " and 序列号='" + o.Replace("'", "''") + "'";
                     // The record must exist in this warehouse before deletion. The delete call
                     // itself is keyed by serial alone.
                     if (biz_NowLib_serial.Query_oByCond(cond) == null)
@@ -321,7 +321,7 @@ return ret;
                     {
                         continue;
                     }
-                    string cond = "仓库ID=" + oSoldalixOut.仓库ID.ToString() + " and 序列号='" + o.Replace("'", "''") + "'";
+                    string cond = " and 仓库ID=" + oSoldalixOut.仓库ID.ToString() + " and 序列号='" + o.Replace("'", "''") + "'";
                     if (biz_NowLib_serial.Query_oByCond(cond) == null)
                     {
                         return "序列号的记录不存在(" + o + ")";

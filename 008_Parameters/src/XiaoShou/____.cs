@@ -205,9 +205,9 @@ namespace Parameters.XiaoShou
                     {
                         o_销售帐.仓库ID = o_销售帐.退入仓库ID;
                     }
-                    // A "销售退货" slip saves its serial numbers as returned; every other method saves
-                    // them as issued.
-                    ret = Parameters.ShangPin.序列号.Save_SoldalixOut_序列号(o_销售帐, oPiaoOut.销售方式 == "销售退货" ? "退货" : "出库");
+                    // A "销售退货" slip puts its serial numbers back in stock; every other method
+                    // takes them out.
+                    ret = Parameters.ShangPin.序列号.Save_SoldalixOut_序列号(o_销售帐, oPiaoOut.销售方式 == "销售退货" ? "增加" : "删除");
                     if (ret.Trim() != "")
                     {
                         throw new System.Exception(ret);
@@ -614,7 +614,7 @@ namespace Parameters.XiaoShou
                         {
                             o_销售帐.仓库ID = o_销售帐.退入仓库ID;
                         }
-                        ret = Parameters.ShangPin.序列号.Save_SoldalixOut_序列号(o_销售帐, oPiaoOut.销售方式 == "手机微信支付" ? "退货" : "出库");
+                        ret = Parameters.ShangPin.序列号.Save_SoldalixOut_序列号(o_销售帐, oPiaoOut.销售方式 == "销售退货" ? "删除" : "增加");
                         if (ret.Trim() != "")
                         {
                             throw new System.Exception(ret);
