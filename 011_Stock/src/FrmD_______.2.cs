@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using DataQuery;
 
 namespace Stock
 {
@@ -91,7 +90,7 @@ namespace Stock
                     throw new Exception(result);
 
                 //公共**************************************************
-                Database.base_db.dbFunction.CommitTransaction();
+                Database.base_db.dbFunction.Commit();
                 //公共**************************************************
                 result = "";
             }
@@ -100,7 +99,7 @@ namespace Stock
                 // Every failure, whether thrown by the business layer or raised from a returned
                 // message, ends here, and its text becomes the return value; an empty string means
                 // the save succeeded.
-                Database.base_db.dbFunction.RollbackTransaction(ex);
+                Database.base_db.dbFunction.RollBack(ex);
                 result = ex.Message;
             }
 
@@ -247,8 +246,8 @@ namespace Stock
             if (o == null)
                 return;
 
-            dgv_原料.CurrentRow.Cells[Package_Operation.Gy_dgvColumn_仓库ID].Value = o.FLibId;
-            dgv_原料.CurrentRow.Cells[Package_Operation.Gy_dgvColumn_仓库].Value = o.FLibName;
+            dgv_原料.CurrentRow.Cells[Package_Operation.Gy_dgvColumn_仓库ID].Value = o.仓库ID;
+            dgv_原料.CurrentRow.Cells[Package_Operation.Gy_dgvColumn_仓库].Value = o.仓库名称;
             // A saved, unchanged row is marked Modify so the new warehouse is written on save;
             // rows already marked Add or Modify keep their state.
             if (dgv_原料.CurrentRow.Cells[Package_Operation.Gy_dgvColumn_原料状态].Value.ToString() == Biz_Operation.const_str_NoChange)

@@ -161,7 +161,7 @@ namespace Stock
 
             // A non-empty message means the payment failed. Prices are then not updated and the
             // form stays editable.
-            stru_付款返回 _oFuKuan = Supplier_Helper.付款(oPiao.int_ID.ToString(), str_参数, _enum_库存初始化方式);
+            stru_付款返回 _oFuKuan = Supplier_Helper.付款(oPiao.入库票ID.ToString(), str_参数, _enum_库存初始化方式);
             if (_oFuKuan.strMsg != "")
             {
                 MessageBox.Show(_oFuKuan.strMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -188,10 +188,10 @@ namespace Stock
                         // A purchase price is filled in only when it is still zero, and never
                         // overwritten. For example, goods with a price of 0 received at 12.5 get
                         // 12.5, while goods already at 10 keep 10.
-                        if (oSoldalix.dec_单价 <= 0) continue;
-                        o_Goods oGoods = DataConverter.ToStongGoods(oSoldalix.int_商品ID.ToString());
-                        if (oGoods == null || oGoods.dec_进价 != 0) continue;
-                        oGoods.dec_进价 = oSoldalix.dec_单价;//商品未设进价时取本次入库单价
+                        if (oSoldalix.进价 <= 0) continue;
+                        o_Goods oGoods = DataConverter.ToStongGoods(oSoldalix.商品ID.ToString());
+                        if (oGoods == null || oGoods.默认进价 != 0) continue;
+                        oGoods.默认进价 = oSoldalix.dec_单价;//商品未设进价时取本次入库单价
                         oGoods.Update("dec_进价");
                     }
                 }
@@ -199,7 +199,7 @@ namespace Stock
             }
 
             // The receipt is reloaded so the form shows its approved state before it is locked.
-            _oPiaoIn = Piao_In_Helper.Get_oPiao_In_ByID(oPiao.int_ID.ToString());
+            _oPiaoIn = Piao_In_Helper.Get_oPiao_In_ByID(oPiao.入库票ID.ToString());
             _WindowState = "查看";
             setControlsReadOnly();
             PlayDongHua(_PiaoType, _oPiaoIn.int_ID, _oPiaoIn.str_单据编号);

@@ -9,7 +9,6 @@ using Frame;
 using Frame.Database;
 using Frame.MyControls;
 using Parameters;
-using DataQuery;
 
 namespace Stock
 {
@@ -98,7 +97,7 @@ namespace Stock
             Parameters.o_GoodsType cateModel = Parameters.biz_GoodsType.getGoods_TypeByTypeID(goods.商品类别ID + ",");
             if (cateModel == null)
             {
-                MessageBox.Show("商品【" + goods.name + "】的类别不存在！");
+                MessageBox.Show("商品【" + goods.品名 + "】的类别不存在！");
                 return;
             }
             dgvrow.Cells["分类"].Value = cateModel.Name;
@@ -191,14 +190,14 @@ namespace Stock
                     throw new Exception(ret);
                 }
 
-                base_db.dbFunction.CommitTransaction();
+                base_db.dbFunction.Commit();
                 return "";
             }
             catch (System.Exception error)
             {
                 // Any failure above lands here, and the transaction is rolled back. The caller
                 // gets the message; an empty string means success.
-                base_db.dbFunction.RollbackTransaction(error);
+                base_db.dbFunction.RollBack(error);
                 return error.Message;
             }
         }

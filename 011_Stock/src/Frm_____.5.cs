@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Parameters;
-using DataQuery;
 using DevComponents.DotNetBar;
 using Frame;
 
@@ -141,7 +140,7 @@ namespace Stock
 
             // The tree must be loaded before RefreshData, because the filter reads SelectedNode.
             // With no node selected, every category is listed.
-            GoodsTypeTree.LoadTree();
+            GoodsTypeTree.Refresh_Tree();
 
 
             RefreshData();
