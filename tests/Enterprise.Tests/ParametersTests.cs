@@ -262,5 +262,62 @@ namespace Enterprise.Tests
             Assert.Equal(0m, Stock(g));
             Assert.Equal(0m, biz_Supplier.Query_oByID(sup.ToString()).应付额);
         }
+        [Fact]
+        public void Clear0Db_StampsZeroStockAndDropsUntrackedGoods()
+        {
+            int zero = AddGoods("售完品"), free = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "服务费", 单位 = "次", 不计算库存 = 1 }, ref free));
+            var add = Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存;
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = zero, 仓库ID = 1, 数量 = 3, 进价 = 2 }, add, false));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = zero, 仓库ID = 1, 数量 = -3, 进价 = 2 }, add, false));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = free, 仓库ID = 1, 数量 = 5, 进价 = 1 }, add, false));
+            Assert.Equal("", Parameters.KuCun.库存管理.Clear0Db());
+            Assert.Equal(1, base_db.dbFunction.GetIntValue("select count(*) from o_NowLib where 商品ID=" + zero + " and 销完日期 is not null"));
+            Assert.Equal(0, base_db.dbFunction.GetIntValue("select count(*) from o_NowLib where 商品ID=" + free));
+        }
+        [Fact]
+        public void SalesOrder_MakesNumberedPurchaseOrder_BothDelete()
+        {
+            int g = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "订货品", 单位 = "个", 默认进价 = 3 }, ref g));
+            int o = 0;
+            Assert.True(biz_Piao_Out_Order.Add(new o_Piao_Out_Order { 票号 = "DD1", 品种数 = 1, 状态 = "已审核", 录入日期 = DateTime.Now }, ref o));
+            Assert.True(biz_Soldalix_Out_Order.Add(new o_Soldalix_Out_Order { 订单票ID = o, 商品ID = g, 数量 = 4, 售价 = 5 }));
+            Assert.Equal("", Parameters.CaiGou.采购订单.Check_销售订单单品唯一性(o.ToString()));
+            string no = "";
+            Assert.Equal("", Parameters.XiaoShou.销售订单.Create_PiaoSoldalix_采购订单(o.ToString(), ref no));
+            Assert.Equal(DateTime.Today.ToString("yyMM") + "1001", no);
+            var po = biz_Piao_In_Order.Query_oByCond(" and 票号='" + no + "'");
+            Assert.Equal(12m, po.订单金额);
+            Assert.Equal("", Parameters.CaiGou.采购订单.Delete_采购订单(po.订单票ID.ToString()));
+            Assert.Equal(0, base_db.dbFunction.GetIntValue("select count(*) from Soldalix_In_Order where 订单票ID=" + po.订单票ID));
+            Assert.Equal("", Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(o.ToString()));
+            Assert.Null(biz_Piao_Out_Order.Query_oByID(o.ToString()));
+        }
+        [Fact]
+        public void SerialNumbers_InOnPurchaseAudit_OutOnSalesAudit()
+        {
+            int g = AddGoods("手机");
+            int sup = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "四号供应商" }, ref sup));
+            int b = 0;
+            Assert.True(biz_Piao_In.Add(new o_Piao_In { 供应商ID = sup, 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "UU", 票号 = "CG3",
+                品种数 = 1, 入库金额 = 200, 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            Assert.True(biz_Soldalix_In.Add(new o_Soldalix_In { 入库票ID = b, 序号 = 1, 商品ID = g, 数量 = 2, 进价 = 100, 金额 = 200,
+                序列号 = "SN1,SN2", 帐供应商ID = sup, 时间 = DateTime.Now }));
+            var pay = new stru_付款参数集 { 顾客或供应商ID = sup, 日期 = DateTime.Today, 付款方式 = "现金" };
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(b.ToString(), pay, Enum_库存初始化方式.普通入库).strMsg);
+            Assert.Equal(2, base_db.dbFunction.GetIntValue("select count(*) from d_NowLib_serial where 商品ID=" + g));
+            int c = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "散客", 是否默认顾客 = 1 }, ref c));
+            var bill = new o_Piao_Out { 顾客ID = c, 仓库ID = 1, 销售方式 = "销售出库", 票状态 = "已销售", 票号 = "XS3", 品种数 = 1,
+                日期 = DateTime.Today, 时间 = DateTime.Now, 销售金额 = 150, 收款额 = 150 };
+            var lines = new[] { new o_Soldalix_Out { 商品ID = g, 仓库ID = 1, 数量 = 1, 卖价 = 150, 销售金额 = 150, 进价 = 100, 序列号 = "SN1", 时间 = DateTime.Now } };
+            Assert.Equal("", Parameters.XiaoShou.销售订单.Create销售出库单(bill, lines));
+            var sale = new Parameters.XiaoShou.stru_销售收款参数集 { Int_票ID = bill.销售票ID, 顾客ID = c, 日期 = DateTime.Today, S收款人 = "admin",
+                deci_收款额 = 150, stru_收款方式 = new Parameters.XiaoShou.stru_销售一种收款信息[0] };
+            Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(sale));
+            Assert.Equal("SN2", base_db.dbFunction.GetStringValue("select 序列号 from d_NowLib_serial where 商品ID=" + g));
+        }
     }
 }
