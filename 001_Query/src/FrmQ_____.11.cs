@@ -82,37 +82,36 @@ namespace Query
         {
             string cond = "";
             string[] arr_cnd = new string[5];
-            arr_cnd[0] = "日期 >= #";
-            arr_cnd[1] = this.dtp_日期_调库单._BeginDate.ToString("yyyy-MM-dd");
-            arr_cnd[2] = "# and 日期 <= #";
-            arr_cnd[3] = this.dtp_日期_调库单._EndDate.ToString("yyyy-MM-dd");
-            arr_cnd[4] = "#";
+            arr_cnd[0] = "日期 >= '";
+            arr_cnd[1] = this.dtp_日期_调库单._BeginDate.ToString("yyyy-MM-dd HH:mm:ss");
+            arr_cnd[2] = "' and 日期 <= '";
+            arr_cnd[3] = this.dtp_日期_调库单._EndDate.ToString("yyyy-MM-dd HH:mm:ss");
+            arr_cnd[4] = "'";
             cond = string.Concat(arr_cnd);
             
-            // 如果是access库
+            // 如果是access库: the ticket-status combo is hidden, no status filter
             if (global_Set.isAccessDatabase)
             {
-                cond = cond + @" and 调库单表.日期 <= @1";
             }
             else if (this.cb_票状态.SelectedItem == this.ci_已出库)
             {
-                cond = cond + " and 调库单表.是否已出库=#1#";
+                cond = cond + " and Piao_To.是否已出库=#1#";
             }
             else if (this.cb_票状态.SelectedItem == this.ci_已入库)
             {
-                cond = cond + " and 调库单表.是否已入库=#1#";
+                cond = cond + " and Piao_To.是否已入库=#1#";
             }
             else
             {
-                cond = cond + " and 调库单表.是否已出库=0";
+                cond = cond + " and Piao_To.是否已出库=0";
             }
             if (this.chk_从仓库.Checked == true && this.cb_从仓库.Text.Trim() != "")
             {
-                cond = cond + " and [仓库表].[仓库编号] =" + this.cb_从仓库.SelectedValue.ToString();
+                cond = cond + " and 仓库1.仓库ID =" + this.cb_从仓库.SelectedValue.ToString();
             }
             if (this.chk_到仓库.Checked == true && this.cb_到仓库.Text.Trim() != "")
             {
-                cond = cond + " and [tmp_仓库表_到仓库].[仓库编号] =" + this.cb_到仓库.SelectedValue.ToString();
+                cond = cond + " and 仓库2.仓库ID =" + this.cb_到仓库.SelectedValue.ToString();
             }
             cond = cond + " " + "and " + this.Query_调库单.getWhere();
             return cond;

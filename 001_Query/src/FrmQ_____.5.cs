@@ -107,7 +107,7 @@ namespace Query
             {
                 if (this.txt_顾客.Text.Trim() != "")
                 {
-                    text = text + " and 顾客ID=" + this._oCustomer.顾客ID.ToString();
+                    text = text + " and Piao_Out.顾客ID=" + this._oCustomer.顾客ID.ToString();
                 }
             }
             if (this.txt_拼音码.Text.Trim() != "")

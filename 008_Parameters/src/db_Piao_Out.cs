@@ -75,33 +75,33 @@ exec select_销售帐( @cond,0 ) ";
                    select 
 					Piao_Out.*,
 
-					Operator.name 操作员名称,
-					cus_CustomerDoc.cName 顾客名称,
-					cus_CustomerDoc.cNo 顾客编号,
-					cus_CustomerDoc.重点顾客等级,
+					y_Operator.姓名 操作员名称,
+					customer.顾客名称 顾客名称,
+					--cus_CustomerDoc.cNo 顾客编号,
+					--cus_CustomerDoc.重点顾客等级,
 					
-					sell_经手人.name 业务员名称,
-                    sell_审核人.name 收款员名称,
-					商店.name 所在商店,
-					仓库.name 强制仓库名称,
-					退入仓库.name 退入仓库名称,
-					班组.班组 班组 ,
+					sell_经手人.姓名 业务员名称,
+                    sell_审核人.姓名 收款员名称,
+					--商店.name 所在商店,
+					Lib.仓库名称 强制仓库名称,
+					退入仓库.仓库名称 退入仓库名称,
+					班组.班组ID 班组 ,
                     0 明细数,
 					Piao_Out.优惠额 优惠额,
 					case when isnull(Piao_Out.欠款额,0)>=0 then isnull(Piao_Out.欠款额,0)+ isnull(Piao_Out.优惠额,0) else isnull(Piao_Out.欠款额,0) end + 
                     isnull( 
-                    convert(decimal(14,2), ( CAST(ISNULL(cus_CustomerDoc.累计积分,0) AS NUMERIC(14))-CAST(ISNULL(cus_CustomerDoc.期初累计积分,0) AS NUMERIC(14)) ) ) ,0)  + 
-                    isnull(cus_CustomerDoc.期初欠款额,0) as 余额,
+                    convert(decimal(14,2), ( CAST(ISNULL(customer.累计积分,0) AS NUMERIC(14))-CAST(ISNULL(0,0) AS NUMERIC(14)) ) ) ,0)  + 
+                    isnull(customer.期初欠款额,0) as 余额,
 					cast(Piao_Out.付款说明 as varchar(1000)) mix备注
 					from Piao_Out WITH (NOLOCK)
-						left join cus_CustomerDoc WITH (NOLOCK) On cus_CustomerDoc.PKID = Piao_Out.顾客ID
-						left join 商店 WITH (NOLOCK) On 商店.ID = cus_CustomerDoc.商店ID
-						left join View_sell_Employee as sell_经手人 WITH (NOLOCK) On sell_经手人.ID = Piao_Out.业务员 and sell_经手人.类型=1
-						left join Operator WITH (NOLOCK) On Operator.ID = Piao_Out.操作员
-						left join 仓库 WITH (NOLOCK) On 强制仓库ID = 仓库.ID
-						left join 仓库 退入仓库 WITH (NOLOCK) On 退入仓库ID = 退入仓库.ID
-						left join 班组 WITH (NOLOCK) On Piao_Out.班组ID = 班组.ID
-						left join View_sell_Employee as sell_审核人 WITH (NOLOCK) On Piao_Out.收款员ID = sell_审核人.ID and sell_审核人.类型=2
+						left join customer WITH (NOLOCK) On customer.顾客ID = Piao_Out.顾客ID
+						--left join 商店 WITH (NOLOCK) On 商店.ID = cus_CustomerDoc.商店ID
+						left join 员工 as sell_经手人 WITH (NOLOCK) On sell_经手人.员工ID = Piao_Out.业务员
+						left join y_Operator WITH (NOLOCK) On y_Operator.操作员ID = Piao_Out.操作员
+						left join Lib WITH (NOLOCK) On 强制仓库ID = Lib.仓库ID
+						left join Lib 退入仓库 WITH (NOLOCK) On 退入仓库ID = 退入仓库.仓库ID
+						left join ChangeGroup 班组 WITH (NOLOCK) On Piao_Out.班组ID = 班组.班组ID
+						left join 员工 as sell_审核人 WITH (NOLOCK) On Piao_Out.收款员 = sell_审核人.员工ID
                       where ";
 			strSql = strSql + cond;
 			strSql = strSql + @"

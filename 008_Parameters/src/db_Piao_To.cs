@@ -156,9 +156,9 @@ namespace Parameters
 		// 按查询条件查询
 		public DataSet SelectPiaoInfoByCond(string cond)
 		{
-			string strSql="select 操作员,调库票ID,票号,时间,仓库1.名称 as 从仓库,仓库2.名称 as 到仓库,调库金额,票状态,备注 "
-			+"from Piao_To ,仓库 仓库1,仓库 仓库2 "
-			+"where Piao_To.从仓库ID=仓库1.仓库ID and Piao_To.到仓库ID=仓库2.仓库ID";
+			string strSql="select 操作员,调库票ID,票号,时间,仓库1.仓库名称 as 从仓库,仓库2.仓库名称 as 到仓库,调库金额,票状态,Piao_To.备注 "
+			+"from Piao_To ,Lib 仓库1,Lib 仓库2 "
+			+"where Piao_To.从仓库ID=仓库1.仓库ID and Piao_To.到仓库ID=仓库2.仓库ID and 1=1";
 			
 			strSql=strSql.Replace("1=1",cond);
 
@@ -241,8 +241,8 @@ namespace Parameters
 		{
 			
 			string strSql="select 打印次数 as 警告级别,操作员,调库票ID,票号,时间,"
-				+"库1=(select 名称 from 仓库 where 仓库.仓库ID=Piao_To.从仓库ID),"
-				+"库2=(select 名称 from 仓库 where 仓库.仓库ID=Piao_To.到仓库ID),"
+				+"库1=(select 仓库名称 from Lib where Lib.仓库ID=Piao_To.从仓库ID),"
+				+"库2=(select 仓库名称 from Lib where Lib.仓库ID=Piao_To.到仓库ID),"
 				+"调库金额,票状态,备注 from Piao_To ";
 
 			strSql+=cond;

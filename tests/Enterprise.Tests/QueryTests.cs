@@ -65,5 +65,38 @@ namespace Enterprise.Tests
                 Assert.Equal(",利息,房租,工资", frm._ColumnNames);
             }
         }
+
+        [Fact]
+        public void SalesQuery_lists_the_bills_of_the_date_range()
+        {
+            int today = 0, old = 0;
+            Assert.True(Parameters.biz_Piao_Out.Add(new Parameters.o_Piao_Out { 日期 = DateTime.Today.AddHours(9), 票号 = "T1" }, ref today));
+            Assert.True(Parameters.biz_Piao_Out.Add(new Parameters.o_Piao_Out { 日期 = DateTime.Today.AddDays(-10), 票号 = "T2" }, ref old));
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_销售查询 frm = new Query.FrmQ_销售查询())
+            {
+                frm.Execute(null, new Frame.ControlParameters { Caption = "", FunctionName = "" });
+                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_票", true)[0];
+                Assert.Equal(1, dgv.RowCount);
+                Assert.Equal(today.ToString(), dgv.Rows[0].Cells["销售票ID"].Value.ToString());
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void TransferQuery_lists_the_transfer_bills_with_their_warehouses()
+        {
+            Assert.True(Parameters.biz_Piao_To.Add(new Parameters.o_Piao_To { 从仓库ID = 1, 到仓库ID = 1, 日期 = DateTime.Today, 时间 = DateTime.Now, 票号 = "D1", 调库金额 = 12.5m }));
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_调库查询 frm = new Query.FrmQ_调库查询())
+            {
+                frm.Show();
+                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_票", true)[0];
+                Assert.Equal(1, dgv.RowCount);
+                Assert.Equal("D1", dgv.Rows[0].Cells["票号_票"].Value);
+                Assert.Equal("总仓库", dgv.Rows[0].Cells["出库_票"].Value);
+                frm.Close();
+            }
+        }
     }
 }
