@@ -7,10 +7,10 @@ namespace Stock
 {
     public partial class Frm_InLib_EditNew : Frame.FrmBaseSizeFrame
     {
-        // Set by the list window (Frm_InLib) before it shows the editor: "新增", "修改" or "查看",
-        // and the id of the bill to load.
-        public string _WindowState = "新增";
-        public string _PiaoInID = "";
+        // Set by the list window (Frm_InLib) before it shows the editor: "修改" or "查看", and the
+        // id of the bill to load. (Moved here from ___new.cs.cs, which is still out of the build.)
+        public string _WindowState;
+        public string _PiaoInID;
 
         /// <summary>
         /// Every helper here takes its target as object and casts it. A target of any other type

@@ -8,6 +8,7 @@ using DevComponents.DotNetBar.Controls;
 using Frame;
 using Parameters;
 using Parameters.My_System;
+using Parameters.XiaoShou;
 
 namespace Stock
 {

@@ -13,8 +13,6 @@ namespace Stock
   public partial class Frm_InLib_EditNew : FrmBaseSizeFrame
   {
     public string _PiaoType;
-    public string _WindowState;
-    public string _PiaoInID;
     public Enum_库存初始化方式 _enum_库存初始化方式;
     private o_Piao_In _oPiaoIn;
     private o_Supplier _oSupplier;

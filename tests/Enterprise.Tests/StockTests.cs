@@ -245,6 +245,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void InLib_Delete_RemovesTheSelectedDraft()
+        {
+            Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "草稿", 票号 = "CG1",
+                日期 = DateTime.Now, 时间 = DateTime.Now }));
+            using (var frm = new Stock.Frm_InLib())
+            {
+                frm.Execute(null, new ControlParameters { FunctionName = "采购入库", isMdiWindow = false });
+                var drafts = Field(frm, "lstv_草稿");
+                drafts.Items[0].Selected = true;
+                Timer t = new Timer { Interval = 50 };
+                t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.DialogResult = DialogResult.OK; break; } };
+                t.Start();
+                ((Button)frm.Controls.Find("btn_删除", true)[0]).PerformClick();
+                t.Dispose();
+                Assert.Empty(drafts.Items);
+            }
+            Assert.Null(Parameters.biz_Piao_In.Query_osByCond(" where 票号 = 'CG1'"));
+        }
+
+        [Fact]
         public void ToLib_ListsTheDraftAndAuditedTransfers()
         {
             int lib2 = 0;
