@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -112,6 +113,28 @@ namespace Enterprise.Tests
                 Assert.Contains(ops, o => o.姓名 == "admin");
                 Assert.Equal("", cb.Text);
                 Assert.Equal(Frame.global_Set.sNowOperatorName, Field<Control>(frm, "txt_交班操作员").Text);
+            }
+        }
+
+        [Fact]
+        public void Payable_check_lists_only_suppliers_whose_payable_differs_from_opening_plus_records()
+        {
+            using (new TempDb())
+            using (FrmQ_查询异常应付 frm = new FrmQ_查询异常应付())
+            {
+                Parameters.o_Supplier ok = new Parameters.o_Supplier { 名称 = "平账供应商", 应付额 = 200m, 期初应付额 = 200m };
+                Parameters.o_Supplier off = new Parameters.o_Supplier { 名称 = "差额供应商", 应付额 = 500m };
+                Assert.True(Parameters.biz_Supplier.Add(ok));
+                Assert.True(Parameters.biz_Supplier.Add(off));
+
+                Handler(frm, "FrmQ_查询异常应付_Load");
+                Handler(frm, "btn_控制进度条_Click");
+
+                Assert.Equal("终止执行", Field<Control>(frm, "btn_控制进度条").Text);
+                System.Data.DataTable diff = Assert.IsType<System.Data.DataTable>(Field<DataGridView>(frm, "dgv_应付差异").DataSource);
+                System.Data.DataRow row = Assert.Single(diff.Rows.Cast<System.Data.DataRow>());
+                Assert.Equal("差额供应商", row["供应商名称"]);
+                Assert.Equal(500m, row["应付额"]);
             }
         }
     }
