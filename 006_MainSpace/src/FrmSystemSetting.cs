@@ -309,11 +309,11 @@ namespace MainSpace
         private void cb_成本核算方式_SelectedIndexChanged(object sender, EventArgs e)
         {
             DataSet ds;
-            // Only the change from purchase-price costing to in/out costing is checked. Cancelling
-            // the report dialog puts the selection back to purchase-price costing.
-            if (cb_成本核算方式.Text == Frame.Type_成本核算._1_出入库核算.ToString())//判断余库存金额
+            // Only the change from individual costing to moving weighted average is checked. Cancelling
+            // the report dialog puts the selection back to individual costing.
+            if (cb_成本核算方式.Text == Frame.Type_成本核算.移动加权平均法.ToString())//判断余库存金额
             {
-                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算._2_进价核算.ToString())
+                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
                 {
                     ds = (DataSet)new Parameters.db_Goods().Query_负进价及余库存金额();
                     // A null query result lets the change stand without showing the report.
@@ -324,7 +324,7 @@ namespace MainSpace
                     frm._dt = ds.Tables[0];
                     if (frm.ShowDialog() == DialogResult.Cancel)
                     {
-                        cb_成本核算方式.Text = Frame.Type_成本核算._2_进价核算.ToString();
+                        cb_成本核算方式.Text = Frame.Type_成本核算.个别计价法.ToString();
                     }
                 }
             }

@@ -39,7 +39,7 @@ namespace MainSpace
             }
             // The request string is "edition=InstanceList;" for registered copies and
             // "edition=Free;" otherwise.
-            string returnValue = Frame.WebService_API.NewSea_GetQQs("edition=" + edition + ";", ref errMsg);
+            string returnValue = Frame.WebService_API.MibeRix_GetQQs("edition=" + edition + ";", ref errMsg);
             // Only an empty errMsg counts as success; the reply is split on commas and every piece
             // is added, including empty ones from doubled or trailing commas.
             if (errMsg == "")
@@ -53,7 +53,7 @@ namespace MainSpace
             }
             else
             {
-                global_Method.SetRegisteredDataErr("InitQQLink", true);
+                SaveLog.Write_App("InitQQLink", true);
             }
         }
         void InitQQLink_代理商服务(string filePath)
@@ -103,7 +103,7 @@ namespace MainSpace
                 {
                     // RunWorkerAsync throws if the worker is still busy from an earlier click;
                     // that case is only logged.
-                    global_Method.logHand(ex.ToString());
+                    SaveLog.Write_App(ex.ToString());
                 }
             }
             if (lst_QQ.Count == 0)
@@ -129,7 +129,7 @@ namespace MainSpace
             }
             catch
             {
-                global_Method.SetRegisteredDataErr("bw_Main_DoWork", true);
+                SaveLog.Write_App("bw_Main_DoWork", true);
             }
         }
         private void bw_Main_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -139,7 +139,7 @@ namespace MainSpace
             msg[1] = e.ProgressPercentage.ToString();
             msg[2] = "，验证：";
             msg[3] = e.UserState.ToString();
-            global_Method.logHand(string.Concat(msg));
+            SaveLog.Write_App(string.Concat(msg));
         }
 
         private void bw_Main_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -152,7 +152,7 @@ namespace MainSpace
             }
             catch
             {
-                global_Method.SetRegisteredDataErr("bw_Main_RunWorkerCompleted", true);
+                SaveLog.Write_App("bw_Main_RunWorkerCompleted", true);
                 return;
             }
         }

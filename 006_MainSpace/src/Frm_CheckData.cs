@@ -401,7 +401,7 @@ namespace MainSpace
                 return;
             }
 
-            DataErrorService.DataErrorService ds = new MainSpace.DataErrorService.DataErrorService();
+            Frame.com.norvovan.www.DataErrorService ds = new Frame.com.norvovan.www.DataErrorService();
 
             // The service is probed first, with a 5-second timeout, so an unreachable server makes
             // this return quietly instead of hanging the form on the real call.
@@ -412,7 +412,7 @@ namespace MainSpace
 
             try
             {
-                MainSpace.DataErrorService.o_Data_Scan data = new MainSpace.DataErrorService.o_Data_Scan();
+                Frame.com.norvovan.www.o_Data_Scan data = new Frame.com.norvovan.www.o_Data_Scan();
 
                 // When the report is sent from closing before the run finished, the end time is
                 // still MinValue, so the current time is used; otherwise the duration would come

@@ -29,7 +29,7 @@ namespace MainSpace
                     if (ar.菜单标题 == GetResourceText(4410)) continue;
                     if (ar.菜单标题 == GetResourceText(4428)) continue;
                 }
-                if (global_Set.str_成本核算 == Frame.Type_成本核算.核算.ToString())
+                if (global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
                 {
                     if (ar.菜单标题 == GetResourceText(4442)) continue;
                 }
