@@ -183,7 +183,7 @@ namespace MainSpace
             if (btn_在线客服.Focused && e.Button == MouseButtons.Right && e.Clicks < 10)
             {
                 Frm_TestAction f = new Frm_TestAction();
-                f.Show_FrmMain(FrmMain);
+                f.ShowDialog(FrmMain);
                 f.Dispose();
             }
         }
