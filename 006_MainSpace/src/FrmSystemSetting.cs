@@ -315,12 +315,12 @@ namespace MainSpace
             {
                 if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
                 {
-                    ds = (DataSet)new Parameters.db_Goods().Query_负进价及余库存金额();
+                    ds = (DataSet)new Parameters.db_Goods().Select_负进价及无数量存金额();
                     // A null query result lets the change stand without showing the report.
                     if (ds == null)
                         return;
 
-                    Common.FrmQ_负进价及余库存金额 frm = new Common.FrmQ_负进价及余库存金额();
+                    Common.FrmD_整单提示 frm = new Common.FrmD_整单提示();
                     frm._dt = ds.Tables[0];
                     if (frm.ShowDialog() == DialogResult.Cancel)
                     {

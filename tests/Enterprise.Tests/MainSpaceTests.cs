@@ -106,5 +106,42 @@ namespace Enterprise.Tests
             Assert.NotEqual("", MainSpace.FrmLogin.Check_登录("admin", ""));
             Assert.Equal("", MainSpace.FrmLogin.Check_登录("admin", "abc"));
         }
+
+        [Fact]
+        public void GetCommand_OnRightsEntry_CreatesTheWindowItNames()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "设定信息"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "设定信息", "菜单定义.xsd"), Path.Combine(dir, "设定信息", "菜单定义.xsd"), true);
+            global_Set.xml_RightFile = Path.Combine(dir, "Right.xml");
+            File.WriteAllText(global_Set.xml_RightFile, "<ROOT>X</ROOT>");
+            new db_Right().ReadRight_重新读文件();
+            var o = new o_Right { 权限类别 = "菜单项", 菜单标题 = "忙状态票据", 菜单层次 = 2, DLL名称 = "MainSpace.dll", 程序访问名称 = "MainSpace.Frm_票忙状态列表" };
+            Assert.True(biz_Right.Add(o));
+            new db_Right().ReadRight_重新读文件();
+            o_Right read = biz_Right.Query_oByID(o.权限ID.ToString());
+            Assert.True(read != null, "read " + o.权限ID + " " + File.ReadAllText(global_Set.xml_RightFile).Length);
+
+            global_Set.AppStartPath = AppDomain.CurrentDomain.BaseDirectory;
+            ICommand ic = global_Set.GetCommand(read.DLL名称, read.程序访问名称);
+            Assert.IsType<MainSpace.Frm_票忙状态列表>(ic);
+            ((System.Windows.Forms.Form)ic).Dispose();
+        }
+
+        [Fact]
+        public void SystemSettings_Save_WritesWhatTheNextLoadReads()
+        {
+            Assert.True(global_Set.SaveAll_LocalSetting());
+            global_Set.str_商品条码生成规则 = "date=yyyyMMdd;size=6;prefix=A;dateprefix=True;randomLetter=False";
+            var f = new MainSpace.FrmSystemSet();
+            var t = typeof(MainSpace.FrmSystemSet);
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            t.GetMethod("FrmSystemSet_Load", flags).Invoke(f, new object[] { f, EventArgs.Empty });
+            ((System.Windows.Forms.Control)t.GetField("txt_CompanyName", flags).GetValue(f)).Text = "某某商行";
+            t.GetMethod("btn_Ok_Click", flags).Invoke(f, new object[] { f, EventArgs.Empty });
+
+            global_Set.printCompanyName = "";
+            Assert.True(global_Set.LoadAll_ServerSetting());
+            Assert.Equal("某某商行", global_Set.printCompanyName);
+        }
     }
 }
