@@ -855,3 +855,5 @@ INSERT INTO "setting" ("id") VALUES (1);
 INSERT INTO "sys_version" ("ver") VALUES ('');
 -- IniSetting.selectAll() reads the settings table; LoadAll_ServerSetting needs a row in it.
 INSERT INTO "globalset" ("group", "name", "value", "data") VALUES ('功能设置', '用户号', '', 0);
+-- The payment account the customer and supplier editors offer first.
+INSERT INTO "资产信息" ("资产分类ID", "名称", "资产类别") VALUES (1, '现金', '资产');
