@@ -127,12 +127,12 @@ namespace Query
                 {
                     if (this.cb_仓库_票.Text != "全部")
                     {
-                        text = text + " and libid=" + this.cb_仓库_票.SelectedValue.ToString();
+                        text = text + " and Piao_Out.仓库ID=" + this.cb_仓库_票.SelectedValue.ToString();
                     }
                 }
                 else
                 {
-                    text = text + " and libid=" + Frame.global_Set.LimitLibID.ToString();
+                    text = text + " and Piao_Out.仓库ID=" + Frame.global_Set.LimitLibID.ToString();
                 }
             }
 
@@ -147,7 +147,7 @@ namespace Query
                     base.lb_Caption.Text = "销售记录";
                     break;
                 case 8:
-                    text += " and BillType =8 ";
+                    text += " and 销售方式='销售退货' ";
                     base.lb_Caption.Text = "销售退货查询";
                     break;
             }
@@ -194,7 +194,7 @@ namespace Query
             }
             if (this.cb_仓库_明细.Text.Trim() != "全部")
             {
-                text += " and mStkID=" + Convert.ToInt32(this.cb_仓库_明细.SelectedValue);
+                text += " and 仓库ID=" + Convert.ToInt32(this.cb_仓库_明细.SelectedValue);
             }
 
             switch (_flowType)
@@ -208,7 +208,7 @@ namespace Query
                     base.lb_Caption.Text = "销售记录";
                     break;
                 case 8:
-                    text += " and BillType =8 ";
+                    text += " and 销售方式='销售退货' ";
                     base.lb_Caption.Text = "销售退货查询";
                     break;
             }

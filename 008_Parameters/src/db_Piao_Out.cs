@@ -120,17 +120,17 @@ exec select_销售帐( @cond,0 ) ";
     public  DataSet selectPiaoSoldalixByCond( string cond)
 		{
 			string strSql = @"SELECT      
-			TOP (@topCount)	 * ,
+			 * ,
 
-				(SELECT      C.name
-				FROM            dbo.Customer AS C
-				WHERE        (Id = dbo.Piao_Out.顾客ID)) AS 顾客名称,
-				(SELECT      name
-				FROM            dbo.Operator
-				WHERE        (Id = dbo.Piao_Out.操作员)) AS 操作员名称,
-				(SELECT      name
-				FROM            dbo.Operator AS Operator2
-				WHERE        (Id = dbo.Piao_Out.业务员)) AS 业务员名称
+				(SELECT      C.顾客名称
+				FROM            dbo.customer AS C
+				WHERE        (C.顾客ID = dbo.Piao_Out.顾客ID)) AS 顾客名称,
+				(SELECT      姓名
+				FROM            dbo.y_Operator
+				WHERE        (操作员ID = dbo.Piao_Out.操作员)) AS 操作员名称,
+				(SELECT      姓名
+				FROM            dbo.y_Operator AS Operator2
+				WHERE        (操作员ID = dbo.Piao_Out.业务员)) AS 业务员名称
 			FROM            dbo.Piao_Out
 			@cond " ;
 
