@@ -28,11 +28,11 @@ namespace Query
             {
                 // The sub-unit columns are hidden in both line grids when sub-units are off, so
                 // their totals are not shown either.
-                dgv_明细.Helper.SetCellCtrlInVisible("副数量");
-                dgv_明细.Helper.SetCellCtrlInVisible("副单位");
+                dgv_明细.Columns["副数量"].Visible = false;
+                dgv_明细.Columns["副单位"].Visible = false;
 
-                dgv_全部明细.Helper.SetCellCtrlInVisible("副单位名称");
-                dgv_全部明细.Helper.SetCellCtrlInVisible("副单位数量");
+                副单位_mx.Visible = false;
+                副数量_mx.Visible = false;
             }
             myInit();//窗体初始化
         }
@@ -65,18 +65,18 @@ namespace Query
             // The lower bound is today minus one calendar month, cut to midnight, so the first
             // query covers a whole month of documents. Example: on 31 Mar it gives 28 or 29 Feb at
             // 00:00:00.
-            dtp_明细.DateMinValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            dtp_明细.Value = DateTime.Now;
-            dtp_单.DateMinValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            dtp_单.Value = DateTime.Now;
+            dtp_明细._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_明细._EndDate = DateTime.Now;
+            dtp_单._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_单._EndDate = DateTime.Now;
             cb_查询方式_单.SelectedIndex = 0;
             cb_查询方式_明细.SelectedIndex = 0;
             // The queries read the dates and the query mode, so they run only after those controls
             // are set above.
             RefreshData_Piao();
             RefreshData_AllMingXi();
-            Query_票.Init();
-            Query_全部明细.Init();
+            Query_票.refresh_Dgv所有列();
+            Query_全部明细.refresh_Dgv所有列();
         }
 
 
@@ -89,9 +89,9 @@ namespace Query
         {
             string[] cond = new string[5];
             cond[0] = " and BizDate>='";
-            cond[1] = dtp_单.DateMinValue.ToString("yyyy-MM-dd");
+            cond[1] = dtp_单._BeginDate.ToString("yyyy-MM-dd");
             cond[2] = "' and BizDate<='";
-            cond[3] = dtp_单.Value.ToString("yyyy-MM-dd");
+            cond[3] = dtp_单._EndDate.ToString("yyyy-MM-dd");
             // The upper bound is widened to 23:59:59 of the chosen day, so documents timed later
             // that day still fall inside the range. Only the lower bound is passed as a bare date,
             // which reads as midnight.
@@ -124,7 +124,7 @@ namespace Query
             {
                 sql += " and LibraryID= " + cb_仓库_单.SelectedValue.ToString();
             }
-            sql += " " + Query_票.SearchConnDiyCond();
+            sql += " " + Query_票.getWhere();
             return sql;
         }
 
@@ -136,9 +136,9 @@ namespace Query
         {
             string[] cond = new string[5];
             cond[0] = " and BizDate>='";
-            cond[1] = dtp_明细.DateMinValue.ToString("yyyy-MM-dd");
+            cond[1] = dtp_明细._BeginDate.ToString("yyyy-MM-dd");
             cond[2] = "' and BizDate<='";
-            cond[3] = dtp_明细.Value.ToString("yyyy-MM-dd");
+            cond[3] = dtp_明细._EndDate.ToString("yyyy-MM-dd");
             cond[4] = " 23:59:59' ";
             string sql = string.Concat(cond);
 
@@ -170,7 +170,7 @@ namespace Query
                 sql += " and 输入码 LIKE '%" + txt_输入码_明细.Text.Trim().Replace("'", "''") + "%'";
             // The user's custom conditions from the query control are appended last, after all the
             // built-in ones.
-            sql += " " + Query_全部明细.SearchConnDiyCond();
+            sql += " " + Query_全部明细.getWhere();
             return sql;
         }
 
@@ -180,13 +180,13 @@ namespace Query
         private void RefreshData_Piao()
         {
             Parameters.db_Piao_In pi = new Parameters.db_Piao_In();
-            DataSet ds = pi.Search_报损报溢_票(getCond_票());
+            DataSet ds = pi.SelectSunYi_ByCond(getCond_票());
             if (ds != null)
             {
                 dgv_票.DataSource = ds.Tables[0];
                 txt_票合计.Text = "票数：" + dgv_票.RowCount + "  数量：" +
-                                     dgv_票.ColumnSum("数量", "") + "  金额：" +
-                                      dgv_票.ColumnSum("金额", "").ToString("N2") + " 元";
+                                     Frame.CommFun.GetSumFrom_Dgv(dgv_票, "数量", "") + "  金额：" +
+                                      Frame.CommFun.GetSumFrom_Dgv(dgv_票, "金额", "").ToString("N2") + " 元";
             }
             else
             {
@@ -196,10 +196,10 @@ namespace Query
                 dgv_明细.DataSource = null;
                 txt_票合计.Text = "";
             }
-            string time1 = "并且：" + dtp_单.DateMinValue.ToString("yyyy-MM-dd") + " 到 " +
-                                         dtp_单.Value.ToString("yyyy-MM-dd");
-            dgvToolButton2.weizhi(time1);
-            dgvToolButton2.txt读txt(txt_票合计.Text);
+            string time1 = "并且：" + dtp_单._BeginDate.ToString("yyyy-MM-dd") + " 到 " +
+                                         dtp_单._EndDate.ToString("yyyy-MM-dd");
+            dgvToolButton2.TheHeaderText = time1;
+            dgvToolButton2.TheEndText = txt_票合计.Text;
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace Query
             if (dgv_票.CurrentRow != null)
             {
                 Parameters.db_Soldalix_In pi = new Parameters.db_Soldalix_In();
-                DataSet ds = pi.Search_报损报溢_明细(dgv_票.CurrentRow.Cells["ID"].Value.ToString());
+                DataSet ds = pi.SelectSoldalixInfoByPiaoID(dgv_票.CurrentRow.Cells["ID"].Value.ToString());
                 if (ds != null)
                     dgv_明细.DataSource = ds.Tables[0];
                 else
@@ -231,20 +231,20 @@ namespace Query
         {
             string wherestring = getCond_明细();//这些条件是查询条件;
             Parameters.db_Piao_In pi = new Parameters.db_Piao_In();
-            DataSet ds = pi.Search_报损报溢_全部明细(wherestring);
+            DataSet ds = pi.SelectSunYiMingXi_ByCond(wherestring);
 
             if (ds != null)
             {
                 dgv_全部明细.DataSource = ds.Tables[0];
                 txt_明细合计.Text = "票数：" + dgv_全部明细.RowCount + "  数量：" +
-                                     dgv_全部明细.ColumnSum("单位数量", "").ToString("N2") + "  金额：" +
-                                      dgv_全部明细.ColumnSum("零售金额", "").ToString("F2") + " 元";
+                                     Frame.CommFun.GetSumFrom_Dgv(dgv_全部明细, "单位数量", "").ToString("N2") + "  金额：" +
+                                      Frame.CommFun.GetSumFrom_Dgv(dgv_全部明细, "零售金额", "").ToString("F2") + " 元";
                 // The sub-unit total is added only when sub-units are enabled, which matches the
                 // columns hidden at load.
                 if (Frame.global_Set.Is_启用副单位 == "是")
                 {
                     txt_明细合计.Text = txt_明细合计.Text + "  副单位数量：" +
-                                         dgv_全部明细.ColumnSum("副单位数量", "").ToString("0.##");
+                                         Frame.CommFun.GetSumFrom_Dgv(dgv_全部明细, "副单位数量", "").ToString("0.##");
                 }
             }
             else
@@ -252,10 +252,10 @@ namespace Query
                 dgv_全部明细.DataSource = null;
                 txt_明细合计.Text = "";
             }
-            string time2 = "并且：" + dtp_明细.DateMinValue.ToString("yyyy-MM-dd") + " 到 " +
-                                     dtp_明细.Value.ToString("yyyy-MM-dd");
-            dgvToolButton1.weizhi(time2);
-            dgvToolButton1.txt读txt(txt_明细合计.Text);
+            string time2 = "并且：" + dtp_明细._BeginDate.ToString("yyyy-MM-dd") + " 到 " +
+                                     dtp_明细._EndDate.ToString("yyyy-MM-dd");
+            dgvToolButton1.TheHeaderText = time2;
+            dgvToolButton1.TheEndText = txt_明细合计.Text;
         }
 
         private void btn_查询_明细_Click(object sender, EventArgs e)
