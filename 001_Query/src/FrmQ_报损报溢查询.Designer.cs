@@ -140,11 +140,14 @@ namespace Query
             //
             this.dgv_票.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_票.Name = "dgv_票";
+            this.dgv_票.AllowUserToAddRows = false;
             this.dgv_票.SelectionChanged += new System.EventHandler(this.dgv_票_SelectionChanged);
             this.dgv_明细.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.dgv_明细.Name = "dgv_明细";
+            this.dgv_明细.AllowUserToAddRows = false;
             this.dgv_全部明细.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_全部明细.Name = "dgv_全部明细";
+            this.dgv_全部明细.AllowUserToAddRows = false;
             this.品名.Name = "品名";
             this.规格.Name = "规格";
             this.单位.Name = "单位";
