@@ -34,27 +34,27 @@ namespace Common
             // column is missing or the type code is not found.
             if (dgv_Main.Columns.Contains("colb_类型"))
             {
-                Parameters.o_GoodsType oType = (Parameters.o_GoodsType)DataBase.Select_GoodsType("str_编号='" + oGoods._类型 + "'");
+                Parameters.o_GoodsType oType = Parameters.biz_GoodsType.Query_oByCond("分类编号='" + oGoods.分类编号 + "'");
                 if (oType != null)
                 {
-                    row.Cells["colb_类型"].Value = oType._名称;
+                    row.Cells["colb_类型"].Value = oType.名称;
                 }
             }
-            row.Cells["col_品牌"].Value = oGoods._品牌;
-            row.Cells["col__单位"].Value = oGoods._单位;
-            row.Cells["col_备注"].Value = oGoods._备注;
-            row.Cells["col_编码"].Value = oGoods._编码条码;
-            row.Cells["col_供应商"].Value = oGoods._供应商;
-            row.Cells["col_名称"].Value = oGoods._名称;
-            row.Cells["coln_批次"].Value = oGoods._批次;
-            row.Cells["col__规格"].Value = oGoods._规格;
-            row.Cells["col__产地"].Value = oGoods._产地;
+            row.Cells["col_品牌"].Value = oGoods.品牌;
+            row.Cells["col__单位"].Value = oGoods.单位;
+            row.Cells["col_备注"].Value = oGoods.商品备注;
+            row.Cells["col_编码"].Value = oGoods.条码;
+            row.Cells["col_供应商"].Value = biz_Supplier.GetDefaultSupplier()?.名称;
+            row.Cells["col_名称"].Value = oGoods.品名;
+            row.Cells["coln_批次"].Value = oNowLib?.批号;
+            row.Cells["col__规格"].Value = oGoods.规格;
+            row.Cells["col__产地"].Value = oGoods.品牌;
             // Discount is the sale price as a fraction of the retail price, e.g. 8.00 / 10.00
             // gives 0.8. A zero retail price gives a discount of 1 to avoid dividing by zero.
-            row.Cells["col__折扣"].Value = oGoods._价格_零售价 == 0 ? 1m : deci_卖价 / oGoods._价格_零售价;
-            row.Cells["col__零售价"].Value = oGoods._价格_零售价.ToString("0.00");
-            row.Cells["col__批发价"].Value = oGoods._价格_批发价.ToString("0.00");
-            row.Cells["coln__进价"].Value = oGoods._银行售价.ToString("0.00");
+            row.Cells["col__折扣"].Value = oGoods.零售价 == 0 ? 1m : deci_卖价 / oGoods.零售价;
+            row.Cells["col__零售价"].Value = oGoods.零售价.ToString("0.00");
+            row.Cells["col__批发价"].Value = oGoods.参考售价.ToString("0.00");
+            row.Cells["coln__进价"].Value = oGoods.默认进价.ToString("0.00");
             row.Cells["col__单价"].Value = deci_卖价;
             row.Cells["col_数量"].Value = deci_数量;
             // The amount is worked out once when the row is added, e.g. 8.00 × 3 = 24.00; it is
@@ -62,8 +62,34 @@ namespace Common
             row.Cells["col__金额"].Value = deci_卖价 * deci_数量;
             // Stock is read from the database by code for every added row, so each row costs one
             // query.
-            decimal deci_库存数量 = new db_NowLib().GetNowLibStock("obj_编码条码=" + oGoods._编码条码.ToString());
+            decimal deci_库存数量 = new db_NowLib().SelectByCond_库存数量(" and 商品ID=" + oGoods.商品ID.ToString());
             row.Cells["col__数量"].Value = deci_库存数量;
+        }
+        /// <summary>
+        /// 添加 销售出库/销售退货：与销售订单同列，另记赠品标志
+        /// </summary>
+        private void Add_NewRow_销售(ref DataGridView dgv_Main, o_Goods oGoods, o_NowLib oNowLib, decimal deci_出库价, decimal deci_出库量, bool is_赠品)
+        {
+            if (oGoods == null) return;
+            Add_NewRow_销售订单(ref dgv_Main, oGoods, oNowLib, deci_出库价, deci_出库量);
+            if (dgv_Main.Columns.Contains("赠品标志"))
+            {
+                dgv_Main.Rows[dgv_Main.Rows.Count - 2].Cells["赠品标志"].Value = is_赠品 ? 1 : 0;
+            }
+        }
+        /// <summary>
+        /// 添加 采购订单：与采购入库同列，无批号、无库存
+        /// </summary>
+        private void Add_NewRow_采购订单(ref DataGridView dgv_Main, o_Goods oGoods, decimal deci_价格, decimal deci_数量)
+        {
+            Add_NewRow_采购_报损报溢(ref dgv_Main, oGoods, deci_价格, deci_数量, "", null);
+        }
+        /// <summary>
+        /// 添加 调库：按所选库存的进价、批号和库房
+        /// </summary>
+        private void Add_NewRow_调库(ref DataGridView dgv_Main, o_Goods oGoods, o_NowLib oNowLib, decimal deci_数量)
+        {
+            Add_NewRow_采购_报损报溢(ref dgv_Main, oGoods, oNowLib == null ? 0 : oNowLib.进价, deci_数量, oNowLib == null ? "" : oNowLib.批号, oNowLib);
         }
         /// <summary>
         /// 添加 加工模板
@@ -106,9 +132,9 @@ namespace Common
             {
                 // Every row is compared, including the empty new-row placeholder; a null code cell
                 // there would throw on ToString.
-                if (dgvr.Cells["col_编码" + str_原料或产品].Value.ToString() == oGoods._编码条码.ToString())
+                if (dgvr.Cells["col_编码" + str_原料或产品].Value.ToString() == oGoods.条码.ToString())
                 {
-                    Ope.ShowTipMsgHaveTime(oGoods._名称 + "已添加");
+                    Frame.MyMessageBox.ShowInformation(oGoods.品名 + "已添加");
                     return false;
                 }
             }
@@ -128,10 +154,10 @@ namespace Common
             o_Lib oc;
             os_Lib os;
 
-            row.Cells["col_编码" + str_原料或产品].Value = oGoods._编码条码;
-            row.Cells["col_名称" + str_原料或产品].Value = oGoods._名称;
-            row.Cells["col_单位" + str_原料或产品].Value = oGoods._单位;
-            row.Cells["col_批次" + str_原料或产品].Value = oGoods._批次;
+            row.Cells["col_编码" + str_原料或产品].Value = oGoods.条码;
+            row.Cells["col_名称" + str_原料或产品].Value = oGoods.品名;
+            row.Cells["col_单位" + str_原料或产品].Value = oGoods.单位;
+            row.Cells["col_批次" + str_原料或产品].Value = oNowLib?.批号;
 
             // Only raw materials get a warehouse area and a quantity. Products get the shared
             // cells alone.
@@ -141,21 +167,21 @@ namespace Common
                 strLixDiqu = "";
                 if (oNowLib != null)
                 {
-                    diqu = oNowLib._区域编号;
-                    o_Lib oL = (o_Lib)DataBase.Select_BaseLib(oNowLib._区域编号.ToString());
+                    diqu = oNowLib.仓库ID;
+                    o_Lib oL = biz_Lib.Query_oByID(oNowLib.仓库ID.ToString());
                     if (oL != null)
                     {
-                        strLixDiqu = oL._地点;
+                        strLixDiqu = oL.仓库名称;
                     }
                 }
                 else
                 {
-                    os = (os_Lib)DataBase.Select_AllBaseLib();
-                    if (os != null && os.objs.Count > 0)
+                    os = biz_Lib.QueryAll();
+                    if (os != null && os.objs.Length > 0)
                     {
                         oc = os.objs[0];
-                        diqu = oc._编号;
-                        strLixDiqu = oc._地点;
+                        diqu = oc.仓库ID;
+                        strLixDiqu = oc.仓库名称;
                     }
                 }
                 row.Cells["colb_仓库区"].Value = diqu;
@@ -163,7 +189,7 @@ namespace Common
                 row.Cells["col_原料数量"].Value = deci_原料数量;
             }
 
-            row.Cells["col_规格" + str_原料或产品].Value = oGoods._规格;
+            row.Cells["col_规格" + str_原料或产品].Value = oGoods.规格;
             // Loss is stored as the text "0", not as a number.
             row.Cells["col_损耗" + str_原料或产品].Value = "0";
         }
@@ -188,7 +214,7 @@ namespace Common
                 {
                     if (_oGoods == null)
                     {
-                        Parameters.MessageBoxes.Show("商城商品不存在", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show("商城商品不存在", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return false;
                     }
                     // Convert.ToDecimal throws on empty or non-numeric text, so the unit price box
@@ -196,7 +222,7 @@ namespace Common
                     Price_销售价 = Convert.ToDecimal(this.txt_单价_出库.Text);
                     if (_oNowLib != null)
                     {
-                        Price_进价 = _oNowLib._进价;
+                        Price_进价 = _oNowLib.进价;
                     }
                     else
                     {
@@ -244,12 +270,12 @@ namespace Common
             }
             if (!_IsHave_修改销售价权)
             {
-                Ope.ShowTipMsgHaveTime("你无权修改销售价");
+                Frame.MyMessageBox.ShowInformation("你无权修改销售价");
                 return false;
             }
             else
             {
-                Ope.ShowTipMsgHaveTime("售价变为0了");
+                Frame.MyMessageBox.ShowInformation("售价变为0了");
                 txt_单价_出库.Focus();
                 txt_单价_出库.SelectAll();
                 return false;
@@ -271,12 +297,12 @@ namespace Common
                 {
                     if (!_IsHave_低于进价销售权)
                     {
-                        Ope.ShowTipMsgHaveTime("你无权低于进价销售");
+                        Frame.MyMessageBox.ShowInformation("你无权低于进价销售");
                         return false;
                     }
                     // Users with the right still have to confirm, and No is the default button, so
                     // pressing Enter cancels the sale.
-                    DialogResult res = Parameters.MessageBoxes.Show("销售价低于进价，是否继续？", "", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2);
+                    DialogResult res = MessageBox.Show("销售价低于进价，是否继续？", "", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2);
                     if (res == DialogResult.No)
                     {
                         return false;

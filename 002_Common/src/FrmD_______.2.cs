@@ -38,7 +38,7 @@ namespace Common
 		{
 			if (Parameters.biz_Right.os_NowOperatorRights != null)
 			{
-                _IsHave_赠品销售权 = Parameters.biz_Right.os_NowOperatorRights.IsHaveRight("Frame.global_Right.const_String_Other.const_String_车间赠品销售", "Frame.global_Right.const_String_Other.const_String_车间赠品销售");
+                _IsHave_赠品销售权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("Frame.global_Right.const_String_Other.const_String_车间赠品销售", "Frame.global_Right.const_String_Other.const_String_车间赠品销售");
 			}
 			// Shrinks the tab control and narrows the form by the width of the outgoing price box.
 			tab_Main.Size = new Size(1, 1);
@@ -92,7 +92,7 @@ namespace Common
 				txt_批号_入库.Enabled =
 				lb_批号_入库.Enabled =
 				txt_进价_入库.Enabled =
-				lb_进价_入库.Enabled = Frame.global_Set.type_入库价格输入.Equals(Frame.global_.属性_入库价不输入, StringComparison.CurrentCultureIgnoreCase);
+				lb_进价_入库.Enabled = Frame.global_Set.type_入库价格输入.Equals(属性_入库价不输入, StringComparison.CurrentCultureIgnoreCase);
 			}
 			else if (_strType == en_操作类型.调库)
 			{
@@ -139,12 +139,12 @@ namespace Common
 				// price of zero or less leaves the box empty.
 				if (_oGoods != null)
 				{
-					sName = _oGoods.str查询码;
-                    dec价格 = _oGoods.dec零售价;
+					sName = _oGoods.条码;
+                    dec价格 = _oGoods.零售价;
 					if (_sCustomerID != "")
 					{
-						sName = _oGoods.int商品ID.ToString();
-						dec价格 = Parameters.biz_Customer.Get客户价格(_sCustomerID, sName);
+						sName = _oGoods.商品ID.ToString();
+						dec价格 = Parameters.ShangPin.售价.Compute_销售价格(_sCustomerID, sName);
 					}
 				}
 				txt_单价_出库.Text = dec价格 <= 0 ? "" : dec价格.ToString(Frame.Numbers.SetSecondDecimalPointZeros);
@@ -162,20 +162,20 @@ namespace Common
 
 				if (_sCustomerID == "")
 				{
-					sName = _oGoods.str查询码;
-					dec价格 = _oGoods.dec零售价;
+					sName = _oGoods.条码;
+					dec价格 = _oGoods.零售价;
 				}
 				else
 				{
-					sName = _oGoods.int商品ID.ToString();
-					dec价格 = Parameters.biz_Customer.Get客户价格(_sCustomerID, sName);
+					sName = _oGoods.商品ID.ToString();
+					dec价格 = Parameters.ShangPin.售价.Compute_销售价格(_sCustomerID, sName);
 				}
 
 				txt_单价_出库.Text = dec价格 <= 0 ? "" : dec价格.ToString(Frame.Numbers.SetSecondDecimalPointZeros);
-				if (_oGoods.int赠品属性 > 0)
+				if (_oGoods.是否特价商品 > 0)
 				{
 					//存在赠品属性
-					dec价格 = _oGoods.int赠品属性;
+					dec价格 = _oGoods.是否特价商品;
 					// A gift flag of 1, or no gift-sale right, forces a normal sale with the
 					// choice locked; any other positive value defaults to gift sale.
 					if (dec价格 == 1 || !_IsHave_赠品销售权)
@@ -205,7 +205,7 @@ namespace Common
 
 				if (_oNowLib != null)
 				{
-					txt_批号_入库.Text = _oNowLib.str批号;
+					txt_批号_入库.Text = _oNowLib.批号;
 					txt_进价_入库.Enabled = false;
 					txt_数量_出库.Focus();
 				}
@@ -236,11 +236,11 @@ namespace Common
 					txt_价格_订单.Text = "";
 				else
 				{
-					dec价格 = _oGoods.dec零售价;
-					sName = _oGoods.int商品ID.ToString();
+					dec价格 = _oGoods.零售价;
+					sName = _oGoods.商品ID.ToString();
 
 					if (_sCustomerID != "")
-						dec价格 = Parameters.biz_Customer.Get客户价格(_sCustomerID, sName);
+						dec价格 = Parameters.ShangPin.售价.Compute_销售价格(_sCustomerID, sName);
 
 					txt_价格_订单.Text = dec价格.ToString("0.##");
 					txt_数量_订单.Focus();
@@ -257,7 +257,7 @@ namespace Common
 
 				if (_oNowLib != null)
 				{
-					txt_批号_入库.Text = _oNowLib.str批号;
+					txt_批号_入库.Text = _oNowLib.批号;
 					txt_进价_入库.Enabled = false;
 					txt_数量_出库.Focus();
 				}
@@ -273,7 +273,7 @@ namespace Common
 				tabItem_订单.Visible = false;
 				if (_oNowLib != null)
 				{
-					txt_批号_入库.Text = _oNowLib.str批号;
+					txt_批号_入库.Text = _oNowLib.批号;
 				}
 				else
 				{
@@ -284,7 +284,7 @@ namespace Common
 
 			// Every type that reaches here must have _oNowLib set, since its entry price fills the
 			// price box.
-			txt_进价_入库.Text = _oNowLib.dec进价.ToString(Frame.Numbers.SetSecondDecimalPointZeros);
+			txt_进价_入库.Text = _oNowLib.进价.ToString(Frame.Numbers.SetSecondDecimalPointZeros);
 			txt_单价_出库.Enabled = false;
 
 			if (_strType == en_操作类型.报损)
@@ -301,7 +301,7 @@ namespace Common
 			if (_strType == en_操作类型.加工模板)
 			{
 				txt_单价_出库.ReadOnly = true;
-				txt_进价_入库.Text = _oGoods.dec进价.ToString();
+				txt_进价_入库.Text = _oGoods.默认进价.ToString();
 			}
 			else if (_strType == en_操作类型.调库)
 			{
@@ -310,14 +310,14 @@ namespace Common
 				// here in this path, so the entry price is always used.
 				if ((_IsHave_低于进价销售权))
 				{
-					if (Math.Abs(dec价格) < _oNowLib.dec进价)
-						txt_单价_出库.Text = _oNowLib.dec进价.ToString(Frame.Numbers.SetSecondDecimalPointZeros);
+					if (Math.Abs(dec价格) < _oNowLib.进价)
+						txt_单价_出库.Text = _oNowLib.进价.ToString(Frame.Numbers.SetSecondDecimalPointZeros);
 					else
 						txt_单价_出库.Text = Math.Abs(dec价格).ToString(Frame.Numbers.SetSecondDecimalPointZeros);
 				}
 				else
 				{
-					txt_单价_出库.Text = _oNowLib.dec进价.ToString(Frame.Numbers.SetSecondDecimalPointZeros);
+					txt_单价_出库.Text = _oNowLib.进价.ToString(Frame.Numbers.SetSecondDecimalPointZeros);
 				}
 			}
 			else if (_strType == en_操作类型.采购退货)
@@ -328,7 +328,7 @@ namespace Common
 			{
 				txt_进价_入库.Enabled =
 				lb_进价_入库.Enabled = false;
-				txt_进价_入库.Text = _oNowLib.dec成本价.ToString(Frame.Numbers.SetSecondDecimalPointZeros);
+				txt_进价_入库.Text = _oNowLib.进价.ToString(Frame.Numbers.SetSecondDecimalPointZeros);
 			}
 
 			if (_strType == en_操作类型.采购入库)
@@ -376,32 +376,32 @@ namespace Common
 					{
 						// Transfer and outgoing quantities are each compared with the stock of the
 						// current stock record; skipped when negative stock is allowed.
-						if (Frame.Numbers.GetDec(txt_数量_调库.Text) > (Decimal)_oNowLib.num库存)
+						if (Frame.Numbers.GetDec(txt_数量_调库.Text) > _oNowLib.数量)
 						{
-							sName += _oGoods.str查询码 + "：" + _oGoods.str商品货号 + " 调货数量大于库存数量！\r\n";
+							sName += _oGoods.条码 + "：" + _oGoods.商家编码 + " 调货数量大于库存数量！\r\n";
 						}
 
-						if (Frame.Numbers.GetDec(txt_数量_调库.Text) > (Decimal)_oNowLib.num库存)
+						if (Frame.Numbers.GetDec(txt_数量_调库.Text) > _oNowLib.数量)
 						{
-							sName += _oGoods.str查询码 + "：" + _oGoods.str商品货号 + " 出库数量大于库存数量！\r\n";
+							sName += _oGoods.条码 + "：" + _oGoods.商家编码 + " 出库数量大于库存数量！\r\n";
 						}
-						if (Frame.Numbers.GetDec(txt_数量_出库.Text) > (Decimal)_oNowLib.num库存)
+						if (Frame.Numbers.GetDec(txt_数量_出库.Text) > _oNowLib.数量)
 						{
-							sName += _oGoods.str查询码 + "：" + _oGoods.str商品货号 + " 出库数量大于库存数量！\r\n";
+							sName += _oGoods.条码 + "：" + _oGoods.商家编码 + " 出库数量大于库存数量！\r\n";
 						}
 					}
 					//出库价格小于成本价则提示
-					if (Frame.Numbers.GetDec(txt_单价_出库.Text) < (decimal)_oNowLib.dec成本价)
+					if (Frame.Numbers.GetDec(txt_单价_出库.Text) < (decimal)_oNowLib.进价)
 					{
-						sName += _oGoods.str查询码 + "：" + _oGoods.str商品货号 + " 调出价格小于成本价！\r\n";
+						sName += _oGoods.条码 + "：" + _oGoods.商家编码 + " 调出价格小于成本价！\r\n";
 					}
 				}
 				// Only reachable when the instance type is loss report but the passed-in type is
 				// receipt, overflow or transfer, since the outer test uses the parameter and this
 				// one uses the field. The message is built but not shown before returning.
-				if ((_strType == en_操作类型.报损) && (Frame.Numbers.GetDec(txt_数量_出库.Text) > (Decimal)_oGoods.num商品库存))
+				if ((_strType == en_操作类型.报损) && (Frame.Numbers.GetDec(txt_数量_出库.Text) > _oNowLib.数量))
 				{
-					sName += _oGoods.str商品货号 + " 报损数量大于库存数量，多余出库子单据将取消！\r\n";
+					sName += _oGoods.商家编码 + " 报损数量大于库存数量，多余出库子单据将取消！\r\n";
 					return false;
 				}
 			}
@@ -475,19 +475,19 @@ namespace Common
 				{
 					// Needs _oNowLib to be set for a sale; a null stock record throws here.
 					if (!_IsHave_低于进价销售权)
-						if ((decimal)_oNowLib.dec成本价 > Frame.Numbers.GetDec(txt_单价_出库.Text))
+						if ((decimal)_oNowLib.进价 > Frame.Numbers.GetDec(txt_单价_出库.Text))
 						{
-							sName += "『" + _oGoods.str查询码 + "』" + "价格低于进价，请输入更大的价格！\r\n";
+							sName += "『" + _oGoods.条码 + "』" + "价格低于进价，请输入更大的价格！\r\n";
 							txt_单价_出库.Focus();
 						}
 
-					if (_oGoods.int赠品属性 >= 1)
+					if (_oGoods.是否特价商品 >= 1)
 					{
 						if (rb_赠品销售.Checked)
 						{
 							if (!_IsHave_赠品销售权)
 							{
-								sName += "『" + _oGoods.str查询码 + "』" + "存在赠品出售属性，您没有权限出售赠品！\r\n";
+								sName += "『" + _oGoods.条码 + "』" + "存在赠品出售属性，您没有权限出售赠品！\r\n";
 								txt_数量_出库.Focus();
 							}
 						}

@@ -56,8 +56,8 @@ namespace Common
             switch (operationType)
             {
                 case en_操作类型.采购订单:
-                    deci_价格_订单 = this.txt_价格_订单.ToDeci();
-                    deci_数量_订单 = this.txt_数量_订单.ToDeci();
+                    deci_价格_订单 = Frame.DataType.strToDecimal(this.txt_价格_订单.Text);
+                    deci_数量_订单 = Frame.DataType.strToDecimal(this.txt_数量_订单.Text);
 
                     this.Add_NewRow_采购订单(ref this._dgv_Main, this._oGoods, deci_价格_订单, deci_数量_订单);
                     break;
@@ -66,17 +66,17 @@ namespace Common
                 case en_操作类型.报溢:
                 case en_操作类型.报损:
 
-                    deci_进价 = this.txt_进价_入库.ToDeci();
+                    deci_进价 = Frame.DataType.strToDecimal(this.txt_进价_入库.Text);
 
-                    deci_数量 = this.txt_数量_入库.ToDeci();
+                    deci_数量 = Frame.DataType.strToDecimal(this.txt_数量_入库.Text);
 
-                    deci_批号 = (string)this.txt_批号_入库.get_objValue_转换类型(typeof(System.String));
+                    deci_批号 = this.txt_批号_入库.Text;
                     this.Add_NewRow_采购_报损报溢(ref this._dgv_Main, this._oGoods, deci_进价, deci_数量, deci_批号, this._oNowLib);
                     break;
 
                 case en_操作类型.销售订单:
-                    deci_价格_订单 = this.txt_价格_订单.ToDeci();
-                    deci_数量_订单 = this.txt_数量_订单.ToDeci();
+                    deci_价格_订单 = Frame.DataType.strToDecimal(this.txt_价格_订单.Text);
+                    deci_数量_订单 = Frame.DataType.strToDecimal(this.txt_数量_订单.Text);
 
                     this.Add_NewRow_销售订单(ref this._dgv_Main, this._oGoods, this._oNowLib, deci_价格_订单, deci_数量_订单);
                     break;
@@ -84,9 +84,9 @@ namespace Common
                 case en_操作类型.销售出库:
                 case en_操作类型.销售退货:
 
-                    deci_出库价 = this.txt_单价_出库.ToDeci();
+                    deci_出库价 = Frame.DataType.strToDecimal(this.txt_单价_出库.Text);
 
-                    deci_出库量 = this.txt_数量_出库.ToDeci();
+                    deci_出库量 = Frame.DataType.strToDecimal(this.txt_数量_出库.Text);
 
                     this.Add_NewRow_销售(ref this._dgv_Main, this._oGoods, this._oNowLib, deci_出库价, deci_出库量, this.rb_赠品销售.Checked);
 
@@ -99,14 +99,14 @@ namespace Common
 
                 case en_操作类型.调库:
 
-                    deci_调库_数量 = this.txt_数量_调库.ToDeci();
+                    deci_调库_数量 = Frame.DataType.strToDecimal(this.txt_数量_调库.Text);
                     this.Add_NewRow_调库(ref this._dgv_Main, this._oGoods, this._oNowLib, deci_调库_数量);
                     break;
 
                 // Processing templates reuse the transfer quantity box; no price is read.
                 case en_操作类型.加工模板:
 
-                    deci_调库_数量 = this.txt_数量_调库.ToDeci();
+                    deci_调库_数量 = Frame.DataType.strToDecimal(this.txt_数量_调库.Text);
                     this.Add_NewRow_加工模板(ref this._dgv_Main, this._oGoods, this._oNowLib, deci_调库_数量);
                     break;
 
@@ -133,19 +133,19 @@ namespace Common
             // last.
             dgv_Main.Rows.Add();
             row = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
-            row.Cells["str商品名"].Value = oGoods._strGoodsName;
-            row.Cells["str单位"].Value = oGoods._strUnitName;
+            row.Cells["str商品名"].Value = oGoods.品名;
+            row.Cells["str单位"].Value = oGoods.单位;
             row.Cells["deci进价"].Value = deci_进价;
 
             // Optional columns are checked first because indexing Cells by a missing column name
             // throws.
             if (dgv_Main.Columns["str规格"] != null)
             {
-                row.Cells["str规格"].Value = oGoods._oSortOfGoods._strSortName;
+                row.Cells["str规格"].Value = oGoods.规格;
             }
             if (dgv_Main.Columns["str产地"] != null)
             {
-                row.Cells["str产地"].Value = oGoods._strProductAddress;
+                row.Cells["str产地"].Value = oGoods.品牌;
             }
 
             row.Cells["deci数量"].Value = deci_数量;
@@ -155,13 +155,13 @@ namespace Common
 
             if (dgv_Main.Columns["str供货商"] != null)
             {
-                o_GoodsType oGoodsType;
+                o_Supplier oSupplier;
                 // Only the default supplier is filled in; if none is marked default the cell stays
                 // empty.
-                oGoodsType = (o_GoodsType)oGoods._oColl_oCustOrProv.PickUp("供货商", "是否默认", "True").PickUpObj();
-                if (oGoodsType != null)
+                oSupplier = biz_Supplier.GetDefaultSupplier();
+                if (oSupplier != null)
                 {
-                    row.Cells["str供货商"].Value = oGoodsType._strCustOrProvName;
+                    row.Cells["str供货商"].Value = oSupplier.名称;
                 }
             }
 
@@ -169,18 +169,18 @@ namespace Common
             {
                 if (dgv_Main.Columns["str库房"] != null)
                 {
-                    row.Cells["str库房"].Value = oNowlib._strLibraryName;
+                    row.Cells["str库房"].Value = biz_Lib.Query_oByID(oNowlib.仓库ID.ToString())?.仓库名称;
                 }
             }
-            row.Cells["str助记码"].Value = oGoods._strShortHeadCode;
+            row.Cells["str助记码"].Value = oGoods.拼音码;
             if (dgv_Main.Columns["str条码"] != null)
             {
-                row.Cells["str条码"].Value = oGoods._strGoodBarCode;
+                row.Cells["str条码"].Value = oGoods.条码;
             }
 
-            row.Cells["str自定义码"].Value = oGoods._strUserBarCode;
+            row.Cells["str自定义码"].Value = oGoods.商家编码;
 
-            row.Cells["deci零售价"].Value = oGoods.deci售价;
+            row.Cells["deci零售价"].Value = oGoods.零售价;
         }
     }
 }
