@@ -36,15 +36,14 @@ namespace Common
                 return false;
             }
 
-            // Price type 1 takes the sale price; any other value falls back to the wholesale
-            // price.
-            if (_oGoods._n价格类型 == 1)
+            // A special-price item takes its special price; any other item its retail price.
+            if (_oGoods.是否特价商品 == 1)
             {
-                Price_销售价 = _oGoods._f销售价;
+                Price_销售价 = _oGoods.特价;
             }
             else
             {
-                Price_销售价 = _oGoods._f批发价;
+                Price_销售价 = _oGoods.零售价;
             }
             // The current price comes from the selected warehouse row, so this depends on
             // dgv_NowLib's selection, not the goods row.
@@ -116,9 +115,9 @@ namespace Common
             else
             {
                 // Without a warehouse row, confirming is allowed only for a center rule or when
-                // the goods object's Count is nonzero; otherwise the stock object stays unset and
+                // the goods are kept out of stock counting; otherwise the stock object stays unset and
                 // the user is asked for a warehouse.
-                if (_rule.is_允许无库存选择 || _oGoods.Count != 0)
+                if (_rule.is_允许无库存选择 || _oGoods.不计算库存 != 0)
                 {
                     _oNowLib = null;
                 }
@@ -139,7 +138,7 @@ namespace Common
             // setting it from code does not overwrite the stored value.
             if (chk_批量添加商品.Focused)
             {
-                Save_用户设置("FrmD_SelectGoodsX", "chk_批量添加商品", "Checked", chk_批量添加商品.Checked.ToString());
+                Frame.IniSetting.SaveGlobalSet("B30_533_销售配置扩充选项", "B30_3_销售管理配置_批量新增", chk_批量添加商品.Checked ? "1" : "0");
             }
 
             // Focus is restored only once the dialog has a type and a main grid.
@@ -209,8 +208,8 @@ namespace Common
             }
 
             // Mirrors the OK-button rule: a non-center user must pick a warehouse line unless the
-            // goods object has a nonzero Count.
-            if (!_rule.is_允许无库存选择 && oNowLib == null && oGoods.Count < 1)
+            // goods are kept out of stock counting.
+            if (!_rule.is_允许无库存选择 && oNowLib == null && oGoods.不计算库存 < 1)
             {
                 MessageBoxEx.Show("请选择仓库～");
                 return;
@@ -269,9 +268,9 @@ namespace Common
 
             // The callback is forwarded only for outbound and stock-out registration, and only
             // when one is attached.
-            if ((_strType == "出库" || _strType == "断货登记") && v != null)
+            if ((_strType == "出库" || _strType == "断货登记") && do_销售出库_对赠品标记为红色字体 != null)
             {
-                w.v += new FrmD_批量添加商品.BoiledEventHandler(v.Invoke);
+                w.do_销售出库_对赠品标记为红色字体 += new FrmD_批量添加商品.BoiledEventHandler(do_销售出库_对赠品标记为红色字体.Invoke);
             }
 
             // After a confirmed bulk add, the code text is selected so the next code can be typed

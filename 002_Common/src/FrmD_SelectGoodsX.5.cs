@@ -88,10 +88,10 @@ namespace Common
             panel_History.Visible = true;
 
             string sCellValue = dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
-            // The lookup is a filter string, e.g. goods 17 for customer 5 gives "商品ID=17 and
-            // 客户ID=5".
-            string sCellValue1 = "商品ID=" + sCellValue + " and 客户ID=" + _rule.int_顾客ID.ToString();
-            o_HistoryPrice oHistoryPrice = (o_HistoryPrice)biz_Goods.Get_历史价格(sCellValue1);
+            // The lookup is a filter string, e.g. goods 17 for customer 5 gives " and 商品ID=17 and
+            // 顾客ID=5".
+            string sCellValue1 = " and 商品ID=" + sCellValue + " and 顾客ID=" + _rule.int_顾客ID.ToString();
+            o_HistoryPrice oHistoryPrice = biz_HistoryPrice.Query_oByCond(sCellValue1);
 
             // With no earlier sale the box stays visible but empty, rather than hidden as in the
             // early return.
@@ -101,8 +101,8 @@ namespace Common
             }
             else
             {
-                txt_历史价.Text = "上次售价:￥" + oHistoryPrice.价格.ToString("0.00")
-                    + "  日期:" + oHistoryPrice.日期.ToString("yyyy-MM-dd");
+                txt_历史价.Text = "上次售价:￥" + oHistoryPrice.购买价格.ToString("0.00")
+                    + "  日期:" + oHistoryPrice.购买时间.ToString("yyyy-MM-dd");
             }
 
             txt_历史价.Visible = true;
@@ -202,8 +202,8 @@ namespace Common
         private void btn_商品菜单_Click(object sender, EventArgs e)
         {
             // Negative offsets place the menu above the button with their right edges aligned.
-            Core.MenuPopup(Menu_商品菜单, btn_商品菜单, -(Menu_商品菜单.Width-btn_商品菜单.Width), -Menu_商品菜单.Height);
-            Core.MenuPopup(Menu_商品菜单, btn_商品菜单, -(Menu_商品菜单.Width - btn_商品菜单.Width), -Menu_商品菜单.Height);
+            Menu_商品菜单.Show(btn_商品菜单, -(Menu_商品菜单.Width-btn_商品菜单.Width), -Menu_商品菜单.Height);
+            Menu_商品菜单.Show(btn_商品菜单, -(Menu_商品菜单.Width - btn_商品菜单.Width), -Menu_商品菜单.Height);
         }
 
         #region 菜单事件
@@ -215,9 +215,9 @@ namespace Common
         {
             #region 权限判断
             //判断有无权限
-            if (Core.DON_PD(biz_Right.os_NowOperatorRights, "商品信息录入", "新增") == false)
+            if (biz_Right.os_NowOperatorRights.HaveRight("商品信息录入", "新增") == false)
             {
-                Core.CueError("您没有此项操作权限");
+                MessageBoxEx.Show("您没有此项操作权限");
                 return;
             }
 
@@ -232,30 +232,30 @@ namespace Common
             _商品ID = Convert.ToInt32(sNumber);
 
             //获取商品资料
-            o_Goods oG = (o_Goods)biz_Goods.Get_商品(sNumber);
+            o_Goods oG = biz_Goods.Query_oByID(sNumber);
             if (oG == null)
             {
-                Core.CueError("未找到所选商品的资料");
+                MessageBoxEx.Show("未找到所选商品的资料");
                 return;
             }
             // The code is cleared so the copy is saved as a new record and does not reuse the
             // source's code.
-            oG.编码 = "";
+            oG.条码 = "";
 
             FrmD_InputGoods fci = new FrmD_InputGoods();
             fci._oGoods = oG;
             fci._strOperatorType = "New";
-            fci._GoodsTypeNumber = oG.类别编码;
+            fci._GoodsTypeNumber = oG.分类编号;
 
             //获取商品分类的信息
-            o_GoodsType oGT = (o_GoodsType)biz_Goods.Get_商品分类("编码='" + ToSqlLiteralText(oG.类别编码) + "'");
+            o_GoodsType oGT = biz_GoodsType.Query_oByCond("分类编号='" + ToSqlLiteralText(oG.分类编号) + "'");
             if (oGT != null)
             {
                 fci._GoodsTypeName = oGT.名称;
             }
 
             // The list is refreshed only when the input dialog was not cancelled.
-            if (Core.CueOpenWindowDialog(fci) == DialogResult.Cancel)
+            if (fci.ShowDialog() == DialogResult.Cancel)
                 return;
 
             //刷新列表
@@ -270,9 +270,9 @@ namespace Common
         {
             #region 权限判断
             //判断有无权限
-            if (Core.DON_PD(biz_Right.os_NowOperatorRights, "商品信息录入", "新增") == false)
+            if (biz_Right.os_NowOperatorRights.HaveRight("商品信息录入", "新增") == false)
             {
-                Core.CueError("您没有此项操作权限");
+                MessageBoxEx.Show("您没有此项操作权限");
                 return;
             }
 
@@ -286,26 +286,26 @@ namespace Common
             _商品ID = Convert.ToInt32(sNumber);
 
             //获取商品资料
-            o_Goods oG = (o_Goods)biz_Goods.Get_商品(sNumber);
+            o_Goods oG = biz_Goods.Query_oByID(sNumber);
             if (oG == null)
             {
-                Core.CueError("未找到所选商品的资料");
+                MessageBoxEx.Show("未找到所选商品的资料");
                 return;
             }
 
             FrmD_InputGoods fci = new FrmD_InputGoods();
             fci._oGoods = oG;
             fci._strOperatorType = "Edit";
-            fci._GoodsTypeNumber = oG.类别编码;
+            fci._GoodsTypeNumber = oG.分类编号;
 
             //获取商品分类的信息
-            o_GoodsType oGT = (o_GoodsType)biz_Goods.Get_商品分类("编码='" + ToSqlLiteralText(oG.类别编码) + "'");
+            o_GoodsType oGT = biz_GoodsType.Query_oByCond("分类编号='" + ToSqlLiteralText(oG.分类编号) + "'");
             if (oGT != null)
             {
                 fci._GoodsTypeName = oGT.名称;
             }
 
-            if (Core.CueOpenWindowDialog(fci) == DialogResult.Cancel)
+            if (fci.ShowDialog() == DialogResult.Cancel)
                 return;
 
             //刷新列表
@@ -328,7 +328,7 @@ namespace Common
             {
                 // Any failure while opening the picture window is shown to the user in full
                 // instead of ending the dialog.
-                Core.CueError(error.ToString());                
+                MessageBoxEx.Show(error.ToString());                
             }
         }
 
@@ -342,7 +342,7 @@ namespace Common
             // made.
             if (_FrmD_商品图片 != null)
             {
-                Core.CloseWindow(_FrmD_商品图片);
+                _FrmD_商品图片.Close();
                 _FrmD_商品图片 = null;
             }
             //实例化图片窗体，设置所属窗体，并显示窗体

@@ -44,17 +44,17 @@ namespace Common
             {
                 if (db货柜库存 < 0)
                 {
-                    RichMessageBox.Instance.MessageBox("当前库存小于0, \r\n\r\n系统不允许产生负库存的情况, \r\n\r\n修正正库存后再执行此操作.");
+                    Frame.MyMessageBox.ShowInformation("当前库存小于0, \r\n\r\n系统不允许产生负库存的情况, \r\n\r\n修正正库存后再执行此操作.");
                     return;
                 }
             }
             #endregion
             // The grid may hold an ID the goods cache no longer has, so a missing entry is
             // reported instead of opening the dialog.
-            o_Goods oGoods = (Parameters.o_Goods)global_Goods.GetStructByID(GoodsID.ToString());
+            o_Goods oGoods = Parameters.biz_Goods.Query_oByID(GoodsID.ToString());
             if (oGoods == null)
             {
-                RichMessageBox.Instance.MessageBox("没有找到该商品, ID: " + GoodsID.ToString());
+                Frame.MyMessageBox.ShowInformation("没有找到该商品, ID: " + GoodsID.ToString());
                 return;
             }
             FrmD_拆分 fNew = new FrmD_拆分();
@@ -67,7 +67,7 @@ namespace Common
                 o_NowLib oNowLib = (o_NowLib)biz_NowLib.Query_oByID(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
                 if (oNowLib == null)
                 {
-                    RichMessageBox.Instance.MessageBox("没有找到当前库存记录.");
+                    Frame.MyMessageBox.ShowInformation("没有找到当前库存记录.");
                     return;
                 }
                 fNew.nowLib = oNowLib;
@@ -105,15 +105,15 @@ namespace Common
             {
                 if (db货柜库存 < 0)
                 {
-                    RichMessageBox.Instance.MessageBox("当前库存小于0, 系统不允许产生负库存的情况, 无法合并.");
+                    Frame.MyMessageBox.ShowInformation("当前库存小于0, 系统不允许产生负库存的情况, 无法合并.");
                     return;
                 }
             }
             #endregion
-            o_Goods oGoods = (Parameters.o_Goods)global_Goods.GetStructByID(GoodsID.ToString());
+            o_Goods oGoods = Parameters.biz_Goods.Query_oByID(GoodsID.ToString());
             if (oGoods == null)
             {
-                RichMessageBox.Instance.MessageBox("没有找到该商品, ID: " + GoodsID.ToString());
+                Frame.MyMessageBox.ShowInformation("没有找到该商品, ID: " + GoodsID.ToString());
                 return;
             }
             FrmD_合并 fNew = new FrmD_合并();
@@ -124,7 +124,7 @@ namespace Common
                 o_NowLib oNowLib = (o_NowLib)biz_NowLib.Query_oByID(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
                 if (oNowLib == null)
                 {
-                    RichMessageBox.Instance.MessageBox("没有找到当前库存记录.");
+                    Frame.MyMessageBox.ShowInformation("没有找到当前库存记录.");
                     return;
                 }
                 fNew.nowLib = oNowLib;
@@ -154,14 +154,14 @@ namespace Common
             // the inbound count covers all locations.
             if (_oLib != null && _rule.thisType == enum_选择商品类型.调库)
             {
-                date2 = " and int_LibID = " + _oLib.int_ID.ToString();
-                data1 = " and int_InLibID = " + _oLib.int_ID.ToString();
+                date2 = " and t1.仓库ID = " + _oLib.仓库ID.ToString();
+                data1 = " and t1.仓库ID = " + _oLib.仓库ID.ToString();
             }
-            decimal db = new Parameters.db_Piao_In().Get_入库数量(str_where, date2, data1);
+            decimal db = new Parameters.db_Piao_In().Get_草稿数量(str_where, date2, data1);
             // Shows the row total minus the inbound quantity from the query, to one decimal place;
             // e.g. a total of 12 with 4.5 inbound shows "7.5".
             dc = dc - db;
-            RichMessageBox.Instance.MessageBox(dc.ToString("f1"));
+            Frame.MyMessageBox.ShowInformation(dc.ToString("f1"));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void 刷新商品分类树ToolStripMenuItem_Click(object sender, EventArgs e)

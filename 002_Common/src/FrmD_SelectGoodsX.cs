@@ -317,9 +317,9 @@ namespace Common
             // not reload the goods list. Refreshing is allowed again just before the single
             // explicit refresh at the end.
             this._Is_允许刷新Dgv数据 = false;
-            this._IsHave_低于进价销售权 = Parameters.biz_Right.os_NowOperatorRights.JudgeOperatorRigth("综合", "低于进价销售权");
-            this._IsHave_修改销售价权 = Parameters.biz_Right.os_NowOperatorRights.JudgeOperatorRigth("综合", "修改销售价权");
-            this._IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.JudgeOperatorRigth("综合", "进价利润查看权");
+            this._IsHave_低于进价销售权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("综合", "低于进价销售权");
+            this._IsHave_修改销售价权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("综合", "修改销售价权");
+            this._IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("综合", "进价利润查看权");
             // The purchase-price column and hint follow the operator's right to view cost and
             // profit.
             this.lb_提示.Visible = this._IsHave_进价利润查看权;
@@ -333,7 +333,7 @@ namespace Common
             {
                 this.MenuItem_拆分商品.Visible = this.MenuItem_合并商品.Visible = false;
             }
-            else if (Parameters.biz_Right.os_NowOperatorRights.JudgeOperatorRigth("综合", "查看商品配置"))
+            else if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("综合", "查看商品配置"))
             {
                 this.MenuItem_拆分商品.Visible = this.MenuItem_合并商品.Visible = true;
             }
