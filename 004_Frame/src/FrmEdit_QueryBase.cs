@@ -19,6 +19,11 @@ namespace Frame
 
         protected string str_Tag;
 
+        public FrmEdit_QueryBase()
+        {
+            InitializeComponent();
+        }
+
         #region 子类分派
         protected virtual void Biz_QueryAll()
         { }

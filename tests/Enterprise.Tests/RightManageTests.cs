@@ -70,6 +70,31 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ShippedRightsFile_EveryMenuEntryOpensItsWindowForTheSeededOperator()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            global_Set.xml_RightFile = Path.Combine(_dir, "Rights.xml");
+            File.Copy(Path.Combine(bin, "设定信息", "Rights.xml"), global_Set.xml_RightFile);
+            new db_Right().ReadRight_重新读文件();
+            Assert.Equal("", new db_Right().Compare());
+            biz_Right.QueryAllByOperator_强制读取("1");
+            os_Right tops = biz_Right.QueryMenuByLevel("1", 1, "");
+            Assert.True(tops != null && tops.isValid);
+            // The windows are loaded from the program's folder, as MainForm opens them.
+            global_Set.AppStartPath = bin;
+            int opened = 0;
+            foreach (o_Right top in tops.objs)
+            {
+                foreach (o_Right entry in biz_Right.QueryMenuByParent("1", top.权限ID).objs)
+                {
+                    Assert.True(global_Set.GetCommand(entry.DLL名称, entry.程序访问名称) != null, entry.程序访问名称);
+                    opened++;
+                }
+            }
+            Assert.True(opened > 0);
+        }
+
+        [Fact]
         public void RightsFile_InsertUpdateDelete_FindWhatWasWritten()
         {
             o_Right o = NewRight("修改日期");
