@@ -71,6 +71,7 @@ namespace Common
             this.txt_数量_入库.Location = new System.Drawing.Point(70, 12);
             this.txt_数量_入库.Size = new System.Drawing.Size(120, 21);
             this.txt_数量_入库.TabIndex = 0;
+            this.txt_数量_入库.Text = "1";
             this.txt_数量_入库.TextChanged += new System.EventHandler(this.txt_数量_入库_TextChanged);
             this.txt_数量_入库.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_数量_入库_KeyDown);
             this.lb_批号_入库.Text = "批号";
@@ -107,6 +108,7 @@ namespace Common
             this.txt_数量_出库.Location = new System.Drawing.Point(70, 12);
             this.txt_数量_出库.Size = new System.Drawing.Size(120, 21);
             this.txt_数量_出库.TabIndex = 0;
+            this.txt_数量_出库.Text = "1";
             this.txt_数量_出库.TextChanged += new System.EventHandler(this.txt_数量_出库_TextChanged);
             this.txt_数量_出库.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_数量_出库_KeyDown);
             this.lb_单价_出库.Text = "单价";
@@ -170,6 +172,7 @@ namespace Common
             this.txt_数量_调库.Location = new System.Drawing.Point(70, 12);
             this.txt_数量_调库.Size = new System.Drawing.Size(120, 21);
             this.txt_数量_调库.TabIndex = 0;
+            this.txt_数量_调库.Text = "1";
             this.txt_数量_调库.TextChanged += new System.EventHandler(this.txt_数量_调库_TextChanged);
             this.txt_数量_调库.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_数量_调库_KeyDown);
             this.tabPanel_调库.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -47,7 +47,7 @@ namespace Common
             }
             // The current price comes from the selected warehouse row, so this depends on
             // dgv_NowLib's selection, not the goods row.
-            Price_进价 = Convert.ToDecimal(setCurrentValue_Lib("现价"));
+            Price_进价 = Frame.DataType.strToDecimal(setCurrentValue_Lib("进价"));
 
             return check_修改销售价权(Price_进价, Price_销售价);
         }
@@ -346,7 +346,7 @@ namespace Common
 
         private void dgv_NowLib_SelectionChanged(object sender, EventArgs e)
         {
-            decimal dec_进价 = Convert.ToDecimal(setCurrentValue_Lib("现价"));
+            decimal dec_进价 = Frame.DataType.strToDecimal(setCurrentValue_Lib("进价"));
             lb_进价.Text = "";
             // A zero price leaves the label blank instead of showing 0.00.
             if (dec_进价 != 0)

@@ -46,7 +46,7 @@ namespace Common
                     panel_显示区域.Visible = !panel_显示区域.Visible;
 
                     // A price of zero or less leaves the label blank rather than showing 0.00.
-                    decimal num = Convert.ToDecimal(setCurrentValue_Lib("进价"));
+                    decimal num = Frame.DataType.strToDecimal(setCurrentValue_Lib("进价"));
                     lb_进价.Text = "";
                     if (num > 0)
                         lb_进价.Text = "进价 : " + num.ToString("0.00");

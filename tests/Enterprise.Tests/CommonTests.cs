@@ -281,5 +281,68 @@ namespace Enterprise.Tests
                 global_Set.UseMultiCode = oldMulti;
             }
         }
+
+        [Fact]
+        public void GoodsPicker_OkOverAGoodsRowAndItsStockRow_ReturnsTheItemWithItsStock()
+        {
+            int goodsId = 0, stockId = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "铅笔", 条码 = "P01", 零售价 = 1.5m }, ref goodsId));
+            Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = goodsId, 仓库ID = 1, 进价 = 1m, 数量 = 7m, 入库日期 = DateTime.Today, 销完日期 = DateTime.Today, 有效期 = DateTime.Today }, ref stockId));
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = new FrmD_SelectGoodsX())
+                {
+                    frm.set_窗口功能类型(enum_选择商品类型.商品入库);
+                    frm.Show();
+                    // the goods and stock lists as the list queries give them
+                    var goods = new System.Data.DataTable();
+                    goods.Columns.Add("商品ID", typeof(int));
+                    goods.Rows.Add(goodsId);
+                    var stock = new System.Data.DataTable();
+                    stock.Columns.Add("库存ID", typeof(int));
+                    stock.Columns.Add("进价", typeof(decimal));
+                    stock.Rows.Add(stockId, 1m);
+                    var dgvGoods = Field<DataGridView>(frm, "dgv_Goods");
+                    var dgvStock = Field<DataGridView>(frm, "dgv_NowLib");
+                    dgvGoods.DataSource = goods;
+                    dgvStock.DataSource = stock;
+                    dgvGoods.CurrentCell = dgvGoods.Rows[0].Cells["商品ID"];
+                    dgvStock.CurrentCell = dgvStock.Rows[0].Cells["库存ID"];
+                    Click(frm, "btn_Ok_Click");
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    Assert.Equal("铅笔", frm._oGoods.品名);
+                    Assert.Equal(7m, frm._oNowLib.数量);
+                }
+            }
+            finally { biz_Right.os_NowOperatorRights = rights; }
+        }
+
+        [Fact]
+        public void BatchAdd_PurchaseInOfFourAt2_50_AddsABillRowOfTen()
+        {
+            int goodsId = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "橡皮", 条码 = "E01", 单位 = "块", 零售价 = 3m }, ref goodsId));
+            using (var bill = new DataGridView())
+            using (var frm = new FrmD_批量添加商品())
+            {
+                foreach (var c in new[] { "str商品名", "str单位", "deci进价", "deci数量", "批次号", "deci金额", "str助记码", "str自定义码", "deci零售价" })
+                    bill.Columns.Add(c, c);
+                DataGridView dgv = bill;
+                frm.Set_Dgv(ref dgv);
+                frm._strType = FrmD_批量添加商品.en_操作类型.采购入库;
+                frm._oGoods = biz_Goods.Query_oByID(goodsId.ToString());
+                frm._IS清空商品ID为空 = false;
+                frm.Show();
+                Field<Control>(frm, "txt_进价_入库").Text = "2.50";
+                Field<Control>(frm, "txt_数量_入库").Text = "4";
+                Click(frm, "btn_Ok_Click");
+                var row = bill.Rows[0];
+                Assert.Equal("橡皮", row.Cells["str商品名"].Value);
+                Assert.Equal(4m, row.Cells["deci数量"].Value);
+                Assert.Equal(10m, row.Cells["deci金额"].Value);
+            }
+        }
     }
 }
