@@ -130,10 +130,10 @@ namespace Parameters
         {
             string sql;
             sql = @"   insert into 
-                  hg_Soldalix_Out(销售票ID,序号,商品ID,仓库ID,时间,序列号,数量,副数量,卖价,成本金额,赠品标志, 利润,进价,项目,
-                   责任人名,操作员,帐备注,客人存帐ID, 销售帐ID, 销售单ID, 标记,折前售价,退入仓库ID)select "
-                + "{new票ID},序号,商品ID,仓库ID,'{时间}',序列号,数量*{正负值},副数量*{正负值},卖价,成本金额*{正负值},赠品标志, "
-                + "利润,进价,项目, 责任人名,操作员,帐备注,客人存帐ID, 销售帐ID, 销售单ID, 标记,折前售价,退入仓库ID   from hg_Soldalix_Out   "
+                  hg_Soldalix_Out(销售票ID,序号,商品ID,仓库ID,时间,序列号,数量,副数量,卖价,成本金额,销售金额,赠品标志, 利润,进价,项目,
+                   责任人名,操作员,帐备注,客人存帐ID, 销售单ID, 标记,折前售价,退入仓库ID)select "
+                + "{new票ID},序号,商品ID,仓库ID,'{时间}',序列号,数量*{正负值},副数量*{正负值},卖价,成本金额*{正负值},销售金额*{正负值},赠品标志, "
+                + "利润,进价,项目, 责任人名,操作员,帐备注,客人存帐ID, 销售单ID, 标记,折前售价,退入仓库ID   from hg_Soldalix_Out   "
                 + "  where 销售票ID  = {old票ID}";
             sql = sql.Replace("{new票ID}", QuoteSql(str_new票ID));
             sql = sql.Replace("{old票ID}", QuoteSql(str_Old票ID));

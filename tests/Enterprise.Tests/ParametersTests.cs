@@ -319,5 +319,30 @@ namespace Enterprise.Tests
             Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(sale));
             Assert.Equal("SN2", base_db.dbFunction.GetStringValue("select 序列号 from d_NowLib_serial where 商品ID=" + g));
         }
+        [Fact]
+        public void SalesReturn_WholeBill_AuditRestoresStock()
+        {
+            int g = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "台灯", 单位 = "个", 库存总金额 = 20 }, ref g));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            int c = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "退货顾客", 是否默认顾客 = 1 }, ref c));
+            var bill = new o_Piao_Out { 顾客ID = c, 仓库ID = 1, 销售方式 = "销售出库", 票状态 = "已销售", 票号 = "XS4", 品种数 = 1,
+                日期 = DateTime.Today, 时间 = DateTime.Now, 销售金额 = 15, 收款额 = 15 };
+            var lines = new[] { new o_Soldalix_Out { 商品ID = g, 仓库ID = 1, 数量 = 3, 卖价 = 5, 销售金额 = 15, 进价 = 2, 成本金额 = 6, 时间 = DateTime.Now } };
+            Assert.Equal("", Parameters.XiaoShou.销售订单.Create销售出库单(bill, lines));
+            var pay = new Parameters.XiaoShou.stru_销售收款参数集 { Int_票ID = bill.销售票ID, 顾客ID = c, 日期 = DateTime.Today, S收款人 = "admin",
+                deci_收款额 = 15, stru_收款方式 = new Parameters.XiaoShou.stru_销售一种收款信息[0] };
+            Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay));
+            Assert.Equal(7m, Stock(g));
+            var ret = new o_Piao_Out { 顾客ID = c, 仓库ID = 1, 销售方式 = "销售退货", 票状态 = "已销售", 票号 = "TH2", 品种数 = 1,
+                日期 = DateTime.Today, 时间 = DateTime.Now, 销售金额 = -15, 收款额 = -15 };
+            Assert.Equal("", Parameters.XiaoShou.销售出库.CreateAllPiaoOut_销售退货(biz_Piao_Out.Query_oByID(bill.销售票ID.ToString()), ret));
+            pay.Int_票ID = ret.销售票ID;
+            pay.deci_收款额 = -15;
+            Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay));
+            Assert.Equal(10m, Stock(g));
+        }
     }
 }
