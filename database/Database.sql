@@ -678,6 +678,17 @@ CREATE TABLE "doc_small_items" (
 );
 -- v_Soldalix_In (queried by db_Soldalix_In.SelectByCond): the stock-in ledger lines
 CREATE VIEW "v_Soldalix_In" AS SELECT * FROM "入库帐";
+-- v005_查询损溢票 (db_Piao_In.SelectSunYi_ByCond): the loss/overage bills under the query window's names
+CREATE VIEW "v005_查询损溢票" AS
+  SELECT p.*, p."入库票ID" AS "ID", p."日期" AS "BizDate", p."仓库ID" AS "LibraryID", p."入库金额" AS "金额",
+    (SELECT IFNULL(SUM(z."数量"), 0) FROM "入库帐" z WHERE z."入库票ID" = p."入库票ID") AS "数量"
+  FROM "Piao_In" p WHERE p."入库方式" LIKE '%报损%' OR p."入库方式" LIKE '%报溢%';
+-- v017_采购损溢表 (db_Piao_In.SelectSunYiMingXi_ByCond): their lines
+CREATE VIEW "v017_采购损溢表" AS
+  SELECT z.*, p."入库票ID" AS "ID", p."日期" AS "BizDate", p."仓库ID" AS "LibraryID", g."条码", g."品名",
+    g."拼音码" AS "输入码", z."数量" AS "单位数量", z."副数量" AS "副单位数量", z."数量" * g."零售价" AS "零售金额"
+  FROM "入库帐" z JOIN "Piao_In" p ON p."入库票ID" = z."入库票ID" LEFT JOIN "Goods" g ON g."商品ID" = z."商品ID"
+  WHERE p."入库方式" LIKE '%报损%' OR p."入库方式" LIKE '%报溢%';
 
 -- FinanceRecord (db_FinanceRecord: tableName, NAME_ columns)
 CREATE TABLE "FinanceRecord" (

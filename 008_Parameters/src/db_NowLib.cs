@@ -168,43 +168,43 @@ namespace Parameters
         public DataSet Get_商品资料列表(string str_商品属性条件, string str_库存条件, string str_仓库条件, bool is_显示虚拟库存, string type_虚拟库存显示方式, bool is_显示不计算库存的商品)
         {
             string strSql = "select * from  (";
-            strSql += " select min(a.药品ID) keyID ,min(a.药品ID) as 商品ID, min(a.批准文号) 批准文号, min(a.药品名称) as 本级名称 ,级次 as 级次,";
-            strSql += " sum({数量列}) as 库存数量, min(a.药品编码) as 商品编码 ,注册商标 计量单位 {附加1}{附加2}";
-            strSql += " from c_Goods AS a WITH (NOLOCK) left outer join (select * from o_NowLib where 1=1 {全部库存} {仓库条件}) as o on o.商品ID=a.药品ID";
+            strSql += " select min(a.商品ID) keyID ,min(a.商品ID) as 商品ID, min(a.条码) 批准文号, min(a.品名) as 本级名称 ,a.商品ID as 级次,";
+            strSql += " sum({数量列}) as 库存数量, min(a.商家编码) as 商品编码 ,a.单位 计量单位 {附加1}{附加2}";
+            strSql += " from Goods AS a WITH (NOLOCK) left outer join (select * from o_NowLib where 1=1 {全部库存} {仓库条件}) as o on o.商品ID=a.商品ID";
             strSql += " where 1=1 {计算库存} {商品属性条件}";
-            strSql += " group by 级次,注册商标 {库存条件}) as 库存汇总表";
+            strSql += " group by a.商品ID,a.单位 {库存条件}) as 库存汇总表";
             string str_产地 = ", min(a.产地) 产地";
-            string str_库存下限 = ", min(a.库存下限) 库存下限";
+            string str_库存下限 = ", min(a.预警下限) 库存下限";
 
             if (is_显示虚拟库存 == true)
             {
                 if (type_虚拟库存显示方式 == Frame.global_Data.虚拟库存显示方式_按零显示)
                 {
                     //虚拟库存等于0
-                    strSql = strSql.Replace("{数量列}", "case when a.药品编码='虚拟库存' then 0 else o.库存数量 end");
+                    strSql = strSql.Replace("{数量列}", "case when a.商家编码='虚拟库存' then 0 else o.数量 end");
                     strSql = strSql.Replace("{附加1}", "");
                     strSql = strSql.Replace("{附加2}", str_库存下限);
                 }
                 else if (type_虚拟库存显示方式 == Frame.global_Data.虚拟库存显示方式_实际库存显示)
                 {
-                    strSql = strSql.Replace("{数量列}", "o.库存数量");
+                    strSql = strSql.Replace("{数量列}", "o.数量");
                     strSql = strSql.Replace("{附加1}", str_产地);
                     strSql = strSql.Replace("{附加2}", "");
                 }
                 else if (type_虚拟库存显示方式 == Frame.global_Data.虚拟库存显示方式_按照100件库存显示)
                 {
-                    strSql = strSql.Replace("{数量列}", "case when a.药品编码='虚拟库存' then 100 else o.库存数量 end");
+                    strSql = strSql.Replace("{数量列}", "case when a.商家编码='虚拟库存' then 100 else o.数量 end");
                     strSql = strSql.Replace("{附加1}", str_产地);
                     strSql = strSql.Replace("{附加2}", str_库存下限);
                 }
             }
-            strSql = strSql.Replace("{数量列}", "o.库存数量");
+            strSql = strSql.Replace("{数量列}", "o.数量");
             strSql = strSql.Replace("{附加1}", "");
             strSql = strSql.Replace("{附加2}", "");
 
             if (str_库存条件 == "全部库存")
             {
-                strSql = strSql.Replace("{全部库存}", " and 库存数量 <> 0  and 库存数量 is not null");
+                strSql = strSql.Replace("{全部库存}", " and 数量 <> 0  and 数量 is not null");
             }
             else
             {
@@ -216,14 +216,14 @@ namespace Parameters
                 str_仓库条件 = "";
             }
             strSql = strSql.Replace("{仓库条件}", str_仓库条件);
-            strSql = strSql.Replace("{计算库存}", " and a.计算库存=1");
+            strSql = strSql.Replace("{计算库存}", " and a.不计算库存=0");
             if (str_库存条件 == "有库存")
             {
-                strSql = strSql.Replace("{库存条件}", " having sum(o.库存数量) > 0");
+                strSql = strSql.Replace("{库存条件}", " having sum(o.数量) > 0");
             }
             else if (str_库存条件 == "库存下限之下")
             {
-                strSql = strSql.Replace("{库存条件}", " having sum(o.库存数量) < min(a.库存下限)");
+                strSql = strSql.Replace("{库存条件}", " having sum(o.数量) < min(a.库存下限)");
             }
             else
             {

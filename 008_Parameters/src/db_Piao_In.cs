@@ -331,7 +331,7 @@ namespace Parameters
         {
            
 
-            string sql = @"select * from Piao_In (nolock) ";
+            string sql = @"select * from Piao_In (nolock) where 1=1 and_条件_and";
      
             sql = sql.Replace("and_条件_and", cond);
 
@@ -355,7 +355,7 @@ namespace Parameters
         public DataSet SelectSunYi_ByCond(string cond)
         {
             
-            string sql = @"select * from v005_查询损溢票   ";
+            string sql = @"select * from v005_查询损溢票 where 1=1 and_条件_and";
             sql = sql.Replace("and_条件_and", cond);
 
             return (DataSet)dbFunction.GetDataSet(sql);
@@ -386,7 +386,7 @@ namespace Parameters
         /// <param name="cond">条件</param>
         public DataSet SelectSunYiMingXi_ByCond(string cond)
         {
-            string sql = @"select * from v017_采购损溢表   ";
+            string sql = @"select * from v017_采购损溢表 where 1=1 and_条件_and";
 
             sql = sql.Replace("and_条件_and", cond);
 

@@ -344,5 +344,39 @@ namespace Enterprise.Tests
             Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay));
             Assert.Equal(10m, Stock(g));
         }
+        [Fact]
+        public void GoodsPickerList_ShowsSavedGoodsWithStock()
+        {
+            int g = AddGoods("尺子");
+            Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 4, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false);
+            var t = new db_NowLib().Get_商品资料列表("", "", "", false, "", false).Tables[0];
+            var row = t.Select("商品ID=" + g)[0];
+            Assert.Equal("尺子", row["本级名称"]);
+            Assert.Equal(4m, Convert.ToDecimal(row["库存数量"]));
+        }
+        [Fact]
+        public void PurchaseInQuery_DateCondition_KeepsOnlyBillsInRange()
+        {
+            int a = 0, b = 0;
+            biz_Piao_In.Add(new o_Piao_In { 仓库ID = 1, 入库方式 = "采购入库", 票号 = "CG7", 日期 = new DateTime(2026, 1, 5), 时间 = DateTime.Now }, ref a);
+            biz_Piao_In.Add(new o_Piao_In { 仓库ID = 1, 入库方式 = "采购入库", 票号 = "CG8", 日期 = new DateTime(2026, 3, 5), 时间 = DateTime.Now }, ref b);
+            var t = new db_Piao_In().SelectPiaoInfoByCond(" and 日期 >= '2026-01-01' and 日期 < '2026-02-01'").Tables[0];
+            Assert.Single(t.Rows);
+            Assert.Equal("CG7", t.Rows[0]["票号"]);
+        }
+        [Fact]
+        public void LossQuery_ListsLossBillAndItsLines()
+        {
+            int g = AddGoods("胶水"), b = 0;
+            biz_Piao_In.Add(new o_Piao_In { 仓库ID = 1, 入库方式 = "报损单", 票状态 = "U4", 票号 = "BS1", 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b);
+            biz_Soldalix_In.Add(new o_Soldalix_In { 入库票ID = b, 序号 = 1, 商品ID = g, 数量 = -2, 进价 = 1, 金额 = -2, 时间 = DateTime.Now });
+            string cond = " and BizDate>='" + DateTime.Today.ToString("yyyy-MM-dd") + "' and LibraryID= 1";
+            var bills = new db_Piao_In().SelectSunYi_ByCond(cond).Tables[0];
+            Assert.Equal(b, Convert.ToInt32(bills.Rows[0]["ID"]));
+            Assert.Equal(-2m, Convert.ToDecimal(bills.Rows[0]["数量"]));
+            var lines = new db_Piao_In().SelectSunYiMingXi_ByCond(cond + " and 品名 LIKE '%胶%'").Tables[0];
+            Assert.Equal(-2m, Convert.ToDecimal(lines.Rows[0]["单位数量"]));
+        }
     }
 }
