@@ -856,6 +856,21 @@ CREATE VIEW "应收统计查询_最近交易" AS
   LEFT JOIN "Piao_Out" p ON p."顾客ID" = c."顾客ID" AND p."票状态" = '已审核'
   GROUP BY c."顾客ID";
 
+-- out_进销频度统计 (db_YingSF_rec.SelectLaiWangRecord_Out/_In, FrmQ_往来记录_应收): a customer's audited sales
+-- bills, one row per payment line against them, under the ledger grid's names
+CREATE VIEW "out_进销频度统计" AS
+  SELECT p."销售票ID" AS "销售票ID_票", p."顾客ID" AS "顾客ID_票", p."日期" AS "日期_票", p."票号" AS "票号_票",
+    c."顾客名称", p."销售金额" AS "销售金额_票", p."收款额" AS "首次付款_票", p."欠款额" AS "欠款额_票",
+    p."操作员" AS "操作员_票", c."顾客名称" AS "付款对象_单", r."付款记录ID" AS "付款单号_单", r."付款方式" AS "付款方式_单",
+    d."修改金额" AS "付款额_单", d."修改优惠额" AS "优惠额_单", r."付款人" AS "付款人_单", r."收款人" AS "收款人_单",
+    r."操作员" AS "操作员_单", r."备注" AS "备注_单", r."来源", p."日期", p."顾客ID", IFNULL(r."已红冲", 0) AS "作废",
+    0 AS "供货商ID", 0 AS "员工ID"
+  FROM "Piao_Out" p
+  LEFT JOIN "customer" c ON c."顾客ID" = p."顾客ID"
+  LEFT JOIN "应收收付款明细" d ON d."关联票ID" = p."销售票ID"
+  LEFT JOIN "pl_应付款_sr" r ON r."付款记录ID" = d."付款记录ID"
+  WHERE p."票状态" = '已审核';
+
 -- VIEW_商品资料 (ItemsSetting's Frm_售价管理): the goods with their sale prices under the grid's names
 CREATE VIEW "VIEW_商品资料" AS
   SELECT 0 AS "选择", g."商品ID", g."商品ID" AS "itemID", t."名称" AS "分类", g."品名", g."规格", g."单位",

@@ -141,7 +141,7 @@ namespace Parameters
             db_ChangeGroup objDB = new db_ChangeGroup();
             DataSet ds = new DataSet();
             ds = objDB.SelectByCond(cond);
-            if (ds.Tables[0].Rows.Count == 0)
+            if (ds == null || ds.Tables[0].Rows.Count == 0)
             {
                 return null;
             }

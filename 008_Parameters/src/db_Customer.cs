@@ -348,7 +348,7 @@ namespace Parameters
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public DataSet SelectByCond(string cond)
         {
-            string sql = "select * from Customer where " + cond;
+            string sql = "select * from Customer" + (cond.Trim() != "" ? " where " + cond : "");
             return dbFunction.GetDataSet(sql);
         }
 

@@ -38,9 +38,9 @@ namespace Parameters
             string Sql;
             if (true)
             {
-                Sql = @" Select sp.lingshou,sp.pihao,sp.shuoming,sp.xuhao,sp.jijie,sd.DanHao
+                Sql = @" Select sp.*,sd.票号 DanHao
                 from hg_Soldalix_Out  sp 
-                inner join hg_piao_Out sd on sp.销售票ID=sd.销售票ID
+                inner join Piao_Out sd on sp.销售票ID=sd.销售票ID
                 where sp.销售票ID=" + QuoteSql(InPiaoID) + " Order by sp.序号";
             }
             return base_db.dbFunction.GetDataSet(Sql);

@@ -161,16 +161,16 @@ namespace Parameters
         {
             String strSql_Select = null;
             {
-                strSql_Select += "select 调库.*,调库票.库房ID ";
+                strSql_Select += "select 调库.*,Piao_To.从仓库ID 库房ID ";
             }
             {
-                strSql_Select += " from 调库,调库票";
+                strSql_Select += " from 调库,Piao_To";
             }
             {
-                strSql_Select += " where 调库.调库票ID=调库票.调库票ID";
+                strSql_Select += " where 调库.调库票ID=Piao_To.调库票ID";
             }
 
-            strSql_Select = strSql_Select + " and 调库票.调库票ID = '" + (InPiaoID == null ? null : InPiaoID.Replace("'", "''")) + "'";
+            strSql_Select = strSql_Select + " and Piao_To.调库票ID = '" + (InPiaoID == null ? null : InPiaoID.Replace("'", "''")) + "'";
 
             strSql_Select = strSql_Select + " order by 调库.调库帐ID desc";
 

@@ -176,9 +176,9 @@ select
 dbo.out_进销频度统计.*
 from 
 dbo.out_进销频度统计  
-left outer join dbo.base_supplier on dbo.out_进销频度统计.供货商ID = dbo.base_supplier.供应商id 
-left outer join dbo.base_person on dbo.out_进销频度统计.员工ID = dbo.base_person.员工ID 
- where (dbo.base_supplier.delFlag=0 " + (strCond.Trim() != "" ? " and {where})" : ")");
+left outer join dbo.供应商表 on dbo.out_进销频度统计.供货商ID = dbo.供应商表.供应商id 
+left outer join dbo.员工 on dbo.out_进销频度统计.员工ID = dbo.员工.员工ID 
+ where (dbo.供应商表.已停用=0 " + (strCond.Trim() != "" ? " and {where})" : ")");
 
             str_sql = str_sql.Replace("{where}", strCond);
 
@@ -221,14 +221,11 @@ select
 dbo.out_进销频度统计.*
 from 
 dbo.out_进销频度统计  
-left outer join dbo.base_supplier on dbo.out_进销频度统计.供货商ID = dbo.base_supplier.供应商id 
-left outer join dbo.base_person on dbo.out_进销频度统计.员工ID = dbo.base_person.员工ID 
- where {where}";
+left outer join dbo.供应商表 on dbo.out_进销频度统计.供货商ID = dbo.供应商表.供应商id 
+left outer join dbo.员工 on dbo.out_进销频度统计.员工ID = dbo.员工.员工ID 
+ where 1=1 {where}";
 
-            if (strCond.Trim() != "")
-            {
-                str_sql = str_sql.Replace("{where}", " and " + strCond);
-            }
+            str_sql = str_sql.Replace("{where}", strCond.Trim() != "" ? " and " + strCond : "");
 
             System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
             return ds;

@@ -378,5 +378,42 @@ namespace Enterprise.Tests
             var lines = new db_Piao_In().SelectSunYiMingXi_ByCond(cond + " and 品名 LIKE '%胶%'").Tables[0];
             Assert.Equal(-2m, Convert.ToDecimal(lines.Rows[0]["单位数量"]));
         }
+        [Fact]
+        public void CustomerLedger_ListsAuditedSaleInDateRange()
+        {
+            int c = 0, b = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "往来顾客" }, ref c));
+            Assert.True(biz_Piao_Out.Add(new o_Piao_Out { 顾客ID = c, 仓库ID = 1, 销售方式 = "销售出库", 票状态 = "已审核", 票号 = "XS9",
+                日期 = DateTime.Today, 时间 = DateTime.Now, 销售金额 = 15 }, ref b));
+            string cond = " 日期>='" + DateTime.Today.ToString("yyyy-MM-dd") + "' AND 日期<='" + DateTime.Today.ToString("yyyy-MM-dd") +
+                " 23:59:59' AND 顾客ID=" + c + " AND 作废=0 ORDER BY 日期";
+            var t = new db_YingSF_rec().SelectLaiWangRecord_Out(cond).Tables[0];
+            Assert.Single(t.Rows);
+            Assert.Equal(b, Convert.ToInt32(t.Rows[0]["销售票ID_票"]));
+            Assert.Equal("往来顾客", t.Rows[0]["顾客名称"]);
+        }
+        [Fact]
+        public void CustomerSelectByEmptyCond_ListsAll_AndEmptyHandoverGivesNull()
+        {
+            int c = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "全部顾客" }, ref c));
+            var t = new db_Customer().SelectByCond("").Tables[0];
+            Assert.Equal(base_db.dbFunction.GetIntValue("select count(*) from customer"), t.Rows.Count);
+            Assert.Null(biz_ChangeGroup.Query_osByCond("where 1=0"));
+        }
+        [Fact]
+        public void SalesAndTransferQueryDetail_ListBillLines()
+        {
+            int g = AddGoods("夹子"), b = 0, t = 0;
+            Assert.True(biz_Piao_Out.Add(new o_Piao_Out { 仓库ID = 1, 销售方式 = "销售出库", 票号 = "XS5", 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            Assert.True(biz_Soldalix_Out.Add(new o_Soldalix_Out { 销售票ID = b, 序号 = 1, 商品ID = g, 仓库ID = 1, 数量 = 3, 卖价 = 5, 时间 = DateTime.Now }));
+            var sale = new db_Soldalix_Out().SelectSoldalixInfoByPiaoID(b.ToString()).Tables[0];
+            Assert.Equal(3m, Convert.ToDecimal(sale.Rows[0]["数量"]));
+            Assert.Equal("XS5", sale.Rows[0]["DanHao"]);
+            Assert.True(biz_Piao_To.Add(new o_Piao_To { 从仓库ID = 1, 到仓库ID = 1, 票号 = "TD5", 日期 = DateTime.Today, 时间 = DateTime.Now }, ref t));
+            Assert.True(biz_Soldalix_To.Add(new o_Soldalix_To { 调库票ID = t, 序号 = 1, 商品ID = g, 数量 = 4, 进价 = 3, 时间 = DateTime.Now }));
+            var move = new db_Soldalix_To().SelectSoldalixInfoByPiaoID(t.ToString()).Tables[0];
+            Assert.Equal(4m, Convert.ToDecimal(move.Rows[0]["数量"]));
+        }
     }
 }
