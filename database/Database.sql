@@ -129,7 +129,9 @@ CREATE TABLE "员工" (
   "销售管理权" INTEGER DEFAULT 0,
   "库存管理权" INTEGER DEFAULT 0,
   "提成比例" NUMERIC DEFAULT 0,
-  "备注" TEXT
+  "备注" TEXT,
+  "vcCode" TEXT DEFAULT '',
+  "iStatus" INTEGER DEFAULT 1
 );
 
 -- t_Finance_JingYing (db_Finance_JingYing)

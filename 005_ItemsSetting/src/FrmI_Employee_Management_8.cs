@@ -143,11 +143,11 @@ namespace ItemsSetting
             if (rb_All.Checked)
                 str_Sql += " and 1=1 ";
             if (rb_采购员.Checked)
-                str_Sql += " and iJobs = 1112 ";
+                str_Sql += " and 采购管理权 = 1 ";
             if (rb_库管员.Checked)
-                str_Sql += " and iJobs = 1113 ";
+                str_Sql += " and 库存管理权 = 1 ";
             if (rb_业务员.Checked)
-                str_Sql += " and iJobs = 1111 ";
+                str_Sql += " and 销售管理权 = 1 ";
             return str_Sql;
         }
         #endregion

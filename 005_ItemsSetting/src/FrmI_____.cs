@@ -77,7 +77,7 @@ namespace ItemsSetting
             db_Employee db = new db_Employee();
 
             string temp_condition = cond_条件();
-            DataSet data =db.SelectByCond(temp_condition);
+            DataSet data =db.SelectByCond(" where 1=1" + temp_condition);
             return data;
         }
 
@@ -253,7 +253,7 @@ namespace ItemsSetting
             {
                 string name = ds.Tables[0].Rows[i]["姓名"].ToString();
                 string code = ds.Tables[0].Rows[i]["vcCode"].ToString();
-                string id = ds.Tables[0].Rows[i]["id"].ToString();
+                string id = ds.Tables[0].Rows[i]["员工ID"].ToString();
                 string status = ds.Tables[0].Rows[i]["iStatus"].ToString();
 
                 // The code is appended only when non-blank, e.g. name "Li" with code "007" shows

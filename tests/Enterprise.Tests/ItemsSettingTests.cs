@@ -345,5 +345,31 @@ namespace Enterprise.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void Employees_list_shows_a_saved_employee_and_deletes_it_from_the_table()
+        {
+            using (TempDb db = new TempDb())
+            {
+                Assert.True(Parameters.biz_Employee.Add(new Parameters.o_Employee { 姓名 = "李四", 采购管理权 = 1, 出生日期 = new DateTime(1990, 1, 1) }));
+
+                using (ItemsSetting.FrmI_员工管理 frm = new ItemsSetting.FrmI_员工管理())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    ((RadioButton)frm.Controls.Find("rb_采购员", true)[0]).Checked = true;
+                    ListView lv = (ListView)frm.Controls.Find("lstv_员工", true)[0];
+                    Assert.Equal("李四", lv.Items[0].Text);
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    Assert.Equal(1, dgv.Rows.Count);
+
+                    ((Button)frm.Controls.Find("btn_表格", true)[0]).PerformClick();
+                    dgv.Rows[0].Selected = true;
+                    ((Button)frm.Controls.Find("bt_删除", true)[0]).PerformClick();
+                    Assert.Equal(0, dgv.Rows.Count);
+                }
+                Assert.Null(Parameters.biz_Employee.Query_osByCond(" where 姓名='李四'"));
+            }
+        }
     }
 }

@@ -99,11 +99,14 @@ namespace ItemsSetting
             this.dgv_Main.AllowUserToAddRows = false;
             this.panel_Main.Controls.Add(this.dgv_Main);
             this.lstv_员工.Name = "lstv_员工";
+            this.lstv_员工.LargeImageList = this.imageListMain;
+            this.lstv_员工.Groups.Add(new global::System.Windows.Forms.ListViewGroup("1", ""));
+            this.lstv_员工.Groups.Add(new global::System.Windows.Forms.ListViewGroup("0", ""));
             this.panel_Main.Controls.Add(this.lstv_员工);
             this.txt_合计.Name = "txt_合计";
             this.panel_Main.Controls.Add(this.txt_合计);
-            this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "lb_id", DataPropertyName = "lb_id", HeaderText = "lb_id" });
-            this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "id", DataPropertyName = "id", HeaderText = "id" });
+            this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "lb_id", DataPropertyName = "员工ID", HeaderText = "lb_id" });
+            this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "id", DataPropertyName = "员工ID", HeaderText = "id" });
             this.tabControlPanel1.TabItem = this.tabItem_表格;
             this.tabItem_表格.AttachedControl = this.tabControlPanel1;
             this.tabControlPanel2.TabItem = this.tabItem_图形;
