@@ -62,7 +62,7 @@ namespace ItemsSetting {
 
             Common.FrmD_InputLib _FrmD_InputComputer = new Common.FrmD_InputLib();
 
-            _FrmD_InputComputer._strOperatorType = "INSRET";
+            _FrmD_InputComputer._strOperatorType = "增加";
 
             _FrmD_InputComputer._oLib = _o_Lib;
 
@@ -94,7 +94,7 @@ namespace ItemsSetting {
 
             Common.FrmD_InputLib _FrmD_InputComputer = new Common.FrmD_InputLib();
 
-            _FrmD_InputComputer._strOperatorType = "UPDATE";
+            _FrmD_InputComputer._strOperatorType = "修改";
 
             _FrmD_InputComputer._oLib = _o_Lib;
 
@@ -122,7 +122,7 @@ namespace ItemsSetting {
 
             // A warehouse that still has rows in nowlib is treated as in use, so any non-empty
             // result blocks the delete before the stock check runs.
-            Parameters.os_NowLib _os_NowLib = (Parameters.os_NowLib)biz_NowLib.Query_osByCond(_strObjectName + "ID = " + _o_Lib.仓库ID.ToString());
+            Parameters.os_NowLib _os_NowLib = (Parameters.os_NowLib)biz_NowLib.Query_osByCond(" and " + _strObjectName + "ID = " + _o_Lib.仓库ID.ToString());
             if (_os_NowLib != null && _os_NowLib.objs != null && _os_NowLib.objs.Length > 0)  {
                 MessageBox.Show("该" + _strObjectName + "正在使用，不能删除");
                 return;

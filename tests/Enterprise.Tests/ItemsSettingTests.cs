@@ -371,5 +371,32 @@ namespace Enterprise.Tests
                 Assert.Null(Parameters.biz_Employee.Query_osByCond(" where 姓名='李四'"));
             }
         }
+        [Fact]
+        public void Warehouses_list_shows_a_saved_warehouse_and_deletes_it()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Lib.Add(new Parameters.o_Lib { 仓库名称 = "分仓库" }, ref id));
+
+                using (ItemsSetting.Frm_Lib frm = new ItemsSetting.Frm_Lib())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    DataGridViewRow row = null;
+                    foreach (DataGridViewRow r in dgv.Rows)
+                        if ((string)r.Cells["仓库名称"].Value == "分仓库") row = r;
+                    Assert.NotNull(row);
+                    int before = dgv.Rows.Count;
+
+                    dgv.ClearSelection();
+                    row.Selected = true;
+                    ((Button)frm.Controls.Find("btn_删除", true)[0]).PerformClick();
+                    Assert.Equal(before - 1, dgv.Rows.Count);
+                }
+                Assert.Null(Parameters.biz_Lib.Query_oByID(id.ToString()));
+            }
+        }
     }
 }
