@@ -398,5 +398,41 @@ namespace Enterprise.Tests
                 Assert.Null(Parameters.biz_Lib.Query_oByID(id.ToString()));
             }
         }
+        // The main window's side of Frame.IInterAction (MainForm sets itself there): counts the
+        // requests to refresh the goods picker's category tree.
+        private sealed class MainWindowSide : Frame.IInterAction
+        {
+            public int refreshed;
+            public void ShowAction(string ActionType) { }
+            public object GetWindows_SelectGoods() { return null; }
+            public void RefreshTree_SelectGoods() { refreshed++; }
+        }
+
+        [Fact]
+        public void GoodsTypes_move_up_swaps_the_order_of_two_categories()
+        {
+            Frame.IInterAction old = Frame.global_Set.IInteraction;
+            MainWindowSide main = new MainWindowSide();
+            Frame.global_Set.IInteraction = main;
+            using (TempDb db = new TempDb())
+            {
+                int a = 0, b = 0;
+                Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "饮料", 分类编号 = "01", 序号 = 1 }, ref a));
+                Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "零食", 分类编号 = "02", 序号 = 2 }, ref b));
+
+                using (ItemsSetting.Frm_SetGoodType frm = new ItemsSetting.Frm_SetGoodType())
+                {
+                    frm.Show();
+                    TreeView tv = (TreeView)frm.Controls.Find("tv_商品分类", true)[0];
+                    tv.SelectedNode = tv.Nodes[0].Nodes[1];
+                    ((Button)frm.Controls.Find("btn_上移", true)[0]).PerformClick();
+                    Assert.Equal("零食", tv.Nodes[0].Nodes[0].Text);
+                }
+                Assert.Equal(1, Parameters.biz_GoodsType.Query_oByID(b.ToString()).序号);
+                Assert.Equal(2, Parameters.biz_GoodsType.Query_oByID(a.ToString()).序号);
+                Assert.Equal(1, main.refreshed);
+            }
+            Frame.global_Set.IInteraction = old;
+        }
     }
 }
