@@ -148,7 +148,7 @@ namespace ItemsSetting
 
             FrmD_InputCustomer frmu = new FrmD_InputCustomer();
             frmu._oCustomer = _obj_main;
-            frmu._strOperatorType = "修改";
+            frmu._strOperatorType = "Edit";
             frmu._CustomerTreeNumber = _obj_main._CustomerTreeNumber;
             // Single quotes are doubled and a null tree number becomes empty, so the lookup still
             // runs for a customer with no tree node.

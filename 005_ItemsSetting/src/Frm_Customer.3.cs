@@ -137,7 +137,7 @@ namespace ItemsSetting
                         frm._CustomerTreeText = custTree.getFullPathName(custTree.SelectedNode);
                     }
                 }
-                frm._strOperatorType = "保存";
+                frm._strOperatorType = "Add";
             }
             else
             {
@@ -176,7 +176,7 @@ namespace ItemsSetting
 
                 frm._CustomerTreeNumber = oCustomer.CustomerTree_ID;
                 frm._CustomerTreeText = dgv_Main.CurrentRow.Cells["分类名称"].Value.ToString();
-                frm._strOperatorType = "复制";
+                frm._strOperatorType = "Copy";
             }
 
             frm._oCustomer = oCustomer;
