@@ -16,24 +16,21 @@ namespace ItemsSetting {
         #region ========加密生成区========
         public System.Data.DataSet getSupplierDataSet() {
             db_Supplier db = new db_Supplier();
-            return (DataSet)db.db_ExecuteDataSet(this.getSQL());
+            return (DataSet)db.Select_供应商资料(this.getSQL());
         }
         private string getSQL() {
             // A null result means no filter was entered.
             string str = null;
             if (this.txt_供应商名称.Text.Trim() != "") {
-                str = SuperEdit.ExpressionsText.AppendWhereOrAnd(str);
+                str = str == null ? " where " : str + " and ";
                 // Supplier name must match exactly. Single quotes are doubled so the text stays
                 // inside the SQL literal.
-                str += "供应商名称 = '" + this.txt_供应商名称.Text.Trim().Replace("'", "''") + "'";
+                str += "名称 = '" + this.txt_供应商名称.Text.Trim().Replace("'", "''") + "'";
             }
             if (this.txt_电话拼音码.Text.Trim() != "") {
-                str = SuperEdit.ExpressionsText.AppendWhereOrAnd(str);
-                if (str == null) {
-                    // Phone matches anywhere in the stored value.
-                    str += "电话 like '%" + this.txt_电话拼音码.Text.Trim().Replace("'", "''") + "%'";
-                } else
-                    str += "or 电话 like '%" + this.txt_电话拼音码.Text.Trim().Replace("'", "''") + "%')";
+                str = str == null ? " where " : str + " and ";
+                // Phone or pinyin code matches anywhere in the stored value.
+                str += "(联系电话 like '%" + this.txt_电话拼音码.Text.Trim().Replace("'", "''") + "%' or 拼音码 like '%" + this.txt_电话拼音码.Text.Trim().Replace("'", "''") + "%')";
             }
             return str;
         }
@@ -46,10 +43,9 @@ namespace ItemsSetting {
             } else {
                 this.dgv_Main.DataSource = ds.Tables[0];
                 this.txt_合计.Text = "记录数：" + ds.Tables[0].Rows.Count.ToString();
-                // Totals are summed from the grid columns after binding, so they reflect the rows
-                // currently shown.
-                this.txt_合计.Text = this.txt_合计.Text + "  应付余额：" + getColumnSum(this.dgv_Main, "应付余额", "").ToString();
-                this.txt_合计.Text = this.txt_合计.Text + "  期初应付额：" + getColumnSum(this.dgv_Main, "期初应付额", "").ToString();
+                // Totals are summed from the bound rows, so they reflect the rows currently shown.
+                this.txt_合计.Text = this.txt_合计.Text + "  应付余额：" + ds.Tables[0].Compute("Sum(应付额)", "").ToString();
+                this.txt_合计.Text = this.txt_合计.Text + "  期初应付额：" + ds.Tables[0].Compute("Sum(期初应付额)", "").ToString();
             }
         }
         #endregion
@@ -59,9 +55,10 @@ namespace ItemsSetting {
         /// 刷新供应商类型列表
         /// </summary>
         private void refresh_供应商类型列表() {
-            // Leading and trailing commas are trimmed first. Empty entries left by doubled commas
+            // The categories the supplier editor offers (small-data class 供应商分类); empty names
             // are skipped below.
-            string[] Arr供应商类型 = XItemsSetting.供应商类别.Trim(',').Split(',');
+            os_doc_small_items os类型 = biz_doc_small_items.QueryByClass("供应商分类");
+            string[] Arr供应商类型 = os类型 == null ? new string[0] : System.Array.ConvertAll(os类型.objs, o => o.名称);
             // Groups are cleared and recreated on every refresh, so changes to the configured
             // category list show up.
             this.lstv_供应商.Groups.Clear();
@@ -93,14 +90,15 @@ namespace ItemsSetting {
                 return;
             }
             for (int row = 0; row < ds.Tables[0].Rows.Count; row++) {
-                string 供应商名称 = ds.Tables[0].Rows[row]["供应商名称"].ToString();
-                string 供应商编号 = ds.Tables[0].Rows[row]["供应商编号"].ToString();
+                string 供应商名称 = ds.Tables[0].Rows[row]["名称"].ToString();
+                string 供应商编号 = ds.Tables[0].Rows[row]["供应商ID"].ToString();
                 string 供应商分类 = ds.Tables[0].Rows[row]["供应商分类"].ToString();
                 // A DBNull mobile value converts to an empty string, so suppliers without a mobile
                 // number get the phone icon.
-                string 图标 = ds.Tables[0].Rows[row]["手机"].ToString().Length == 0 ? "电话" : "手机";
+                string 图标 = ds.Tables[0].Rows[row]["联系电话2"].ToString().Length == 0 ? "电话" : "手机";
                 ListViewItem item = new ListViewItem(new string[] { 供应商名称 });
                 item.Name = 供应商编号;
+                item.Tag = 供应商编号;
                 item.ImageKey = 图标;
                 // When no group header equals the category, null is returned and the item is added
                 // without a group.
@@ -155,9 +153,9 @@ namespace ItemsSetting {
                 if (this.dgv_Main.SelectedRows.Count < 1) {
                     return;
                 }
-                // The key column name is built from _strObjectName plus "编号", so the grid must
+                // The key column name is built from _strObjectName plus "ID", so the grid must
                 // expose a column with that name.
-                str_编号 = this.dgv_Main.SelectedRows[0].Cells[this._strObjectName + "编号"].Value.ToString();
+                str_编号 = this.dgv_Main.SelectedRows[0].Cells[this._strObjectName + "ID"].Value.ToString();
             }
             if (this.tabControl1.SelectedTab == this.tabItem_图形) {
                 if (this.lstv_供应商.Items.Count < 1) {
@@ -170,7 +168,7 @@ namespace ItemsSetting {
             }
             // str_编号 stays empty when neither tab is selected, and the lookup result decides
             // whether to continue.
-            value更改的记录 = o_Supplier.GetObject(str_编号);
+            value更改的记录 = biz_Supplier.Query_oByID(str_编号);
             if (value更改的记录 == null) {
                 MessageBox.Show("未选择需要更改的供应商！");
                 return;
@@ -198,10 +196,10 @@ namespace ItemsSetting {
             if (input_num == value更改的记录.期初应付额) {
                 return;
             }
-            // The opening payable may not drop below what has already been paid plus returned. The
+            // The opening payable may not drop below what has already been paid plus discounted. The
             // same sum is shown in the message.
-            if (input_num < value更改的记录.已付金额 + value更改的记录.已退金额) {
-                MessageBox.Show("期初应付额不能小于" + (value更改的记录.已付金额 + value更改的记录.已退金额).ToString() + "！");
+            if (input_num < value更改的记录.期初已付额 + value更改的记录.期初优惠额) {
+                MessageBox.Show("期初应付额不能小于" + (value更改的记录.期初已付额 + value更改的记录.期初优惠额).ToString() + "！");
                 return;
             }
 
@@ -209,9 +207,9 @@ namespace ItemsSetting {
             // gives -200, and the payable balance and payable total both rise by 200.
             差额 = value更改的记录.期初应付额 - input_num;
             value更改的记录.期初应付额 = input_num;
-            value更改的记录.应付余额 = value更改的记录.应付余额 - 差额;
-            value更改的记录.应付总额 = value更改的记录.应付总额 - 差额;
-            if (!value更改的记录.Update("修改期初应付额")) {
+            value更改的记录.期初欠款额 = value更改的记录.期初欠款额 - 差额;
+            value更改的记录.应付额 = value更改的记录.应付额 - 差额;
+            if (!biz_Supplier.Modify(value更改的记录)) {
                 MessageBox.Show("期初应付额修改失败！");
                 return;
             }
@@ -222,19 +220,19 @@ namespace ItemsSetting {
         //图形按钮
         private void btn_图形_Click(object sender, EventArgs e) {
             this.tabControl1.SelectedTab = this.tabItem_图形;
-            this.btn_图形.Value = true;//图形
+            this.btn_图形.Checked = true;//图形
             // The two view buttons are kept mutually exclusive.
-            this.btn_表格.Value = !this.btn_图形.Value;
+            this.btn_表格.Checked = !this.btn_图形.Checked;
             // Stores the chosen view: "1" for the list view, "0" for the grid. Both view buttons
             // write the same key.
-            SetSetting("Frm客商主档", "K5", "Position", this.btn_图形.Value ? "1" : "0");
+            CommonX.SaveReg("Frm客商主档", "K5", "Position", this.btn_图形.Checked ? "1" : "0");
         }
         //表格按钮
         private void btn_表格_Click(object sender, EventArgs e) {
             this.tabControl1.SelectedTab = this.tabItem_表格;
-            this.btn_图形.Value = false;
-            this.btn_表格.Value = !this.btn_图形.Value;
-            SetSetting("Frm客商主档", "K5", "Position", this.btn_图形.Value ? "1" : "0");
+            this.btn_图形.Checked = false;
+            this.btn_表格.Checked = !this.btn_图形.Checked;
+            CommonX.SaveReg("Frm客商主档", "K5", "Position", this.btn_图形.Checked ? "1" : "0");
         }
         //列表中按下鼠标修改
         private void lstv_供应商_MouseDoubleClick(object sender, MouseEventArgs e) {

@@ -43,9 +43,9 @@ namespace ItemsSetting
                     return;
                 }
 
-                // The sequence-number column name is built from _strObjectName, so it must match
+                // The ID column name is built from _strObjectName, so it must match
                 // the grid's column.
-                str序号 = dgv_Main.SelectedRows[0].Cells[_strObjectName + "序号"].Value.ToString();
+                str序号 = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
             }
             else if (tabControl1.SelectedTab == tabItem_图形)
             {
@@ -59,19 +59,19 @@ namespace ItemsSetting
                     return;
                 }
 
-                str序号 = lstv_供应商.SelectedItems[0].Text;
+                str序号 = lstv_供应商.SelectedItems[0].Name;
             }
 
             // The selected sequence number is looked up, and a null result shows the not-found
             // message.
-            o = (o_Supplier)JsonToObject(str序号);
+            o = biz_Supplier.Query_oByID(str序号);
 
             if (o != null)
             {
                 Frame.Frm_InputDialog frm_InputDialog1 = new Frame.Frm_InputDialog();
                 frm_InputDialog1.CaptionText = "供应商设置";
                 frm_InputDialog1.PromptText = "期初预付额";
-                frm_InputDialog1.returnText = o.供应商期初预付额.ToString();
+                frm_InputDialog1.returnText = o.期初预付额.ToString();
                 if (frm_InputDialog1.ShowDialog() == DialogResult.Cancel)
                 {
                     return;
@@ -93,29 +93,29 @@ namespace ItemsSetting
                 }
 
                 // An unchanged value returns here without saving or a message.
-                if (intTmp == o.供应商期初预付额)
+                if (intTmp == o.期初预付额)
                 {
                     return;
                 }
 
                 decimal deTmp = 0;
-                deTmp = o.供应商期初预付额 - intTmp;
+                deTmp = o.期初预付额 - intTmp;
 
                 // The opening payable moves by the same amount as the prepayment. With prepayment
                 // 300 changed to 500, the difference is -200, so a payable of 1000 becomes 1200;
                 // changing 500 to 300 instead lowers 1000 to 800, and any change that would take
                 // it below zero is refused.
-                if (o.供应商期初应付额 - deTmp < 0)
+                if (o.期初应付额 - deTmp < 0)
                 {
-                    MessageBox.Show("期初预付额的修改后,更新的期初应付额将小于零,所以不允许修改(当前期初应付额:" + o.供应商期初应付额.ToString() + ")");
+                    MessageBox.Show("期初预付额的修改后,更新的期初应付额将小于零,所以不允许修改(当前期初应付额:" + o.期初应付额.ToString() + ")");
                     return;
                 }
                 // Both fields are set only after the zero check, so a refused change leaves the
                 // object untouched.
-                o.供应商期初预付额 = intTmp;
-                o.供应商期初应付额 = o.供应商期初应付额 - deTmp;
+                o.期初预付额 = intTmp;
+                o.期初应付额 = o.期初应付额 - deTmp;
 
-                if (UpdateObject(o, "修改期初预付额"))
+                if (biz_Supplier.Modify(o))
                 {
                     // The list is refreshed only after a successful save.
                     setListViewAndcount();

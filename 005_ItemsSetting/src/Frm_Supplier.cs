@@ -71,20 +71,18 @@ namespace ItemsSetting
         {
             _strObjectName = "供应商";
             InitializeComponent();
-            BaseBusniess.InitControlLanguage(this);
         }
 
         /// <summary>
-        /// Picks the starting view from the local setting: 1 opens the table tab, any other value
-        /// (default 0) opens the list tab. Only the button for switching to the other view is
+        /// Picks the starting view from the local setting the view buttons write: 0 opens the table
+        /// tab, any other value (default 1) opens the list tab. Only the button for switching to the other view is
         /// shown.
         /// </summary>
         private void FrmQ_Supplier_Load(object sender, EventArgs e)
         {
-            BasePublic.Set_System_DataGridView(dgv_Main, false);
             InitImageList();
 
-            if (BasePublic.LocalParameter.Opr_GetInt("Param_IWMS", "Config_DefaultSupplierView", 0) == 1)
+            if (Frame.CommonX.LoadReg("Frm客商主档", "K5", "Position", "1") == "0")
             {
                 btn_图形.Visible = false;
                 btn_表格.Visible = true;
@@ -112,15 +110,15 @@ namespace ItemsSetting
 
             // Each resource name must match an embedded resource exactly. The cast assumes the
             // resource is an image.
-            img = (System.Drawing.Image)(ThisAssembly.GetManifestResource("ItemsSettingGood.新增.png"));
+            img = (System.Drawing.Image)(Common.ClassRes.GetResource("新增"));
             imageListMain.Images.Add("Add", img);
 
-            img = (System.Drawing.Image)(ThisAssembly.GetManifestResource("ItemsSettingGood.复制新增.png"));
+            img = (System.Drawing.Image)(Common.ClassRes.GetResource("复制新增"));
             imageListMain.Images.Add("Copy", img);
 
-            img = (System.Drawing.Image)(ThisAssembly.GetManifestResource("ItemsSettingGood.图形.png"));
+            img = (System.Drawing.Image)(Common.ClassRes.GetResource("图形"));
             btn_图形.Image = img;
-            img = (System.Drawing.Image)(ThisAssembly.GetManifestResource("ItemsSettingGood.表格.png"));
+            img = (System.Drawing.Image)(Common.ClassRes.GetResource("表格"));
             btn_表格.Image = img;
         }
 
@@ -181,29 +179,29 @@ namespace ItemsSetting
                 }
                 // Copying reloads the supplier by its ID instead of reusing the row's values, so
                 // the dialog starts from the stored record.
-                _oSupplier = Earth.GetObject<o_Supplier>(_strOID);
+                _oSupplier = biz_Supplier.Query_oByID(_strOID);
                 if (_oSupplier == null)
                 {
-                    this.ShowInfoMsg(_strObjectName + "资料加载错误！");
+                    MessageBox.Show(_strObjectName + "资料加载错误！");
                     return;
                 }
                 // The copy keeps the master fields but starts with zeroed running amounts and
                 // balance, so the new supplier never inherits the source supplier's money totals.
-                _oSupplier._dblTemp1 = 0;
-                _oSupplier._dblTemp2 = 0;
-                _oSupplier._dblTemp3 = 0;
-                _oSupplier._dblBalance = 0;
+                _oSupplier.期初已付额 = 0;
+                _oSupplier.期初优惠额 = 0;
+                _oSupplier.预付款 = 0;
+                _oSupplier.应付额 = 0;
             }
 
             FrmD_InputSupplier _frmD_InputSupplier = new FrmD_InputSupplier();
             _frmD_InputSupplier._oSupplier = _oSupplier;
             if (IsCopyNew)
             {
-                _frmD_InputSupplier._strOperatorType = Frame.InfoCode.POSTYPE_COPYADD;//操作类型为复制新增
+                _frmD_InputSupplier._strOperatorType = "Input";//操作类型为复制新增
             }
             else
             {
-                _frmD_InputSupplier._strOperatorType = Frame.InfoCode.POSTYPE_ADD;//操作类型为新增
+                _frmD_InputSupplier._strOperatorType = "Input";//操作类型为新增
             }
             // Cancel leaves the screen untouched. Any other result refreshes both views and, on
             // the table tab, moves to the saved supplier's row.
@@ -213,7 +211,7 @@ namespace ItemsSetting
             {
                 // Reads the OID back from the dialog's object, because a new supplier only has its
                 // ID after the dialog has saved it.
-                BasePublic.DgvLocateRow(dgv_Main, "供应商ID", _frmD_InputSupplier._oSupplier.OID.ToString());
+                BasePublic.DgvLocateRow(dgv_Main, "供应商ID", _frmD_InputSupplier._oSupplier.供应商ID.ToString());
             }
         }
 
@@ -251,15 +249,15 @@ namespace ItemsSetting
             }
             // Reloads from storage rather than trusting the displayed row, so the edit starts from
             // current data. A null result stops with a message.
-            _oSupplier = Earth.GetObject<o_Supplier>(_strOID);
+            _oSupplier = biz_Supplier.Query_oByID(_strOID);
             if (_oSupplier == null)
             {
-                this.ShowInfoMsg(_strObjectName + "资料加载错误！");
+                MessageBox.Show(_strObjectName + "资料加载错误！");
                 return;
             }
             FrmD_InputSupplier _frmD_InputSupplier = new FrmD_InputSupplier();
             _frmD_InputSupplier._oSupplier = _oSupplier;
-            _frmD_InputSupplier._strOperatorType = Frame.InfoCode.POSTYPE_MOD;//操作类型为修改
+            _frmD_InputSupplier._strOperatorType = "Revise";//操作类型为修改
             if (_frmD_InputSupplier.ShowDialog() == DialogResult.Cancel) return;
             setListViewAndcount();
             if (tabControl1.SelectedTab == tabItem_表格)
@@ -291,7 +289,7 @@ namespace ItemsSetting
                 }
                 _strOID = lstv_供应商.SelectedItems[0].Tag.ToString();
             }
-            _oSupplier = Earth.GetObject<o_Supplier>(_strOID);
+            _oSupplier = biz_Supplier.Query_oByID(_strOID);
             if (_oSupplier == null)
             {
                 return;
@@ -299,19 +297,19 @@ namespace ItemsSetting
 
             // The delete is refused if any receipt references this supplier. This is checked
             // before asking the user to confirm.
-            os_Piao_In _os_Piao_In = Earth.GetObjects<os_Piao_In>(" where " + _strObjectName + "ID = " + _oSupplier.OID.ToString());
+            os_Piao_In _os_Piao_In = biz_Piao_In.Query_osByCond(" where " + _strObjectName + "ID = " + _oSupplier.供应商ID.ToString());
             if (_os_Piao_In != null && _os_Piao_In.objs != null && _os_Piao_In.objs.Length > 0)
             {
-                this.ShowInfoMsg("该" + _strObjectName + "已存在进货单据，无法删除！");
+                MessageBox.Show("该" + _strObjectName + "已存在进货单据，无法删除！");
                 return;
             }
 
             // The payable-record check refuses the delete whenever any result object comes back,
             // without looking at how many records it holds.
-            os_YingSF_rec _os_YingSF_rec = Earth.GetObjects<os_YingSF_rec>(" where 供应商ID = " + _oSupplier.OID.ToString());
+            os_YingSF_rec _os_YingSF_rec = biz_YingSF_rec.Query_osByCond(" 供应商ID = " + _oSupplier.供应商ID.ToString());
             if (_os_YingSF_rec != null)
             {
-                this.ShowInfoMsg("该" + _strObjectName + "已存在应付款记录，无法删除！");
+                MessageBox.Show("该" + _strObjectName + "已存在应付款记录，无法删除！");
                 return;
             }
 
@@ -321,22 +319,22 @@ namespace ItemsSetting
 
             // The supplier itself is deleted first. If that fails, its extra records are left as
             // they are and the views are not refreshed.
-            if (!Earth.DelObject<o_Supplier>(_strOID))
+            if (!biz_Supplier.Delete(_strOID))
             {
-                this.ShowInfoMsg("删除失败！");
+                MessageBox.Show("删除失败！");
                 return;
             }
 
             // Extra records are removed only after the main delete succeeds. Each one is deleted
-            // by converting its element to an int OID, and each result is ignored.
-            os_SupplierAppend _os_SupplierAppend = Earth.GetObjects<os_SupplierAppend>(" where 供应商ID = " + _oSupplier.OID.ToString());
+            // by its 信息ID, and each result is ignored.
+            os_SupplierAppend _os_SupplierAppend = biz_SupplierAppend.Query_osByCond(" 供应商ID = " + _oSupplier.供应商ID.ToString());
             if (_os_SupplierAppend != null)
             {
                 int li_i = 0;
                 while (li_i < _os_SupplierAppend.objs.Length)
                 {
-                    int li_OID = Convert.ToInt32(_os_SupplierAppend.objs[li_i]);
-                    Earth.DelObject<o_SupplierAppend>(li_OID.ToString());
+                    int li_OID = _os_SupplierAppend.objs[li_i].信息ID;
+                    biz_SupplierAppend.Delete(li_OID.ToString());
                     li_i++;
                 }
             }

@@ -434,5 +434,30 @@ namespace Enterprise.Tests
             }
             Frame.global_Set.IInteraction = old;
         }
+        [Fact]
+        public void Suppliers_list_shows_a_saved_supplier_and_deletes_it()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "乙公司", 联系电话 = "5550101", 期初应付额 = 30m }, ref id));
+
+                using (ItemsSetting.Frm_Supplier frm = new ItemsSetting.Frm_Supplier())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    Assert.Equal(1, dgv.Rows.Count);
+                    ListView lv = (ListView)frm.Controls.Find("lstv_供应商", true)[0];
+                    Assert.Equal("乙公司", lv.Items[0].Text);
+
+                    lv.Items[0].Selected = true;
+                    ((Button)frm.Controls.Find("btn_删除", true)[0]).PerformClick();
+                    Assert.Equal(0, lv.Items.Count);
+                    Assert.Equal(0, dgv.Rows.Count);
+                }
+                Assert.Null(Parameters.biz_Supplier.Query_oByID(id.ToString()));
+            }
+        }
     }
 }
