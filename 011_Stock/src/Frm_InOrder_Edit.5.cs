@@ -158,7 +158,7 @@ namespace Stock
             FrmD_SelectGoodsX frm = new FrmD_SelectGoodsX();
             frm.set_批量添加(ref dgv_Main, "入库");
             frm._IniCode = strCode;
-            frm._SelectType = enum_选择商品类型.入库;
+            frm.set_窗口功能类型(enum_选择商品类型.入库);
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 o_Goods oGoods = frm._oGoods;

@@ -78,17 +78,17 @@ namespace Stock
 
         internal static void SetSelectGoodsType(FrmD_SelectGoodsX window, enum_选择商品类型 type)
         {
-            window.窗口功能类型 = type;
+            window.set_窗口功能类型(type);
         }
 
         internal static void SetSelectGoodsCustomerId(FrmD_SelectGoodsX window, int customerId)
         {
-            window.顾客ID = customerId;
+            window.set_顾客ID(customerId);
         }
 
         internal static void SetSelectGoodsWarehouseId(FrmD_SelectGoodsX window, int warehouseId)
         {
-            window.仓库ID = warehouseId;
+            window.set_仓库ID(warehouseId);
         }
 
         internal static int GetStockId(o_NowLib nowLib)

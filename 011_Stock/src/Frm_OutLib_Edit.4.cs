@@ -42,19 +42,19 @@ namespace Stock
             frmD_Select.do_销售出库_对赠品标记为红色字体 += new FrmD_SelectGoodsX.BoiledEventHandler(setRedColorRow_赠品);
             if (_strOutLibType.Equals(_str_OutLibType.销售_出库))
             {
-                frmD_Select.set_选择商品类型(Common.enum_选择商品类型.选择商品_显示当前库存);
-                frmD_Select._顾客ID = _oCustomer.顾客ID;
+                frmD_Select.set_窗口功能类型(Common.enum_选择商品类型.选择商品_显示当前库存);
+                frmD_Select.set_顾客ID(_oCustomer.顾客ID);
                 // A warehouse key of 0 or less leaves _仓库ID unset on the picker.
                 int rukid = Convert.ToInt32(cb_仓库.get_SelectKeyID());
                 if (rukid > 0)
                 {
-                    frmD_Select._仓库ID = rukid;
+                    frmD_Select.set_仓库ID(rukid);
                 }
             }
             if (_strOutLibType.Equals(_str_OutLibType.采购_入库))
             {
                 frmD_Select.set_选择商品类型(Common.enum_选择商品类型.选择商品_不显示当前库存);
-                frmD_Select._顾客ID = _oCustomer.顾客ID;
+                frmD_Select.set_顾客ID(_oCustomer.顾客ID);
             }
             #region 当商品选择时
             if (frmD_Select.ShowDialog() == DialogResult.OK)

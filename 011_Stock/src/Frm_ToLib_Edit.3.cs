@@ -29,7 +29,7 @@ namespace Stock
             Common.FrmD_SelectGoodsX frmX = new Common.FrmD_SelectGoodsX();
             frmX._IniCode = strCode;  //默认条码数字                                 
             frmX.set_批量添加(ref dgv_Main, "调库单");
-            frmX._选择类型 = Common.enum_选择商品类型.调库;
+            frmX.set_窗口功能类型(Common.enum_选择商品类型.调库);
             frmX._ck = this._oLibFrom.ck;
 
             if (frmX.ShowDialog() != DialogResult.OK)
