@@ -100,8 +100,8 @@ namespace Common
             //下级商品
             Parameters.o_Goods[] objs = CommonBiz.Get_同名商品(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
             cb_选择下级商品.DataSource = objs;
-            cb_选择下级商品.DisplayMember = "GoodsName";
-            cb_选择下级商品.ValueMember = "GoodsID";
+            cb_选择下级商品.DisplayMember = "品名";
+            cb_选择下级商品.ValueMember = "商品ID";
             // Selects the last entry of the sub-product list by default; with an empty list this
             // sets index -1.
             cb_选择下级商品.SelectedIndex = cb_选择下级商品.Items.Count - 1;
