@@ -156,7 +156,8 @@ CREATE TABLE "资产信息" (
   "卡号" TEXT,
   "联系人" TEXT,
   "联系电话" TEXT,
-  "删除" INTEGER DEFAULT 0
+  "删除" INTEGER DEFAULT 0,
+  "所有者类型" TEXT
 );
 
 -- GongYi_Detail (db_GongYi_Detail)

@@ -18,7 +18,7 @@ namespace Parameters
         /// <returns></returns>
         public DataSet SelectByCond_公共付款对话框(string cond, bool is允许欠款)
         {
-            string sql = "select 图片编号,名称,全称 as 银行全称,卡号,联系人,联系电话,金额  from " + TableName + " where 1 = 1 and 停用=0 ";
+            string sql = "select 资产分类ID,图片编号,名称,全称 as 银行全称,卡号,联系人,联系电话,金额  from " + TableName + " where 1 = 1 and 停用=0 ";
             if (cond != "")
                 sql += cond;
             if (is允许欠款 == false)
@@ -34,7 +34,7 @@ namespace Parameters
         /// <returns></returns>
         public DataSet SelectByCond_销售收款对话框(string cond, bool is允许欠款)
         {
-            string sql = "select 图片编号,名称,全称 as 银行全称,卡号,联系人,联系电话,金额 from " + TableName + " where 1 = 1  ";
+            string sql = "select 资产分类ID,图片编号,名称,全称 as 银行全称,卡号,联系人,联系电话,金额 from " + TableName + " where 1 = 1  ";
             if (cond != "")
                 sql += cond;
             if (Customerize.IsHTTP == false)

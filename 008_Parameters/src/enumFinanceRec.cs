@@ -3,7 +3,7 @@ namespace Parameters
 	public enum enumFinanceRec
 	{
 		/// <summary>
-		/// This is the default value 0, and later members count up to 10 in order, so add new ones
+		/// This is the default value 0, and later members count up to 12 in order, so add new ones
 		/// only at the end.
 		/// </summary>
 		未知,
@@ -16,6 +16,8 @@ namespace Parameters
 		供应商_退货,
 		供应商_应付,
 		供应商_期初,
-		供应商_预付
+		供应商_预付,
+		利润提取,
+		进项退款
 	}
 }

@@ -137,5 +137,56 @@ namespace Enterprise.Tests
                 Assert.Equal(500m, row["应付额"]);
             }
         }
+
+        // Answers every message box the code under test shows with the given result.
+        private static Timer AnswerMessageBoxes(DialogResult answer)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Modal && f.GetType().Name == "MessageBoxForm")
+                    {
+                        f.DialogResult = answer;
+                        break;
+                    }
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        [Fact]
+        public void Opening_receipt_dialog_returns_the_customer_and_the_amount_received()
+        {
+            using (new TempDb())
+            {
+                // The dialog lists the accounts whose owner type it names and, with no debt allowed, a positive balance.
+                using (System.Data.SQLite.SQLiteConnection con = new System.Data.SQLite.SQLiteConnection("Data Source=" + Frame.global_Set.AppStartPath + "/Database.db"))
+                {
+                    con.Open();
+                    System.Data.SQLite.SQLiteCommand cmd = con.CreateCommand();
+                    cmd.CommandText = "update 资产信息 set 所有者类型 = @t, 金额 = @m where 名称 = '现金'";
+                    cmd.Parameters.AddWithValue("@t", "公共");
+                    cmd.Parameters.AddWithValue("@m", 500m);
+                    cmd.ExecuteNonQuery();
+                }
+                Parameters.o_Customer c = new Parameters.o_Customer { 顾客ID = 7, 顾客名称 = "张三", 应收额 = 100m };
+                using (FrmD_公共付款对话框 frm = new FrmD_公共付款对话框(Parameters.enumFinanceRec.顾客_期初, null, c, 100m))
+                using (Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    Handler(frm, "FrmD_CommonPay_Load");
+                    Field<Control>(frm, "txt_实际收付金额").Text = "80";
+                    Handler(frm, "btn_Ok_Click");
+
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    Assert.Equal(80m, frm._stru_返回参数.金额);
+                    Assert.Equal("张三", frm._stru_返回参数.顾客或供应商);
+                    Assert.Equal(7, frm._stru_返回参数.顾客或供应商ID);
+                    Assert.Equal(Parameters.enumFinanceRec.顾客_期初, frm._stru_返回参数.财务记录类型);
+                }
+            }
+        }
     }
 }
