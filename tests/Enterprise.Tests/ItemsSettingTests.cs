@@ -345,5 +345,119 @@ namespace Enterprise.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void Employees_list_shows_a_saved_employee_and_deletes_it_from_the_table()
+        {
+            using (TempDb db = new TempDb())
+            {
+                Assert.True(Parameters.biz_Employee.Add(new Parameters.o_Employee { 姓名 = "李四", 采购管理权 = 1, 出生日期 = new DateTime(1990, 1, 1) }));
+
+                using (ItemsSetting.FrmI_员工管理 frm = new ItemsSetting.FrmI_员工管理())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    ((RadioButton)frm.Controls.Find("rb_采购员", true)[0]).Checked = true;
+                    ListView lv = (ListView)frm.Controls.Find("lstv_员工", true)[0];
+                    Assert.Equal("李四", lv.Items[0].Text);
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    Assert.Equal(1, dgv.Rows.Count);
+
+                    ((Button)frm.Controls.Find("btn_表格", true)[0]).PerformClick();
+                    dgv.Rows[0].Selected = true;
+                    ((Button)frm.Controls.Find("bt_删除", true)[0]).PerformClick();
+                    Assert.Equal(0, dgv.Rows.Count);
+                }
+                Assert.Null(Parameters.biz_Employee.Query_osByCond(" where 姓名='李四'"));
+            }
+        }
+        [Fact]
+        public void Warehouses_list_shows_a_saved_warehouse_and_deletes_it()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Lib.Add(new Parameters.o_Lib { 仓库名称 = "分仓库" }, ref id));
+
+                using (ItemsSetting.Frm_Lib frm = new ItemsSetting.Frm_Lib())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    DataGridViewRow row = null;
+                    foreach (DataGridViewRow r in dgv.Rows)
+                        if ((string)r.Cells["仓库名称"].Value == "分仓库") row = r;
+                    Assert.NotNull(row);
+                    int before = dgv.Rows.Count;
+
+                    dgv.ClearSelection();
+                    row.Selected = true;
+                    ((Button)frm.Controls.Find("btn_删除", true)[0]).PerformClick();
+                    Assert.Equal(before - 1, dgv.Rows.Count);
+                }
+                Assert.Null(Parameters.biz_Lib.Query_oByID(id.ToString()));
+            }
+        }
+        // The main window's side of Frame.IInterAction (MainForm sets itself there): counts the
+        // requests to refresh the goods picker's category tree.
+        private sealed class MainWindowSide : Frame.IInterAction
+        {
+            public int refreshed;
+            public void ShowAction(string ActionType) { }
+            public object GetWindows_SelectGoods() { return null; }
+            public void RefreshTree_SelectGoods() { refreshed++; }
+        }
+
+        [Fact]
+        public void GoodsTypes_move_up_swaps_the_order_of_two_categories()
+        {
+            Frame.IInterAction old = Frame.global_Set.IInteraction;
+            MainWindowSide main = new MainWindowSide();
+            Frame.global_Set.IInteraction = main;
+            using (TempDb db = new TempDb())
+            {
+                int a = 0, b = 0;
+                Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "饮料", 分类编号 = "01", 序号 = 1 }, ref a));
+                Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "零食", 分类编号 = "02", 序号 = 2 }, ref b));
+
+                using (ItemsSetting.Frm_SetGoodType frm = new ItemsSetting.Frm_SetGoodType())
+                {
+                    frm.Show();
+                    TreeView tv = (TreeView)frm.Controls.Find("tv_商品分类", true)[0];
+                    tv.SelectedNode = tv.Nodes[0].Nodes[1];
+                    ((Button)frm.Controls.Find("btn_上移", true)[0]).PerformClick();
+                    Assert.Equal("零食", tv.Nodes[0].Nodes[0].Text);
+                }
+                Assert.Equal(1, Parameters.biz_GoodsType.Query_oByID(b.ToString()).序号);
+                Assert.Equal(2, Parameters.biz_GoodsType.Query_oByID(a.ToString()).序号);
+                Assert.Equal(1, main.refreshed);
+            }
+            Frame.global_Set.IInteraction = old;
+        }
+        [Fact]
+        public void Suppliers_list_shows_a_saved_supplier_and_deletes_it()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "乙公司", 联系电话 = "5550101", 期初应付额 = 30m }, ref id));
+
+                using (ItemsSetting.Frm_Supplier frm = new ItemsSetting.Frm_Supplier())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    Assert.Equal(1, dgv.Rows.Count);
+                    ListView lv = (ListView)frm.Controls.Find("lstv_供应商", true)[0];
+                    Assert.Equal("乙公司", lv.Items[0].Text);
+
+                    lv.Items[0].Selected = true;
+                    ((Button)frm.Controls.Find("btn_删除", true)[0]).PerformClick();
+                    Assert.Equal(0, lv.Items.Count);
+                    Assert.Equal(0, dgv.Rows.Count);
+                }
+                Assert.Null(Parameters.biz_Supplier.Query_oByID(id.ToString()));
+            }
+        }
     }
 }
