@@ -116,7 +116,7 @@ namespace Finance
 
             DataSet ds = null;
 
-            ds = canshu.Search("iFlag=3 and iid in(" + GetSafeIDs(_strPiaoIDs) + ")");
+            ds = canshu.SelectPiaoInfoByCond("iFlag=3 and iid in(" + GetSafeIDs(_strPiaoIDs) + ")");
 
             int i = 0;
             if (ds != null && ds.Tables != null && ds.Tables[0].Rows.Count > 0)
@@ -166,9 +166,9 @@ namespace Finance
 
         private void set_合计信息()
         {
-            txt_实际付款.Text = dgv_票.CalcColumnsSum("iSumAmount", "").ToString("F2");
+            txt_实际付款.Text = Frame.CommFun.GetSumFrom_Dgv(dgv_票, "iSumAmount", "").ToString("F2");
 
-            txt_优惠额.Text = dgv_票.CalcColumnsSum("iBalanceMoney", "").ToString("F2");
+            txt_优惠额.Text = Frame.CommFun.GetSumFrom_Dgv(dgv_票, "iBalanceMoney", "").ToString("F2");
 
             // Debt is the total left after payment and discount, e.g. 100.00 - 80.00 - 5.00 =
             // 15.00.
@@ -288,7 +288,7 @@ namespace Finance
                 string fuban = cb_付款方式.Text;
                 Common.FrmD_InputZiChan h = new Common.FrmD_InputZiChan();                
                 h.ShowDialog();
-                cb_付款方式.g_ColumnColse();
+                cb_付款方式.refresh_data();
                 cb_付款方式.Text = fuban;
             }
             else

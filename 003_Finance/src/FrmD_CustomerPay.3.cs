@@ -18,8 +18,8 @@ namespace Finance
                 // updated.
                 if (_oCustomer == null)
                     return;
-                decimal m = _oCustomer.Pre_Pay;
-                txt_预付金额.Text = m.ToString(Frame.Parameters.Format金额);
+                decimal m = _oCustomer.预收款;
+                txt_预付金额.Text = m.ToString("F2");
             }
             else
             {
@@ -36,7 +36,7 @@ namespace Finance
                 for (int i = 0; i < oFinance_Fenlei.Length; i++)
                 {
                     Parameters.o_Finance_ZiChan oFinance_ZiChan = oFinance_Fenlei[i];
-                    if (oFinance_ZiChan.ID == ID_资产分类)
+                    if (oFinance_ZiChan.资产分类ID == ID_资产分类)
                     {
                         // Only entries with one of these two status values count as using the
                         // prepaid balance.
@@ -55,9 +55,9 @@ namespace Finance
             frmD_tjje._payType = _payType;
             frmD_tjje.ShowDialog();
             // Nothing is filled when the entered amount is not below the value in txt_金额.
-            if (frmD_tjje._payMoney >= Convert.ToDecimal(txt_金额.SelectText))
+            if (frmD_tjje._payMoney >= Convert.ToDecimal(txt_金额.Text))
             {
-                PubClass.Warning("没有需要填写的金额信息");
+                ShowMessage("没有需要填写的金额信息");
                 return;
             }
 

@@ -90,9 +90,8 @@ namespace Finance
             _oCustomer = null;
             _strPiaoIDs = "";
 
-            // The finance asset object is loaded for category -3 and the current operator when the
-            // form is built, before _oCustomer is assigned.
-            _osFinance_ZiChan = (os_Finance_ZiChan)全局.dataFinance.GetOneFinance_ZiChan(-3, (int)Frame.global_Set.sNowOperatorID);
+            // The asset categories are loaded when the form is built, before _oCustomer is assigned.
+            _osFinance_ZiChan = (os_Finance_ZiChan)QueryAllZiChan();
         }
 
         private void FrmD_CustomerPay_Load(object sender, EventArgs e)
@@ -101,32 +100,32 @@ namespace Finance
             // stay unfilled.
             if (_oCustomer == null)
             {
-                Frame.D提示框.警告("未指定客户。");
+                ShowMessage("未指定客户。");
                 return;
             }
 
-            dtp_日期.Text = 函数类.客户端IP日期时间(DateTime.Now).ToString("yyyy-MM-dd");
+            dtp_日期.Text = GetNow().ToString("yyyy-MM-dd");
 
-            _JinE_最大优惠 = Frame.ItemsSetting.GetFinanceSet最大优惠(Frame.global_Set.sNowOperatorID);
+            _JinE_最大优惠 = GetMaxYouHuiJinE(Frame.global_Set.sNowOperatorID);
 
             dgv_票.RowHeadersVisible = false;//隐藏了序列
 
             //经营分类
-            _ID_经营分类 = 销售相关.IDOf经营分类(Common.Type_JingYing.药品经营);
+            _ID_经营分类 = GetJingYingID(Common.Type_JingYing.药品经营);
 
             cb_付款方式.SelfAdd(GlobalMethod.GetEnumTypeList<enumPayType>(), "Value", "Key");
             // Hides payment methods 5, 8 and 9 from the list.
             cb_付款方式.HiddenList("5,8,9", true);
             if (_oCustomer != null)
-                cb_付款方式.ChangeValue(防空.Get付款方式(_oCustomer));
+                cb_付款方式.ChangeValue(GetDefaultZiChanID(_oCustomer));
             // If the customer's stored method is missing or hidden, the list falls back to cash.
             if (cb_付款方式.SelfGetString() == "")
                 cb_付款方式.SelfSetValue(Convert.ToInt32(enumPayType.现金));
 
-            txt_名称.Text = 防空.NameOfObject(_oCustomer);
+            txt_名称.Text = GetCustomerName(_oCustomer);
             // Amount and debt both start at the total receivable. set_合计信息 later changes the debt
             // as payments are entered.
-            txt_金额.Text = txt_欠款额.Text = _JinE_总应收额.ToString(Finance_TextBox.Text_格式_金额);
+            txt_金额.Text = txt_欠款额.Text = _JinE_总应收额.ToString("F2");
 
             RefreshData_Piao();
         }
@@ -140,7 +139,7 @@ namespace Finance
         {
             if (dgv_票.RowCount < 1)
             {
-                Frame.D提示框.警告("没有需要收款的票。");
+                ShowMessage("没有需要收款的票。");
                 return;
             }
 
@@ -150,27 +149,27 @@ namespace Finance
 
             string strMessageOut = "";
 
-            decimal jinE_票付款和 = dgv_票.Rows.Cast<DataGridViewRow>().Sum(pp => 函数类.提取小数(Convert.ToString(pp.Cells["收款额"].Value)));
-            if (jinE_票付款和 != 函数类.提取小数(txt_实际付款.Text))
+            decimal jinE_票付款和 = dgv_票.Rows.Cast<DataGridViewRow>().Sum(pp => Frame.DataType.strToDecimal(Convert.ToString(pp.Cells["收款额"].Value)));
+            if (jinE_票付款和 != Frame.DataType.strToDecimal(txt_实际付款.Text))
             {
-                Frame.D提示框.警告("“总实际付款”不等于各票“收款额”之和！");
+                ShowMessage("“总实际付款”不等于各票“收款额”之和！");
                 return;
             }
 
-            decimal jinE_票优惠和 = dgv_票.Rows.Cast<DataGridViewRow>().Sum(pp => 函数类.提取小数(Convert.ToString(pp.Cells["优惠额"].Value)));
-            if (jinE_票优惠和 != 函数类.提取小数(txt_优惠额.Text))
+            decimal jinE_票优惠和 = dgv_票.Rows.Cast<DataGridViewRow>().Sum(pp => Frame.DataType.strToDecimal(Convert.ToString(pp.Cells["优惠额"].Value)));
+            if (jinE_票优惠和 != Frame.DataType.strToDecimal(txt_优惠额.Text))
             {
-                Frame.D提示框.警告("“总优惠额”不等于各票“优惠额”之和！");
+                ShowMessage("“总优惠额”不等于各票“优惠额”之和！");
                 return;
             }
 
             // Remaining debt equals the sum of the ticket debts minus payments and discounts. For
             // example, debts 300 and 200, paid 350 and discount 50, leave 100, and txt_欠款额 must
             // show 100.
-            decimal jinE_票欠款余 = dgv_票.Rows.Cast<DataGridViewRow>().Sum(pp => 函数类.提取小数(Convert.ToString(pp.Cells["欠款额"].Value))) - jinE_票付款和 - jinE_票优惠和;
-            if (jinE_票欠款余 != 函数类.提取小数(txt_欠款额.Text))
+            decimal jinE_票欠款余 = dgv_票.Rows.Cast<DataGridViewRow>().Sum(pp => Frame.DataType.strToDecimal(Convert.ToString(pp.Cells["欠款额"].Value))) - jinE_票付款和 - jinE_票优惠和;
+            if (jinE_票欠款余 != Frame.DataType.strToDecimal(txt_欠款额.Text))
             {
-                Frame.D提示框.警告("“总欠款额”与各票计算结果不一致！");
+                ShowMessage("“总欠款额”与各票计算结果不一致！");
                 return;
             }
 
@@ -179,17 +178,17 @@ namespace Finance
             bool IS未输入收款额 = true;
             foreach (DataGridViewRow dr in dgv_票.Rows)
             {
-                if (Frame.TextBox.GetValue2(dr.Cells["收款额"]) != null)
+                if (GetCellValue(dr.Cells["收款额"]) != null)
                 {
-                    if (函数类.提取小数(Frame.TextBox.GetValue2(dr.Cells["收款额"]).ToString()) != 0)
+                    if (Frame.DataType.strToDecimal(GetCellValue(dr.Cells["收款额"]).ToString()) != 0)
                     {
                         IS未输入收款额 = false;
                         break;
                     }
                 }
-                if (Frame.TextBox.GetValue2(dr.Cells["优惠额"]) != null)
+                if (GetCellValue(dr.Cells["优惠额"]) != null)
                 {
-                    if (函数类.提取小数(Frame.TextBox.GetValue2(dr.Cells["优惠额"]).ToString()) != 0)
+                    if (Frame.DataType.strToDecimal(GetCellValue(dr.Cells["优惠额"]).ToString()) != 0)
                     {
                         IS未输入收款额 = false;
                         break;
@@ -207,15 +206,15 @@ namespace Finance
             List<stru_单票付款信息> str付款单票信息 = new List<stru_单票付款信息>();
 
             stru_收款信息 = new stru_付款参数集();
-            stru_收款信息.顾客或供应商 = (string)防空.NameOfObject(_oCustomer);
-            stru_收款信息.顾客或供应商ID = 防空.ID_Of_Object(_oCustomer);
-            stru_收款信息.付款方式 = (string)cb_付款方式.SelfGetValue();
-            stru_收款信息.付款人 = (string)txt_付款人.SelfGetValue();
-            stru_收款信息.收款人 = (string)txt_收款人.SelfGetValue();
-            stru_收款信息.金额 = 函数类.提取小数(txt_实际付款.Text);
-            stru_收款信息.优惠额 = 函数类.提取小数(txt_优惠额.Text);
+            stru_收款信息.顾客或供应商 = (string)GetCustomerName(_oCustomer);
+            stru_收款信息.顾客或供应商ID = GetCustomerID(_oCustomer);
+            stru_收款信息.付款方式 = cb_付款方式.Text;
+            stru_收款信息.付款人 = txt_付款人.Text;
+            stru_收款信息.收款人 = txt_收款人.Text;
+            stru_收款信息.金额 = Frame.DataType.strToDecimal(txt_实际付款.Text);
+            stru_收款信息.优惠额 = Frame.DataType.strToDecimal(txt_优惠额.Text);
 
-            int ID_资产分类 = cb_付款方式.GetValue();
+            int ID_资产分类 = cb_付款方式.GetInt();
             stru_收款信息.资产分类ID = ID_资产分类;
 
             // Prepayment is used only when the chosen asset category calls for it. The stock of
@@ -223,9 +222,9 @@ namespace Finance
             stru_收款信息.使用预付款 = false;
             if (Is_用预付款(ID_资产分类))
             {
-                if (函数类.提取小数(txt_预付金额.Text) < 函数类.提取小数(txt_实际付款.Text))
+                if (Frame.DataType.strToDecimal(txt_预付金额.Text) < Frame.DataType.strToDecimal(txt_实际付款.Text))
                 {
-                    Frame.D提示框.警告("预付金额不足！");
+                    ShowMessage("预付金额不足！");
                     return;
                 }
                 stru_收款信息.使用预付款 = true;
@@ -244,12 +243,12 @@ namespace Finance
             {
                 // These reads assume every row has values in 欠款额, 收款额 and 优惠额, because ToString is
                 // called on the result without a null check.
-                decimal jinE_票欠款 = 函数类.提取小数(Frame.TextBox.GetValue2(dr.Cells["欠款额"]).ToString());
-                decimal jinE_票临时 = 函数类.提取小数(Frame.TextBox.GetValue2(dr.Cells["收款额"]).ToString());
-                decimal jinE_票优惠 = 函数类.提取小数(Frame.TextBox.GetValue2(dr.Cells["优惠额"]).ToString());
+                decimal jinE_票欠款 = Frame.DataType.strToDecimal(GetCellValue(dr.Cells["欠款额"]).ToString());
+                decimal jinE_票临时 = Frame.DataType.strToDecimal(GetCellValue(dr.Cells["收款额"]).ToString());
+                decimal jinE_票优惠 = Frame.DataType.strToDecimal(GetCellValue(dr.Cells["优惠额"]).ToString());
 
                 strMessageOut = "第" + (dr.Index + 1).ToString() + "行，票号"
-                    + Frame.TextBox.GetValue2(dr.Cells["票号"]).ToString() + "：收款额与优惠额之和超出欠款额！";
+                    + GetCellValue(dr.Cells["票号"]).ToString() + "：收款额与优惠额之和超出欠款额！";
 
                 // The limit depends on the sign of the debt. A positive debt caps payment plus
                 // discount from above, and a negative debt bounds it from below. For example, a
@@ -258,7 +257,7 @@ namespace Finance
                 if ((jinE_票欠款 > 0 && jinE_票临时 + jinE_票优惠 > jinE_票欠款)
                     || (jinE_票欠款 < 0 && jinE_票临时 + jinE_票优惠 < jinE_票欠款))
                 {
-                    Frame.D提示框.警告(strMessageOut);
+                    ShowMessage(strMessageOut);
                     dgv_票.Focus();
                     // Moves the cursor to the failing row's payment cell so the user can correct
                     // it right away.
@@ -274,7 +273,7 @@ namespace Finance
 
                 stru_单票付款信息 osInfo票付款 = new stru_单票付款信息();
                 osInfo票付款.付款额 = jinE_票临时;
-                osInfo票付款.票ID = 函数类.ConvertTo数字(Frame.TextBox.GetValue2(dr.Cells["销售票ID"]).ToString());
+                osInfo票付款.票ID = Frame.DataType.strToInt(GetCellValue(dr.Cells["销售票ID"]).ToString());
                 osInfo票付款.优惠额 = jinE_票优惠;
 
                 str付款单票信息.Add(osInfo票付款);
@@ -294,7 +293,7 @@ namespace Finance
 
             // Cancel at this prompt leaves the dialog open, and nothing is committed here. The
             // caller reads stru_收款信息 only after an OK result.
-            if (DialogResult.Cancel == Frame.D提示框.选择("是否确认记录付款账目？", "提示", MessageBoxButtons.OKCancel))
+            if (DialogResult.Cancel == ShowMessage("是否确认记录付款账目？", "提示", MessageBoxButtons.OKCancel))
                 return;
 
             this.DialogResult = DialogResult.OK;
