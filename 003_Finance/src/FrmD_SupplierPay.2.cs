@@ -26,13 +26,13 @@ namespace Finance
                 decimal jine = 0, sjkx = 0, qkje=0,ss = 0;
                 DateTime fkrq =DateTime.MinValue, sjqk;
 
-                jine = clsConverter.ConvertToDecimal(txt_金额.Text);
+                jine = ToDecimal(txt_金额.Text);
 
                 if (txt_实际付款.Text == "")
                     throw new Exception("实际付款不能为空！");
-                sjkx = clsConverter.ConvertToDecimal(txt_实际付款.Text);
-                qkje = clsConverter.ConvertToDecimal(txt_欠款额.Text);
-                ss = clsConverter.ConvertToDecimal(txt_优惠额.Text);
+                sjkx = ToDecimal(txt_实际付款.Text);
+                qkje = ToDecimal(txt_欠款额.Text);
+                ss = ToDecimal(txt_优惠额.Text);
                 // The discount cap is checked before the sign branches, so it applies to refunds
                 // and payments alike.
                 if (ss>_JinE_最大优惠)
@@ -90,7 +90,7 @@ namespace Finance
             }
             catch (Exception ex)
             {
-                GlobalFun.Waring(ex.Message);
+                ShowMessage(ex.Message);
                 return false;
             }
         }
@@ -150,7 +150,7 @@ namespace Finance
             }
             catch (Exception ex)
             {
-                GlobalFun.Waring(ex.Message);
+                ShowMessage(ex.Message);
             }
         }
         private void dgv_票_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -168,14 +168,14 @@ namespace Finance
             // payment total is always rebuilt from the grid.
             if (_Flag == 0)
             {
-                jine = clsConverter.ConvertToDecimal(txt_金额.Text);
+                jine = ToDecimal(txt_金额.Text);
             }
-            txt_优惠额.Text = clsConverter.Roud( SetFrmData.sum(dgv_Main, "dgv_Main_优惠额").ToString(),2);
+            txt_优惠额.Text = Math.Round(SumColumn(dgv_Main, "dgv_Main_优惠额", ""), 2).ToString();
             // With a non-zero total the typed payment is kept and only discount and debt follow
             // the grid.
             if (jine==0)
-                txt_实际付款.Text = clsConverter.Roud(SetFrmData.sum(dgv_Main, "dgv_Main_实际付款").ToString(),2);
-            txt_欠款额.Text = (clsConverter.ConvertToDecimal(txt_金额.Text) - clsConverter.ConvertToDecimal(txt_实际付款.Text) - clsConverter.ConvertToDecimal(txt_优惠额.Text)).Roud(2).ToString();
+                txt_实际付款.Text = Math.Round(SumColumn(dgv_Main, "dgv_Main_实际付款", ""), 2).ToString();
+            txt_欠款额.Text = Math.Round(ToDecimal(txt_金额.Text) - ToDecimal(txt_实际付款.Text) - ToDecimal(txt_优惠额.Text), 2).ToString();
 
         }
 
@@ -199,9 +199,9 @@ namespace Finance
             if (dgv_Main.CurrentCell.Value == null)
                 dgv_Main.CurrentCell.Value = 0;
 
-            jine = clsConverter.ConvertToDecimal(dgv_Main.CurrentRow.Cells["dgv_Main_欠款额"].Value.ToString());
-            sjkx = clsConverter.ConvertToDecimal(dgv_Main.CurrentRow.Cells["dgv_Main_实际付款"].Value.ToString());
-            yhe = clsConverter.ConvertToDecimal(dgv_Main.CurrentRow.Cells["dgv_Main_优惠额"].Value.ToString());
+            jine = ToDecimal(dgv_Main.CurrentRow.Cells["dgv_Main_欠款额"].Value.ToString());
+            sjkx = ToDecimal(dgv_Main.CurrentRow.Cells["dgv_Main_实际付款"].Value.ToString());
+            yhe = ToDecimal(dgv_Main.CurrentRow.Cells["dgv_Main_优惠额"].Value.ToString());
             // A negative owed amount is a refund line, so payment and discount there may not be
             // positive; a positive owed amount forbids negative entries. Zero owed falls through
             // to the absolute checks below, which reject any entry.
@@ -210,7 +210,7 @@ namespace Finance
                 bl = true;
                 if ((strColName == "dgv_Main_实际付款" && sjkx > 0) || (strColName == "dgv_Main_优惠额" && yhe > 0))
                 {
-                    GlobalFun.Waring("单张款项收款金额为0");
+                    ShowMessage("单张款项收款金额为0");
                     dgv_Main.CurrentCell.Value = 0;
                     return false;
                 }
@@ -219,7 +219,7 @@ namespace Finance
             {
                 if ((strColName == "dgv_Main_实际付款" && sjkx < 0) || (strColName == "dgv_Main_优惠额" && yhe < 0))
                 {
-                    GlobalFun.Waring("单张款项收款金额为0");
+                    ShowMessage("单张款项收款金额为0");
                     dgv_Main.CurrentCell.Value = 0;
                     return false;
                 }
@@ -235,7 +235,7 @@ namespace Finance
             {
                 if (sjkx > jine || jine == 0)
                 {
-                    GlobalFun.Waring("单张款项收款金额为0");
+                    ShowMessage("单张款项收款金额为0");
                     dgv_Main.CurrentCell.Value = 0;
                     return false;
                 }
@@ -244,7 +244,7 @@ namespace Finance
                 // discount becomes 10, or -10 on a refund line.
                 if (jine < sjkx + yhe)
                 {
-                    GlobalFun.Waring("单张款项收款金额为0");
+                    ShowMessage("单张款项收款金额为0");
                     yhe = jine - sjkx;
                     dgv_Main.CurrentRow.Cells["dgv_Main_优惠额"].Value = bl ? -yhe : yhe;
                     return false;
@@ -254,13 +254,13 @@ namespace Finance
 
             if (yhe > jine || jine == 0)
             {
-                GlobalFun.Waring("单张款项收款金额为0");
+                ShowMessage("单张款项收款金额为0");
                 dgv_Main.CurrentCell.Value = 0;
                 return false;
             }
             if (jine < sjkx + yhe)
             {
-                GlobalFun.Waring("单张款项收款金额为0");
+                ShowMessage("单张款项收款金额为0");
                 sjkx = jine - yhe;
                 dgv_Main.CurrentRow.Cells["dgv_Main_实际付款"].Value = bl ? -sjkx : sjkx;
                 return false;
@@ -280,7 +280,7 @@ namespace Finance
                 // is always reported as unhandled.
                 if (dgv_Main.CurrentCell.RowIndex == dgv_Main.Rows.Count - 1)
                 {
-                    cb_付款方式.Activate();
+                    cb_付款方式.Focus();
                     return false;
                 }
             }

@@ -21,7 +21,7 @@ namespace Finance
             }
             else
             {
-                Common.Messagebox.ShowWarning("您没有超级管理员权限");
+                ShowMessage("您没有超级管理员权限");
             }
         }
         private void cb_付款方式_SelectedIndexChanged(object sender, EventArgs e)
@@ -32,7 +32,7 @@ namespace Finance
                 lb_显示预付款.Visible = txt_显示预付款.Visible = true;
                 if (_oSupplier != null)
                 {
-                    txt_显示预付款.Text = _oSupplier.预付款余额.ToString("#,##0.00");
+                    txt_显示预付款.Text = _oSupplier.预付款.ToString("#,##0.00");
                 }
             }
             else
@@ -57,12 +57,12 @@ namespace Finance
             for (int i = 0; i < _osFinance_ZiChan.objs.Length; i++)
             {
                 oFinance_ZiChan = _osFinance_ZiChan.objs[i];
-                if (oFinance_ZiChan.ID_资产分类 != ID_资产分类)
+                if (oFinance_ZiChan.资产分类ID != ID_资产分类)
                 {
                     continue;
                 }
-                // Only these two codes make a method draw on prepayments.
-                if (oFinance_ZiChan.编号 == "支付宝" || oFinance_ZiChan.编号 == "预付款")
+                // Only these two names make a method draw on prepayments.
+                if (oFinance_ZiChan.名称 == "支付宝" || oFinance_ZiChan.名称 == "预付款")
                 {
                     return true;
                 }
@@ -82,7 +82,7 @@ namespace Finance
             // Convert.ToDecimal throws if the amount box is empty or not numeric.
             if (frmD_自动填金额._payMoney > Convert.ToDecimal(txt_金额.Text))
             {
-                Common.Messagebox.ShowWarning("自动填充的金额不能大于付款金额");
+                ShowMessage("自动填充的金额不能大于付款金额");
                 return;
             }
             _payType = frmD_自动填金额._payType;

@@ -9,6 +9,28 @@ namespace Finance
 {
     public partial class FrmD_SupplierPay : Frame.FrmBaseDialog
     {
+        public o_Supplier _oSupplier;
+        /// <summary>
+        /// 本次付款的票。用逗号分隔。
+        /// </summary>
+        public string _strPiaoIDs;
+        /// <summary>
+        /// 本次应付额
+        /// </summary>
+        public decimal _JinE_总应付金额;
+        public bool _IsPrint;
+        /// <summary>
+        /// 存放付款计算结果
+        /// </summary>
+        public stru_付款参数集 stru_付款信息;
+        private decimal _JinE_最大优惠;
+        private int _ID_经营分类;
+        private os_Finance_ZiChan _osFinance_ZiChan;
+        /// <summary>
+        /// 0=个人 1=单位
+        /// </summary>
+        private int _payType;
+        private decimal _payMoney;
         public FrmD_SupplierPay()
         {
             _strPiaoIDs = "";
@@ -23,7 +45,7 @@ namespace Finance
                 return;
             }
             // The largest discount the current operator may grant.
-            _JinE_最大优惠 = _JinE_最大优惠 = str_员工.GetPreferentialMax(Frame.global_Set.sNowOperatorID);
+            _JinE_最大优惠 = _JinE_最大优惠 = GetMaxDiscount(Frame.global_Set.sNowOperatorID);
 
             #region --初始化付款方式下拉--
             cb_付款方式.ValueMember = "ID";
@@ -38,7 +60,7 @@ namespace Finance
 
             _ID_经营分类 = (int)Common.Type_JingYing.餐饮;
 
-            dtp_日期.Value = Coper_Time.GetNowDateTime();
+            dtp_日期.Value = GetNow();
 
             // Only operators with this right may change the payment date. Otherwise it stays at
             // the current time set above.
@@ -68,14 +90,14 @@ namespace Finance
             #region --明细合计与输入金额核对--
             // Each total is checked separately, so any mismatch stops the payment before a record
             // is built.
-            decimal dec付款合计 = Coper_Dgv.GetColumnSum(dgv_Main, "付款额", "");
+            decimal dec付款合计 = SumColumn(dgv_Main, "付款额", "");
             if (dec付款合计 != Convert.ToDecimal(txt_实际付款.Text))
             {
                 MessageBox.Show("明细付款额合计与实际付款不一致！");
                 return;
             }
 
-            decimal dec总优惠 = Coper_Dgv.GetColumnSum(dgv_Main, "优惠", "");
+            decimal dec总优惠 = SumColumn(dgv_Main, "优惠", "");
             if (dec总优惠 != Convert.ToDecimal(txt_优惠额.Text))
             {
                 MessageBox.Show("要付的优惠金额与分配给明细的优惠总额不一致！");
@@ -84,7 +106,7 @@ namespace Finance
 
             // Remaining debt implied by the rows: total owed minus all row payments and discounts.
             // E.g. rows owing 500 with 300 paid and 20 discount must leave 180 in the debt box.
-            decimal dec_欠 = Coper_Dgv.GetColumnSum(dgv_Main, "欠款额", "") - dec付款合计 - dec总优惠;
+            decimal dec_欠 = SumColumn(dgv_Main, "欠款额", "") - dec付款合计 - dec总优惠;
             if (dec_欠 != Convert.ToDecimal(txt_欠款额.Text))
             {
                 MessageBox.Show("欠款额与明细合计不一致！");
@@ -139,7 +161,7 @@ namespace Finance
             stru_付款信息.付款方式 = cb_付款方式.Text;
             stru_付款信息.付款人 = txt_付款人.Text;
             stru_付款信息.顾客或供应商 = _oSupplier.ToString();
-            stru_付款信息.顾客或供应商ID = _oSupplier.ID;
+            stru_付款信息.顾客或供应商ID = _oSupplier.供应商ID;
             stru_付款信息.金额 = Convert.ToDecimal(txt_实际付款.Text);
             stru_付款信息.日期 = dtp_日期.Value.Date;
             stru_付款信息.优惠额 = Convert.ToDecimal(txt_优惠额.Text);
