@@ -16,7 +16,7 @@ namespace ItemsSetting
     {
         public Frm_Customer()
         {
-            _strObjectName = "";
+            _strObjectName = "顾客";
             caAction = "";
             InitializeComponent();
         }
@@ -88,6 +88,32 @@ namespace ItemsSetting
                 设定顾客类型ToolStripMenuItem.Enabled = true;
             }
         }
+        private void InitImageList()
+        {
+            System.Drawing.Image img;
+            imageListMain.ColorDepth = ColorDepth.Depth32Bit;
+            img = (System.Drawing.Image)(Common.ClassRes.GetResource("新增"));
+            imageListMain.Images.Add("Add", img);
+            img = (System.Drawing.Image)(Common.ClassRes.GetResource("复制新增"));
+            imageListMain.Images.Add("Copy", img);
+        }
+
+        /// <summary>
+        /// 刷新顾客头像列表: one item per customer, its Tag the key the table uses (顾客ID).
+        /// </summary>
+        private void refresh_列表和头像(System.Data.DataSet ds)
+        {
+            lstv_顾客.Items.Clear();
+            if (ds == null) return;
+            foreach (System.Data.DataRow dr in ds.Tables[0].Rows)
+            {
+                ListViewItem item = new ListViewItem(new string[] { dr["顾客名称"].ToString() });
+                item.Name = dr["顾客ID"].ToString();
+                item.Tag = dr["顾客ID"].ToString();
+                lstv_顾客.Items.Add(item);
+            }
+        }
+
         private void Frm_Customer_Shown(object sender, EventArgs e)
         {
             custTree.Refresh_Tree();
@@ -121,7 +147,7 @@ namespace ItemsSetting
 
                 // The table key column is the object name plus "编号", so the column name changes
                 // with _strObjectName.
-                ts = dgv_Main.SelectedRows[0].Cells[_strObjectName + "编号"].Value.ToString();
+                ts = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
             }
             else if (tabControl1.SelectedTab == tabItem_图形)
             {
@@ -138,7 +164,7 @@ namespace ItemsSetting
                 ts = lstv_顾客.SelectedItems[0].Tag.ToString();
             }
 
-            _obj_main = (o_Customer)Get_obj_main_ByStrWhere(ts);
+            _obj_main = biz_Customer.Query_oByID(ts);
 
             if (_obj_main == null)
             {
@@ -149,11 +175,11 @@ namespace ItemsSetting
             FrmD_InputCustomer frmu = new FrmD_InputCustomer();
             frmu._oCustomer = _obj_main;
             frmu._strOperatorType = "Edit";
-            frmu._CustomerTreeNumber = _obj_main._CustomerTreeNumber;
+            frmu._CustomerTreeNumber = _obj_main.分类编号;
             // Single quotes are doubled and a null tree number becomes empty, so the lookup still
             // runs for a customer with no tree node.
-            o_CustomerTree _customerTree = MyBusFun.Get_CustomerTree_ByStrWhere(" where number = '" + (_obj_main._CustomerTreeNumber ?? "").Replace("'", "''") + "'");
-            frmu._CustomerTreeText = _customerTree == null ? "" : MyUcTree.get_NodeText(_customerTree);
+            o_CustomerTree _customerTree = biz_CustomerTree.Query_oByCond(" where 分类编号 = '" + (_obj_main.分类编号 ?? "").Replace("'", "''") + "'");
+            frmu._CustomerTreeText = _customerTree == null ? "" : _customerTree.名称;
             if (frmu.ShowDialog() == DialogResult.Cancel)
             {
                 return;
@@ -164,7 +190,7 @@ namespace ItemsSetting
             {
                 // The saved row is found again by objId, using the key that was read before the
                 // refresh.
-                MyFun.Fun_DgvLocate(dgv_Main, "objId", ts);
+                CommFun.SelectEditRow(dgv_Main, _strObjectName + "ID", ts);
             }
         }
 
@@ -182,7 +208,7 @@ namespace ItemsSetting
                 {
                     return;
                 }
-                ts = dgv_Main.SelectedRows[0].Cells[_strObjectName + "编号"].Value.ToString();
+                ts = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
             }
             else if (tabControl1.SelectedTab == tabItem_图形)
             {
@@ -201,7 +227,7 @@ namespace ItemsSetting
             // nothing.
             try
             {
-                _customer = (o_Customer)Get_obj_main_ByStrWhere(ts);
+                _customer = biz_Customer.Query_oByID(ts);
             }
             catch
             {
@@ -214,7 +240,7 @@ namespace ItemsSetting
 
             // The default walk-in customer must always exist, so it is refused before any other
             // check.
-            if (_customer.is_散客 == 1)
+            if (_customer.是否默认顾客 == 1)
             {
                 MessageBox.Show("该顾客为系统默认顾客，不能删除。");
                 return;
@@ -222,7 +248,7 @@ namespace ItemsSetting
 
             // Only an exact zero balance passes, so a negative balance (money owed) also blocks
             // deletion.
-            if ( _customer._BalanceMoney != 0)
+            if ( _customer.储值金额 != 0)
             {
                 MessageBox.Show("会员存在余额，不能删除。");
                 return;
@@ -230,7 +256,7 @@ namespace ItemsSetting
 
             // Any outbound sales ticket linked to this customer blocks deletion, so stored tickets
             // never point at a missing customer.
-            os_Piao_Out _piaoOut = MyBusFun.Get_Piao_Out_ByStrWhere(" where " + _strObjectName + "ObjId = " + _customer.objId.ToString());
+            os_Piao_Out _piaoOut = biz_Piao_Out.Query_osByCond(" where " + _strObjectName + "ID = " + _customer.顾客ID.ToString());
             if (_piaoOut != null && _piaoOut.objs != null && _piaoOut.objs.Length > 0)
             {
                 MessageBox.Show("该" + _strObjectName + "已有出货单，不能删除。");
@@ -239,35 +265,35 @@ namespace ItemsSetting
 
             // The customer key is quoted here and single quotes are doubled, so a key containing
             // an apostrophe cannot break the filter.
-            os_YingSF_rec _yingSF = MyBusFun.Get_YingSF_rec_ByStrWhere(" where customerObjId = '" + ts.Replace("'", "''") + "'");
+            os_YingSF_rec _yingSF = biz_YingSF_rec.Query_osByCond(" 顾客ID = '" + ts.Replace("'", "''") + "'");
             if (_yingSF != null)
             {
                 MessageBox.Show("该" + _strObjectName + "已有应收应付记录，不能删除。");
                 return;
             }
 
-            if (MessageBox.Show("确定删除" + _strObjectName + _customer.text + "吗？", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBox.Show("确定删除" + _strObjectName + _customer.顾客名称 + "吗？", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
                 return;
             }
 
             // Appended records are removed only after the customer row is deleted. If this delete
             // fails, they stay untouched.
-            if (!MyBusFun.Delete_Customer(ts))
+            if (!biz_Customer.Delete(ts))
             {
                 MessageBox.Show("删除失败");
                 return;
             }
 
-            os_CustomerAppend _appends = MyBusFun.Get_CustomerAppend_ByStrWhere(" where customerObjId = '" + ts.Replace("'", "''") + "'");
+            os_CustomerAppend _appends = biz_CustomerAppend.Query_osByCond(" 顾客ID = '" + ts.Replace("'", "''") + "'");
             if (_appends != null)
             {
                 // Each appended row is deleted on its own, and the result of each delete is
                 // ignored, so a failure partway leaves the rest in place.
                 for (int i = 0; i < _appends.objs.Length; i++)
                 {
-                    int _appendObjId = _appends.objs[i].objId;
-                    MyBusFun.Delete_CustomerAppend(_appendObjId.ToString());
+                    int _appendObjId = _appends.objs[i].信息ID;
+                    biz_CustomerAppend.Delete(_appendObjId.ToString());
                 }
             }
             refresh_列表和头像_并合计();

@@ -41,8 +41,7 @@ namespace ItemsSetting
             }
 
             string SqlWhere = getSQL();
-            Parameters.db_Customer db1 = new Parameters.db_Customer();
-            return db1.GetItem(SqlWhere, str);
+                        return Frame.Database.base_db.dbFunction.GetDataSet("select " + str + " * from customer where 1=1 " + SqlWhere);
         }
 
         void Refresh_dgv_并计算合计(DataSet ds)
@@ -56,8 +55,8 @@ namespace ItemsSetting
             {
                 dgv_Main.DataSource = ds.Tables[0];
                 txt_合计.Text = "合共：" + ds.Tables[0].Rows.Count;
-                txt_合计.Text = txt_合计.Text + ", 库存合计：" + Frame.Funs.Val(dgv_Main, "库存数量", "");
-                txt_合计.Text = txt_合计.Text + ", 金额合计：" + Frame.Funs.Val(dgv_Main, "金额", "");
+                txt_合计.Text = txt_合计.Text + ", 库存合计：" + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "库存数量", "");
+                txt_合计.Text = txt_合计.Text + ", 金额合计：" + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "金额", "");
             }
         }
 
@@ -75,10 +74,10 @@ namespace ItemsSetting
                 if (custTree.SelectedNode.Level != 0 && custTree.SelectedNode.Tag != null)
                 {
                     Parameters.o_CustomerTree ot = (Parameters.o_CustomerTree)custTree.SelectedNode.Tag;
-                    if (ot.Count > 0)
+                    if (custTree.SelectedNode.Nodes.Count > 0)
                     {
                         //有子节点
-                        SqlWhere = SqlWhere + " and CustomerTree_ID like '" + ot.编号ID + "%'";
+                        SqlWhere = SqlWhere + " and 分类编号 like '" + ot.分类编号 + "%'";
                     }
                 }
             }
@@ -92,19 +91,19 @@ namespace ItemsSetting
             if (txt_电话拼音码条码.Text.Trim() != "")
             {
                 string s电话 = txt_电话拼音码条码.Text.Trim().Replace("'", "''");
-                SqlWhere = SqlWhere + " and (电话 like '%" + s电话 + "%'";
-                SqlWhere = SqlWhere + " or 手机 like '%" + s电话 + "%'";
+                SqlWhere = SqlWhere + " and (联系电话 like '%" + s电话 + "%'";
+                SqlWhere = SqlWhere + " or 联系方式2 like '%" + s电话 + "%'";
                 SqlWhere = SqlWhere + " or 拼音码 like '%" + s电话 + "%'";
                 SqlWhere = SqlWhere + " or 条码 like '%" + s电话 + "%')";
             }
 
             if (SqlWhere.Length != 0)
             {
-                SqlWhere = SqlWhere + " order by 编号ID";
+                SqlWhere = SqlWhere + " order by 顾客ID";
             }
             else
             {
-                SqlWhere = " order by 编号ID";
+                SqlWhere = " order by 顾客ID";
             }
             return SqlWhere;
         }
@@ -133,7 +132,7 @@ namespace ItemsSetting
                 {
                     if (custTree.SelectedNode.Level > 0)
                     {
-                        frm._CustomerTreeNumber = ((Parameters.o_CustomerTree)custTree.SelectedNode.Tag).编号ID;
+                        frm._CustomerTreeNumber = ((Parameters.o_CustomerTree)custTree.SelectedNode.Tag).分类编号;
                         frm._CustomerTreeText = custTree.getFullPathName(custTree.SelectedNode);
                     }
                 }
@@ -145,8 +144,8 @@ namespace ItemsSetting
                 {
                     if (dgv_Main.Rows.Count < 1) return;
                     if (dgv_Main.SelectedRows.Count < 1) return;
-                    o编号ID = dgv_Main.SelectedRows[0].Cells[_strObjectName + "编号ID"].Value.ToString();
-                    oCustomer = Parameters.db_Customer.GetModel(o编号ID);
+                    o编号ID = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
+                    oCustomer = Parameters.biz_Customer.Query_oByID(o编号ID);
                 }
 
                 if (tabControl1.SelectedTab == tabItem_图形)
@@ -154,28 +153,26 @@ namespace ItemsSetting
                     if (lstv_顾客.Items.Count < 1) return;
                     if (lstv_顾客.SelectedItems.Count < 1) return;
                     o编号ID = lstv_顾客.SelectedItems[0].Tag.ToString();
-                    oCustomer = Parameters.db_Customer.GetModel(o编号ID);
+                    oCustomer = Parameters.biz_Customer.Query_oByID(o编号ID);
                 }
 
                 if (oCustomer == null)
                 {
-                    Frame.Funs.MessageAuto("找不到" + _strObjectName + "资料");
+                    MessageBox.Show("找不到" + _strObjectName + "资料");
                     return;
                 }
 
-                oCustomer.数量 = 0;
-                oCustomer.金额 = 0;
-                oCustomer.期初预收 = 0;
-                oCustomer.欠款金额 = 0;
-                oCustomer.预收金额 = 0;
-                oCustomer.期初欠款 = 0;
-                oCustomer.收款金额 = 0;
-                oCustomer.优惠金额 = 0;
+                oCustomer.期初预收额 = 0;
+                oCustomer.期初欠款额 = 0;
+                oCustomer.预收款 = 0;
+                oCustomer.期初应收额 = 0;
+                oCustomer.期初已收额 = 0;
+                oCustomer.期初优惠额 = 0;
                 oCustomer.积分 = 0;
-                oCustomer.消费金额 = 0;
+                oCustomer.累计消费金额 = 0;
 
-                frm._CustomerTreeNumber = oCustomer.CustomerTree_ID;
-                frm._CustomerTreeText = dgv_Main.CurrentRow.Cells["分类名称"].Value.ToString();
+                frm._CustomerTreeNumber = oCustomer.分类编号;
+                frm._CustomerTreeText = dgv_Main.CurrentRow.Cells["分类"].Value.ToString();
                 frm._strOperatorType = "Copy";
             }
 
@@ -185,7 +182,7 @@ namespace ItemsSetting
             refresh_列表和头像_并合计();
             if (tabControl1.SelectedTab == tabItem_表格)
             {
-                Frame.Funs.SelectRow(dgv_Main, "编号ID", frm._oCustomer.编号ID.ToString());
+                Frame.CommFun.SelectEditRow(dgv_Main, "顾客ID", frm._oCustomer.顾客ID.ToString());
             }
         }
 
@@ -202,33 +199,33 @@ namespace ItemsSetting
             {
                 if (dgv_Main.Rows.Count < 1 || dgv_Main.SelectedRows.Count < 1)
                 {
-                    Frame.Funs.MessageAuto("请选择要操作的顾客");
+                    MessageBox.Show("请选择要操作的顾客");
                     return;
                 }
-                o编号ID = dgv_Main.SelectedRows[0].Cells[_strObjectName + "编号ID"].Value.ToString();
+                o编号ID = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
             }
 
             if (tabControl1.SelectedTab == tabItem_图形)
             {
                 if (lstv_顾客.Items.Count < 1 || lstv_顾客.SelectedItems.Count < 1)
                 {
-                    Frame.Funs.MessageAuto("请选择要操作的顾客");
+                    MessageBox.Show("请选择要操作的顾客");
                     return;
                 }
                 o编号ID = lstv_顾客.SelectedItems[0].Tag.ToString();
             }
 
-            _o = Parameters.db_Customer.GetModel(o编号ID);
+            _o = Parameters.biz_Customer.Query_oByID(o编号ID);
             if (_o == null)
             {
-                Frame.Funs.MessageAuto("找不到该顾客资料");
+                MessageBox.Show("找不到该顾客资料");
                 return;
             }
 
             Frame.Frm_InputDialog frm = new Frame.Frm_InputDialog();
             frm.CaptionText = "期初欠款";
             frm.PromptText = "请输入欠款金额";
-            frm.returnText = _o.期初欠款.ToString();
+            frm.returnText = _o.期初应收额.ToString();
             if (frm.ShowDialog() == DialogResult.Cancel) return;
 
             decimal d期初 = decimal.Zero;
@@ -238,34 +235,34 @@ namespace ItemsSetting
             }
             catch
             {
-                Frame.Funs.MessageAuto("只可输入数值型文本");
+                MessageBox.Show("只可输入数值型文本");
                 return;
             }
-            if (d期初 == _o.期初欠款)
+            if (d期初 == _o.期初应收额)
             {
                 return;
             }
 
-            if (d期初 < _o.收款金额 + _o.优惠金额)
+            if (d期初 < _o.期初已收额 + _o.期初优惠额)
             {
-                Frame.Funs.MessageAuto("欠款值不可小于" + (_o.收款金额 + _o.优惠金额).ToString() + "，请重新输入");
+                MessageBox.Show("欠款值不可小于" + (_o.期初已收额 + _o.期初优惠额).ToString() + "，请重新输入");
                 return;
             }
 
-            decimal d差额 = _o.期初欠款 - d期初;
-            _o.期初欠款 = d期初;
-            _o.欠款金额 = _o.欠款金额 - d差额;
-            _o.应收金额 = _o.应收金额 - d差额;
+            decimal d差额 = _o.期初应收额 - d期初;
+            _o.期初应收额 = d期初;
+            _o.期初欠款额 = _o.期初欠款额 - d差额;
+            _o.应收额 = _o.应收额 - d差额;
 
-            if (!Parameters.db_Customer.Update(_o, ""))
+            if (!Parameters.biz_Customer.Modify(_o))
             {
-                Frame.Funs.MessageAuto("保存失败");
+                MessageBox.Show("保存失败");
                 return;
             }
 
             DataSet ds = getCustomerDataSet();
             Refresh_dgv_并计算合计(ds);
-            Frame.Funs.MessageAuto("保存成功");
+            MessageBox.Show("保存成功");
         }
 
         #endregion

@@ -28,7 +28,7 @@ namespace ItemsSetting
             Frm_d = new Common.FrmD_ChooseMyCombox();
             Frm_d.myTitle = "输入默认付款方式";
 
-            getDs = (DataSet)Pub_Class.Get_Dv_DataSource(new Parameters.db_Finance_ZiChan(), "", true);
+            getDs = new Parameters.db_Finance_ZiChan().SelectAll();
             Frm_d.mycombox.DataSource = getDs.Tables[0];
             Frm_d.mycombox.DisplayMember = "name";
             Frm_d.mycombox.ValueMember = "ID";
@@ -44,7 +44,7 @@ namespace ItemsSetting
             if (Frm_d.ShowDialog() != DialogResult.OK)
                 return;
 
-            if (Db_public.Update_默认付款方式(new Parameters.db_Customer(), Frm_d.mycombox.Text.ToString(), getIDs))
+            if (new Parameters.db_Customer().update_付款方式(Frm_d.mycombox.Text.ToString(), getIDs))
             {
                 refresh_列表和头像_并合计();
                 MessageBox.Show("设置成功！");
@@ -62,8 +62,9 @@ namespace ItemsSetting
 
             Frm_d = new Common.FrmD_ChooseMyCombox();
             Frm_d.myTitle = "输入默认业务员";
-            Pub_SetMyCombox.SetAccountListCombox(Frm_d.mycombox, Common.EnumContentType.业务员);
-            Pub_Class.SetSpareListCombox(Frm_d.mycombox, false);
+            Frm_d.mycombox.ContentType = Common.EnumContentType.业务员;
+            Frm_d.mycombox.Add_Space = false;
+            Frm_d.mycombox.refresh_data();
             Frm_d.mycombox.Text = "输入默认业务员";
 
             getIDs = GetCustomersIDs().Trim();
@@ -78,7 +79,7 @@ namespace ItemsSetting
                 return;
 
 
-            if (Db_public.Update_Field_MultiCondtion(new Parameters.db_Customer(), Frm_d.mycombox.Text.ToString(), getIDs))
+            if (new Parameters.db_Customer().update_业务员(Frm_d.mycombox.Text.ToString(), getIDs))
             {
                 refresh_列表和头像_并合计();
                 MessageBox.Show("设置成功！");
@@ -139,7 +140,7 @@ namespace ItemsSetting
                     MessageBox.Show("没有选中行，无法设置！");
                     return;
                 }
-                s_value = dgv_Main.SelectedRows[0].Cells[_strObjectName + ".头像"].Value.ToString();
+                s_value = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
             }
             else if (tabControl1.SelectedTab == tabItem_图形)
             {
@@ -151,7 +152,7 @@ namespace ItemsSetting
                 s_value = lstv_顾客.SelectedItems[0].Tag.ToString();
             }
 
-            oCustomer = (Parameters.o_Customer)Parameters.db_Customer.GetrecordbyID(s_value);
+            oCustomer = Parameters.biz_Customer.Query_oByID(s_value);
 
             if (oCustomer == null)
             {
@@ -162,7 +163,7 @@ namespace ItemsSetting
             frm_Input = new Frame.Frm_InputDialog();
             frm_Input.CaptionText = "设置期初预收额";
             frm_Input.PromptText = "输入期初预收额";
-            frm_Input.returnText = oCustomer.期初预收.ToString();
+            frm_Input.returnText = oCustomer.期初预收额.ToString();
 
             if (frm_Input.ShowDialog() == DialogResult.Cancel)
                 return;
@@ -179,21 +180,21 @@ namespace ItemsSetting
                 return;
             }
 
-            if (n_期初预收 == oCustomer.期初预收)
+            if (n_期初预收 == oCustomer.期初预收额)
                 return;
 
-            n_差 = oCustomer.期初预收 - n_期初预收;
+            n_差 = oCustomer.期初预收额 - n_期初预收;
 
-            if (oCustomer.预收余额 - n_差 < 0)
+            if (oCustomer.预收款 - n_差 < 0)
             {
-                MessageBox.Show("预收余额为：" + oCustomer.预收余额.ToString() + "，不能修改期初预收额!");
+                MessageBox.Show("预收余额为：" + oCustomer.预收款.ToString() + "，不能修改期初预收额!");
                 return;
             }
 
-            oCustomer.期初预收 = n_期初预收;
-            oCustomer.预收余额 = oCustomer.预收余额 - n_差;
+            oCustomer.期初预收额 = n_期初预收;
+            oCustomer.预收款 = oCustomer.预收款 - n_差;
 
-            if (!Db_public.Update_Record(oCustomer, "ID= @ID"))
+            if (!Parameters.biz_Customer.Modify(oCustomer))
             {
                 MessageBox.Show("修改期初预收额失败!");
                 return;
