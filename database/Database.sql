@@ -680,6 +680,17 @@ CREATE TABLE "doc_small_items" (
 );
 -- v_Soldalix_In (queried by db_Soldalix_In.SelectByCond): the stock-in ledger lines
 CREATE VIEW "v_Soldalix_In" AS SELECT * FROM "入库帐";
+-- v005_查询损溢票 (db_Piao_In.SelectSunYi_ByCond): the loss/overage bills under the query window's names
+CREATE VIEW "v005_查询损溢票" AS
+  SELECT p.*, p."入库票ID" AS "ID", p."日期" AS "BizDate", p."仓库ID" AS "LibraryID", p."入库金额" AS "金额",
+    (SELECT IFNULL(SUM(z."数量"), 0) FROM "入库帐" z WHERE z."入库票ID" = p."入库票ID") AS "数量"
+  FROM "Piao_In" p WHERE p."入库方式" LIKE '%报损%' OR p."入库方式" LIKE '%报溢%';
+-- v017_采购损溢表 (db_Piao_In.SelectSunYiMingXi_ByCond): their lines
+CREATE VIEW "v017_采购损溢表" AS
+  SELECT z.*, p."入库票ID" AS "ID", p."日期" AS "BizDate", p."仓库ID" AS "LibraryID", g."条码", g."品名",
+    g."拼音码" AS "输入码", z."数量" AS "单位数量", z."副数量" AS "副单位数量", z."数量" * g."零售价" AS "零售金额"
+  FROM "入库帐" z JOIN "Piao_In" p ON p."入库票ID" = z."入库票ID" LEFT JOIN "Goods" g ON g."商品ID" = z."商品ID"
+  WHERE p."入库方式" LIKE '%报损%' OR p."入库方式" LIKE '%报溢%';
 
 -- FinanceRecord (db_FinanceRecord: tableName, NAME_ columns)
 CREATE TABLE "FinanceRecord" (
@@ -846,6 +857,21 @@ CREATE VIEW "应收统计查询_最近交易" AS
   LEFT JOIN "CustomerType" t ON t."顾客类型ID" = c."顾客类型ID"
   LEFT JOIN "Piao_Out" p ON p."顾客ID" = c."顾客ID" AND p."票状态" = '已审核'
   GROUP BY c."顾客ID";
+
+-- out_进销频度统计 (db_YingSF_rec.SelectLaiWangRecord_Out/_In, FrmQ_往来记录_应收): a customer's audited sales
+-- bills, one row per payment line against them, under the ledger grid's names
+CREATE VIEW "out_进销频度统计" AS
+  SELECT p."销售票ID" AS "销售票ID_票", p."顾客ID" AS "顾客ID_票", p."日期" AS "日期_票", p."票号" AS "票号_票",
+    c."顾客名称", p."销售金额" AS "销售金额_票", p."收款额" AS "首次付款_票", p."欠款额" AS "欠款额_票",
+    p."操作员" AS "操作员_票", c."顾客名称" AS "付款对象_单", r."付款记录ID" AS "付款单号_单", r."付款方式" AS "付款方式_单",
+    d."修改金额" AS "付款额_单", d."修改优惠额" AS "优惠额_单", r."付款人" AS "付款人_单", r."收款人" AS "收款人_单",
+    r."操作员" AS "操作员_单", r."备注" AS "备注_单", r."来源", p."日期", p."顾客ID", IFNULL(r."已红冲", 0) AS "作废",
+    0 AS "供货商ID", 0 AS "员工ID"
+  FROM "Piao_Out" p
+  LEFT JOIN "customer" c ON c."顾客ID" = p."顾客ID"
+  LEFT JOIN "应收收付款明细" d ON d."关联票ID" = p."销售票ID"
+  LEFT JOIN "pl_应付款_sr" r ON r."付款记录ID" = d."付款记录ID"
+  WHERE p."票状态" = '已审核';
 
 -- VIEW_商品资料 (ItemsSetting's Frm_售价管理): the goods with their sale prices under the grid's names
 CREATE VIEW "VIEW_商品资料" AS
