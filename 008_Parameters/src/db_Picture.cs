@@ -286,7 +286,16 @@ namespace Parameters
         }
         bool SetParameterSqlite(IDbCommand cmd1, o_Picture obj1, byte[] content)
         {
-            
+            System.Data.SQLite.SQLiteCommand cmd2 = (System.Data.SQLite.SQLiteCommand)cmd1;
+
+            cmd2.Parameters.Add("@分组", DbType.String, 40).Value = obj1.分组;
+            cmd2.Parameters.Add("@名称", DbType.String, 40).Value = obj1.名称;
+            cmd2.Parameters.Add("@状态", DbType.String, 16).Value = obj1.状态;
+            cmd2.Parameters.Add("@长度", DbType.Int32).Value = obj1.长度;
+            cmd2.Parameters.Add("@数据", DbType.Binary).Value = content;
+            cmd2.Parameters.Add("@图片格式", DbType.String, 8).Value = obj1.图片格式;
+            cmd2.Parameters.Add("@备注", DbType.String, 40).Value = obj1.备注;
+
             return true;
         }
         bool SetParameterOleDb(IDbCommand cmd1, o_Picture obj1, byte[] content)

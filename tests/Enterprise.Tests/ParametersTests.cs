@@ -54,6 +54,16 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Picture_SavedThroughBiz_ComesBackAsTheSameImage()
+        {
+            var pic = new o_Picture { 分组 = "商品", 名称 = "1", 图片格式 = "PNG", 数据 = new System.Drawing.Bitmap(3, 2) };
+            Assert.True(biz_Picture.Add(pic));
+            var read = biz_Picture.Query_osByGroupAndName("商品", "1").objs[0];
+            Assert.Equal(3, read.数据.Width);
+            Assert.True(read.长度 > 0);
+        }
+
+        [Fact]
         public void Customer_AddReadChangeDelete()
         {
             var c = new o_Customer { 顾客名称 = "张三", 联系电话 = "123", 期初预收额 = 5m };
