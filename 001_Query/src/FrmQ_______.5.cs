@@ -155,9 +155,9 @@ namespace Query
             // 
             // dtp_日期
             // 
-            this.dtp_日期._BeginDate = new System.DateTime(0L);
-            this.dtp_日期._CurrentDate = new System.DateTime(0L);
-            this.dtp_日期._EndDate = new System.DateTime(0L);
+            this.dtp_日期._BeginDate = System.DateTime.Today;
+            this.dtp_日期._CurrentDate = System.DateTime.Today;
+            this.dtp_日期._EndDate = System.DateTime.Today;
             this.dtp_日期._IsHorizontal = true;
             this.dtp_日期.BackColor = System.Drawing.Color.Transparent;
             this.dtp_日期.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));

@@ -98,5 +98,23 @@ namespace Enterprise.Tests
                 frm.Close();
             }
         }
+
+        [Fact]
+        public void ReceivablesQuery_lists_the_customer_with_its_audited_sales()
+        {
+            int cid = 0, pid = 0;
+            Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "李四" }, ref cid));
+            Assert.True(Parameters.biz_Piao_Out.Add(new Parameters.o_Piao_Out { 顾客ID = cid, 日期 = DateTime.Today, 票号 = "S1", 票状态 = "已审核", 销售金额 = 80m, 收款额 = 50m, 优惠额 = 5m }, ref pid));
+            using (Query.FrmQ_应收统计查询 frm = new Query.FrmQ_应收统计查询())
+            {
+                frm.Show();
+                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                Assert.Equal(1, dgv.RowCount);
+                Assert.Equal("李四", dgv.Rows[0].Cells["顾客名称"].Value);
+                Assert.Equal(80m, Convert.ToDecimal(dgv.Rows[0].Cells["应收金额"].Value));
+                Assert.Equal(50m, Convert.ToDecimal(dgv.Rows[0].Cells["实收金额"].Value));
+                frm.Close();
+            }
+        }
     }
 }
