@@ -124,7 +124,7 @@ namespace Query
             {
                 sql += " and LibraryID= " + cb_仓库_单.SelectedValue.ToString();
             }
-            sql += " " + Query_票.getWhere();
+            sql += " and " + Query_票.getWhere();
             return sql;
         }
 
@@ -170,7 +170,7 @@ namespace Query
                 sql += " and 输入码 LIKE '%" + txt_输入码_明细.Text.Trim().Replace("'", "''") + "%'";
             // The user's custom conditions from the query control are appended last, after all the
             // built-in ones.
-            sql += " " + Query_全部明细.getWhere();
+            sql += " and " + Query_全部明细.getWhere();
             return sql;
         }
 

@@ -116,5 +116,21 @@ namespace Enterprise.Tests
                 frm.Close();
             }
         }
+
+        [Fact]
+        public void LossQuery_lists_the_loss_bills_of_the_date_range()
+        {
+            Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 仓库ID = 1, 入库方式 = "报损", 票状态 = "已审核", 票号 = "BS1", 日期 = DateTime.Today, 时间 = DateTime.Now }));
+            Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "已审核", 票号 = "CG1", 日期 = DateTime.Today, 时间 = DateTime.Now }));
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_报损报溢查询 frm = new Query.FrmQ_报损报溢查询())
+            {
+                frm.Show();
+                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_票", true)[0];
+                Assert.Equal(1, dgv.RowCount);
+                Assert.Equal("BS1", dgv.Rows[0].Cells["票号"].Value);
+                frm.Close();
+            }
+        }
     }
 }
