@@ -52,7 +52,6 @@ namespace Finance
             this.付款记录ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.来源 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.记录类型 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvToolButton3)).BeginInit();
             this.panelEx4.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.tabControlPanel2.SuspendLayout();
@@ -241,6 +240,7 @@ namespace Finance
             // 
             // dgv_往来
             // 
+            this.dgv_往来.AllowUserToAddRows = false;
             this.dgv_往来.AllowUserToDeleteRows = false;
             this.dgv_往来.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.dgv_往来.ColumnHeadersHeight = 22;
@@ -278,54 +278,63 @@ namespace Finance
             // 
             // 销售票ID_票
             // 
+            this.销售票ID_票.DataPropertyName = "销售票ID_票";
             this.销售票ID_票.HeaderText = "销售票ID";
             this.销售票ID_票.Name = "销售票ID_票";
             this.销售票ID_票.ReadOnly = true;
             // 
             // 顾客ID_票
             // 
+            this.顾客ID_票.DataPropertyName = "顾客ID_票";
             this.顾客ID_票.HeaderText = "顾客ID";
             this.顾客ID_票.Name = "顾客ID_票";
             this.顾客ID_票.ReadOnly = true;
             // 
             // 日期_票
             // 
+            this.日期_票.DataPropertyName = "日期_票";
             this.日期_票.HeaderText = "日期";
             this.日期_票.Name = "日期_票";
             this.日期_票.ReadOnly = true;
             // 
             // 票号_票
             // 
+            this.票号_票.DataPropertyName = "票号_票";
             this.票号_票.HeaderText = "票号";
             this.票号_票.Name = "票号_票";
             this.票号_票.ReadOnly = true;
             // 
             // 顾客名称
             // 
+            this.顾客名称.DataPropertyName = "顾客名称";
             this.顾客名称.HeaderText = "顾客名称";
             this.顾客名称.Name = "顾客名称";
             this.顾客名称.ReadOnly = true;
             // 
             // 销售金额_票
             // 
+            this.销售金额_票.DataPropertyName = "销售金额_票";
             this.销售金额_票.HeaderText = "销售金额";
             this.销售金额_票.Name = "销售金额_票";
             this.销售金额_票.ReadOnly = true;
             // 
             // 首次付款_票
             // 
+            this.首次付款_票.DataPropertyName = "首次付款_票";
             this.首次付款_票.HeaderText = "首次付款额";
             this.首次付款_票.Name = "首次付款_票";
             this.首次付款_票.ReadOnly = true;
             // 
             // 欠款额_票
             // 
+            this.欠款额_票.DataPropertyName = "欠款额_票";
             this.欠款额_票.HeaderText = "欠款额";
             this.欠款额_票.Name = "欠款额_票";
             this.欠款额_票.ReadOnly = true;
             // 
             // 操作员_票
             // 
+            this.操作员_票.DataPropertyName = "操作员_票";
             this.操作员_票.HeaderText = "操作员";
             this.操作员_票.Name = "操作员_票";
             this.操作员_票.ReadOnly = true;
@@ -339,60 +348,70 @@ namespace Finance
             // 
             // 付款对象_单
             // 
+            this.付款对象_单.DataPropertyName = "付款对象_单";
             this.付款对象_单.HeaderText = "付款对象";
             this.付款对象_单.Name = "付款对象_单";
             this.付款对象_单.ReadOnly = true;
             // 
             // 付款单号_单
             // 
+            this.付款单号_单.DataPropertyName = "付款单号_单";
             this.付款单号_单.HeaderText = "付款单号";
             this.付款单号_单.Name = "付款单号_单";
             this.付款单号_单.ReadOnly = true;
             // 
             // 付款方式_单
             // 
+            this.付款方式_单.DataPropertyName = "付款方式_单";
             this.付款方式_单.HeaderText = "付款方式";
             this.付款方式_单.Name = "付款方式_单";
             this.付款方式_单.ReadOnly = true;
             // 
             // 付款额_单
             // 
+            this.付款额_单.DataPropertyName = "付款额_单";
             this.付款额_单.HeaderText = "付款额";
             this.付款额_单.Name = "付款额_单";
             this.付款额_单.ReadOnly = true;
             // 
             // 优惠额_单
             // 
+            this.优惠额_单.DataPropertyName = "优惠额_单";
             this.优惠额_单.HeaderText = "优惠额";
             this.优惠额_单.Name = "优惠额_单";
             this.优惠额_单.ReadOnly = true;
             // 
             // 付款人_单
             // 
+            this.付款人_单.DataPropertyName = "付款人_单";
             this.付款人_单.HeaderText = "付款人";
             this.付款人_单.Name = "付款人_单";
             this.付款人_单.ReadOnly = true;
             // 
             // 收款人_单
             // 
+            this.收款人_单.DataPropertyName = "收款人_单";
             this.收款人_单.HeaderText = "收款人";
             this.收款人_单.Name = "收款人_单";
             this.收款人_单.ReadOnly = true;
             // 
             // 操作员_单
             // 
+            this.操作员_单.DataPropertyName = "操作员_单";
             this.操作员_单.HeaderText = "操作员";
             this.操作员_单.Name = "操作员_单";
             this.操作员_单.ReadOnly = true;
             // 
             // 备注_单
             // 
+            this.备注_单.DataPropertyName = "备注_单";
             this.备注_单.HeaderText = "备注";
             this.备注_单.Name = "备注_单";
             this.备注_单.ReadOnly = true;
             // 
             // 付款记录ID
             // 
+            this.付款记录ID.DataPropertyName = "付款记录ID";
             this.付款记录ID.HeaderText = "付款记录ID";
             this.付款记录ID.Name = "付款记录ID";
             this.付款记录ID.ReadOnly = true;
@@ -400,6 +419,7 @@ namespace Finance
             // 
             // 来源
             // 
+            this.来源.DataPropertyName = "来源";
             this.来源.HeaderText = "来源";
             this.来源.Name = "来源";
             this.来源.ReadOnly = true;
@@ -407,6 +427,7 @@ namespace Finance
             // 
             // 记录类型
             // 
+            this.记录类型.DataPropertyName = "记录类型";
             this.记录类型.HeaderText = "记录类型";
             this.记录类型.Name = "记录类型";
             this.记录类型.ReadOnly = true;
@@ -421,7 +442,6 @@ namespace Finance
             this.Name = "FrmQ_往来记录_应收";
             this.Load += new System.EventHandler(this.FrmQ_往来记录_应收_Load);
             this.Controls.SetChildIndex(this.tabControl1, 0);
-            ((System.ComponentModel.ISupportInitialize)(this.dgvToolButton3)).EndInit();
             this.panelEx4.ResumeLayout(false);
             this.panelEx4.PerformLayout();
             this.tabControl1.ResumeLayout(false);

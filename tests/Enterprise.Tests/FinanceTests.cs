@@ -188,5 +188,27 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Receivable_ledger_lists_a_customers_audited_sale_and_sums_it()
+        {
+            using (new TempDb())
+            using (FrmQ_往来记录_应收 frm = new FrmQ_往来记录_应收())
+            {
+                int c = 0, b = 0;
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "往来顾客" }, ref c));
+                Assert.True(Parameters.biz_Piao_Out.Add(new Parameters.o_Piao_Out { 顾客ID = c, 仓库ID = 1, 销售方式 = "销售出库", 票状态 = "已审核",
+                    票号 = "XS9", 日期 = DateTime.Today, 时间 = DateTime.Now, 销售金额 = 15, 欠款额 = 15 }, ref b));
+
+                Handler(frm, "FrmQ_往来记录_应收_Load");
+                frm.RefreshAll(c);
+
+                DataGridView dgv = Field<DataGridView>(frm, "dgv_往来");
+                DataGridViewRow row = Assert.Single(dgv.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+                Assert.Equal(b, Convert.ToInt32(row.Cells["销售票ID_票"].Value));
+                Assert.Equal("往来顾客", row.Cells["顾客名称"].Value);
+                Assert.Contains("销售额：15.00", Field<Control>(frm, "txt_往来").Text);
+            }
+        }
     }
 }
