@@ -23,28 +23,28 @@ namespace Stock
         public Frm_ToLib_Edit()
         {
             InitializeComponent();
-            F_调整小计控件(this);
             deleted_帐 = new System.Collections.ArrayList();
+            lst_回收项 = new System.Collections.Generic.List<DataGridViewRow>();
         }
         private void Frm_ToLib_Edit_Load(object sender, EventArgs e)
         {
             dgv_Main.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgv_Main.RowTemplate.DefaultCellStyle.SelectionBackColor = Color.FromArgb(198, 223, 254);
-            new Frame.CommFun().SetDgvStyle(dgv_Main);
+            new Frame.CommFun().dgv_添加行号(dgv_Main);
 
             if (Frame.global_Set.en_版本名称 == en_软件版本.个人版)
             {
                 ToolStripMenuItem_显示图片.Visible = false;
             }
             splitC_Main.Panel1Collapsed = true;
-            _IsHave_进价利润查看权 = Parameters.biz_Right.isHaveRight(Parameters.biz_Right.os_NowOperatorRights, Parameters.en_FunctionName.Window_From按日期有效权.ToString(), "进价利润查看权");
-            _IsHave_日期修改权 = Parameters.biz_Right.isHaveRight(Parameters.biz_Right.os_NowOperatorRights, Parameters.en_FunctionName.Window_From按日期有效权.ToString(), "单据日期修改权");
-            _IsHave_单据审核权 = Parameters.biz_Right.isHaveRight(Parameters.biz_Right.os_NowOperatorRights, Parameters.en_FunctionName.Window_From按日期有效权.ToString(), "单据审核权");
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
+            _IsHave_日期修改权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "单据日期修改权");
+            _IsHave_单据审核权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "单据审核权");
             if (!_IsHave_单据审核权)
             {
                 btn_审核.Enabled = false;
             }
-            cb_备注.InitItems("调库单备注");
+            cb_备注.option = "调库单备注";
             cb_备注.Text = "";
             txt_备注.Text = cb_备注.Text;
             cb_备注.Visible = false;
@@ -56,7 +56,7 @@ namespace Stock
             if (!_IsHave_进价利润查看权)
             {
                 dgv_Main.Columns["进价"].Visible = false;
-                dgv_Main.Columns["成本"].Visible = false;
+                dgv_Main.Columns["金额"].Visible = false;
             }
             if (Frame.global_Set.Is_启用副单位 != "是")
             {
@@ -74,7 +74,7 @@ namespace Stock
             {
                 setPiaoReadOnly();
             }
-            btn_回收站.Image = Frame.CommFun.GetImage("回收站");
+            btn_回收站.Image = CommonBiz.GetImageResource("回收站");
             btn_回收站.Tooltip = "回收站";
             dtp_日期.Enabled = _IsHave_日期修改权;
 
@@ -110,14 +110,16 @@ namespace Stock
 
             // The grid settings key gains suffixes when the secondary unit or cost is hidden. For
             // example, "调库单_无副单位_无进价" keeps a separate layout for each column set.
-            dgvToolButton_表格设置.KeyName = "调库单";
+            // The grid button keys its layout by the form's InParameters.FunctionName.
+            if (InParameters == null) InParameters = new ControlParameters();
+            InParameters.FunctionName = "调库单";
             if (Frame.global_Set.Is_启用副单位 == "否")
             {
-                dgvToolButton_表格设置.KeyName = dgvToolButton_表格设置.KeyName + "_无副单位";
+                InParameters.FunctionName = InParameters.FunctionName + "_无副单位";
             }
             if (!_IsHave_进价利润查看权)
             {
-                dgvToolButton_表格设置.KeyName = dgvToolButton_表格设置.KeyName + "_无进价";
+                InParameters.FunctionName = InParameters.FunctionName + "_无进价";
             }
         }
 
@@ -133,7 +135,7 @@ namespace Stock
                 dgv_Main.Focus();
                 // In edit mode the cursor starts on the last row's 乱码 cell, which is assumed to be
                 // the blank entry row. This needs at least one row in the grid.
-                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.Rows.Count - 1].Cells["乱码"];
+                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.Rows.Count - 1].Cells["条码"];
             }
         }
         #region  窗口相关函数
@@ -149,7 +151,7 @@ namespace Stock
                 case en_WindowState.状态_查看:
                     // Edit and view both load the stored order. The two warehouses are also
                     // loaded, so later lines can be booked against them.
-                    this._oPiaoTo = (Parameters.o_Piao_To)biz_Op_Do.o_Piao_ToGet(piaoID);
+                    this._oPiaoTo = Parameters.biz_Piao_To.Query_oByID(piaoID);
                     if (_oPiaoTo == null)
                     {
                         MessageBox.Show("该单据不存在！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -157,12 +159,12 @@ namespace Stock
                     }
                     txt_票号.Text = _oPiaoTo.票号;
                     dtp_日期.Value = _oPiaoTo.日期;
-                    this._oLibFrom = (Parameters.o_Lib)biz_Lib.o_LibGet(_oPiaoTo.从仓库ID.ToString());//为了后面添加账
-                    this._oLibTo = (Parameters.o_Lib)biz_Lib.o_LibGet(_oPiaoTo.到仓库ID.ToString());//为了后面添加账  
+                    this._oLibFrom = Parameters.biz_Lib.Query_oByID(_oPiaoTo.从仓库ID.ToString());//为了后面添加账
+                    this._oLibTo = Parameters.biz_Lib.Query_oByID(_oPiaoTo.到仓库ID.ToString());//为了后面添加账  
                     if (_oLibFrom != null && _oLibTo != null)
                     {
-                        lb_从仓库.Text = StockPublic.GetLibNameByLibObject(_oLibFrom);
-                        lb_到仓库.Text = StockPublic.GetLibNameByLibObject(_oLibTo);
+                        lb_从仓库.Text = _oLibFrom.仓库名称;
+                        lb_到仓库.Text = _oLibTo.仓库名称;
                     }
                     cb_备注.Text = _oPiaoTo.备注;
                     txt_备注.Text = _oPiaoTo.备注;
@@ -183,8 +185,8 @@ namespace Stock
                 // The order number is "TD" plus the current time to the second. For example,
                 // 2024-03-05 14:07:09 gives TD20240305140709.
                 txt_票号.Text = string.Format("TD{0:yyyyMMddHHmmss}", DateTime.Now);
-                lb_从仓库.Text = StockPublic.GetLibNameByLibObject(_oLibFrom);
-                lb_到仓库.Text = StockPublic.GetLibNameByLibObject(_oLibTo);
+                lb_从仓库.Text = _oLibFrom.仓库名称;
+                lb_到仓库.Text = _oLibTo.仓库名称;
             }
         }
 
@@ -227,7 +229,7 @@ namespace Stock
             int _oneTiaoKuID = _oPiaoTo.调库票ID;//调库单ID
             // An empty message means the service deleted the order. Any other text is shown to the
             // user, and the form stays open with the order kept.
-            string _delMsg = (string)biz_Op_Do.o_Piao_ToDel(_oneTiaoKuID.ToString());
+            string _delMsg = Parameters.KuCun.调库管理.DelToLib_PiaoSoldalix(_oneTiaoKuID.ToString());
             if (_delMsg != "")
             {
                 MessageBox.Show(_delMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -260,7 +262,7 @@ namespace Stock
 
             // The order is read back from storage after saving, so printing uses the stored state
             // and the ID given by the save.
-            Parameters.o_Piao_To _pritOneTiaoKu = (Parameters.o_Piao_To)biz_Op_Do.o_Piao_ToGetWhere("ID=" + _oPiaoTo.调库票ID.ToString());//用于打印的
+            Parameters.o_Piao_To _pritOneTiaoKu = Parameters.biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());//用于打印的
             if (_pritOneTiaoKu == null)
             {
                 MessageBox.Show("请先加载该单据，才能打印!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -271,7 +273,9 @@ namespace Stock
 
             if (_PiaoToID != "" && _PiaoToID != null)
             {
-                Event_销售.Print(Convert.ToInt32(_PiaoToID), Common.printType.打印);
+                Common.Frm_PrintBase frm = new Common.Frm_PrintBase("调库单", "", Common.printType.打印);
+                frm._SetReportDataTable(new Parameters.db_Soldalix_To().SelectSoldalixInfoByPiaoID(_PiaoToID).Tables[0]);
+                frm.ShowDialog();
             }
             else
             {

@@ -12,9 +12,9 @@ namespace Stock
 		{
 			#region
             string iniStr = "";
-            if (dgv_Main.CurrentRow != null && dgv_Main.CurrentRow.Cells["msg_code"].Value != null)
+            if (dgv_Main.CurrentRow != null && dgv_Main.CurrentRow.Cells["条码"].Value != null)
             {
-                iniStr = dgv_Main.CurrentRow.Cells["msg_code"].Value.ToString();
+                iniStr = dgv_Main.CurrentRow.Cells["条码"].Value.ToString();
             }
 			
 			SelectGoods(iniStr);
@@ -30,23 +30,24 @@ namespace Stock
             frmX._IniCode = strCode;  //默认条码数字                                 
             frmX.set_批量添加(ref dgv_Main, "调库单");
             frmX.set_窗口功能类型(Common.enum_选择商品类型.调库);
-            frmX._ck = this._oLibFrom.ck;
+            frmX.set_仓库ID(this._oLibFrom.仓库ID);
 
             if (frmX.ShowDialog() != DialogResult.OK)
             {
                 // On cancel, focus goes back to the code cell so the user can type again.
-                if (dgv_Main.CurrentRow.Cells["msg_code"].Visible)
-                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["msg_code"];
+                if (dgv_Main.CurrentRow.Cells["条码"].Visible)
+                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["条码"];
             }
             else
             {
                 Parameters.o_Goods o_goods = frmX._oGoods;
                 Parameters.o_NowLib o_nowlib = frmX._oNowLib; //第2个界面的门店，与当前界面门店 不一样
 
-                // Goods tied to several warehouses cannot be transferred, so no row is added.
-                if (o_goods.can_仓库限制 == 1)
+                // Goods the picker found no stock row for in the source warehouse cannot be
+                // transferred, so no row is added.
+                if (o_nowlib == null)
                 {
-                    Frame.VMsg.Warning("该商品有多个仓库限制，不能调库！");
+                    MessageBox.Show("该商品有多个仓库限制，不能调库！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 
@@ -65,7 +66,7 @@ namespace Stock
         {
            #region
             // A bill loaded for viewing is already approved, so approval is ignored here.
-            if (_WindowState == "浏览")
+            if (_WindowState == en_WindowState.状态_查看)
             {
                 return;
             }
@@ -105,12 +106,10 @@ namespace Stock
             // direct passes go straight to the confirmation.
             if (s调库方式 == "计划调库")
             {
-                if (!is_可记账日期(dtp_日期.Value)) return;
-
                 ss = check_SoldalixInfo();
                 if (ss != "正常")
                 {
-                    Frame.VMsg.Warning("账套信息有误，不能审核！");
+                    MessageBox.Show("账套信息有误，不能审核！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     dgv_Main.Focus(); return;
                 }
 
@@ -119,14 +118,14 @@ namespace Stock
                 string err = XH.GnFun.CheckDgv(dgv_Main);
                 if (err != "")
                 {
-                    Frame.VMsg.Warning(err + "，请检查！");
+                    MessageBox.Show(err + "，请检查！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     dgv_Main.Focus(); return;
                 }
 
                 err = Check_数量是否超出库存();
                 if (err != "")
                 {
-                    Frame.VMsg.Warning(err + "库存不足，不能调库！");
+                    MessageBox.Show(err + "库存不足，不能调库！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     dgv_Main.Focus(); return;
                 }
 
@@ -135,27 +134,23 @@ namespace Stock
                 string strSave = SaveNowPiao();
                 if (strSave != "")
                 {
-                    Frame.VMsg.Warning(strSave); return;
+                    MessageBox.Show(strSave, "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning); return;
                 }
 
-                err = DataQuery.PiaoTo.set_调库(_oPiaoTo.调库票ID, s调库方式, _oPiaoTo.从仓库ID, _oPiaoTo.到仓库ID);
-                if (err != "")
-                {
-                    MessageBox.Show(err, "调库单");
-                    dgv_Main.Focus(); return;
-                }
             }
 
             // The "0.##" format drops trailing zeros. For example, 12.50 shows as "12.5" and 3
             // shows as "3".
-            decimal sl = XH.GnFun.SumColumn(dgv_Main, "数量", "");
+            decimal sl = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "数量", "");
             string strMsg = "确定要" + s调库方式 + "吗？数量合计：" + sl.ToString("0.##");
             if (MessageBox.Show(strMsg, "确认", MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
 
             // This reads _oPiaoTo.id, so every path needs _oPiaoTo set by this point, including
             // the direct pass.
             int i_id = _oPiaoTo.调库票ID;
-            check = Parameters.KuCun.调库管理.AuditingPiaoTo(i_id.ToString(), s调库方式);
+            // AuditingPiaoTo knows 调仓 (out of the source) and 调销后待退 (into the target).
+            string s方式 = s调库方式 == "计划调库" ? "调仓" : s调库方式 == "真实调库" ? "调销后待退" : "调仓调销后待退";
+            check = Parameters.KuCun.调库管理.AuditingPiaoTo(i_id.ToString(), s方式);
             if (check != "")
             {
                 System.Windows.Forms.MessageBox.Show(check, "错误",
@@ -165,19 +160,18 @@ namespace Stock
 
             // Under real-time costing the grid is reloaded from the saved bill so it shows the
             // stored rows.
-            if (s调库方式 == "计划调库" && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.实时核算.ToString())
+            if (s调库方式 == "计划调库" && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
             {
                 dgv_Main.Rows.Clear();
                 Read_Soldalix_To_Dgv(_oPiaoTo.调库票ID);
                 set_刷新合计();
             }
 
-            _WindowState = "浏览";
+            _WindowState = en_WindowState.状态_查看;
             Frame.global_Set.set_刷新("调库单");
             // The bill is re-read after approval so the read-only view shows its new state.
-            _oPiaoTo = biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());
+            _oPiaoTo = Parameters.biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());
             setPiaoReadOnly();
-            RightManage.Right.set_窗体权限(this);
             #endregion
         }
 
@@ -199,7 +193,7 @@ namespace Stock
                 if (err != "")
                     err += "\r\n";
 
-                err += check_行库存(dgvrow.Cells["货号"].Value.ToString(), dgvrow.Cells["品名"].Value.ToString(),
+                err += check_行库存(dgvrow.Cells["商品ID"].Value.ToString(), dgvrow.Cells["品名"].Value.ToString(),
                    dgvrow.Cells["规格"].Value.ToString(), dgvrow.Cells["单位"].Value.ToString(),
                    XH.GnFun.FormatNum(dgvrow.Cells["进价"].Value.ToString()), XH.GnFun.FormatNum(dgvrow.Cells["数量"].Value.ToString()));
             }

@@ -38,10 +38,10 @@ namespace Stock
                 this.txt_品种.Text = (dgv_Main.RowCount - 1).ToString();
 
                 //数量
-                this.txt_数量.Text = dgv_Main.get_decimal值(列.商品数量, "").ToString("0.00");
+                this.txt_数量.Text = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "数量").ToString("0.00");
 
                 //调库金额
-                this.txt_调库金额.Text = dgv_Main.get_decimal值(列.调库金额, "").ToString();
+                this.txt_调库金额.Text = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "金额").ToString();
             }
         }
 
@@ -60,10 +60,10 @@ namespace Stock
 
                 // A row counts as complete only when the goods ID, quantity, transfer cost and
                 // related document ID cells all hold text.
-                if (getCellText(r.Cells[Cols.ID]) == ""
-                    || getCellText(r.Cells[列.商品数量]) == ""
-                    || getCellText(r.Cells[列.调库成本]) == ""
-                    || getCellText(r.Cells[列.关联单据ID]) == "")
+                if (getCellText(r.Cells["商品ID"]) == ""
+                    || getCellText(r.Cells["数量"]) == ""
+                    || getCellText(r.Cells["进价"]) == ""
+                    || getCellText(r.Cells["仓库ID"]) == "")
                 {
                     i_帐目缺失行数 = i_帐目缺失行数 + 1;
                 }
@@ -123,16 +123,15 @@ namespace Stock
             string res;
 
             {
-                _oPiaoTo.公司ID = this.get_公司ID();
-                _oPiaoTo.创建者ID = Frame.global_Set.sNowOperatorName;
+                _oPiaoTo.操作员 = Frame.global_Set.sNowOperatorName;
 
 
                 _oPiaoTo.品种数 = get_帐品种数();
 
                 //对调库金额合计值赋值.
-                _oPiaoTo.调库金额 = this.dgv_Main.get_decimal值(列.调库金额, "");
+                _oPiaoTo.调库金额 = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "金额");
 
-                _oPiaoTo.单据号 = txt_票号.Text;
+                _oPiaoTo.票号 = txt_票号.Text;
 
                 _oPiaoTo.到仓库ID = _oLibTo.仓库ID;//调入库
                 _oPiaoTo.从仓库ID = _oLibFrom.仓库ID;//调出库
@@ -158,9 +157,9 @@ namespace Stock
 
             // After a successful save, this window state is switched to the editing state before
             // the form state is reloaded with the saved ID.
-            if (_WindowState == "打开废帐单")
+            if (_WindowState == en_WindowState.状态_添加)
             {
-                _WindowState = "编辑值班单";
+                _WindowState = en_WindowState.状态_修改;
             }
 
             this.InitPiaoState(_WindowState, _PiaoToID);
@@ -173,7 +172,7 @@ namespace Stock
         /// </summary>
         private void setPiaoReadOnly()
         {
-            this.dgv_Main.Columns["colselect"].Visible = false;
+            this.dgv_Main.Columns["btn_删除行"].Visible = false;
             this.btn_小资料.Visible = false;
             this.btn_选择商品.Visible = false;
 
@@ -222,7 +221,7 @@ namespace Stock
                 return;
             }
             else if (
-                this._WindowState == "读取单据")
+                this._WindowState == en_WindowState.状态_查看)
             {
                 return;
             }
@@ -254,7 +253,7 @@ namespace Stock
             {
                 e.Cancel = true;
             }
-            else if (Convert.ToInt32(dgv_Main.CurrentRow.Cells[Cols.ID].Value) < 1)
+            else if (Convert.ToInt32(dgv_Main.CurrentRow.Cells["商品ID"].Value) < 1)
             {
                 e.Cancel = true;
             }
@@ -267,17 +266,17 @@ namespace Stock
                 return;
             }
 
-            int i_商品ID = Convert.ToInt32(dgv_Main.CurrentRow.Cells[Cols.ID].Value);
-            decimal data_商品数量 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells[列.商品数量].Value);
-            decimal _deci_成本 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells[列.调库成本].Value);
-            string str_序列号s = Convert.ToString(dgv_Main.CurrentRow.Cells["colserialno"].Value);
+            int i_商品ID = Convert.ToInt32(dgv_Main.CurrentRow.Cells["商品ID"].Value);
+            decimal data_商品数量 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["数量"].Value);
+            decimal _deci_成本 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["进价"].Value);
+            string str_序列号s = Convert.ToString(dgv_Main.CurrentRow.Cells["序列号"].Value);
 
             if (i_商品ID < 1)
             {
                 return;//无商品ID，不进行操作
             }
 
-            Parameters.o_Goods ogoods = (Parameters.o_Goods)Service_任意查询单条数据.GetData_model查询单号(typeof(Parameters.o_Goods), i_商品ID.ToString());
+            Parameters.o_Goods ogoods = Parameters.biz_Goods.Query_oByID(i_商品ID.ToString());
 
             if (ogoods == null)
             {
@@ -285,7 +284,7 @@ namespace Stock
                 return;
             }
 
-            if (ogoods.对应序列号 == 0)
+            if (ogoods.启用序列号 == 0)
             {
                 MessageBox.Show("该商品没有启用序列号。");
                 return;
@@ -305,7 +304,7 @@ namespace Stock
             {
                 // The picked serial numbers are written back only when the dialog is confirmed;
                 // cancelling keeps the previous list.
-                dgv_Main.CurrentRow.Cells["colserialno"].Value = FrmD_SelectSerial._str_序列号s;
+                dgv_Main.CurrentRow.Cells["序列号"].Value = FrmD_SelectSerial._str_序列号s;
             }
 
         }
@@ -348,7 +347,7 @@ namespace Stock
         private void Show_图片()
         {
             if (dgv_Main.CurrentRow == null
-                || Convert.ToInt32(dgv_Main.CurrentRow.Cells[Cols.ID].Value) == 0)
+                || Convert.ToInt32(dgv_Main.CurrentRow.Cells["商品ID"].Value) == 0)
             {
                 return;
             }
@@ -361,10 +360,10 @@ namespace Stock
 
                 _FrmD_商品图片._groupName = this.GetType().FullName;
 
-                this.AddAndShowStdForm(_FrmD_商品图片);
+                this.AddOwnedForm(_FrmD_商品图片);
             }
 
-            _FrmD_商品图片.ID = (dgv_Main.CurrentRow == null) ? "0" : dgv_Main.CurrentRow.Cells[Cols.ID].Value.ToString();
+            _FrmD_商品图片.Show_图片((dgv_Main.CurrentRow == null) ? "0" : dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
 
             _FrmD_商品图片.Visible = true;
 

@@ -19,18 +19,18 @@ namespace Stock
             // getCellText gives "" for an empty cell, and Convert.ToInt32("") throws. Id, BillId
             // and GoodsId must therefore hold numbers. The decimal cells below turn a null Value
             // into 0.
-            oZaR.Id = Convert.ToInt32(getCellText(row.Cells["Id"]));
-            oZaR.BillId = Convert.ToInt32(getCellText(row.Cells["BillId"]));
-            oZaR.GoodsId = Convert.ToInt32(getCellText(row.Cells["GoodsId"]));
-            oZaR.UnitPrice = Convert.ToDecimal(row.Cells["UnitPrice"].Value);
-            oZaR.ToNum = Convert.ToDecimal(row.Cells["ToNum"].Value);
-            oZaR.TotalPrice = Convert.ToDecimal(row.Cells["TotalPrice"].Value);
-            oZaR.Company = getCellText(row.Cells["Company"]);
-            oZaR.ToMoney = Convert.ToDecimal(row.Cells["ToMoney"].Value);
-            oZaR.ToLibId = Convert.ToInt32(row.Cells["ToLibId"].Value);
-            oZaR.GoodsCode = getCellText(row.Cells["GoodsCode"]);
-            oZaR.EditTime = DateTime.Now;
-            oZaR.SHB_ = Convert.ToInt32(row.Cells["SHB_"].Value);
+            oZaR.调库帐ID = Convert.ToInt32(getCellText(row.Cells["调库帐ID"]));
+            oZaR.调库票ID = Convert.ToInt32(getCellText(row.Cells["调库票ID"]));
+            oZaR.商品ID = Convert.ToInt32(getCellText(row.Cells["商品ID"]));
+            oZaR.进价 = Convert.ToDecimal(row.Cells["进价"].Value);
+            oZaR.数量 = Convert.ToDecimal(row.Cells["数量"].Value);
+            oZaR.金额 = Convert.ToDecimal(row.Cells["金额"].Value);
+            oZaR.批号 = getCellText(row.Cells["批号"]);
+            oZaR.副数量 = Convert.ToDecimal(row.Cells["副数量"].Value);
+            oZaR.帐供应商ID = Convert.ToInt32(row.Cells["帐供应商ID"].Value);
+            oZaR.序列号 = getCellText(row.Cells["序列号"]);
+            oZaR.时间 = DateTime.Now;
+            oZaR.序号 = Convert.ToInt32(row.Cells["序号"].Value);
             bool result = false;
             if (editType == "增加")
             {
@@ -38,15 +38,15 @@ namespace Stock
                 result = biz_Soldalix_To.Add(oZaR, ref Id);
                 // The id is written to the row before the result is checked. A failed Add still
                 // leaves whatever value Add returned in Id, starting from 0.
-                row.Cells["Id"].Value = Id;
+                row.Cells["调库帐ID"].Value = Id;
                 if (!result) return false;
             }
             if (editType == "修改")
             {
-                result = Parameters.biz_Soldalix_To.Update(oZaR);
+                result = Parameters.biz_Soldalix_To.Modify(oZaR);
             }
             // This is reached for any edit type, including one matching neither branch.
-            row.Cells["State"].Value = "已保存";
+            row.Cells["要保存吗"].Value = "已保存";
             return true;
         }
 
@@ -72,28 +72,28 @@ namespace Stock
                 // Rows.Add appends above the blank new row, so the added row sits at RowCount - 2.
                 // Moving the current cell there makes CurrentRow the added row, and the lines
                 // below fill it.
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["GoodsName"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["品名"];
             }
             //获得商品属性
-            dgv_Main.CurrentRow.Cells["GoodsId"].Value = oGoods.GoodsId;
-            dgv_Main.CurrentRow.Cells["GoodsName"].Value = oGoods.GoodsName;
-            dgv_Main.CurrentRow.Cells["GoodsModel"].Value = oGoods.GoodsModel;
-            dgv_Main.CurrentRow.Cells["Unit"].Value = oGoods.单位;
-            dgv_Main.CurrentRow.Cells["LibCode"].Value = oGoods.LibCode;
-            dgv_Main.CurrentRow.Cells["GoodsType"].Value = oGoods.GoodsType;
-            dgv_Main.CurrentRow.Cells["Brand"].Value = oGoods.Brand;
-            dgv_Main.CurrentRow.Cells["Spec"].Value = oGoods.规格;
-            dgv_Main.CurrentRow.Cells["Color"].Value = oGoods.Color;
-            dgv_Main.CurrentRow.Cells["Remark"].Value = oGoods.Remark;
+            dgv_Main.CurrentRow.Cells["商品ID"].Value = oGoods.商品ID;
+            dgv_Main.CurrentRow.Cells["品名"].Value = oGoods.品名;
+            dgv_Main.CurrentRow.Cells["规格"].Value = oGoods.规格;
+            dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.单位;
+            dgv_Main.CurrentRow.Cells["商家编码"].Value = oGoods.商家编码;
+            dgv_Main.CurrentRow.Cells["拼音码"].Value = oGoods.拼音码;
+            dgv_Main.CurrentRow.Cells["品牌"].Value = oGoods.品牌;
+            dgv_Main.CurrentRow.Cells["规格"].Value = oGoods.规格;
+            dgv_Main.CurrentRow.Cells["条码"].Value = oGoods.条码;
+            dgv_Main.CurrentRow.Cells["商品备注"].Value = oGoods.商品备注;
             // The unit price is stored as text with two decimals, so 5 becomes "5.00". saveRow
             // parses it back with Convert.ToDecimal.
-            dgv_Main.CurrentRow.Cells["TotalPrice"].Value = oNowLib.UnitPrice.ToString("#0.00");
-            dgv_Main.CurrentRow.Cells["Company"].Value = oNowLib.CompanyName;
-            dgv_Main.CurrentRow.Cells["GoodsCode"].Value = oNowLib.GoodsCode;
-            dgv_Main.CurrentRow.Cells["LibNum"].Value = oNowLib.GoodsNum;
+            dgv_Main.CurrentRow.Cells["进价"].Value = oNowLib.进价.ToString("#0.00");
+            dgv_Main.CurrentRow.Cells["帐供应商ID"].Value = oNowLib.供应商ID;
+            dgv_Main.CurrentRow.Cells["批号"].Value = oNowLib.批号;
+            dgv_Main.CurrentRow.Cells["仓库ID"].Value = oNowLib.仓库ID;
             // Convert.ToInt32 on a decimal rounds half to even: 12.7 gives 13 and 12.5 gives 12.
-            dgv_Main.CurrentRow.Cells["GoodsNum"].Value = Convert.ToInt32(Convert.ToDecimal(oNowLib.GoodsNum.ToString()));
-            dgv_Main.CurrentRow.Cells["SHB_"].Value = oNowLib.SHB_;
+            dgv_Main.CurrentRow.Cells["数量"].Value = Convert.ToInt32(Convert.ToDecimal(oNowLib.数量.ToString()));
+            dgv_Main.CurrentRow.Cells["副数量"].Value = oNowLib.副数量;
         }
     }
 }

@@ -32,7 +32,7 @@ namespace Enterprise.Tests
         }
 
         // Answers every message box the dialog under test shows.
-        static Timer AnswerMessageBoxes()
+        internal static Timer AnswerMessageBoxes()
         {
             Timer t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
@@ -225,6 +225,35 @@ namespace Enterprise.Tests
                 金额 = 8, 时间 = DateTime.Now }));
             string mode = Parameters.KuCun.调库方式枚举.调仓.ToString() + Parameters.KuCun.调库方式枚举.调销后待退.ToString();
             Assert.Equal("", Parameters.KuCun.调库管理.AuditingPiaoTo(b.ToString(), mode));
+            Assert.Equal(6m, Stock(g, 1));
+            Assert.Equal(4m, Stock(g, lib2));
+        }
+        [Fact]
+        public void ToLibEdit_SavedThenAudited_MovesTheQuantityBetweenWarehouses()
+        {
+            int g = GoodsWithStock(10);
+            int lib2 = 0;
+            Assert.True(Parameters.biz_Lib.Add(new Parameters.o_Lib { 仓库名称 = "二号仓" }, ref lib2));
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            try
+            {
+                using (var frm = new global::Stock.Frm_ToLib_Edit { _WindowState = global::Stock.en_WindowState.状态_添加,
+                    _oLibFrom = Parameters.biz_Lib.Query_oByID("1"), _oLibTo = Parameters.biz_Lib.Query_oByID(lib2.ToString()) })
+                using (StockTests.AnswerMessageBoxes())
+                {
+                    frm.Show();
+                    var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                    frm.Add_一行商品(Parameters.biz_Goods.Query_oByID(g.ToString()),
+                        Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }));
+                    dgv.Rows[0].Cells["数量"].Value = 4;
+                    Assert.Equal("", frm.GetType().GetMethod("SaveNowPiao", flags).Invoke(frm, null));
+                    frm.GetType().GetMethod("btn_审核_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
             Assert.Equal(6m, Stock(g, 1));
             Assert.Equal(4m, Stock(g, lib2));
         }
