@@ -54,6 +54,16 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Picture_SavedThroughBiz_ComesBackAsTheSameImage()
+        {
+            var pic = new o_Picture { 分组 = "商品", 名称 = "1", 图片格式 = "PNG", 数据 = new System.Drawing.Bitmap(3, 2) };
+            Assert.True(biz_Picture.Add(pic));
+            var read = biz_Picture.Query_osByGroupAndName("商品", "1").objs[0];
+            Assert.Equal(3, read.数据.Width);
+            Assert.True(read.长度 > 0);
+        }
+
+        [Fact]
         public void Customer_AddReadChangeDelete()
         {
             var c = new o_Customer { 顾客名称 = "张三", 联系电话 = "123", 期初预收额 = 5m };
@@ -343,6 +353,77 @@ namespace Enterprise.Tests
             pay.deci_收款额 = -15;
             Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay));
             Assert.Equal(10m, Stock(g));
+        }
+        [Fact]
+        public void GoodsPickerList_ShowsSavedGoodsWithStock()
+        {
+            int g = AddGoods("尺子");
+            Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 4, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false);
+            var t = new db_NowLib().Get_商品资料列表("", "", "", false, "", false).Tables[0];
+            var row = t.Select("商品ID=" + g)[0];
+            Assert.Equal("尺子", row["本级名称"]);
+            Assert.Equal(4m, Convert.ToDecimal(row["库存数量"]));
+        }
+        [Fact]
+        public void PurchaseInQuery_DateCondition_KeepsOnlyBillsInRange()
+        {
+            int a = 0, b = 0;
+            biz_Piao_In.Add(new o_Piao_In { 仓库ID = 1, 入库方式 = "采购入库", 票号 = "CG7", 日期 = new DateTime(2026, 1, 5), 时间 = DateTime.Now }, ref a);
+            biz_Piao_In.Add(new o_Piao_In { 仓库ID = 1, 入库方式 = "采购入库", 票号 = "CG8", 日期 = new DateTime(2026, 3, 5), 时间 = DateTime.Now }, ref b);
+            var t = new db_Piao_In().SelectPiaoInfoByCond(" and 日期 >= '2026-01-01' and 日期 < '2026-02-01'").Tables[0];
+            Assert.Single(t.Rows);
+            Assert.Equal("CG7", t.Rows[0]["票号"]);
+        }
+        [Fact]
+        public void LossQuery_ListsLossBillAndItsLines()
+        {
+            int g = AddGoods("胶水"), b = 0;
+            biz_Piao_In.Add(new o_Piao_In { 仓库ID = 1, 入库方式 = "报损单", 票状态 = "U4", 票号 = "BS1", 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b);
+            biz_Soldalix_In.Add(new o_Soldalix_In { 入库票ID = b, 序号 = 1, 商品ID = g, 数量 = -2, 进价 = 1, 金额 = -2, 时间 = DateTime.Now });
+            string cond = " and BizDate>='" + DateTime.Today.ToString("yyyy-MM-dd") + "' and LibraryID= 1";
+            var bills = new db_Piao_In().SelectSunYi_ByCond(cond).Tables[0];
+            Assert.Equal(b, Convert.ToInt32(bills.Rows[0]["ID"]));
+            Assert.Equal(-2m, Convert.ToDecimal(bills.Rows[0]["数量"]));
+            var lines = new db_Piao_In().SelectSunYiMingXi_ByCond(cond + " and 品名 LIKE '%胶%'").Tables[0];
+            Assert.Equal(-2m, Convert.ToDecimal(lines.Rows[0]["单位数量"]));
+        }
+        [Fact]
+        public void CustomerLedger_ListsAuditedSaleInDateRange()
+        {
+            int c = 0, b = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "往来顾客" }, ref c));
+            Assert.True(biz_Piao_Out.Add(new o_Piao_Out { 顾客ID = c, 仓库ID = 1, 销售方式 = "销售出库", 票状态 = "已审核", 票号 = "XS9",
+                日期 = DateTime.Today, 时间 = DateTime.Now, 销售金额 = 15 }, ref b));
+            string cond = " 日期>='" + DateTime.Today.ToString("yyyy-MM-dd") + "' AND 日期<='" + DateTime.Today.ToString("yyyy-MM-dd") +
+                " 23:59:59' AND 顾客ID=" + c + " AND 作废=0 ORDER BY 日期";
+            var t = new db_YingSF_rec().SelectLaiWangRecord_Out(cond).Tables[0];
+            Assert.Single(t.Rows);
+            Assert.Equal(b, Convert.ToInt32(t.Rows[0]["销售票ID_票"]));
+            Assert.Equal("往来顾客", t.Rows[0]["顾客名称"]);
+        }
+        [Fact]
+        public void CustomerSelectByEmptyCond_ListsAll_AndEmptyHandoverGivesNull()
+        {
+            int c = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "全部顾客" }, ref c));
+            var t = new db_Customer().SelectByCond("").Tables[0];
+            Assert.Equal(base_db.dbFunction.GetIntValue("select count(*) from customer"), t.Rows.Count);
+            Assert.Null(biz_ChangeGroup.Query_osByCond("where 1=0"));
+        }
+        [Fact]
+        public void SalesAndTransferQueryDetail_ListBillLines()
+        {
+            int g = AddGoods("夹子"), b = 0, t = 0;
+            Assert.True(biz_Piao_Out.Add(new o_Piao_Out { 仓库ID = 1, 销售方式 = "销售出库", 票号 = "XS5", 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            Assert.True(biz_Soldalix_Out.Add(new o_Soldalix_Out { 销售票ID = b, 序号 = 1, 商品ID = g, 仓库ID = 1, 数量 = 3, 卖价 = 5, 时间 = DateTime.Now }));
+            var sale = new db_Soldalix_Out().SelectSoldalixInfoByPiaoID(b.ToString()).Tables[0];
+            Assert.Equal(3m, Convert.ToDecimal(sale.Rows[0]["数量"]));
+            Assert.Equal("XS5", sale.Rows[0]["DanHao"]);
+            Assert.True(biz_Piao_To.Add(new o_Piao_To { 从仓库ID = 1, 到仓库ID = 1, 票号 = "TD5", 日期 = DateTime.Today, 时间 = DateTime.Now }, ref t));
+            Assert.True(biz_Soldalix_To.Add(new o_Soldalix_To { 调库票ID = t, 序号 = 1, 商品ID = g, 数量 = 4, 进价 = 3, 时间 = DateTime.Now }));
+            var move = new db_Soldalix_To().SelectSoldalixInfoByPiaoID(t.ToString()).Tables[0];
+            Assert.Equal(4m, Convert.ToDecimal(move.Rows[0]["数量"]));
         }
     }
 }
