@@ -102,12 +102,12 @@ namespace Stock
             string ss = "";
             string check = "";
 
-            // Only the planning pass validates, saves and registers the transfer. The real and
-            // direct passes go straight to the confirmation.
-            if (s调库方式 == "计划调库")
+            // The planning and direct passes validate and save the transfer. The real pass goes
+            // straight to the confirmation, on the bill its planning pass saved.
+            if (s调库方式 == "计划调库" || s调库方式 == "直接调库")
             {
                 ss = check_SoldalixInfo();
-                if (ss != "正常")
+                if (ss != "")
                 {
                     MessageBox.Show("账套信息有误，不能审核！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     dgv_Main.Focus(); return;

@@ -229,7 +229,7 @@ namespace Enterprise.Tests
             Assert.Equal(4m, Stock(g, lib2));
         }
         [Fact]
-        public void ToLibEdit_SavedThenAudited_MovesTheQuantityBetweenWarehouses()
+        public void ToLibEdit_Audit_SavesTheTransferAndMovesTheQuantity()
         {
             int g = GoodsWithStock(10);
             int lib2 = 0;
@@ -249,7 +249,6 @@ namespace Enterprise.Tests
                     frm.Add_一行商品(Parameters.biz_Goods.Query_oByID(g.ToString()),
                         Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }));
                     dgv.Rows[0].Cells["数量"].Value = 4;
-                    Assert.Equal("", frm.GetType().GetMethod("SaveNowPiao", flags).Invoke(frm, null));
                     frm.GetType().GetMethod("btn_审核_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
                 }
             }
