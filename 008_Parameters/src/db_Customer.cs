@@ -609,5 +609,29 @@ namespace Parameters
             return value == null ? null : value.Replace("'", "''");
         }
         #endregion
+
+        /// <summary>
+        /// 按条件获得顾客信息（桌面预警）
+        /// </summary>
+        public DataSet GetData(string cond)
+        {
+            return SelectByCond(cond);
+        }
+
+        /// <summary>
+        /// 运行统计SQL并返回数量
+        /// </summary>
+        public int GetSumNumberByTable(string sql)
+        {
+            return dbFunction.GetIntValue(sql);
+        }
+
+        /// <summary>
+        /// 运行统计SQL（加条件）并返回数量
+        /// </summary>
+        public int GetSumNumberByTable(string sql, string cond)
+        {
+            return dbFunction.GetIntValue(sql + cond);
+        }
     }
 }

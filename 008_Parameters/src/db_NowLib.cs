@@ -924,5 +924,12 @@ namespace Parameters
 
         }
         #endregion
+
+        #region 按条件返回库存记录（桌面预警）
+        public DataSet GetData(string cond)
+        {
+            return SelectByCond(cond);
+        }
+        #endregion
     }
 } 

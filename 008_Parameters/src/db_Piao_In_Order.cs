@@ -299,5 +299,10 @@ namespace Parameters
 
 		#endregion
 
+
+		public DataSet GetData(string cond)
+		{
+			return SelectByCond(cond);
+		}
 	}
 }

@@ -2037,5 +2037,23 @@ SELECT sum(Piao_Out.欠款额)
       string strSql = "SELECT * FROM piao_out " + cond;
       return dbFunction.GetDataSet(strSql);
     }
+
+    public DataSet GetData(string cond, decimal amount)
+    {
+      return Select_顾客欠款信息(cond, amount);
+    }
+
+    public DataSet GetData(string cond, int rows)
+    {
+      DataSet ds = SelectByCond(cond);
+      if (ds != null && ds.Tables.Count > 0)
+      {
+        while (ds.Tables[0].Rows.Count > rows)
+        {
+          ds.Tables[0].Rows.RemoveAt(ds.Tables[0].Rows.Count - 1);
+        }
+      }
+      return ds;
+    }
 	}
 }
