@@ -12,10 +12,18 @@ namespace Common
         /// </summary>
         public static string BuildMsgStr()
         {
-            if (Frame.DogFunction.SeeDog())
+            try
             {
-                Frame.DogFunction.CloseDog();
-                return "";
+                if (Frame.DogFunction.SeeDog())
+                {
+                    Frame.DogFunction.CloseDog();
+                    return "";
+                }
+            }
+            catch (Exception ex)
+            {
+                // 检测本身出错也算未检测到加密硬件
+                return "未检测到加密硬件：" + ex.Message;
             }
             return "未检测到加密硬件";
         }
