@@ -21,7 +21,7 @@ namespace ItemsSetting
 			string fileName = Frame.global_Set.save_log_Path+lst_显示日志列表.SelectedItem.ToString();
 
 			file_Name=(string)fileName;
-			if(!Frame.MyFile_Write.IsFile(file_Name))
+			if(!System.IO.File.Exists(file_Name))
 			{
 				return;
 			}
@@ -33,7 +33,6 @@ namespace ItemsSetting
 			if( var_readFile1.linesCount>100)
 			{
 				_frm_进度条=new Frm_进度条();
-				_frm_进度条.InitCtrl();
 				_frm_进度条.Show();
 			}
 
@@ -41,12 +40,12 @@ namespace ItemsSetting
 			var_row=(string)var_readFile1.ReadLine();
 			while(var_row!="" && var_row!=null)
 			{
-				Sql_Log.Add(symmetry_.Decrypt(var_row));
-				txt_显示日志.AppendText(symmetry_.Decrypt(var_row));
+				Sql_Log.Add(symmetry_.DecryptString(var_row));
+				txt_显示日志.AppendText(symmetry_.DecryptString(var_row));
 				i_number++;
 				if(_frm_进度条!=null)
 				{
-					_frm_进度条.uiProgressBar(var_readFile1.linesCount,i_number);
+					_frm_进度条.AddValue(var_readFile1.linesCount,i_number);
 				}
 				var_row=(string)var_readFile1.ReadLine();
 			}
@@ -71,7 +70,7 @@ namespace ItemsSetting
 			}
 			fileName = Frame.global_Set.save_log_Path + lst_显示程序日志列表.SelectedItem.ToString();
 			file_Name=(string)fileName;
-			if(!Frame.MyFile_Write.IsFile(file_Name))
+			if(!System.IO.File.Exists(file_Name))
 			{
 				txt_显示日志.Clear();
 				return;
@@ -84,7 +83,7 @@ namespace ItemsSetting
 			var_row=(string)var_readFile1.ReadLine();
 			while(var_row!="" && var_row!=null)
 			{
-				txt_显示日志.AppendText(symmetry_.Decrypt(var_row));
+				txt_显示日志.AppendText(symmetry_.DecryptString(var_row));
 				var_row=(string)var_readFile1.ReadLine();
 			}
 			var_readFile1.Close();
@@ -106,10 +105,10 @@ namespace ItemsSetting
 			}
 			string fileName;
 			fileName = Frame.global_Set.save_log_Path+ lst_显示日志列表.SelectedItem.ToString();
-			if(Frame.MyFile_Write.IsFile(fileName))
+			if(System.IO.File.Exists(fileName))
 			{
 				txt_显示日志.Text="";
-				Frame.MyFile_Write.Delete(fileName);
+				System.IO.File.Delete(fileName);
 				lst_显示日志列表.Items.RemoveAt(lst_显示日志列表.SelectedIndex);
 			}
 		}
@@ -128,7 +127,7 @@ namespace ItemsSetting
 			try
 			{
 				System.Data.DataSet ds;
-				ds=(System.Data.DataSet)Frame.Database.base_db.dbFunction(sql);
+				ds=Frame.Database.base_db.dbFunction.GetDataSet(sql);
 				if(ds!=null)
 				{
 					dgv_sql_result.DataSource=ds.Tables[0];
@@ -169,7 +168,7 @@ namespace ItemsSetting
 			
 			try
 			{
-				Database.base_db.dbExecute(sql);
+				Frame.Database.base_db.dbFunction.ExecuteSQL_throw(sql);
 				MessageBox.Show("OK");
 			}
 			catch(Exception ex)
@@ -196,7 +195,7 @@ namespace ItemsSetting
 			fileName = Frame.global_Set.save_log_Path + lst_显示日志列表.SelectedItem.ToString();
 
 			file_Name=(string)fileName;
-			if(!Frame.MyFile_Write.IsFile(file_Name))
+			if(!System.IO.File.Exists(file_Name))
 			{
 				return;
 			}
@@ -208,7 +207,6 @@ namespace ItemsSetting
 			if( var_readFile1.linesCount>100)
 			{
 				_frm_进度条=new Frm_进度条();
-				_frm_进度条.InitCtrl();
 				_frm_进度条.Show();
 			}
 
@@ -216,16 +214,16 @@ namespace ItemsSetting
 			var_row=(string)var_readFile1.ReadLine();
 			while(var_row!="" && var_row!=null)
 			{
-				var_tiem=(string)symmetry_.Decrypt(var_row);
+				var_tiem=(string)symmetry_.DecryptString(var_row);
 				if(var_tiem==Frame.Comm.Label.lb_成品库存变化.Text || var_tiem.StartsWith(Frame.Comm.Label.lb_系统时间.Text) )
 				{
-					txt_显示日志.AppendText(symmetry_.Decrypt(var_row));
-					Sql_Log.Add(symmetry_.Decrypt(var_row));
+					txt_显示日志.AppendText(symmetry_.DecryptString(var_row));
+					Sql_Log.Add(symmetry_.DecryptString(var_row));
 				}
 				i_number++;
 				if(_frm_进度条!=null)
 				{
-					_frm_进度条.uiProgressBar(var_readFile1.linesCount,i_number);
+					_frm_进度条.AddValue(var_readFile1.linesCount,i_number);
 				}
 				var_row=(string)var_readFile1.ReadLine();
 			}

@@ -173,7 +173,7 @@ namespace ItemsSetting
             }
             else
             {
-                MS.e(Frame.cyvodex_Res.ll_当前没有选中程序日志);
+                MessageBox.Show(Frame.cyvodex_Res.ll_当前没有选中程序日志);
             }
         }
 
@@ -203,7 +203,7 @@ namespace ItemsSetting
             }
             else
             {
-                MS.e(Frame.cyvodex_Res.ll_请指定过滤条件);
+                MessageBox.Show(Frame.cyvodex_Res.ll_请指定过滤条件);
             }
         }
 
@@ -216,7 +216,7 @@ namespace ItemsSetting
             {
                 if (txt_定位条件.Text == "")
                 {
-                    MS.e(Frame.cyvodex_Res.ll_请指定要定位的条件);
+                    MessageBox.Show(Frame.cyvodex_Res.ll_请指定要定位的条件);
                     return;
                 }
 
@@ -226,7 +226,7 @@ namespace ItemsSetting
                 }
                 catch (Exception ex)
                 {
-                    MS.e(ex.Message);
+                    MessageBox.Show(ex.Message);
                 }
 
                 return;
@@ -243,7 +243,7 @@ namespace ItemsSetting
             // it is reported as finished instead of calling Find.
             if (txt_显示日志.SelectionStart + txt_显示日志.SelectionLength > txt_显示日志.Text.Length)
             {
-                MS.e(Frame.cyvodex_Res.ll_分析完毕_定位完毕);
+                MessageBox.Show(Frame.cyvodex_Res.ll_分析完毕_定位完毕);
                 return;
             }
 
@@ -261,7 +261,7 @@ namespace ItemsSetting
 
             else
             {
-                MS.e(Frame.cyvodex_Res.ll_分析完毕_定位完毕);
+                MessageBox.Show(Frame.cyvodex_Res.ll_分析完毕_定位完毕);
             }
         }
         #endregion

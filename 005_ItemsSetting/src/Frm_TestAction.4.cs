@@ -28,7 +28,7 @@ namespace ItemsSetting
 				// are tested and line 1 is skipped.
 				while ( count < mc.Count)
 				{
-					frm_进度条.uiProcessBar(mc.Count, count);
+					frm_进度条.AddValue(mc.Count, count);
 					// Match i is the line break ending line i, so qq[count + 1] is the line after
 					// it; the first line has no break before it and is never tested.
 					string line = mc[count].Value + qq[count + 1];
@@ -72,7 +72,7 @@ namespace ItemsSetting
 				return;
 			str = this.txt_显示日志.Text;
 			str = str.Replace("<placeholder-3>", "<placeholder-4>");
-			Frame.System_Oper.SetClipboard(str);
+			Clipboard.SetText(str);
 			MessageBox.Show("<message-2>");
 		}
 		private void btn_读指定商品ID_Click(object sender, System.EventArgs e)
@@ -83,7 +83,7 @@ namespace ItemsSetting
 		}
 		private void Show_只列指定商品ID(string str_商品ID)
 		{
-			Frame.SymmetryCrypt sc = new Frame.SymmetryCrypt(Frame.SymmetryCrypt.SymmetryProvEnum.TripleDES);
+			Frame.SymmetryCrypt sc = new Frame.SymmetryCrypt(Frame.SymmetryCrypt.SymmetryProvEnum.DES);
 			if (this.lst_显示日志列表.SelectedIndex < 0)
 			{
 				this.txt_显示日志.Clear();
@@ -111,10 +111,10 @@ namespace ItemsSetting
 			// blank one are never read.
 			while (true)
 			{
-				strrrrr = mfr.ReadFileLine();
+				strrrrr = mfr.ReadLine();
 				if (strrrrr == "" || strrrrr == null)
 					break;
-				string str = sc.Decrypto(strrrrr);
+				string str = sc.DecryptString(strrrrr);
 				str = str.Trim();
 				if (str.Contains("<keyword-1>"))
 					bl_TF = true;
@@ -136,16 +136,16 @@ namespace ItemsSetting
 				// whitespace that was trimmed before matching.
 				if (bl_TF)
 				{
-					this.txt_显示日志.AppendText(sc.Decrypto(strrrrr));
-					Sql_Log.Add(sc.Decrypto(strrrrr));
+					this.txt_显示日志.AppendText(sc.DecryptString(strrrrr));
+					Sql_Log.Add(sc.DecryptString(strrrrr));
 				}
 				at += 1;
 				if (this._frm_进度条 != null)
-					this._frm_进度条.uiProcessBar(mfr.linesCount, at);
+					this._frm_进度条.AddValue(mfr.linesCount, at);
 				// Reset per line so one match does not carry over to later lines.
 				bl_TF = false;
 			}
-			mfr.File_Close();
+			mfr.Close();
 			if(this._frm_进度条 != null)
 			{
 				this._frm_进度条.Hide();

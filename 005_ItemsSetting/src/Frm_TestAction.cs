@@ -98,32 +98,32 @@ namespace ItemsSetting
 
         private void btn_现金增加_Click(object sender, EventArgs e)
         {
-            getAction("green_采购付款", "现金");
+            Common.CommonFunction.PlayAction("green_采购付款", "现金");
         }
 
         private void btn_现金减少_Click(object sender, EventArgs e)
         {
-            getAction("red_销售收货", "现金");
+            Common.CommonFunction.PlayAction("red_销售收货", "现金");
         }
 
         private void btn_应收增加_Click(object sender, EventArgs e)
         {
-            getAction("green_销售收货", "现金");
+            Common.CommonFunction.PlayAction("green_销售收货", "现金");
         }
 
         private void btn_应收减少_Click(object sender, EventArgs e)
         {
-            getAction("red_销售收款", "现金");
+            Common.CommonFunction.PlayAction("red_销售收款", "现金");
         }
 
         private void btn_应付增加_Click(object sender, EventArgs e)
         {
-            getAction("green_采购付款", "现金");
+            Common.CommonFunction.PlayAction("green_采购付款", "现金");
         }
 
         private void btn_应付减少_Click(object sender, EventArgs e)
         {
-            getAction("red_销售退货", "现金");
+            Common.CommonFunction.PlayAction("red_销售退货", "现金");
         }
 
 
@@ -136,7 +136,7 @@ namespace ItemsSetting
             btn_库存增加.PerformClick();
             btn_现金减少.PerformClick();
             btn_应付增加.PerformClick();
-            runActionMessage("商品ID");
+            MessageBox.Show("商品ID");
         }
 
         private void btn_采购退货_Click(object sender, EventArgs e)
@@ -144,7 +144,7 @@ namespace ItemsSetting
             btn_库存减少动画.PerformClick();
             btn_现金增加.PerformClick();
             btn_应付减少.PerformClick();
-            runActionMessage("商品ID");
+            MessageBox.Show("商品ID");
         }
 
         private void btn_销售审核_Click(object sender, EventArgs e)
@@ -152,7 +152,7 @@ namespace ItemsSetting
             btn_库存减少动画.PerformClick();
             btn_现金增加.PerformClick();
             btn_应收增加.PerformClick();
-            runActionMessage("商品ID");
+            MessageBox.Show("商品ID");
         }
 
         private void btn_销售退货_Click(object sender, EventArgs e)
@@ -160,41 +160,41 @@ namespace ItemsSetting
             btn_库存增加.PerformClick();
             btn_现金减少.PerformClick();
             btn_应收减少.PerformClick();
-            runActionMessage("商品ID");
+            MessageBox.Show("商品ID");
         }
 
         private void btn_应付付款_Click(object sender, EventArgs e)
         {
             btn_现金减少.PerformClick();
             btn_应付减少.PerformClick();
-            runActionMessage("商品ID");
+            MessageBox.Show("商品ID");
         }
 
         private void btn_应收付款_Click(object sender, EventArgs e)
         {
             btn_现金增加.PerformClick();
             btn_应收减少.PerformClick();
-            runActionMessage("商品ID");
+            MessageBox.Show("商品ID");
         }
 
         private void btn_调库审核_Click(object sender, EventArgs e)
         {
             btn_调库动画.PerformClick();
-            runActionMessage("商品ID");
+            MessageBox.Show("商品ID");
   
         }
 
         private void btn_报损审核_Click(object sender, EventArgs e)
         {
             btn_库存减少动画.PerformClick();
-            runActionMessage("商品ID");
+            MessageBox.Show("商品ID");
 
         }
 
         private void btn_报溢审核_Click(object sender, EventArgs e)
         {
             btn_库存增加.PerformClick();
-            runActionMessage("商品ID");
+            MessageBox.Show("商品ID");
 
         }
         /// <summary>
@@ -204,7 +204,16 @@ namespace ItemsSetting
         private void btn_顺序播放_Click(object sender, EventArgs e)
         {
             execute("green_库存增加", "", "6", "0");
-            runActionMessage("商品ID");
+            MessageBox.Show("商品ID");
+        }
+
+        /// <summary>
+        /// Plays one action animation (Common.CommonFunction.PlayAction); the first extra argument,
+        /// when given, is the text shown on it.
+        /// </summary>
+        private void execute(string actionKind, params string[] args)
+        {
+            Common.CommonFunction.PlayAction(actionKind, args.Length > 0 ? args[0] : "");
         }
 
         /// <summary>
@@ -236,7 +245,7 @@ namespace ItemsSetting
                          }
                          sql = "lgs_" + sql + "_log";
                          string combine = global_Set.save_log_Path + sql;
-                         if (!isPathExist(combine))
+                         if (!System.IO.Directory.Exists(combine))
                          {
                              continue;
                          }
@@ -271,7 +280,7 @@ namespace ItemsSetting
                     }
                     sql = "cs_" + sql + "_log";
                     string combine = global_Set.save_log_Path + sql;
-                    if (!isPathExist(combine))
+                    if (!System.IO.Directory.Exists(combine))
                     {
                         continue;
                     }
@@ -303,7 +312,7 @@ namespace ItemsSetting
             string combine = global_Set.save_log_Path + sql;
             // A folder that was listed but no longer exists is skipped silently, and the current
             // view is left as it is.
-            if (!isPathExist(combine))
+            if (!System.IO.Directory.Exists(combine))
             {
                 return;
             }
@@ -332,14 +341,14 @@ namespace ItemsSetting
                 // cursor and updates progress instead.
                 this.Cursor = Cursors.WaitCursor;
 
-                string[] sqlArray = getFilePath( combine, global_Set.lgsExtensionDirString);
+                string[] sqlArray = System.IO.Directory.GetFiles(combine, global_Set.lgsExtensionDirString);
                 this.Cursor = Cursors.Default;
                 string new_className = "";
                 for (int i = 0; i < sqlArray.Length; i++)
                 {
 
                     //显示日志
-                    new_className += SC.decrypt(sqlArray[i]);
+                    new_className += SC.DecryptString(sqlArray[i]);
 
                     // Decrypted text builds up in a buffer and is flushed at i = 0 and then every
                     // 100 files. With 250 files, flushes happen at 0, 100 and 200, and files 201
@@ -348,7 +357,7 @@ namespace ItemsSetting
                     {
                         if (isWriteNewLog)
                         {
-                            filePath.AddLine(new_className);
+                            filePath.WriteLine(new_className);
                         }
                         else
                         {
@@ -370,9 +379,9 @@ namespace ItemsSetting
                 // the buffer is empty, and it is the only place the file is closed.
                 if (isWriteNewLog)   //保存最后
                 {
-                    filePath.AddLine(new_className);
+                    filePath.WriteLine(new_className);
                     filePath.Close();
-                    runActionMessage("增量Log解密内容保存完成");
+                    MessageBox.Show("增量Log解密内容保存完成");
                 }
                 else
                 {
@@ -387,7 +396,7 @@ namespace ItemsSetting
             {
                 // On failure the text or file written so far stays as it is; only the message,
                 // cursor and layout are reset here.
-                runActionMessage(ex.Message);
+                MessageBox.Show(ex.Message);
 
                 this.Cursor = Cursors.Default;
 
