@@ -107,6 +107,33 @@ namespace Enterprise.Tests
             Assert.Equal("", MainSpace.FrmLogin.Check_登录("admin", "abc"));
         }
 
+        /// <summary>
+        /// Program.Main's steps behind the licence checks: local settings (written first when the
+        /// file is missing), the database connection, the server settings, the login's own check
+        /// for the schema's operator (empty password), and the main window.
+        /// </summary>
+        [Fact]
+        public void Start_BehindTheChecks_LogsInAndCreatesMainForm()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "设定信息"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "设定信息", "菜单定义.xsd"), Path.Combine(dir, "设定信息", "菜单定义.xsd"), true);
+            global_Set.xml_RightFile = Path.Combine(dir, "Right.xml");
+            File.WriteAllText(global_Set.xml_RightFile, "<ROOT>X</ROOT>");
+            new db_Right().ReadRight_重新读文件();
+            Assert.False(File.Exists(global_Set.xmlFileName));
+            Assert.True(global_Set.SaveAll_LocalSetting(), "save local");
+            Assert.Equal("", global_Set.LoadAll_LocalSetting());
+            Assert.True(base_db.dbFunction.IniConnect(new ConnectMsg()), "connect " + base_db.dbFunction.sErrMsg);
+            Assert.True(global_Set.LoadAll_ServerSetting(), "server");
+
+            Assert.NotEqual("", MainSpace.FrmLogin.Check_登录("admin", "x"));
+            Assert.Equal("", MainSpace.FrmLogin.Check_登录("admin", ""));
+            Assert.Equal("1", global_Set.sNowOperatorID);
+
+            using (var f = new MainSpace.MainForm())
+                Assert.NotNull(f);
+        }
+
         [Fact]
         public void GetCommand_OnRightsEntry_CreatesTheWindowItNames()
         {
@@ -142,6 +169,32 @@ namespace Enterprise.Tests
             global_Set.printCompanyName = "";
             Assert.True(global_Set.LoadAll_ServerSetting());
             Assert.Equal("某某商行", global_Set.printCompanyName);
+        }
+
+        [Fact]
+        public void MenuEntry_OpensItsWindowInsideMainForm()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "设定信息"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "设定信息", "菜单定义.xsd"), Path.Combine(dir, "设定信息", "菜单定义.xsd"), true);
+            global_Set.xml_RightFile = Path.Combine(dir, "Right.xml");
+            File.WriteAllText(global_Set.xml_RightFile, "<ROOT>X</ROOT>");
+            new db_Right().ReadRight_重新读文件();
+            string img = Path.Combine(dir, "busy.png");
+            using (var bmp = new System.Drawing.Bitmap(8, 8)) bmp.Save(img, System.Drawing.Imaging.ImageFormat.Png);
+            var o = new o_Right { 权限类别 = "菜单项", 菜单标题 = "忙状态票据", 菜单层次 = 2, DLL名称 = "MainSpace.dll", 程序访问名称 = "MainSpace.Frm_票忙状态列表", 附加信息 = "忙状态", 是否MDI窗口 = 1, 按钮图片 = img, 是否显示菜单 = 1 };
+            Assert.True(biz_Right.Add(o));
+            new db_Right().ReadRight_重新读文件();
+            biz_Right.os_NowOperatorRights = biz_Right.QueryAll();
+
+            global_Set.AppStartPath = AppDomain.CurrentDomain.BaseDirectory;
+            global_Set.sNowOperatorID = "1";
+            using (var f = new MainSpace.MainForm())
+            {
+                var mi = new System.Windows.Forms.ToolStripMenuItem("忙状态票据");
+                mi.Tag = o.权限ID;
+                typeof(MainSpace.MainForm).GetMethod("menuItem_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { mi, EventArgs.Empty });
+                Assert.Contains(f.MdiChildren, c => c is MainSpace.Frm_票忙状态列表 && c.Text == "忙状态票据");
+            }
         }
     }
 }
