@@ -196,5 +196,21 @@ namespace Enterprise.Tests
                 Assert.Contains(f.MdiChildren, c => c is MainSpace.Frm_票忙状态列表 && c.Text == "忙状态票据");
             }
         }
+
+        /// <summary>
+        /// The registration dialog's check never accepts a made-up registration code.
+        /// </summary>
+        [Fact]
+        public void UseReg_RefusesAMadeUpRegistrationCode()
+        {
+            string old = global_Set.reg_code;
+            global_Set.reg_code = "ABCD-1234-EFGH-5678";
+            try
+            {
+                using (var f = new MainSpace.Frm_UseReg())
+                    Assert.False(f.testRegCodeOk());
+            }
+            finally { global_Set.reg_code = old; }
+        }
     }
 }
