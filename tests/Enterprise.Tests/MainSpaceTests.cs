@@ -212,5 +212,28 @@ namespace Enterprise.Tests
             }
             finally { global_Set.reg_code = old; }
         }
+    
+        /// <summary>
+        /// Chain mode's warehouse picker saves the chosen warehouse into the local setting the
+        /// start reads back.
+        /// </summary>
+        [Fact]
+        public void ChainWarehouse_SavesTheChosenWarehouseForTheStart()
+        {
+            int id = 0;
+            Assert.True(biz_Lib.Add(new o_Lib { 仓库名称 = "一号店" }, ref id));
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var t = typeof(MainSpace.Frm_设置本机仓库_连锁);
+            using (var f = new MainSpace.Frm_设置本机仓库_连锁())
+            {
+                f.Show();
+                ((System.Windows.Forms.ComboBox)t.GetField("cb_仓库", flags).GetValue(f)).SelectedValue = id;
+                t.GetMethod("btn_确定_Click", flags).Invoke(f, new object[] { f, EventArgs.Empty });
+            }
+            global_Set.LimitLibID = 0;
+            Assert.Equal("", global_Set.LoadAll_LocalSetting());
+            Assert.Equal(id, global_Set.LimitLibID);
+            global_Set.LimitLibID = 0;
+        }
     }
 }
