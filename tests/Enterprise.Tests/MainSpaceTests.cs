@@ -235,5 +235,32 @@ namespace Enterprise.Tests
             Assert.Equal(id, global_Set.LimitLibID);
             global_Set.LimitLibID = 0;
         }
+    
+        /// <summary>
+        /// Shift+F12 on MainForm, while the online service button shows, opens the test console.
+        /// </summary>
+        [Fact]
+        public void ShiftF12_OpensTheTestConsole()
+        {
+            global_Set.AppStartPath = AppDomain.CurrentDomain.BaseDirectory;
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            bool opened = false;
+            using (var f = new MainSpace.MainForm())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                var buttons = (MainSpace.Frm_AllButtons)typeof(MainSpace.MainForm).GetField("FrmButtons", flags).GetValue(f);
+                buttons.Show();
+                buttons.btn_在线客服.Visible = true;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (System.Windows.Forms.Form o in System.Windows.Forms.Application.OpenForms)
+                        if (o is ItemsSetting.Frm_TestAction) { opened = true; o.Close(); break; }
+                };
+                timer.Start();
+                typeof(MainSpace.MainForm).GetMethod("MainForm_KeyDown", flags).Invoke(f, new object[] { f, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F12 | System.Windows.Forms.Keys.Shift) });
+                buttons.Close();
+            }
+            Assert.True(opened);
+        }
     }
 }
