@@ -212,7 +212,7 @@ namespace Enterprise.Tests
             }
             finally { global_Set.reg_code = old; }
         }
-    
+
         /// <summary>
         /// Chain mode's warehouse picker saves the chosen warehouse into the local setting the
         /// start reads back.
@@ -235,7 +235,7 @@ namespace Enterprise.Tests
             Assert.Equal(id, global_Set.LimitLibID);
             global_Set.LimitLibID = 0;
         }
-    
+
         /// <summary>
         /// Shift+F12 on MainForm, while the online service button shows, opens the test console.
         /// </summary>
@@ -261,6 +261,33 @@ namespace Enterprise.Tests
                 buttons.Close();
             }
             Assert.True(opened);
+        }
+
+        /// <summary>
+        /// The data self-check runs every phase over a clean database and reports no error.
+        /// </summary>
+        [Fact]
+        public void DataCheck_OnACleanDatabase_FindsNoError()
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var t = typeof(MainSpace.Frm_CheckData);
+            bool told = false;
+            using (var f = new MainSpace.Frm_CheckData())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                f.Show();
+                timer.Tick += (s, e) =>
+                {
+                    foreach (System.Windows.Forms.Form o in System.Windows.Forms.Application.OpenForms)
+                        if (o != f) { told = true; o.Close(); break; }
+                };
+                timer.Start();
+                t.GetMethod("btn_控制_Click", flags).Invoke(f, new object[] { f, EventArgs.Empty });
+                Assert.Equal("完 成", ((System.Windows.Forms.Control)t.GetField("btn_控制", flags).GetValue(f)).Text);
+                foreach (string lb in new[] { "lb_票据", "lb_供应商", "lb_顾客", "lb_库存", "lb_序列号" })
+                    Assert.Equal("", ((System.Windows.Forms.Control)t.GetField(lb, flags).GetValue(f)).Text);
+            }
+            Assert.True(told);
         }
     }
 }
