@@ -12,6 +12,8 @@ namespace Stock
         //////////////////////////////////////////////////////////////////单击库存树节点
         private void tree_Goods_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            // Refresh_Tree selects the root during Load, before a batch is current.
+            if (!IsInitOk) return;
             // Save the current list before reloading, so counts entered for the previous category
             // are not lost when the grid is refilled.
             Save_盘点商品列表(null);

@@ -40,7 +40,9 @@ namespace Stock
             {
                 return;
             }
-            new Frm_报表打印(_oCurrentPanDianPi.盘点批ID, _oCurrentPanDianPi.批名称, sType, getCond_报表打印()).ShowForm();
+            Common.Frm_PrintBase frm = new Common.Frm_PrintBase("商品盘点单", _oCurrentPanDianPi.批名称, Common.printType.excel);
+            frm._SetReportDataTable(new db_PanDianDetail().GetPiDetailByPanDianPiID(_oCurrentPanDianPi.盘点批ID, sType).Tables[0]);
+            frm.ShowDialog();
         }
         
          /// <summary>
@@ -51,7 +53,7 @@ namespace Stock
         private bool IsAllowToPrint(int PanDianPiID, string PanDianType)
         {
             db_PanDianDetail dbPanDian = new db_PanDianDetail();
-            DataSet dsTest = dbPanDian.SelectInfByPi(PanDianPiID, PanDianType);
+            DataSet dsTest = dbPanDian.GetPiDetailByPanDianPiID(PanDianPiID, PanDianType);
             if (dsTest == null) return false;
             // A null result and a first table with no rows both count as nothing to print.
             if (dsTest.Tables[0].Rows.Count < 1) return false;
@@ -59,17 +61,17 @@ namespace Stock
         }
         private void ModifyPanDianInf()
         {
-            DataSet ds = new db_PanDianDetail().getDataSetByPanDian(_oCurrentPanDian.盘点ID.ToString());
+            DataSet ds = new db_PanDianDetail().retrun_差异数量_差异金额(_oCurrentPanDian.盘点ID);
             if (ds == null) return;
 
             // The summary totals come from the first row of the first table, so the query must
             // return at least one row.
-            _oCurrentPanDian.库存总量 = DataType.decimal_from_obj(ds.Tables[0].Rows[0][btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(17386)]);
-            _oCurrentPanDian.盘点总量 = DataType.decimal_from_obj(ds.Tables[0].Rows[0][btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(17400)]);
+            _oCurrentPanDian.差异数量 = DataType.decimal_from_obj(ds.Tables[0].Rows[0][btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(17386)]);
+            _oCurrentPanDian.差异金额 = DataType.decimal_from_obj(ds.Tables[0].Rows[0][btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(17400)]);
 
             // A failed summary update only shows a message; the detail lines saved before it stay
             // saved.
-            if (!Parameters.KuCun.盘点.ModifyPanDian(_oCurrentPanDian))
+            if (!biz_PanDian.Modify(_oCurrentPanDian))
                 MessageBox.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(17414));
         }
        

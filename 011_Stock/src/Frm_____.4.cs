@@ -34,9 +34,9 @@ namespace Stock
 
             // Every filter below is appended with " and ...", so this base clause limiting rows to
             // the current batch must stay first.
-            string _sql = "select * from T_PanDianDetail where PanDianPiID=" + _oCurrentPanDianPi.盘点批ID.ToString();
+            string _sql = "select * from 盘点明细表 where 盘点批ID=" + _oCurrentPanDianPi.盘点批ID.ToString();
 
-            _sql += chk_只显示差异行.Checked ? " and (实盘数量<>账面数量)" : "";
+            _sql += chk_只显示差异行.Checked ? " and (盘点数量<>库存数量)" : "";
 
             if (tree_Goods.SelectedNode != null)
             {
@@ -47,7 +47,7 @@ namespace Stock
 
             if (_oGood != null)
             {
-                _sql += " and GoodsID in (select ParameterID from T_BaseParameter where typeID=" + _oGood.GoodsTypeID
+                _sql += " and GoodsID in (select ParameterID from T_BaseParameter where typeID=" + _oGood.分类ID
                         + ")";
             }
 
@@ -65,7 +65,7 @@ namespace Stock
 
             if (chk_只显示库存不为0的.Checked)
             {
-                _sql += " and 账面数量<>0";
+                _sql += " and 库存数量<>0";
             }
 
             if (!chk_显示停用商品.Checked)
@@ -73,7 +73,7 @@ namespace Stock
                 _sql += " and IsStop=0";
             }
 
-            _ds = dalGetSQL_Parameter.DB_Get(_sql, new db_PanDianDetail());
+            _ds = Frame.Database.base_db.dbFunction.GetDataSet(_sql);
 
             // Only the first table is read; when the call returns null the grid is left empty and
             // the totals below become zero.
@@ -132,7 +132,7 @@ namespace Stock
 
             // The positive and negative differences are reported separately, so a +5 and a -5 show
             // as 正=5.000 负=-5.000 rather than netting to zero.
-            txt_合计.Text = "合计数：" + dgv_Main.RowCount + "  上盘数：" + dgv_Main.get_CellValue("账面数量", "").ToString("0.000") + " 下盘数：" + dgv_Main.get_CellValue("实盘数量", "").ToString("0.000") + " 差异：正="
+            txt_合计.Text = "合计数：" + dgv_Main.RowCount + "  上盘数：" + 列合计("库存数量").ToString("0.000") + " 下盘数：" + 列合计("盘点数量").ToString("0.000") + " 差异：正="
                             + retrun_差异数量(true).ToString("0.000") + " 负=" + retrun_差异数量(false).ToString("0.000");
 
             lb_保存提示.Visible = false;
@@ -186,6 +186,24 @@ namespace Stock
             return _result;
         }
 
+        private decimal 列合计(string col)
+        {
+            decimal sum = 0;
+            foreach (DataGridViewRow r in dgv_Main.Rows) sum += DataType.decimal_from_obj(r.Cells[col].Value);
+            return sum;
+        }
+
+        /// <summary>Shows how many listed rows of the current warehouse are counted.</summary>
+        private void Refresh_进度条()
+        {
+            int done = 0;
+            foreach (DataGridViewRow r in dgv_Main.Rows)
+                if (r.Cells["盘点数量"].Value != null && r.Cells["盘点数量"].Value.ToString() != "") done++;
+            progressBar_盘点进度.Maximum = System.Math.Max(dgv_Main.Rows.Count, 1);
+            progressBar_盘点进度.Value = done;
+            lb_进度条百分比.Text = (dgv_Main.Rows.Count == 0 ? 0 : done * 100 / dgv_Main.Rows.Count) + "%";
+            if (_oCurrentLib != null) lb_当前仓库名称.Text = _oCurrentLib.仓库名称;
+        }
         #endregion
     }
 }

@@ -26,15 +26,15 @@ namespace Stock
         {
             InitializeComponent();
 
-            this.set_FormStyle(this);
+            FrmBaseFrame.ZoomInit(this);
 
-            _WindowState = Global._WindowState_新增;
+            _WindowState = "新增";
             _oPanDianID = "";
         }
 
         private void Frm_简易盘点_Load(object sender, EventArgs e)
         {
-            _IsHave_单据审核权 = Global.Is_Having_Tsi31(Parameters.biz_Right.os_NowOperatorRights, Global._Sys_ModuleID_单据审核权, Global._Sys_RightName_单据审核权);
+            _IsHave_单据审核权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "单据审核权");
 
             tree_Goods.Refresh_Tree(); //商品树初始化
 
@@ -54,7 +54,7 @@ namespace Stock
                 return;
             }
 
-            _oCurrentLib = (Parameters.o_Lib)biz_Lib.FindByID(Global._TabItem_Lib + tab_Libs.SelectedTab.Tag.ToString());
+            _oCurrentLib = biz_Lib.Query_oByID(tab_Libs.SelectedTab.Tag.ToString());
 
             // Returns null if adding the batch fails; set_简易盘点批状态 later reads its 盘点状态 without a
             // null check.
@@ -82,12 +82,12 @@ namespace Stock
 
             if (!(Frame.global_Set.is_售价方案 == "多售价"))
             {
-                this.dgv_Main.Columns.Remove(Global._FieldAlias_价格);
-                this.dgv_Main.Columns.Remove(Global._FieldAlias_价格2);
-                this.dgv_Main.Columns.Remove(Global._FieldAlias_价格3);
+                this.dgv_Main.Columns.Remove("参考售价1");
+                this.dgv_Main.Columns.Remove("参考售价2");
+                this.dgv_Main.Columns.Remove("参考售价3");
             }
 
-            this.dgv_Main.Columns[Global._FieldAlias_供应商].Visible = Frame.global_Set.Is_启用库存区分供应商;
+            this.dgv_Main.Columns["供应商"].Visible = Frame.global_Set.Is_启用库存区分供应商;
 
             this.Refresh_盘点商品列表();
 
@@ -98,9 +98,9 @@ namespace Stock
             if (_oCurrentPanDian != null)
             {
                 // Per-count flags override the global supplier column setting applied above.
-                if (_oCurrentPanDian.区分供应商 == 0) this.dgv_Main.Columns[Global._FieldAlias_供应商].Visible = false;
+                if (_oCurrentPanDian.区分供应商 == 0) this.dgv_Main.Columns["供应商"].Visible = false;
 
-                if (_oCurrentPanDian.区分批号 == 0) this.dgv_Main.Columns[Global._FieldAlias_盘点批次].Visible = false;
+                if (_oCurrentPanDian.区分批号 == 0) this.dgv_Main.Columns["批号"].Visible = false;
             }
         }
 
@@ -110,7 +110,7 @@ namespace Stock
 
             // Only the new and edit window states yield a count; any other state returns null and
             // Load stops before IsInitOk is set.
-            if (_WindowState == Global._WindowState_新增) //新增状态
+            if (_WindowState == "新增") //新增状态
             {
                 o_PanDian = new o_PanDian();
                 o_PanDian.开始日期 = DateTime.Now;
@@ -135,16 +135,16 @@ namespace Stock
 
                 // The busy check needs the new ID, so it runs after the count row is already
                 // added; a busy result returns null with that row kept.
-                if (!Global.系统繁忙检查(Parameters.My_System.BusyState_功能.简易盘点操作, o_PanDian.盘点ID))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.库存盘点, o_PanDian.盘点ID))
                 {
                     System.Windows.Forms.MessageBox.Show("系统繁忙，请稍后再试！");
 
                     return null;
                 }
             }
-            else if (_WindowState == Global._WindowState_修改)
+            else if (_WindowState == "修改")
             {
-                o_PanDian = (o_PanDian)Parameters.biz_PanDian.FindByID(_oPanDianID);
+                o_PanDian = Parameters.biz_PanDian.Query_oByID(_oPanDianID);
 
                 if (o_PanDian == null)
                 {
@@ -161,11 +161,11 @@ namespace Stock
         {
             o_PanDianPi o_PanDianPi = null;
 
-            // Filter text for biz_PanDianPi.GetValue; an existing batch for this count and
+            // Filter text for biz_PanDianPi.Query_oByCond; an existing batch for this count and
             // warehouse is reused, so each pair gets at most one batch from this method.
-            string CmdText = "ID_盘点=" + ID_盘点 + " and ID_仓库=" + ID_仓库;
+            string CmdText = "盘点ID=" + ID_盘点 + " and 仓库ID=" + ID_仓库;
 
-            object obj = biz_PanDianPi.GetValue(CmdText);
+            object obj = biz_PanDianPi.Query_oByCond(CmdText);
 
             if (obj != null)
             {
@@ -178,7 +178,7 @@ namespace Stock
             o_PanDianPi.备注 = "";
             o_PanDianPi.开始时间 = DateTime.Now;
 
-            string Msg = biz_PanDianPi.Add(o_PanDianPi, _区分供应商, _区分批号);
+            string Msg = Parameters.KuCun.盘点.New_简易盘点批(o_PanDianPi, _区分供应商, _区分批号);
 
             if (Msg != "")
             {
@@ -198,16 +198,14 @@ namespace Stock
         {
             tab_Libs.Tabs.Clear();
 
-            dgv_Main.set_bEnableCheckBoxCellE(false);
-
-            string cmdText = "select * from i_Libs where 类型='连锁门店' and 状态=1 ";
+                        string cmdText = " where 已停用=0 ";
 
             if (Frame.global_Set.is_连锁模式)
             {
-                cmdText += " and ID_仓库=" + Frame.global_Set.LimitLibID.ToString();
+                cmdText += " and 仓库ID=" + Frame.global_Set.LimitLibID.ToString();
             }
 
-            Parameters.os_Lib os_Lib = biz_Lib.GetValues_i_Libs(cmdText);
+            Parameters.os_Lib os_Lib = biz_Lib.Query_osByCond(cmdText);
 
             Image.GetThumbnailImageAbort callback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
 
@@ -224,7 +222,7 @@ namespace Stock
                 oTabItem.Name = o_Lib.仓库名称;
                 oTabItem.Tag = o_Lib.仓库ID;
 
-                Image image = Global.ByteToImage(o_Lib.图片编号);
+                Image image = Common.CommonBiz.GetImageResource(o_Lib.图片编号);
 
                 if (image != null)
                 {
@@ -249,15 +247,15 @@ namespace Stock
             // correction.
             if (_oCurrentPanDianPi.盘点进度 == 4)
             {
-                dgv_Main.Columns[Global._FieldAlias_实盘数量].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
-                dgv_Main.Columns[Global._FieldAlias_实盘数量].ReadOnly = true;
+                dgv_Main.Columns["盘点数量"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                dgv_Main.Columns["盘点数量"].ReadOnly = true;
                 chk_只显示差异行.Checked = true;
                 btn_修正库存.Visible = false;
             }
             else
             {
-                dgv_Main.Columns[Global._FieldAlias_实盘数量].DefaultCellStyle.BackColor = Color.White;
-                dgv_Main.Columns[Global._FieldAlias_实盘数量].ReadOnly = false;
+                dgv_Main.Columns["盘点数量"].DefaultCellStyle.BackColor = Color.White;
+                dgv_Main.Columns["盘点数量"].ReadOnly = false;
                 chk_只显示差异行.Checked = false;
                 // Correction needs at least one listed row, and Shown hides it again for users
                 // without approval rights.
@@ -276,7 +274,7 @@ namespace Stock
             // Saving must run before _oCurrentLib and _oCurrentPanDianPi are replaced, so the
             // edits of the warehouse being left are written against its own batch.
             Save_盘点商品列表(null); //先保存刚修改并离开这个仓库的商品数据
-            _oCurrentLib = (Parameters.o_Lib)biz_Lib.FindByID(Global._TabItem_Lib + tab_Libs.SelectedTab.Tag.ToString());
+            _oCurrentLib = biz_Lib.Query_oByID(tab_Libs.SelectedTab.Tag.ToString());
             _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.盘点ID, _oCurrentLib.仓库ID);
 
             Refresh_盘点商品列表();

@@ -27,7 +27,7 @@ namespace Stock
 
             // A non-empty result lists the bad rows. The correction is refused before any voucher
             // is built.
-            string p = Parameters.KuCun.盘点.Check_PanDianDetail(_oCurrentPanDianPi.盘点批ID);
+            string p = biz_PanDianDetail.check_差异数量(_oCurrentPanDianPi.盘点批ID);
             if (p != "")
             {
                 o.Close();
@@ -37,7 +37,7 @@ namespace Stock
             }
 
             tree_Goods.SelectedNode = tree_Goods.Nodes[0];
-            os_PanDianDetail u = os_PanDianDetail.GetByWhere("批ID=" + _oCurrentPanDianPi.盘点批ID.ToString());
+            os_PanDianDetail u = biz_PanDianDetail.Query_osByCond(" where 盘点批ID=" + _oCurrentPanDianPi.盘点批ID.ToString());
             if (u == null || u.objs.Length == 0)
             {
                 if (o != null) o.Dispose();
@@ -48,27 +48,27 @@ namespace Stock
             #region 入库单、出库单
             o_Piao_In _pdStock = new o_Piao_In();
             _pdStock.票号 = string.Format("PR{0:yyyyMMddHHmmssfff}", DateTime.Now);
-            _pdStock._str_单据类型 = "盘点";
-            _pdStock._int_明细数 = dgv_Main.RowCount;
-            _pdStock.仓库ID = _oCurrentLib.LibID;
+            _pdStock.入库方式 = Parameters.CaiGou.Enum入库方式.报溢.ToString();
+            _pdStock.品种数 = dgv_Main.RowCount;
+            _pdStock.仓库ID = _oCurrentLib.仓库ID;
             _pdStock.操作员 = Frame.global_Set.sNowOperatorName;
             _pdStock.时间 = DateTime.Now.Date;
             _pdStock.备注 = "盘点溢出";
             _pdStock.票状态 = "0";
-            _pdStock._dt_修改时间 = DateTime.Now;
+            _pdStock.日期 = DateTime.Now;
 
             o_Piao_In _pdStock1 = new o_Piao_In();
             // Both vouchers take their number from the current time to the millisecond, so the two
             // numbers can come out identical.
             _pdStock1.票号 = string.Format("PR{0:yyyyMMddHHmmssfff}", DateTime.Now);
-            _pdStock1._str_单据类型 = "盘点";
-            _pdStock1._int_明细数 = dgv_Main.RowCount;
-            _pdStock1.仓库ID = _oCurrentLib.LibID;
+            _pdStock1.入库方式 = Parameters.CaiGou.Enum入库方式.报损.ToString();
+            _pdStock1.品种数 = dgv_Main.RowCount;
+            _pdStock1.仓库ID = _oCurrentLib.仓库ID;
             _pdStock1.操作员 = Frame.global_Set.sNowOperatorName;
             _pdStock1.时间 = DateTime.Now.Date;
             _pdStock1.备注 = "盘点丢失";
             _pdStock1.票状态 = "0";
-            _pdStock1._dt_修改时间 = DateTime.Now;
+            _pdStock1.日期 = DateTime.Now;
             #endregion
 
             o.Show();
@@ -82,14 +82,14 @@ namespace Stock
             {
                 o_PanDianDetail detail = oPanDianDetail[iLen];
                 x++;
-                if (o != null) o.SetProgress(u.objs.Length, x);
+                if (o != null) o.AddValue(u.objs.Length, x);
                 // Lines with no difference create no entries, but they still advance the progress
                 // bar.
                 if (detail.差异数量 == 0) continue;
 
                 // Any line whose goods or stock rows are missing stops the whole correction before
                 // anything is saved, so no partial voucher is written.
-                o_Goods _oGoods = o_Goods.GetByID(detail.商品ID.ToString());
+                o_Goods _oGoods = biz_Goods.Query_oByID(detail.商品ID.ToString());
                 if (_oGoods == null)
                 {
                     if (o != null) o.Dispose();
@@ -103,17 +103,17 @@ namespace Stock
                 string where = "商品ID=" + detail.商品ID.ToString() + " and 仓库ID=" + _oCurrentLib.仓库ID;
                 where += _区分供应商 == 1 ? " and 供应商ID=" + detail.供应商ID : "";
                 where += _区分批号 == 1 ? " and 批号='" + SqlText(detail.批号) + "'" : "";
-                os_NowLib oNowLib = os_NowLib.GetByWhere(where);
+                os_NowLib oNowLib = biz_NowLib.Query_osByCond(" and " + where);
                 if (oNowLib == null || oNowLib.objs == null || oNowLib.objs.Length < 1)
                 {
                     if (o != null) o.Dispose();
-                    MessageBox.Show("商品【" + _oGoods.Code + " " + _oGoods.品名 + " " + _oGoods.规格 + "】没有库存记录,无法修正库存！",
+                    MessageBox.Show("商品【" + _oGoods.商家编码 + " " + _oGoods.品名 + " " + _oGoods.规格 + "】没有库存记录,无法修正库存！",
                         "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
 
                 decimal DeveQty = detail.差异数量;
-                decimal dRate = _oGoods.换算率;
+                decimal dRate = _oGoods.副单位比率;
 
                 // A surplus goes entirely onto the first matching stock row, using that row's
                 // batch, cost price and location.
@@ -121,17 +121,16 @@ namespace Stock
                 {
                     o_NowLib nowLib = oNowLib.objs[0];
                     o_Soldalix_In zhangru = new o_Soldalix_In();
-                    zhangru._str_商品ID = detail.商品ID;
+                    zhangru.商品ID = detail.商品ID;
                     zhangru.时间 = DateTime.Now;
                     zhangru.数量 = DeveQty;
                     // The secondary quantity is set only when secondary units are switched on and
                     // the rate is non-zero, which avoids dividing by zero.
                     if (Frame.global_Set.Is_启用副单位 == "1" && dRate != 0)
                         zhangru.副数量 = zhangru.数量 / dRate;
-                    zhangru.批号 = nowLib.Batch;
-                    zhangru.进价 = nowLib.CostPrice;
+                    zhangru.批号 = nowLib.批号;
+                    zhangru.进价 = nowLib.进价;
                     zhangru.金额 = zhangru.进价 * zhangru.数量;
-                    zhangru.Location = nowLib.Location;
                     soldalixList.Add(zhangru);
                 }
                 else //盘点数量比账面数量少时，按库存行依次出库
@@ -147,15 +146,14 @@ namespace Stock
                         if (nowLib.数量 >= -DeveQty)
                         {
                             o_Soldalix_In zhangchu = new o_Soldalix_In();
-                            zhangchu._str_商品ID = detail.商品ID;
+                            zhangchu.商品ID = detail.商品ID;
                             zhangchu.时间 = DateTime.Now;
                             zhangchu.数量 = DeveQty;
                             if (Frame.global_Set.Is_启用副单位 == "1" && dRate != 0)
                                 zhangchu.副数量 = zhangchu.数量 / dRate;
-                            zhangchu.批号 = nowLib.Batch;
-                            zhangchu.进价 = nowLib.CostPrice;
+                            zhangchu.批号 = nowLib.批号;
+                            zhangchu.进价 = nowLib.进价;
                             zhangchu.金额 = zhangchu.进价 * zhangchu.数量;
-                            zhangchu.Location = nowLib.Location;
                             soldalixList.Add(zhangchu);
                             break;
                         }
@@ -165,15 +163,14 @@ namespace Stock
                         if (nowLib.数量 == 0) continue;
 
                         o_Soldalix_In soldalix = new o_Soldalix_In();
-                        soldalix._str_商品ID = detail.商品ID;
+                        soldalix.商品ID = detail.商品ID;
                         soldalix.时间 = DateTime.Now;
-                        soldalix.数量 = -nowLib.Qty;
+                        soldalix.数量 = -nowLib.数量;
                         if (Frame.global_Set.Is_启用副单位 == "1" && dRate != 0)
                             soldalix.副数量 = soldalix.数量 / dRate;
-                        soldalix.批号 = nowLib.Batch;
-                        soldalix.进价 = nowLib.CostPrice;
+                        soldalix.批号 = nowLib.批号;
+                        soldalix.进价 = nowLib.进价;
                         soldalix.金额 = soldalix.进价 * soldalix.数量;
-                        soldalix.Location = nowLib.Location;
                         soldalixList.Add(soldalix);
                         // Adding the row's quantity shrinks the remaining shortage toward zero. A
                         // shortage of -10 becomes -6 after a row of 4 is emptied.
@@ -206,8 +203,8 @@ namespace Stock
             // number of entries in each voucher.
             _pdStock1.入库金额 = dOutAmount;
             _pdStock.入库金额 = dInAmount;
-            _pdStock1._int_明细数 = OutList.Count;
-            _pdStock._int_明细数 = inList.Count;
+            _pdStock1.品种数 = OutList.Count;
+            _pdStock.品种数 = inList.Count;
 
             o._str_标题 = "保存并审核单据...";
             o.Refresh();
@@ -228,7 +225,7 @@ namespace Stock
             // Status 4 marks the batch as corrected. It is set only after both vouchers have been
             // saved and audited.
             _oCurrentPanDianPi.盘点进度 = 4;
-            if (!_oCurrentPanDianPi.Update())
+            if (!biz_PanDianPi.Modify(_oCurrentPanDianPi))
             {
                 message = "更新盘点批状态失败！";
                 MessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -236,11 +233,11 @@ namespace Stock
             }
 
             // The parent count document is updated only when the batch carries a count number.
-            if (!string.IsNullOrEmpty(_oCurrentPanDianPi._str_盘点单号))
+            if (!string.IsNullOrEmpty(_oCurrentPanDianPi.批名称))
             {
-                _oCurrentPanDian._dt_修正时间 = DateTime.Now;
+                _oCurrentPanDian.完成日期 = DateTime.Now;
                 _oCurrentPanDian.盘点结束 = 1;
-                if (!_oCurrentPanDian.Update())
+                if (!biz_PanDian.Modify(_oCurrentPanDian))
                 {
                     message = "更新盘点单失败！";
                     MessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
