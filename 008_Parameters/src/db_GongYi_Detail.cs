@@ -237,5 +237,17 @@ namespace Parameters
             return "NULL";
         }
          
+            // ADDED (stockD, for Stock.FrmD_加工): the recipe lines of one side ("原料" or "产品") with
+        // the goods columns the processing dialog reads.
+        public DataSet GetDataSet0(string cond, string 原料或产品)
+        {
+            string side = 原料或产品 == "产品" ? "产品" : "原料";
+            string sql_str = "select d.工艺明细ID, d.工艺ID, d.商品ID, d.数量, d.仓库ID, g.品名, g.规格, g.单位, g.品牌,"
+                + " g.品名 as 物品品名, g.品牌 as 物品品牌, g.规格 as 物品规格, g.单位 as 物品单位,"
+                + " '' as 有效期, '' as 过期警告, '' as 批号, 0.0 as 金额"
+                + " from GongYi_Detail d left join Goods g on g.商品ID = d.商品ID"
+                + " where " + cond + " and d.原料或产品 = '" + side + "'";
+            return (DataSet)dbFunction.GetDataSet(sql_str);
+        }
     }
 }

@@ -81,13 +81,13 @@ namespace Stock
             bool Right = false;
             dgv_产品.AutoGenerateColumns = false;
             // 载入配方
-            _oGongyi = (Parameters.o_Gongyi)Parameters.biz_Cache.Get_工艺(_int_工艺ID.ToString());
+            _oGongyi = Parameters.biz_Gongyi.Query_oByID(_int_工艺ID.ToString());
             // If the recipe is not in the cache, loading stops after the message, and rights and
             // column setup are skipped.
             if (_oGongyi != null)
             {
                 lb_Caption.Text
-                    = "加工" + _oGongyi.名称;
+                    = "加工" + _oGongyi.工艺名称;
             }
             else
             {
@@ -95,8 +95,7 @@ namespace Stock
                 return;
             }
             // 设置权限
-            Right = RightManage.RightFun.Right(
-                Parameters.biz_Right.os_NowOperatorRights, "加工", "修改");
+            Right = Parameters.biz_Right.os_NowOperatorRights.HaveRight("加工", "修改");
             // 有效期
             if (!Frame.global_Set.Is_启用有效期)
             {
@@ -147,9 +146,7 @@ namespace Stock
             #region 局部变量
 
             DataSet dt_原料 = new db_GongYi_Detail().GetDataSet0(
-                "工艺ID = " + _int_工艺ID.ToString()
-                + "过滤已经出库的原料"
-                );
+                "工艺ID = " + _int_工艺ID.ToString(), "原料");
 
             #endregion
             // Short-circuit evaluation keeps Tables[0] from being read when the query returned
@@ -161,9 +158,7 @@ namespace Stock
             }
 
             DataSet oDs_产品 = new db_GongYi_Detail().GetDataSet0(
-                "工艺ID = " + _int_工艺ID.ToString()
-                + "包括已经出库的原料"
-                );
+                "工艺ID = " + _int_工艺ID.ToString(), "产品");
             if (oDs_产品 == null || oDs_产品.Tables[0].Rows.Count < 1)
             {
                 MessageBox.Show("没有找到工艺的产品数据。");
@@ -189,9 +184,9 @@ namespace Stock
                 // 0.33333 per unit × 3 gives 0.99999, which becomes 1.0000.
                 deb_产品数量 = Frame.CommFun.To_四舍五入(deb_原料数量 * deb_加工数量, 4);
 
-                int_库存ID = Convert.ToInt32(dr["库存ID"]);
+                int_库存ID = Convert.ToInt32(dr["仓库ID"]);
                 int_物品ID = Convert.ToInt32(dr["商品ID"]);  // 不是 dt_产品.rows[i]["商品ID"]
-                oGoods = (o_Goods)Parameters.biz_Cache.Get_商品(int_物品ID.ToString());
+                oGoods = Parameters.biz_Goods.Query_oByID(int_物品ID.ToString());
                 if (oGoods == null)
                 {
                     // One unknown goods ID aborts the whole calculation and clears whatever rows
@@ -203,7 +198,7 @@ namespace Stock
                 // This is reset for each recipe line so that batches from the previous goods
                 // cannot be added again when the batch lookup fills nothing.
                 oList = null;
-                if (oGoods.是否计数量 == 1)
+                if (oGoods.不计算库存 == 1)
                 {
                     oList = new List<o_NowLib>();
                     oKuCun = new o_NowLib();
@@ -212,7 +207,7 @@ namespace Stock
                     // Count-only goods get one synthetic row with no stock ID and the goods' list
                     // price. The recipe quantity is rounded with the default precision before it
                     // is multiplied, unlike the four-place rounding used for batch lookup.
-                    oKuCun.数量 = Frame.CommFun.To_四舍五入(deb_原料数量) * deb_加工数量;
+                    oKuCun.数量 = Frame.CommFun.To_四舍五入(deb_原料数量, 2) * deb_加工数量;
                     oList.Add(oKuCun);
                 }
                 else
@@ -229,7 +224,7 @@ namespace Stock
                         return;
                     }
                 }
-                AddRow_Dgv_原料(oList, dr, oGoods.是否计数量 == 1);
+                AddRow_Dgv_原料(oList, dr, oGoods.不计算库存 == 1);
             }
             #endregion
 
@@ -314,6 +309,71 @@ namespace Stock
             }
         }
 
+        private void Clear_当前数据()
+        {
+            _int_工艺模板的原料个数 = 0;
+            dgv_原料.Rows.Clear();
+            dgv_产品.DataSource = null;
+            txt_原料金额.Text = "";
+            txt_产品金额.Text = "";
+        }
+
+        /// <summary>Processing and costing are allowed only once the batches are worked out.</summary>
+        private void Contol_控件(bool is_已计算)
+        {
+            btn_Ok.Enabled = is_已计算;
+            btn_计算成本进价.Enabled = is_已计算;
+        }
+
+        /// <summary>The cost of the materials taken is shared over the products by quantity.</summary>
+        private void btn_计算成本进价_Click(object sender, EventArgs e)
+        {
+            DataTable dt_产品 = dgv_产品.DataSource as DataTable;
+            if (dt_产品 == null) return;
+            decimal deci_原料金额 = 0, deci_产品数量 = 0;
+            foreach (DataGridViewRow r in dgv_原料.Rows)
+                deci_原料金额 += Math.Abs(DataType.decimal_from_obj(r.Cells["进价"].Value) * DataType.decimal_from_obj(r.Cells["数量"].Value));
+            foreach (DataRow dr in dt_产品.Rows) deci_产品数量 += DataType.decimal_from_obj(dr["数量"]);
+            foreach (DataRow dr in dt_产品.Rows)
+            {
+                decimal deci_数量 = DataType.decimal_from_obj(dr["数量"]);
+                dr["金额"] = deci_产品数量 == 0 ? 0 : Frame.CommFun.To_四舍五入(deci_原料金额 * deci_数量 / deci_产品数量, 2);
+                dr["进价"] = deci_数量 == 0 ? 0 : Frame.CommFun.To_四舍五入(DataType.decimal_from_obj(dr["金额"]) / deci_数量, 4);
+            }
+            txt_原料金额.Text = deci_原料金额.ToString("0.00");
+            txt_产品金额.Text = deci_原料金额.ToString("0.00");
+        }
+
+        /// <summary>Takes the material batches out of stock and puts the products into the chosen warehouse.</summary>
+        private void btn_Ok_Click(object sender, EventArgs e)
+        {
+            DataTable dt_产品 = dgv_产品.DataSource as DataTable;
+            if (dt_产品 == null || dgv_原料.Rows.Count == 0) return;
+            if (cb_加工后仓库.GetInt() < 1)
+            {
+                MessageBox.Show("请选择加工后仓库");
+                return;
+            }
+            Dictionary<int, List<o_NowLib>> dic_原料 = new Dictionary<int, List<o_NowLib>>();
+            foreach (DataGridViewRow r in dgv_原料.Rows)
+            {
+                o_NowLib o = (o_NowLib)r.Cells["使用批次"].Tag;
+                if (!dic_原料.ContainsKey(o.商品ID)) dic_原料[o.商品ID] = new List<o_NowLib>();
+                dic_原料[o.商品ID].Add(o);
+            }
+            o_Piao_Change oPiaoChange = new o_Piao_Change();
+            oPiaoChange.仓库ID = cb_加工后仓库.GetInt();
+            oPiaoChange.拆分或合并 = "加工";
+            oPiaoChange.日期 = DateTime.Now;
+            oPiaoChange.操作员 = Frame.global_Set.sNowOperatorName;
+            string str_Error = Parameters.KuCun.拆分合并加工.Do_加工(oPiaoChange, new List<List<o_NowLib>>(dic_原料.Values).ToArray(), dt_产品, oPiaoChange.仓库ID);
+            if (str_Error != "")
+            {
+                MessageBox.Show(str_Error);
+                return;
+            }
+            this.DialogResult = DialogResult.OK;
+        }
         #endregion
     }
 }

@@ -53,5 +53,28 @@ namespace Enterprise.Tests
             Assert.Equal(13m, Bill<decimal>("Stock", g, 1));
             Assert.Equal(4, Parameters.biz_PanDianPi.Query_oByID(pi.ToString()).盘点进度);
         }
+
+        [Fact]
+        public void Processing_Recipe_MovesTheMaterialIntoTheProduct()
+        {
+            int material = Bill<int>("GoodsWithStock", 10m);
+            int product = 0, recipe = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔盒", 单位 = "个" }, ref product));
+            Assert.True(Parameters.biz_Gongyi.Add(new Parameters.o_Gongyi { 工艺名称 = "装盒" }, ref recipe));
+            Assert.True(Parameters.biz_GongYi_Detail.Add(new Parameters.o_GongYi_Detail { 工艺ID = recipe, 商品ID = material, 数量 = 2, 原料或产品 = "原料", 仓库ID = 1 }));
+            Assert.True(Parameters.biz_GongYi_Detail.Add(new Parameters.o_GongYi_Detail { 工艺ID = recipe, 商品ID = product, 数量 = 1, 原料或产品 = "产品", 仓库ID = 1 }));
+            using (var frm = new Stock.FrmD_加工 { _int_工艺ID = recipe })
+            using (StockTests.AnswerMessageBoxes())
+            {
+                frm.Show();
+                frm.Controls.Find("txt_加工数量", true)[0].Text = "3";
+                ((ComboBox)frm.Controls.Find("cb_加工后仓库", true)[0]).SelectedValue = 1;
+                Click(frm, "btn_计算_Click");
+                Click(frm, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Equal(4m, Bill<decimal>("Stock", material, 1));
+            Assert.Equal(3m, Bill<decimal>("Stock", product, 1));
+        }
     }
 }
