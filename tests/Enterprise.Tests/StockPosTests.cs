@@ -35,22 +35,25 @@ namespace Enterprise.Tests
             frm.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
         }
 
-        [Fact]
-        public void SimpleStocktake_CorrectStock_WritesTheCountedDifference()
+        // A surplus goes in through the overflow bill, a shortage out through the loss bill.
+        [Theory]
+        [InlineData(13, 3)]
+        [InlineData(7, -3)]
+        public void SimpleStocktake_CorrectStock_WritesTheCountedDifference(int counted, int difference)
         {
             int g = Bill<int>("GoodsWithStock", 10m);
             int pd = 0, pi = 0;
             Assert.True(Parameters.biz_PanDian.Add(new Parameters.o_PanDian { 开始日期 = DateTime.Now, 备注 = "" }, ref pd));
             Assert.True(Parameters.biz_PanDianPi.Add(new Parameters.o_PanDianPi { 盘点ID = pd, 仓库ID = 1, 批名称 = "", 开始时间 = DateTime.Now }, ref pi));
             Assert.True(Parameters.biz_PanDianDetail.Add(new Parameters.o_PanDianDetail { 盘点批ID = pi, 商品ID = g, 批号 = "",
-                库存数量 = 10, 盘点数量 = 13, 差异数量 = 3 }));
+                库存数量 = 10, 盘点数量 = counted, 差异数量 = difference }));
             using (var frm = new Stock.Frm_简易盘点 { _WindowState = "修改", _oPanDianID = pd.ToString() })
             using (StockTests.AnswerMessageBoxes())
             {
                 frm.Show();
                 Click(frm, "btn_修正库存_Click");
             }
-            Assert.Equal(13m, Bill<decimal>("Stock", g, 1));
+            Assert.Equal((decimal)counted, Bill<decimal>("Stock", g, 1));
             Assert.Equal(4, Parameters.biz_PanDianPi.Query_oByID(pi.ToString()).盘点进度);
         }
 
