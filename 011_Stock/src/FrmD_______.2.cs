@@ -50,10 +50,10 @@ namespace Stock
             string result = "";
             if (_str_新增或修改 == Biz_Operation.const_str_Add)  //若为新增
                 _oGongyi = new o_Gongyi(); //新增
-            _oGongyi.FGongyiMingcheng = txt_工艺名称.TextString;
-            _oGongyi.FBeiZhu = txt_备注.TextString; //备注
-            _oGongyi.FShiFouTingYong = (chk_停用.Checked ? Biz_Operation.const_str_Yes : Biz_Operation.const_str_No);
-            Database.base_db.dbFunction.BeginTransaction(); //启动事务
+            _oGongyi.工艺名称 = txt_工艺名称.Text;
+            _oGongyi.备注 = txt_备注.Text; //备注
+            _oGongyi.是否停用 = (chk_停用.Checked ? Biz_Operation.const_str_Yes : Biz_Operation.const_str_No);
+            Frame.Database.base_db.dbFunction.BeginTransaction(); //启动事务
 
             try
             {
@@ -61,13 +61,13 @@ namespace Stock
                 // A template counts as new only while it has no ID; once Add has stored the new
                 // ID, a later save of the same dialog goes through Modify instead of adding a
                 // second template.
-                if (_str_新增或修改 == Biz_Operation.const_str_Add && _oGongyi.FGongyiID == 0) 
+                if (_str_新增或修改 == Biz_Operation.const_str_Add && _oGongyi.工艺ID == 0) 
                 {
                     //新增保存
                     if (biz_Gongyi.Add(_oGongyi, ref int_gongyiId) == false)
                         throw (new Exception(_str_新增或修改 + "保存生产裁切工艺错误"));
 
-                    _oGongyi.FGongyiID = int_gongyiId;
+                    _oGongyi.工艺ID = int_gongyiId;
                 }
                 else if (biz_Gongyi.Modify(_oGongyi) == false)  //修改
                 {
@@ -76,8 +76,8 @@ namespace Stock
 
                 // Material rows are saved before product rows, and both run inside the one
                 // transaction, so a failure in either list rolls back the template header as well.
-                result = Save_明细(dgv_原料, Biz_Operation.const_str_YuanLiao, _oGongyi.FGongyiID);
-                int_gongyiId = _oGongyi.FGongyiID;
+                result = Save_明细(dgv_原料, Biz_Operation.const_str_YuanLiao, _oGongyi.工艺ID);
+                int_gongyiId = _oGongyi.工艺ID;
                 if (int_gongyiId == 0)
                     throw new Exception("没有成功保存");
                 // Save_明细 reports a failure as a non-empty message rather than throwing; turning
@@ -85,12 +85,12 @@ namespace Stock
                 if (result != "")
                     throw new Exception(result);
 
-                result = Save_明细(dgv_产品, Biz_Operation.const_str_ChanPin, _oGongyi.FGongyiID);
+                result = Save_明细(dgv_产品, Biz_Operation.const_str_ChanPin, _oGongyi.工艺ID);
                 if (result != "")
                     throw new Exception(result);
 
                 //公共**************************************************
-                Database.base_db.dbFunction.Commit();
+                Frame.Database.base_db.dbFunction.Commit();
                 //公共**************************************************
                 result = "";
             }
@@ -99,7 +99,7 @@ namespace Stock
                 // Every failure, whether thrown by the business layer or raised from a returned
                 // message, ends here, and its text becomes the return value; an empty string means
                 // the save succeeded.
-                Database.base_db.dbFunction.RollBack(ex);
+                Frame.Database.base_db.dbFunction.RollBack(ex);
                 result = ex.Message;
             }
 
@@ -121,15 +121,14 @@ namespace Stock
                 oGongYi_Detail = new o_GongYi_Detail();
                 // Every detail row takes the template ID passed in, which for a new template is
                 // the ID assigned just before.
-                oGongYi_Detail.FGongyiID = int_工艺ID;
-                oGongYi_Detail.FChanPinID = Convert.ToInt32(r.Cells[Package_Operation.Gy_dgvColumn_产品ID + str_原料或产品].Value);
-                oGongYi_Detail.FSeHaoID = Convert.ToInt32(r.Cells[Package_Operation.Gy_dgvColumn_色号ID + str_原料或产品].Value);
-                oGongYi_Detail.FShuLiang = Convert.ToDecimal(r.Cells[Package_Operation.Gy_dgvColumn_数量 + str_原料或产品].Value);
-                oGongYi_Detail.FYuanLiaoChanPin = str_原料或产品;
+                oGongYi_Detail.工艺ID = int_工艺ID;
+                oGongYi_Detail.商品ID = Convert.ToInt32(r.Cells[Package_Operation.Gy_dgvColumn_产品ID + str_原料或产品].Value);
+                oGongYi_Detail.数量 = Convert.ToDecimal(r.Cells[Package_Operation.Gy_dgvColumn_数量 + str_原料或产品].Value);
+                oGongYi_Detail.原料或产品 = str_原料或产品;
                 if (str_原料或产品 == Biz_Operation.const_str_YuanLiao)
                 {
-                    // Only material rows carry a warehouse ID; product rows leave FLibId unset.
-                    oGongYi_Detail.FLibId = Convert.ToInt32(r.Cells[Package_Operation.Gy_dgvColumn_仓库ID].Value);
+                    // Only material rows carry a warehouse ID; product rows leave 仓库ID unset.
+                    oGongYi_Detail.仓库ID = Convert.ToInt32(r.Cells[Package_Operation.Gy_dgvColumn_仓库ID].Value);
                 }
 
                 if (r.Cells[Package_Operation.Gy_dgvColumn_状态 + str_原料或产品].Value.ToString() == Biz_Operation.const_str_Add)
@@ -137,7 +136,7 @@ namespace Stock
                 {
                     if (biz_GongYi_Detail.Add(oGongYi_Detail) == false)
                     {
-                        return (Biz_Operation.const_str_Add + str_原料或产品 + r.Cells[Package_Operation.Gy_dgvColumn_名称 + str_原料或产品].Value.ToString() + DataQuery.Package_Operation.const_str_gywhDataError);
+                        return (Biz_Operation.const_str_Add + str_原料或产品 + r.Cells[Package_Operation.Gy_dgvColumn_名称 + str_原料或产品].Value.ToString() + Package_Operation.const_str_gywhDataError);
                     }
                 }
                 else if (r.Cells[Package_Operation.Gy_dgvColumn_状态 + str_原料或产品].Value.ToString() == Biz_Operation.const_str_Modify)//修改
@@ -145,7 +144,7 @@ namespace Stock
                     // Modify matches the stored row by the key named in const_str_gyDetailKey.
                     if (biz_GongYi_Detail.Modify(oGongYi_Detail, Package_Operation.const_str_gyDetailKey) == false)
                     {
-                        return (Biz_Operation.const_str_Modify + str_原料或产品 + r.Cells[Package_Operation.Gy_dgvColumn_名称 + str_原料或产品].Value.ToString() + DataQuery.Package_Operation.const_str_gywhDataError);
+                        return (Biz_Operation.const_str_Modify + str_原料或产品 + r.Cells[Package_Operation.Gy_dgvColumn_名称 + str_原料或产品].Value.ToString() + Package_Operation.const_str_gywhDataError);
                     }
                 }
             }

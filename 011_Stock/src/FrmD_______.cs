@@ -17,10 +17,10 @@ namespace Stock
         /// </summary>
         private void Add_新行(DataGridViewRow row, o_Goods oGoods, String str_原料或产品, o_NowLib oNowLib)
         {
-            row.Cells["编号_" + str_原料或产品].Value = oGoods.n_GoodsIndex;
+            row.Cells["编号_" + str_原料或产品].Value = oGoods.商品ID;
             row.Cells["名称_" + str_原料或产品].Value = oGoods.品名;
-            row.Cells["型号_" + str_原料或产品].Value = oGoods.str_GoodsNO;
-            row.Cells["规格_" + str_原料或产品].Value = oGoods.str_Property;
+            row.Cells["型号_" + str_原料或产品].Value = oGoods.商家编码;
+            row.Cells["规格_" + str_原料或产品].Value = oGoods.规格;
             if (str_原料或产品 == "原料")
             {
                 int n_仓库 = 0;
@@ -29,24 +29,24 @@ namespace Stock
                 // left empty if the lookup finds nothing.
                 if (oNowLib != null)
                 {
-                    n_仓库 = oNowLib.n_LibIndex;
-                    int index = oNowLib.n_LibIndex;
-                    o_Lib oLib = o_Lib.LowerQuery(index.ToString());
+                    n_仓库 = oNowLib.仓库ID;
+                    int index = oNowLib.仓库ID;
+                    o_Lib oLib = biz_Lib.Query_oByID(index.ToString());
                     if (oLib != null)
                     {
-                        str_仓库 = oLib.str_LibNO;
+                        str_仓库 = oLib.仓库名称;
                     }
                 }
                 else
                 {
-                    os_Lib os = o_Lib.LowerQuery();
+                    os_Lib os = biz_Lib.QueryAll();
                     if (os != null)
                     {
                         // With no current warehouse, the first warehouse in the list is used as
                         // the default; this assumes the list returned is non-empty.
                         o_Lib oLib2 = os.objs[0];
-                        n_仓库 = oLib2.n_LibIndex;
-                        str_仓库 = oLib2.str_LibNO;
+                        n_仓库 = oLib2.仓库ID;
+                        str_仓库 = oLib2.仓库名称;
                     }
                 }
                 //仓库
@@ -66,7 +66,7 @@ namespace Stock
             foreach (DataGridViewRow dataGridViewRow in dgv.Rows)
             {
                 // Compared as strings, so the index cell must never be null in any row.
-                if (dataGridViewRow.Cells["编号_" + str_原料或产品].Value.ToString() == oGoods.n_GoodsIndex.ToString())
+                if (dataGridViewRow.Cells["编号_" + str_原料或产品].Value.ToString() == oGoods.商品ID.ToString())
                 {
                     MessageBox.Show(oGoods.品名 + "已存在！");
                     return false;

@@ -58,14 +58,28 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void Processing_Recipe_MovesTheMaterialIntoTheProduct()
+        public void Processing_RecipeFromTheEditor_MovesTheMaterialIntoTheProduct()
         {
             int material = Bill<int>("GoodsWithStock", 10m);
             int product = 0, recipe = 0;
             Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔盒", 单位 = "个" }, ref product));
-            Assert.True(Parameters.biz_Gongyi.Add(new Parameters.o_Gongyi { 工艺名称 = "装盒" }, ref recipe));
-            Assert.True(Parameters.biz_GongYi_Detail.Add(new Parameters.o_GongYi_Detail { 工艺ID = recipe, 商品ID = material, 数量 = 2, 原料或产品 = "原料", 仓库ID = 1 }));
-            Assert.True(Parameters.biz_GongYi_Detail.Add(new Parameters.o_GongYi_Detail { 工艺ID = recipe, 商品ID = product, 数量 = 1, 原料或产品 = "产品", 仓库ID = 1 }));
+            using (var editor = new Stock.FrmD_工艺模板编辑())
+            using (StockTests.AnswerMessageBoxes())
+            {
+                editor.Show();
+                editor.Controls.Find("txt_工艺名称", true)[0].Text = "装盒";
+                foreach (var line in new[] { Tuple.Create("原料", material, 2), Tuple.Create("产品", product, 1) })
+                {
+                    var dgv = (DataGridView)editor.Controls.Find("dgv_" + line.Item1, true)[0];
+                    var row = dgv.Rows[dgv.Rows.Add()];
+                    editor.GetType().GetMethod("Add_新行", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(editor, new object[] { row, Parameters.biz_Goods.Query_oByID(line.Item2.ToString()), line.Item1, null });
+                    row.Cells["数量_" + line.Item1].Value = line.Item3;
+                }
+                Click(editor, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, editor.DialogResult);
+            }
+            recipe = Parameters.biz_Gongyi.Query_oByCond(" and 工艺名称 = '装盒'").工艺ID;
             using (var frm = new Stock.FrmD_加工 { _int_工艺ID = recipe })
             using (StockTests.AnswerMessageBoxes())
             {
