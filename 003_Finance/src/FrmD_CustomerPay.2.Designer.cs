@@ -195,6 +195,7 @@ namespace Finance
 			// dgv_票
 			// 
 			this.dgv_票.Name = "dgv_票";
+			SetAllowUserToAddRows(this.dgv_票, false);
 			this.dgv_票.Columns.AddRange(new DataGridViewColumn[] {
 			this.销售票ID,
 			this.顾客ID,

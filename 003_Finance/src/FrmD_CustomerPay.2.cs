@@ -116,7 +116,7 @@ namespace Finance
 
             DataSet ds = null;
 
-            ds = canshu.SelectPiaoInfoByCond("iFlag=3 and iid in(" + GetSafeIDs(_strPiaoIDs) + ")");
+            ds = canshu.SelectPiaoInfoByCond("Piao_Out.销售票ID in(" + GetSafeIDs(_strPiaoIDs) + ")");
 
             int i = 0;
             if (ds != null && ds.Tables != null && ds.Tables[0].Rows.Count > 0)
@@ -126,12 +126,10 @@ namespace Finance
                 {
                     // Grid rows follow the table rows by index because the table is the grid's
                     // data source.
-                    dgv_票.Rows[i].Cells["fMoneyB"].Value = Convert.ToDecimal(dr["fMoneyB"].ToString()).ToString("F2");
+                    dgv_票.Rows[i].Cells["销售金额"].Value = Convert.ToDecimal(dr["销售金额"].ToString()).ToString("F2");
                     // Each invoice starts fully paid with its balance and with no discount.
-                    dgv_票.Rows[i].Cells["iSumAmount"].Value = dr["fpFundsAccount"].ToString();
-                    dgv_票.Rows[i].Cells["iBalanceMoney"].Value = 0;
-                    dgv_票.Rows[i].Cells["sUnit"].Value = dr["sUnit"].ToString();
-                    dgv_票.Rows[i].Cells["iEffectTime"].Value = dr["iEffectTime"].ToString();
+                    dgv_票.Rows[i].Cells["收款额"].Value = dr["欠款额"].ToString();
+                    dgv_票.Rows[i].Cells["优惠额"].Value = 0;
                     i = i + 1;
                 }
             }
@@ -166,9 +164,9 @@ namespace Finance
 
         private void set_合计信息()
         {
-            txt_实际付款.Text = Frame.CommFun.GetSumFrom_Dgv(dgv_票, "iSumAmount", "").ToString("F2");
+            txt_实际付款.Text = Frame.CommFun.GetSumFrom_Dgv(dgv_票, "收款额", "").ToString("F2");
 
-            txt_优惠额.Text = Frame.CommFun.GetSumFrom_Dgv(dgv_票, "iBalanceMoney", "").ToString("F2");
+            txt_优惠额.Text = Frame.CommFun.GetSumFrom_Dgv(dgv_票, "优惠额", "").ToString("F2");
 
             // Debt is the total left after payment and discount, e.g. 100.00 - 80.00 - 5.00 =
             // 15.00.
@@ -197,21 +195,21 @@ namespace Finance
                 dgv_票.CurrentCell.Value = 0;
             }
 
-            DuiSoldalixE = Convert.ToDecimal(dgv_票.CurrentRow.Cells["fpFundsAccount"].Value.ToString());
-            JiaoSoldalixE = Convert.ToDecimal(dgv_票.CurrentRow.Cells["iSumAmount"].Value.ToString());
-            YouHuiE = Convert.ToDecimal(dgv_票.CurrentRow.Cells["iBalanceMoney"].Value.ToString());
+            DuiSoldalixE = Convert.ToDecimal(dgv_票.CurrentRow.Cells["欠款额"].Value.ToString());
+            JiaoSoldalixE = Convert.ToDecimal(dgv_票.CurrentRow.Cells["收款额"].Value.ToString());
+            YouHuiE = Convert.ToDecimal(dgv_票.CurrentRow.Cells["优惠额"].Value.ToString());
 
             if (DuiSoldalixE < 0)
             {
                 isFuShu = true;
-                if (dgv_票.Columns[iColumnIndex].Name == "iSumAmount" && JiaoSoldalixE > 0)
+                if (dgv_票.Columns[iColumnIndex].Name == "收款额" && JiaoSoldalixE > 0)
                 {
                     MessageBox.Show("本次发票交账总金额不能大于发票总余额");
                     dgv_票.CurrentCell.Value = 0;
                     return false;
                 }
             }
-            if (DuiSoldalixE > 0 && dgv_票.Columns[iColumnIndex].Name == "iSumAmount" && JiaoSoldalixE < 0)
+            if (DuiSoldalixE > 0 && dgv_票.Columns[iColumnIndex].Name == "收款额" && JiaoSoldalixE < 0)
             {
                 MessageBox.Show("本次发票交账总金额不能大于发票总余额");
                 dgv_票.CurrentCell.Value = 0;
@@ -225,7 +223,7 @@ namespace Finance
             DuiSoldalixE = Math.Abs(DuiSoldalixE);
             YouHuiE = Math.Abs(YouHuiE);
 
-            if (dgv_票.Columns[iColumnIndex].Name == "iSumAmount")
+            if (dgv_票.Columns[iColumnIndex].Name == "收款额")
             {
                 if ((JiaoSoldalixE + YouHuiE) > DuiSoldalixE || DuiSoldalixE == 0)
                 {
@@ -233,7 +231,7 @@ namespace Finance
                     return false;
                 }
             }
-            else if (dgv_票.Columns[iColumnIndex].Name == "iBalanceMoney")
+            else if (dgv_票.Columns[iColumnIndex].Name == "优惠额")
             {
                 if (YouHuiE > DuiSoldalixE || DuiSoldalixE == 0)
                 {
@@ -246,7 +244,7 @@ namespace Finance
                     // Paid is cut back to balance minus discount and given the balance's sign
                     // again, e.g. balance 50 and discount 20 leave paid at 30.
                     JiaoSoldalixE = DuiSoldalixE - YouHuiE;
-                    dgv_票.CurrentRow.Cells["iSumAmount"].Value = isFuShu ? -JiaoSoldalixE : JiaoSoldalixE;
+                    dgv_票.CurrentRow.Cells["收款额"].Value = isFuShu ? -JiaoSoldalixE : JiaoSoldalixE;
                     return false;
                 }
             }
@@ -276,7 +274,7 @@ namespace Finance
         {
             // Entering the grid starts editing the first row's paid amount; this needs at least
             // one row.
-            dgv_票.CurrentCell = dgv_票.Rows[0].Cells["iSumAmount"];
+            dgv_票.CurrentCell = dgv_票.Rows[0].Cells["收款额"];
         }
 
         private void btn_银行设置_Click(object sender, EventArgs e)

@@ -38,9 +38,9 @@ namespace Finance
                     Parameters.o_Finance_ZiChan oFinance_ZiChan = oFinance_Fenlei[i];
                     if (oFinance_ZiChan.资产分类ID == ID_资产分类)
                     {
-                        // Only entries with one of these two status values count as using the
+                        // Only accounts of one of these two kinds (资产类别) count as using the
                         // prepaid balance.
-                        if (oFinance_ZiChan.zhuangtai == "正常" || oFinance_ZiChan.zhuangtai == "STATUS_VALUE")
+                        if ((string)GetZiChanType(oFinance_ZiChan) == "正常" || (string)GetZiChanType(oFinance_ZiChan) == "STATUS_VALUE")
                             return true;
                     }
                 }

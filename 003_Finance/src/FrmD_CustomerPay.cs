@@ -113,14 +113,14 @@ namespace Finance
             //经营分类
             _ID_经营分类 = GetJingYingID(Common.Type_JingYing.药品经营);
 
-            cb_付款方式.SelfAdd(GlobalMethod.GetEnumTypeList<enumPayType>(), "Value", "Key");
-            // Hides payment methods 5, 8 and 9 from the list.
-            cb_付款方式.HiddenList("5,8,9", true);
+            cb_付款方式.ValueMember = "资产分类ID";
+            cb_付款方式.DisplayMember = "名称";
+            cb_付款方式.DataSource = _osFinance_ZiChan == null ? null : _osFinance_ZiChan.objs;
             if (_oCustomer != null)
-                cb_付款方式.ChangeValue(GetDefaultZiChanID(_oCustomer));
-            // If the customer's stored method is missing or hidden, the list falls back to cash.
-            if (cb_付款方式.SelfGetString() == "")
-                cb_付款方式.SelfSetValue(Convert.ToInt32(enumPayType.现金));
+                cb_付款方式.SelectedValue = GetDefaultZiChanID(_oCustomer);
+            // If the customer's stored method is missing, the list falls back to cash.
+            if (cb_付款方式.Text == "")
+                cb_付款方式.Text = "现金";
 
             txt_名称.Text = GetCustomerName(_oCustomer);
             // Amount and debt both start at the total receivable. set_合计信息 later changes the debt
@@ -230,9 +230,9 @@ namespace Finance
                 stru_收款信息.使用预付款 = true;
             }
 
-            // The date picked in the dialog is used only when the operator's finance setting
-            // "复核付款日期" is on. Otherwise the system date is used.
-            if (Global_Shell._biz_Service.ON_财务(Frame.global_Set.sNowOperatorID, "复核付款日期"))
+            // The date picked in the dialog is used only when the operator holds the right
+            // "复核付款日期". Otherwise the system date is used.
+            if (HaveRight(Parameters.biz_Right.os_NowOperatorRights, "业务操作", "复核付款日期"))
                 stru_收款信息.日期 = dtp_日期.Value.Date;
             else
                 stru_收款信息.日期 = Frame.global_Set.SysDate;

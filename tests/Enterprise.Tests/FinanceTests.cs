@@ -210,5 +210,42 @@ namespace Enterprise.Tests
                 Assert.Contains("销售额：15.00", Field<Control>(frm, "txt_往来").Text);
             }
         }
+
+        [Fact]
+        public void Customer_receipt_dialog_lists_the_chosen_sale_and_returns_the_receipt_per_bill()
+        {
+            using (new TempDb())
+            {
+                int c = 0, b = 0;
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "收款顾客", 默认资产分类ID = 1 }, ref c));
+                Assert.True(Parameters.biz_Piao_Out.Add(new Parameters.o_Piao_Out { 顾客ID = c, 仓库ID = 1, 销售方式 = "销售出库", 票状态 = "已审核",
+                    票号 = "XS1", 日期 = DateTime.Today, 时间 = DateTime.Now, 销售金额 = 100, 欠款额 = 100 }, ref b));
+                using (FrmD_CustomerPay frm = new FrmD_CustomerPay())
+                using (Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm._oCustomer = Parameters.biz_Customer.Query_oByID(c.ToString());
+                    frm._strPiaoIDs = b.ToString();
+                    frm._JinE_总应收额 = 100m;
+                    Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+                    Handler(frm, "FrmD_CustomerPay_Load");
+                    Assert.Equal("现金", Field<Control>(frm, "cb_付款方式").Text);
+                    DataGridViewRow row = Assert.Single(Field<DataGridView>(frm, "dgv_票").Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+                    Assert.Equal("XS1", row.Cells["票号"].Value);
+                    Assert.Equal(100m, Convert.ToDecimal(row.Cells["收款额"].Value));
+
+                    row.Cells["收款额"].Value = 60m;
+                    Handler(frm, "btn_Ok_Click");
+
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    Assert.Equal("40.00", Field<Control>(frm, "txt_欠款额").Text);
+                    Assert.Equal(c, frm.stru_收款信息.顾客或供应商ID);
+                    Assert.Equal(60m, frm.stru_收款信息.金额);
+                    Assert.Equal(Parameters.enumFinanceRec.顾客_应收, frm.stru_收款信息.财务记录类型);
+                    Parameters.stru_单票付款信息 d = Assert.Single(frm.stru_收款信息.票付款明细);
+                    Assert.Equal(b, d.票ID);
+                    Assert.Equal(60m, d.付款额);
+                }
+            }
+        }
     }
 }
