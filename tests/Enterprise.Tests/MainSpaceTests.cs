@@ -27,6 +27,8 @@ namespace Enterprise.Tests
             global_Set.AppStartPath = dir;
             global_Set.sIniDataBase = "Database";
             global_Set.save_log_Path = dir + "/Log/";
+            global_Set.xml_RightFile = Path.Combine(dir, "Right.xml");
+            File.WriteAllText(global_Set.xml_RightFile, "<ROOT>X</ROOT>");
             global_Set.isAccessDatabase = true;
             global_Set.str_单机数据库类型 = "SQLite";
             string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql");
@@ -117,8 +119,6 @@ namespace Enterprise.Tests
         {
             Directory.CreateDirectory(Path.Combine(dir, "设定信息"));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "设定信息", "菜单定义.xsd"), Path.Combine(dir, "设定信息", "菜单定义.xsd"), true);
-            global_Set.xml_RightFile = Path.Combine(dir, "Right.xml");
-            File.WriteAllText(global_Set.xml_RightFile, "<ROOT>X</ROOT>");
             new db_Right().ReadRight_重新读文件();
             Assert.False(File.Exists(global_Set.xmlFileName));
             Assert.True(global_Set.SaveAll_LocalSetting(), "save local");
@@ -139,8 +139,6 @@ namespace Enterprise.Tests
         {
             Directory.CreateDirectory(Path.Combine(dir, "设定信息"));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "设定信息", "菜单定义.xsd"), Path.Combine(dir, "设定信息", "菜单定义.xsd"), true);
-            global_Set.xml_RightFile = Path.Combine(dir, "Right.xml");
-            File.WriteAllText(global_Set.xml_RightFile, "<ROOT>X</ROOT>");
             new db_Right().ReadRight_重新读文件();
             var o = new o_Right { 权限类别 = "菜单项", 菜单标题 = "忙状态票据", 菜单层次 = 2, DLL名称 = "MainSpace.dll", 程序访问名称 = "MainSpace.Frm_票忙状态列表" };
             Assert.True(biz_Right.Add(o));
@@ -176,8 +174,6 @@ namespace Enterprise.Tests
         {
             Directory.CreateDirectory(Path.Combine(dir, "设定信息"));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "设定信息", "菜单定义.xsd"), Path.Combine(dir, "设定信息", "菜单定义.xsd"), true);
-            global_Set.xml_RightFile = Path.Combine(dir, "Right.xml");
-            File.WriteAllText(global_Set.xml_RightFile, "<ROOT>X</ROOT>");
             new db_Right().ReadRight_重新读文件();
             string img = Path.Combine(dir, "busy.png");
             using (var bmp = new System.Drawing.Bitmap(8, 8)) bmp.Save(img, System.Drawing.Imaging.ImageFormat.Png);
@@ -288,6 +284,28 @@ namespace Enterprise.Tests
                     Assert.Equal("", ((System.Windows.Forms.Control)t.GetField(lb, flags).GetValue(f)).Text);
             }
             Assert.True(told);
+        }
+
+        /// <summary>
+        /// The about dialog names the edition: single-machine standard on the local database.
+        /// </summary>
+        [Fact]
+        public void About_NamesTheSingleMachineEdition()
+        {
+            global_Set.AppStartPath = AppDomain.CurrentDomain.BaseDirectory;
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var old = global_Set.en_版本名称;
+            global_Set.en_版本名称 = en_软件版本.ver_标准版;
+            using (var f = new MainSpace.MainForm())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                var about = (MainSpace.Frm_About)typeof(MainSpace.MainForm).GetField("FrmAbout", flags).GetValue(f);
+                timer.Tick += (s, e) => { if (about.Visible) about.Close(); };
+                timer.Start();
+                typeof(MainSpace.MainForm).GetMethod("menu_About_Click", flags).Invoke(f, new object[] { f, EventArgs.Empty });
+                Assert.Equal("单机标准版（正式版）", about.lbVerType.Text);
+            }
+            global_Set.en_版本名称 = old;
         }
     }
 }
