@@ -154,5 +154,39 @@ using Frame.Database;
 
 			return(DataSet)base_db.dbFunction.GetDataSet(strSql);
         }
+	
+        // ADDED (stockD, for Stock.Frm_工艺管理): one row per recipe line, in the columns its list
+        // reads (编号, 匹配, 状态, 类型 投料/成品, 材料, 配比, 加工费, 备注); cond adds " and ..." filters.
+        public DataSet Get工艺模板(string cond)
+        {
+            string strSql = "select * from (select g.工艺ID as 编号, g.工艺名称 as 匹配,"
+                + " case when g.是否停用 = '是' then 0 else 1 end as 状态,"
+                + " case when d.原料或产品 = '产品' then '成品' else '投料' end as 类型,"
+                + " s.品名 as 材料, d.数量 as 配比, 0 as 加工费, g.备注 as 备注"
+                + " from tbl_Gongyi g join GongYi_Detail d on d.工艺ID = g.工艺ID left join Goods s on s.商品ID = d.商品ID) t"
+                + " where 1=1 " + cond + " order by 编号";
+            return (DataSet)base_db.dbFunction.GetDataSet(strSql);
+        }
+
+        // ADDED (stockD, for Stock.Frm_工艺管理): one row per recipe for its two-pane list.
+        public DataSet Get工艺模板_双窗口(string cond)
+        {
+            string strSql = "select * from (select g.工艺ID as Id, g.工艺名称 as 名称,"
+                + " (select sum(数量) from GongYi_Detail d where d.工艺ID = g.工艺ID and d.原料或产品 = '原料') as 加工前数量,"
+                + " (select sum(数量) from GongYi_Detail d where d.工艺ID = g.工艺ID and d.原料或产品 = '产品') as 加工后数量,"
+                + " case when g.是否停用 = '是' then 0 else 1 end as 状态, g.备注 as 说明, '' as 功能标识查询"
+                + " from tbl_Gongyi g) t where 1=1 " + cond + " order by Id";
+            return (DataSet)base_db.dbFunction.GetDataSet(strSql);
+        }
+
+        // ADDED (stockD, for Stock.Frm_工艺管理): the material (投料) or product (成品) lines of one recipe.
+        public DataSet Get工艺明细(string str_工艺ID, string type)
+        {
+            int id;
+            int.TryParse(str_工艺ID, out id);
+            string strSql = "select s.品名, s.规格, d.数量, s.单位 from GongYi_Detail d left join Goods s on s.商品ID = d.商品ID"
+                + " where d.工艺ID = " + id + " and d.原料或产品 = '" + (type == "成品" ? "产品" : "原料") + "'";
+            return (DataSet)base_db.dbFunction.GetDataSet(strSql);
+        }
 	}
 }

@@ -54,7 +54,7 @@ namespace Stock
             {
                 flag = true;
                 if (dgv_main.CurrentRow == null) return;
-                _int_工艺ID = dgv_main.CurrentRow.Cells["工艺Id"].Value.ToString();
+                _int_工艺ID = dgv_main.CurrentRow.Cells["编号"].Value.ToString();
             }
             FrmD_工艺模板编辑 frm = new FrmD_工艺模板编辑();
             frm._Int_工艺ID = Convert.ToInt32(_int_工艺ID);
@@ -112,7 +112,7 @@ namespace Stock
                     {
                         if (bl)
                         {
-                            _工艺ID = dgv_main.Rows[i].Cells["工艺Id"].Value.ToString();
+                            _工艺ID = dgv_main.Rows[i].Cells["编号"].Value.ToString();
                         }
                         else
                         {
@@ -128,7 +128,7 @@ namespace Stock
                             usednum[0] = _错误信息;
                             // Each error line has the form "<工艺Id> 删除失败：<reason>" followed by a
                             // line break.
-                            usednum[1] = dgv_main.Rows[i].Cells["工艺Id"].Value.ToString();
+                            usednum[1] = dgv_main.Rows[i].Cells["编号"].Value.ToString();
                             usednum[2] = " 删除失败：";
                             usednum[3] = _备注;
                             usednum[4] = "\r\n";
@@ -142,7 +142,7 @@ namespace Stock
                 // refresh.
                 if (_错误信息 != "")
                 {
-                    MsgBox.Show(_错误信息);
+                    MessageBox.Show(_错误信息);
                     return;
                 }
             }
@@ -150,7 +150,7 @@ namespace Stock
             {
                 if (bl)
                 {
-                    _工艺ID = dgv_main.CurrentRow.Cells["工艺Id"].Value.ToString();
+                    _工艺ID = dgv_main.CurrentRow.Cells["编号"].Value.ToString();
                 }
                 else
                 {
@@ -165,7 +165,7 @@ namespace Stock
                 _备注 = Delete_工艺(_工艺ID);
                 if (_备注 != "")
                 {
-                    MsgBox.Show(_备注);
+                    MessageBox.Show(_备注);
                     return;
                 }
             }
@@ -190,11 +190,11 @@ namespace Stock
             base_db.dbFunction.BeginTransaction();
             try
             {
-                if (!words.Delete(new db_GongYi_Detail(), _工艺ID))
+                if (!new db_GongYi_Detail().DeleteBy工艺ID(_工艺ID))
                 {
                     throw new Exception("工艺明细表删除失败");
                 }
-                if (!GongYi_ShengChan_Detail_Delete(_工艺ID))
+                if (!biz_Gongyi.Delete(_工艺ID))
                 {
                     throw new Exception("删除失败");
                 }
@@ -221,9 +221,9 @@ namespace Stock
                 if (dgv_双窗口.CurrentRow == null) return;
                 // A flag value containing "3" blocks processing. The two-pane grid checks the
                 // "功能标识查询" column and the main grid checks "功能标识编辑".
-                if (dgv_双窗口.CurrentRow.Cells["功能标识查询"].Value.ToString().Contains("3"))
+                if (Convert.ToString(dgv_双窗口.CurrentRow.Cells["功能标识查询"].Value).Contains("3"))
                 {
-                    MsgBox.Show("无权限，请联系主管");
+                    MessageBox.Show("无权限，请联系主管");
                     return;
                 }
                 // The main grid is refreshed here, before the ID is read from the two-pane grid's
@@ -234,12 +234,12 @@ namespace Stock
             else
             {
                 if (dgv_main.CurrentRow == null) return;
-                if (dgv_main.CurrentRow.Cells["功能标识编辑"].Value.ToString().Contains("3"))
+                if (Convert.ToString(dgv_main.CurrentRow.Cells["功能标识编辑"].Value).Contains("3"))
                 {
-                    MsgBox.Show("无权限，请联系主管");
+                    MessageBox.Show("无权限，请联系主管");
                     return;
                 }
-                _int_工艺ID = dgv_main.CurrentRow.Cells["工艺Id"].Value.ToString();
+                _int_工艺ID = dgv_main.CurrentRow.Cells["编号"].Value.ToString();
             }
             #endregion
             FrmD_加工 frm = new FrmD_加工();

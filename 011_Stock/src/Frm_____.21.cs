@@ -30,7 +30,7 @@ namespace Stock
                 {
                     return;
                 }
-                工艺ID = dgv_双窗口.Rows[dgv_双窗口.CurrentRow.Index].Cells["col_工艺ID_模板"].Value.ToString();
+                工艺ID = dgv_双窗口.Rows[dgv_双窗口.CurrentRow.Index].Cells["Id"].Value.ToString();
             }
             else
             {
@@ -42,16 +42,16 @@ namespace Stock
                 {
                     return;
                 }
-                工艺ID = dgv_main.Rows[dgv_main.CurrentRow.Index].Cells["col_工艺ID"].Value.ToString();
+                工艺ID = dgv_main.Rows[dgv_main.CurrentRow.Index].Cells["编号"].Value.ToString();
             }
             if (工艺ID.Trim() == "")
             {
                 return;
             }
-            Parameters.o_Gongyi gongyi = (Parameters.o_Gongyi)SearchClass.GetClassByID(工艺ID);
+            Parameters.o_Gongyi gongyi = Parameters.biz_Gongyi.Query_oByID(工艺ID);
             if (gongyi == null)
             {
-                MyMessageBox.ShowBox("没有工艺数据");
+                MyMessageBox.ShowInformation("没有工艺数据");
                 return;
             }
             FrmD_工艺模板编辑 frmD_工艺模板编辑 = new FrmD_工艺模板编辑();

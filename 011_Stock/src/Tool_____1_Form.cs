@@ -16,16 +16,16 @@ namespace Stock
 
         private void Frm_工艺管理_Load(object sender, EventArgs e)
         {
-            Boolean bl = biz_Right.os_NowOperatorRights.Exists("工艺管理", "修改");
-            this.dgv_main.SetColumnStyle(2, 3, "OPTION(recompile)");
+            Boolean bl = biz_Right.os_NowOperatorRights.HaveRight("工艺管理", "修改");
+            this.dgv_main.AddSpanHeader(2, 3, "OPTION(recompile)");
 
-            this.dgv_加工前明细.SetColumnStyle(0, 4, "OPTION(recompile)");
-            this.dgv_加工后明细.SetColumnStyle(0, 4, "OPTION(recompile)");
-            this.dgv_加工记录.SetColumnStyle(10, 8, "OPTION(recompile)");
-            this.dgv_加工记录.SetColumnStyle(2, 8, "OPTION(recompile)");
+            this.dgv_加工前明细.AddSpanHeader(0, 4, "OPTION(recompile)");
+            this.dgv_加工后明细.AddSpanHeader(0, 4, "OPTION(recompile)");
+            this.dgv_加工记录.AddSpanHeader(10, 8, "OPTION(recompile)");
+            this.dgv_加工记录.AddSpanHeader(2, 8, "OPTION(recompile)");
 
-            this.dtp_日期.StartDate = Convert.ToDateTime(DateTime.Now.AddDays(-7).ToString("yyyy-1-1") + "@dtp2");
-            this.dtp_日期.EndDate = DateTime.Now;
+            this.dtp_日期._BeginDate = Convert.ToDateTime(DateTime.Now.AddDays(-7).ToString("yyyy-1-1"));
+            this.dtp_日期._EndDate = DateTime.Now;
 
             dgv_双窗口.Dock = DockStyle.Fill;
             dgv_main.AllowUserToAddRows = dgv_加工前明细.AllowUserToAddRows = this.dgv_加工记录.AllowUserToAddRows = dgv_双窗口.AllowUserToAddRows = this.dgv_加工后明细.AllowUserToAddRows = false;
@@ -37,7 +37,7 @@ namespace Stock
                 this.dgvToolButton2.HideButton("删除");
             }
 
-            this.dgv_main.SetColumnStyle(5, 3, "OPTION(recompile)");
+            this.dgv_main.AddSpanHeader(5, 3, "OPTION(recompile)");
             this.refreshDgv_工艺模板();
         }
 
@@ -162,7 +162,7 @@ namespace Stock
             // Otherwise both detail grids stay cleared.
             if (this.dgv_双窗口.DataSource != null && this.dgv_双窗口.CurrentRow != null)
             {
-                窗口 = this.dgv_双窗口.CurrentRow.Cells["工艺编号"].Value.ToString();
+                窗口 = this.dgv_双窗口.CurrentRow.Cells["Id"].Value.ToString();
 
                 DataSet ds = new db_Gongyi().Get工艺明细(窗口, "投料");
                 if (ds == null) { this.dgv_加工前明细.DataSource = null; }

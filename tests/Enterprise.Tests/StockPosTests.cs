@@ -58,7 +58,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void Processing_RecipeFromTheEditor_MovesTheMaterialIntoTheProduct()
+        public void Processing_RecipeFromTheEditor_OpenedFromTheList_MovesTheMaterialIntoTheProduct()
         {
             int material = Bill<int>("GoodsWithStock", 10m);
             int product = 0, recipe = 0;
@@ -80,15 +80,30 @@ namespace Enterprise.Tests
                 Assert.Equal(DialogResult.OK, editor.DialogResult);
             }
             recipe = Parameters.biz_Gongyi.Query_oByCond(" and 工艺名称 = '装盒'").工艺ID;
-            using (var frm = new Stock.FrmD_加工 { _int_工艺ID = recipe })
+            // The process list opens the processing dialog for the chosen recipe; the dialog is driven from a timer.
+            using (var list = new Stock.Frm_工艺管理())
             using (StockTests.AnswerMessageBoxes())
+            using (var t = new Timer { Interval = 50 })
             {
-                frm.Show();
-                frm.Controls.Find("txt_加工数量", true)[0].Text = "3";
-                ((ComboBox)frm.Controls.Find("cb_加工后仓库", true)[0]).SelectedValue = 1;
-                Click(frm, "btn_计算_Click");
-                Click(frm, "btn_Ok_Click");
-                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Stock.FrmD_加工 && f.Visible)
+                        {
+                            t.Stop();
+                            f.Controls.Find("txt_加工数量", true)[0].Text = "3";
+                            ((ComboBox)f.Controls.Find("cb_加工后仓库", true)[0]).SelectedValue = 1;
+                            Click(f, "btn_计算_Click");
+                            Click(f, "btn_Ok_Click");
+                            break;
+                        }
+                };
+                list.Show();
+                var dgv = (DataGridView)list.Controls.Find("dgv_main", true)[0];
+                Assert.Equal(recipe, Convert.ToInt32(dgv.Rows[0].Cells["编号"].Value));
+                dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                t.Start();
+                Click(list, "btn_加工_Click");
             }
             Assert.Equal(4m, Bill<decimal>("Stock", material, 1));
             Assert.Equal(3m, Bill<decimal>("Stock", product, 1));

@@ -732,5 +732,12 @@ namespace Frame.MyControls
 
 
         #endregion
-    }
+    
+        // ADDED (stockD, for Stock.Frm_工艺管理): hides the menu entry with the given text.
+        public void HideButton(string text)
+        {
+            foreach (ToolStripItem item in MenuMain.Items)
+                if (item.Text == text) item.Visible = false;
+        }
+	}
 }
