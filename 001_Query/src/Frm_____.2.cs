@@ -23,6 +23,12 @@ namespace Query
             InitializeComponent();
         }
 
+        /// <summary>The form's only data field, the component container, starts empty.</summary>
+        private void InitFormData()
+        {
+            components = null;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -165,12 +171,12 @@ namespace Query
 
                 DataSet ds = new db_YingSF_rec().Select_收银报表(dtp_报表日期.Value);
                 System.Data.DataTable dt = null;
-                // A null DataSet passes a null table to fill_From_DataTable.
+                // A null DataSet passes a null table to the report.
                 if (ds != null)
                 {
                     dt = ds.Tables[0];
                 }
-                frm.fill_From_DataTable(dt);
+                frm._SetReportDataTable(dt);
 
                 frm.set_控件赋值("查询日期", dtp_报表日期.Value.ToString("yyyy-MM-dd"));
 
