@@ -198,7 +198,7 @@ namespace Query
             // 
             // cb_业务员
             // 
-            this.cb_业务员.DisplayMember = "EmployeeName";
+            this.cb_业务员.DisplayMember = "姓名";
             this.cb_业务员.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_业务员.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_业务员.FormattingEnabled = true;
@@ -208,7 +208,7 @@ namespace Query
             this.cb_业务员.Size = new System.Drawing.Size(83, 23);
             this.cb_业务员.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cb_业务员.TabIndex = 68;
-            this.cb_业务员.ValueMember = "EmployeeID";
+            this.cb_业务员.ValueMember = "员工ID";
             this.cb_业务员.SelectedIndexChanged += new System.EventHandler(this.cb_业务员_SelectedIndexChanged);
             // 
             // label5

@@ -27,16 +27,16 @@ namespace Query
             //初始化，员工
             Parameters.db_Employee eSQL = new Parameters.db_Employee();
             DataSet ds;
-            ds = (DataSet)eSQL.SelectByCond("1=1");
+            ds = (DataSet)eSQL.SelectByCond("where 1=1");
 
             if (ds != null)
             {
                 DataTable table;
                 table = ds.Tables[0];
                 DataRow row = table.NewRow();
-                row["EmployeeName"] = "";
-                row["EmployeeID"] = 0;
-                // A blank entry with EmployeeID 0 is placed first, so that picking it leaves the
+                row["姓名"] = "";
+                row["员工ID"] = 0;
+                // A blank entry with 员工ID 0 is placed first, so that picking it leaves the
                 // salesperson text empty and no salesperson filter is applied.
                 table.Rows.InsertAt(row, 0);
                 this.cb_业务员.DataSource = ds.Tables[0];

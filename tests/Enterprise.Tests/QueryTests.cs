@@ -132,5 +132,31 @@ namespace Enterprise.Tests
                 frm.Close();
             }
         }
-    }
+            [Fact]
+        public void CashierReport_embeds_the_cash_report_for_today()
+        {
+            using (Query.Frm_收银报表 frm = new Query.Frm_收银报表())
+            {
+                frm.Show();
+                Control box = frm.Controls.Find("panel_报表容器", true)[0];
+                Assert.Single(box.Controls);
+                Assert.Equal("收银现金缴款报表", ((Form)box.Controls[0]).Text);
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void SalesOrderByGoods_lists_the_salespeople_after_a_blank_entry()
+        {
+            Assert.True(Parameters.biz_Employee.Add(new Parameters.o_Employee { 姓名 = "王五" }));
+            using (Query.FrmQ_销售订单按商品汇总 frm = new Query.FrmQ_销售订单按商品汇总())
+            {
+                frm.Show();
+                ComboBox cb = (ComboBox)frm.Controls.Find("cb_业务员", true)[0];
+                Assert.Equal(2, cb.Items.Count);
+                Assert.Equal("王五", cb.GetItemText(cb.Items[1]));
+                frm.Close();
+            }
+        }
+}
 }
