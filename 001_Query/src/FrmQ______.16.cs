@@ -109,7 +109,7 @@ namespace Query
             {
                 dgv_单品库存变化.Columns["成本价"].Visible = false;
                 dgv_单品库存变化.Columns["成本均价"].Visible = false;
-                this.dgvToolButton2.proc_btn_设置("成本价");
+                this.dgvToolButton2.NoShowColumns = "成本价";
             }
 
             // Under monthly cost accounting, per-item stock amounts are not shown in the
@@ -124,7 +124,7 @@ namespace Query
         private void btn_商品_Click(object sender, EventArgs e)
         {
             Common.FrmD_SelectGoodsX frm = new Common.FrmD_SelectGoodsX();
-            frm.SelectGoodsType = Common.enum_选择商品类型.单品表;
+            frm.set_窗口功能类型(Common.enum_选择商品类型.单品表);
             // Cancelling the selection keeps the current goods and runs no query.
             if (frm.ShowDialog() == DialogResult.OK)
             {
@@ -137,12 +137,12 @@ namespace Query
 
             if (this._oGoods != null)
             {
-                this.txt_条码.Text = this._oGoods.fld_条码;
-                this.txt_商品.Text = this._oGoods.fld_名称;
-                this.txt_品牌.Text = this._oGoods.fld_品牌;
-                this.txt_规格.Text = this._oGoods.fld_规格;
-                this.txt_单位.Text = this._oGoods.fld_单位;
-                this.txt_副单位.Text = this._oGoods.fld_副单位;
+                this.txt_条码.Text = this._oGoods.条码;
+                this.txt_商品.Text = this._oGoods.品名;
+                this.txt_品牌.Text = this._oGoods.品牌;
+                this.txt_规格.Text = this._oGoods.规格;
+                this.txt_单位.Text = this._oGoods.单位;
+                this.txt_副单位.Text = this._oGoods.副单位;
             }
 
             // Picking goods queries at once, using the current batch and store settings.
@@ -158,13 +158,13 @@ namespace Query
 
             // The filter is a fragment starting with " and ", so it is appended to an existing
             // where clause.
-            string str_sql = " and fld_Goods_Id = " + this._oGoods.fld_Id.ToString();
+            string str_sql = " and 商品ID = " + this._oGoods.商品ID.ToString();
 
             if (this.chk_批号.Checked)
             {
                 // Single quotes in the batch number are doubled so the text stays one SQL string
                 // literal.
-                str_sql = str_sql + " and fld_批号 = '" + this.txt_批号.Text.Trim().Replace("'", "''") + "'";
+                str_sql = str_sql + " and 批号 = '" + this.txt_批号.Text.Trim().Replace("'", "''") + "'";
             }
 
             // 0 means "whole store": no store filter is added, and the movement query gets 0.
@@ -172,14 +172,14 @@ namespace Query
 
             if (cb_仓库.Text.Trim() != "全店")
             {
-                int_仓库id = global::Common.ChuKuHeJiDanDao.fun_获取仓库ID(cb_仓库.SelectedItem.ToString());
+                int_仓库id = DataType.strToInt(cb_仓库.SelectedValue.ToString());
                 // The same batch and store filters go to both the stock count and the movement
                 // query, so the two totals cover the same scope.
-                str_sql = str_sql + " and fld_StoreId = " + int_仓库id;
+                str_sql = str_sql + " and 仓库ID = " + int_仓库id;
             }
 
             // Recorded stock is kept in a field because the totals check and printing reuse it.
-            this._count_库存数量 = new Parameters.db_NowLib().fun_cun_NowLibCount(str_sql);
+            this._count_库存数量 = new Parameters.db_NowLib().SelectByCond_库存数量(str_sql);
 
             this.txt_库存量.Text = this._count_库存数量.ToString("#####0.###");
 
@@ -188,7 +188,7 @@ namespace Query
 
             if (this._oGoods != null)
             {
-                int_商品Id = this._oGoods.fld_Id;
+                int_商品Id = this._oGoods.商品ID;
             }
 
             if (this.chk_批号.Checked)
@@ -196,7 +196,7 @@ namespace Query
                 str_批号 = this.txt_批号.Text.Trim();
             }
 
-            System.Data.DataSet ds = new Parameters.db_Piao_Change().pro_g_单品查询(int_商品Id, str_批号, int_仓库id);
+            System.Data.DataSet ds = new Parameters.db_Piao_Change().Select_单品流通报表(int_商品Id, str_批号, int_仓库id);
 
             if (ds != null)
             {
@@ -220,8 +220,8 @@ namespace Query
                 return;
             }
 
-            int int_商品Id = this._oGoods.fld_Id;
-            Parameters.o_Goods oGoods = Parameters.biz_Goods.fun_获取商品(int_商品Id.ToString());
+            int int_商品Id = this._oGoods.商品ID;
+            Parameters.o_Goods oGoods = Parameters.biz_Goods.Query_oByID(int_商品Id.ToString());
 
             if (oGoods == null)
             {
@@ -231,9 +231,9 @@ namespace Query
 
             // Only the quantity total is kept. The other two calls just refresh the grid's column
             // totals.
-            decimal dec_统计数量 = this.dgv_单品库存变化.fun_列合计("商品数量", "");
-            this.dgv_单品库存变化.fun_列合计("成本均价", "");
-            this.dgv_单品库存变化.fun_列合计("成本金额", "");
+            decimal dec_统计数量 = CommFun.GetSumFrom_Dgv(this.dgv_单品库存变化, "商品数量", "");
+            CommFun.GetSumFrom_Dgv(this.dgv_单品库存变化, "成本均价", "");
+            CommFun.GetSumFrom_Dgv(this.dgv_单品库存变化, "成本金额", "");
             decimal dec_库存数量 = this._count_库存数量;
 
             // The record count comes from the grid's rows, so it reflects what is shown.
@@ -249,7 +249,7 @@ namespace Query
                 lb_提示.ForeColor = Color.Black;
 
                 // Goods with status 1 always get the check warning, even when the totals agree.
-                if (oGoods.fld_Status == 1)
+                if (oGoods.不计算库存 == 1)
                 {
                     this.lb_提示信息.Text = "请核对商品库存明细";
                     this.lb_提示信息.ForeColor = Color.Red;
@@ -263,7 +263,7 @@ namespace Query
             {
                 lb_提示.ForeColor = Color.Red;
 
-                if (oGoods.fld_Status == 1)
+                if (oGoods.不计算库存 == 1)
                 {
                     this.lb_提示信息.Text = "库存不平，请核对商品库存明细";
                 }
@@ -279,7 +279,7 @@ namespace Query
         //刷新计算库存数量
         private void refresh_dgv库存数量()
         {
-            decimal dec_数量 = this.dgv_单品库存变化.fun_列合计("商品数量", "");
+            decimal dec_数量 = CommFun.GetSumFrom_Dgv(this.dgv_单品库存变化, "商品数量", "");
 
             // Walks the rows bottom-up, starting from the sum of all movements, so each row gets
             // the balance after that movement. Movements +10, -3, +5 sum to 12, so the rows show
@@ -297,7 +297,7 @@ namespace Query
                     this.dgv_单品库存变化.Rows[i - 1].Cells["结余库存"].Value = dec_数量;
                     // Subtract this row's quantity so the row above gets the balance before this
                     // movement.
-                    dec_数量 -= App.str2Decimal(this.dgv_单品库存变化.Rows[i - 1].Cells["商品数量"].Value.ToString());
+                    dec_数量 -= DataType.strToDecimal(this.dgv_单品库存变化.Rows[i - 1].Cells["商品数量"].Value.ToString());
                 }
             }
         }
@@ -323,24 +323,24 @@ namespace Query
             }
 
             Frm_PrintBase frm = new Frm_PrintBase("单品流通报表", "", Common.printType.Rpt);
-            frm.Tb = this._dt;
+            frm._SetReportDataTable(this._dt);
 
             if (this._oGoods != null)
             {
-                frm.ada_AddOneField("商品条码", this._oGoods.fld_条码);
-                frm.ada_AddOneField("商品名称", this._oGoods.fld_名称);
-                frm.ada_AddOneField("商品规格", this._oGoods.fld_规格);
-                frm.ada_AddOneField("商品副单位系数", this._oGoods.fld_单位);
-                frm.ada_AddOneField("商品品牌", this._oGoods.fld_品牌);
+                frm._SetParameter("商品条码", this._oGoods.条码);
+                frm._SetParameter("商品名称", this._oGoods.品名);
+                frm._SetParameter("商品规格", this._oGoods.规格);
+                frm._SetParameter("商品副单位系数", this._oGoods.单位);
+                frm._SetParameter("商品品牌", this._oGoods.品牌);
 
-                frm.ada_AddOneField("库存量", this._count_库存数量.ToString("#####0.#"));
+                frm._SetParameter("库存量", this._count_库存数量.ToString("#####0.#"));
                 // The printed secondary quantity is taken from the total text with its label
                 // stripped, so it follows the last query's display.
-                frm.ada_AddOneField("库存副量", this.txt_合计.Text.Replace("合计数量:", ""));
+                frm._SetParameter("库存副量", this.txt_合计.Text.Replace("合计数量:", ""));
 
             }
 
-            frm.Is_显示工具条 = true;
+            frm._IsShowButton = true;
             frm.ShowDialog();
 
         }

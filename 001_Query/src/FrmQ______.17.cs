@@ -35,7 +35,7 @@ namespace Query
 
             // Reloads the whole stock list on each 查询, so the progress maximum follows the current
             // row count.
-            _dt_单品库存 = new DataProRight().Get_DataTable_By_IndexID(null);
+            _dt_单品库存 = Common.CheckData.Get_当前商品库存();
 
             if (_dt_单品库存 == null)
             {
@@ -117,11 +117,11 @@ namespace Query
                 bool bl_序列号不平 = false;
                 bool bl_库存不平 = false;
 
-                Parameters.o_Goods o_商品 = new FrmT_Goods().iGoodsInfo.Get_Model(_dt_单品库存.Rows[i]["商品ID"].ToString());///调用商品接口。
+                Parameters.o_Goods o_商品 = Parameters.biz_Goods.Query_oByID(_dt_单品库存.Rows[i]["商品ID"].ToString());///调用商品接口。
 
                 // A serial-number check runs only for items with serial numbers enabled; for other
                 // items deci_序列号数量 keeps whatever the last checked item left in it.
-                if (o_商品.是否启用序列号 == 1)
+                if (o_商品.启用序列号 == 1)
                 {
                     if (!Common.CheckData.Check_商品序列号数(_dt_单品库存.Rows[i]["商品ID"].ToString(), Convert.ToDecimal(_dt_单品库存.Rows[i]["库存"]), ref deci_序列号数量))
                     {
@@ -139,7 +139,7 @@ namespace Query
                 {
                     // The totals are passed by ref from the checks, so the row records the figures
                     // counted for this item.
-                    Add_库存有差异(i, deci_统计数量, deci_统计金额, deci_序列号数量, o_商品.是否启用序列号);
+                    Add_库存有差异(i, deci_统计数量, deci_统计金额, deci_序列号数量, o_商品.启用序列号);
                 }
 
                 progressBar.Value = i + 1;
@@ -250,10 +250,10 @@ namespace Query
             {
                 // Passes a condition string rather than a bare ID, unlike the call in the scan
                 // loop.
-                _oGoods = new FrmT_Goods().iGoodsInfo.Get_Model("商品ID=" + dgv_库存差异.CurrentRow.Cells["商品ID"].Value.ToString());
+                _oGoods = Parameters.biz_Goods.Query_oByCond(" where 商品ID=" + dgv_库存差异.CurrentRow.Cells["商品ID"].Value.ToString());
                 if (_oGoods != null)
                 {
-                    txt_商品.Text = _oGoods.商品名称;
+                    txt_商品.Text = _oGoods.品名;
                     txt_单位.Text = _oGoods.单位;
                     txt_副单位.Text = _oGoods.副单位;
                     txt_规格.Text = _oGoods.规格;

@@ -27,7 +27,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeModule()
         {
-            ModuleInitializer.Initialize();
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.NdVF965zbGIUO();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -45,7 +45,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetResourceValue(int id)
         {
-            return ResourceLookup.GetValue(id);
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -117,7 +117,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetSelectGoodsType(object window, Common.enum_选择商品类型 value)
         {
-            ((Common.FrmD_SelectGoodsX)window).窗口功能类型 = value;
+            ((Common.FrmD_SelectGoodsX)window).set_窗口功能类型(value);
         }
 
         /// <summary>
@@ -417,7 +417,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void FillPrintFromDataTable(object printForm, object table)
         {
-            ((Common.Frm_PrintBase)printForm).fill_From_DataTable((DataTable)table);
+            ((Common.Frm_PrintBase)printForm)._SetReportDataTable((DataTable)table);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

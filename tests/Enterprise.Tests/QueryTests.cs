@@ -158,5 +158,19 @@ namespace Enterprise.Tests
                 frm.Close();
             }
         }
+        [Fact]
+        public void SingleItemFlow_hides_the_cost_columns_without_the_cost_right()
+        {
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_单品流通表 frm = new Query.FrmQ_单品流通表())
+            {
+                frm.Show();
+                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_单品库存变化", true)[0];
+                Assert.False(dgv.Columns["成本价"].Visible);
+                Assert.False(dgv.Columns["成本均价"].Visible);
+                Assert.True(dgv.Columns["销售价"].Visible);
+                frm.Close();
+            }
+        }
 }
 }

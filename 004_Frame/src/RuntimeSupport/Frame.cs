@@ -132,7 +132,8 @@ namespace Frame {
 
 	public enum Type_成本核算 {
 		个别计价法 = 1,
-		移动加权平均法
+		移动加权平均法,
+		按月核算
 	}
 
 	/// <summary>Registration by dongle, as global_Set.reg_type names it: time-limited, count-limited, unlimited.</summary>
