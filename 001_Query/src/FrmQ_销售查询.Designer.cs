@@ -322,6 +322,16 @@ namespace Query
             this.dgvToolButton_销售单.dgv_Using = this.dgv_票;
             this.dgvToolButton_销售单.Text = "表格";
             this.flow_票.Controls.Add(this.dgvToolButton_销售单);
+            this.btn_打印 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_打印.Name = "btn_打印";
+            this.btn_打印.Text = "打印";
+            this.btn_打印.Click += new System.EventHandler(this.btn_打印_Click);
+            this.flow_票.Controls.Add(this.btn_打印);
+            this.btn_评价 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_评价.Name = "btn_评价";
+            this.btn_评价.Text = "评价";
+            this.btn_评价.Click += new System.EventHandler(this.btn_评价_Click);
+            this.flow_票.Controls.Add(this.btn_评价);
             // 
             // dgv_全部明细
             // 
@@ -502,6 +512,17 @@ namespace Query
             this.dgvToolButton_销售明细.dgv_Using = this.dgv_全部明细;
             this.dgvToolButton_销售明细.Text = "表格";
             this.flow_明细.Controls.Add(this.dgvToolButton_销售明细);
+            this.btn_序列号 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_序列号.Name = "btn_序列号";
+            this.btn_序列号.Text = "序列号";
+            this.btn_序列号.Click += new System.EventHandler(this.btn_序列号_Click);
+            this.flow_明细.Controls.Add(this.btn_序列号);
+            this.btn_显示图片 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_显示图片.Name = "btn_显示图片";
+            this.btn_显示图片.Text = "图片";
+            this.btn_显示图片.Click += new System.EventHandler(this.btn_显示图片_Click);
+            this.flow_明细.Controls.Add(this.btn_显示图片);
+            this.dgv_全部明细.CurrentCellChanged += new System.EventHandler(this.dgv_全部明细_CurrentCellChanged);
             this.dgv_票.SelectionChanged += new System.EventHandler(this.dgv_票_SelectionChanged);
             this.btn_供应商.Click += new System.EventHandler(this.btn_供应商_Click);
             this.btn_顾客_采购明细.Click += new System.EventHandler(this.btn_顾客_采购明细_Click);
@@ -594,5 +615,10 @@ namespace Query
         private bool _IsHave_进价利润查看权;
         private bool _ISHave_全仓库查询权;
         private Parameters.o_Customer _oCustomer;
+        private DevComponents.DotNetBar.ButtonX btn_打印;
+        private DevComponents.DotNetBar.ButtonX btn_评价;
+        private DevComponents.DotNetBar.ButtonX btn_序列号;
+        private DevComponents.DotNetBar.ButtonX btn_显示图片;
+        private Common.FrmD_商品图片 _FrmD_商品图片;
     }
 }

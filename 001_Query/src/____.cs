@@ -62,15 +62,14 @@ namespace Query
             }
             string _PiaoPH = (dgv_票.CurrentRow.Cells["销售票ID"])
                 .Value.ToString();
-            // The first argument is a fixed identifier string passed alongside the receipt number;
-            // the rating handler calls the one-argument overload instead.
             Parameters.o_Piao_Out _SelectedPiao = biz_Piao_Out.Query_oByID(_PiaoPH);
             if (_SelectedPiao == null)
             {
                 MessageBox.Show("从服务器获得的票据信息为空，无法打印", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            PrintTemplet.DirectPrint(_SelectedPiao, cb_分组查询.Text);
+            // The grouping choice selects the print layout.
+            Common.ToPrint.print_销售单(_SelectedPiao.销售票ID, cb_分组查询.Text);
         }
 
         private void btn_评价_Click(object sender, EventArgs e)
