@@ -15,7 +15,7 @@ namespace Query
                 return;
 
             FrmD_QuerySerial frm = new FrmD_QuerySerial();
-            frm._str_序列号 = dgv_全部明细.CurrentRow.Cells["_Obj"].Value.ToString();
+            frm._str_序列号 = dgv_全部明细.CurrentRow.Cells["序列号"].Value.ToString();
             frm.ShowDialog();
         }
 
@@ -24,11 +24,11 @@ namespace Query
             if (dgv_票.CurrentRow == null)
                 return;
 
-            string id = ((o_Piao_In)dgv_票.CurrentRow.Cells["_Obj"].Value).id.ToString();//获得流水号， 
+            string id = dgv_票.CurrentRow.Cells["入库票ID"].Value.ToString();//获得流水号， 
 
             // Reload the receipt by its id so printing uses the stored record rather than the
             // grid's copy; null means the record no longer exists.
-            o_Piao_In a = (o_Piao_In)Data_Access.sqlAccess.LoadOneData(typeof(o_Piao_In), id);
+            o_Piao_In a = biz_Piao_In.Query_oByID(id);
 
             if( a == null )
             {
@@ -36,7 +36,7 @@ namespace Query
                 return;
             }
             // The grouping choice selects the print layout.
-            a.Show_print(a, cb_分组查询.SelectedIndex);  
+            ToPrint.print_入库单(a.入库票ID, cb_分组查询.Text);
         }
 
 
@@ -45,17 +45,17 @@ namespace Query
             if (dgv_票.SelectedRows.Count < 1)
                 return;
 
-            o_Piao_In  a = (o_Piao_In)dgv_票.SelectedRows[0].Cells["_Obj"].Value;
+            o_Piao_In  a = biz_Piao_In.Query_oByID(dgv_票.SelectedRows[0].Cells["入库票ID"].Value.ToString());
             if (a == null)
                 return;
 
             // A null rating becomes empty so the dialog always starts from a string.
-            if (a.Temp == null)
-                a.Temp = "";
+            if (a.评价 == null)
+                a.评价 = "";
 
             Frame.Frm_InputDialog frm = new Frame.Frm_InputDialog();
             frm.CaptionText = "供应商提供的库存评价";
-            frm.returnText = a.Temp; //传递值
+            frm.returnText = a.评价; //传递值
 
             if (frm.ShowDialog() == DialogResult.Cancel)
                 return;
@@ -69,9 +69,9 @@ namespace Query
                 return;
             }
 
-            a.Temp = str;
+            a.评价 = str;
 
-            a.SaveLoad(typeof(o_Piao_In), a);
+            biz_Piao_In.Modify(a, "评价");
 
             // Reload so the grid shows the saved rating.
             RefreshData_Piao();

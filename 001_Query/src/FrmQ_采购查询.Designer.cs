@@ -310,6 +310,16 @@ namespace Query
             this.dgvToolButton_采购查询.dgv_Using = this.dgv_票;
             this.dgvToolButton_采购查询.Text = "表格";
             this.flow_采购单.Controls.Add(this.dgvToolButton_采购查询);
+            this.btn_打印 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_打印.Name = "btn_打印";
+            this.btn_打印.Text = "打印";
+            this.btn_打印.Click += new System.EventHandler(this.btn_打印_Click);
+            this.flow_采购单.Controls.Add(this.btn_打印);
+            this.btn_评价 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_评价.Name = "btn_评价";
+            this.btn_评价.Text = "评价";
+            this.btn_评价.Click += new System.EventHandler(this.btn_评价_Click);
+            this.flow_采购单.Controls.Add(this.btn_评价);
             // 
             // dgv_全部明细
             // 
@@ -459,6 +469,16 @@ namespace Query
             this.dgvToolButton_采购明细.dgv_Using = this.dgv_全部明细;
             this.dgvToolButton_采购明细.Text = "表格";
             this.flow_采购明细.Controls.Add(this.dgvToolButton_采购明细);
+            this.btn_序列号 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_序列号.Name = "btn_序列号";
+            this.btn_序列号.Text = "序列号";
+            this.btn_序列号.Click += new System.EventHandler(this.btn_序列号_Click);
+            this.flow_采购明细.Controls.Add(this.btn_序列号);
+            this.col_全部明细_序列号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_全部明细_序列号.Name = "序列号";
+            this.col_全部明细_序列号.DataPropertyName = "序列号";
+            this.col_全部明细_序列号.HeaderText = "序列号";
+            this.dgv_全部明细.Columns.Add(this.col_全部明细_序列号);
             this.dgv_票.SelectionChanged += new System.EventHandler(this.dgv_票_SelectionChanged);
             this.btn_供应商.Click += new System.EventHandler(this.btn_供应商_Click);
             this.btn_供应商_采购明细.Click += new System.EventHandler(this.btn_供应商_采购明细_Click);
@@ -546,5 +566,9 @@ namespace Query
         private bool _ISHave_全仓库查询权;
         private Parameters.o_Supplier _oSupplier_采购单;
         private Parameters.o_Supplier _oSupplier_采购明细;
+        private DevComponents.DotNetBar.ButtonX btn_打印;
+        private DevComponents.DotNetBar.ButtonX btn_评价;
+        private DevComponents.DotNetBar.ButtonX btn_序列号;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_全部明细_序列号;
     }
 }
