@@ -384,7 +384,7 @@ namespace Query
         #region 打印
         internal static void FillFromDataTable(object printForm, object table)
         {
-            ((Common.Frm_PrintBase)printForm).fill_From_DataTable((DataTable)table);
+            ((Common.Frm_PrintBase)printForm)._SetReportDataTable((DataTable)table);
         }
         /// <summary>
         /// The value is cast to string, so a number must be formatted first or the cast throws.
