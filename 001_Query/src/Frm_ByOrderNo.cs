@@ -60,11 +60,6 @@ namespace Query
             return left + right;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetRowCount(object rows)
-        {
-            return ((DataGridViewRowCollection)rows).Count;
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ConcatAll(object parts)

@@ -43,6 +43,12 @@ namespace Common
             print_明细("采购订单打印", new db_Soldalix_In_Order().SelectSoldalixInfoByPiaoID(订单票ID.ToString()));
         }
 
+        /// <summary>Prints a sales order's lines.</summary>
+        public static void print_销售订单打印(int 订单票ID)
+        {
+            print_明细("销售订单打印", new db_Soldalix_Out_Order().SelectBy_OutPiaoID2(订单票ID.ToString(), ""));
+        }
+
         private static void print_明细(string report, DataSet ds)
         {
             if (ds == null || ds.Tables.Count == 0)
