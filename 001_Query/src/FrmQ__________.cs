@@ -96,10 +96,9 @@ namespace Query
 
             Parameters.db_Soldalix_Out_Order o订单SQL = new Parameters.db_Soldalix_Out_Order();
 
-            // The range is passed as two quoted literals covering whole days, for example
-            // '2010-05-01 00:00:00','2010-05-31 23:59:59', so the end date counts in full whatever
-            // its time part.
-            string strWhere = "'" + this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd") + " 00:00:00','" + this.dtp_日期1._EndDate.ToString("yyyy-MM-dd") + " 23:59:59'";
+            // Query_按商品汇总 appends this after " AND 录入日期", so it is the comparison covering
+            // whole days, for example between '2010-05-01 00:00:00' and '2010-05-31 23:59:59'.
+            string strWhere = " between '" + this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd") + " 00:00:00' and '" + this.dtp_日期1._EndDate.ToString("yyyy-MM-dd") + " 23:59:59'";
 
             ds = (DataSet)o订单SQL.Query_按商品汇总(营业员, 票ID, strWhere);
 
