@@ -21,7 +21,7 @@ namespace Query
 
             this.cb_数量显示类型.SelectedIndex = 0;
 
-            this.Query_采购单.Init();
+            this.Query_采购单.refresh_Dgv所有列();
 
             // Must run before the first refresh, so the amount column is removed before any data
             // is bound.
@@ -29,10 +29,10 @@ namespace Query
 
             if (!_IsHave_进价利润查看权)
             {
-                this.dgv_Main.Columns.Remove("合计金额");
+                this.dgv_Main.Columns.Remove("进价");
             }
 
-            this.Tree_Goods.Init_Tree();
+            this.Tree_Goods.Refresh_Tree();
 
             refresh();
         }
@@ -68,15 +68,15 @@ namespace Query
             {
                 Parameters.o_GoodsType goodsType = (Parameters.o_GoodsType)this.Tree_Goods.SelectedNode.Tag;
 
-                if (goodsType.il_Node > 0)
+                if (goodsType.分类ID > 0)
                 {
-                    sql += " and il_类别='" + goodsType.int_Row + "' ";
+                    sql += " and il_类别='" + goodsType.分类编号 + "' ";
                 }
             }
 
-            if (this.Query_采购单.str_Code != "")
+            if (this.Query_采购单.getWhere() != "")
             {
-                sql += " and long_ID='" + ("" + this.Query_采购单.str_Code).Replace("'", "''") + "' ";
+                sql += " and long_ID='" + ("" + this.Query_采购单.getWhere()).Replace("'", "''") + "' ";
             }
 
             string str_Top = "";
@@ -91,7 +91,7 @@ namespace Query
                 str_Top = "select   top 1000 * ";
             }
 
-            DataSet ds = new Parameters.db_NowLib_serial().Query_DataSet(str_Top, sql);
+            DataSet ds = new Parameters.db_NowLib_serial().query_序列号管理(str_Top, sql);
 
             // On a null result the grid stays cleared and the total stays blank.
             if (ds == null) return;
@@ -124,10 +124,10 @@ namespace Query
             if (this.dgv_Main.CurrentRow == null) return;
             // Value.ToString() throws if the serial cell is null, for example on the new-row
             // placeholder.
-            if (this.dgv_Main.CurrentRow.Cells["str_序列号"].Value.ToString().Equals("")) return;
+            if (this.dgv_Main.CurrentRow.Cells["序列号"].Value.ToString().Equals("")) return;
             Common.FrmD_rec_NowLib_serial frm = new Common.FrmD_rec_NowLib_serial();
-            frm.str_序列号 = dgv_Main.CurrentRow.Cells["str_序列号"].Value.ToString();
-            frm.str_备注 = dgv_Main.CurrentRow.Cells["str_备注"].Value.ToString();
+            frm.str_序列号 = dgv_Main.CurrentRow.Cells["序列号"].Value.ToString();
+            frm.str_备注 = dgv_Main.CurrentRow.Cells["备注"].Value.ToString();
 
             if (frm.ShowDialog() == DialogResult.OK)
             {
@@ -159,8 +159,8 @@ namespace Query
             if (MessageBox.Show("确定要强制停用该序列号吗?", "强制停用", MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
             // Cancel is the default on this second confirmation, so pressing Enter aborts.
             if (MessageBox.Show("还要看备注信息哦", "再次确认", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Cancel) return;
-            // The row's long_ID is passed; a false result is reported as a missing serial.
-            if (!Frame.IPC.新邮件(dgv_Main.CurrentRow.Cells["long_ID"].Value.ToString()))
+            // The row's goods ID is passed; a false result is reported as a missing serial.
+            if (!Parameters.biz_NowLib_serial.delete_删除列号并更新商品资料状态(dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString()))
             {
                 MessageBox.Show("该序列号不存在");
                 return;
@@ -190,8 +190,8 @@ namespace Query
 
             // This lookup uses the untrimmed text, while the movement query below uses the trimmed
             // text.
-            string strSql = "select * from Soldalix_In where str_序列号='" + this.txt_序列号.Text + "'";
-            Parameters.o_Soldalix_In o = Parameters.db_Soldalix_In_biz.GetSingleSaleInfo_by序列号_v4(strSql);
+            string strSql = "序列号='" + this.txt_序列号.Text + "'";
+            Parameters.o_Soldalix_In o = Parameters.biz_Soldalix_In.Query_oByCond(strSql);
 
             if (o == null)
             {
@@ -200,18 +200,18 @@ namespace Query
                 return;
             }
 
-            int int_商品ID = o.int_商品ID;
-            Parameters.o_Goods goods = Parameters.db_Goods_biz.Get_Single(int_商品ID.ToString());
+            int int_商品ID = o.商品ID;
+            Parameters.o_Goods goods = Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
             if (goods == null)
             {
                 MessageBox.Show("未找到商品,商品ID:" + int_商品ID.ToString());
                 return;
             }
-            txt_商品规格.Text = goods.str_规格;
-            txt_商品名称.Text = goods.str_名称;
-            txt_商品品牌.Text = goods.str_品牌;
+            txt_商品规格.Text = goods.规格;
+            txt_商品名称.Text = goods.品名;
+            txt_商品品牌.Text = goods.品牌;
 
-            DataSet ds = new Parameters.db_Soldalix_In().Query_序列号流通(this.txt_序列号.Text.Trim());
+            DataSet ds = new Parameters.db_Soldalix_In().Select_流通情况_By序列号(this.txt_序列号.Text.Trim());
             if (ds != null)
             {
                 this.dgv_序列号流通.DataSource = ds.Tables[0];

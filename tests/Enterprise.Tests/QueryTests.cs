@@ -172,5 +172,23 @@ namespace Enterprise.Tests
                 frm.Close();
             }
         }
+        [Fact]
+        public void SerialTracking_finds_the_goods_of_a_received_serial()
+        {
+            int gid = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "手机", 规格 = "X1", 品牌 = "甲" }, ref gid));
+            Assert.True(Parameters.biz_Soldalix_In.Add(new Parameters.o_Soldalix_In { 商品ID = gid, 数量 = 1, 序列号 = "SN1", 时间 = DateTime.Now }));
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_序列号管理 frm = new Query.FrmQ_序列号管理())
+            {
+                frm.Show();
+                frm.Controls.Find("txt_序列号", true)[0].Text = "SN1";
+                ((DevComponents.DotNetBar.TabControl)frm.Controls.Find("tabControl_Main", true)[0]).SelectedTabIndex = 1;
+                ((DevComponents.DotNetBar.ButtonX)frm.Controls.Find("btn_序列号查询", true)[0]).PerformClick();
+                Assert.Equal("手机", frm.Controls.Find("txt_商品名称", true)[0].Text);
+                Assert.Equal("X1", frm.Controls.Find("txt_商品规格", true)[0].Text);
+                frm.Close();
+            }
+        }
 }
 }
