@@ -132,5 +132,63 @@ namespace Enterprise.Tests
                 frm.Close();
             }
         }
-    }
+            [Fact]
+        public void CashierReport_embeds_the_cash_report_for_today()
+        {
+            using (Query.Frm_收银报表 frm = new Query.Frm_收银报表())
+            {
+                frm.Show();
+                Control box = frm.Controls.Find("panel_报表容器", true)[0];
+                Assert.Single(box.Controls);
+                Assert.Equal("收银现金缴款报表", ((Form)box.Controls[0]).Text);
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void SalesOrderByGoods_lists_the_salespeople_after_a_blank_entry()
+        {
+            Assert.True(Parameters.biz_Employee.Add(new Parameters.o_Employee { 姓名 = "王五" }));
+            using (Query.FrmQ_销售订单按商品汇总 frm = new Query.FrmQ_销售订单按商品汇总())
+            {
+                frm.Show();
+                ComboBox cb = (ComboBox)frm.Controls.Find("cb_业务员", true)[0];
+                Assert.Equal(2, cb.Items.Count);
+                Assert.Equal("王五", cb.GetItemText(cb.Items[1]));
+                frm.Close();
+            }
+        }
+        [Fact]
+        public void SingleItemFlow_hides_the_cost_columns_without_the_cost_right()
+        {
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_单品流通表 frm = new Query.FrmQ_单品流通表())
+            {
+                frm.Show();
+                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_单品库存变化", true)[0];
+                Assert.False(dgv.Columns["成本价"].Visible);
+                Assert.False(dgv.Columns["成本均价"].Visible);
+                Assert.True(dgv.Columns["销售价"].Visible);
+                frm.Close();
+            }
+        }
+        [Fact]
+        public void SerialTracking_finds_the_goods_of_a_received_serial()
+        {
+            int gid = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "手机", 规格 = "X1", 品牌 = "甲" }, ref gid));
+            Assert.True(Parameters.biz_Soldalix_In.Add(new Parameters.o_Soldalix_In { 商品ID = gid, 数量 = 1, 序列号 = "SN1", 时间 = DateTime.Now }));
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_序列号管理 frm = new Query.FrmQ_序列号管理())
+            {
+                frm.Show();
+                frm.Controls.Find("txt_序列号", true)[0].Text = "SN1";
+                ((DevComponents.DotNetBar.TabControl)frm.Controls.Find("tabControl_Main", true)[0]).SelectedTabIndex = 1;
+                ((DevComponents.DotNetBar.ButtonX)frm.Controls.Find("btn_序列号查询", true)[0]).PerformClick();
+                Assert.Equal("手机", frm.Controls.Find("txt_商品名称", true)[0].Text);
+                Assert.Equal("X1", frm.Controls.Find("txt_商品规格", true)[0].Text);
+                frm.Close();
+            }
+        }
+}
 }
