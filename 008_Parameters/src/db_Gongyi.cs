@@ -184,9 +184,19 @@ using Frame.Database;
         {
             int id;
             int.TryParse(str_工艺ID, out id);
-            string strSql = "select s.品名, s.规格, d.数量, s.单位 from GongYi_Detail d left join Goods s on s.商品ID = d.商品ID"
-                + " where d.工艺ID = " + id + " and d.原料或产品 = '" + (type == "成品" ? "产品" : "原料") + "'";
-            return (DataSet)base_db.dbFunction.GetDataSet(strSql);
+            IDbCommand cmd = base_db.dbFunction.iMakeCommand();
+            cmd.Connection = base_db.dbFunction.DbConnect1;
+            cmd.CommandText = "select s.品名, s.规格, d.数量, s.单位 from GongYi_Detail d left join Goods s on s.商品ID = d.商品ID"
+                + " where d.工艺ID = @id and d.原料或产品 = @side";
+            IDbDataParameter p = cmd.CreateParameter();
+            p.ParameterName = "@id"; p.Value = id; cmd.Parameters.Add(p);
+            p = cmd.CreateParameter();
+            p.ParameterName = "@side"; p.Value = type == "成品" ? "产品" : "原料"; cmd.Parameters.Add(p);
+            IDbDataAdapter da = base_db.dbFunction.iMakeAdapter();
+            da.SelectCommand = cmd;
+            DataSet ds = new DataSet();
+            da.Fill(ds);
+            return ds;
         }
 	}
 }
