@@ -432,6 +432,8 @@ namespace Frame
 
             // SQLite has no schemas: dbo.Table and [dbo].[Table] are Table and [Table].
             sql = Regex.Replace(sql, @"(?<![\w\.])(?:dbo|\[dbo\])\.", "", RegexOptions.IgnoreCase);
+            // Nor databases: parameters_data..BusyState is BusyState.
+            sql = Regex.Replace(sql, @"(?<![\w\.])\w+\.\.(?=[\w\[])", "");
 
             sql = Regex.Replace(sql, @"(?<=[\s,(=<>+]|^)N'", "'");
 

@@ -61,7 +61,7 @@ namespace MainSpace
 
                 // The ID is built into the SQL text; only int_from_obj's integer output, already
                 // checked to be at least 1, reaches it, so no raw cell text does.
-                string sSql = "delete from tb_accountinfo where accdevID = " + iTicketID.ToString();
+                string sSql = "delete from parameters_data..BusyState where 本机号 = " + iTicketID.ToString();
                 if (!Frame.Database.base_db.dbFunction.ExecuteSQL(sSql))
                 {
                     MessageBox.Show("清除忙状态失败：" + iTicketID.ToString());

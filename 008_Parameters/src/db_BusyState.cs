@@ -94,9 +94,9 @@ namespace Parameters
         }
         public DataSet get_忙状态票列表()
         {
-            string text1 = "  SELECT parameters_data..BusyState.打开票ID, parameters_data..BusyState.功能, carticket_data..CarTicket.快速码, carticket_data..CarTicket.车牌, 'false' AS 已选 ";
+            string text1 = "  SELECT BusyState.本机号, BusyState.功能, BusyState.打开票ID AS 票号, 'false' AS 已选 ";
 
-            text1 = text1 + " FROM  carticket_data..CarTicket RIGHT OUTER JOIN    parameters_data..BusyState ON carticket_data..CarTicket.票ID = parameters_data..BusyState.打开票ID   ";
+            text1 = text1 + " FROM  parameters_data..BusyState   ";
 
             return dbFunction.GetDataSet(text1);
 

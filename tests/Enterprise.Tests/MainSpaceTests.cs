@@ -289,5 +289,32 @@ namespace Enterprise.Tests
             }
             Assert.True(told);
         }
+            /// <summary>
+        /// A bill's busy mark (as the bill windows set it through biz_BusyState) shows in the busy
+        /// ticket list, and its clear button releases it.
+        /// </summary>
+        [Fact]
+        public void BusyTickets_OpenBillIsListed_ClearReleasesIt()
+        {
+            Assert.True(biz_BusyState.Add(new o_BusyState { 本机号 = 3, 功能 = "销售出库", 打开票ID = 12 }));
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var t = typeof(MainSpace.Frm_票忙状态列表);
+            using (var f = new MainSpace.Frm_票忙状态列表())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                f.Show();
+                var grid = (System.Windows.Forms.DataGridView)t.GetField("dgv_Main", flags).GetValue(f);
+                Assert.Equal("12", grid.Rows[0].Cells["票号"].FormattedValue);
+                timer.Tick += (s, e) =>
+                {
+                    foreach (System.Windows.Forms.Form o in System.Windows.Forms.Application.OpenForms)
+                        if (o.Modal && o.GetType().Name == "MessageBoxForm") { o.DialogResult = System.Windows.Forms.DialogResult.OK; break; }
+                };
+                timer.Start();
+                t.GetMethod("btn_清除忙状态_Click", flags).Invoke(f, new object[] { f, EventArgs.Empty });
+                Assert.Equal(0, grid.Rows.Count);
+            }
+            Assert.Null(biz_BusyState.Query_oByID("3", "销售出库"));
+        }
     }
 }

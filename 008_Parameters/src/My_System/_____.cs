@@ -44,7 +44,7 @@ namespace Parameters.My_System
             {
                 // Each workstation keeps at most one row per function, keyed by 功能 and 本机号, and
                 // the row is reused for every record it opens.
-                string sql = "select *  from 忙状态控制 where (1=1) " + " and 功能='" + busyState_功能.ToString() + "' and 本机号=" + global_Set.ComputerNum.ToString();
+                string sql = "select *  from parameters_data..BusyState where (1=1) " + " and 功能='" + busyState_功能.ToString() + "' and 本机号=" + global_Set.ComputerNum.ToString();
                 o_BusyState = (o_BusyState)return_准确的忙状态_直接抛出异常(sql);
             }
             catch (Exception)
@@ -134,7 +134,7 @@ namespace Parameters.My_System
 
             try
             {
-                string sql = "select *  from 忙状态控制 where (1=1) "
+                string sql = "select *  from parameters_data..BusyState where (1=1) "
                     + " and 功能='" + busyState_功能.ToString()
                     + "' and 打开票ID=" + PiaoID.ToString();
                 o_BusyState = (o_BusyState)return_准确的忙状态_直接抛出异常(sql);
