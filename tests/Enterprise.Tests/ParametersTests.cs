@@ -425,5 +425,26 @@ namespace Enterprise.Tests
             var move = new db_Soldalix_To().SelectSoldalixInfoByPiaoID(t.ToString()).Tables[0];
             Assert.Equal(4m, Convert.ToDecimal(move.Rows[0]["数量"]));
         }
+            [Fact]
+        public void LossAndOverageBills_Audit_ChangeStockAndMarkBills()
+        {
+            int g = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "报溢品", 单位 = "个", 库存总金额 = 20 }, ref g));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            int over = 0, loss = 0;
+            Assert.True(biz_Piao_In.Add(new o_Piao_In { 仓库ID = 1, 入库方式 = "报溢", 票状态 = "UU", 票号 = "BY1", 品种数 = 1, 日期 = DateTime.Today, 时间 = DateTime.Now }, ref over));
+            Assert.True(biz_Soldalix_In.Add(new o_Soldalix_In { 入库票ID = over, 序号 = 1, 商品ID = g, 数量 = 3, 时间 = DateTime.Now }));
+            Assert.True(biz_Piao_In.Add(new o_Piao_In { 仓库ID = 1, 入库方式 = "报损", 票状态 = "UU", 票号 = "BS2", 品种数 = 1, 日期 = DateTime.Today, 时间 = DateTime.Now }, ref loss));
+            Assert.True(biz_Soldalix_In.Add(new o_Soldalix_In { 入库票ID = loss, 序号 = 1, 商品ID = g, 数量 = -5, 进价 = 2, 金额 = -10, 时间 = DateTime.Now }));
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_报损_报溢(over.ToString()));
+            Assert.Equal(13m, Stock(g));
+            var o = biz_Piao_In.Query_oByID(over.ToString());
+            Assert.Equal("U4", o.票状态);
+            Assert.Equal(6m, o.入库金额);
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_报损_报溢(loss.ToString()));
+            Assert.Equal(8m, Stock(g));
+            Assert.Equal("U4", biz_Piao_In.Query_oByID(loss.ToString()).票状态);
+        }
     }
 }

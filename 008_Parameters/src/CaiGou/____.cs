@@ -747,7 +747,7 @@ namespace Parameters.CaiGou
                 && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
             {
                 oPiaoIn.入库金额 = deci_入库金额;
-                if (biz_Piao_In.Modify(oPiaoIn, Parameters.My_System.global_Sql.SqlCol_入库金额))
+                if (biz_Piao_In.Modify(oPiaoIn, "票状态," + Parameters.My_System.global_Sql.SqlCol_入库金额))
                 { return ""; }
                 return "入库金额保存失败";
             }
