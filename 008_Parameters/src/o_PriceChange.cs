@@ -138,8 +138,8 @@ namespace Parameters
         {
             // Each column is copied only when it is not DBNull, so a null in the database leaves
             // the constructor default in place rather than throwing.
-            if (dr["调价记录ID"] != System.DBNull.Value)
-                调价记录ID = int.Parse(dr["调价记录ID"].ToString());
+            if (dr["ID"] != System.DBNull.Value)
+                调价记录ID = int.Parse(dr["ID"].ToString());
             if (dr["商品ID"] != System.DBNull.Value)
                 商品ID = int.Parse(dr["商品ID"].ToString());
             if (dr["操作员"] != System.DBNull.Value)

@@ -446,5 +446,60 @@ namespace Enterprise.Tests
             Assert.Equal(8m, Stock(g));
             Assert.Equal("U4", biz_Piao_In.Query_oByID(loss.ToString()).票状态);
         }
+            [Fact]
+        public void CostAdjust_SetsGoodsTotalAndStockPrice_AndRecordsIt()
+        {
+            int g = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "调价品", 单位 = "个", 库存总金额 = 20 }, ref g));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            Assert.Equal("", Parameters.ShangPin.成本核算.Adjust_CostPrice(new o_PriceChange { 商品ID = g, 调后进价 = 3, 日期 = DateTime.Today, 操作员 = "admin" }));
+            Assert.Equal(30m, biz_Goods.Query_oByID(g.ToString()).库存总金额);
+            Assert.Equal(3m, base_db.dbFunction.GetDecimalValue("select 进价 from o_NowLib where 商品ID=" + g));
+            var rec = biz_PriceChange.Query_oByCond(" where 商品ID=" + g);
+            Assert.Equal(2m, rec.调前进价);
+            Assert.Equal(10m, rec.当时数量);
+        }
+        [Fact]
+        public void PriceRules_LastSalePriceForNamedCustomer_DefaultBuyPrice()
+        {
+            bool oldHist = global_Set.isDefaultPrice_History;
+            string oldIn = global_Set.type_入库价格输入;
+            try
+            {
+                global_Set.isDefaultPrice_History = true;
+                global_Set.type_入库价格输入 = "按默认";
+                int g = 0, c = 0;
+                Assert.True(biz_Goods.Add(new o_Goods { 品名 = "议价品", 单位 = "个", 零售价 = 9, 默认进价 = 4 }, ref g));
+                Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "老顾客" }, ref c));
+                Assert.Equal(9m, Parameters.ShangPin.售价.Compute_销售价格(c.ToString(), g.ToString()));
+                Assert.True(biz_HistoryPrice.Add(new o_HistoryPrice { 商品ID = g, 顾客ID = c, 购买价格 = 7, 购买时间 = DateTime.Now }));
+                Assert.Equal(7m, Parameters.ShangPin.售价.Compute_销售价格(c.ToString(), g.ToString()));
+                Assert.Equal(9m, Parameters.ShangPin.售价.Compute_销售价格("0", g.ToString()));
+                Assert.Equal(4m, Parameters.ShangPin.售价.Compute_入库价格(biz_Goods.Query_oByID(g.ToString())));
+            }
+            finally { global_Set.isDefaultPrice_History = oldHist; global_Set.type_入库价格输入 = oldIn; }
+        }
+        [Fact]
+        public void Processing_ByRecipe_UsesMaterialsAndStocksProduct()
+        {
+            int mat = AddGoods("面粉"), prod = AddGoods("面包"), gy = 0;
+            Assert.True(biz_Gongyi.Add(new o_Gongyi { 工艺名称 = "烤面包" }, ref gy));
+            Assert.True(biz_GongYi_Detail.Add(new o_GongYi_Detail { 工艺ID = gy, 商品ID = mat, 数量 = 2, 原料或产品 = "原料", 仓库ID = 1 }));
+            Assert.True(biz_GongYi_Detail.Add(new o_GongYi_Detail { 工艺ID = gy, 商品ID = prod, 数量 = 1, 原料或产品 = "产品", 仓库ID = 1 }));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = mat, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            var recipe = biz_GongYi_Detail.Query_osByCond(" where 工艺ID=" + gy).objs;
+            var m = Array.Find(recipe, d => d.原料或产品 == "原料");
+            var p = Array.Find(recipe, d => d.原料或产品 == "产品");
+            var materials = new[] { new System.Collections.Generic.List<o_NowLib> { new o_NowLib { 商品ID = m.商品ID, 仓库ID = 1, 数量 = -m.数量 * 3, 进价 = 2 } } };
+            var products = new System.Data.DataTable();
+            foreach (string col in new[] { "商品ID", "批号", "有效期", "数量", "金额" }) products.Columns.Add(col);
+            products.Rows.Add(p.商品ID, "", "", p.数量 * 3, 12);
+            Assert.Equal("", Parameters.KuCun.拆分合并加工.Do_加工(new o_Piao_Change { 仓库ID = 1, 拆分或合并 = "加工", 日期 = DateTime.Today }, materials, products, 1));
+            Assert.Equal(4m, Stock(mat));
+            Assert.Equal(3m, Stock(prod));
+            Assert.Equal(4m, base_db.dbFunction.GetDecimalValue("select 进价 from o_NowLib where 商品ID=" + prod));
+        }
     }
 }

@@ -104,7 +104,7 @@ namespace Parameters.ShangPin
 
                 if (!biz_PriceChange.Add(oPriceChange))
                     throw new Exception("在修改库存总金额并保存调价记录时失败！");
-                if (!biz_Goods.Modify(o基础信息, "商品ID"))
+                if (!biz_Goods.Modify(o基础信息, "库存总金额"))
                     throw new Exception("在修改库存总金额并保存调价记录时失败！");
 
                 if (!new db_NowLib().Update_平均进价(o基础信息.商品ID.ToString(), oPriceChange.调后进价))

@@ -122,8 +122,8 @@ public static class  售价
              if(customer!=null)
              {if(customer.是否默认顾客!=1)
              {
-              olast_his_price=(o_HistoryPrice)biz_HistoryPrice.Query_oByCond("Customer_ID="+
-					customer.顾客ID.ToString()+" and Goods_ID="+goods.商品ID.ToString());
+              olast_his_price=(o_HistoryPrice)biz_HistoryPrice.Query_oByCond(" and 顾客ID="+
+					customer.顾客ID.ToString()+" and 商品ID="+goods.商品ID.ToString());
 
                  if(olast_his_price!=null)
                  {
