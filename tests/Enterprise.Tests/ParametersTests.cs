@@ -501,5 +501,26 @@ namespace Enterprise.Tests
             Assert.Equal(3m, Stock(prod));
             Assert.Equal(4m, base_db.dbFunction.GetDecimalValue("select 进价 from o_NowLib where 商品ID=" + prod));
         }
+            [Fact]
+        public void TransferDelete_RemovesDraft_RefusesAudited()
+        {
+            int g = AddGoods("订书机"), draft = 0, done = 0;
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 5, 进价 = 3 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            foreach (int n in new[] { 1, 2 })
+            {
+                int b = 0;
+                Assert.True(biz_Piao_To.Add(new o_Piao_To { 从仓库ID = 1, 到仓库ID = 1, 票号 = "TD" + n, 品种数 = 1, 调库金额 = 3,
+                    票状态 = "未审核", 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+                Assert.True(biz_Soldalix_To.Add(new o_Soldalix_To { 调库票ID = b, 序号 = 1, 商品ID = g, 数量 = 1, 进价 = 3, 金额 = 3, 时间 = DateTime.Now }));
+                if (n == 1) draft = b; else done = b;
+            }
+            Assert.Equal("", Parameters.KuCun.调库管理.AuditingPiaoTo(done.ToString(), "调仓调销后待退"));
+            Assert.Equal("", Parameters.KuCun.调库管理.DelToLib_PiaoSoldalix(draft.ToString()));
+            Assert.Null(biz_Piao_To.Query_oByID(draft.ToString()));
+            Assert.Equal(0, base_db.dbFunction.GetIntValue("select count(*) from 调库 where 调库票ID=" + draft));
+            Assert.NotEqual("", Parameters.KuCun.调库管理.DelToLib_PiaoSoldalix(done.ToString()));
+            Assert.NotNull(biz_Piao_To.Query_oByID(done.ToString()));
+        }
     }
 }

@@ -256,7 +256,7 @@ namespace Parameters.KuCun
                 {
                     throw new Exception("ID为" + oPiaoToID + "的调库票没有数据！");
                 }
-                if (o票1.票状态 != "已记帐")
+                if (o票1.票状态 != "未审核")
                 {
                     throw new Exception("单号为" + o票1.票号 + "的调库票已记录帐！");
                 }

@@ -7,7 +7,7 @@ namespace Parameters.KuCun
         调销后待退
     }
 
-    /// <summary>票状态 of a transfer bill besides "调仓待审" and "已记帐".</summary>
+    /// <summary>票状态 of a transfer bill besides "调仓待审" and the draft "未审核".</summary>
     public enum Enum票状态
     {
         已录未审
