@@ -81,7 +81,7 @@ namespace Parameters
             db_ChangeGroup objDB = new db_ChangeGroup();
             DataSet ds = new DataSet();
             ds = objDB.SelectAll();
-            if (ds.Tables[0].Rows.Count == 0)
+            if (ds == null || ds.Tables[0].Rows.Count == 0)
             {
                 return null;
             }
@@ -101,7 +101,7 @@ namespace Parameters
             db_ChangeGroup objDB = new db_ChangeGroup();
             DataSet ds = new DataSet();
             ds = objDB.SelectByID(str_班组ID);
-            if (ds.Tables[0].Rows.Count == 0)
+            if (ds == null || ds.Tables[0].Rows.Count == 0)
             {
                 return null;
             }
@@ -121,7 +121,7 @@ namespace Parameters
             db_ChangeGroup objDB = new db_ChangeGroup();
             DataSet ds = new DataSet();
             ds = objDB.SelectByCond(cond);
-            if (ds.Tables[0].Rows.Count == 0)
+            if (ds == null || ds.Tables[0].Rows.Count == 0)
             {
                 return null;
             }

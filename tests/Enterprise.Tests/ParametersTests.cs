@@ -410,6 +410,9 @@ namespace Enterprise.Tests
             var t = new db_Customer().SelectByCond("").Tables[0];
             Assert.Equal(base_db.dbFunction.GetIntValue("select count(*) from customer"), t.Rows.Count);
             Assert.Null(biz_ChangeGroup.Query_osByCond("where 1=0"));
+            Assert.Null(biz_ChangeGroup.Query_oByCond("where 1=0"));
+            Assert.Null(biz_ChangeGroup.Query_oByID("1"));
+            Assert.Null(biz_ChangeGroup.QueryAll());
         }
         [Fact]
         public void SalesAndTransferQueryDetail_ListBillLines()
