@@ -69,7 +69,7 @@ namespace Parameters
                     {
                         // The signed change is added in SQL rather than written as a fixed total,
                         // so the update applies on top of whatever is stored at that moment.
-                        string s = "update  Customer_Table set 积分=积分+" + o.消耗积分.ToString();
+                        string s = "积分=积分+" + o.消耗积分.ToString();
 
                         if (biz_Customer.Update_顾客(s, sCustomerID))
                         {
@@ -133,7 +133,7 @@ namespace Parameters
 
                     // No transaction is started in this method. If the history insert fails after
                     // this update, the balance change is not undone here.
-                    string s = "update  Customer_Table set 积分=积分+" + o.消耗积分.ToString();
+                    string s = "积分=积分+" + o.消耗积分.ToString();
 
                     if (biz_Customer.Update_顾客(s, int_CustomerID.ToString( )))
                     {

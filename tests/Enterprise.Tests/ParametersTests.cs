@@ -525,5 +525,31 @@ namespace Enterprise.Tests
             Assert.NotEqual("", Parameters.KuCun.调库管理.DelToLib_PiaoSoldalix(done.ToString()));
             Assert.NotNull(biz_Piao_To.Query_oByID(done.ToString()));
         }
+            [Fact]
+        public void Points_CashOutAndAdjust_ChangeBalanceAndLogIt()
+        {
+            int old = global_Set.JiFen_ZheXian, c = 0;
+            global_Set.JiFen_ZheXian = 10;
+            try
+            {
+                Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "积分顾客", 积分 = 100 }, ref c));
+                Assert.Equal("", Parameters.XiaoShou.积分.SaveJiFenZheXian(c, 5, 0));
+                Assert.Equal(50m, biz_Customer.Query_oByID(c.ToString()).积分);
+                Assert.NotEqual("", Parameters.XiaoShou.积分.SaveJiFenZheXian(c, 6, 0));
+                using (var t = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                            if (f.Modal && f.GetType().Name == "MessageBoxForm") { f.DialogResult = System.Windows.Forms.DialogResult.OK; break; }
+                    };
+                    t.Start();
+                    Assert.Equal("", Parameters.XiaoShou.积分.SaveJiFenDuiHuan(c.ToString(), "", 30, "", "积分调整"));
+                }
+                Assert.Equal(80m, biz_Customer.Query_oByID(c.ToString()).积分);
+                Assert.Equal(80m, base_db.dbFunction.GetDecimalValue("select 积分余额 from tb_JiFen_DuiXian where 积分兑现或积分调整='积分调整'"));
+            }
+            finally { global_Set.JiFen_ZheXian = old; }
+        }
     }
 }
