@@ -551,5 +551,19 @@ namespace Enterprise.Tests
             }
             finally { global_Set.JiFen_ZheXian = old; }
         }
+            [Fact]
+        public void Merge_MovesPiecesBackIntoBoxes()
+        {
+            int box = AddGoods("整盒"), piece = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "单粒", 单位 = "粒", 库存总金额 = 50 }, ref piece));
+            Assert.True(biz_GoodsBili.Add(new o_GoodsBili { 上级ID = box, 下级ID = piece, 拆分比例 = 10 }));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = piece, 仓库ID = 1, 数量 = 25, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            Assert.Equal("", Parameters.KuCun.拆分合并加工.Do_商品合并(1, piece, 20, 0));
+            Assert.Equal(5m, Stock(piece));
+            Assert.Equal(2m, Stock(box));
+            Assert.Equal(20m, base_db.dbFunction.GetDecimalValue("select 进价 from o_NowLib where 商品ID=" + box));
+            Assert.StartsWith("484", Parameters.KuCun.拆分合并加工.Do_商品合并(1, piece, 6, 0));
+        }
     }
 }
