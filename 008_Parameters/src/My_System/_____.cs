@@ -239,7 +239,7 @@ namespace Parameters.My_System
                 return false;
             }
 
-            string s1 = "{{\"功能\":\"" + busyState_功能.ToString() + "' and 打开票ID=" + PiaoID.ToString();
+            string s1 = " and 功能='" + busyState_功能.ToString() + "' and 打开票ID=" + PiaoID.ToString();
             o_BusyState = (o_BusyState)biz_BusyState.Query_oByCond(s1);
             if (o_BusyState != null && o_BusyState.打开票ID > 0)
             {
