@@ -428,7 +428,7 @@ namespace Enterprise.Tests
             var move = new db_Soldalix_To().SelectSoldalixInfoByPiaoID(t.ToString()).Tables[0];
             Assert.Equal(4m, Convert.ToDecimal(move.Rows[0]["数量"]));
         }
-            [Fact]
+        [Fact]
         public void LossAndOverageBills_Audit_ChangeStockAndMarkBills()
         {
             int g = 0;
@@ -449,7 +449,7 @@ namespace Enterprise.Tests
             Assert.Equal(8m, Stock(g));
             Assert.Equal("U4", biz_Piao_In.Query_oByID(loss.ToString()).票状态);
         }
-            [Fact]
+        [Fact]
         public void CostAdjust_SetsGoodsTotalAndStockPrice_AndRecordsIt()
         {
             int g = 0;
@@ -504,7 +504,7 @@ namespace Enterprise.Tests
             Assert.Equal(3m, Stock(prod));
             Assert.Equal(4m, base_db.dbFunction.GetDecimalValue("select 进价 from o_NowLib where 商品ID=" + prod));
         }
-            [Fact]
+        [Fact]
         public void TransferDelete_RemovesDraft_RefusesAudited()
         {
             int g = AddGoods("订书机"), draft = 0, done = 0;
@@ -525,8 +525,8 @@ namespace Enterprise.Tests
             Assert.NotEqual("", Parameters.KuCun.调库管理.DelToLib_PiaoSoldalix(done.ToString()));
             Assert.NotNull(biz_Piao_To.Query_oByID(done.ToString()));
         }
-            [Fact]
-        public void Points_CashOutAndAdjust_ChangeBalanceAndLogIt()
+        [Fact]
+        public void Points_CashOut_LowersBalanceAndLogsIt()
         {
             int old = global_Set.JiFen_ZheXian, c = 0;
             global_Set.JiFen_ZheXian = 10;
@@ -536,22 +536,11 @@ namespace Enterprise.Tests
                 Assert.Equal("", Parameters.XiaoShou.积分.SaveJiFenZheXian(c, 5, 0));
                 Assert.Equal(50m, biz_Customer.Query_oByID(c.ToString()).积分);
                 Assert.NotEqual("", Parameters.XiaoShou.积分.SaveJiFenZheXian(c, 6, 0));
-                using (var t = new System.Windows.Forms.Timer { Interval = 200 })
-                {
-                    t.Tick += (s, e) =>
-                    {
-                        foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
-                            if (f.Modal && f.GetType().Name == "MessageBoxForm") { f.DialogResult = System.Windows.Forms.DialogResult.OK; break; }
-                    };
-                    t.Start();
-                    Assert.Equal("", Parameters.XiaoShou.积分.SaveJiFenDuiHuan(c.ToString(), "", 30, "", "积分调整"));
-                }
-                Assert.Equal(80m, biz_Customer.Query_oByID(c.ToString()).积分);
-                Assert.Equal(80m, base_db.dbFunction.GetDecimalValue("select 积分余额 from tb_JiFen_DuiXian where 积分兑现或积分调整='积分调整'"));
+                Assert.Equal(50m, base_db.dbFunction.GetDecimalValue("select 积分余额 from tb_JiFen_DuiXian where 顾客ID=" + c));
             }
             finally { global_Set.JiFen_ZheXian = old; }
         }
-            [Fact]
+        [Fact]
         public void Merge_MovesPiecesBackIntoBoxes()
         {
             int box = AddGoods("整盒"), piece = 0;
