@@ -410,6 +410,9 @@ namespace Enterprise.Tests
             var t = new db_Customer().SelectByCond("").Tables[0];
             Assert.Equal(base_db.dbFunction.GetIntValue("select count(*) from customer"), t.Rows.Count);
             Assert.Null(biz_ChangeGroup.Query_osByCond("where 1=0"));
+            Assert.Null(biz_ChangeGroup.Query_oByCond("where 1=0"));
+            Assert.Null(biz_ChangeGroup.Query_oByID("1"));
+            Assert.Null(biz_ChangeGroup.QueryAll());
         }
         [Fact]
         public void SalesAndTransferQueryDetail_ListBillLines()
@@ -424,6 +427,132 @@ namespace Enterprise.Tests
             Assert.True(biz_Soldalix_To.Add(new o_Soldalix_To { 调库票ID = t, 序号 = 1, 商品ID = g, 数量 = 4, 进价 = 3, 时间 = DateTime.Now }));
             var move = new db_Soldalix_To().SelectSoldalixInfoByPiaoID(t.ToString()).Tables[0];
             Assert.Equal(4m, Convert.ToDecimal(move.Rows[0]["数量"]));
+        }
+        [Fact]
+        public void LossAndOverageBills_Audit_ChangeStockAndMarkBills()
+        {
+            int g = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "报溢品", 单位 = "个", 库存总金额 = 20 }, ref g));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            int over = 0, loss = 0;
+            Assert.True(biz_Piao_In.Add(new o_Piao_In { 仓库ID = 1, 入库方式 = "报溢", 票状态 = "UU", 票号 = "BY1", 品种数 = 1, 日期 = DateTime.Today, 时间 = DateTime.Now }, ref over));
+            Assert.True(biz_Soldalix_In.Add(new o_Soldalix_In { 入库票ID = over, 序号 = 1, 商品ID = g, 数量 = 3, 时间 = DateTime.Now }));
+            Assert.True(biz_Piao_In.Add(new o_Piao_In { 仓库ID = 1, 入库方式 = "报损", 票状态 = "UU", 票号 = "BS2", 品种数 = 1, 日期 = DateTime.Today, 时间 = DateTime.Now }, ref loss));
+            Assert.True(biz_Soldalix_In.Add(new o_Soldalix_In { 入库票ID = loss, 序号 = 1, 商品ID = g, 数量 = -5, 进价 = 2, 金额 = -10, 时间 = DateTime.Now }));
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_报损_报溢(over.ToString()));
+            Assert.Equal(13m, Stock(g));
+            var o = biz_Piao_In.Query_oByID(over.ToString());
+            Assert.Equal("U4", o.票状态);
+            Assert.Equal(6m, o.入库金额);
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_报损_报溢(loss.ToString()));
+            Assert.Equal(8m, Stock(g));
+            Assert.Equal("U4", biz_Piao_In.Query_oByID(loss.ToString()).票状态);
+        }
+        [Fact]
+        public void CostAdjust_SetsGoodsTotalAndStockPrice_AndRecordsIt()
+        {
+            int g = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "调价品", 单位 = "个", 库存总金额 = 20 }, ref g));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            Assert.Equal("", Parameters.ShangPin.成本核算.Adjust_CostPrice(new o_PriceChange { 商品ID = g, 调后进价 = 3, 日期 = DateTime.Today, 操作员 = "admin" }));
+            Assert.Equal(30m, biz_Goods.Query_oByID(g.ToString()).库存总金额);
+            Assert.Equal(3m, base_db.dbFunction.GetDecimalValue("select 进价 from o_NowLib where 商品ID=" + g));
+            var rec = biz_PriceChange.Query_oByCond(" where 商品ID=" + g);
+            Assert.Equal(2m, rec.调前进价);
+            Assert.Equal(10m, rec.当时数量);
+        }
+        [Fact]
+        public void PriceRules_LastSalePriceForNamedCustomer_DefaultBuyPrice()
+        {
+            bool oldHist = global_Set.isDefaultPrice_History;
+            string oldIn = global_Set.type_入库价格输入;
+            try
+            {
+                global_Set.isDefaultPrice_History = true;
+                global_Set.type_入库价格输入 = "按默认";
+                int g = 0, c = 0;
+                Assert.True(biz_Goods.Add(new o_Goods { 品名 = "议价品", 单位 = "个", 零售价 = 9, 默认进价 = 4 }, ref g));
+                Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "老顾客" }, ref c));
+                Assert.Equal(9m, Parameters.ShangPin.售价.Compute_销售价格(c.ToString(), g.ToString()));
+                Assert.True(biz_HistoryPrice.Add(new o_HistoryPrice { 商品ID = g, 顾客ID = c, 购买价格 = 7, 购买时间 = DateTime.Now }));
+                Assert.Equal(7m, Parameters.ShangPin.售价.Compute_销售价格(c.ToString(), g.ToString()));
+                Assert.Equal(9m, Parameters.ShangPin.售价.Compute_销售价格("0", g.ToString()));
+                Assert.Equal(4m, Parameters.ShangPin.售价.Compute_入库价格(biz_Goods.Query_oByID(g.ToString())));
+            }
+            finally { global_Set.isDefaultPrice_History = oldHist; global_Set.type_入库价格输入 = oldIn; }
+        }
+        [Fact]
+        public void Processing_ByRecipe_UsesMaterialsAndStocksProduct()
+        {
+            int mat = AddGoods("面粉"), prod = AddGoods("面包"), gy = 0;
+            Assert.True(biz_Gongyi.Add(new o_Gongyi { 工艺名称 = "烤面包" }, ref gy));
+            Assert.True(biz_GongYi_Detail.Add(new o_GongYi_Detail { 工艺ID = gy, 商品ID = mat, 数量 = 2, 原料或产品 = "原料", 仓库ID = 1 }));
+            Assert.True(biz_GongYi_Detail.Add(new o_GongYi_Detail { 工艺ID = gy, 商品ID = prod, 数量 = 1, 原料或产品 = "产品", 仓库ID = 1 }));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = mat, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            var recipe = biz_GongYi_Detail.Query_osByCond(" where 工艺ID=" + gy).objs;
+            var m = Array.Find(recipe, d => d.原料或产品 == "原料");
+            var p = Array.Find(recipe, d => d.原料或产品 == "产品");
+            var materials = new[] { new System.Collections.Generic.List<o_NowLib> { new o_NowLib { 商品ID = m.商品ID, 仓库ID = 1, 数量 = -m.数量 * 3, 进价 = 2 } } };
+            var products = new System.Data.DataTable();
+            foreach (string col in new[] { "商品ID", "批号", "有效期", "数量", "金额" }) products.Columns.Add(col);
+            products.Rows.Add(p.商品ID, "", "", p.数量 * 3, 12);
+            Assert.Equal("", Parameters.KuCun.拆分合并加工.Do_加工(new o_Piao_Change { 仓库ID = 1, 拆分或合并 = "加工", 日期 = DateTime.Today }, materials, products, 1));
+            Assert.Equal(4m, Stock(mat));
+            Assert.Equal(3m, Stock(prod));
+            Assert.Equal(4m, base_db.dbFunction.GetDecimalValue("select 进价 from o_NowLib where 商品ID=" + prod));
+        }
+        [Fact]
+        public void TransferDelete_RemovesDraft_RefusesAudited()
+        {
+            int g = AddGoods("订书机"), draft = 0, done = 0;
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 5, 进价 = 3 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            foreach (int n in new[] { 1, 2 })
+            {
+                int b = 0;
+                Assert.True(biz_Piao_To.Add(new o_Piao_To { 从仓库ID = 1, 到仓库ID = 1, 票号 = "TD" + n, 品种数 = 1, 调库金额 = 3,
+                    票状态 = "未审核", 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+                Assert.True(biz_Soldalix_To.Add(new o_Soldalix_To { 调库票ID = b, 序号 = 1, 商品ID = g, 数量 = 1, 进价 = 3, 金额 = 3, 时间 = DateTime.Now }));
+                if (n == 1) draft = b; else done = b;
+            }
+            Assert.Equal("", Parameters.KuCun.调库管理.AuditingPiaoTo(done.ToString(), "调仓调销后待退"));
+            Assert.Equal("", Parameters.KuCun.调库管理.DelToLib_PiaoSoldalix(draft.ToString()));
+            Assert.Null(biz_Piao_To.Query_oByID(draft.ToString()));
+            Assert.Equal(0, base_db.dbFunction.GetIntValue("select count(*) from 调库 where 调库票ID=" + draft));
+            Assert.NotEqual("", Parameters.KuCun.调库管理.DelToLib_PiaoSoldalix(done.ToString()));
+            Assert.NotNull(biz_Piao_To.Query_oByID(done.ToString()));
+        }
+        [Fact]
+        public void Points_CashOut_LowersBalanceAndLogsIt()
+        {
+            int old = global_Set.JiFen_ZheXian, c = 0;
+            global_Set.JiFen_ZheXian = 10;
+            try
+            {
+                Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "积分顾客", 积分 = 100 }, ref c));
+                Assert.Equal("", Parameters.XiaoShou.积分.SaveJiFenZheXian(c, 5, 0));
+                Assert.Equal(50m, biz_Customer.Query_oByID(c.ToString()).积分);
+                Assert.NotEqual("", Parameters.XiaoShou.积分.SaveJiFenZheXian(c, 6, 0));
+                Assert.Equal(50m, base_db.dbFunction.GetDecimalValue("select 积分余额 from tb_JiFen_DuiXian where 顾客ID=" + c));
+            }
+            finally { global_Set.JiFen_ZheXian = old; }
+        }
+        [Fact]
+        public void Merge_MovesPiecesBackIntoBoxes()
+        {
+            int box = AddGoods("整盒"), piece = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "单粒", 单位 = "粒", 库存总金额 = 50 }, ref piece));
+            Assert.True(biz_GoodsBili.Add(new o_GoodsBili { 上级ID = box, 下级ID = piece, 拆分比例 = 10 }));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = piece, 仓库ID = 1, 数量 = 25, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            Assert.Equal("", Parameters.KuCun.拆分合并加工.Do_商品合并(1, piece, 20, 0));
+            Assert.Equal(5m, Stock(piece));
+            Assert.Equal(2m, Stock(box));
+            Assert.Equal(20m, base_db.dbFunction.GetDecimalValue("select 进价 from o_NowLib where 商品ID=" + box));
+            Assert.StartsWith("484", Parameters.KuCun.拆分合并加工.Do_商品合并(1, piece, 6, 0));
         }
     }
 }
