@@ -229,5 +229,10 @@ namespace Parameters
             this._\u72B6\u6001 = "";
             this._\u5355\u636E\u53F7 = "";
         }
+
+        /// <summary>
+        /// 订单类型（窗口用，不存库）: added for Stock.Frm_InOrder_Edit, which sets and reads it
+        /// </summary>
+        public string _PiaoInOrderType { get; set; }
     }
 }

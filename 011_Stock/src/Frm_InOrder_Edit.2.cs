@@ -17,7 +17,7 @@ namespace Stock
     {
         private void Read_Soldalix_To_Dgv(int inOrderPiaoID)
         {
-            DataSet ds = (DataSet)biz_Soldalix_In_Order.Query(new db_Soldalix_In_Order(), inOrderPiaoID.ToString(), "");
+            DataSet ds = new db_Soldalix_In_Order().SelectByCond(" and 订单票ID=" + inOrderPiaoID);
 
             if (ds == null || ds.Tables.Count < 1)
                 return;
@@ -29,39 +29,32 @@ namespace Stock
 
         private void Add_NewRow(DataRow DataRow)
         {
-            dgv_Main.Rows.Add();
-            // Rows.Add() on a grid that allows user additions places the row just above the
-            // trailing new-row placeholder, so the added row sits at RowCount - 2; with the
-            // placeholder turned off this index points at the row before it.
-            DataGridViewRow row = dgv_Main.Rows[dgv_Main.RowCount - 2];
+            DataGridViewRow row = dgv_Main.Rows[dgv_Main.Rows.Add()];
 
-            row.Cells["PiaoSoldalixID_dgv"].Value = DataRow["PiaoSoldalixID_dgv"];
-            row.Cells["进销存单据PiaoId_dgv"].Value = DataRow["进销存单据PiaoId_dgv"];
-            row.Cells["配件ID_dgv"].Value = DataRow["配件ID_dgv"];
-            row.Cells["配件name_dgv"].Value = DataRow["配件name_dgv"];
-            row.Cells["规格_dgv"].Value = DataRow["规格_dgv"];
-            row.Cells["单位_dgv"].Value = DataRow["单位_dgv"];
-            row.Cells["数量_dgv"].Value = DataRow["数量_dgv"];
-            row.Cells["配件原数量_dgv"].Value = DataRow["配件原数量_dgv"];
-            row.Cells["成本单价_dgv"].Value = DataRow["成本单价_dgv"];
-            row.Cells["金额_dgv"].Value = DataRow["金额_dgv"];
-            row.Cells["批发价_dgv"].Value = DataRow["批发价_dgv"];
-            row.Cells["门市价_dgv"].Value = DataRow["门市价_dgv"];
-            row.Cells["批发金额_dgv"].Value = DataRow["批发金额_dgv"];
-            row.Cells["实际金额_dgv"].Value = DataRow["实际金额_dgv"];
-            row.Cells["ID_dgv"].Value = DataRow["ID"];
-            row.Cells["省略_dgv"].Value = DataRow["省略_dgv"];
-            row.Cells["备注_dgv"].Value = DataRow["备注_dgv"];
+            row.Cells["订单帐ID"].Value = DataRow["订单帐ID"];
+            row.Cells["订单票ID"].Value = DataRow["订单票ID"];
+            row.Cells["商品ID"].Value = DataRow["商品ID"];
+            o_Goods oGoods = biz_Goods.Query_oByID(DataRow["商品ID"].ToString());
+            if (oGoods != null)
+            {
+                row.Cells["品名"].Value = oGoods.品名;
+                row.Cells["规格"].Value = oGoods.规格;
+                row.Cells["单位"].Value = oGoods.单位;
+            }
+            row.Cells["数量"].Value = DataRow["数量"];
+            row.Cells["进价"].Value = DataRow["进价"];
+            row.Cells["金额"].Value = Convert.ToDecimal(DataRow["数量"]) * Convert.ToDecimal(DataRow["进价"]);
+            row.Cells["备注"].Value = DataRow["帐备注"];
             // "保存修改" marks a row as already stored, so save_all_soldalix skips it until its marker is
             // changed to "修改" or cleared.
-            row.Cells["游离dgv"].Value = "保存修改";
+            row.Cells["要保存吗"].Value = "保存修改";
         }
 
         public string Save_PiaoSoldalix_采购订单(o_Piao_In_Order oPiaoInOrder, string SaveState)
         {
             // The header save, the order number update and every detail save share this one
             // transaction, so any exception undoes all of them together.
-            Database.base_db.dbFunction.BeginTransaction();
+            base_db.dbFunction.BeginTransaction();
             try
             {
                 #region 保存 票面表数据
@@ -69,24 +62,19 @@ namespace Stock
                 // still saves the detail rows.
                 if (SaveState == "新建")
                 {
-                    oPiaoInOrder.操作员账号 = DynamicFunction.func_CurrentUserInfo(Public_Class.CurrentUserState.CurrentUserAccount);
+                    oPiaoInOrder.操作员 = global_Set.sNowOperatorName;
 
                     int piaoId = 0;
                     if (!biz_Piao_In_Order.Add(oPiaoInOrder, ref piaoId))
                     {
                         throw new System.Exception("保存票面记录失败！");
                     }
-                    oPiaoInOrder.ColId = piaoId;
-                    //dgv显示 新生成单据号
-                    if (!My_System.set_标志(My_System.BusyState_功能.进销存单据管理, oPiaoInOrder.ColInPiao))
-                    {
-                        throw new System.Exception("保存操作时，更新单据号时失败。");
-                    }
+                    oPiaoInOrder.订单票ID = piaoId;
                 }
 
                 if (SaveState == "修改")
                 {
-                    if (!biz_Piao_In_Order.Update(oPiaoInOrder))
+                    if (!biz_Piao_In_Order.Modify(oPiaoInOrder))
                         throw new System.Exception("修改票面记录失败！");
                 }
                 #endregion
@@ -95,12 +83,12 @@ namespace Stock
 
                 foreach (DataGridViewRow row in dgv_Main.Rows)
                 {
-                    if (dbHelper.IsNewRowDataGridViewRow(row))
+                    if (row.IsNewRow)
                         continue;
 
-                    // Every detail row takes the header's ColInPiao before it is saved, so new and
-                    // changed lines point at the current order number.
-                    row.Cells["进销存单据PiaoId_dgv"].Value = oPiaoInOrder.ColInPiao;
+                    // Every detail row takes the header's 订单票ID before it is saved, so new and
+                    // changed lines point at the current order.
+                    row.Cells["订单票ID"].Value = oPiaoInOrder.订单票ID;
                 }
                 #endregion
 
@@ -112,12 +100,12 @@ namespace Stock
                 if (retMessage != "")
                     throw new System.Exception("保存帐时发生失败："+retMessage);
                 #endregion
-                Database.base_db.dbFunction.Commit();
+                base_db.dbFunction.Commit();
                 return "";
             }
             catch (System.Exception ex)
             {
-                Database.base_db.dbFunction.RollBack(ex);
+                base_db.dbFunction.RollBack(ex);
                 // An empty string means success; any other value is the error text after the
                 // rollback.
                 return ex.Message;
@@ -133,11 +121,11 @@ namespace Stock
                 #region 保存 帐
                 foreach (DataGridViewRow dgv_data_row in dgv_Main.Rows)
                 {
-                    if (dbHelper.IsNewRowDataGridViewRow(dgv_data_row))
+                    if (dgv_data_row.IsNewRow)
                         continue;
 
                     //1.获得 游离列文本
-                    string c_count = getCellText(dgv_data_row.Cells["游离dgv"]);
+                    string c_count = getCellText(dgv_data_row.Cells["要保存吗"]);
                     //2.按操作模式执行 保存、修改 等操作
                     if (c_count == "保存修改")
                         continue;
@@ -167,14 +155,14 @@ namespace Stock
                     for (int i = 0; i < deleted_帐.Count; i++)
                     {
                         string soldalixId = (string)deleted_帐[i];
-                        if (!ParametersHelper.IsInt(soldalixId))
-                            MessageDialog.ShowErrorMessage("删除记录时，表示帐记录ID不是数值型。");
+                        if (!int.TryParse(soldalixId, out _))
+                            MessageBox.Show("删除记录时，表示帐记录ID不是数值型。");
                     }
                     deleted_帐.Clear();
                 }
                 #endregion
                 #region 把所有回收项的 游离列 清空
-                int cellIndex = dgv_Main.Columns["游离dgv"].Index;
+                int cellIndex = dgv_Main.Columns["要保存吗"].Index;
                 foreach (DataGridViewRow rrr in lst_回收项)
                 {
                     // Clearing the marker makes these rows count as new on the next save.
@@ -196,13 +184,13 @@ namespace Stock
         private bool saveRow(DataGridViewRow row, string editType)
         {
             o_Soldalix_In_Order szhang = new o_Soldalix_In_Order();
-            szhang.ColPiaoId = My_System.获取u_QueryStr(getCellText(row.Cells["PiaoSoldalixID_dgv"]));
-            szhang.Col进销存单据PiaoId = My_System.获取u_QueryStr(getCellText(row.Cells["进销存单据PiaoId_dgv"]));
-            szhang.Col配件id = My_System.获取u_QueryStr(getCellText(row.Cells["配件ID_dgv"]));
-            szhang.ColShuliangDgv = My_System.获取u_QueryDecimal(row.Cells["数量_dgv"].Value);
-            szhang.ColChengbenDanjia = My_System.获取u_QueryDecimal(row.Cells["成本单价_dgv"].Value);
-            if (row.Cells["ID_dgv"].Value != null)
-                szhang.ColId = row.Cells["ID_dgv"].Value.ToString();
+            szhang.订单票ID = DataType.strToInt(getCellText(row.Cells["订单票ID"]));
+            szhang.商品ID = DataType.strToInt(getCellText(row.Cells["商品ID"]));
+            szhang.数量 = DataType.strToDecimal(getCellText(row.Cells["数量"]));
+            szhang.进价 = DataType.strToDecimal(getCellText(row.Cells["进价"]));
+            szhang.帐备注 = getCellText(row.Cells["备注"]);
+            if (row.Cells["订单帐ID"].Value != null)
+                szhang.订单帐ID = DataType.strToInt(row.Cells["订单帐ID"].Value.ToString());
             bool determin = false;
 
             if (editType == "新建")
@@ -212,7 +200,7 @@ namespace Stock
                 determin = Parameters.biz_Soldalix_In_Order.Add(szhang, ref soldalixId);
                 // The new detail ID is written into the cell even when Add fails, so the grid can
                 // hold a 0 ID after a rolled-back save.
-                row.Cells["PiaoSoldalixID_dgv"].Value = soldalixId;
+                row.Cells["订单帐ID"].Value = soldalixId;
                 if (!determin)
                     return false;
                 #endregion
@@ -220,13 +208,13 @@ namespace Stock
             if (editType == "修改")
             {
                 #region 修改
-                determin = biz_Soldalix_In_Order.Update(szhang);
+                determin = biz_Soldalix_In_Order.Modify(szhang);
                 #endregion
             }
 
             // Marking the row as saved before the outer transaction commits means a rollback
             // leaves rows marked "保存修改" that are not in the database.
-            row.Cells["游离dgv"].Value = "保存修改";
+            row.Cells["要保存吗"].Value = "保存修改";
             return true;
         }
 

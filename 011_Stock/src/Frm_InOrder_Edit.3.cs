@@ -40,14 +40,12 @@ namespace Stock
             }
 
             this.dgv_Main.CurrentRow.Cells[GetString(2906)].Value = oGoods.商品ID;
-            this.dgv_Main.CurrentRow.Cells[GetString(8410)].Value = oGoods._编号;
+            this.dgv_Main.CurrentRow.Cells[GetString(8410)].Value = oGoods.商家编码;
             this.dgv_Main.CurrentRow.Cells[GetString(8690)].Value = oGoods.品名;
             this.dgv_Main.CurrentRow.Cells[GetString(2946)].Value = oGoods.规格;
             this.dgv_Main.CurrentRow.Cells[GetString(8604)].Value = oGoods.单位;
             this.dgv_Main.CurrentRow.Cells[GetString(2928)].Value = oGoods.条码;
-            this.dgv_Main.CurrentRow.Cells[GetString(2964)].Value = oGoods._型号;
-            this.dgv_Main.CurrentRow.Cells[GetString(2982)].Value = oGoods._产地;
-            this.dgv_Main.CurrentRow.Cells[GetString(8576)].Value = oGoods._类别;
+            this.dgv_Main.CurrentRow.Cells[GetString(8576)].Value = oGoods.分类编号;
             this.dgv_Main.CurrentRow.Cells[GetString(5204)].Value = oGoods.默认进价;
             this.dgv_Main.CurrentRow.Cells[GetString(16004)].Value = dec_库存数量;
 
@@ -57,7 +55,7 @@ namespace Stock
             {
                 if (_oSupplier != null)
                 {
-                    set_采购折扣核算进价及金额(this.dgv_Main.CurrentRow.Index, oGoods.int_采购折扣);
+                    set_采购折扣核算进价及金额(this.dgv_Main.CurrentRow.Index, oGoods.默认进价);
                 }
             }
         }
@@ -82,11 +80,10 @@ namespace Stock
         *************************************************/
         private void Frm_InLib_Edit_Load(object sender, EventArgs e)
         {
-            new CommFun().Format_Dgv_Style(this.dgv_Main);
 
             if (_WindowState == GetString(2724) || _WindowState == GetString(6810))
             {
-                _oPiaoInOrder = (o_Piao_In_Order)Get_PiaoInOrder(_PiaoInOrderID);
+                _oPiaoInOrder = biz_Piao_In_Order.Query_oByID(_PiaoInOrderID);
                 if (_oPiaoInOrder == null)
                 {
                     MessageBox.Show(GetString(26436), GetString(2764), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -98,6 +95,7 @@ namespace Stock
             if (_WindowState == GetString(2794) || _oPiaoInOrder == null)
             {
                 _oPiaoInOrder = new o_Piao_In_Order();
+                _oPiaoInOrder.状态 = "草稿";
                 _oPiaoInOrder._PiaoInOrderType = GetString(5892);
             }
 
@@ -109,14 +107,14 @@ namespace Stock
 
             if (_oPiaoInOrder.供应商ID > 0)
             {
-                _oSupplier = (o_Supplier)Get_Supplier(_oPiaoInOrder.供应商ID.ToString());
+                _oSupplier = biz_Supplier.Query_oByID(_oPiaoInOrder.供应商ID.ToString());
             }
 
             // After this block _oSupplier is never null; later code reads its fields without
             // checks.
             if (_oSupplier == null)
             {
-                o_Supplier oSupplier = (o_Supplier)Get_DefaultSupplier();
+                o_Supplier oSupplier = biz_Supplier.GetDefaultSupplier();
                 if (oSupplier != null)
                 {
                     _oSupplier = oSupplier;
@@ -175,7 +173,7 @@ namespace Stock
         {
             txt_供应商.Text = _oSupplier.名称;
 
-            btn_回收站.Image = Get_Image(GetString(11748));
+            btn_回收站.Image = (System.Drawing.Image)Stock.Properties.Resources.ResourceManager.GetObject(GetString(11748));
             btn_回收站.Text = GetString(11762);
             // Rows are added only through code such as Add_一行商品, never through the grid's
             // placeholder row.
@@ -194,7 +192,7 @@ namespace Stock
             if (_WindowState == GetString(2794))
             {
                 dtp_日期.Value = DateTime.Now;
-                txt_票号.Text = GetString(53368) + Get_NewPiaoNo();
+                txt_票号.Text = GetString(53368) + Biz_Common.SelectMaxNum("Piao_In_Order", DateTime.Now);
                 txt_经办人.Text = cb_经办人.Text;
                 cb_备注.Text = "";
                 txt_备注.Text = "";
@@ -227,7 +225,7 @@ namespace Stock
             int int_ID = _oPiaoInOrder.订单票ID;
             // The header is read again by ID instead of from the cached object; when that read
             // fails, the current display is kept.
-            o_Piao_In_Order oPiao = (o_Piao_In_Order)Get_PiaoInOrder(int_ID.ToString());
+            o_Piao_In_Order oPiao = biz_Piao_In_Order.Query_oByID(int_ID.ToString());
             if (oPiao == null)
             {
                 return;

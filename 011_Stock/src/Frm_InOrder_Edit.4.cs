@@ -38,13 +38,13 @@ namespace Stock
             txt_供应商IME.TabStop = false;
 
             dgv_Main.ReadOnly = true;
-            dgv_Main.Columns["col_删除"].Visible = false;
+            dgv_Main.Columns[btn_删除行.Name].Visible = false;
             dgvToolButton_表格设置.Visible = false;
             dgv_Main.AllowUserToAddRows = false;
 
             lst_回收项.Clear();
             btn_回收站.Enabled = false;
-            btn_回收站.Text = LanguageHelper.getStr("回收站");
+            btn_回收站.Text = "回收站";
         }
 
         private void SetFirstFocus()
@@ -59,7 +59,7 @@ namespace Stock
             {
                 dgv_Main.Focus();
                 // In the maximised layout the cursor starts on the price cell of the last row.
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells[col_进价.Name];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells[进价.Name];
             }
         }
 
@@ -72,14 +72,14 @@ namespace Stock
                 string wh = SavePiaoSoldalixData();
                 if (wh != "")
                 {
-                    FrmBase.ShowMsg(wh);
+                    MessageBox.Show(wh);
                     return;
                 }
             }
 
             // The receipt is read back from the global schema, so printing fails when the ID is no
             // longer present there.
-            Parameters.o_Piao_In_Order oPiaoInOrder = (Parameters.o_Piao_In_Order)Frame.frmMDIMain.globleSchema.GetByKey("Piao_In_Order", "ID", _oPiaoInOrder.订单票ID.ToString());
+            Parameters.o_Piao_In_Order oPiaoInOrder = biz_Piao_In_Order.Query_oByID(_oPiaoInOrder.订单票ID.ToString());
             if (oPiaoInOrder == null)
             {
                 MessageBox.Show("编号没有找到相应的入库单", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -88,7 +88,6 @@ namespace Stock
             if (_WindowState == "Normal")
                 _WindowState = "Max";
             _oPiaoInOrder = oPiaoInOrder;
-            FrmBase.ShowMDIChild(new Frm_InOrder_View(_PiaoInOrderID));
         }
         #region 删除入库单
 
@@ -110,8 +109,7 @@ namespace Stock
             if (_oPiaoInOrder.订单票ID != 0)
             {
                 int id = _oPiaoInOrder.订单票ID;
-                string delSql = get_DeleteSql(id);
-                string r = sExcuteCommand(delSql).ToString();
+                string r = Parameters.CaiGou.采购订单.Delete_采购订单(id.ToString());
                 if (r != "")
                 {
                     MessageBox.Show(r, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -129,8 +127,7 @@ namespace Stock
         {
             #region 选择供应商
 
-            FrmD_ChooseSupplier t = new Common.FrmD_ChooseSupplier();
-            t.sPIM = txt_供应商IME.Text;
+            Query.FrmD_ChooseSupplier t = new Query.FrmD_ChooseSupplier();
             // If the choice is cancelled, the typed search text is cleared and the current
             // supplier stays.
             if (t.ShowDialog() != DialogResult.OK)
@@ -170,7 +167,7 @@ namespace Stock
                 // The blank new-entry row has no CommodityID, and reading it would throw.
                 if (dgv_Main.Rows[i].IsNewRow)
                     continue;
-                o_Goods oGoods = (o_Goods)Frame.frmMDIMain.globleSchema.GetByKey("Goods", dgv_Main.Rows[i].Cells["col_CommodityID"].Value.ToString());
+                o_Goods oGoods = biz_Goods.Query_oByID(dgv_Main.Rows[i].Cells[商品ID.Name].Value.ToString());
                 set_采购折扣核算进价及金额(i, oGoods.默认进价);
             }
             set_刷新合计();
@@ -185,11 +182,11 @@ namespace Stock
             dec_入库价格 = dec_入库价格 * 折扣;
             decimal dec_金额;
             // An empty quantity cell counts as "0", so the amount becomes 0 and nothing is thrown.
-            dec_金额 = dec_入库价格 * get_数量转小数(dgv_Main.Rows[rowIndex].Cells[col_数量.Name].Value == null
+            dec_金额 = dec_入库价格 * DataType.strToDecimal(dgv_Main.Rows[rowIndex].Cells[数量.Name].Value == null
                 ? "0"
-                : dgv_Main.Rows[rowIndex].Cells[col_数量.Name].Value.ToString());
-            dgv_Main.Rows[rowIndex].Cells[col_进价.Name].Value = dec_入库价格;
-            dgv_Main.Rows[rowIndex].Cells[col_金额.Name].Value = dec_金额;
+                : dgv_Main.Rows[rowIndex].Cells[数量.Name].Value.ToString());
+            dgv_Main.Rows[rowIndex].Cells[进价.Name].Value = dec_入库价格;
+            dgv_Main.Rows[rowIndex].Cells[金额.Name].Value = dec_金额;
         }
         #endregion
     }

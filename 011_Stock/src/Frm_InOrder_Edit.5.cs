@@ -19,7 +19,7 @@ namespace Stock
         /// </summary>
         private void btn_审核入库_Click(object sender, EventArgs e)
         {
-            if (_oPiaoInOrder.状态 != "未审核")
+            if (_oPiaoInOrder.状态 != "草稿")
             {
                 return;
             }
@@ -27,19 +27,14 @@ namespace Stock
             {
                 return;
             }
-            // The grid always keeps its new-row placeholder, so one row or fewer means no goods
+            // The grid has no new-row placeholder (Init turns it off), so no rows means no goods
             // have been entered.
-            if (dgv_Main.Rows.Count <= 1)
+            if (dgv_Main.Rows.Count < 1)
             {
                 MessageBox.Show("无单，不能保存");
                 dgv_Main.Focus();
                 return;
             }
-            if (!yh_CommCls.Check_结账日期(dtp_日期.Value))
-            {
-                return;
-            }
-
             string message = check_PiaoInfo();
             if (message != "")
             {
@@ -80,7 +75,7 @@ namespace Stock
             // Reload the saved receipt by its ID, so the checks and the status update below work
             // on the stored record. The time part of Order_Time is dropped when the record is
             // loaded.
-            o_Piao_In_Order oLog = yh_CommCls.GetObject_入库单("select * from o_Piao_In_Order where One_In_Order_ID=" + index.ToString());
+            o_Piao_In_Order oLog = biz_Piao_In_Order.Query_oByID(index.ToString());
             if (oLog != null)
             {
                 oLog.录入日期 = oLog.录入日期.Date;
@@ -100,7 +95,7 @@ namespace Stock
             // non-empty result from Check_入库资料 lists problem lines, and the dialog reports that
             // auditing was skipped but the save succeeded.
             int int_入库单ID = _oPiaoInOrder.订单票ID;
-            DataTable dt = yh_CommCls.Check_入库资料(int_入库单ID.ToString());
+            DataTable dt = Parameters.CaiGou.采购订单.Check_采购订单单品唯一性(int_入库单ID.ToString());
             if (dt != null && dt.Rows.Count != 0)
             {
                 FrmD_整单提示 frm_mess = new FrmD_整单提示();
@@ -118,15 +113,15 @@ namespace Stock
             // The status is set before the update call and put back to "未审核" if the update fails,
             // so the form never shows a status the database does not hold.
             _oPiaoInOrder.状态 = "已审核";
-            if (!yh_CommCls.UpdateObject(_oPiaoInOrder, "One_In_Order_ID"))
+            if (!biz_Piao_In_Order.Modify(_oPiaoInOrder, "状态"))
             {
                 MessageBox.Show("审核失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                _oPiaoInOrder.状态 = "未审核";
+                _oPiaoInOrder.状态 = "草稿";
                 return;
             }
             // Reload after the update so the form holds the stored record, then lock the controls,
             // because "Audit" makes the first checks of this handler return early.
-            _oPiaoInOrder = yh_CommCls.Get_入库单(oLog.订单票ID.ToString());
+            _oPiaoInOrder = biz_Piao_In_Order.Query_oByID(oLog.订单票ID.ToString());
             _WindowState = "Audit";
             setControlsReadOnly();
             Refresh();
@@ -164,7 +159,7 @@ namespace Stock
                 o_Goods oGoods = frm._oGoods;
                 // Stock on hand is read for the warehouse currently chosen in cb_仓库 and passed
                 // with the goods into the new row.
-                decimal dec_库存 = new db_NowLib().Get_库存数量(oGoods.商品ID.ToString(), Convert.ToInt32(cb_仓库.SelectedValue));
+                decimal dec_库存 = new db_NowLib().SelectByID_库存数量(oGoods.商品ID, Convert.ToInt32(cb_仓库.SelectedValue));
                 Add_一行商品(oGoods, dec_库存);
                 if (dgv_Main.CurrentRow.Cells["数量"].Visible)
                 {
@@ -229,12 +224,12 @@ namespace Stock
             // moving the caret inside the cell text.
             if (keyData == Keys.Left && (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused))
             {
-                yh_CommCls.Dgv_MoveCell(dgv_Main, -1, false);
+                Dgv_MoveCell(dgv_Main, -1, false);
                 return true;
             }
             if (keyData == Keys.Right && (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused))
             {
-                yh_CommCls.Dgv_MoveCell(dgv_Main, 1, false);
+                Dgv_MoveCell(dgv_Main, 1, false);
                 return true;
             }
             // Escape is swallowed during a cell edit, so the edit is not cancelled and the key
@@ -262,7 +257,7 @@ namespace Stock
                 SelectGoods(Convert.ToString(dgv_Main.CurrentCell.Value).Trim());
                 return true;
             }
-            yh_CommCls.Dgv_MoveCell(dgv_Main, 1, true);
+            Dgv_MoveCell(dgv_Main, 1, true);
             return true;
         }
 

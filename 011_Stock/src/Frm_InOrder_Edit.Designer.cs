@@ -190,18 +190,15 @@ namespace Stock
 			this.dgvToolButton_表格设置.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
 			this.dgvToolButton_表格设置.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.dgvToolButton_表格设置.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-			this.dgvToolButton_表格设置.DataGridView = this.dgv_Main;
+			this.dgvToolButton_表格设置.dgv_Using = this.dgv_Main;
 			this.dgvToolButton_表格设置.Image = null;
-			this.dgvToolButton_表格设置.IsSaveSettings = true;
 			this.dgvToolButton_表格设置.Location = new System.Drawing.Point(833, 21);
-			this.dgvToolButton_表格设置.MenuDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+			this.dgvToolButton_表格设置.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
 			this.dgvToolButton_表格设置.Name = "dgvToolButton_表格设置";
-			this.dgvToolButton_表格设置.SettingKey = "";
 			this.dgvToolButton_表格设置.Size = new System.Drawing.Size(105, 23);
 			this.dgvToolButton_表格设置.TabIndex = 48;
 			this.dgvToolButton_表格设置.Text = "";
 			this.dgvToolButton_表格设置.Tooltip = "";
-			this.dgvToolButton_表格设置.TooltipTitle = "";
 			// 
 			// dgv_Main
 			// 
@@ -267,17 +264,7 @@ namespace Stock
 			this.dgv_Main.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
 			this.dgv_Main.Size = new System.Drawing.Size(959, 179);
 			this.dgv_Main.TabIndex = 12;
-			this.dgv_Main.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellEndEdit);
-			this.dgv_Main.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellEnter);
-			this.dgv_Main.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellLeave);
-			this.dgv_Main.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_Main_CellMouseUp);
 			this.dgv_Main.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellValidated);
-			this.dgv_Main.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgv_Main_CellValidating);
-			this.dgv_Main.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellValueChanged);
-			this.dgv_Main.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.dgv_Main_ColumnWidthChanged);
-			this.dgv_Main.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv_Main_DataError);
-			this.dgv_Main.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgv_Main_EditingControlShowing);
-			this.dgv_Main.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dgv_Main_Scroll);
 			// 
 			// btn_回收站
 			// 
@@ -290,7 +277,6 @@ namespace Stock
 			this.btn_回收站.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
 			this.btn_回收站.TabIndex = 12;
 			this.btn_回收站.Tooltip = "";
-			this.btn_回收站.Click += new System.EventHandler(this.btn_回收站_Click);
 			// 
 			// btn_删除单据
 			// 
@@ -360,7 +346,7 @@ namespace Stock
 			// ImgPanel_Center
 			// 
 			this.ImgPanel_Center.BackColor = System.Drawing.Color.Transparent;
-			this.ImgPanel_Center.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ImgPanel_Center.BackgroundImage")));
+			this.ImgPanel_Center.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("ImgPanel_Center.BackgroundImage")));
 			this.ImgPanel_Center.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.ImgPanel_Center.Controls.Add(this.btn_选择商品);
 			this.ImgPanel_Center.Controls.Add(this.dgv_Main);
@@ -380,7 +366,6 @@ namespace Stock
 			this.btn_选择商品.TabIndex = 11;
 			this.btn_选择商品.Text = "";
 			this.btn_选择商品.Click += new System.EventHandler(this.btn_选择商品_Click);
-			this.btn_选择商品.Enter += new System.EventHandler(this.btn_选择商品_Enter);
 			// 
 			// panel_PicTop
 			// 
@@ -412,14 +397,9 @@ namespace Stock
 			this.panel_PicTop.Name = "panel_PicTop";
 			this.panel_PicTop.Size = new System.Drawing.Size(959, 66);
 			this.panel_PicTop.TabIndex = 0;
-			this.panel_PicTop.MouseLeave += new System.EventHandler(this.panel_PicTop_MouseLeave);
 			// 
 			// cb_经办人
 			// 
-			this.cb_经办人.AddEmptyItem = false;
-			this.cb_经办人.AllowDelete = true;
-			this.cb_经办人.AllowEdit = true;
-			this.cb_经办人.AllowNew = true;
 			this.cb_经办人.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.cb_经办人.ContentType = Common.EnumContentType.经办人;
 			this.cb_经办人.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
@@ -427,36 +407,24 @@ namespace Stock
 			this.cb_经办人.ItemHeight = 17;
 			this.cb_经办人.Location = new System.Drawing.Point(482, 35);
 			this.cb_经办人.Name = "cb_经办人";
-			this.cb_经办人.SaveKey = "";
 			this.cb_经办人.Size = new System.Drawing.Size(73, 23);
 			this.cb_经办人.TabIndex = 3;
 			this.cb_经办人.TabStop = false;
-			this.cb_经办人.SelectedIndexChanged += new System.EventHandler(this.cb_采购员_SelectedIndexChanged);
-			this.cb_经办人.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cb_采购员_KeyDown);
-			this.cb_经办人.Leave += new System.EventHandler(this.cb_经办人_Leave);
 			// 
 			// txt_单据号
 			// 
-			this.txt_单据号.AllowCopy = true;
-			this.txt_单据号.AllowCut = true;
-			this.txt_单据号.AllowDelete = true;
-			this.txt_单据号.AllowPaste = true;
 			this.txt_单据号.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.txt_单据号.Border.Class = "";
 			this.txt_单据号.DecimalPlaces = 0;
 			this.txt_单据号.FocusHighlightEnabled = true;
 			this.txt_单据号.ImeMode = System.Windows.Forms.ImeMode.Off;
-			this.txt_单据号.InputControl = Frame.TextNumBox.enum_字符输入控制.数字;
-			this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.整数类型;
+			this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.整数;
 			this.txt_单据号.Location = new System.Drawing.Point(327, 36);
 			this.txt_单据号.MaxLength = 20;
 			this.txt_单据号.Name = "txt_单据号";
 			this.txt_单据号.Size = new System.Drawing.Size(93, 23);
 			this.txt_单据号.TabIndex = 39;
 			this.txt_单据号.TabStop = false;
-			this.txt_单据号.TextChanged += new System.EventHandler(this.txt_单据号_TextChanged);
-			this.txt_单据号.Leave += new System.EventHandler(this.txt_单据号_Leave);
-			this.txt_单据号.MouseLeave += new System.EventHandler(this.txt_单据号_MouseLeave);
 			// 
 			// lb_单据号标示
 			// 
@@ -480,7 +448,6 @@ namespace Stock
 			this.lb_单据号.Name = "lb_单据号";
 			this.lb_单据号.Size = new System.Drawing.Size(92, 23);
 			this.lb_单据号.TabIndex = 37;
-			this.lb_单据号.MouseEnter += new System.EventHandler(this.lb_单据号_MouseEnter);
 			// 
 			// dtp_交货日期
 			// 
@@ -521,9 +488,6 @@ namespace Stock
 			this.dtp_交货日期.Size = new System.Drawing.Size(112, 23);
 			this.dtp_交货日期.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
 			this.dtp_交货日期.TabIndex = 4;
-			this.dtp_交货日期.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtp_交货日期_KeyDown);
-			this.dtp_交货日期.MouseEnter += new System.EventHandler(this.dtp_交货日期_MouseEnter);
-			this.dtp_交货日期.MouseLeave += new System.EventHandler(this.dtp_交货日期_MouseLeave);
 			// 
 			// dtp_日期
 			// 
@@ -564,8 +528,6 @@ namespace Stock
 			this.dtp_日期.Size = new System.Drawing.Size(112, 23);
 			this.dtp_日期.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
 			this.dtp_日期.TabIndex = 1;
-			this.dtp_日期.MouseEnter += new System.EventHandler(this.dtp_日期_MouseEnter);
-			this.dtp_日期.MouseLeave += new System.EventHandler(this.dtp_日期_MouseLeave);
 			// 
 			// txt_供应商
 			// 
@@ -580,7 +542,6 @@ namespace Stock
 			this.txt_供应商.Name = "txt_供应商";
 			this.txt_供应商.Size = new System.Drawing.Size(125, 19);
 			this.txt_供应商.TabIndex = 33;
-			this.txt_供应商.MouseEnter += new System.EventHandler(this.txt_供应商_MouseEnter);
 			// 
 			// lb_供应商
 			// 
@@ -615,8 +576,6 @@ namespace Stock
 			this.txt_供应商IME.Name = "txt_供应商IME";
 			this.txt_供应商IME.Size = new System.Drawing.Size(67, 17);
 			this.txt_供应商IME.TabIndex = 2;
-			this.txt_供应商IME.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_供应商IME_KeyDown);
-			this.txt_供应商IME.MouseEnter += new System.EventHandler(this.txt_供应商IME_MouseEnter);
 			// 
 			// label5
 			// 
@@ -694,10 +653,6 @@ namespace Stock
 			// 
 			// cb_仓库
 			// 
-			this.cb_仓库.AddEmptyItem = false;
-			this.cb_仓库.AllowDelete = true;
-			this.cb_仓库.AllowEdit = true;
-			this.cb_仓库.AllowNew = true;
 			this.cb_仓库.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.cb_仓库.ContentType = Common.EnumContentType.仓库;
 			this.cb_仓库.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
@@ -706,13 +661,9 @@ namespace Stock
 			this.cb_仓库.ItemHeight = 17;
 			this.cb_仓库.Location = new System.Drawing.Point(838, 35);
 			this.cb_仓库.Name = "cb_仓库";
-			this.cb_仓库.SaveKey = "";
 			this.cb_仓库.Size = new System.Drawing.Size(117, 23);
 			this.cb_仓库.TabIndex = 5;
 			this.cb_仓库.TabStop = false;
-			this.cb_仓库.SelectedIndexChanged += new System.EventHandler(this.cb_仓库_SelectedIndexChanged);
-			this.cb_仓库.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cb_仓库_KeyDown);
-			this.cb_仓库.MouseLeave += new System.EventHandler(this.cb_仓库_MouseLeave);
 			// 
 			// txt_经办人
 			// 
@@ -726,7 +677,6 @@ namespace Stock
 			this.txt_经办人.Name = "txt_经办人";
 			this.txt_经办人.Size = new System.Drawing.Size(72, 24);
 			this.txt_经办人.TabIndex = 8;
-			this.txt_经办人.MouseEnter += new System.EventHandler(this.txt_采购员_MouseEnter);
 			// 
 			// txt_仓库
 			// 
@@ -740,7 +690,6 @@ namespace Stock
 			this.txt_仓库.Name = "txt_仓库";
 			this.txt_仓库.Size = new System.Drawing.Size(112, 19);
 			this.txt_仓库.TabIndex = 1;
-			this.txt_仓库.MouseEnter += new System.EventHandler(this.txt_仓库_MouseEnter);
 			// 
 			// txt_交货日期
 			// 
@@ -767,7 +716,7 @@ namespace Stock
 			// 
 			// ImgPanel_Left2
 			// 
-			this.ImgPanel_Left2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ImgPanel_Left2.BackgroundImage")));
+			this.ImgPanel_Left2.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("ImgPanel_Left2.BackgroundImage")));
 			this.ImgPanel_Left2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.ImgPanel_Left2.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.ImgPanel_Left2.Location = new System.Drawing.Point(17, 0);
@@ -778,7 +727,7 @@ namespace Stock
 			// ImgPanel_Left1
 			// 
 			this.ImgPanel_Left1.BackColor = System.Drawing.Color.Transparent;
-			this.ImgPanel_Left1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ImgPanel_Left1.BackgroundImage")));
+			this.ImgPanel_Left1.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("ImgPanel_Left1.BackgroundImage")));
 			this.ImgPanel_Left1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.ImgPanel_Left1.Dock = System.Windows.Forms.DockStyle.Left;
 			this.ImgPanel_Left1.Location = new System.Drawing.Point(0, 0);
@@ -798,7 +747,7 @@ namespace Stock
 			// 
 			// ImgPanel_Right2
 			// 
-			this.ImgPanel_Right2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ImgPanel_Right2.BackgroundImage")));
+			this.ImgPanel_Right2.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("ImgPanel_Right2.BackgroundImage")));
 			this.ImgPanel_Right2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.ImgPanel_Right2.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.ImgPanel_Right2.Location = new System.Drawing.Point(0, 0);
@@ -809,7 +758,7 @@ namespace Stock
 			// ImgPanel_Right1
 			// 
 			this.ImgPanel_Right1.BackColor = System.Drawing.Color.Transparent;
-			this.ImgPanel_Right1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ImgPanel_Right1.BackgroundImage")));
+			this.ImgPanel_Right1.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("ImgPanel_Right1.BackgroundImage")));
 			this.ImgPanel_Right1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.ImgPanel_Right1.Dock = System.Windows.Forms.DockStyle.Right;
 			this.ImgPanel_Right1.Location = new System.Drawing.Point(14, 0);
@@ -831,7 +780,7 @@ namespace Stock
 			// 
 			// ImgPanel_Bottom
 			// 
-			this.ImgPanel_Bottom.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ImgPanel_Bottom.BackgroundImage")));
+			this.ImgPanel_Bottom.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("ImgPanel_Bottom.BackgroundImage")));
 			this.ImgPanel_Bottom.Controls.Add(this.btn_小资料);
 			this.ImgPanel_Bottom.Controls.Add(this.cb_备注);
 			this.ImgPanel_Bottom.Controls.Add(this.txt_金额);
@@ -854,17 +803,13 @@ namespace Stock
 			this.btn_小资料.BackColor = System.Drawing.Color.Transparent;
 			this.btn_小资料.Location = new System.Drawing.Point(489, 5);
 			this.btn_小资料.Name = "btn_小资料";
-			this.btn_小资料.RelatedControl = this.cb_备注;
-			this.btn_小资料.SmallClassTypeID = Common.Small_Class.采购订单;
+			this.btn_小资料.Set_绑定MyComboBox = this.cb_备注;
+			this.btn_小资料.Set_资料分类 = Common.Small_Class.采购订单;
 			this.btn_小资料.Size = new System.Drawing.Size(28, 23);
 			this.btn_小资料.TabIndex = 34;
 			// 
 			// cb_备注
 			// 
-			this.cb_备注.AddEmptyItem = false;
-			this.cb_备注.AllowDelete = true;
-			this.cb_备注.AllowEdit = true;
-			this.cb_备注.AllowNew = true;
 			this.cb_备注.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
 			this.cb_备注.ContentType = Common.EnumContentType.备注;
 			this.cb_备注.DisplayMember = "";
@@ -874,14 +819,10 @@ namespace Stock
 			this.cb_备注.Location = new System.Drawing.Point(38, 5);
 			this.cb_备注.MaxLength = 80;
 			this.cb_备注.Name = "cb_备注";
-			this.cb_备注.SaveKey = "";
 			this.cb_备注.Size = new System.Drawing.Size(447, 23);
 			this.cb_备注.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
 			this.cb_备注.TabIndex = 0;
 			this.cb_备注.TabStop = false;
-			this.cb_备注.TextChanged += new System.EventHandler(this.cb_备注_TextChanged);
-			this.cb_备注.Leave += new System.EventHandler(this.cb_备注_Leave);
-			this.cb_备注.MouseLeave += new System.EventHandler(this.cb_备注_MouseLeave);
 			// 
 			// txt_金额
 			// 
@@ -918,7 +859,6 @@ namespace Stock
 			this.txt_备注.Name = "txt_备注";
 			this.txt_备注.Size = new System.Drawing.Size(446, 19);
 			this.txt_备注.TabIndex = 33;
-			this.txt_备注.MouseEnter += new System.EventHandler(this.lb_备注_MouseEnter);
 			// 
 			// label7
 			// 
@@ -977,7 +917,7 @@ namespace Stock
 			// 
 			// ImgPanel_LeftBottom
 			// 
-			this.ImgPanel_LeftBottom.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ImgPanel_LeftBottom.BackgroundImage")));
+			this.ImgPanel_LeftBottom.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("ImgPanel_LeftBottom.BackgroundImage")));
 			this.ImgPanel_LeftBottom.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.ImgPanel_LeftBottom.Dock = System.Windows.Forms.DockStyle.Left;
 			this.ImgPanel_LeftBottom.Location = new System.Drawing.Point(0, 0);
@@ -987,7 +927,7 @@ namespace Stock
 			// 
 			// ImgPanel_RightBottom
 			// 
-			this.ImgPanel_RightBottom.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ImgPanel_RightBottom.BackgroundImage")));
+			this.ImgPanel_RightBottom.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("ImgPanel_RightBottom.BackgroundImage")));
 			this.ImgPanel_RightBottom.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.ImgPanel_RightBottom.Dock = System.Windows.Forms.DockStyle.Right;
 			this.ImgPanel_RightBottom.Location = new System.Drawing.Point(951, 0);
@@ -1009,7 +949,7 @@ namespace Stock
 			// 
 			// ImgPanel_Top
 			// 
-			this.ImgPanel_Top.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ImgPanel_Top.BackgroundImage")));
+			this.ImgPanel_Top.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("ImgPanel_Top.BackgroundImage")));
 			this.ImgPanel_Top.Controls.Add(this.lb_PiaoTitle);
 			this.ImgPanel_Top.Controls.Add(this.lableLine2);
 			this.ImgPanel_Top.Controls.Add(this.lableLine1);
@@ -1058,7 +998,7 @@ namespace Stock
 			// 
 			// ImgPanel_LeftTop
 			// 
-			this.ImgPanel_LeftTop.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ImgPanel_LeftTop.BackgroundImage")));
+			this.ImgPanel_LeftTop.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("ImgPanel_LeftTop.BackgroundImage")));
 			this.ImgPanel_LeftTop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.ImgPanel_LeftTop.Dock = System.Windows.Forms.DockStyle.Left;
 			this.ImgPanel_LeftTop.Location = new System.Drawing.Point(0, 0);
@@ -1068,7 +1008,7 @@ namespace Stock
 			// 
 			// ImgPanel_RightTop
 			// 
-			this.ImgPanel_RightTop.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ImgPanel_RightTop.BackgroundImage")));
+			this.ImgPanel_RightTop.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("ImgPanel_RightTop.BackgroundImage")));
 			this.ImgPanel_RightTop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.ImgPanel_RightTop.Dock = System.Windows.Forms.DockStyle.Right;
 			this.ImgPanel_RightTop.Location = new System.Drawing.Point(951, 0);
@@ -1327,8 +1267,6 @@ namespace Stock
 			this.Name = "Frm_InOrder_Edit";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
 			this.Text = "";
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_InLib_Edit_FormClosing);
-			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_InLib_Edit_FormClosed);
 			this.Load += new System.EventHandler(this.Frm_InLib_Edit_Load);
 			this.Shown += new System.EventHandler(this.Frm_InLib_Edit_Shown);
 			this.Controls.SetChildIndex(this.panel_Top, 0);

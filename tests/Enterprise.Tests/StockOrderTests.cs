@@ -1,0 +1,75 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Parameters;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 011_Stock's order windows (purchase orders Frm_InOrder/Frm_InOrder_Edit, sales orders
+    /// Frm_OutOrder/Frm_OutOrder_Edit) on a fresh SQLite database, set up as StockBillTests does.
+    /// </summary>
+    public class StockOrderTests : IDisposable
+    {
+        readonly StockBillTests db = new StockBillTests();
+        const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public void Dispose() { db.Dispose(); }
+
+        static void Set(object o, string field, object value) { o.GetType().GetField(field, Flags).SetValue(o, value); }
+
+        static void Click(object frm, string handler)
+        {
+            frm.GetType().GetMethod(handler, Flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+        }
+
+        static int Goods(string name)
+        {
+            int g = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = name, 单位 = "个", 默认进价 = 3 }, ref g));
+            return g;
+        }
+
+        // Makes an audited purchase order through Frm_InOrder_Edit's own save-and-audit button.
+        // The window's Load reads grid columns by hidden-string names, so it is not shown; its
+        // fields are set as Load would set them.
+        internal static int PurchaseOrderThroughEditor(int goods, decimal qty)
+        {
+            int s = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "甲供应商" }, ref s));
+            using (var frm = new Stock.Frm_InOrder_Edit())
+            using (StockTests.AnswerMessageBoxes())
+            {
+                Set(frm, "_oPiaoInOrder", new o_Piao_In_Order { 状态 = "草稿" });
+                Set(frm, "_oSupplier", biz_Supplier.Query_oByID(s.ToString()));
+                frm.Controls.Find("txt_票号", true)[0].Text = "CG1";
+                frm.Controls.Find("cb_经办人", true)[0].Text = "张三";
+                var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                dgv.AllowUserToAddRows = false;
+                DataGridViewRow row = dgv.Rows[dgv.Rows.Add()];
+                row.Cells["商品ID"].Value = goods;
+                row.Cells["数量"].Value = qty;
+                row.Cells["进价"].Value = 3m;
+                row.Cells["金额"].Value = 3m * qty;
+                Click(frm, "btn_审核入库_Click");
+            }
+            o_Piao_In_Order o = biz_Piao_In_Order.Query_oByCond(" and 票号='CG1'");
+            Assert.NotNull(o);
+            return o.订单票ID;
+        }
+
+        [Fact]
+        public void PurchaseOrderEditor_SaveAndAudit_StoresTheOrderAndItsLines()
+        {
+            int g = Goods("订货品");
+            int id = PurchaseOrderThroughEditor(g, 5);
+            o_Piao_In_Order o = biz_Piao_In_Order.Query_oByID(id.ToString());
+            Assert.Equal("已审核", o.状态);
+            Assert.Equal(15m, o.订单金额);
+            o_Soldalix_In_Order line = biz_Soldalix_In_Order.Query_oByCond(" and 订单票ID=" + id);
+            Assert.Equal(g, line.商品ID);
+            Assert.Equal(5m, line.数量);
+        }
+    }
+}
