@@ -28,7 +28,7 @@ namespace Stock
             dgv_Main.AutoGenerateColumns = false;
 
             #region 显示控件
-            btn_回收站.Image = G.PIconResource("打印三角");
+            btn_回收站.Image = (Image)Stock.Properties.Resources.ResourceManager.GetObject("打印三角");
             btn_回收站.Text = "打印";
             dtp_日期.Enabled = true;      //默认打开的可以设置日期
             #endregion
@@ -36,16 +36,16 @@ namespace Stock
             #region 对打开方式进行判断
             // Restored and view-only windows reload the saved order first, so the date, number,
             // remark and salesperson below come from the database.
-            if (_WindowState == enum_Mode.新货恢复_Frm_OutOrder_Edit_recover || _WindowState == enum_Mode.看票_Frm_OutOrder_Edit_View)
+            if (_WindowState == "编辑" || _WindowState == "查看")
             {
                 refresh_票显示();
             }
 
             // Only a new order gets today's date, a fresh order number and an empty remark.
-            if (_WindowState == enum_Mode.新货开单_Frm_OutOrder_Edit_new)
+            if (_WindowState == "新建")
             {
                 dtp_日期.Value = DateTime.Now;
-                txt_票号.Text = Get_新票号("..o_Piao_Out_Order.o_PiaoOutGroup_ID", Translate.配置文件.ConfigFile.DataBaseName);
+                txt_票号.Text = Biz_Common.SelectMaxNum("Piao_Out_Order", DateTime.Now);
 
                 #region 初始化备注
                 cb_备注.Text = "";
@@ -65,18 +65,18 @@ namespace Stock
             #endregion
 
             txt_顾客.Text = string.Concat(_oCustomer.顾客名称, GetCustomerZheKou());
-            txt_单据号.Text = _oPiaoOutOrder.o_PiaoOut_Order_DanJuHao;
+            txt_单据号.Text = _oPiaoOutOrder.单据号;
 
             #region 交货日期
             // A delivery date of DateTime.MinValue means none was set, and the box is left empty.
-            if (_oPiaoOutOrder.o_PiaoOutGroup_Date != DateTime.MinValue)
+            if (_oPiaoOutOrder.交货日期 != DateTime.MinValue)
             {
                 txt_交货日期.Text = this.dtp_交货日期.Value.ToString("yyyy/MM/dd");
             }
             #endregion
 
             #region 读取票
-            Read_Soldalix_To_Dgv(this._oPiaoOutOrder.o_PiaoOutGroup_ID);
+            Read_Soldalix_To_Dgv(this._oPiaoOutOrder.订单票ID);
             #endregion
 
             // Totals are refreshed only after the goods lines are read into the grid.
@@ -94,33 +94,33 @@ namespace Stock
             if (this._oPiaoOutOrder == null) return;
 
             //获取票组ID
-            int int_票组ID = this._oPiaoOutOrder.o_PiaoOutGroup_ID;
+            int int_票组ID = this._oPiaoOutOrder.订单票ID;
 
             #region 显示票
             //拿着这个票组ID去数据库中查找票
-            o_Piao_Out_Order oPiaoOut = (o_Piao_Out_Order)Read_PiaoOutOrder(int_票组ID.ToString());
+            o_Piao_Out_Order oPiaoOut = biz_Piao_Out_Order.Query_oByID(int_票组ID.ToString());
             // If the order cannot be read, the current order object and fields are left unchanged.
             if (oPiaoOut == null) return;
 
             this._oPiaoOutOrder = oPiaoOut;
 
             //显示票日期
-            dtp_日期.Value = this._oPiaoOutOrder.o_PiaoOut_Order_date;
+            dtp_日期.Value = this._oPiaoOutOrder.录入日期;
 
             //显示票号
-            txt_票号.Text = this._oPiaoOutOrder.o_PiaoOut_Order_ID;
+            txt_票号.Text = this._oPiaoOutOrder.票号;
 
             //显示业务员
-            cb_业务员.Text = this._oPiaoOutOrder.People_ID;
+            cb_业务员.Text = this._oPiaoOutOrder.经办人;
 
             //显示备注
-            cb_备注.Text = this._oPiaoOutOrder.o_PiaoOut_Order_Bei;
-            txt_备注.Text = this._oPiaoOutOrder.o_PiaoOut_Order_Bei;
+            cb_备注.Text = this._oPiaoOutOrder.备注;
+            txt_备注.Text = this._oPiaoOutOrder.备注;
 
             //交货日期 
-            if (this._oPiaoOutOrder.o_PiaoOutGroup_Date != DateTime.MinValue)
+            if (this._oPiaoOutOrder.交货日期 != DateTime.MinValue)
             {
-                dtp_交货日期.Value = this._oPiaoOutOrder.o_PiaoOutGroup_Date;
+                dtp_交货日期.Value = this._oPiaoOutOrder.交货日期;
             }
 
             #endregion
@@ -162,7 +162,7 @@ namespace Stock
             // A customer type ID of zero or less means no type, and any previous type is cleared.
             if (_oCustomer.顾客类型ID > 0)
             {
-                _oCustomerType = (o_CustomerType)Read_CustomerType(_oCustomer.顾客类型ID.ToString());
+                _oCustomerType = biz_CustomerType.Query_oByID(_oCustomer.顾客类型ID.ToString());
             }
             else _oCustomerType = null;
             #endregion
@@ -177,9 +177,9 @@ namespace Stock
 
             cb_业务员.Enabled = true;
             // A salesperson ID of zero leaves the current salesperson selection as it is.
-            if (_oCustomer.People_ID != 0)
+            if (_oCustomer.默认业务员ID != 0)
             {
-                cb_业务员.SelectedValue = _oCustomer.People_ID;
+                cb_业务员.SelectedValue = _oCustomer.默认业务员ID;
             }
             cb_业务员.Focus();
 
@@ -203,17 +203,17 @@ namespace Stock
 
                 #region 跳过空行
                 if (dgv_Row.IsNewRow) continue;
-                if (dgv_Row.Cells["oGoods"].Value == null) continue;
-                if (Convert.ToInt32(dgv_Row.Cells["oGoods"].Value) < 1) continue;
+                if (dgv_Row.Cells["商品ID"].Value == null) continue;
+                if (Convert.ToInt32(dgv_Row.Cells["商品ID"].Value) < 1) continue;
                 // Rows with a zero price are skipped, so they keep their discount and amount and
                 // the division below never meets zero.
-                if (Convert.ToDecimal(dgv_Row.Cells["dgv_Main_单价"].Value) == 0) continue;
+                if (Convert.ToDecimal(dgv_Row.Cells["售价"].Value) == 0) continue;
                 #endregion
 
                 #region 获取顾客价格
                 // Rows without a positive goods ID were skipped above, so only real goods lines
                 // are read and repriced.
-                o_Goods oGoods = (o_Goods)Read_Goods(dgv_Row.Cells["oGoods"].Value.ToString());
+                o_Goods oGoods = biz_Goods.Query_oByID(dgv_Row.Cells["商品ID"].Value.ToString());
 
                 // With no customer the price is looked up with an empty customer ID.
                 string str_顾客ID = "";
@@ -224,12 +224,12 @@ namespace Stock
 
                 // The customer price is rounded to a whole number before use, so the price cell
                 // and the amount both carry the rounded value.
-                decimal dec_顾客价 = Math.Round(Get_顾客商品价格(str_顾客ID, oGoods.o_Goods_ID.ToString()));
+                decimal dec_顾客价 = Math.Round(Get_顾客商品价格(str_顾客ID, oGoods.商品ID.ToString()));
                 #endregion
 
                 #region 设置每一行的折扣、单价和金额
-                decimal dec_数量 = Convert.ToDecimal(dgv_Row.Cells["dgv_Main_数量"].Value);
-                decimal dec_单价 = Convert.ToDecimal(dgv_Row.Cells["dgv_Main_单价"].Value);
+                decimal dec_数量 = Convert.ToDecimal(dgv_Row.Cells["数量"].Value);
+                decimal dec_单价 = Convert.ToDecimal(dgv_Row.Cells["售价"].Value);
 
                 // The discount is the customer price over the row's previous price, so it must be
                 // computed before the price cell is overwritten; e.g. customer price 80 over old
@@ -245,11 +245,11 @@ namespace Stock
                 if (dec_折扣 > 9999)
                     dec_折扣 = 1;
 
-                dgv_Row.Cells["dgv_Main_折扣"].Value = dec_折扣;
-                dgv_Row.Cells["dgv_Main_单价"].Value = dec_顾客价;
+                dgv_Row.Cells["折扣"].Value = dec_折扣;
+                dgv_Row.Cells["售价"].Value = dec_顾客价;
 
                 //小计
-                dgv_Row.Cells["dgv_Main_金额"].Value = Math.Round(dec_数量 * dec_顾客价, 2);
+                dgv_Row.Cells["金额"].Value = Math.Round(dec_数量 * dec_顾客价, 2);
                 #endregion
             }
 
@@ -265,9 +265,9 @@ namespace Stock
         private void btn_选择商品_Click(object sender, EventArgs e)
         {
             string strCode = "";
-            if (dgv_Main.CurrentRow != null && dgv_Main.CurrentRow.Cells["dgv_Main_编码"].Value != null)
+            if (dgv_Main.CurrentRow != null && dgv_Main.CurrentRow.Cells["商家编码"].Value != null)
             {
-                strCode = dgv_Main.CurrentRow.Cells["dgv_Main_编码"].Value.ToString();
+                strCode = dgv_Main.CurrentRow.Cells["商家编码"].Value.ToString();
             }
 
             SelectGoods(strCode);
@@ -302,33 +302,33 @@ namespace Stock
 
             oFrmD = new FrmD_SelectGoodsX();
 
-            oFrmD.set_批量添加(ref dgv_Main, cNoUse.String_批量添加_Mode_BaoFu);
+            oFrmD.set_批量添加(ref dgv_Main, "出库");
 
             #region 打开商品选择对话框
 
             //添加处理串 
             oFrmD._IniCode = strCode;
-            oFrmD._选择商品类型 = enum_选择商品类型.销售;
+            oFrmD.set_窗口功能类型(enum_选择商品类型.销售);
 
             if (this._oCustomer != null)
             {
-                oFrmD._CustomerID = _oCustomer.顾客ID;
+                oFrmD.set_顾客ID(_oCustomer.顾客ID);
             }
 
             if (oFrmD.ShowDialog() != DialogResult.OK)
             {
-                if (dgv_Main.CurrentRow.Cells["dgv_Main_编码"].Visible)
+                if (dgv_Main.CurrentRow.Cells["商家编码"].Visible)
                 {
-                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["dgv_Main_编码"];
+                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["商家编码"];
                 }
             }
             else
             {
                 // Each goods item may appear only once in the grid; a duplicate pick adds nothing
                 // and returns without refreshing totals.
-                if (Is_存在商品(oFrmD._oGoods.o_Goods_ID))
+                if (Is_存在商品(oFrmD._oGoods.商品ID))
                 {
-                    MessageBox.Show(cNoUse.String_存在相同商品_定位到该结果行);
+                    MessageBox.Show("存在相同商品");
                     return;
                 }
 
@@ -338,9 +338,9 @@ namespace Stock
 
                 // After adding, focus moves to the quantity cell so the user can enter the amount
                 // straight away.
-                if (dgv_Main.CurrentRow.Cells["dgv_Main_数量"].Visible)
+                if (dgv_Main.CurrentRow.Cells["数量"].Visible)
                 {
-                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["dgv_Main_数量"];
+                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["数量"];
                 }
             }
             #endregion
@@ -366,7 +366,7 @@ namespace Stock
                 // zero and does not match.
                 if (dgv_Row.IsNewRow)
                     continue;
-                else if (Convert.ToInt32(dgv_Row.Cells["oGoods"].Value) != int_商品ID) continue;
+                else if (Convert.ToInt32(dgv_Row.Cells["商品ID"].Value) != int_商品ID) continue;
 
                 return true;
             }

@@ -33,7 +33,7 @@ namespace Stock
                 }
                 // A row with an empty product key counts as blank; a null cell value also converts
                 // to an empty string and is removed.
-                if (Convert.ToString(dgvr.Cells[cl_商品主键.Name].Value) == "")
+                if (Convert.ToString(dgvr.Cells[商品ID.Name].Value) == "")
                 {
                     dgv_Main.Rows.Remove(dgvr);
                 }
@@ -51,7 +51,7 @@ namespace Stock
             {
                 return;
             }
-            if (_oPiaoOutOrder.Tag != "")
+            if (_oPiaoOutOrder.状态 != "")
             {
                 return;
             }
@@ -65,10 +65,6 @@ namespace Stock
             {
                 MessageBox.Show("请选择商品后，再进行【审核】操作。");
                 dgv_Main.Focus();
-                return;
-            }
-            else if (!Check_Time(dtp_日期.Value)) //检测单据日期合规性.
-            {
                 return;
             }
             else
@@ -133,14 +129,14 @@ namespace Stock
 
                 // The order is reloaded after the save so that the form works on the stored values
                 // and not on the edited ones.
-                o_Piao_Out_Order oPiaoOutOrder = (o_Piao_Out_Order)GetPiaoOutOrder("" + _oPiaoOutOrder.ID.ToString());
+                o_Piao_Out_Order oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(_oPiaoOutOrder.订单票ID.ToString());
                 if ((object)oPiaoOutOrder == null)
                 {
                     MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
                 // Only the date part of the sale date is kept; the time of day is dropped.
-                oPiaoOutOrder.销售日期 = oPiaoOutOrder.销售日期.Date;
+                oPiaoOutOrder.录入日期 = oPiaoOutOrder.录入日期.Date;
 
                 if (_WindowState == "")
                 {
@@ -149,7 +145,7 @@ namespace Stock
                 _oPiaoOutOrder = oPiaoOutOrder;
                 setRedColorRow_赠品();
 
-                DataSet ds = GetPiaoOutData(_oPiaoOutOrder.ID);
+                DataSet ds = biz_Soldalix_Out_Order.Query_重复商品(_oPiaoOutOrder.订单票ID);
                 // When this query returns any rows they are shown in a dialog and approval stops
                 // there, after the order has already been saved.
                 if (ds != null && ds.Tables.Count != 0 && ds.Tables[0].Rows.Count != 0)
@@ -169,17 +165,16 @@ namespace Stock
 
                 // The tag is set before the state update and set again if the update fails, so a
                 // failed approval does not leave the order marked as approved.
-                _oPiaoOutOrder.Tag = "";
-                if (UpdatePiaoOutState(_oPiaoOutOrder, ""))
+                _oPiaoOutOrder.状态 = "";
+                if (biz_Piao_Out_Order.Modify(_oPiaoOutOrder, "状态"))
                 {
                     _WindowState = "";
                     setControlsReadOnly();
-                    setButtonsEnabled();
                 }
                 else
                 {
                     MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    _oPiaoOutOrder.Tag = "";
+                    _oPiaoOutOrder.状态 = "";
                     dgv_Main.Focus();
                 }
             }
@@ -197,23 +192,23 @@ namespace Stock
 				{
 				    continue;
 				}
-				if (dgvr.Cells[cl_数量.Name].Value == null)
+				if (dgvr.Cells[数量.Name].Value == null)
 				{
 				    continue;
 				}
-				if (dgvr.Cells[cl_零售单价.Name].Value == null)
+				if (dgvr.Cells[售价.Name].Value == null)
 				{
 				    continue;
 				}
-				decimal d_卖价 = Convert.ToDecimal(dgvr.Cells[cl_零售单价.Name].Value);
+				decimal d_卖价 = Convert.ToDecimal(dgvr.Cells[售价.Name].Value);
 				// The quantity is converted but not used; a value that cannot be read as a decimal
 				// still throws here.
-				Convert.ToDecimal(dgvr.Cells[cl_数量.Name].Value);
-				decimal d_普通限价 = Convert.ToDecimal(dgvr.Cells[cl_普通限价.Name].Value);
-				decimal d_最低限价 = Convert.ToDecimal(dgvr.Cells[cl_最低限价.Name].Value);
-				bool is_赠品 = Convert.ToInt32(dgvr.Cells[cl_赠品.Name].Value) == 1;//有赠品
-				string name_商品及规格 = Convert.ToString(dgvr.Cells[cl_商品名称.Name].Value);
-				string str_规格 = Convert.ToString(dgvr.Cells[cl_规格.Name].Value);
+				Convert.ToDecimal(dgvr.Cells[数量.Name].Value);
+				decimal d_普通限价 = Convert.ToDecimal(dgvr.Cells[普通限价.Name].Value);
+				decimal d_最低限价 = Convert.ToDecimal(dgvr.Cells[最低限价.Name].Value);
+				bool is_赠品 = Convert.ToInt32(dgvr.Cells[赠品标志.Name].Value) == 1;//有赠品
+				string name_商品及规格 = Convert.ToString(dgvr.Cells[品名.Name].Value);
+				string str_规格 = Convert.ToString(dgvr.Cells[规格.Name].Value);
 				name_商品及规格 = name_商品及规格 + (str_规格.Trim() != "" ? "" + str_规格 + "" : "");
 				// Every line's result is appended, so the text lists all offending products
 				// together.
@@ -262,7 +257,7 @@ namespace Stock
 
             // The order is saved before printing only in this tag state, so printing always uses
             // stored data.
-            if (_oPiaoOutOrder.Tag == "")
+            if (_oPiaoOutOrder.状态 == "")
             {
                 DeleteNullRows();
                 msg = SavePiaoSoldalixData();
@@ -273,7 +268,7 @@ namespace Stock
                 }
             }
 
-            oPiaoOutOrder = (o_Piao_Out_Order)GetPiaoOutOrder("" + _oPiaoOutOrder.ID.ToString());
+            oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(_oPiaoOutOrder.订单票ID.ToString());
             if ((object)oPiaoOutOrder == null)
             {
                 MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -292,7 +287,6 @@ namespace Stock
             {
                 return;
             }
-            PrintPiaoOut(Convert.ToInt32(_PiaoOutID));
         }
 
         #endregion
@@ -307,14 +301,14 @@ namespace Stock
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
             string temp;
-            if (_oPiaoOutOrder.Tag != "")
+            if (_oPiaoOutOrder.状态 != "")
             {
-                MessageBox.Show(_oPiaoOutOrder.Tag + "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(_oPiaoOutOrder.状态 + "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             // An order that was never saved (ID 0) is only marked as deleted and the form closes,
             // with no database call and no confirmation.
-            if (_oPiaoOutOrder.ID == 0)
+            if (_oPiaoOutOrder.订单票ID == 0)
             {
                 _isDel = true;
             }
@@ -322,7 +316,7 @@ namespace Stock
             {
                 if (MessageBox.Show("", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel) 
                 return;
-                temp = DeletePiaoOutData(_oPiaoOutOrder.ID.ToString());
+                temp = Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(_oPiaoOutOrder.订单票ID.ToString());
                 if (temp != "")
                 {
                     MessageBox.Show(temp, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);

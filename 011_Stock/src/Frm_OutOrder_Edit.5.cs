@@ -20,7 +20,7 @@ namespace Stock
             {
                 if (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused)
                 {
-                    EditGridViewSelectRow(dgv_Main, -1, false);
+                    Dgv_MoveCell(dgv_Main, -1, false);
                     return true;
                 }
             }
@@ -28,7 +28,7 @@ namespace Stock
             {
                 if (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused)
                 {
-                    EditGridViewSelectRow(dgv_Main, 1, false);
+                    Dgv_MoveCell(dgv_Main, 1, false);
                     return true;
                 }
             }
@@ -56,7 +56,7 @@ namespace Stock
                 SelectGoods((string)dgv_Main.CurrentCell.Value);
                 return true;
             }
-            EditGridViewSelectRow(dgv_Main, 1, true);
+            Dgv_MoveCell(dgv_Main, 1, true);
             return true;
         }
 
@@ -74,7 +74,7 @@ namespace Stock
             }
             // Only orders with an empty status or the editable status are recalculated; other
             // orders stay unchanged.
-            if (_oPiaoOutOrder != null && _oPiaoOutOrder.Status != "" && _oPiaoOutOrder.Status != GetString(5892))
+            if (_oPiaoOutOrder != null && _oPiaoOutOrder.状态 != "" && _oPiaoOutOrder.状态 != GetString(5892))
             {
                 return;
             }

@@ -27,8 +27,8 @@ namespace Stock
             // Closing goes ahead with no checks when there is no order, once an invoice number is
             // set, in add state, or after a delete; each of these returns leaves e.Cancel false.
             if (_oPiaoOutOrder == null) return;
-            if (_oPiaoOutOrder.发票号.ToString() != "") return;
-            if (_WindowState == Flag.P_ADD) return;
+            if (_oPiaoOutOrder.单据号.ToString() != "") return;
+            if (_WindowState == "新建") return;
             if (_isDel) return;
 
             // Committing the edit and moving focus off the grid puts the typed value into the row
@@ -82,7 +82,7 @@ namespace Stock
             if (strCheckResult == "清除")
             {
                 // In edit state the order is kept and the window closes without asking.
-                if (_WindowState == Flag.P_EDIT) return;
+                if (_WindowState == "编辑") return;
 
                 FrmD_提示选择 f_清除 = new FrmD_提示选择();
                 f_清除._strInfo = "清除未保存的单据?";
@@ -94,7 +94,7 @@ namespace Stock
                     return;
                 }
 
-                str_DeleteInfo = c_Stock_OutOrder.Delete_OutOrder(_oPiaoOutOrder.出库ID.ToString());
+                str_DeleteInfo = Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(_oPiaoOutOrder.订单票ID.ToString());
                 // The window still closes when the delete reports an error; the message is only
                 // shown.
                 if (str_DeleteInfo != "")
@@ -108,7 +108,7 @@ namespace Stock
 
         private void Frm_OutLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
         {
-            this.dgvToolButton_表格设置.SaveColumnsVisible();
+            this.dgvToolButton_表格设置.SaveSetting_用户自定义列宽度();
             if (this.Owner != null)
             {
                 this.Owner.Enabled = false;
@@ -126,9 +126,9 @@ namespace Stock
             {
                 DataGridViewRow dgvr = dgv_Main.Rows[i];
                 if (dgvr.IsNewRow) continue;
-                if (Convert.ToString(dgvr.Cells["编号"].Value) == ""
-                    || Convert.ToString(dgvr.Cells["商品名称"].Value) == ""
-                    || Convert.ToString(dgvr.Cells["出库数量"].Value) == "")
+                if (Convert.ToString(dgvr.Cells["商品ID"].Value) == ""
+                    || Convert.ToString(dgvr.Cells["品名"].Value) == ""
+                    || Convert.ToString(dgvr.Cells["数量"].Value) == "")
                 {
                     dgv_Main.Rows.Remove(dgvr);
                 }
@@ -137,7 +137,7 @@ namespace Stock
 
         private void txt_顾客_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != Flag.P_ADD)
+            if (_WindowState != "新建")
             {
                 this.btn_顾客.Enabled = true;
             }
@@ -168,13 +168,12 @@ namespace Stock
             {
                 strInfo = strInfo + "客户类型：\r\n";
             }
-            strInfo = strInfo + "余额：" + _oCustomer.余额.ToString() + "\r\n";
-            strInfo = strInfo + "欠款：" + _oCustomer.欠款.ToString() + "\r\n";
-            strInfo = strInfo + "折扣：" + _oCustomer.折扣.ToString("N2") + "\r\n";
+            strInfo = strInfo + "预收款：" + _oCustomer.预收款.ToString() + "\r\n";
+            strInfo = strInfo + "应收额：" + _oCustomer.应收额.ToString() + "\r\n";
             strInfo = strInfo + "联系人：" + _oCustomer.联系人 + "\r\n";
-            strInfo = strInfo + "登记日期：" + _oCustomer.登记日期.ToString("yyyy-MM-dd") + "\r\n";
+            strInfo = strInfo + "开户日期：" + _oCustomer.开户日期.ToString("yyyy-MM-dd") + "\r\n";
             strInfo = strInfo + "电话：" + _oCustomer.联系电话 + "\r\n";
-            strInfo = strInfo + "手机：" + _oCustomer.手机 + "\r\n";
+            strInfo = strInfo + "联系方式2：" + _oCustomer.联系方式2 + "\r\n";
             strInfo = strInfo + "地址：" + _oCustomer.顾客地址 + "\r\n";
             strInfo = strInfo + "备注：" + _oCustomer.顾客备注 + "\r\n";
             return strInfo;
@@ -187,36 +186,34 @@ namespace Stock
             // list.
             if (e.RowIndex < 0) return;
             else if (e.ColumnIndex < 0) return;
-            else if (this.dgv_Main.Columns[e.ColumnIndex].Name != "是否回收") return;
+            else if (this.dgv_Main.Columns[e.ColumnIndex].Name != btn_删除行.Name) return;
             else if (this.dgv_Main.Rows[e.RowIndex].IsNewRow) return;
 
             // Ends the checkbox edit before the row is read and removed.
             this.dgv_Main.EndEdit();
             this.btn_Close.Focus();
 
-            if (this.getCellText(dgv_Main.Rows[e.RowIndex].Cells["编号"]) != "")
+            if (this.getCellText(dgv_Main.Rows[e.RowIndex].Cells["商品ID"]) != "")
             {
                 // The first recycled item switches the button to the recycle-bin image and marker.
                 if (_lst_回收项.Count == 0)
                 {
-                    this.btn_回收站.Image = c_Resource.GetImage("回收站");
+                    this.btn_回收站.Image = (Image)Stock.Properties.Resources.ResourceManager.GetObject("回收站");
                     this.btn_回收站.Text = "■";
                 }
                 _lst_回收项.Add(this.dgv_Main.Rows[e.RowIndex]);
-                c_Tip.Show("已移入回收站", null, btn_回收站, Control.MousePosition.X - 120, Control.MousePosition.Y, 0d, 0d);
+                CommonFunction.PlayAction("已移入回收站", null, btn_回收站, Control.MousePosition.X - 120, Control.MousePosition.Y, 0d, 0d);
             }
 
             // Rows with an 订单ID are also recorded in deleted_帐, whether or not they have a 编号.
-            if (this.getCellText(dgv_Main.Rows[e.RowIndex].Cells["订单ID"]) != "")
+            if (this.getCellText(dgv_Main.Rows[e.RowIndex].Cells["订单帐ID"]) != "")
             {
-                deleted_帐.Add(this.getCellText(dgv_Main.Rows[e.RowIndex].Cells["订单ID"]));
+                deleted_帐.Add(this.getCellText(dgv_Main.Rows[e.RowIndex].Cells["订单帐ID"]));
             }
 
             this.dgv_Main.Rows.RemoveAt(e.RowIndex);
             set_刷新合计();
-            ReSet_btn_选择商品_position();
             this.dgv_Main.Focus();
-            Flag.SetState("出库单修改", true);
         }
         #endregion
 

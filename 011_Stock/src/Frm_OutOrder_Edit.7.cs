@@ -25,15 +25,15 @@ namespace Stock
         {
             // Advance payment needs a customer chosen on the order; without one the dialog has no
             // account to credit.
-            if (_oCustomer == null) { MessageForm.Show("请先选择顾客"); return; }
+            if (_oCustomer == null) { MessageBox.Show("请先选择顾客"); return; }
 
             int ID = Convert.ToInt32(_oCustomer.顾客ID);
             // Reload the customer by ID rather than using the order's cached object, so the
             // payment dialog gets the stored account.
-            o_Customer oCustomer = new R_Customer().GetObject(ID.ToString());
-            if (oCustomer == null) { MessageForm.Show("获取此顾客账户缺失"); return; }
+            o_Customer oCustomer = biz_Customer.Query_oByID(ID.ToString());
+            if (oCustomer == null) { MessageBox.Show("获取此顾客账户缺失"); return; }
 
-            Finance.FrmD_公共付款对话框 frm = new Finance.FrmD_公共付款对话框(enumFinanceRec.预付, (o_Supplier)null, oCustomer, 0m);
+            Finance.FrmD_公共付款对话框 frm = new Finance.FrmD_公共付款对话框(enumFinanceRec.顾客_预收, (o_Supplier)null, oCustomer, 0m);
             frm._日期 = DateTime.Now.Date;
             try
             {
@@ -45,20 +45,20 @@ namespace Stock
                 {
                     // The amount is passed negated to the advance-payment check; a non-empty
                     // string means the check failed and nothing is posted.
-                    string strCheck = (string)Business_付款.Check预付款(st.顾客或供应商ID.ToString(), st.金额 * -1);
+                    string strCheck = Parameters.ZiLiao.顾客.Check_顾客预收款满足使用(st.顾客或供应商ID.ToString(), st.金额 * -1);
                     if (strCheck != "")
                     {
-                        MessageForm.Show(strCheck);
+                        MessageBox.Show(strCheck);
                         return;
                     }
                 }
 
-                Parameters.stru_付款返回 st返回 = (Parameters.stru_付款返回)Business_付款.付款(frm._stru_返回参数);
+                Parameters.stru_付款返回 st返回 = Parameters.CaiWu.预收预付.Save_Transact_顾客_预收款(frm._stru_返回参数);
                 // A non-empty message means posting failed, so the remark is left unchanged and
                 // nothing prints.
                 if (st返回.strMsg != "")
                 {
-                    MessageForm.Show(st返回.strMsg);
+                    MessageBox.Show(st返回.strMsg);
                     return;
                 }
 
@@ -76,11 +76,11 @@ namespace Stock
                 if (!frm._IsPrint) { return; }
                 // Printing uses the record ID returned by the posting, so it can only happen after
                 // a successful payment.
-                Finance.M_PrintDebitOrCredit.PrintDebitOrCredit(st返回.Int_付款记录ID.ToString(), Common.printType.套打直接打印);
+                Common.ToPrint.print_收付款(biz_YingSF_rec.Query_oByID(st返回.Int_付款记录ID.ToString()), Common.printType.套打直接打印);
             }
             catch (Exception ex)
             {
-                MessageForm.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -105,28 +105,28 @@ namespace Stock
             int u = 0;
             foreach (var item in _frm._oSoldalixOutOrders)
             {
-                int iid = item.ID;
-                var oStockGoods = (o_Goods)new R_Goods().GetObject(iid.ToString());
+                int iid = item.商品ID;
+                var oStockGoods = biz_Goods.Query_oByID(iid.ToString());
 
                 Add_一行商品(oStockGoods);
 
                 // Add_一行商品 leaves the new row current, so these cells belong to the goods just
                 // added.
-                dgv_Main.CurrentRow.Cells["单价"].Value = item.price;
-                dgv_Main.CurrentRow.Cells["数量"].Value = item.number;
+                dgv_Main.CurrentRow.Cells["售价"].Value = item.售价;
+                dgv_Main.CurrentRow.Cells["数量"].Value = item.数量;
                 // Amount is rounded to two decimals, e.g. 3.333 × 3 = 9.999 gives 10.00.
-                dgv_Main.CurrentRow.Cells["金额"].Value = Math.Round(item.price * item.number, 2);
+                dgv_Main.CurrentRow.Cells["金额"].Value = Math.Round(item.售价 * item.数量, 2);
 
                 // Skip the blank row after the last item so no empty line is left at the end.
                 if (u != _frm._oSoldalixOutOrders.Length - 1)
                 {
                     dgv_Main.Rows.Add();
                     // Count - 2 picks the row just added, ahead of the grid's new-row placeholder.
-                    dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 2].Cells["商品名称"];
+                    dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 2].Cells["品名"];
                 }
                 u++;
 
-                if (frm != null) { frm.Step(_frm._oSoldalixOutOrders.Length, u); }
+                if (frm != null) { frm.AddValue(_frm._oSoldalixOutOrders.Length, u); }
             }
             if (frm != null) { frm.Close(); frm = null; }
             set_刷新合计();

@@ -290,8 +290,6 @@ namespace Stock
             this.txt_顾客IME.Name = "txt_顾客IME";
             this.txt_顾客IME.Size = new System.Drawing.Size(67, 17);
             this.txt_顾客IME.TabIndex = 1;
-            this.txt_顾客IME.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_供应商IME_KeyDown);
-            this.txt_顾客IME.MouseEnter += new System.EventHandler(this.txt_顾客IME_MouseEnter);
             // 
             // panel_Bottom
             // 
@@ -411,18 +409,8 @@ namespace Stock
             this.dgv_Main.RowTemplate.Height = 23;
             this.dgv_Main.Size = new System.Drawing.Size(950, 209);
             this.dgv_Main.TabIndex = 3;
-            this.dgv_Main.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellEndEdit);
-            this.dgv_Main.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellEnter);
-            this.dgv_Main.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellLeave);
-            this.dgv_Main.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_Main_CellMouseDown);
             this.dgv_Main.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_Main_CellMouseUp);
             this.dgv_Main.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellValidated);
-            this.dgv_Main.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgv_Main_CellValidating);
-            this.dgv_Main.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellValueChanged);
-            this.dgv_Main.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.dgv_Main_ColumnWidthChanged);
-            this.dgv_Main.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv_Main_DataError);
-            this.dgv_Main.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgv_Main_EditingControlShowing);
-            this.dgv_Main.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dgv_Main_Scroll);
             // 
             // 拼音码
             // 
@@ -785,21 +773,18 @@ namespace Stock
             this.ToolStripMenuItem_非赠品});
             this.contextMenuStrip_设置赠品.Name = "contextMenuStrip_设置";
             this.contextMenuStrip_设置赠品.Size = new System.Drawing.Size(113, 48);
-            this.contextMenuStrip_设置赠品.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_设置赠品_Opening);
             // 
             // ToolStripMenuItem_赠品
             // 
             this.ToolStripMenuItem_赠品.Name = "ToolStripMenuItem_赠品";
             this.ToolStripMenuItem_赠品.Size = new System.Drawing.Size(112, 22);
             this.ToolStripMenuItem_赠品.Text = "赠品";
-            this.ToolStripMenuItem_赠品.Click += new System.EventHandler(this.ToolStripMenuItem_赠品_Click);
             // 
             // ToolStripMenuItem_非赠品
             // 
             this.ToolStripMenuItem_非赠品.Name = "ToolStripMenuItem_非赠品";
             this.ToolStripMenuItem_非赠品.Size = new System.Drawing.Size(112, 22);
             this.ToolStripMenuItem_非赠品.Text = "非赠品";
-            this.ToolStripMenuItem_非赠品.Click += new System.EventHandler(this.ToolStripMenuItem_非赠品_Click);
             // 
             // btn_商品菜单
             // 
@@ -812,7 +797,6 @@ namespace Stock
             this.btn_商品菜单.Size = new System.Drawing.Size(71, 22);
             this.btn_商品菜单.TabIndex = 1;
             this.btn_商品菜单.Text = "商品菜单";
-            this.btn_商品菜单.Click += new System.EventHandler(this.btn_商品菜单_Click);
             // 
             // txt_销售金额
             // 
@@ -892,7 +876,7 @@ namespace Stock
             // ImgPanel_Center
             // 
             this.ImgPanel_Center.BackColor = System.Drawing.Color.Transparent;
-            this.ImgPanel_Center.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ImgPanel_Center.BackgroundImage")));
+            this.ImgPanel_Center.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("ImgPanel_Center.BackgroundImage")));
             this.ImgPanel_Center.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ImgPanel_Center.Controls.Add(this.btn_选择商品);
             this.ImgPanel_Center.Controls.Add(this.dgv_Main);
@@ -912,7 +896,6 @@ namespace Stock
             this.btn_选择商品.TabIndex = 5;
             this.btn_选择商品.Text = "选择";
             this.btn_选择商品.Click += new System.EventHandler(this.btn_选择商品_Click);
-            this.btn_选择商品.Enter += new System.EventHandler(this.btn_选择商品_Enter);
             // 
             // panel_PicTop
             // 
@@ -941,7 +924,6 @@ namespace Stock
             this.panel_PicTop.Name = "panel_PicTop";
             this.panel_PicTop.Size = new System.Drawing.Size(950, 66);
             this.panel_PicTop.TabIndex = 8;
-            this.panel_PicTop.MouseLeave += new System.EventHandler(this.panel_PicTop_MouseLeave);
             // 
             // txt_单据号
             // 
@@ -949,16 +931,13 @@ namespace Stock
             this.txt_单据号.Border.Class = "TextBoxBorder";
             this.txt_单据号.FocusHighlightEnabled = true;
             this.txt_单据号.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.数字;
+            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_单据号.Location = new System.Drawing.Point(346, 37);
             this.txt_单据号.MaxLength = 20;
             this.txt_单据号.Name = "txt_单据号";
             this.txt_单据号.Size = new System.Drawing.Size(118, 23);
             this.txt_单据号.TabIndex = 42;
             this.txt_单据号.Visible = false;
-            this.txt_单据号.TextChanged += new System.EventHandler(this.txt_单据号_TextChanged);
-            this.txt_单据号.Leave += new System.EventHandler(this.txt_单据号_Leave);
-            this.txt_单据号.MouseLeave += new System.EventHandler(this.txt_单据号_MouseLeave);
             // 
             // lb_单据号标示
             // 
@@ -982,7 +961,6 @@ namespace Stock
             this.lb_单据号.Name = "lb_单据号";
             this.lb_单据号.Size = new System.Drawing.Size(117, 23);
             this.lb_单据号.TabIndex = 40;
-            this.lb_单据号.MouseEnter += new System.EventHandler(this.lb_单据号_MouseEnter);
             // 
             // dtp_交货日期
             // 
@@ -1023,10 +1001,6 @@ namespace Stock
             this.dtp_交货日期.Size = new System.Drawing.Size(112, 23);
             this.dtp_交货日期.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.dtp_交货日期.TabIndex = 5;
-            this.dtp_交货日期.TextChanged += new System.EventHandler(this.dtp_交货日期_TextChanged);
-            this.dtp_交货日期.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtp_交货日期_KeyDown);
-            this.dtp_交货日期.MouseEnter += new System.EventHandler(this.dtp_交货日期_MouseEnter);
-            this.dtp_交货日期.MouseLeave += new System.EventHandler(this.dtp_交货日期_MouseLeave);
             // 
             // label9
             // 
@@ -1053,10 +1027,6 @@ namespace Stock
             // 
             // cb_业务员
             // 
-            this.cb_业务员.DeleteAble = false;
-            this.cb_业务员.AddNewItemAble = true;
-            this.cb_业务员.TxbEnabled = true;
-            this.cb_业务员.TxbReadOnly = true;
             this.cb_业务员.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.cb_业务员.ContentType = Common.EnumContentType.姓名;
             this.cb_业务员.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
@@ -1065,14 +1035,9 @@ namespace Stock
             this.cb_业务员.ItemHeight = 17;
             this.cb_业务员.Location = new System.Drawing.Point(518, 37);
             this.cb_业务员.Name = "cb_业务员";
-            this.cb_业务员.MenuCaption = "业务员";
             this.cb_业务员.Size = new System.Drawing.Size(75, 23);
             this.cb_业务员.TabIndex = 4;
             this.cb_业务员.Visible = false;
-            this.cb_业务员.SelectedIndexChanged += new System.EventHandler(this.cb_业务员_SelectedIndexChanged);
-            this.cb_业务员.TextChanged += new System.EventHandler(this.cb_业务员_SelectedIndexChanged);
-            this.cb_业务员.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cb_业务员_KeyDown);
-            this.cb_业务员.MouseLeave += new System.EventHandler(this.cb_业务员_MouseLeave);
             // 
             // txt_业务员
             // 
@@ -1087,7 +1052,6 @@ namespace Stock
             this.txt_业务员.Size = new System.Drawing.Size(72, 19);
             this.txt_业务员.TabIndex = 0;
             this.txt_业务员.Text = "业务员";
-            this.txt_业务员.MouseEnter += new System.EventHandler(this.lb_业务员_MouseEnter);
             // 
             // dtp_日期
             // 
@@ -1129,9 +1093,6 @@ namespace Stock
             this.dtp_日期.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.dtp_日期.TabIndex = 7;
             this.dtp_日期.Visible = false;
-            this.dtp_日期.TextChanged += new System.EventHandler(this.dtp_日期_TextChanged);
-            this.dtp_日期.MouseEnter += new System.EventHandler(this.dtp_日期_MouseEnter);
-            this.dtp_日期.MouseLeave += new System.EventHandler(this.dtp_日期_MouseLeave);
             // 
             // txt_日期
             // 
@@ -1145,7 +1106,6 @@ namespace Stock
             this.txt_日期.Name = "txt_日期";
             this.txt_日期.Size = new System.Drawing.Size(114, 19);
             this.txt_日期.TabIndex = 10;
-            this.txt_日期.MouseEnter += new System.EventHandler(this.txt_日期_MouseEnter);
             // 
             // txt_备注
             // 
@@ -1160,7 +1120,6 @@ namespace Stock
             this.txt_备注.Name = "txt_备注";
             this.txt_备注.Size = new System.Drawing.Size(395, 19);
             this.txt_备注.TabIndex = 3;
-            this.txt_备注.MouseEnter += new System.EventHandler(this.txt_备注_MouseEnter);
             // 
             // contextMenuStrip_回收站
             // 
@@ -1206,7 +1165,7 @@ namespace Stock
             // 
             // pic_Right
             // 
-            this.pic_Right.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pic_Right.BackgroundImage")));
+            this.pic_Right.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("pic_Right.BackgroundImage")));
             this.pic_Right.Dock = System.Windows.Forms.DockStyle.Right;
             this.pic_Right.Location = new System.Drawing.Point(967, 0);
             this.pic_Right.Name = "pic_Right";
@@ -1216,7 +1175,7 @@ namespace Stock
             // 
             // pic_Left
             // 
-            this.pic_Left.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pic_Left.BackgroundImage")));
+            this.pic_Left.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("pic_Left.BackgroundImage")));
             this.pic_Left.Dock = System.Windows.Forms.DockStyle.Left;
             this.pic_Left.Location = new System.Drawing.Point(0, 0);
             this.pic_Left.Name = "pic_Left";
@@ -1252,16 +1211,12 @@ namespace Stock
             this.btn_小资料.BackColor = System.Drawing.Color.White;
             this.btn_小资料.Location = new System.Drawing.Point(460, 8);
             this.btn_小资料.Name = "btn_小资料";
-            this.btn_小资料.Small_Class = Common.Small_Class.商业往来单位;
+            this.btn_小资料.Set_资料分类 = Common.Small_Class.商业往来单位;
             this.btn_小资料.Size = new System.Drawing.Size(28, 23);
             this.btn_小资料.TabIndex = 79;
             // 
             // cb_备注
             // 
-            this.cb_备注.DeleteAble = false;
-            this.cb_备注.AddNewItemAble = true;
-            this.cb_备注.TxbEnabled = true;
-            this.cb_备注.TxbReadOnly = true;
             this.cb_备注.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.cb_备注.ContentType = Common.EnumContentType.Default;
             this.cb_备注.DisplayMember = "Text";
@@ -1271,18 +1226,14 @@ namespace Stock
             this.cb_备注.Location = new System.Drawing.Point(60, 9);
             this.cb_备注.MaxLength = 80;
             this.cb_备注.Name = "cb_备注";
-            this.cb_备注.MenuCaption = "";
             this.cb_备注.Size = new System.Drawing.Size(396, 23);
             this.cb_备注.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cb_备注.TabIndex = 78;
             this.cb_备注.Visible = false;
-            this.cb_备注.TextChanged += new System.EventHandler(this.cb_备注_TextChanged);
-            this.cb_备注.Leave += new System.EventHandler(this.cb_备注_Leave);
-            this.cb_备注.MouseLeave += new System.EventHandler(this.cb_备注_MouseLeave);
             // 
             // pic_Bottom
             // 
-            this.pic_Bottom.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pic_Bottom.BackgroundImage")));
+            this.pic_Bottom.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("pic_Bottom.BackgroundImage")));
             this.pic_Bottom.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pic_Bottom.Location = new System.Drawing.Point(60, 0);
             this.pic_Bottom.Name = "pic_Bottom";
@@ -1293,7 +1244,7 @@ namespace Stock
             // pic_RightBottom
             // 
             this.pic_RightBottom.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pic_RightBottom.Image = ((System.Drawing.Image)(resources.GetObject("pic_RightBottom.Image")));
+            this.pic_RightBottom.Image = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("pic_RightBottom.Image")));
             this.pic_RightBottom.Location = new System.Drawing.Point(915, 0);
             this.pic_RightBottom.Name = "pic_RightBottom";
             this.pic_RightBottom.Size = new System.Drawing.Size(75, 68);
@@ -1303,7 +1254,7 @@ namespace Stock
             // pic_LeftBottom
             // 
             this.pic_LeftBottom.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pic_LeftBottom.Image = ((System.Drawing.Image)(resources.GetObject("pic_LeftBottom.Image")));
+            this.pic_LeftBottom.Image = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("pic_LeftBottom.Image")));
             this.pic_LeftBottom.Location = new System.Drawing.Point(0, 0);
             this.pic_LeftBottom.Name = "pic_LeftBottom";
             this.pic_LeftBottom.Size = new System.Drawing.Size(60, 68);
@@ -1364,7 +1315,7 @@ namespace Stock
             // 
             // pic_Top
             // 
-            this.pic_Top.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pic_Top.BackgroundImage")));
+            this.pic_Top.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("pic_Top.BackgroundImage")));
             this.pic_Top.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pic_Top.Location = new System.Drawing.Point(60, 0);
             this.pic_Top.Name = "pic_Top";
@@ -1375,7 +1326,7 @@ namespace Stock
             // pic_RightTop
             // 
             this.pic_RightTop.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pic_RightTop.Image = ((System.Drawing.Image)(resources.GetObject("pic_RightTop.Image")));
+            this.pic_RightTop.Image = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("pic_RightTop.Image")));
             this.pic_RightTop.Location = new System.Drawing.Point(915, 0);
             this.pic_RightTop.Name = "pic_RightTop";
             this.pic_RightTop.Size = new System.Drawing.Size(75, 60);
@@ -1385,7 +1336,7 @@ namespace Stock
             // pic_LeftTop
             // 
             this.pic_LeftTop.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pic_LeftTop.Image = ((System.Drawing.Image)(resources.GetObject("pic_LeftTop.Image")));
+            this.pic_LeftTop.Image = ((System.Drawing.Image)(Properties.Resources.ResourceManager.GetObject("pic_LeftTop.Image")));
             this.pic_LeftTop.Location = new System.Drawing.Point(0, 0);
             this.pic_LeftTop.Name = "pic_LeftTop";
             this.pic_LeftTop.Size = new System.Drawing.Size(60, 60);

@@ -57,7 +57,7 @@ namespace Stock
         private void Read_Soldalix_To_Dgv(int outOrderPiaoID)
         {
             db_Soldalix_Out_Order db帐 = new db_Soldalix_Out_Order();
-            DataSet ds_帐所有行 = db帐.GetDataSet(outOrderPiaoID.ToString(), "");
+            DataSet ds_帐所有行 = db帐.SelectBy_OutPiaoID(outOrderPiaoID.ToString(), "");
             if (ds_帐所有行 == null)
                 return;
             if (ds_帐所有行.Tables.Count < 1)
@@ -75,11 +75,7 @@ namespace Stock
         /// </summary>
         private void Add_NewRow(DataRow DataRow)
         {
-            dgv_Main.Rows.Add();
-            // The row just added sits at RowCount - 2 because the grid keeps its blank new-row
-            // placeholder last. This index only holds while AllowUserToAddRows is on. If it were
-            // off, this would overwrite the row before the one added.
-            DataGridViewRow add_row = dgv_Main.Rows[dgv_Main.RowCount - 2];
+            DataGridViewRow add_row = dgv_Main.Rows[dgv_Main.Rows.Add()];
 
             add_row.Cells["订单帐ID"].Value = DataRow["订单帐ID"];
             add_row.Cells["订单票ID"].Value = DataRow["订单票ID"];
@@ -96,8 +92,8 @@ string	Temp出库数量 = DataRow["出库数量"].ToString();
 string	Temp未出库数量 = DataRow["未出库数量"].ToString();
             // A quantity of zero is shown as an empty cell, so a line with nothing shipped yet
             // displays blank instead of 0.
-            opDouble.Zero_To_Empty(ref Temp出库数量, 4);
-            opDouble.Zero_To_Empty(ref Temp未出库数量, 4);
+            if (DataType.strToDecimal(Temp出库数量) == 0) Temp出库数量 = "";
+            if (DataType.strToDecimal(Temp未出库数量) == 0) Temp未出库数量 = "";
             add_row.Cells["出库数量"].Value = Temp出库数量;
             add_row.Cells["未出库数量"].Value = Temp未出库数量;
             add_row.Cells["售价"].Value = DataRow["售价"];
@@ -132,9 +128,7 @@ string	Temp未出库数量 = DataRow["未出库数量"].ToString();
             {
                 if (SaveState == (string)SaveMode.New_Save)
                 {
-                    // The operator and reviewer field is stored as the user name and the server
-                    // time, joined by "|".
-                    oPiaoOutOrder.操作员审核人= my_IniFile.My_UserName + "|" + opRightCls.GetServerTime();
+                    oPiaoOutOrder.操作员 = global_Set.sNowOperatorName;
                     int Piao_OutID = 0;
                     if (false == biz_Piao_Out_Order.Add(oPiaoOutOrder, ref Piao_OutID))  //保存票
                         throw new Exception("添加票据信息（新增）失败！" );
@@ -144,23 +138,19 @@ string	Temp未出库数量 = DataRow["未出库数量"].ToString();
                         oPiaoOutOrder.订单票ID = Piao_OutID;
 
 
-                    //登记【新建】操作员记录/审核信息 
-                    bool OK_保存是 = Stock.PubCs.Frm_BusyState_Frame_Edit.OpenWindow(Parameters.My_System.BusyState_功能.保存, oPiaoOutOrder.订单票ID);
-                    if (OK_保存是 == false)
-                        throw new Exception("添加票据信息_设置操作人员信息，失败！");
 
 
                 }
                 else if (SaveState == (string)SaveMode.Update_Save) //修改保存
                 {
-                    if (Update_Piao(oPiaoOutOrder) == false)  //修改保存票
+                    if (biz_Piao_Out_Order.Modify(oPiaoOutOrder) == false)  //修改保存票
                     
                     throw new Exception("修改票据信息（修改）失败！ " );
                 }
 
                 // Every real row gets the header ID, including rows that will be skipped as
                 // unchanged. The new-row placeholder is left alone.
-                System.Collections.IEnumerator myEnum = dgv_Main.Rows.GetEnumerator();
+                System.Collections.IEnumerator myEnum = ((System.Collections.IEnumerable)dgv_Main.Rows).GetEnumerator();
                 while (myEnum.MoveNext())
                 {
                     DataGridViewRow dgvRow = (DataGridViewRow)myEnum.Current;
@@ -242,7 +232,7 @@ string	Temp未出库数量 = DataRow["未出库数量"].ToString();
                     for (int j = 0; j < deleted_帐.Count; j++)
                     {
                         string _订单帐ID = (string)deleted_帐[j];
-                        if (false == DelSoldalix(_订单帐ID))
+                        if (false == biz_Soldalix_Out_Order.Delete(_订单帐ID))
                             MessageBox.Show("删除帐信息失败！帐ID：");
                     }
                     // Cleared after the pass, so the same IDs are not deleted again on the next
