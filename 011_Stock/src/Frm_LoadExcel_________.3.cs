@@ -77,7 +77,7 @@ namespace Stock
         #region Form_Load
         private void Frm_LoadExcel_商品资料_Load(object sender, EventArgs e)
         {
-            SetDataGridView3(dgv_Main, false);
+            SetAutoGenerateColumns(dgv_Main, false);
         }
         #endregion
 
@@ -114,7 +114,7 @@ namespace Stock
         {
             ArrayList TableName = new ArrayList();
 
-            foreach (DataRow str in GetExcelSheetNames(txt_Excel文件路径.Text).Rows)
+            foreach (DataRow str in ((DataTable)GetExcelSheetNames(txt_Excel文件路径.Text)).Rows)
             {
                 // Takes the third column of each schema row as the sheet name.
                 TableName.Add(str[2]);

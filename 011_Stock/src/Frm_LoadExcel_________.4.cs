@@ -45,16 +45,16 @@ namespace Stock
                      // actually imported.
                      if (匹配商品ID <= 0) continue;
 
-                     Parameters.o_Goods om_Goods = (Parameters.o_Goods)new BLL.BLL_商品Goods().GetModelByID(匹配商品ID.ToString());
+                     Parameters.o_Goods om_Goods = Parameters.biz_Goods.Query_oByID(匹配商品ID.ToString());
                      if (om_Goods == null) continue;
 
                      Parameters.o_Soldalix_Out_Order oSoldalixOutOrder = new Parameters.o_Soldalix_Out_Order();
-                     oSoldalixOutOrder.Goods_ID = om_Goods.商品ID;
-                     oSoldalixOutOrder.Number = System.Convert.ToDecimal(dgv_Main.Rows[i].Cells["data0"].Value);
-                     oSoldalixOutOrder.Price = System.Convert.ToDecimal(dgv_Main.Rows[i].Cells["商品编号"].Value);
+                     oSoldalixOutOrder.商品ID = om_Goods.商品ID;
+                     oSoldalixOutOrder.数量 = System.Convert.ToDecimal(dgv_Main.Rows[i].Cells["data0"].Value);
+                     oSoldalixOutOrder.售价 = System.Convert.ToDecimal(dgv_Main.Rows[i].Cells["商品编号"].Value);
 
                      // Progress only advances on rows that are actually imported.
-                     if (_frm_进度条 != null) { _frm_进度条.SetProgress(dgv_Main.Rows.Count, i); }
+                     if (_frm_进度条 != null) { _frm_进度条.AddValue(dgv_Main.Rows.Count, i); }
                      olist.Add(oSoldalixOutOrder);
                  }
             }
@@ -79,8 +79,8 @@ namespace Stock
             {
 
                 // The template is looked up under the program's current path, in Data\导入模板.
-                string str_模板路径 = Fennerel.Common_文件操作.GetCurrentPath() + @"\Data\导入模板\销售订单商品导入.xls";
-                if (!Fennerel.Common_文件操作.CheckFileExist(str_模板路径)) { MessageBox.Show("模板文件不存在!"); return; }
+                string str_模板路径 = Frame.global_Set.AppStartPath + @"\Data\导入模板\销售订单商品导入.xls";
+                if (!System.IO.File.Exists(str_模板路径)) { MessageBox.Show("模板文件不存在!"); return; }
                 System.Diagnostics.Process.Start(str_模板路径);
             }
             catch (System.Exception)
@@ -165,7 +165,7 @@ namespace Stock
                     str_匹配条件 = str_匹配条件.Trim().TrimEnd(char.Parse(",")).Replace(",", "and");
 
                     //获取匹配商品
-                    Parameters.os_Goods om_Goods = new BLL.BLL_商品Goods().GetForDGV(str_匹配条件);
+                    Parameters.os_Goods om_Goods = Parameters.biz_Goods.Query_osByCond(" where " + str_匹配条件);
 
                     // The grid row is added only after the query, so every row that reaches this
                     // point gets exactly one grid row and one status.
@@ -215,7 +215,7 @@ namespace Stock
                     //成本单价
                     row.Cells["成本单价"].Value = System.Convert.ToDecimal(this._dt.Rows[i]["商品编号"]) - System.Convert.ToDecimal(this._dt.Rows[i]["data0"]);
 
-                    if (frm != null) { frm.SetProgress(this._dt.Rows.Count, i); }
+                    if (frm != null) { frm.AddValue(this._dt.Rows.Count, i); }
                 }
             }
             catch (System.Exception)

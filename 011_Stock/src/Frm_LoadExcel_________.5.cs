@@ -422,7 +422,7 @@ namespace Stock
         }
         internal static void DisposeBase(object e, bool o)
         {
-            ((Frame.FrmBaseFrame)e).Dispose(o);
+            ((Frm_LoadExcel_销售订单商品导入)e).Dispose(o);
         }
         internal static void SuspendControlLayout(object e)
         {

@@ -71,5 +71,49 @@ namespace Enterprise.Tests
             Assert.Equal(g, line.商品ID);
             Assert.Equal(5m, line.数量);
         }
+
+        // Makes an audited sales order through Frm_OutOrder_Edit's own save-and-audit button (the
+        // window is not shown; its fields are set as Load would set them for a new order).
+        internal static int SalesOrderThroughEditor(int customer, int goods, decimal qty, decimal price)
+        {
+            using (var frm = new Stock.Frm_OutOrder_Edit { _WindowState = "新建" })
+            using (StockTests.AnswerMessageBoxes())
+            {
+                Set(frm, "_oPiaoOutOrder", new o_Piao_Out_Order { 状态 = "草稿" });
+                Set(frm, "_oCustomer", biz_Customer.Query_oByID(customer.ToString()));
+                frm.Controls.Find("txt_票号", true)[0].Text = "XD1";
+                var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                DataGridViewRow row = dgv.Rows[dgv.Rows.Add()];
+                row.Cells["商品ID"].Value = goods;
+                row.Cells["数量"].Value = qty;
+                row.Cells["售价"].Value = price;
+                row.Cells["折扣"].Value = 1m;
+                row.Cells["金额"].Value = qty * price;
+                Click(frm, "btn_审核_Click");
+            }
+            o_Piao_Out_Order o = biz_Piao_Out_Order.Query_oByCond(" where 票号='XD1'");
+            Assert.NotNull(o);
+            return o.订单票ID;
+        }
+
+        static int Customer()
+        {
+            int c = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "乙顾客" }, ref c));
+            return c;
+        }
+
+        [Fact]
+        public void SalesOrderEditor_SaveAndAudit_StoresTheOrderAndItsLines()
+        {
+            int g = Goods("订货品");
+            int id = SalesOrderThroughEditor(Customer(), g, 4, 5);
+            o_Piao_Out_Order o = biz_Piao_Out_Order.Query_oByID(id.ToString());
+            Assert.Equal("已审核", o.状态);
+            Assert.Equal(20m, o.订单金额);
+            o_Soldalix_Out_Order line = biz_Soldalix_Out_Order.Query_oByCond("订单票ID=" + id);
+            Assert.Equal(g, line.商品ID);
+            Assert.Equal(4m, line.数量);
+        }
     }
 }
