@@ -88,6 +88,7 @@ namespace Stock
             if (_WindowState == "Normal")
                 _WindowState = "Max";
             _oPiaoInOrder = oPiaoInOrder;
+            Common.ToPrint.print_采购订单打印(_oPiaoInOrder.订单票ID);
         }
         #region 删除入库单
 

@@ -287,6 +287,7 @@ namespace Stock
             {
                 return;
             }
+            Common.ToPrint.print_销售订单打印(Convert.ToInt32(_PiaoOutID));
         }
 
         #endregion
