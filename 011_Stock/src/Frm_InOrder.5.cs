@@ -45,16 +45,16 @@ namespace Stock
             this.lstv_草稿.Items.Clear();
 
             #region SQL
-            string sql = " and is_Draft=1 and LibID='__id__' and XianShi=1";
+            string sql = " and 状态='草稿'";
             if (Frame.global_Set.LimitLibID != 0)
             {
                 if (Frame.global_Set.is_连锁模式)
                 {
                     //指定仓位的员工,只显示该仓位的单子
-                    sql = sql.Replace("__id__", Frame.global_Set.LimitLibID.ToString());
+                    sql = sql + " and 仓库ID=" + Frame.global_Set.LimitLibID.ToString();
                 }
             }
-            sql = sql + " order by ID desc";
+            sql = sql + " order by 订单票ID desc";
             #endregion
 
             os_Piao_In_Order os草稿 = biz_Piao_In_Order.Query_osByCond(sql);
@@ -105,12 +105,12 @@ namespace Stock
             #endregion
 
             #region SQL
-            string sql = " and is_Draft=0 and LibID='__id__' and XianShi=1";
+            string sql = " and 状态='已审核'";
 
             //按供应商筛选
             if (txt_供应商.Tag != null)
             {
-                sql = sql + " and SupplierID=" + ((o_Supplier)txt_供应商.Tag).ID;
+                sql = sql + " and 供应商ID=" + ((o_Supplier)txt_供应商.Tag).供应商ID;
             }
 
             //按票号筛选
@@ -121,7 +121,7 @@ namespace Stock
                 string s票号 = txt_票号.Text.Replace("'", "''");
                 // The text is matched against both the order ID and the remark, anywhere inside
                 // either one.
-                sql = sql + " and (ID like '%" + s票号 + "%' or Remark like '%" + s票号 + "%')";
+                sql = sql + " and (订单票ID like '%" + s票号 + "%' or 备注 like '%" + s票号 + "%')";
             }
 
             if (Frame.global_Set.LimitLibID != 0)
@@ -129,11 +129,11 @@ namespace Stock
                 if (Frame.global_Set.is_连锁模式)
                 {
                     //指定仓位的员工,只显示该仓位的单子
-                    sql = sql.Replace("__id__", Frame.global_Set.LimitLibID.ToString());
+                    sql = sql + " and 仓库ID=" + Frame.global_Set.LimitLibID.ToString();
                 }
             }
             // The date grouping below depends on this newest-first order.
-            sql = sql + " order by SetTime desc";
+            sql = sql + " order by 录入日期 desc";
             #endregion
 
             os_Piao_In_Order os已审核 = biz_Piao_In_Order.Query_osByCond(sql);

@@ -224,9 +224,9 @@ namespace Stock
         /// <param name="e">事件参数</param>
         private void btn_反审核_Click(object sender, EventArgs e)
         {
-            // Undoing approval requires the "修改订单状态" right on "出库订单"; completing and undoing
+            // Undoing approval requires the business right "修改订单状态"; completing and undoing
             // completion check no right here.
-            bool bln订单审核权限 = Parameters.biz_Right.Check权限(Parameters.biz_Right.os_NowOperatorRights, "出库订单", "修改订单状态");
+            bool bln订单审核权限 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "修改订单状态");
             int num订单票ID = -1;
             Parameters.o_Piao_Out_Order tmp_os_订单票 = null;
             string str_返回说明 = "";
