@@ -41,7 +41,7 @@ namespace Stock
             int iID = ((o_Piao_In_Order)item.Tag).订单票ID;
             // Reloads by ID, because the Tag holds the object as it was when the list was filled.
             // Another session may have deleted the order or changed its status since then.
-            oPiaoOrd = (o_Piao_In_Order)Query.GetInStance(iID.ToString());
+            oPiaoOrd = biz_Piao_In_Order.Query_oByID(iID.ToString());
             if (oPiaoOrd == null)
             {
                 MessageBox.Show("该单已不存在！");
@@ -62,14 +62,14 @@ namespace Stock
             int id_po = 0;
             // If the order is held open elsewhere, id_po receives the ID of whoever holds it, and
             // that ID is shown in the message.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库订单, oPiaoOrd.订单票ID, ref id_po))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购订单, oPiaoOrd.订单票ID, ref id_po))
             {
                 MessageBox.Show("此票被[" + id_po.ToString() + "]占用！");
                 return;
             }
             // Del returns an empty string on success and otherwise returns the error text to
             // display.
-            string sErr = (string)o_Piao_In_Order.Del(iID.ToString());
+            string sErr = Parameters.CaiGou.采购订单.Delete_采购订单(iID.ToString());
             if (sErr != "")
             {
                 MessageBox.Show(sErr, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -103,7 +103,7 @@ namespace Stock
             oPiaoIn = (o_Piao_In)item.Tag;
             int iID = oPiaoIn.入库票ID;
 
-            oPiaoIn = (o_Piao_In)Query.GetInStance(iID.ToString());
+            oPiaoIn = biz_Piao_In.Query_oByID(iID.ToString());
             if (oPiaoIn == null)
             {
                 MessageBox.Show("找不到该单据！");
@@ -118,7 +118,7 @@ namespace Stock
                 return;
             }
             int id_po = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库单, oPiaoIn.入库票ID, ref id_po))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购入库, oPiaoIn.入库票ID, ref id_po))
             {
                 MessageBox.Show("此票被[" + id_po.ToString() + "]占用！");
                 return;
@@ -126,7 +126,7 @@ namespace Stock
             if (MessageBox.Show("你确定要删除这张单吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel) return;
 
             int iPo = oPiaoIn.入库票ID;
-            string sErr = (string)o_Piao_In.Del(iPo.ToString());
+            string sErr = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库(iPo.ToString());
             if (sErr != "")
             {
                 MessageBox.Show(sErr, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -152,7 +152,7 @@ namespace Stock
             _ClosePoint = lstv_已完成.PointToClient(_UserMousePostion);
             oPiaoOrd = (o_Piao_In_Order)lstv_已完成.SelectedItems[0].Tag;
             int iID = oPiaoOrd.订单票ID;
-            oPiaoOrd = (o_Piao_In_Order)Query.GetInStance(iID.ToString());
+            oPiaoOrd = biz_Piao_In_Order.Query_oByID(iID.ToString());
             if (oPiaoOrd == null)
             {
                 MessageBox.Show("找不到该单据！");
@@ -171,7 +171,7 @@ namespace Stock
                 return;
             }
             int id_po = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库订单, oPiaoOrd.订单票ID, ref id_po))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购订单, oPiaoOrd.订单票ID, ref id_po))
             {
                 MessageBox.Show("此票被[" + id_po.ToString() + "]占用！");
                 return;
@@ -240,7 +240,7 @@ namespace Stock
             _ClosePoint = lstv_入库单_完成订单.PointToClient(_UserMousePostion);
             oPiaoIn = (o_Piao_In)lstv_入库单_完成订单.SelectedItems[0].Tag;
             int iID = oPiaoIn.入库票ID;
-            oPiaoIn = (o_Piao_In)Query.GetInStance(iID.ToString());
+            oPiaoIn = biz_Piao_In.Query_oByID(iID.ToString());
             if (oPiaoIn == null)
             {
                 MessageBox.Show("该单已不存在！");
@@ -248,7 +248,7 @@ namespace Stock
                 return;
             }
             int id_po = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库单, oPiaoIn.入库票ID, ref id_po))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购入库, oPiaoIn.入库票ID, ref id_po))
             {
                 MessageBox.Show("此票被[" + id_po.ToString() + "]占用！");
                 return;
@@ -281,7 +281,7 @@ namespace Stock
         {
             if (txt_供应商.Text == "")
             {
-                FrmD_ChooseSupplier Form = new FrmD_ChooseSupplier();
+                Query.FrmD_ChooseSupplier Form = new Query.FrmD_ChooseSupplier();
                 if (Form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // The supplier object is kept in Tag, and the text box only shows its ToString

@@ -61,7 +61,7 @@ namespace Stock
                 // The row's Tag holds the copy loaded when the list was filled, so only its ID is
                 // trusted. The order is read again so the state checks below see the current
                 // stored values.
-                o订单票 = Read_Piao_In_Order.read.GetModel(int_订单票ID.ToString());
+                o订单票 = biz_Piao_In_Order.Query_oByID(int_订单票ID.ToString());
                 if (o订单票 == null)
                 {
                     MessageBox.Show("订单不存在！");
@@ -84,7 +84,7 @@ namespace Stock
 
                 // TestBusy_票 fills i忙状态 with the ID of the user holding the order, and that number
                 // is shown in the message.
-                if (Parameters.My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.进货订单, o订单票.订单票ID, ref i忙状态))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购订单, o订单票.订单票ID, ref i忙状态))
                 {
                     MessageBox.Show(string.Format("进货订单被用户【{0}】正在处理。", i忙状态));
                     return;
@@ -92,20 +92,20 @@ namespace Stock
 
                 // An unset shelve date is still DateTime.MinValue, so comparing the date part
                 // catches orders where the date was never set.
-                if (o订单票.Shelve_date.Date == DateTime.MinValue)
+                if (o订单票.交货日期.Date == DateTime.MinValue)
                 {
                     MessageBox.Show("请先设置订单的上架日期！");
                     return;
                 }
 
-                if (o订单票.ReadProduces() <= 0)
+                if (new db_Soldalix_In_Order().SelectByCond(" and 订单票ID=" + o订单票.订单票ID).Tables[0].Rows.Count <= 0)
                 {
                     MessageBox.Show("订单中没有商品，不能审核！");
                     return;
                 }
 
                 //订单对应是否存在进货单
-                DataTable dTable = ReadPiao.read_In(this._oPiaoInOrder.ID.ToString());
+                DataTable dTable = new db_Piao_In().SelectByCond(" where 订单票ID=" + o订单票.订单票ID).Tables[0];
                 // Existing receipts are listed in a dialog that asks nothing, and approval stops
                 // whatever is closed.
                 if (dTable != null
@@ -125,7 +125,7 @@ namespace Stock
                     o订单票.状态 = "已审核";
                     // Only the 审核状态 column is written. On failure the lists are left as they were,
                     // so the order stays where it is shown.
-                    if (o订单票.Update("审核状态") == false)
+                    if (biz_Piao_In_Order.Modify(o订单票, "状态") == false)
                     {
                         MessageBox.Show("审核失败，请重新审核！");
                         return;
@@ -179,7 +179,7 @@ namespace Stock
                     {
                         o订单票.状态 = "草稿";
 
-                        if (o订单票.Update("审核状态") == false)
+                        if (biz_Piao_In_Order.Modify(o订单票, "状态") == false)
                         {
                             MessageBox.Show("反审核失败，请重新尝试！");
                             return;
@@ -212,7 +212,7 @@ namespace Stock
         /// </summary>
         private string checkCode_反审核(int int_订单票ID)
         {
-            o_Piao_In_Order o订单票 = Read_Piao_In_Order.read.GetModel(int_订单票ID.ToString());
+            o_Piao_In_Order o订单票 = biz_Piao_In_Order.Query_oByID(int_订单票ID.ToString());
             if (o订单票 == null)
             {
                 refresh_List草稿();
@@ -231,15 +231,14 @@ namespace Stock
             }
 
             int i忙状态 = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.进货订单, o订单票.订单票ID, ref i忙状态))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购订单, o订单票.订单票ID, ref i忙状态))
             {
                 return string.Format("进货订单被用户【{0}】正在处理。", i忙状态);
             }
 
             // The query name carries the order ID after the colon. Any single receipt row found
             // for this order blocks the revoke.
-            string str = string.Format("DataQuery_进货订单检索_订单票id:{0}", o订单票.订单票ID.ToString());
-            Parameters.os_Piao_In osid = (Parameters.os_Piao_In)base.SQLUtils.QuerySingleTable<Parameters.os_Piao_In>(str);
+            Parameters.os_Piao_In osid = biz_Piao_In.Query_osByCond(" where 订单票ID=" + o订单票.订单票ID);
             if (osid != null)
             {
                 return "已经制作了进货单，不能进行反审核!";
@@ -274,7 +273,7 @@ namespace Stock
                 // Only the first selected order is marked complete, even when more are selected.
                 o = (Parameters.o_Piao_In_Order)this.lstv_已审核.SelectedItems[0].Tag;
                 int int_订单票ID = o.订单票ID;
-                o = Read_Piao_In_Order.read.GetModel(int_订单票ID.ToString());
+                o = biz_Piao_In_Order.Query_oByID(int_订单票ID.ToString());
                 
                 if (o == null)
                 {
@@ -294,7 +293,7 @@ namespace Stock
                 }
 
                 int i忙状态 = 0;
-                if (Parameters.My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.进货订单, o.订单票ID, ref i忙状态))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购订单, o.订单票ID, ref i忙状态))
                 {
                     MessageBox.Show(string.Format("进货订单被用户【{0}】正在处理。", i忙状态));
                     return;
@@ -302,9 +301,9 @@ namespace Stock
 
                 // A completed order leaves the approved list, so both the approved and completed
                 // lists and their receipt lists are refreshed. The draft list is not affected.
-                o.状态 = "已完成";
+                o.状态 = "完成";
 
-                if (o.Update("审核状态") == false)
+                if (biz_Piao_In_Order.Modify(o, "状态") == false)
                 {
                     MessageBox.Show("标记订单为完成失败！");
                     return;

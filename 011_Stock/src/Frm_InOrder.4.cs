@@ -31,7 +31,7 @@ namespace Stock
             int u = oPiaoInOrder.订单票ID;
             // Re-read by IID because the list item's Tag may be stale. If the order is gone, all
             // three lists are refreshed so the screen matches the store.
-            oPiaoInOrder = o_Piao_In_Order.GetByIID(u.ToString());
+            oPiaoInOrder = biz_Piao_In_Order.Query_oByID(u.ToString());
             if (oPiaoInOrder == null)
             {
                 Show_提示上端("");
@@ -42,9 +42,9 @@ namespace Stock
             }
             // Only a completed order can be reverted. The stored state may have changed since the
             // list was loaded, so it is checked on the fresh copy.
-            if (oPiaoInOrder.Info类型 != ConstSet.PiaoInOrderJSZT_完成单)
+            if (oPiaoInOrder.状态 != "完成")
             {
-                Show_提示上端("" + oPiaoInOrder.Info类型);
+                Show_提示上端("" + oPiaoInOrder.状态);
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
@@ -52,15 +52,15 @@ namespace Stock
             }
             // A true result means the order is busy. p receives the number of the order that is in
             // use, for the message.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入订单, oPiaoInOrder.订单票ID, ref p))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购订单, oPiaoInOrder.订单票ID, ref p))
             {
                 Show_提示上端("票据编号为 " + p + " 的入订单正在操作中,请联系忙状态释放工具!");
                 return;
             }
             // This changes only the fresh copy. If Update fails, the copy is dropped and the lists
             // stay as they were.
-            oPiaoInOrder.Info类型 = ConstSet.PiaoInOrderJSZT_审核单;
-            if (!oPiaoInOrder.Update(""))
+            oPiaoInOrder.状态 = "已审核";
+            if (!biz_Piao_In_Order.Modify(oPiaoInOrder, "状态"))
             {
                 Show_提示上端("反完成失败.");
                 return;
@@ -94,7 +94,7 @@ namespace Stock
                 {
                     // Only modify mode asks for the busy lock, and this overload returns false
                     // when the lock cannot be taken. New and read-only modes open without locking.
-                    if (!Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入订单, oPiaoInOrder.订单票ID))
+                    if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.采购订单, oPiaoInOrder.订单票ID))
                     {
                         Show_提示上端("此入库单正在被编辑,无法编辑");
                         return;
@@ -130,7 +130,7 @@ namespace Stock
         {
             // Releases the busy state for this function. The exit message is shown only when One
             // returns false.
-            if (!Parameters.My_System.忙状态控制.One(Parameters.My_System.BusyState_功能.入订单))
+            if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.采购订单))
             {
                 Show_提示上端("退出编辑成功.");
             }
@@ -142,20 +142,20 @@ namespace Stock
             }
             // An empty code or type means nothing was saved, so only the draft list can have
             // changed.
-            if (_oPiaoInOrder == null || _oPiaoInOrder.CodeString == "" || _oPiaoInOrder.Info类型 == "")
+            if (_oPiaoInOrder == null || _oPiaoInOrder.票号 == "" || _oPiaoInOrder.状态 == "")
             {
                 refresh_List草稿();
                 ClearAll_入库票窗口打开操作所使用的变量();
                 return;
             }
-            if (_oPiaoInOrder.Info类型 == ConstSet.PiaoInOrderJSZT_草稿单)
+            if (_oPiaoInOrder.状态 == "草稿")
             {
                 refresh_List草稿();
                 ClearAll_入库票窗口打开操作所使用的变量();
                 System.Windows.Forms.Cursor.Position = _ClosePoint;
                 return;
             }
-            if (_oPiaoInOrder.Info类型 == ConstSet.PiaoInOrderJSZT_审核单)
+            if (_oPiaoInOrder.状态 == "已审核")
             {
                 // A new bill saved as approved appears only in the approved list. An edited one
                 // may have left the draft list, so both are refreshed. Read-only falls through to
@@ -195,9 +195,9 @@ namespace Stock
                 }
                 // The lock is taken only for draft receipts opened in modify mode. Other receipts
                 // open without locking.
-                if (_oPiaoIn.Info状态 == ConstSet.PiaoInJSZT_草稿单 && state_窗口票状态 == State_窗口票状态.修改)//如果是修改则
+                if (_oPiaoIn.票状态 == "草稿" && state_窗口票状态 == State_窗口票状态.修改)//如果是修改则
                 {
-                    if (!Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库单, _oPiaoIn.IID))
+                    if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.采购入库, _oPiaoIn.入库票ID))
                     {
                         Show_提示上端("此入库单正在被编辑,无法编辑");
                         return;
@@ -215,9 +215,9 @@ namespace Stock
             _FrmInLibEdit.TopLevel = false;
             // The receipt editor is told the bill type explicitly, because it serves more than one
             // type.
-            _FrmInLibEdit._PiaoType = Paramenter_Base._PiaoType_In.IID.ToString();
+            _FrmInLibEdit._PiaoType = "采购入库";
             _FrmInLibEdit._WindowState = state_窗口票状态.ToString();
-            _FrmInLibEdit._PiaoInID = (_oPiaoIn != null ? _oPiaoIn.IID.ToString() : "");
+            _FrmInLibEdit._PiaoInID = (_oPiaoIn != null ? _oPiaoIn.入库票ID.ToString() : "");
             _FrmInLibEdit.Show();
             panel_编辑窗口容器.Controls.Add(_FrmInLibEdit);
             _FrmInLibEdit.Dock = DockStyle.Fill;
@@ -231,7 +231,7 @@ namespace Stock
         {
             ListView lstv = null;
             Parameters.o_Piao_In_Order oPiaoInOrder = null;
-            if (!Parameters.My_System.忙状态控制.One(Parameters.My_System.BusyState_功能.入库单))
+            if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.采购入库))
             {
                 Show_提示上端("退出编辑成功.");
             }
@@ -252,7 +252,7 @@ namespace Stock
                 oPiaoInOrder = (Parameters.o_Piao_In_Order)lstv_已完成.SelectedItems[0].Tag;
             }
 
-            if (_oPiaoIn == null || _oPiaoIn.Info状态 == "" || _oPiaoIn.Info编码 == "")
+            if (_oPiaoIn == null || _oPiaoIn.票状态 == "" || _oPiaoIn.票号 == "")
             {
                 panel_Top.Visible = true;
                 refresh_List入库单(oPiaoInOrder.订单票ID, lstv);

@@ -39,11 +39,11 @@ namespace Stock
         private void btn_已全部转化的订单_Click(object sender, EventArgs e)
         {
             FrmD_已全部转化的采购订单 frm = new FrmD_已全部转化的采购订单();
-            // The supplier filter is set only when Text2 is non-empty; otherwise the dialog opens
-            // unfiltered.
-            if (txt_供应商.Text2 != "")
+            // The supplier filter is set only when the supplier box is non-empty; otherwise the
+            // dialog opens unfiltered.
+            if (txt_供应商.Text != "")
             {
-                frm._oSupplier = (Parameters.o_Supplier)txt_供应商.Tag2;
+                frm._oSupplier = (Parameters.o_Supplier)txt_供应商.Tag;
             }
             frm.ShowDialog();
             // These reloads run only after the modal dialog closes.

@@ -69,7 +69,7 @@ namespace Stock
             int a = o.订单票ID;
 
             //重新读取订单
-            o = o_Piao_In_Order.Get_ByID(a.ToString());
+            o = biz_Piao_In_Order.Query_oByID(a.ToString());
 
             if (null == o)
             {
@@ -97,8 +97,8 @@ namespace Stock
 
             // TestBusy_票 returns true when another workstation holds this order; n then receives
             // that workstation's number for the message.
-            if (!My_System.忙状态控制.TestBusy_票
-                (My_System.BusyState_功能.进货订单, o.订单票ID, ref n))
+            if (!Parameters.My_System.忙状态控制.TestBusy_票
+                (Parameters.My_System.BusyState_功能.采购订单, o.订单票ID, ref n))
             {
                 this.Open_订单票(State_窗口票状态.只读, o);
 
@@ -180,9 +180,9 @@ namespace Stock
 
             o_Piao_In oPiaoIn = new o_Piao_In();
 
-            oPiaoIn.供应商ID = o订单.client_id;
+            oPiaoIn.供应商ID = o订单.供应商ID;
 
-            oPiaoIn.仓库ID = o订单.lib_id;
+            oPiaoIn.仓库ID = o订单.仓库ID;
 
             #region 仓库
             // In chain mode a nonzero LimitLibID overrides the order's warehouse, so the note is
@@ -195,32 +195,24 @@ namespace Stock
 
             oPiaoIn.操作员 = global_Set.sNowOperatorName;
 
-            oPiaoIn.采购员 = o订单.employee_name;
+            oPiaoIn.采购员 = o订单.经办人;
 
             // The note number is generated from the "RK" prefix and the database time, so
             // numbering follows the server clock rather than the local one.
-            oPiaoIn.票号 = o_Piao_In.Get_NewPiaoNo("RK", global_Set.database_now);
+            oPiaoIn.票号 = Biz_Common.SelectMaxNum("入库票表", global_Set.database_now);
 
             oPiaoIn.票状态 = "草稿";
 
-            oPiaoIn.备注 = o订单.memo;
+            oPiaoIn.备注 = o订单.备注;
 
             oPiaoIn.日期 = global_Set.database_now.Date;
 
-            oPiaoIn.piao_type = "采购入库";
-
-            oPiaoIn.付款方式 = o订单.pay_mode;
+            oPiaoIn.入库方式 = "采购入库";
 
             oPiaoIn.时间 = global_Set.database_now;
 
             //添加当前信息
-            oPiaoIn.订单票ID = o订单.id;
-
-            oPiaoIn.供应商ID = o订单.client_id;
-
-            oPiaoIn.client_name = o订单.client_name;
-
-            oPiaoIn.dept_id = o订单.dept_id;
+            oPiaoIn.订单票ID = o订单.订单票ID;
 
             List<o_Soldalix_In> list_In账 = new List<o_Soldalix_In>();
 
@@ -230,7 +222,7 @@ namespace Stock
 
             int order_id = o订单.订单票ID;
 
-            DataSet dSet = db_Read.Read_账目(order_id.ToString(), "未入库");
+            DataSet dSet = db_Read.SelectByCond(" and 订单票ID=" + order_id);
 
             // Only lines whose status is not yet received are loaded; an order with no such lines
             // produces no receipt note.
@@ -246,27 +238,23 @@ namespace Stock
             {
                 oSoldalixIn = new o_Soldalix_In();
 
-                oSoldalixIn.商品ID = Convert.ToInt32(item["goods_id"]);
+                oSoldalixIn.商品ID = Convert.ToInt32(item["商品ID"]);
 
-                oSoldalixIn.金额 = "";
+                oSoldalixIn.进价 = Convert.ToDecimal(item["进价"]);
 
-                oSoldalixIn.数量 = Convert.ToDecimal(item["count"]);
+                oSoldalixIn.数量 = Convert.ToDecimal(item["数量"]);
 
-                oSoldalixIn.date = global_Set.database_now;
+                oSoldalixIn.时间 = global_Set.database_now;
 
-                oSoldalixIn.lib_id = Convert.ToInt32(item["lib_id"]);
+                oSoldalixIn.金额 = oSoldalixIn.数量 * oSoldalixIn.进价;
 
-                // count_base is count times unit_rate, e.g. 5 packs at a rate of 12 give 60 base
-                // units; unit_rate is not set from the row here.
-                oSoldalixIn.count_base = oSoldalixIn.数量 * oSoldalixIn.unit_rate;
-
-                oSoldalixIn.帐备注 = Convert.ToString(item["remark"]);
+                oSoldalixIn.帐备注 = Convert.ToString(item["帐备注"]);
 
                 list_In账.Add(oSoldalixIn);
             }
 
             //保存
-            string FLib_ID_Relation = oPiaoIn.Save_ReFormedTable(list_In账.ToArray());
+            string FLib_ID_Relation = Parameters.CaiGou.采购订单.New_采购入库单(oPiaoIn, list_In账.ToArray());
 
             // Save_ReFormedTable returns an empty string on success; any other text is the error
             // shown to the user, and nothing is opened.
@@ -278,7 +266,7 @@ namespace Stock
             }
 
             //重新读取入库单
-            oPiaoIn = o_Piao_In.Get_ByWhere("piao_no='" + oPiaoIn.票号 + "'");
+            oPiaoIn = biz_Piao_In.Query_oByID(oPiaoIn.入库票ID.ToString());
 
             if (null == oPiaoIn)
             {
@@ -327,7 +315,7 @@ namespace Stock
             int a = o.入库票ID;
 
             //重新读取入库单
-            o = o_Piao_In.Get_ByID(a.ToString());
+            o = biz_Piao_In.Query_oByID(a.ToString());
 
             if (null == o)
             {
@@ -341,8 +329,8 @@ namespace Stock
 
             // Receipt notes use the stock-in busy category, separate from the purchase-order
             // category above, so the two kinds of document are locked independently.
-            if (!My_System.忙状态控制.TestBusy_票
-                (My_System.BusyState_功能.库存进货, o.入库票ID, ref n))
+            if (!Parameters.My_System.忙状态控制.TestBusy_票
+                (Parameters.My_System.BusyState_功能.采购入库, o.入库票ID, ref n))
             {
                 // Only drafts open for editing, and the list is refreshed after an edit; notes in
                 // any other state open read-only.

@@ -11,6 +11,14 @@ namespace Stock
     public partial class Frm_InOrder_Edit : FrmBaseSizeFrame
     {
         /// <summary>
+        /// 窗口当前的订单（Frm_InOrder 关闭编辑窗口时读回）
+        /// </summary>
+        public object GetSelectedPiao()
+        {
+            return _oPiaoInOrder;
+        }
+
+        /// <summary>
         /// 刷新合计：品种、数量、金额
         /// </summary>
         private void set_刷新合计()
