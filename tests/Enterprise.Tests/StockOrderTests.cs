@@ -115,5 +115,25 @@ namespace Enterprise.Tests
             Assert.Equal(g, line.商品ID);
             Assert.Equal(4m, line.数量);
         }
+
+        [Fact]
+        public void PurchaseOrderEditor_Audit_RefusesAnOrderWithoutSupplier()
+        {
+            int g = Goods("订货品");
+            using (var frm = new Stock.Frm_InOrder_Edit())
+            using (StockTests.AnswerMessageBoxes())
+            {
+                Set(frm, "_oPiaoInOrder", new o_Piao_In_Order { 状态 = "草稿" });
+                Set(frm, "_oSupplier", new o_Supplier());
+                frm.Controls.Find("cb_经办人", true)[0].Text = "张三";
+                var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                dgv.AllowUserToAddRows = false;
+                DataGridViewRow row = dgv.Rows[dgv.Rows.Add()];
+                row.Cells["商品ID"].Value = g;
+                row.Cells["数量"].Value = 1m;
+                Click(frm, "btn_审核入库_Click");
+            }
+            Assert.Null(biz_Piao_In_Order.QueryAll());
+        }
     }
 }
