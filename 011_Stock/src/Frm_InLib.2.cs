@@ -40,15 +40,15 @@ namespace Stock
                 j3jU8vWDjfmSdqoB04ah("单据不存在，无操作");
                 return;
             }
-            // The call returns true when the status differs from "已入库", and that status is then
+            // The call returns true when the status differs from "U4" (audited), and that status is then
             // shown to the user.
-            if (bNgpSTWDMIAlZW824EIF(ItdMWSWDEhLiaModQqcT(_oPiaoIn), "已入库"))
+            if (bNgpSTWDMIAlZW824EIF(ItdMWSWDEhLiaModQqcT(_oPiaoIn), "U4"))
             {
                 j3jU8vWDjfmSdqoB04ah(k9yPpIWHkStkujYdKajm("不是“已入库”状态，无操作：", ItdMWSWDEhLiaModQqcT(_oPiaoIn)));
                 return;
             }
             // Flow values 11 and 12 are refused with the "not approved" message, even though the
-            // status is already "已入库".
+            // status is already "U4".
             if (lAhBDhWDAdcP8vnZjOV3(_oPiaoIn) == 11 || lAhBDhWDAdcP8vnZjOV3(_oPiaoIn) == 12)
             {
                 j3jU8vWDjfmSdqoB04ah("没有审核，无操作");

@@ -43,7 +43,7 @@ namespace Stock
         private void refresh_List草稿()
         {
             lstv_草稿.Items.Clear();
-            string strCond = " where 入库方式 = '" + FunctionName + "' and is_作废 = 0 and 票状态 = '草稿'";
+            string strCond = " where 入库方式 = '" + FunctionName + "' and is_作废 = 0 and 票状态 = 'UU'";
             if (Frame.global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
                 strCond += " and 仓库ID = " + Frame.global_Set.LimitLibID;
             os_Piao_In oPiao_in = biz_Piao_In.Query_osByCond(strCond + " order by 日期 desc");
@@ -79,7 +79,7 @@ namespace Stock
             if (lstv_草稿.SelectedItems.Count < 1)
                 return;
             _oPiaoIn = biz_Piao_In.Query_oByID(((o_Piao_In)lstv_草稿.SelectedItems[0].Tag).入库票ID.ToString());
-            if (_oPiaoIn == null || _oPiaoIn.票状态 != "草稿")
+            if (_oPiaoIn == null || _oPiaoIn.票状态 != "UU")
             {
                 MessageBox.Show("该入库票已不存在或已开单");
                 refresh_List草稿();
@@ -112,7 +112,18 @@ namespace Stock
 
         private void Open_入库票(string windowState)
         {
-            Frm_InLib_EditNew frm = new Frm_InLib_EditNew();
+            // New-goods receipts have their own editor; every other bill of this list opens in the
+            // stock-in editor of the list's function.
+            if (_oPiaoIn.新商品标志 != 0)
+            {
+                Frm_InLib_EditNew frmNew = new Frm_InLib_EditNew();
+                frmNew._WindowState = windowState;
+                frmNew._PiaoInID = _oPiaoIn.入库票ID.ToString();
+                frmNew.ShowDialog();
+                return;
+            }
+            Frm_InLib_Edit frm = new Frm_InLib_Edit();
+            frm._PiaoType = FunctionName;
             frm._WindowState = windowState;
             frm._PiaoInID = _oPiaoIn.入库票ID.ToString();
             frm.ShowDialog();
@@ -136,7 +147,7 @@ namespace Stock
             string strSQL = " select * " +
                             " from Piao_In " +
                             " where 入库方式 = '" + FunctionName + "'";
-            strSQL += " and is_作废 = " + 0 + " and 票状态 = '已入库' ";
+            strSQL += " and is_作废 = " + 0 + " and 票状态 = 'U4' ";
 
             if (rb_今天.Checked)
             {
@@ -242,7 +253,7 @@ namespace Stock
 
             // Only drafts move the date controls; for a finished slip they keep their current
             // setting.
-            if (oPiaoIn.票状态 == "草稿")
+            if (oPiaoIn.票状态 == "UU")
             {
                 if (oPiaoIn.日期.Date == DateTime.Now.Date)      // 今天
                     rb_今天.Checked = true;
@@ -311,7 +322,7 @@ namespace Stock
                 // Re-read the slip by id instead of trusting the list item's Tag, since it may
                 // have been finalized or removed after the list was filled; only slips whose 票状态
                 // is still 草稿 may be deleted.
-                if (oPiaoIn == null || oPiaoIn.票状态 != "草稿")
+                if (oPiaoIn == null || oPiaoIn.票状态 != "UU")
                 {
                     MessageBox.Show("该入库票已不存在或已开单，不能删除");
                     continue;

@@ -232,18 +232,15 @@ namespace Stock
             this.dgvToolButton_表格设置.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_表格设置.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvToolButton_表格设置.ColorTable = DevComponents.DotNetBar.eButtonColor.Orange;
-            this.dgvToolButton_表格设置.Dgv = this.dgv_Main;
-            this.dgvToolButton_表格设置.DgvForm = null;
-            this.dgvToolButton_表格设置.IsSaveSetting = true;
+            this.dgvToolButton_表格设置.dgv_Using = this.dgv_Main;
+            this.dgvToolButton_表格设置.is_保存 = true;
             this.dgvToolButton_表格设置.Location = new System.Drawing.Point(842, 22);
-            this.dgvToolButton_表格设置.MenuDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton_表格设置.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton_表格设置.Name = "dgvToolButton_表格设置";
-            this.dgvToolButton_表格设置.SaveKey = "";
             this.dgvToolButton_表格设置.Size = new System.Drawing.Size(105, 23);
             this.dgvToolButton_表格设置.TabIndex = 48;
             this.dgvToolButton_表格设置.Text = "表格设置";
             this.dgvToolButton_表格设置.Tooltip = "";
-            this.dgvToolButton_表格设置.UserKey = "";
             // 
             // dgv_Main
             // 
@@ -827,21 +824,19 @@ namespace Stock
             // 
             // txt_单据号
             // 
-            this.txt_单据号.AllowEmpty = true;
-            this.txt_单据号.AllowEnter = true;
-            this.txt_单据号.AllowMinus = true;
-            this.txt_单据号.AllowPoint = true;
+            this.txt_单据号.allowEnter = true;
+            this.txt_单据号.AllowNegative = true;
             this.txt_单据号.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             // 
             // 
             // 
             this.txt_单据号.Border.Class = "TextBoxBorder";
-            this.txt_单据号.DecLength = 0;
+            this.txt_单据号.DecimalPlaces = 0;
             this.txt_单据号.FocusHighlightEnabled = true;
             this.txt_单据号.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_单据号.InputCharControl = Frame.TextNumBox.enum_字符输入控制.大写;
-            this.txt_单据号.TextBoxInputType = Frame.TextNumBox.enumInputType.ALL;
+            this.txt_单据号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_单据号.Location = new System.Drawing.Point(544, 36);
             this.txt_单据号.MaxLength = 20;
             this.txt_单据号.Name = "txt_单据号";
@@ -1044,10 +1039,6 @@ namespace Stock
             // 
             // cb_仓库
             // 
-            this.cb_仓库.AllowAddItem = false;
-            this.cb_仓库.AllowEmpty = true;
-            this.cb_仓库.AllowInput = true;
-            this.cb_仓库.AllowSelect = true;
             this.cb_仓库.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.cb_仓库.ContentType = Common.EnumContentType.Warehouse;
             this.cb_仓库.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
@@ -1056,7 +1047,7 @@ namespace Stock
             this.cb_仓库.ItemHeight = 17;
             this.cb_仓库.Location = new System.Drawing.Point(864, 35);
             this.cb_仓库.Name = "cb_仓库";
-            this.cb_仓库.PromptText = "";
+            this.cb_仓库.WatermarkText = "";
             this.cb_仓库.Size = new System.Drawing.Size(117, 23);
             this.cb_仓库.TabIndex = 9;
             this.cb_仓库.Visible = false;
@@ -1066,10 +1057,6 @@ namespace Stock
             // 
             // cb_采购员
             // 
-            this.cb_采购员.AllowAddItem = false;
-            this.cb_采购员.AllowEmpty = true;
-            this.cb_采购员.AllowInput = true;
-            this.cb_采购员.AllowSelect = true;
             this.cb_采购员.ContentType = Common.EnumContentType.Employee;
             this.cb_采购员.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_采购员.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1077,7 +1064,7 @@ namespace Stock
             this.cb_采购员.ItemHeight = 17;
             this.cb_采购员.Location = new System.Drawing.Point(387, 35);
             this.cb_采购员.Name = "cb_采购员";
-            this.cb_采购员.PromptText = "采购员";
+            this.cb_采购员.WatermarkText = "采购员";
             this.cb_采购员.Size = new System.Drawing.Size(90, 23);
             this.cb_采购员.TabIndex = 2;
             this.cb_采购员.Visible = false;
@@ -1234,17 +1221,13 @@ namespace Stock
             this.btn_小资料.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
             this.btn_小资料.Location = new System.Drawing.Point(551, 4);
             this.btn_小资料.Name = "btn_小资料";
-            this.btn_小资料.RelatedControl = this.cb_备注;
-            this.btn_小资料.SmallClass = Common.Small_Class.CommonBase;
+            this.btn_小资料.Set_绑定MyComboBox = this.cb_备注;
+            this.btn_小资料.Set_资料分类 = Common.Small_Class.CommonBase;
             this.btn_小资料.Size = new System.Drawing.Size(28, 23);
             this.btn_小资料.TabIndex = 34;
             // 
             // cb_备注
             // 
-            this.cb_备注.AllowAddItem = false;
-            this.cb_备注.AllowEmpty = true;
-            this.cb_备注.AllowInput = true;
-            this.cb_备注.AllowSelect = true;
             this.cb_备注.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.cb_备注.ContentType = Common.EnumContentType.FixContent_and_Editable;
             this.cb_备注.DisplayMember = "Text";
@@ -1254,7 +1237,7 @@ namespace Stock
             this.cb_备注.Location = new System.Drawing.Point(100, 4);
             this.cb_备注.MaxLength = 80;
             this.cb_备注.Name = "cb_备注";
-            this.cb_备注.PromptText = "";
+            this.cb_备注.WatermarkText = "";
             this.cb_备注.Size = new System.Drawing.Size(447, 23);
             this.cb_备注.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cb_备注.TabIndex = 0;

@@ -20,32 +20,32 @@ namespace Stock
         private void ReLoad()
         {
             #region 根据单据类型设置界面状态
-            if (this._PiaoType == ePiao._采购单.ToString())
+            if (this._PiaoType == "采购退货")
             {
-                this._myBusyState = BusyState_功能.采购单;
+                this._myBusyState = BusyState_功能.采购退货;
                 this.btn_从Excel导入.Visible = true;
             }
-            if (this._PiaoType == ePiao._进货单.ToString())
+            if (this._PiaoType == "采购入库")
             {
-                this._myBusyState = BusyState_功能.进货单;
+                this._myBusyState = BusyState_功能.采购入库;
                 this.btn_从Excel导入.Visible = true;
             }
-            if (this._PiaoType == ePiao._报溢单.ToString())
+            if (this._PiaoType == "盘点入库")
             {
-                this._myBusyState = BusyState_功能.报溢单;
+                this._myBusyState = BusyState_功能.报溢;
             }
-            if (this._PiaoType == ePiao._其他入库单.ToString())
+            if (this._PiaoType == "调拨入库")
             {
-                this._myBusyState = BusyState_功能.其他入库单;
+                this._myBusyState = BusyState_功能.调出;
             }
             #endregion
 
             #region 重新读取要编辑或查看的单据详情主表
-            if (this._WindowState == eDataWindowState.编辑.ToString() || this._WindowState == eDataWindowState.查看.ToString())
+            if (this._WindowState == "修改" || this._WindowState == "查看")
             {
                 // Returns null when no document matches _PiaoInID; the warning below is shown and
                 // the blank fallback that follows takes over.
-                this._oPiaoIn = biz_Piaos.in_GetOnePiaoIn(this._PiaoInID);
+                this._oPiaoIn = biz_Piao_In.Query_oByID(this._PiaoInID);
                 if (this._oPiaoIn == null)
                 {
                     MessageBox.Show("传入的进货单ID值为空.", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -54,10 +54,10 @@ namespace Stock
 
             // Also runs when an edit or view load returned nothing, so the form carries on with a
             // blank unapproved document and later steps never see a null _oPiaoIn.
-            if (this._WindowState == eDataWindowState.添加.ToString() || this._oPiaoIn == null)
+            if (this._WindowState == "添加" || this._oPiaoIn == null)
             {
                 this._oPiaoIn = new o_Piao_In();
-                this._oPiaoIn.票状态 = "未审核";
+                this._oPiaoIn.票状态 = "UU";
             }
             #endregion
 
@@ -65,21 +65,21 @@ namespace Stock
             // Any value other than "是" hides the secondary-unit columns.
             if (global_Set.Is_启用副单位 != "是")
             {
-                this.dgv_Main.Columns["_副单位"].Visible = this.dgv_Main.Columns["_副数量"].Visible = false;
+                this.dgv_Main.Columns["副单位"].Visible = this.dgv_Main.Columns["副数量"].Visible = false;
             }
             #endregion
 
             #region 显示图片
-            if (global_Set.en_版本名称 == en_软件版本.简易版)
+            if (global_Set.en_版本名称 == en_软件版本.ver_精简版)
             {
                 this.ToolStripMenuItem_显示图片.Visible = false;
             }
             #endregion
 
             #region 设置用户权限
-            this._IsHave_进价利润查看权 = OprRightManage.Has(biz_Right.os_NowOperatorRights, eFormName.入库窗口.ToString(), eBtnFunction.查看进价利润.ToString());
-            this._IsHave_日期修改权 = OprRightManage.Has(biz_Right.os_NowOperatorRights, eFormName.入库窗口.ToString(), "修改日期");
-            this._IsHave_单据审核权 = OprRightManage.Has(biz_Right.os_NowOperatorRights, eFormName.入库窗口.ToString(), eBtnFunction.单据审核.ToString());
+            this._IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
+            this._IsHave_日期修改权 = biz_Right.os_NowOperatorRights.HaveRight("业务操作", "单据日期修改权");
+            this._IsHave_单据审核权 = biz_Right.os_NowOperatorRights.HaveRight("业务操作", "单据审核权");
             if (!this._IsHave_单据审核权)
             {
                 this.btn_审核入库.Enabled = false;
@@ -91,11 +91,11 @@ namespace Stock
             // already holds, or fall to the default supplier below.
             if (this._oPiaoIn.供应商ID > 0)
             {
-                this._oSupplier = biz_Supplier.in_GetOneSupplier(this._oPiaoIn.供应商ID.ToString());
+                this._oSupplier = biz_Supplier.Query_oByID(this._oPiaoIn.供应商ID.ToString());
             }
             if (this._oSupplier == null)
             {
-                o_Supplier defaultSupplier = biz_Supplier.in_GetDefaultSupplier();
+                o_Supplier defaultSupplier = biz_Supplier.GetDefaultSupplier();
                 if (defaultSupplier == null)
                 {
                     this._oSupplier = new o_Supplier();
@@ -111,14 +111,14 @@ namespace Stock
             // an empty supplier is used instead of the default.
             if (this._oPiaoIn.供应商ID == 0)
             {
-                o_Supplier oSupplier = biz_Supplier.in_GetOneSupplierByName("散户");
+                o_Supplier oSupplier = biz_Supplier.Query_oByCond(" where 名称 = '散户'");
                 if (oSupplier == null)
                 {
                     this._oSupplier = new o_Supplier();
                 }
                 else
                 {
-                    this._oPiaoIn.供应商ID = oSupplier._ID;
+                    this._oPiaoIn.供应商ID = oSupplier.供应商ID;
                     this._oSupplier = oSupplier;
                 }
             }
@@ -128,7 +128,7 @@ namespace Stock
             // When _testOk is false, quantity and purchase price cannot be edited.
             if (!fenverel_Code._testOk)
             {
-                this.dgv_Main.Columns["_数量"].ReadOnly = this.dgv_Main.Columns["_进价"].ReadOnly = true;
+                this.dgv_Main.Columns["数量"].ReadOnly = this.dgv_Main.Columns["进价"].ReadOnly = true;
             }
             if (!testSomething._testHenHao)
             {
@@ -143,7 +143,7 @@ namespace Stock
             // _IsHave_进价利润查看权 and _oSupplier._名称.
             this.Init初始化通用外观();
 
-            if (this._WindowState == eDataWindowState.查看.ToString())
+            if (this._WindowState == "查看")
             {
                 // Runs after the general setup, so read-only locking is applied last and is not
                 // undone by it.
@@ -180,7 +180,7 @@ namespace Stock
             #endregion
 
             #region 回收站
-            this.btn_回收站.Image = Lib_Control.GetImage("回收站");
+            this.btn_回收站.Image = Common.CommonBiz.GetImageResource("回收站");
             this.btn_回收站.Tooltip = "回收站";
             #endregion
 
@@ -193,9 +193,9 @@ namespace Stock
             #endregion
 
             #region 备注
-            if (this._PiaoType == ePiao._进货单.ToString() || this._PiaoType == ePiao._采购单.ToString())
+            if (this._PiaoType == "采购入库" || this._PiaoType == "采购退货")
             {
-                this.cb_备注.PopItems = "进货单备注";
+                this.cb_备注.option = "进货单备注";
             }
             #endregion
 
@@ -203,13 +203,13 @@ namespace Stock
             // These receipt types have no supplier, buyer or document number, so those fields are
             // hidden. Their price and profit columns are hidden without the viewing right. For
             // other types those columns stay visible whatever the right.
-            if (this._PiaoType == ePiao._报溢单.ToString() || this._PiaoType == ePiao._其他入库单.ToString())
+            if (this._PiaoType == "盘点入库" || this._PiaoType == "调拨入库")
             {
                 this.lb_单据号标示.Visible = false;
                 this.lb_单据号.Visible = false;
                 this.txt_单据号.Visible = false;
                 this.lb_PiaoTitle.Text = "内部" + this._PiaoType + "单据";
-                this.cb_备注.PopItems = "入库单备注";
+                this.cb_备注.option = "入库单备注";
 
                 this.lb_供应商.Visible = this.txt_供应商IME.Visible = this.txt_供应商.Visible = this.btn_供应商.Visible = false;
                 this.lb_采购员.Visible = this.cb_采购员.Visible = this.txt_采购员.Visible = false;
@@ -217,47 +217,46 @@ namespace Stock
                 #region 设置进价/利润的权限
                 if (this._IsHave_进价利润查看权 == false)
                 {
-                    this.dgv_Main.Columns["_进价"].Visible = false;
-                    this.dgv_Main.Columns["_利润"].Visible = false;
-                    this.lb_金额.Visible = this.txt_金额.Visible = false;
+                    this.dgv_Main.Columns["进价"].Visible = false;
+                                        this.lb_金额.Visible = this.txt_金额.Visible = false;
                 }
                 #endregion
 
-                this.btn_小资料.SmallClass = Small_Class.进货;
+                this.btn_小资料.Set_资料分类 = Small_Class.摘要_采购;
             }
             #endregion
 
             #region 批号、生产日期、有效期只读
-            if (this._PiaoType == ePiao._报溢单.ToString() || this._PiaoType == ePiao._采购单.ToString())
+            if (this._PiaoType == "盘点入库" || this._PiaoType == "采购退货")
             {
-                this.dgv_Main.Columns["_批号"].ReadOnly = this.dgv_Main.Columns["_有效期"].ReadOnly = this.dgv_Main.Columns["_生产日期"].ReadOnly = true;
-                this.dgv_Main.Columns["_批号"].DefaultCellStyle.BackColor = this.dgv_Main.Columns["_有效期"].DefaultCellStyle.BackColor = this.dgv_Main.Columns["_生产日期"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                this.dgv_Main.Columns["批号"].ReadOnly = this.dgv_Main.Columns["有效期"].ReadOnly = true;
+                this.dgv_Main.Columns["批号"].DefaultCellStyle.BackColor = this.dgv_Main.Columns["有效期"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
             #endregion
 
             #region 进价只读
             // Overflow receipts always lock the purchase price. Purchase orders lock it only under
             // moving weighted-average costing.
-            if (this._PiaoType == ePiao._报溢单.ToString()
-                || (this._PiaoType == ePiao._采购单.ToString() && global_Set.str_成本核算 == Type_成本核算.移动加权平均.ToString()))
+            if (this._PiaoType == "盘点入库"
+                || (this._PiaoType == "采购退货" && global_Set.str_成本核算 == Type_成本核算.移动加权平均法.ToString()))
             {
-                this.dgv_Main.Columns["_进价"].ReadOnly = true;
-                this.dgv_Main.Columns["_进价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                this.dgv_Main.Columns["进价"].ReadOnly = true;
+                this.dgv_Main.Columns["进价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
             #endregion
 
             #region 单据为编辑或查看状态时
-            if (this._WindowState == eDataWindowState.编辑.ToString() || this._WindowState == eDataWindowState.查看.ToString())
+            if (this._WindowState == "修改" || this._WindowState == "查看")
             {
                 this.refresh_票显示();
             }
             #endregion
 
             #region 初始化票据内容:日期,制单人,仓库,采购员,备注
-            if (this._WindowState == eDataWindowState.添加.ToString())
+            if (this._WindowState == "添加")
             {
                 this.dtp_日期.Value = DateTime.Now;
-                this.txt_票号.Text = string.Format("制单人:{0}", biz_Right.os_NowOperatorName);
+                this.txt_票号.Text = string.Format("制单人:{0}", global_Set.sNowOperatorName);
 
                 #region 仓库
                 //默认仓库
@@ -267,7 +266,7 @@ namespace Stock
                 }
                 // The saved default warehouse wins over the chain-mode limit warehouse above. It
                 // is read under the goods-receipt key for every receipt type.
-                int defaultLibID = Ling_Setting.GetInt("默认仓库", ePiao._进货单.ToString(), "仓库ID", 0);
+                int defaultLibID = CommonX.LoadReg("默认仓库", "采购入库", "仓库ID", 0);
                 if (defaultLibID != 0)
                 {
                     this.cb_仓库.SelectedValue = defaultLibID;
@@ -291,27 +290,27 @@ namespace Stock
             #region 禁止修改成本价
             // Locks the cost price for goods receipts when the global setting forbids editing it,
             // on top of the rules above.
-            if (this._PiaoType == ePiao._进货单.ToString() && global_Set.Is_入库窗口禁止修改成本价)
+            if (this._PiaoType == "采购入库" && global_Set.Is_入库窗口禁止修改成本价)
             {
-                this.dgv_Main.Columns["_进价"].ReadOnly = true;
-                this.dgv_Main.Columns["_进价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                this.dgv_Main.Columns["进价"].ReadOnly = true;
+                this.dgv_Main.Columns["进价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
             #endregion
 
             #region 表格设置
             // Reassigned on every call, so the hidden-column list restarts from "_ID" and does not
             // pile up.
-            this.dgvToolButton_表格设置.HideColumnNames = "_ID";
+            this.dgvToolButton_表格设置.NoShowColumns = "入库帐ID";
             if (!global_Set.Is_启用有效期)
             {
-                this.dgv_Main.Columns["_有效期"].Visible = false;
-                this.dgvToolButton_表格设置.HideColumnNames = this.dgvToolButton_表格设置.HideColumnNames + ",_有效期";
+                this.dgv_Main.Columns["有效期"].Visible = false;
+                this.dgvToolButton_表格设置.NoShowColumns = this.dgvToolButton_表格设置.NoShowColumns + ",有效期";
             }
             // Only the exact value "否" adds the secondary-unit columns to the hidden list, so
             // other non-"是" values hide them in the grid but not in the settings list.
             if (global_Set.Is_启用副单位 == "否")
             {
-                this.dgvToolButton_表格设置.HideColumnNames = this.dgvToolButton_表格设置.HideColumnNames + ",_副单位,_副数量";
+                this.dgvToolButton_表格设置.NoShowColumns = this.dgvToolButton_表格设置.NoShowColumns + ",副单位,副数量";
             }
             #endregion
         }

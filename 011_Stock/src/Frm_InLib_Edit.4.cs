@@ -21,7 +21,7 @@ namespace Stock
 
             // Reloads the note by its ID so the fields show the stored values, not the in-memory
             // copy; if the reload returns null, the form keeps its current contents.
-            o_Piao_In oPI = (o_Piao_In)f_GetPiaoIn(_oPiaoIn.入库票ID.ToString());
+            o_Piao_In oPI = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
             if (oPI == null)
                 return;
 
@@ -35,12 +35,12 @@ namespace Stock
 
             txt_单据号.Text = _oPiaoIn.票号;
 
-            if (_oPiaoIn._ckodeID > 0)
+            if (_oPiaoIn.仓库ID > 0)
             {
                 // Selecting by value only works when the warehouse combo box is already bound to a
                 // source whose values match _ckodeID; the read-only text box then copies whatever
                 // item that selection shows.
-                cb_仓库.SelectedValue = _oPiaoIn._ckodeID;
+                cb_仓库.SelectedValue = _oPiaoIn.仓库ID;
                 txt_仓库.Text = cb_仓库.Text;
             }
             else
@@ -97,7 +97,7 @@ namespace Stock
             btn_回收站.Visible = false;
             // The button is hidden, but its enabled state still follows the "回收站" permission, so
             // showing it again keeps that permission in force.
-            btn_回收站.Enabled = check_权限("回收站");
+            btn_回收站.Enabled = biz_Right.os_NowOperatorRights.HaveRight("业务操作", "回收站");
         }
 
         /// <summary>
@@ -151,13 +151,13 @@ namespace Stock
             // control.
             dgv_Main.Select();
 
-            if (_PiaoType == "采购退货单" || _PiaoType == "期初退货单")
+            if (_PiaoType == "采购退货")
             {
                 txt_供应商IME.Select();
                 txt_供应商IME.Focus();
             }
 
-            if (_PiaoType == "调整入库单" || _PiaoType == "期初入库单")
+            if (_PiaoType == "调拨入库" || _PiaoType == "盘点入库")
             {
                 if (_WindowState == "查看")
                 {
@@ -176,7 +176,7 @@ namespace Stock
                 dgv_Main.Focus();
                 // Puts the cursor on the product-name cell of the last row, ready to add the next
                 // item; this needs at least one row in the grid.
-                this.dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["商品名称"];
+                this.dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["品名"];
             }
         }
 
@@ -200,14 +200,14 @@ namespace Stock
 
                 // Reloads the saved note; a null result means it could not be read back after
                 // saving, so printing is stopped.
-                o_Piao_In opin = (o_Piao_In)f_GetPublicPiao(o_Table_InFlieID.入库单, _oPiaoIn.入库票ID.ToString());
+                o_Piao_In opin = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
                 if (opin == null)
                 {
                     MessageBox.Show("入库单已修改,入库单需要重新保存", "入库单", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
 
-                if (_WindowState == "新建")
+                if (_WindowState == "添加")
                 {
                     // Once a new note has been saved, later saves and prints treat it as an
                     // existing note.
@@ -216,7 +216,9 @@ namespace Stock
                 _oPiaoIn = opin;
             }
 
-            print_入库单(Convert.ToInt32(_PiaoInID), _PiaoType);
+            Common.Frm_PrintBase frm = new Common.Frm_PrintBase(_PiaoType, "", Common.printType.打印);
+            frm._SetReportDataTable(new db_Soldalix_In().SelectSoldalixInfoByPiaoID(_oPiaoIn.入库票ID.ToString()).Tables[0]);
+            frm.ShowDialog();
         }
 
         /// <summary>
@@ -228,7 +230,7 @@ namespace Stock
         {
             // Delivery notes ("配送入库单") belong to the chain's stores and can never be deleted from
             // this form.
-            if (_oPiaoIn._PiaoType == "配送入库单")
+            if (_oPiaoIn.入库方式 == "调拨入库")
             {
                 MessageBox.Show("连锁店铺不允许删除!", "入库单", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -242,7 +244,7 @@ namespace Stock
             if (_oPiaoIn.入库票ID != 0)
             {
                 var piaoid = _oPiaoIn.入库票ID;
-                var ms = (String)d_Pub_del_data(piaoid.ToString());
+                var ms = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库(piaoid.ToString());
                 if (ms != "")
                 {
                     MessageBox.Show(ms, "入库单", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -263,7 +265,7 @@ namespace Stock
         /// <param name="e"></param>
         private void btn_供应商_Click(object sender, EventArgs e)
         {
-            FrmD_ChooseSupplier fchos = new FrmD_ChooseSupplier();
+            Common.FrmD_ChooseSupplier fchos = new FrmD_ChooseSupplier();
             fchos.sPIM = txt_供应商IME.Text;
             if (fchos.ShowDialog() != DialogResult.OK)
             {
@@ -275,13 +277,13 @@ namespace Stock
 
             _oSupplier = fchos.oSupplier;
             txt_供应商.Text = _oSupplier.名称;
-            txt_供应商IME.Text = _oSupplier._Code;
+            txt_供应商IME.Text = _oSupplier.拼音码;
             SetSupplierInfo();
 
-            if (_PiaoType == "采购退货单")
+            if (_PiaoType == "采购退货")
                 set_重新计算进价();
 
-            if (_PiaoType == "采购退货单" || _PiaoType == "期初退货单")
+            if (_PiaoType == "采购退货")
             {
                 cb_采购员.Enabled = true;
                 cb_采购员.Focus();

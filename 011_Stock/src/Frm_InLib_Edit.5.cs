@@ -23,28 +23,28 @@ namespace Stock
         {
             // Only an unapproved receipt can be approved, and an already approved window state is
             // ignored too.
-            if( _oPiaoIn.票状态 != global_Cult.Str_未审核 ) {
+            if( _oPiaoIn.票状态 != "UU" ) {
                 return;
             }
 
-            if( _WindowState == global_Cult.Int_审核 ) {
+            if( _WindowState == "查看" ) {
                 return;
             }
 
             // The grid keeps an empty new-entry row, so one row means there are no goods lines.
             if( dgv_Main.RowCount <= 1 ) {
-                MessageBox.Show("没有商品明细!", _oPiaoIn.str_ToString());
+                MessageBox.Show("没有商品明细!", _PiaoType);
                 dgv_Main.Focus();
                 return;
             }
 
-            if( b_pub_CheckDate(dtp_日期.Value) == false ) {
+            if( dtp_日期.Value.Date > DateTime.Now.Date ) {
                 return;
             }
 
             string str = check_PiaoInfo();
             if( str != "" ) {
-                MessageBox.Show(str + "--", _oPiaoIn.str_ToString());
+                MessageBox.Show(str + "--", _PiaoType);
                 // The error text is matched by keyword to put focus on the header field it names.
                 if( str.Contains("供应商") ) {
                     txt_供应商IME.Focus();
@@ -62,41 +62,34 @@ namespace Stock
 
             string _str_check_soldalix = check_SoldalixInfo();
             if( _str_check_soldalix != "" ) {
-                MessageBox.Show("商品明细有误!", _oPiaoIn.str_ToString());
+                MessageBox.Show("商品明细有误!", _PiaoType);
                 dgv_Main.Focus();
                 return;
-            }
-
-            if( _PiaoType == db_Piao.str_Catalog_检验入库单 ) {
-                str = check_检验数量(dgv_Main);
-                if( str != "" ) {
-                    MessageBox.Show(str + "--", _oPiaoIn.str_ToString());
-                    dgv_Main.Focus();
-                    return;
-                }
             }
 
             // Save Data 
             str = SavePiaoSoldalixData();
             if( str != "" ) {
-                MessageBox.Show(str, _oPiaoIn.str_ToString());
+                MessageBox.Show(str, _PiaoType);
                 dgv_Main.Focus();
                 return;
             }
 
             // After the first save, a new receipt becomes an edit, so a retry after a later
             // failure updates it instead of inserting it again.
-            if( _WindowState == global_Cult.Int_新增 ) {
-                _WindowState = global_Cult.Int_修改;
+            if( _WindowState == "添加" ) {
+                _WindowState = "修改";
             }
 
-            if( _PiaoType == db_Piao.str_Catalog_检验入库单 || _PiaoType == db_Piao.str_Catalog_采购入库单 ) {
-                if( b_pub_Check库存(_oPiaoIn.入库票ID.ToString(), _oPiaoIn.仓库ID.ToString(), "入库") == false ) {
+            if( _PiaoType == "盘点入库" || _PiaoType == "采购入库" ) {
+                DataSet _ds负库存 = new db_Piao_In().Select负库存商品(_oPiaoIn.入库票ID.ToString(), _oPiaoIn.仓库ID.ToString());
+                if( _ds负库存 != null && _ds负库存.Tables[0].Rows.Count > 0 ) {
+                    MessageBox.Show("入库后有商品库存为负!", _PiaoType);
                     return;
                 }
             }
 
-            if( _PiaoType == db_Piao.str_Catalog_采购入库单 ) {
+            if( _PiaoType == "采购入库" ) {
                 if( Check_供应商(_oPiaoIn.入库票ID.ToString(), _oPiaoIn.供应商ID.ToString()) == false ) {
                     return;
                 }
@@ -104,22 +97,22 @@ namespace Stock
 
             // The receipt is re-read from storage so posting uses the saved values. The time part
             // of the date is dropped so only the day is kept.
-            o_Piao_In _o = (o_Piao_In)b_pub_Read_o_Piao_In(" int_Id=" + _oPiaoIn.入库票ID.ToString());
+            o_Piao_In _o = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
             if( _o == null ) {
-                MessageBox.Show("读取单据失败!", _oPiaoIn.str_ToString(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("读取单据失败!", _PiaoType, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             _o.日期 = _o.日期.Date;
 
             _oPiaoIn = _o;
-            str = b_pub_入库(_oPiaoIn.入库票ID, _oPiaoIn.str_ToString(), false);
+            str = new db_Piao_In().do_更新入库票_品种数_入库金额(_oPiaoIn.入库票ID);
             if( str != "" ) {
-                MessageBox.Show(str, _oPiaoIn.str_ToString());
+                MessageBox.Show(str, _PiaoType);
                 dgv_Main.Focus();
                 return;
             }
 
-            o_Lib _oLib = (o_Lib)b_pub_Read_o_Lib(_oPiaoIn.仓库ID.ToString());
+            o_Lib _oLib = biz_Lib.Query_oByID(_oPiaoIn.仓库ID.ToString());
             if( _oLib == null ) {
                 cb_仓库.Refresh();
                 txt_仓库.Text = cb_仓库.Text;
@@ -133,7 +126,7 @@ namespace Stock
             // Inspection receipts and retail invoices only need a confirmation and must not have
             // their goods posted already. Other types open the payment dialog, and cancelling it
             // stops before payment or approval.
-            if( _PiaoType == db_Piao.str_Catalog_检验入库单 || _PiaoType == db_Piao.str_Catalog_零售开票 ) {
+            if( _PiaoType == "盘点入库" || _PiaoType == "调拨入库" ) {
                 if( checkGoods(_oPiaoIn.入库票ID) == true ) {
                     MessageBox.Show("商品已入库!");
                     return;
@@ -144,12 +137,12 @@ namespace Stock
             } else {
                 // The balance-payable mode is the default. Only purchase receipts use
                 // purchase-payable.
-                enumFinanceRec _enum = enumFinanceRec.应付余额;
-                if( _PiaoType == db_Piao.str_Catalog_采购入库单 ) {
-                    _enum = enumFinanceRec.采购应付;
+                enumFinanceRec _enum = enumFinanceRec.供应商_退货;
+                if( _PiaoType == "采购入库" ) {
+                    _enum = enumFinanceRec.供应商_采购;
                 }
 
-                FrmD_公共付款对话框 _FrmD_公共付款对话框 = new FrmD_公共付款对话框(_enum, _oSupplier, null, _oPiaoIn);
+                FrmD_公共付款对话框 _FrmD_公共付款对话框 = new FrmD_公共付款对话框(_enum, _oSupplier, null, biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString()).入库金额);
                 _FrmD_公共付款对话框._日期 = dtp_日期.Value.Date;
                 _FrmD_公共付款对话框._str_备注 = "";
 
@@ -167,11 +160,11 @@ namespace Stock
             // Purchase receipts and purchase returns are approved through the payment call, which
             // also returns the payment record id used for printing. Other types use plain
             // approval.
-            if( _PiaoType == db_Piao.str_Catalog_采购退货单 || _PiaoType == db_Piao.str_Catalog_采购入库单 ) {
-                _return = (stru_付款返回)b_pub_付款(_o.入库票ID.ToString(), _stru_参数集, Enum_库存初始化方式.不初始化);
+            if( _PiaoType == "采购退货" || _PiaoType == "采购入库" ) {
+                _return = Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(_o.入库票ID.ToString(), _stru_参数集, Enum_库存初始化方式.普通入库);
                 _str_msg = _return.strMsg;
             } else {
-                _str_msg = (string)b_pub_审核(_o.入库票ID.ToString());
+                _str_msg = Parameters.CaiGou.采购入库.Auditing_报损_报溢(_o.入库票ID.ToString());
             }
 
             if( _str_msg != "" ) {
@@ -180,12 +173,12 @@ namespace Stock
             }
 
             // 刷新页面数据
-            _oPiaoIn = (o_Piao_In)b_pub_ReadById_o_Piao_In(_o.入库票ID.ToString());
+            _oPiaoIn = biz_Piao_In.Query_oByID(_o.入库票ID.ToString());
 
             // The lines are reloaded from storage only for inspection receipts under moving
             // weighted average costing.
-            if( _PiaoType == db_Piao.str_Catalog_检验入库单
-                && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均.ToString() ) {
+            if( _PiaoType == "盘点入库"
+                && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString() ) {
                 dgv_Main.Rows.Clear();
                 Read_Soldalix_To_Dgv(_oPiaoIn.入库票ID);
                 set_刷新合计();
@@ -193,31 +186,29 @@ namespace Stock
 
             // The form is marked approved before it is locked, so further clicks on this button
             // return at once.
-            _WindowState = global_Cult.Int_审核;
+            _WindowState = "查看";
 
             setControlsReadOnly();
 
-            PlayDongHua(_PiaoType, _oPiaoIn._str_票号, _oPiaoIn.deci_总金额);
+            PlayDongHua(_PiaoType, _oPiaoIn.入库金额, _oPiaoIn.欠款额);
 
             if( _IsPrint ){ // 打印标签
-                b_Pub_Print(b_pub_Read_付款记录(_return.Int_付款记录ID.ToString()), printType.打印);
+                new Common.Frm_PrintBase("付款记录", "", printType.打印).ShowDialog();
             }
 
             Close();
         }
         
         private bool checkGoods(int piaoId){
-            o_Soldalix_In _o = new o_Soldalix_In();
-            _o.入库票ID = piaoId;
-            return db_Soldalix_In.b_pub_CheckExist(_o);
+            return biz_Soldalix_In.Query_oByCond(Parameters.My_System.global_Sql.SqlCond_入库票ID(piaoId)) != null;
         }
 
         private bool Check_供应商(string str_票id, string str_票供应商id) {
 
             // A null result means no earlier receipt has a different supplier, so the check
             // passes.
-            DataSet _ds = b_Pub_Check_SoldalixDan(new db_Soldalix_In(), str_票id, str_票供应商id);
-            if( _ds == null ) {
+            DataSet _ds = new db_Soldalix_In().Select_票张供应商不符(str_票id, str_票供应商id);
+            if( _ds == null || _ds.Tables[0].Rows.Count == 0 ) {
                 return true;
             }
             // With a single mismatch, both supplier names are shown in a yes/no prompt. With
@@ -253,7 +244,7 @@ namespace Stock
             if (dgv_Main.CurrentRow == null) {
                 SelectGoods(str_条码);
             } else {
-                str_条码 = getCellText(dgv_Main.CurrentRow.Cells[ColBarCode.Name]);
+                str_条码 = getCellText(dgv_Main.CurrentRow.Cells["条码"]);
                 SelectGoods(str_条码);
             }
         }
@@ -263,7 +254,7 @@ namespace Stock
         private void set_重新计算进价() {
             // Prices are recalculated only when the price input setting is "0" and a supplier is
             // chosen.
-            if (Frame.global_Set.type_入库价格输入 != "0") {
+            if (Frame.global_Set.type_入库价格输入 != "输入在售价") {
                 return;
             }
 
@@ -286,8 +277,8 @@ namespace Stock
                 if (dgv_Main.Rows[i].IsNewRow) {
                     continue;
                 }
-                o_Goods _o = (o_Goods)Tools.pub_StringToObject(dgv_Main.Rows[i].Cells[ColProp.Name].Value.ToString());
-                set_采购折扣核算进价及金额(i, _o.年月日单号所有金额());
+                o_Goods _o = biz_Goods.Query_oByID(getCellText(dgv_Main.Rows[i].Cells["商品ID"]));
+                set_采购折扣核算进价及金额(i, _o.零售价);
             }
 
             set_刷新合计();

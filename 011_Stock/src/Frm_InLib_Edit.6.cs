@@ -34,29 +34,29 @@ namespace Stock
             // Without a supplier the discount stays 0.
             if (_oSupplier != null)
             {
-                f.dec_折扣 = _oSupplier.dec_销售折扣;
+                f.dec_折扣 = _oSupplier.采购折扣;
             }
 
-            if (_PiaoType == "入库" || _PiaoType == "批发退回")
+            if (_PiaoType == "采购入库" || _PiaoType == "调拨入库" || _PiaoType == "盘点入库")
             {
-                f.set_选择商品类型(Common.enum_选择商品类型.全部商品);
+                f.set_窗口功能类型(Common.enum_选择商品类型.全部商品);
             }
 
             // Outbound types list only goods held in the warehouse chosen in cb_仓库. Types matching
             // neither branch leave the picker's selection type unset.
-            if (_PiaoType == "批发销售" || _PiaoType == "购进退回")
+            if (_PiaoType == "采购退货")
             {
-                int iLibID = _Fun1.get_Int32(this.cb_仓库.sTag);
-                f.set_选择商品类型(Common.enum_选择商品类型.库存商品);
-                f.i_仓库ID = iLibID;
+                int iLibID = this.cb_仓库.GetInt();
+                f.set_窗口功能类型(Common.enum_选择商品类型.库存商品);
+                f.set_仓库ID(iLibID);
             }
 
             if (f.ShowDialog() != DialogResult.OK)
             {
                 // A DataGridView cannot make a hidden cell current, so focus only moves to a
                 // visible column.
-                if (dgv_Main.CurrentRow.Cells["s_编码"].Visible)
-                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["s_编码"];
+                if (dgv_Main.CurrentRow.Cells["条码"].Visible)
+                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["条码"];
             }
             else
             {
@@ -64,7 +64,7 @@ namespace Stock
 
                 // Goods of type 1 are refused for return documents; returning here skips
                 // re-entering edit mode and refreshing totals.
-                if ((_PiaoType == "购进退回" || _PiaoType == "批发退回") && oGoods.i_商品类型 == 1)
+                if (_PiaoType == "采购退货" && oGoods.不计算库存 == 1)
                 {
                     MessageBox.Show("此类商品不能用于：" + _PiaoType);
                     return;
@@ -73,8 +73,8 @@ namespace Stock
                 o_NowLib nl = f._oNowLib;
                 Add_一行商品(oGoods, nl);
 
-                if (dgv_Main.CurrentRow.Cells["s_名称"].Visible)
-                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["s_名称"];
+                if (dgv_Main.CurrentRow.Cells["品名"].Visible)
+                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["品名"];
             }
 
             dgv_Main.BeginEdit(true);
@@ -134,7 +134,7 @@ namespace Stock
                 if (!dgv_Main.Focused && !dgv_Main.IsCurrentCellInEditMode)
                     return false;
 
-                if (dgv_Main.CurrentCell.OwningColumn.Name == "s_编码")
+                if (dgv_Main.CurrentCell.OwningColumn.Name == "条码")
                 {
                     Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.编码.ToString();
                     this.SelectGoods(dgv_Main.CurrentCell.Value.ToString());

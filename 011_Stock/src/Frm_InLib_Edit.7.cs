@@ -24,7 +24,7 @@ namespace Stock
 			{
 				return;
 			}
-			if (this.dgv_Main.Columns[e.ColumnIndex].Name != "删除")
+			if (this.dgv_Main.Columns[e.ColumnIndex].Name != "btn_删除行")
 			{
 				return;
 			}
@@ -41,7 +41,7 @@ namespace Stock
 			Convert.ToInt32(this.dgv_Main.Rows[e.RowIndex].Cells["商品ID"].Value);
 			// Only rows with a goods ID go to the recycle bin; blank rows are removed without
 			// being kept for restore.
-			if (base.getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["商品ID"]) != "")
+			if (this.getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["商品ID"]) != "")
 			{
 				// The button turns red and changes its caption only on the first item, when the
 				// bin goes from empty to non-empty.
@@ -51,13 +51,12 @@ namespace Stock
 					this.btn_回收站.Text = "回收站记录";
 				}
 				this.lst_回收项.Add(this.dgv_Main.Rows[e.RowIndex]);
-				this.RightMenu.Show("移入回收站", null, this.btn_回收站, Control.MousePosition.X - 120, Control.MousePosition.Y, 0.0, 0.0);
 			}
 			// A row that already has a detail ID exists in storage, so its ID is recorded in
 			// deleted_帐; new rows have nothing to record.
-			if (base.getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["明细ID"]) != "")
+			if (this.getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["入库帐ID"]) != "")
 			{
-				this.deleted_帐.Add(base.getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["明细ID"]));
+				this.deleted_帐.Add(this.getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["入库帐ID"]));
 			}
 			// The row object itself is kept in lst_回收项, so removing it from the grid must come
 			// after the add above.
@@ -76,8 +75,8 @@ namespace Stock
 				return;
 			}
 			this.contextMenuStrip_回收站.Items.Clear();
-			int index = this.dgv_Main.Columns["商品编码"].Index;
-			int index2 = this.dgv_Main.Columns["商品名称"].Index;
+			int index = this.dgv_Main.Columns["商家编码"].Index;
+			int index2 = this.dgv_Main.Columns["品名"].Index;
 			foreach (DataGridViewRow dataGridViewRow in this.lst_回收项)
 			{
 				// A null 商品编码 or 商品名称 value would throw here.
@@ -99,11 +98,10 @@ namespace Stock
 				return;
 			}
 			DataGridViewRow dataGridViewRow = (DataGridViewRow)toolStripMenuItem.Tag;
-			this.RightMenu.Show("恢复", this.btn_回收站, this.dgv_Main, 0.0, 0.0, 0.0, 0.0);
 			this.dgv_Main.Rows.Add(dataGridViewRow);
 			// The restored row's ID is blanked so it is handled as a new line rather than matched
 			// to its earlier record.
-			dataGridViewRow.Cells["ID"].Value = "";
+			dataGridViewRow.Cells["入库帐ID"].Value = 0;
 			this.set_刷新合计();
 			this.lst_回收项.Remove(dataGridViewRow);
 			// The button goes back to black and its plain caption only once the last item has been
@@ -125,43 +123,43 @@ namespace Stock
 			}
 			int goodsId = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
 			decimal quantity = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["数量"].Value);
-			decimal purchasePrice = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells[this.ColumnID最新进价].Value);
-			string str = Convert.ToString(this.dgv_Main.CurrentRow.Cells[this.ColumnID序列号s].Value);
+			decimal purchasePrice = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["进价"].Value);
+			string str = Convert.ToString(this.dgv_Main.CurrentRow.Cells["序列号"].Value);
 			if (goodsId < 1)
 			{
 				return;
 			}
-			Parameters.o_Goods goods = (Parameters.o_Goods)Common.GoodsCache.Get(goodsId.ToString());
+			Parameters.o_Goods goods = Parameters.biz_Goods.Query_oByID(goodsId.ToString());
 			if (goods == null)
 			{
 				MessageBox.Show("设置序列号" + goodsId + "失败，找不到该商品");
 				return;
 			}
-			if (goods.是否序列号 == 0)
+			if (goods.启用序列号 == 0)
 			{
 				MessageBox.Show("此商品不需要设置序列号");
 				return;
 			}
 			// In view mode serial numbers can only be looked at; otherwise the dialog depends on
 			// the document type, and other types get no dialog.
-			if (this._WindowState == "浏览")
+			if (this._WindowState == "查看")
 			{
 				Common.FrmD_QuerySerial frmD_QuerySerial = new Common.FrmD_QuerySerial();
 				frmD_QuerySerial._str_序列号 = str;
 				frmD_QuerySerial.ShowDialog();
 				return;
 			}
-			if (this._PiaoType == "客户借货入库单" || this._PiaoType == "盘点单")
+			if (this._PiaoType == "采购入库" || this._PiaoType == "调拨入库" || this._PiaoType == "盘点入库")
 			{
 				Common.FrmD_SelectSerial frmD_InputSerial = new Common.FrmD_SelectSerial();
 				frmD_InputSerial._str_序列号s = str;
 				if (frmD_InputSerial.ShowDialog() == DialogResult.OK)
 				{
-					this.dgv_Main.CurrentRow.Cells[this.ColumnID序列号s].Value = frmD_InputSerial._str_序列号s;
+					this.dgv_Main.CurrentRow.Cells["序列号"].Value = frmD_InputSerial._str_序列号s;
 				}
 				return;
 			}
-			if (this._PiaoType == "客户借货出库单" || this._PiaoType == "商品调价单")
+			if (this._PiaoType == "采购退货")
 			{
 				Common.FrmD_SelectSerial frmD_SelectSerial = new Common.FrmD_SelectSerial();
 				frmD_SelectSerial._int_商品ID = goodsId;
@@ -171,7 +169,7 @@ namespace Stock
 				frmD_SelectSerial._deci_进价 = purchasePrice;
 				if (frmD_SelectSerial.ShowDialog() == DialogResult.OK)
 				{
-					this.dgv_Main.CurrentRow.Cells[this.ColumnID序列号s].Value = frmD_SelectSerial._str_序列号s;
+					this.dgv_Main.CurrentRow.Cells["序列号"].Value = frmD_SelectSerial._str_序列号s;
 				}
 			}
 		}
@@ -224,7 +222,7 @@ namespace Stock
 				return;
 			}
 			// Unit price = amount / quantity, e.g. an amount of 150 over 4 units gives 37.5; the
-			// entered amount is also stored in 价格类型折扣价.
+			// entered amount is also stored in 金额.
 			decimal num2 = Convert.ToDecimal(frm_InputDialog.returnText);
 			// A zero amount is rejected here as well.
 			if (num2 == 0m)
@@ -233,8 +231,8 @@ namespace Stock
 				return;
 			}
 			decimal num3 = num2 / num;
-			this.dgv_Main.CurrentRow.Cells[this.ColumnID最新进价].Value = num3;
-			this.dgv_Main.CurrentRow.Cells["价格类型折扣价"].Value = num2;
+			this.dgv_Main.CurrentRow.Cells["进价"].Value = num3;
+			this.dgv_Main.CurrentRow.Cells["金额"].Value = num2;
 			this.set_刷新合计();
 		}
 
@@ -263,7 +261,7 @@ namespace Stock
 			}
 			else
 			{
-				text = base.getCellText(this.dgv_Main.CurrentRow.Cells["商品ID"]);
+				text = this.getCellText(this.dgv_Main.CurrentRow.Cells["商品ID"]);
 			}
 			frmD_商品图片.Show_图片(text);
 			this._FrmD_商品图片.Visible = true;

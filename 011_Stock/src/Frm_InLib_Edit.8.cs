@@ -12,37 +12,32 @@ namespace Stock
             string info = "";
             if (_oSupplier != null)
             {
-                info += "编号：" + _oSupplier.Number;
-                info += "\r\n余额：" + _oSupplier.YuE;
-                info += "\r\n助记码：" + _oSupplier.ZhuJiMa;
+                info += "编号：" + _oSupplier.供应商ID;
+                info += "\r\n应付额：" + _oSupplier.应付额;
+                info += "\r\n助记码：" + _oSupplier.拼音码;
 
                 decimal 折 = 1;
-                // A discount of zero is treated as unset, so the ratio falls back to 1/100 rather
+                // A discount of zero is treated as unset, so the ratio falls back to 1 rather
                 // than showing 0.
-                if (_oSupplier.ZheKouDianShu != 0)
+                if (_oSupplier.采购折扣 != 0)
                 {
-                    折 = _oSupplier.ZheKouDianShu;
+                    折 = _oSupplier.采购折扣;
                 }
-                // The stored discount is in points out of 100, e.g. 85 gives 0.85, and the "#"
-                // format then shows "1" after rounding.
-                decimal 折扣比 = 折 / 100;
-                info += "\r\n折扣比：" + 折扣比.ToString("#");
+                info += "\r\n折扣比：" + 折.ToString("0.##");
 
-                // A supplier whose BianHao is below 1 gets only a warning in the tooltip and none
+                // A supplier whose ID is below 1 gets only a warning in the tooltip and none
                 // of the built-up details.
-                if (_oSupplier.BianHao < 1)  //供应商填写的是 姓名；不是编号 不符合业务逻辑
+                if (_oSupplier.供应商ID < 1)  //供应商填写的是 姓名；不是编号 不符合业务逻辑
                 {
                     this.balloonTip_供应商.SetBalloonText(this.txt_供应商,"供应商不合理");
                     return;
                 }
-                info += "\r\n结转日期：" + _oSupplier.GuoSoldalixRiQi.ToString("yyyy-MM-dd");
 
                 info += "\r\n地址：" + _oSupplier.地址;
                 info += "\r\n电话：" + _oSupplier.联系电话;
-                info += "\r\nEmail：" + _oSupplier.Email;
-                info += "\r\n传真：" + _oSupplier.Fax;
-                info += "\r\n手机：" + _oSupplier.Mobilephone;
-                info += "\r\n开户信息：" + _oSupplier.KaiHuXinXi;
+                info += "\r\n电话2：" + _oSupplier.联系电话2;
+                info += "\r\n联系人：" + _oSupplier.联系人;
+                info += "\r\n账号：" + _oSupplier.账号;
             }
             else
             {
@@ -54,44 +49,13 @@ namespace Stock
             this.balloonTip_供应商.SetBalloonText(this.txt_供应商, msg);
         }
 
+        /// <summary>
+        /// Sound prompts of the audited bill (total, amount owed). The sound player they call
+        /// (Frame.clsSound with Globalization_International's spoken texts) is in no file of this
+        /// program, so only the repaint between prompts is left.
+        /// </summary>
         private void PlayDongHua(string PiaoType,decimal jinE, decimal qianKuan)
         {
-            // DoEvents between prompts lets the form repaint and handle input while each sound
-            // call runs on the UI thread.
-            Application.DoEvents();
-
-            // Only purchase stock-in documents get the total, amount-owed and debt prompts; the
-            // other document types each play one fixed sound, and an unrecognised type plays
-            // nothing.
-            if (PiaoType == o_Piao_In.Enum_表名称.采购入库.ToString())
-            {
-                Frame.clsSound.PlaySoundCurrencyVariety();
-                Frame.clsSound.PlaySoundCurrencyMoneySum(Globalization_International.m_G.gStr_订单总额_中.ToString() + ":" + jinE.ToString("N"));
-                Application.DoEvents();
-                Frame.clsSound.PlaySoundCurrencyMoneySum(Globalization_International.m_G.gStr_订单欠额_中.ToString() + ":" + qianKuan.ToString("N"));
-                Application.DoEvents();
-
-                // The debt prompt plays only when something is still owed; a zero or negative
-                // amount owed stays silent.
-                if (qianKuan > 0)
-                {
-                    Frame.clsSound.PlaySoundCurrencyMoneySum(Globalization_International.m_G.gStr_订单欠款_中.ToString());
-                    Application.DoEvents();
-                }
-           }
-            else if (PiaoType == o_Piao_In.Enum_表名称.采购单.ToString())
-            {
-                Frame.clsSound.PlaySoundCurrencyPurchase();
-            }
-            else if (PiaoType == o_Piao_In.Enum_表名称.采购退货.ToString())
-            {
-                Frame.clsSound.PlaySoundCurrencyPurchaseTuiHuo();
-            }
-            else if (PiaoType == o_Piao_In.Enum_表名称.调拨单.ToString())
-            {
-                Frame.clsSound.PlaySoundCurrencyDiaoBo();
-            }
-
             Application.DoEvents();
         }
 
@@ -103,102 +67,47 @@ namespace Stock
             // then records supplier 0.
             if (_oSupplier != null && this.txt_供应商.Text != "")
             {
-                _oPiaoIn.供应商ID = _oSupplier.BianHao;
+                _oPiaoIn.供应商ID = _oSupplier.供应商ID;
             }
             else
             {
                 _oPiaoIn.供应商ID = 0;
             }
 
-            // The warehouse is taken from the combo's selected item and parsed as an integer, so
-            // that item's text must be numeric or Convert throws. An empty warehouse text saves 0.
-            _oPiaoIn.cangKuID = (cb_仓库.SelectedItem == null || this.txt_仓库.Text == "") ? 0 : Convert.ToInt32(cb_仓库.SelectedItem.ToString());
-            _oPiaoIn.resMd5 = Sys.Get_MD5(this.dgv_Main);
+            // The warehouse is the combo's selected value. An empty warehouse text saves 0.
+            _oPiaoIn.仓库ID = (cb_仓库.SelectedItem == null || this.txt_仓库.Text == "") ? 0 : cb_仓库.GetInt();
 
-            _oPiaoIn.operatorName = Frame.global_Set.sNowOperatorName;
-            _oPiaoIn.piaoJuHao = txt_单据号.Text;
+            _oPiaoIn.操作员 = Frame.global_Set.sNowOperatorName;
+            _oPiaoIn.单据号 = txt_单据号.Text;
+            _oPiaoIn.入库方式 = _PiaoType;
 
-            // An automatic number placeholder is replaced by a number issued for this document
-            // type's number field; an empty result aborts the save before anything is written.
-            if (_oPiaoIn.piaoJuHao == Parameters.Constant_Parm.RecordID_Auto)
+            // A bill without a number gets the next number of the stock-in bills for its date; an
+            // empty result aborts the save before anything is written.
+            if (_oPiaoIn.票号 == null || _oPiaoIn.票号 == "")
             {
-                string filedName = "";
-
-                // For an unrecognised document type the field name stays empty and the request is
-                // made with it.
-                if (_PiaoType == o_Piao_In.Enum_表名称.采购入库.ToString())
-                {
-                    filedName = Parameters.Constant_Parm.Grid_cgrkh.采购入库号.ToString();
-                }
-                else if (_PiaoType == o_Piao_In.Enum_表名称.采购单.ToString())
-                {
-                    filedName = Parameters.Constant_Parm.Grid_cgd.采购单编号.ToString();
-                }
-                else if (_PiaoType == o_Piao_In.Enum_表名称.采购退货.ToString())
-                {
-                    filedName = Parameters.Constant_Parm.Grid_cgthd.采购退货单编号.ToString();
-                }
-                else if (_PiaoType == o_Piao_In.Enum_表名称.调拨单.ToString())
-                {
-                    filedName = Parameters.Constant_Parm.Grid_dbdh.调拨单号.ToString();
-                }
-
-                _oPiaoIn.piaoJuHao = QueryData_采购入库.GetNo(Sys.Get_MD5(this.dgv_Main), filedName);
+                _oPiaoIn.票号 = Biz_Common.SelectMaxNum("入库票表", this.dtp_日期.Value);
              
-                if (_oPiaoIn.piaoJuHao == "")
+                if (_oPiaoIn.票号 == "")
                 {
                     return "流水单号申请失败！";
                 }
             }
 
-            // The business serial id always mirrors the final document number, so it is set only
-            // after any automatic number is issued.
-            _oPiaoIn.YeWuLiuShuiId = _oPiaoIn.piaoJuHao;
-
-         
             DateTime dt = this.dtp_日期.Value;
             // Only the date part is stored, so the time of day on the picker is dropped.
-            _oPiaoIn.riQi = dt.Date;
+            _oPiaoIn.日期 = dt.Date;
 
-            _oPiaoIn.caiGouYuan = this.txt_采购员.Text;
-            _oPiaoIn.beiZhu = this.cb_备注.Text;
-        
-            _oPiaoIn.单据标记 =Parameters.Constant_Parm.RecordState_Normal;
+            _oPiaoIn.采购员 = this.txt_采购员.Text;
+            _oPiaoIn.备注 = this.cb_备注.Text;
 
-            #region 采购--退货--入库--单
-            if (_PiaoType == o_Piao_In.Enum_表名称.采购单.ToString())
-            {
-              
-                err = Save_PiaoSoldalix_采购单(_oPiaoIn,_WindowState);
+            err = Save_PiaoSoldalix_采购入库(_oPiaoIn, _WindowState);
 
-            }
-            else if (_PiaoType == o_Piao_In.Enum_表名称.采购退货.ToString())
-            {
-              
-                err = Save_PiaoSoldalix_采购退货(_oPiaoIn,_WindowState);
-             
-            }
-            else if (_PiaoType == o_Piao_In.Enum_表名称.采购入库.ToString())
-            {
-                // A stock-in document records itself as its own source, type plus its own number.
-                _oPiaoIn.sourceTableName = _PiaoType;
-                _oPiaoIn.sourceNo = _oPiaoIn.piaoJuHao;
-
-                err = Save_PiaoSoldalix_采购入库(_oPiaoIn, _WindowState);
-
-            }
-            else if (_PiaoType == o_Piao_In.Enum_表名称.调拨单.ToString())
-            {
-               
-                err = Save_PiaoSoldalix_调拨单(_oPiaoIn,_WindowState);
-
-            }
-            #endregion
             // After a first successful save the new ID is kept, so the form stops treating the
             // document as new.
-            if (err==""&&_WindowState == My_HeardAccount.Enum_WindowState.New.ToString())
+            if (err==""&&_WindowState == "添加")
             {
                 _PiaoInID = _oPiaoIn.入库票ID.ToString();
+                _WindowState = "修改";
 
                 this.refresh_票显示();
             }
@@ -226,15 +135,15 @@ namespace Stock
                 this.txt_金额.Text = "";
                 return;
             }
-            this.txt_数量.Text = Sys.获取合计(this.dgv_Main, Constant_Parm.Grid_Shangpin.数量, "").ToString(Constant_Parm.格式_数量);
-            this.txt_金额.Text = Sys.获取合计(this.dgv_Main, Constant_Parm.Grid_Shangpin.金额, "").ToString(Constant_Parm.格式_金额);
+            this.txt_数量.Text = Frame.CommFun.GetSumFrom_Dgv(this.dgv_Main, "数量").ToString("0.##");
+            this.txt_金额.Text = Frame.CommFun.GetSumFrom_Dgv(this.dgv_Main, "金额").ToString("0.00");
         }
 
         private void btn_新单_Click(object sender, EventArgs e)
         {
             // While editing, this button only switches the controls into edit mode and never
             // starts a new document.
-            if (_myBusyState ==  My_System.BusyState_功能.编辑状态)
+            if (_WindowState == "查看")
             {
                 this.setControlsEdit();  
                 return;
@@ -242,12 +151,12 @@ namespace Stock
 
             // A nonzero quantity total counts as unsaved work. Yes holds the document first, No
             // discards it, and Cancel keeps it.
-            if (Sys.获取合计(this.dgv_Main, Constant_Parm.Grid_Shangpin.数量, "")> 0)
+            if (Frame.CommFun.GetSumFrom_Dgv(this.dgv_Main, "数量") > 0)
             {
                 string msg = "单据正在编辑中，并且尚未保存，是否提交保存未保存的数据";
                 string mes = ("是否现在保存？\r\n选“否”直接转入新单操作");
 
-                DialogResult dr = Sys.ShowMessage_YesNo_IsShow(msg, mes, false);
+                DialogResult dr = MessageBox.Show(msg + "\r\n" + mes, "", MessageBoxButtons.YesNoCancel);
                 if (dr ==  DialogResult.Yes)
                 {
                     // A failed hold stops the switch so the current document is not lost.
@@ -263,7 +172,7 @@ namespace Stock
             {
                 string msg = ("请保存当前单据，再转入下一单操作。\r\n");
 
-                DialogResult dr = Sys.ShowMessage_YesNo(msg, "",false);
+                DialogResult dr = MessageBox.Show(msg, "", MessageBoxButtons.YesNo);
                 if (dr == DialogResult.Yes)
                 {
                     if (Do_挂单() == false)
@@ -283,7 +192,7 @@ namespace Stock
 
                     foreach (string s in cm_ids)
                     {
-                        Query_图片Temp.Delete_品种(s);
+                        biz_Soldalix_In.Delete(s);
                     }
 
                     this.deleted_帐.Clear();
@@ -300,11 +209,6 @@ namespace Stock
             string msg1 = "";
             try
             {
-                if (Sys.UserControlLoaded(Constant_Parm.TxtLostFocus.txtChuaiQuBianMaNum) == false)
-                {
-                    Set_TxtLostFocusChanges(Constant_Parm.TxtLostFocus.txtChuaiQuBianMaNum, false);
-                }
-
                 ReLoad();               
                 ReSet_btn_选择商品_position();
                 SetFirstFocus();
@@ -314,7 +218,7 @@ namespace Stock
                 if (新建显示_票号() == false)
                     return;
 
-                _WindowState = My_HeardAccount.Enum_WindowState.New.ToString();
+                _WindowState = "添加";
                 msg1 = "数据重置成功！";
                 _is_进行了直接开新单操作 = true;
 
@@ -324,7 +228,7 @@ namespace Stock
                 msg1 = ex2.Message;
             }
 
-           Sys.ShowMessage(msg1); 
+           MessageBox.Show(msg1); 
            
         }
     }

@@ -22,9 +22,9 @@ namespace Stock
             cb_仓库.SelectedIndexChanged -= cb_仓库_SelectedIndexChanged;
             if (!Do_挂单()) return;
 
-            FrmD_ChoosePiaoIn frm = new FrmD_ChoosePiaoIn();
+            Common.FrmD_ChoosePiaoIn frm = new Common.FrmD_ChoosePiaoIn();
             frm._sPiaoType = _PiaoType;
-            frm._sPiaoState = Query.RKD_PiaoState_Dan;
+            frm._sPiaoState = "UU";
             frm._bl_含新商品入库 = false;
             if (frm.ShowDialog() == DialogResult.Cancel) return;
 
@@ -39,7 +39,7 @@ namespace Stock
                 string error_帐 = this.check_SoldalixInfo();
                 if (error_帐 == "")
                 {
-                    string error_票 = check_PiaoInfo(_oPiaoIn.入库票ID.ToString());
+                    string error_票 = check_PiaoInfo();
                     if (error_票 != "")
                     {
                         MessageBox.Show(error_票);
@@ -77,21 +77,21 @@ namespace Stock
             int computer = 0;
             // A receipt that is busy on another computer is skipped silently; a busy mark held by
             // this computer still allows loading.
-            if (My_System.忙状态控制.TestBusy_票(_myBusyState, o票.入库票ID, ref computer)
+            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, o票.入库票ID, ref computer)
                 && computer != Frame.global_Set.ComputerNum)
                 return;
 
             setControlsEdit();
             _is_进行了直接开新单操作 = true;
-            _WindowState = "Edit";
+            _WindowState = "修改";
             _PiaoInID = o票.入库票ID.ToString();
             _oPiaoIn = o票;
-            _oSupplier = (o_Supplier)Query.t_Supplier.GetOneByID(_oPiaoIn._iSupplierID_供应商.ToString());
+            _oSupplier = biz_Supplier.Query_oByID(_oPiaoIn.供应商ID.ToString());
             #endregion
 
             // The busy mark is taken before ReLoad so no other station can open the same receipt
             // while it is shown here.
-            if (!My_System.忙状态控制.SetBusy_票(_myBusyState, _oPiaoIn.入库票ID))
+            if (!Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, _oPiaoIn.入库票ID))
             {
                 MessageBox.Show("这张票正处于编辑状态，无法调单。");
                 return;
@@ -105,7 +105,9 @@ namespace Stock
 
         private void btn_打印价签_Click(object sender, EventArgs e)
         {
-            FrmBase_Print.Print_价签(dgv_Main, false);
+            Common.Frm_PrintBase frm = new Common.Frm_PrintBase("价签", "", Common.printType.打印);
+            frm._SetReportDataTable(new db_Soldalix_In().SelectByCond(Parameters.My_System.global_Sql.SqlCond_入库票ID(_oPiaoIn.入库票ID)).Tables[0]);
+            frm.ShowDialog();
         }
 
         private void btn_从Excel导入_Click(object sender, EventArgs e)
@@ -143,11 +145,11 @@ namespace Stock
                 if (row != frmExcel._oSoldalixIns.Length - 1)
                 {
                     dgv_Main.Rows.Add();
-                    dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["col_条码"];
+                    dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["品名"];
                 }
                 row++;
                 if ((object)frmProgressBar != null)
-                    frmProgressBar.ShowProgressBar(frmExcel._oSoldalixIns.Length, row);
+                    frmProgressBar.AddValue(frmExcel._oSoldalixIns.Length, row);
             }
             if ((object)frmProgressBar != null)
             {
@@ -162,29 +164,20 @@ namespace Stock
         #region 加载单个商品信息
         private void Add_一行商品(o_Soldalix_In oSoldalix)
         {
-            o_Goods oGoods = (o_Goods)Query.t_Goods.GetOneByID(oSoldalix.商品ID.ToString());
-            o_NowLib oLib = (o_NowLib)Query.t_NowLib.GetOneByName(cb_仓库.SelectedItem.ToString());
+            o_Goods oGoods = biz_Goods.Query_oByID(oSoldalix.商品ID.ToString());
+            o_NowLib oLib = Parameters.KuCun.库存管理.Select_NowLib(new o_NowLib { 商品ID = oSoldalix.商品ID, 仓库ID = cb_仓库.GetInt() });
             Add_一行商品(oGoods, oLib);
 
             // The imported quantity is stored as its absolute value, so a negative count becomes
             // positive.
-            dgv_Main.CurrentRow.Cells["col_数量"].Value = Math.Abs(oSoldalix._iShiJiShuLiang);
-            dgv_Main.CurrentRow.Cells["col_成本"].Value = oSoldalix._fPrice_成本;
-            dgv_Main.CurrentRow.Cells["col_单价"].Value = oSoldalix.进价;
-            dgv_Main.CurrentRow.Cells["col_规格"].Value = oSoldalix._sGuiGe;
+            dgv_Main.CurrentRow.Cells["数量"].Value = Math.Abs(oSoldalix.数量);
+            dgv_Main.CurrentRow.Cells["金额"].Value = oSoldalix.金额;
+            dgv_Main.CurrentRow.Cells["进价"].Value = oSoldalix.进价;
 
-            if (oSoldalix._temp_有效期_到 != DateTime.MinValue)
-                dgv_Main.CurrentRow.Cells["col_有效期_到"].Value = oSoldalix._temp_有效期_到;
+            if (oSoldalix.有效期 != DateTime.MinValue)
+                dgv_Main.CurrentRow.Cells["有效期"].Value = oSoldalix.有效期;
 
-            if (oSoldalix._string_1_颜色种类_1 != "")
-                dgv_Main.CurrentRow.Cells["col_颜色种类"].Value = oSoldalix._string_1_颜色种类_1;
-
-            // A batch number is kept only for goods with batch management set to 1; otherwise the
-            // cell is cleared.
-            if (oGoods._i批号管理 == 1)
-                dgv_Main.CurrentRow.Cells["col_批号"].Value = oSoldalix.批号;
-            else
-                dgv_Main.CurrentRow.Cells["col_批号"].Value = "";
+            dgv_Main.CurrentRow.Cells["批号"].Value = oSoldalix.批号;
         }
         #endregion
         #region 运单_移动查找 4个按钮
@@ -224,8 +217,8 @@ namespace Stock
             if (dgv_Main.CurrentCell == null) return;
 
             int index_列 = dgv_Main.CurrentCell.ColumnIndex;
-            int temp_上 = Convert.ToInt32(dgv_Main.Rows[index_上].Cells["id"].Value);
-            int temp_下 = Convert.ToInt32(dgv_Main.Rows[index_下].Cells["id"].Value);
+            int temp_上 = Convert.ToInt32(dgv_Main.Rows[index_上].Cells["序号"].Value);
+            int temp_下 = Convert.ToInt32(dgv_Main.Rows[index_下].Cells["序号"].Value);
 
             DataGridViewRow row_下 = dgv_Main.Rows[index_下];
             dgv_Main.Rows.RemoveAt(index_下);
@@ -234,8 +227,8 @@ namespace Stock
             // After the insert, position index_上 holds the old lower row, so it gets the upper
             // row's number and the row now at index_下 gets the lower one. Without this the numbers
             // would travel with their rows.
-            dgv_Main.Rows[index_上].Cells["id"].Value = temp_上;
-            dgv_Main.Rows[index_下].Cells["id"].Value = temp_下;
+            dgv_Main.Rows[index_上].Cells["序号"].Value = temp_上;
+            dgv_Main.Rows[index_下].Cells["序号"].Value = temp_下;
 
             // The caret follows the moved row: on "上移" it lands on the upper slot, on "下移" on the
             // lower slot, keeping the same column.

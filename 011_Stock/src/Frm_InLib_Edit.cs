@@ -9,7 +9,7 @@ namespace Stock
     {
         private void Read_Soldalix_To_Dgv(int inPiaoID)
         {
-            DataSet ds = new db_Soldalix_In().GetDataBy处理帐_按客户(inPiaoID.ToString());
+            DataSet ds = new db_Soldalix_In().SelectByCond(Parameters.My_System.global_Sql.SqlCond_入库票ID(inPiaoID) + " order by 序号");
             // An empty result leaves the grid untouched instead of clearing it.
             if (ds == null || ds.Tables[0].Rows.Count < 1)
                 return;
@@ -35,77 +35,38 @@ namespace Stock
             // Rows.Add appends just above the grid's trailing new-entry row, so the row just added
             // sits second from the end, not last.
             dgv_row = dgv_Main.Rows[dgv_Main.Rows.Count - 2];      //  取最后第二行，要在下一行后增加行，最后一行是定义行.
-            //  帐单id
-            dgv_row.Cells[db_Soldalix_In.s_ID].Value = DataRow[db_Soldalix_In.s_ID];
-            //  票号
-            dgv_row.Cells[db_Soldalix_In.s_Piao_ID].Value = DataRow[db_Soldalix_In.s_Piao_ID];
+            //  帐单id, 票号, 商品id, 数量, 进价, 金额 ... (the ledger's own columns)
+            foreach (string col in new string[] { "入库帐ID", "入库票ID", "商品ID", "数量", "进价", "金额", "副数量", "批号", "序列号", "有效期", "帐供应商ID", "序号" })
+                dgv_row.Cells[col].Value = DataRow[col];
+            //  备注
+            dgv_row.Cells["备注"].Value = DataRow["帐备注"];
             //======
-            o_Goods oGoods = null;
-
-            // A missing goods record or goods type only shows a message, and the row is still
-            // filled from the data row.
-            oGoods = new o_Goods().SelectBy_ID(
-                    DataRow[db_Soldalix_In.s_Goods_ID].ToString());
-            //------------------
-            //  商品id
-            dgv_row.Cells[db_Soldalix_In.s_Goods_ID].Value = DataRow[db_Soldalix_In.s_Goods_ID];
-            //  商品编码
-            dgv_row.Cells[dgv_Bill_Soldalix.c_Goods_Code].Value = DataRow[dgv_Bill_Soldalix.c_Goods_Code];
-            // 商品名称
-            dgv_row.Cells[db_Soldalix_In.s_Goods_Name].Value = DataRow[db_Soldalix_In.s_Goods_Name];
-
-            //  商品规格
-            dgv_row.Cells[db_Soldalix_In.s_Goods_G].Value = DataRow[db_Soldalix_In.s_Goods_G];
-
-            //  商品长
-            dgv_row.Cells[db_Soldalix_In.s_Goods_L].Value = DataRow[db_Soldalix_In.s_Goods_L];
-
-            //  商品宽
-            dgv_row.Cells[db_Soldalix_In.s_Goods_W].Value = DataRow[db_Soldalix_In.s_Goods_W];
-
-            //  商品高
-            dgv_row.Cells[db_Soldalix_In.s_Goods_H].Value = DataRow[db_Soldalix_In.s_Goods_H];
-
-            //  商品类别
+            // A missing goods record only shows a message, and the row is still filled from the
+            // data row.
+            o_Goods oGoods = biz_Goods.Query_oByID(DataRow["商品ID"].ToString());
             if (oGoods != null)
             {
-                o_GoodsType oGoodsType = (o_GoodsType)new o_GoodsType().SelectBy_Pid(oGoods.总类别.ToString());
+                dgv_row.Cells["商家编码"].Value = oGoods.商家编码;
+                dgv_row.Cells["品名"].Value = oGoods.品名;
+                dgv_row.Cells["规格"].Value = oGoods.规格;
+                dgv_row.Cells["单位"].Value = oGoods.单位;
+                dgv_row.Cells["副单位"].Value = oGoods.副单位;
+                dgv_row.Cells["品牌"].Value = oGoods.品牌;
+                dgv_row.Cells["条码"].Value = oGoods.条码;
+                dgv_row.Cells["拼音码"].Value = oGoods.拼音码;
+                dgv_row.Cells["商品备注"].Value = oGoods.商品备注;
+                //  商品类别
+                o_GoodsType oGoodsType = biz_GoodsType.Query_oByID(oGoods.分类1ID.ToString());
                 if (oGoodsType != null)
-                    dgv_row.Cells[db_Soldalix_In.s_Goods_GoodsType_Pid].Value = oGoodsType.Type_Name;
-                else
-                    MessageBox.Show("商品[" + oGoods.Goods_Name + "]的类别不存在!");
+                    dgv_row.Cells["分类"].Value = oGoodsType.名称;
             }
             else
             {
                 MessageBox.Show("商品不存在!");
             }
 
-            //  单价
-            dgv_row.Cells[db_Soldalix_In.i_Goods_Price].Value = DataRow[db_Soldalix_In.i_Goods_Price];
-
-            //  支数
-            dgv_row.Cells[db_Soldalix_In.i_Goods_Num_Zhi].Value = DataRow[db_Soldalix_In.i_Goods_Num_Zhi];
-
-            //  件数
-            dgv_row.Cells[db_Soldalix_In.i_Goods_Num_Jian].Value = DataRow[db_Soldalix_In.i_Goods_Num_Jian];
-
-            //  体积
-            dgv_row.Cells[db_Soldalix_In.s_Goods_TJ].Value = DataRow[db_Soldalix_In.s_Goods_TJ];
-
-            //  公斤
-            dgv_row.Cells[db_Soldalix_In.i_Goods_Kg].Value = DataRow[db_Soldalix_In.i_Goods_Kg];
-
-            //  备注
-            dgv_row.Cells[dgv_Bill_Soldalix.c_BeiZhu].Value = DataRow[dgv_Bill_Soldalix.c_BeiZhu];
-
-            //  序号
-            dgv_row.Cells[Buy_Piao_InLib.s_Piao_ID].Value = DataRow[Buy_Piao_InLib.s_Piao_ID];
-
-            //  文件夹名
-            dgv_row.Cells[dgv_Bill_Soldalix.s_FolderName].Value = DataRow[dgv_Bill_Soldalix.s_FolderName];
-
             //  操作状态
-            dgv_row.Cells[Buy_Piao_InLib.s_Saved].Value = "√";
+            dgv_row.Cells["要保存吗"].Value = "√";
         }
         /// <summary>
         /// 保存采购入库票帐
@@ -121,28 +82,28 @@ namespace Stock
             //----------------------
             try
             {
-                o_Supplier oSupplier = (o_Supplier)new o_Supplier().SelectBy_Name(oPiaoIn.客户_供应商_Name.ToString());
+                o_Supplier oSupplier = biz_Supplier.Query_oByID(oPiaoIn.供应商ID.ToString());
                 if (oSupplier == null)
-                    oPiaoIn.供应商_Pid = 0;
+                    oPiaoIn.供应商ID = 0;
 
-                if (SaveState == "已存储")
+                if (SaveState == "添加")
                 {
                     // New receipts take today's date from the server clock rather than the local
                     // machine, so all clients share one date source.
-                    oPiaoIn.入库日期 = StringControl.StringToSqlDateTimeFormat(My_System.GetServerDateTime_ToDay());
+                    oPiaoIn.时间 = Biz_Common.CurrentDate();
                     //--------------------
                     int oNewId = 0;
                     if (!biz_Piao_In.Add(oPiaoIn, ref oNewId))
                         throw new Exception("增加单据过程有错!");
                     //-------------------------------
                     oPiaoIn.入库票ID = oNewId;        //  填送ID
-                    if (_myBusyState.聚文件夹_操作(_oPiaoIn.入库票ID) == false)
+                    if (Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, oPiaoIn.入库票ID) == false)
                         throw new Exception("增加单据过程有错：增加文件夹错误!");
                 }
                 //  手工结算时再写入,不然退货操作的所有相关票帐都看不到了                    
-                if (SaveState == "已结算")
+                if (SaveState == "修改")
                 {
-                    if (!biz_Piao_In.Write_入库单据首日_在结算时(oPiaoIn))
+                    if (!biz_Piao_In.Modify(oPiaoIn))
                         throw new Exception("增加单据过程有错!");
                 }
                 //---------------
@@ -153,26 +114,29 @@ namespace Stock
                         continue;
 
                     //  更改票ID
-                    dgv_row.Cells[db_Soldalix_In.s_Piao_ID].Value = oPiaoIn.入库票ID;
+                    dgv_row.Cells["入库票ID"].Value = oPiaoIn.入库票ID;
+                    // A new line carries ledger ID 0 until saveRow stores it (saveRow reads it as a number).
+                    if (this.getCellText(dgv_row.Cells["入库帐ID"]) == "")
+                        dgv_row.Cells["入库帐ID"].Value = 0;
 
                     // This column is renumbered from 1 on every save, so the display order becomes
                     // the stored sequence even after rows were deleted or recycled.
-                    dgv_row.Cells[Buy_Piao_InLib.s_Piao_ID].Value = iRow++;
+                    dgv_row.Cells["序号"].Value = iRow++;
 
-                    //  更改文件夹名
-                    if (oPiaoIn.单据类型 == "退货")
-                        dgv_row.Cells[dgv_Bill_Soldalix.s_FolderName].Value = oPiaoIn.客户_供应商_Name;
+                    //  更改帐供应商
+                    if (oPiaoIn.入库方式 == "采购退货")
+                        dgv_row.Cells["帐供应商ID"].Value = oPiaoIn.供应商ID;
 
                     //-----------------------
                     //  已保存的帐，标记后重新保存
-                    if (dgv_row.Cells[Buy_Piao_InLib.s_Saved].Value == null)
+                    if (dgv_row.Cells["要保存吗"].Value == null)
                         continue;
 
                     // Rows loaded from the database carry "√". They are relabelled "已结算" here so
                     // save_all_soldalix writes them again under the new header ID. Without this they
                     // would be skipped.
-                    if (dgv_row.Cells[Buy_Piao_InLib.s_Saved].Value.ToString() == "√")
-                        dgv_row.Cells[Buy_Piao_InLib.s_Saved].Value = "已结算";
+                    if (dgv_row.Cells["要保存吗"].Value.ToString() == "√")
+                        dgv_row.Cells["要保存吗"].Value = "已结算";
                 }
                 //--------------------------------------
                 string str_Result = ""; ;
@@ -181,7 +145,7 @@ namespace Stock
                 // is turned back into an exception here to trigger the rollback.
                 if (str_Result != "") throw new Exception("--" + str_Result);
                 //--------------------------
-                str_Result = (string)new db_Piao_In().Update_保存整票(oPiaoIn.入库票ID);
+                str_Result = new db_Piao_In().do_更新入库票_品种数_入库金额(oPiaoIn.入库票ID);
                 if (str_Result != "") throw new Exception(str_Result);
                 //--------------------
                 Frame.Database.base_db.dbFunction.Commit();
@@ -212,13 +176,13 @@ namespace Stock
                     // The column state decides the action. "√" means skip, "已结算" means re-save an
                     // existing line, empty means store a new line, and any other value leaves the
                     // row untouched.
-                    str_m = this.getCellText(dgv_row.Cells["Column_Saved"]);
+                    str_m = this.getCellText(dgv_row.Cells["要保存吗"]);
 
                     if (str_m == "√") continue;
 
                     if (str_m == "已结算")
                     {
-                        str_Save = this.saveRow(dgv_row, "已结算");
+                        str_Save = this.saveRow(dgv_row, "修改");
                         if (str_Save != "")
                             throw new Exception("1.保存已有帐失败!" + str_Save);
                         continue;
@@ -226,7 +190,7 @@ namespace Stock
 
                     if (str_m != "") continue;
 
-                    str_Save = this.saveRow(dgv_row, "已存储");
+                    str_Save = this.saveRow(dgv_row, "添加");
                     if (str_Save != "")
                         throw new Exception("2.保存已有帐失败!" + str_Save);
 
@@ -238,8 +202,8 @@ namespace Stock
                     int i;
                     for (i = 0; i < this.deleted_帐.Count; i++)
                     {
-                        string StrSql = (string)this.deleted_帐[i];
-                        if (!this.ExecSql(StrSql))
+                        string StrID = (string)this.deleted_帐[i];
+                        if (!biz_Soldalix_In.Delete(StrID))
                         {
                             MessageBox.Show("3.保存已有帐失败!删除帐有错.");
                         }
@@ -250,9 +214,9 @@ namespace Stock
                 }
                 //-------------------------
                 //  回收项清空状态、帐ID与票ID
-                int iSaved = this.dgv_Main.Columns[Buy_Piao_InLib.s_Saved].Index;
-                int iID = this.dgv_Main.Columns[db_Soldalix_In.s_ID].Index;
-                int iPiao_ID = this.dgv_Main.Columns[db_Soldalix_In.s_Piao_ID].Index;
+                int iSaved = this.dgv_Main.Columns["要保存吗"].Index;
+                int iID = this.dgv_Main.Columns["入库帐ID"].Index;
+                int iPiao_ID = this.dgv_Main.Columns["入库票ID"].Index;
 
                 // Recycled rows get an empty state and zero IDs, so a later save treats them as
                 // new lines and inserts them rather than updating old ones.

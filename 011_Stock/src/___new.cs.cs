@@ -90,14 +90,14 @@ namespace Stock
     private DataGridViewTextBoxColumn 分类;
     private DataGridViewTextBoxColumn 品名;
     private DataGridViewTextBoxColumn 规格;
-    private DataGridViewComboEditBoxColumn 单位;
+    private Frame.DataGridViewComboEditBoxColumn 单位;
     private DataGridViewTextBoxColumn 数量;
     private DataGridViewTextBoxColumn 进价;
     private DataGridViewTextBoxColumn 金额;
     private DataGridViewTextBoxColumn 副数量;
-    private DataGridViewComboEditBoxColumn 副单位;
+    private Frame.DataGridViewComboEditBoxColumn 副单位;
     private DataGridViewTextBoxColumn 零售价;
-    private DataGridViewComboEditBoxColumn 品牌;
+    private Frame.DataGridViewComboEditBoxColumn 品牌;
     private DataGridViewTextBoxColumn 批号;
     private DataGridViewTextBoxColumn 序列号;
     private DataGridViewTextBoxColumn 条码;

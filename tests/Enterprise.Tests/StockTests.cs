@@ -275,7 +275,7 @@ namespace Enterprise.Tests
         [Fact]
         public void InLib_Delete_RemovesTheSelectedDraft()
         {
-            Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "草稿", 票号 = "CG1",
+            Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "UU", 票号 = "CG1",
                 日期 = DateTime.Now, 时间 = DateTime.Now }));
             using (var frm = new Stock.Frm_InLib())
             {
@@ -326,9 +326,9 @@ namespace Enterprise.Tests
         {
             Func<string, string, string, Parameters.o_Piao_In> bill = (way, state, no) => new Parameters.o_Piao_In { 仓库ID = 1,
                 入库方式 = way, 票状态 = state, 票号 = no, 日期 = DateTime.Now, 时间 = DateTime.Now };
-            Assert.True(Parameters.biz_Piao_In.Add(bill("采购入库", "草稿", "CG1")));
-            Assert.True(Parameters.biz_Piao_In.Add(bill("采购入库", "已入库", "CG2")));
-            Assert.True(Parameters.biz_Piao_In.Add(bill("采购退货", "草稿", "TH1")));
+            Assert.True(Parameters.biz_Piao_In.Add(bill("采购入库", "UU", "CG1")));
+            Assert.True(Parameters.biz_Piao_In.Add(bill("采购入库", "U4", "CG2")));
+            Assert.True(Parameters.biz_Piao_In.Add(bill("采购退货", "UU", "TH1")));
             using (var frm = new Stock.Frm_InLib())
             {
                 frm.Execute(null, new ControlParameters { FunctionName = "采购入库", isMdiWindow = false });
