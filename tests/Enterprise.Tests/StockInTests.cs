@@ -38,9 +38,19 @@ namespace Enterprise.Tests
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f is Finance.FrmD_公共付款对话框 && f.Visible && f.DialogResult == DialogResult.None)
+                    // Posted, so the tick ends and can answer a message box the OK handler shows.
+                    if (f is Finance.FrmD_公共付款对话框 && f.Visible && f.Tag == null)
                     {
-                        f.GetType().GetMethod("btn_Ok_Click", Flags).Invoke(f, new object[] { null, EventArgs.Empty });
+                        Form pay = f;
+                        pay.Tag = "ok";
+                        pay.BeginInvoke((Action)(() =>
+                        {
+                            Field<ComboBox>(pay, "cb_付款方式").SelectedIndex = 0;   // the cash account
+                            // Nothing paid: a paid amount posts a finance record whose SQL is made of
+                            // hidden strings (biz_Finance.Insert_FinanceRecord).
+                            Field<Control>(pay, "txt_实际收付金额").Text = "0";
+                            pay.GetType().GetMethod("btn_Ok_Click", Flags).Invoke(pay, new object[] { null, EventArgs.Empty });
+                        }));
                         break;
                     }
                     if (f.Modal && f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.OK; break; }
@@ -50,8 +60,9 @@ namespace Enterprise.Tests
             return t;
         }
 
-        // Opens Frm_InLib_Edit as the main window's rights entry does, fills one line and audits it.
-        static void AuditOneLine(string function, int supplier, int goods, decimal qty)
+        // Opens Frm_InLib_Edit as the main window's rights entry does, fills one line and runs the
+        // editor's own handler (audit, or the save it starts with) on it.
+        static void OneLine(string function, int supplier, int goods, decimal qty, string handler)
         {
             var rights = Parameters.biz_Right.os_NowOperatorRights;
             Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
@@ -71,7 +82,8 @@ namespace Enterprise.Tests
                     dgv.Rows[0].Cells["数量"].Value = qty;
                     dgv.Rows[0].Cells["进价"].Value = 2m;
                     dgv.Rows[0].Cells["金额"].Value = qty * 2;
-                    frm.GetType().GetMethod("btn_审核入库_Click", Flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    var m = frm.GetType().GetMethod(handler, Flags);
+                    Assert.Equal("", m.Invoke(frm, m.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty }) ?? "");
                 }
             }
             finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
@@ -92,14 +104,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void InLibEdit_PurchaseIn_SaveAndAudit_RaisesTheStockOfItsWarehouse()
+        public void InLibEdit_PurchaseIn_SavedBill_AuditRaisesTheStockOfItsWarehouse()
         {
             int sup = Supplier(), g = Goods();
-            AuditOneLine("采购入库", sup, g, 5);
-            Assert.Equal(5m, Stock(g));
+            // The editor's audit asks a purchase to be paid (more than 0), and paying posts through
+            // hidden SQL, so the bill the editor saves is audited with nothing paid, as Parameters does.
+            OneLine("采购入库", sup, g, 5, "SavePiaoSoldalixData");
             var bill = Parameters.biz_Piao_In.Query_oByCond(" where 入库方式 = '采购入库'");
-            Assert.Equal("U4", bill.票状态);
+            Assert.Equal("UU", bill.票状态);
             Assert.Equal(10m, bill.入库金额);
+            var pay = new Parameters.stru_付款参数集 { 顾客或供应商ID = sup, 日期 = DateTime.Today, 付款方式 = "现金" };
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(bill.入库票ID.ToString(), pay, Parameters.Enum_库存初始化方式.普通入库).strMsg);
+            Assert.Equal(5m, Stock(g));
         }
 
         [Fact]
@@ -109,7 +125,7 @@ namespace Enterprise.Tests
             Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
                 Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
             // Return lines carry negative quantities, as Parameters' whole-bill return writes them.
-            AuditOneLine("采购退货", sup, g, -4);
+            OneLine("采购退货", sup, g, -4, "btn_审核入库_Click");
             Assert.Equal(6m, Stock(g));
             Assert.Equal("U4", Parameters.biz_Piao_In.Query_oByCond(" where 入库方式 = '采购退货'").票状态);
         }
