@@ -106,7 +106,7 @@ namespace Stock
         /// <summary>
         /// 移到同一行的下一个（step 1）或上一个（-1）可见可编辑格；toNextRow 时在行尾转到下一行
         /// </summary>
-        private void set_移动单元格(DataGridView dgv, int step, bool toNextRow)
+        internal static void set_移动单元格(DataGridView dgv, int step, bool toNextRow)
         {
             if (dgv.CurrentCell == null) return;
             dgv.EndEdit();
@@ -147,15 +147,15 @@ namespace Stock
             dgv_Main.Focus();
         }
 
-        private void Show_编辑控件(Control editor, Control line)
+        internal static void Show_编辑控件(Control editor, Control line, bool editable)
         {
-            if (_WindowState == "查看") return;
+            if (!editable) return;
             editor.Location = line.Location;
             editor.Visible = true;
             editor.BringToFront();
         }
 
-        private void Hide_编辑控件(Control editor, Control line)
+        internal static void Hide_编辑控件(Control editor, Control line)
         {
             if (editor is ComboBox && ((ComboBox)editor).DroppedDown) return;
             line.Text = editor is DevComponents.Editors.DateTimeAdv.DateTimeInput
@@ -163,23 +163,23 @@ namespace Stock
             editor.Visible = false;
         }
 
-        private void txt_仓库_MouseEnter(object sender, EventArgs e) { Show_编辑控件(cb_仓库, txt_仓库); }
+        private void txt_仓库_MouseEnter(object sender, EventArgs e) { Show_编辑控件(cb_仓库, txt_仓库, _WindowState != "查看"); }
         private void cb_仓库_MouseLeave(object sender, EventArgs e) { Hide_编辑控件(cb_仓库, txt_仓库); }
         private void cb_仓库_SelectedIndexChanged(object sender, EventArgs e) { txt_仓库.Text = cb_仓库.Text; }
-        private void txt_采购员_MouseEnter(object sender, EventArgs e) { Show_编辑控件(cb_采购员, txt_采购员); }
+        private void txt_采购员_MouseEnter(object sender, EventArgs e) { Show_编辑控件(cb_采购员, txt_采购员, _WindowState != "查看"); }
         private void cb_采购员_MouseLeave(object sender, EventArgs e) { Hide_编辑控件(cb_采购员, txt_采购员); }
         private void cb_采购员_SelectedIndexChanged(object sender, EventArgs e) { txt_采购员.Text = cb_采购员.Text; }
-        private void lb_备注_MouseEnter(object sender, EventArgs e) { Show_编辑控件(cb_备注, txt_备注); }
+        private void lb_备注_MouseEnter(object sender, EventArgs e) { Show_编辑控件(cb_备注, txt_备注, _WindowState != "查看"); }
         private void cb_备注_MouseLeave(object sender, EventArgs e) { Hide_编辑控件(cb_备注, txt_备注); }
         private void cb_备注_Leave(object sender, EventArgs e) { Hide_编辑控件(cb_备注, txt_备注); }
         private void cb_备注_TextChanged(object sender, EventArgs e) { txt_备注.Text = cb_备注.Text; }
-        private void dtp_日期_MouseEnter(object sender, EventArgs e) { if (_IsHave_日期修改权) Show_编辑控件(dtp_日期, txt_日期); }
+        private void dtp_日期_MouseEnter(object sender, EventArgs e) { if (_IsHave_日期修改权) Show_编辑控件(dtp_日期, txt_日期, _WindowState != "查看"); }
         private void dtp_日期_MouseLeave(object sender, EventArgs e) { Hide_编辑控件(dtp_日期, txt_日期); }
-        private void lb_单据号_MouseEnter(object sender, EventArgs e) { Show_编辑控件(txt_单据号, lb_单据号); }
+        private void lb_单据号_MouseEnter(object sender, EventArgs e) { Show_编辑控件(txt_单据号, lb_单据号, _WindowState != "查看"); }
         private void txt_单据号_MouseLeave(object sender, EventArgs e) { if (!txt_单据号.Focused) Hide_编辑控件(txt_单据号, lb_单据号); }
         private void txt_单据号_Leave(object sender, EventArgs e) { Hide_编辑控件(txt_单据号, lb_单据号); }
         private void txt_单据号_TextChanged(object sender, EventArgs e) { lb_单据号.Text = txt_单据号.Text; }
-        private void txt_供应商_MouseEnter(object sender, EventArgs e) { Show_编辑控件(txt_供应商IME, txt_供应商); }
+        private void txt_供应商_MouseEnter(object sender, EventArgs e) { Show_编辑控件(txt_供应商IME, txt_供应商, _WindowState != "查看"); }
         private void txt_供应商IME_MouseEnter(object sender, EventArgs e) { SetSupplierInfo(); }
 
         private void panel_PicTop_MouseLeave(object sender, EventArgs e)

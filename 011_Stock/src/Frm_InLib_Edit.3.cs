@@ -222,7 +222,7 @@ namespace Stock
                 }
                 #endregion
 
-                this.btn_小资料.Set_资料分类 = Small_Class.摘要_采购;
+                this.btn_小资料.Set_资料分类 = Small_Class.进货;
             }
             #endregion
 

@@ -216,9 +216,7 @@ namespace Stock
                 _oPiaoIn = opin;
             }
 
-            Common.Frm_PrintBase frm = new Common.Frm_PrintBase(_PiaoType, "", Common.printType.打印);
-            frm._SetReportDataTable(new db_Soldalix_In().SelectSoldalixInfoByPiaoID(_oPiaoIn.入库票ID.ToString()).Tables[0]);
-            frm.ShowDialog();
+            ToPrint.print_入库单(Convert.ToInt32(_PiaoInID), _PiaoType);
         }
 
         /// <summary>

@@ -17,30 +17,29 @@ namespace Stock
             bool o;
             int num = 0;
             // Empty cells become "" here, and Convert.ToInt32("") throws FormatException, so
-            // Stlid, 核算方式, GDsID and 销售单号 must hold numbers.
-            e.Stlid = Convert.ToInt32(getCellText(row.Cells["Stlid"]));
-            e.Ptid = Convert.ToInt32(getCellText(row.Cells["核算方式"]));
-            e.商品ID = Convert.ToInt32(getCellText(row.Cells["GDsID"]));
+            // 入库票ID and 商品ID must hold numbers; a new row's 入库帐ID is still empty and stays 0.
+            e.入库帐ID = getCellText(row.Cells["入库帐ID"]) == "" ? 0 : Convert.ToInt32(getCellText(row.Cells["入库帐ID"]));
+            e.入库票ID = Convert.ToInt32(getCellText(row.Cells["入库票ID"]));
+            e.商品ID = Convert.ToInt32(getCellText(row.Cells["商品ID"]));
             // Convert.ToDecimal on a null Value returns 0, so a blank quantity or price saves as
             // zero instead of failing.
             e.数量 = Convert.ToDecimal(row.Cells["数量"].Value);
-            e.BJ = Convert.ToDecimal(row.Cells["结算价"].Value);
-            // Money is rounded to 2 decimals after multiplying, e.g. Num 3 × BJ 12.345 = 37.035,
+            e.进价 = Convert.ToDecimal(row.Cells["进价"].Value);
+            // Money is rounded to 2 decimals after multiplying, e.g. 数量 3 × 进价 12.345 = 37.035,
             // stored as 37.04 (banker's rounding would give 37.04 here; 0.125 would go to 0.12).
-            e.金额 = Math.Round(e.数量 * e.BJ, 2);
-            e.LsPrice = Convert.ToDecimal(row.Cells["零售价"].Value);
-            e.SFXdh = Convert.ToInt32(getCellText(row.Cells["销售单号"]));
-            e.Sdate = SystemParam.GetWorkDate();
-            e.Mark = getCellText(row.Cells["Mark"]);
-            Console.WriteLine(e.Stlid + "," + e.商品ID);
+            e.金额 = Math.Round(e.数量 * e.进价, 2);
+            e.副数量 = Convert.ToDecimal(row.Cells["副数量"].Value);
+            e.序号 = Convert.ToInt32(row.Cells["序号"].Value);
+            e.时间 = DateTime.Now;
+            e.帐备注 = getCellText(row.Cells["备注"]);
             o = false;
             if (editType.Equals("增加"))
             {
                 num = 0;
                 o = biz_Soldalix_In.Add(e, ref num);
-                // Stlid is overwritten with the id returned by Add, so a later save of this row
+                // 入库帐ID is overwritten with the id returned by Add, so a later save of this row
                 // can use that id; this happens even when Add fails.
-                row.Cells["Stlid"].Value = num;
+                row.Cells["入库帐ID"].Value = num;
                 if (!o)
                 {
                     return "保存失败。";
@@ -50,9 +49,9 @@ namespace Stock
             // the row saved.
             if (editType.Equals("修改"))
             {
-                o = biz_Soldalix_In.Update(e);
+                o = biz_Soldalix_In.Modify(e);
             }
-            row.Cells["状态"].Value = "已保存";
+            row.Cells["空白"].Value = "已审核";
             return "";
         }
 
@@ -84,25 +83,23 @@ namespace Stock
             if (this.dgv_Main.CurrentRow.IsNewRow)
             {
                 this.dgv_Main.Rows.Add();
-                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.RowCount - 2].Cells["条形码"];
+                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.RowCount - 2].Cells["条码"];
             }
-            this.dgv_Main.CurrentRow.Cells["GDsID"].Value = oGoods.商品ID;
-            this.dgv_Main.CurrentRow.Cells["条形码"].Value = oGoods.条码;
-            this.dgv_Main.CurrentRow.Cells["货号"].Value = oGoods.Code;
+            this.dgv_Main.CurrentRow.Cells["商品ID"].Value = oGoods.商品ID;
+            this.dgv_Main.CurrentRow.Cells["条码"].Value = oGoods.条码;
+            this.dgv_Main.CurrentRow.Cells["商家编码"].Value = oGoods.商家编码;
             this.dgv_Main.CurrentRow.Cells["品名"].Value = oGoods.品名;
-            this.dgv_Main.CurrentRow.Cells["颜色"].Value = oGoods.Color;
-            this.dgv_Main.CurrentRow.Cells["尺码"].Value = oGoods.Size;
-            this.dgv_Main.CurrentRow.Cells["计量单位"].Value = oGoods.单位;
+            this.dgv_Main.CurrentRow.Cells["规格"].Value = oGoods.规格;
+            this.dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.单位;
+            this.dgv_Main.CurrentRow.Cells["副单位"].Value = oGoods.副单位;
             this.dgv_Main.CurrentRow.Cells["品牌"].Value = oGoods.品牌;
-            this.dgv_Main.CurrentRow.Cells["批发价"].Value = oGoods.默认进价;
-            this.dgv_Main.CurrentRow.Cells["零售价"].Value = oGoods.零售价;
+            this.dgv_Main.CurrentRow.Cells["进价"].Value = oGoods.默认进价;
+            this.dgv_Main.CurrentRow.Cells["商品备注"].Value = oGoods.商品备注;
             this.dgv_Main.CurrentRow.Cells["备注"].Value = "";
-            // Single quotes are doubled so a type code containing ' stays inside the SQL string
-            // literal.
-            o_goodsType2 = (o_GoodsType) SystemParam.GetObject("select * from o_GoodsType where Code='" + (oGoods.TpCode ?? "").Replace("'", "''") + "'");
+            o_goodsType2 = biz_GoodsType.Query_oByID(oGoods.分类1ID.ToString());
             if (o_goodsType2 != null)
             {
-                this.dgv_Main.CurrentRow.Cells["类型"].Value = o_goodsType2.Name;
+                this.dgv_Main.CurrentRow.Cells["分类"].Value = o_goodsType2.名称;
             }
         }
 

@@ -32,11 +32,10 @@ namespace Stock
             _WindowState = "";
             _PiaoInID = "";
             _PiaoType = "进货单";
-            _myBusyState = BusyState_功能.忙;
+            _myBusyState = BusyState_功能.库存初始化;
 
             InitializeComponent();
 
-            wfc窗口关闭提示 = true;
             dgv_Main.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgv_Main.RowTemplate.DefaultCellStyle.SelectionBackColor = Color.FromArgb(198, 223, 254);
         }
@@ -44,15 +43,18 @@ namespace Stock
         // LOAD
         private void Frm_InLib_Edit_Load(object sender, EventArgs e)
         {
-            new CommFun().DgvColumnsSet(dgv_Main);
-
+            // Opened from the main window's rights entry, the window starts a new bill; the
+            // warehouse list is filled before the bill's warehouse is selected.
+            if (this._WindowState == "")
+                this._WindowState = "添加";
+            cb_仓库.refresh_data();
             ReLoad();
         }
         void ReLoad()
         {
-            if (this._WindowState == "edit" || this._WindowState == "read")
+            if (this._WindowState == "修改" || this._WindowState == "查看")
             {
-                _oPiaoIn = (o_Piao_In)BasicService.Getinfo(_PiaoInID);
+                _oPiaoIn = biz_Piao_In.Query_oByID(_PiaoInID);
                 if (_oPiaoIn == null)
                 {
                     MessageBox.Show("很抱歉!该进货单已不存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -60,27 +62,27 @@ namespace Stock
             }
             // Reached also when an edit or read load found nothing, so the form then goes on with
             // a blank voucher in the 未审核 state instead of closing.
-            if (this._WindowState == "new" || _oPiaoIn == null)
+            if (this._WindowState == "添加" || _oPiaoIn == null)
             {
                 _oPiaoIn = new o_Piao_In();
-                _oPiaoIn.票状态 = "未审核";
+                _oPiaoIn.票状态 = "UU";
             }
 
             // 是否启用副单位
             if (Frame.global_Set.Is_启用副单位 != "是")
             {
-                dgv_Main.Columns["dataGridViewTextBoxColumn_fu_单位"].Visible = false;
-                dgv_Main.Columns["dataGridViewTextBoxColumn_fu_数量"].Visible = false;
+                dgv_Main.Columns["副单位"].Visible = false;
+                dgv_Main.Columns["副数量"].Visible = false;
             }
 
-            if (global_Set.en_版本名称 == en_软件版本.单机版)
+            if (global_Set.en_版本名称 == en_软件版本.Is_本地)
             {
                 ToolStripMenuItem_显示图片.Visible = false;
             }
 
-            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HasRight(Pub_权限.要货管理_子键, Pub_权限.权限内容_进价利润查看);
-            _IsHave_日期修改权 = Parameters.biz_Right.os_NowOperatorRights.HasRight(Pub_权限.要货管理_子键, Pub_权限.权限内容_日期修改);
-            _IsHave_单据审核权 = Parameters.biz_Right.os_NowOperatorRights.HasRight(Pub_权限.要货管理_子键, Pub_权限.权限内容_单据审核);
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权");
+            _IsHave_日期修改权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "单据日期修改权");
+            _IsHave_单据审核权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "单据审核权");
 
             // Without approval rights the approve button stays disabled; setControlsEdit turns it
             // back on.
@@ -93,15 +95,13 @@ namespace Stock
             // user's rights are.
             if (!Frame.fenverel_Code._testOk)
             {
-                DataGridViewColumn colPrice = dgv_Main.Columns["dataGridViewTextBoxColumn_进价"];
-                dgv_Main.Columns["dataGridViewTextBoxColumn_ro_进货原价"].ReadOnly = true;
-                colPrice.ReadOnly = true;
+                dgv_Main.Columns["进价"].ReadOnly = true;
             }
 
             Init初始化通用外观();
 
             //设置控件
-            if (this._WindowState == "read")
+            if (this._WindowState == "查看")
             {
                 setControlsReadOnly();
             }
@@ -132,22 +132,22 @@ namespace Stock
 
             if (this._PiaoType == "进货单" || this._PiaoType == "要货单")
             {
-                cb_备注.Set_SmallDocType("备注");
+                cb_备注.option = "备注";
             }
 
             // On edit or read the fields are refilled from a fresh copy of the voucher.
-            if (this._WindowState == "edit" || this._WindowState == "read")
+            if (this._WindowState == "修改" || this._WindowState == "查看")
             {
                 //共用代码
                 refresh_票显示();
             }
 
-            if (this._WindowState == "new")
+            if (this._WindowState == "添加")
             {
                 //日期
-                this.dtp_日期.Value = CommFun.Get_服务器当前时间();
+                this.dtp_日期.Value = Biz_Common.CurrentDate();
                 // New vouchers get a number made from "SP", the time string and "R".
-                txt_票号.Text = string.Format("SP{0}R", Dt_Help.GetTimeStr());
+                txt_票号.Text = string.Format("SP{0}R", DateTime.Now.ToString("yyyyMMddHHmmss"));
 
                 //连锁版
                 if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
@@ -165,22 +165,12 @@ namespace Stock
 
             if (this._PiaoType == "进货单" && Frame.global_Set.Is_入库窗口禁止修改成本价)
             {
-                dgv_Main.Columns["dataGridViewTextBoxColumn_ro_进货原价"].ReadOnly = true;
+                dgv_Main.Columns["进价"].ReadOnly = true;
                 // The gray back colour is what setControlsEdit later uses to keep this column
                 // read-only.
-                dgv_Main.Columns["dataGridViewTextBoxColumn_ro_进货原价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                dgv_Main.Columns["进价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
 
-            // 为了进货单-要货单多界面设置汇总
-            dgvToolButton_表格设置.Dgv_Key = "Frm_InLib_INI_B";
-            if (Frame.global_Set.Is_启用副单位 == "是")
-            {
-                Frame.MyControls.dgvToolButton btnSet = dgvToolButton_表格设置;
-                // Layouts with the secondary-unit columns are saved under a separate key, e.g.
-                // "Frm_InLib_INI_B_fu", so they don't mix with the layout that hides those
-                // columns.
-                btnSet.Dgv_Key = btnSet.Dgv_Key + "_fu";
-            }
         }
         // 保存信息到 表格
         void refresh_票显示()
@@ -190,7 +180,7 @@ namespace Stock
             int iden = _oPiaoIn.入库票ID;
 
             // 票据
-            Parameters.o_Piao_In tempPiaoIn = (o_Piao_In)BasicService.Getinfo(iden.ToString());
+            Parameters.o_Piao_In tempPiaoIn = biz_Piao_In.Query_oByID(iden.ToString());
             // If the voucher can't be reloaded, the current object and all controls are left as
             // they were.
             if (tempPiaoIn == null) return;
@@ -203,11 +193,11 @@ namespace Stock
             //单据号
             this.txt_单据号.Text = _oPiaoIn.单据号;
             //仓库
-            if (_oPiaoIn.d_StkID <= 0)
+            if (_oPiaoIn.仓库ID <= 0)
             { cb_仓库.SelectedIndex = -1; }
             else
             {
-                cb_仓库.SelectedValue = _oPiaoIn.d_StkID;
+                cb_仓库.SelectedValue = _oPiaoIn.仓库ID;
                 txt_仓库.Text = cb_仓库.Text;
             }
             //备注
@@ -227,7 +217,7 @@ namespace Stock
             // yyyy-MM-dd form.
             this.txt_日期.Text = this.dtp_日期.Value.ToString("yyyy-MM-dd");
             dgv_Main.ReadOnly = true;
-            dgv_Main.Columns["dataGridViewButtonColumn_删除"].Visible = false;
+            dgv_Main.Columns["btn_删除行"].Visible = false;
             this.dgvToolButton_表格设置.Visible = false;
             dgv_Main.AllowUserToAddRows = false;
         }
@@ -242,7 +232,7 @@ namespace Stock
             // Kept in step with the picker so both controls show the same date.
             this.txt_日期.Text = this.dtp_日期.Value.ToString("yyyy-MM-dd");
             dgv_Main.ReadOnly = false;
-            dgv_Main.Columns["dataGridViewButtonColumn_删除"].Visible = true;
+            dgv_Main.Columns["btn_删除行"].Visible = true;
             this.dgvToolButton_表格设置.Visible = true;
             dgv_Main.AllowUserToAddRows = true;
 
@@ -261,12 +251,12 @@ namespace Stock
         void SetFirstFocus()
         {
             this.dgv_Main.Select();
-            if (_WindowState == "edit")
+            if (_WindowState == "修改")
             {
                 dgv_Main.ClearSelection();
                 // Puts the cursor on the last row, which is the new-entry row while the grid
                 // allows adding rows.
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["dataGridViewTextBoxColumn16"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["品名"];
             }
         }
         #endregion

@@ -16,7 +16,7 @@ namespace Stock
         {
             // Only a receipt still in the "未审核" state can be approved; anything else returns
             // without a message.
-            if (_oPiaoIn.票状态 != "未审核")
+            if (_oPiaoIn.票状态 != "UU")
             {
                 return;
             }
@@ -26,18 +26,18 @@ namespace Stock
             }
             if (dgv_Main.Rows.Count < 1)
             {
-                MessageBox.Show("请输入库存数量", _oPiaoIn.Str_票据类型);
+                MessageBox.Show("请输入库存数量", _PiaoType);
                 dgv_Main.Focus();
                 return;
             }
-            if (!SureDateGreatest(dtp_日期.Value))
+            if (dtp_日期.Value.Date > DateTime.Now.Date)
             {
                 return;
             }
             string _msg = check_PiaoInfo();
             if (_msg != "")
             {
-                MessageBox.Show(_msg + "，请检查", _oPiaoIn.Str_票据类型);
+                MessageBox.Show(_msg + "，请检查", _PiaoType);
                 if (_msg.Contains("仓库"))
                 {
                     cb_仓库.Enabled = true;
@@ -61,12 +61,12 @@ namespace Stock
             //检查
             if (_strMsg != "")
             {
-                MessageBox.Show(_strMsg, _oPiaoIn.Str_票据类型);
+                MessageBox.Show(_strMsg, _PiaoType);
                 dgv_Main.Focus();
                 return;
             }
             // After a successful save, a new receipt is treated as an edit from here on.
-            if (_WindowState == "增加")
+            if (_WindowState == "添加")
             {
                 _WindowState = "修改";
             }
@@ -76,7 +76,7 @@ namespace Stock
             _o票据 = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
             if (_o票据 == null)
             {
-                MessageBox.Show("修改的票据已终止,无法打印", _oPiaoIn.Str_票据类型, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("修改的票据已终止,无法打印", _PiaoType, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             // The receipt date keeps only its day part, so the time of day is dropped.
@@ -87,7 +87,7 @@ namespace Stock
             if (_oLib == null)
             {
                 cb_仓库.SelectAll();
-                this.txt_仓库.LabelLineTag = this.cb_仓库.SelectedValue.ToString();
+                this.txt_仓库.Tag = this.cb_仓库.SelectedValue;
                 MessageBox.Show("仓库不存在");
                 return;
             }
@@ -102,7 +102,7 @@ namespace Stock
             // A non-empty message means the barcode-approval check refused the receipt, and the
             // form stays editable.
             Parameters.stru_付款返回 _stru付款返回 = (Parameters.stru_付款返回)
-    AuditPurchaseInbound(_o票据.入库票ID.ToString(), null, Parameters.Enum_库存初始化方式.条码审核入库);
+    AuditPurchaseInbound(_o票据.入库票ID.ToString(), null, Parameters.Enum_库存初始化方式.库存初始化方式B);
             if (_stru付款返回.strMsg != "")
             {
                 MessageBox.Show(_stru付款返回.strMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -122,7 +122,6 @@ namespace Stock
             // 播放动画
             PlayDongHua(_PiaoType, (int)_oPiaoIn.入库票ID, (int)_oPiaoIn.入库票ID);
 
-            clear_ControlErrr();
         }
         private void btn_打印入库单_Click(object sender, EventArgs e)
         {
@@ -144,7 +143,7 @@ namespace Stock
                     return;
                 }
                 // As in approval, a successful save moves an add into edit mode.
-                if (_WindowState == "增加")
+                if (_WindowState == "添加")
                 {
                     this._WindowState = "修改";
                 }
@@ -152,15 +151,14 @@ namespace Stock
             }
 
             // In view mode the stored receipt is printed with no save first.
-            skPrint.PrintPageSetUp("Str_入库单准备",
-                _PiaoInID);
+            PrintInitialization(ParseInt(_PiaoInID), printType.打印);
         }
 
         //删除
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
             // An approved receipt has been posted to the stock accounts and cannot be deleted.
-            if (_oPiaoIn.票状态 == "已审核")
+            if (_oPiaoIn.票状态 == "U4")
             {
                 MessageBox.Show("单据已经入账,无法删除", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -184,7 +182,7 @@ namespace Stock
             // The delete flag is set on both paths, whether or not a database row existed.
             _isDel = true;
 
-            skControls.ControlsClear(this);
+            this.Close();
         }
 
         #endregion
@@ -207,7 +205,7 @@ namespace Stock
             {
                 if (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode)
                 {
-                    skDataGridView.FocuseCellChange(dgv_Main, -1, false);
+                    Frm_InLib_Edit.set_移动单元格(dgv_Main, -1, false);
                     return true;
                 }
             }
@@ -215,7 +213,7 @@ namespace Stock
             {
                 if (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode)
                 {
-                    skDataGridView.FocuseCellChange(dgv_Main, 1, false);
+                    Frm_InLib_Edit.set_移动单元格(dgv_Main, 1, false);
                     return true;
                 }
             }
@@ -235,7 +233,7 @@ namespace Stock
                 {
                     // Enter moves forward through the cells, with the true flag passed to the
                     // move, unlike the arrow keys.
-                    skDataGridView.FocuseCellChange(dgv_Main, 1, true);
+                    Frm_InLib_Edit.set_移动单元格(dgv_Main, 1, true);
                     return true;
                 }
             }

@@ -24,7 +24,7 @@ namespace Stock
                 {
                     // A row is skipped only when both its quantity and its price are 0 or less. If
                     // either one is positive, the row counts.
-                    if ((g.ToDecimal(r.Cells[数量.Name].Value) <= 0) && (g.ToDecimal(r.Cells[价格.Name].Value) <= 0))
+                    if ((DataType.strToDecimal(getCellText(r.Cells[数量.Name])) <= 0) && (DataType.strToDecimal(getCellText(r.Cells[进价.Name])) <= 0))
                         continue;
                     noEmpty++;
                 }
@@ -57,7 +57,7 @@ namespace Stock
             if (dgv_Main.CurrentRow == null)
                 return;
 
-            currentShuLiang = (g.ToDecimal(dgv_Main.CurrentRow.Cells[数量.Name].Value));   //当前行数量
+            currentShuLiang = DataType.strToDecimal(getCellText(dgv_Main.CurrentRow.Cells[数量.Name]));   //当前行数量
 
             if (currentShuLiang <= 0)
                 return;
@@ -67,11 +67,11 @@ namespace Stock
             f.CaptionText = "请输入要折扣下的金额";
             if (f.ShowDialog() != DialogResult.OK)
                 return;
-            decimal shuRuJinE = g.ToDecimal(f.returnText);
+            decimal shuRuJinE = DataType.strToDecimal(f.returnText);
 
             if (shuRuJinE <= 0) //说明输入的金额不正确
             {
-                g.ShowTsMessage("不能输入0，请重新输入一个正确的数值");
+                MessageBox.Show("不能输入0，请重新输入一个正确的数值");
                 return;
             }
 
@@ -79,7 +79,7 @@ namespace Stock
             // For example, an amount of 100 over a quantity of 8 gives a price of 12.5. The amount
             // is stored exactly as entered, so price × quantity may differ from it after rounding.
             decimal dan = shuRuJinE / currentShuLiang;
-            dgv_Main.CurrentRow.Cells[价格.Name].Value = dan;
+            dgv_Main.CurrentRow.Cells[进价.Name].Value = dan;
             dgv_Main.CurrentRow.Cells[金额.Name].Value = shuRuJinE;
             set_刷新合计();
         }
@@ -100,9 +100,9 @@ namespace Stock
                 this.AddOwnedForm(_FrmD_商品图片);
             }
             // With no current row, the picture window gets an empty product name.
-            _FrmD_商品图片.comboBox_pname.Text = dgv_Main.CurrentRow == null ? "" : getCellText(dgv_Main.CurrentRow.Cells["品种"]);
-            _FrmD_商品图片.Show(true);
-            SetForceFocus(this);
+            _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "" : getCellText(dgv_Main.CurrentRow.Cells["商品ID"]));
+            _FrmD_商品图片.Visible = true;
+            this.Activate();
         }
 
         private void dgv_Main_CurrentCellChanged(object sender, EventArgs e)
@@ -126,8 +126,8 @@ namespace Stock
         /// <param name="qianKuan"></param>
         private void PlayDongHua(string PiaoType, decimal jinE, decimal qianKuan)
         {
-            if (PiaoType == "销售")
-                DongHua_金钱();
+            // The money animation it played for sales has no holder in this program.
+            Application.DoEvents();
         }
 
         #region 真正的保存过程,返回保存是否成功
@@ -140,7 +140,7 @@ namespace Stock
             if (_WindowState == "修改")
             {
                 // When editing, the slip must still exist before it is overwritten.
-                o_Piao_In oldPiao = (o_Piao_In)db_Piao_In.SelectByID(_oPiaoIn.入库票ID.ToString());
+                o_Piao_In oldPiao = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
                 if (oldPiao == null)
                     return "单据" + _oPiaoIn.入库票ID.ToString() + "不存在";
             }
@@ -149,7 +149,7 @@ namespace Stock
             _oPiaoIn.票号 = this.txt_单据号.Text;
             _oPiaoIn.日期 = this.dtp_日期.Value.Date;
 
-            _oPiaoIn.PiaoType = _PiaoType;
+            _oPiaoIn.入库方式 = _PiaoType;
 
             _oPiaoIn.仓库ID = Convert.ToInt32(cb_仓库.SelectedValue == null || txt_仓库.Text == "" ? "0"
                 : cb_仓库.SelectedValue.ToString());         //当Value为Null时,db_CangKu.InsertByDanHao,会由于参数不同而出错.
@@ -175,20 +175,20 @@ namespace Stock
             // With no rows, the totals are cleared instead of being read from a missing last row.
             if (dgv_Main.Rows.Count <= 0)
             {
-                txt_品种.Content = txt_数量.Content = txt_金额.Content = "";
+                txt_品种.Text = txt_数量.Text = txt_金额.Text = "";
                 return;
             }
             // The row count excludes one row, and totals are read from the last row's 金额 and 数量
             // cells. With 5 rows, 4 is shown as the 品种 count.
-            txt_品种.Content = (dgv_Main.Rows.Count - 1).ToString();
-            txt_金额.Content = Frame.global_Method.ConvertObjectToDecimal((dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells[金额.Name].Value), 0).ToString(global_Set.sJinEDotNum);
-            txt_数量.Content = (Frame.global_Method.ConvertObjectToDecimal((dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells[数量.Name].Value), 0).ToString(global_Set.sSlCurDotNum));
+            txt_品种.Text = (dgv_Main.Rows.Count - 1).ToString();
+            txt_金额.Text = DataType.strToDecimal(getCellText(dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells[金额.Name])).ToString("0.00");
+            txt_数量.Text = DataType.strToDecimal(getCellText(dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells[数量.Name])).ToString("0.##");
         }
 
         #region 打印价签子窗口            
         private void btn_打印价签_Click(object sender, EventArgs e)
         {
-            dgv_Main.ShowPrint_NoPrintPrice(false);
+            ToPrint.print_入库单(_oPiaoIn.入库票ID, "价签");
         }
         #endregion
 
@@ -256,9 +256,9 @@ namespace Stock
             dgv_Main.Rows.Insert(index_上, rTemp);
             dgv_Main.Rows[index_上].Cells["序号"].Value = xuHao_上;
             dgv_Main.Rows[index_下].Cells["序号"].Value = xuHao_下;
-            // Both rows are marked 修改 because each now sits at a different 序号.
-            dgv_Main.Rows[index_上].Cells["状态"].Value = "修改";
-            dgv_Main.Rows[index_下].Cells["状态"].Value = "修改";
+            // Both rows are marked for saving because each now sits at a different 序号.
+            dgv_Main.Rows[index_上].Cells["空白"].Value = "原处updata";
+            dgv_Main.Rows[index_下].Cells["空白"].Value = "原处updata";
 
             if (str_上移or下移 == "上移")
                 dgv_Main.CurrentCell = dgv_Main.Rows[index_上].Cells[colIndex];

@@ -536,7 +536,7 @@ namespace Stock
         /// </summary>
         internal static void PrintInitialization(int id, printType type)
         {
-            ToPrint.print_库存初始化方式B(id, type);
+            ToPrint.print_入库单(id, "库存初始化方式B");
         }
 
         internal static object GetPiaoStatus(object piao)

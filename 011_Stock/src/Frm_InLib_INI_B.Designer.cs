@@ -198,7 +198,7 @@ namespace Stock
             this.dgvToolButton_表格设置.Size = new System.Drawing.Size(105, 23);
             this.dgvToolButton_表格设置.TabIndex = 48;
             this.dgvToolButton_表格设置.Text = "表格设置";
-            this.dgvToolButton_表格设置.vVisible = true;
+            this.dgvToolButton_表格设置.Visible = true;
             // 
             // dgv_Main
             // 
@@ -644,11 +644,10 @@ namespace Stock
             // 
             // 
             this.txt_单据号.Border.Class = "TextBoxBorder";
-            this.txt_单据号.DoubleValue = 0;
             this.txt_单据号.FocusHighlightEnabled = true;
             this.txt_单据号.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_单据号.vStringMode = Frame.TextNumBox.enum_字符输入控制.字母数字_;
-            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.文本;
+            this.txt_单据号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_单据号.Location = new System.Drawing.Point(544, 36);
             this.txt_单据号.MaxLength = 20;
             this.txt_单据号.Name = "txt_单据号";
@@ -920,8 +919,8 @@ namespace Stock
             this.btn_小资料.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
             this.btn_小资料.Location = new System.Drawing.Point(551, 4);
             this.btn_小资料.Name = "btn_小资料";
-            this.btn_小资料.attachedControl = this.cb_备注;
-            this.btn_小资料.ButtonType = Common.Small_Class.备注1;
+            this.btn_小资料.Set_绑定MyComboBox = this.cb_备注;
+            this.btn_小资料.Set_资料分类 = Common.Small_Class.备注1;
             this.btn_小资料.Size = new System.Drawing.Size(28, 23);
             this.btn_小资料.TabIndex = 34;
             // 

@@ -39,7 +39,7 @@ namespace Stock
         /// </summary>
         private void Read_Soldalix_To_Dgv(int inPiaoID)
         {
-            DataSet ds = (System.Data.DataSet)(new db_Soldalix_In()).GetDataSet(inPiaoID.ToString());
+            DataSet ds = new db_Soldalix_In().SelectByCond(Parameters.My_System.global_Sql.SqlCond_入库票ID(inPiaoID) + " order by 序号");
             if (ds == null)
             {
                 return;
@@ -68,39 +68,40 @@ namespace Stock
             dgvrow.Cells["入库帐ID"].Value = DataRow["入库帐ID"];
             dgvrow.Cells["入库票ID"].Value = DataRow["入库票ID"];
             dgvrow.Cells["商品ID"].Value = DataRow["商品ID"];
-            dgvrow.Cells["商家编码"].Value = DataRow["商家编码"];
-            dgvrow.Cells["品名"].Value = DataRow["品名"];
-            dgvrow.Cells["规格"].Value = DataRow["规格"];
             dgvrow.Cells["数量"].Value = DataRow["数量"];
-            dgvrow.Cells["单位"].Value = DataRow["单位"];
             dgvrow.Cells["进价"].Value = DataRow["进价"];
             dgvrow.Cells["金额"].Value = DataRow["金额"];
             dgvrow.Cells["副数量"].Value = DataRow["副数量"];
-            dgvrow.Cells["副单位"].Value = DataRow["副单位"];
             dgvrow.Cells["序号"].Value = DataRow["序号"];
-            dgvrow.Cells["品牌"].Value = DataRow["品牌"];
-            dgvrow.Cells["条码"].Value = DataRow["条码"];
-            dgvrow.Cells["备注"].Value = DataRow["备注"];
-            dgvrow.Cells["商品备注"].Value = DataRow["商品备注"];
+            dgvrow.Cells["备注"].Value = DataRow["帐备注"];
             // Rows loaded from the database are marked "已审核", meaning unchanged, so the save skips
             // them unless renumbering marks them.
             dgvrow.Cells["空白"].Value = "已审核";
 
             // If the goods or its category cannot be found, a message is shown. The row stays in
             // the grid with 分类 left empty.
-            Parameters.o_Goods goods = Parameters.biz_Goods.getGoodsByGoodsID(DataRow["商品ID"].ToString());
+            Parameters.o_Goods goods = Parameters.biz_Goods.Query_oByID(DataRow["商品ID"].ToString());
             if (goods == null)
             {
                 MessageBox.Show("商品资料不存在！");
                 return;
             }
-            Parameters.o_GoodsType cateModel = Parameters.biz_GoodsType.getGoods_TypeByTypeID(goods.商品类别ID + ",");
+            // The goods' own fields are shown from its record.
+            dgvrow.Cells["商家编码"].Value = goods.商家编码;
+            dgvrow.Cells["品名"].Value = goods.品名;
+            dgvrow.Cells["规格"].Value = goods.规格;
+            dgvrow.Cells["单位"].Value = goods.单位;
+            dgvrow.Cells["副单位"].Value = goods.副单位;
+            dgvrow.Cells["品牌"].Value = goods.品牌;
+            dgvrow.Cells["条码"].Value = goods.条码;
+            dgvrow.Cells["商品备注"].Value = goods.商品备注;
+            Parameters.o_GoodsType cateModel = Parameters.biz_GoodsType.Query_oByID(goods.分类1ID.ToString());
             if (cateModel == null)
             {
                 MessageBox.Show("商品【" + goods.品名 + "】的类别不存在！");
                 return;
             }
-            dgvrow.Cells["分类"].Value = cateModel.Name;
+            dgvrow.Cells["分类"].Value = cateModel.名称;
         }
         /// <summary>
         /// Saves the receipt header for SaveState "新单" (insert) or "原处updata" (update), then
@@ -117,8 +118,8 @@ namespace Stock
                 // but still renumbers and saves the lines.
                 switch (SaveState)
                 {
-                    case "新单":
-                        oPiaoIn.采购员 = BusinessData.CurrentLoginUser;
+                    case "添加":
+                        oPiaoIn.采购员 = global_Set.sNowOperatorName;
                         int id = 0;
                         if (biz_Piao_In.Add(oPiaoIn, ref id) == false)
                         {
@@ -127,13 +128,13 @@ namespace Stock
                         // The new ID must be set before the row loop, because every line row is
                         // stamped with it.
                         oPiaoIn.入库票ID = id;
-                        if (PubFunction.BillNoControl.BillNoAdd(_myBusyState, _oPiaoIn.入库票ID) == false)
+                        if (Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, oPiaoIn.入库票ID) == false)
                         {
-                            throw new Exception("BillNoContrl.BillNoAdd出错");
+                            throw new Exception("单据已忙，稍后重试");
                         }
                         break;
-                    case "原处updata":
-                        if (Parameters.biz_Piao_In.Update(oPiaoIn) == false)
+                    case "修改":
+                        if (Parameters.biz_Piao_In.Modify(oPiaoIn) == false)
                         {
                             throw new Exception("修改票失败！");
                         }
@@ -184,7 +185,7 @@ namespace Stock
 
                 // Prices are recalculated only after all line rows are saved, so the recalculation
                 // reads the new line data in the same transaction.
-                string ret = (new db_Piao_In()).UpdataPrice(oPiaoIn.入库票ID);
+                string ret = (new db_Piao_In()).do_更新入库票_品种数_入库金额(oPiaoIn.入库票ID);
                 if (ret != "")
                 {
                     throw new Exception(ret);
@@ -220,13 +221,21 @@ namespace Stock
                     {
                         continue;
                     }
-                    if (_state != "原处updata")
+                    string r = null;
+                    // A new row (no state yet) is added; a stored row marked "原处updata" is
+                    // written again in place.
+                    if (_state == "")
+                    {
+                        r = saveRow(dr, "增加");
+                    }
+                    else if (_state == "原处updata")
+                    {
+                        r = saveRow(dr, "修改");
+                    }
+                    else
                     {
                         continue;
                     }
-                    string r = null;
-
-                    r = saveRow(dr, "原处updata");
                     if (r != "")
                     {
                         throw new Exception("save_all_soldalix()出错--" + r);
