@@ -189,7 +189,7 @@ namespace Stock
             //票号
             this.txt_票号.Text = _oPiaoIn.票号;
             //日期
-            this.dtp_日期.Value = _oPiaoIn.时间;
+            this.dtp_日期.Value = _oPiaoIn.日期;
             //单据号
             this.txt_单据号.Text = _oPiaoIn.单据号;
             //仓库

@@ -30,7 +30,7 @@ namespace Stock
                 }
             }
             // An empty string means the check passed. Any other text is a message to show.
-            if (noEmpty <= 0)
+            if (noEmpty > 0)
                 return "";
             return "至少应该有1行内容不为空。\n但是现在共" + noEmpty + "行不为空。";
         }

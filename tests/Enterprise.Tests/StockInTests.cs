@@ -119,6 +119,34 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void InLibIniB_SaveAndAudit_WritesTheOpeningStock()
+        {
+            int g = Goods();
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_InLib_INI_B())
+                using (AnswerDialogs())
+                {
+                    frm.Execute(null, new ControlParameters { FunctionName = "库存初始化", isMdiWindow = false });
+                    Field<ComboBox>(frm, "cb_仓库").SelectedValue = 1;
+                    var dgv = Field<DataGridView>(frm, "dgv_Main");
+                    dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                    frm.Add_一行商品(Parameters.biz_Goods.Query_oByID(g.ToString()), null);
+                    // At no cost: the way-B audit pays nothing, and its closing check wants the bill's
+                    // amount to equal what was paid and owed (0).
+                    dgv.Rows[0].Cells["数量"].Value = 7m;
+                    dgv.Rows[0].Cells["进价"].Value = 0m;
+                    frm.GetType().GetMethod("btn_审核入库_Click", Flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+            Assert.Equal(7m, Stock(g));
+            Assert.Equal("U4", Parameters.biz_Piao_In.Query_oByCond(" where 入库方式 = '进货单'").票状态);
+        }
+
+        [Fact]
         public void InLibEdit_PurchaseReturn_SaveAndAudit_LowersTheStock()
         {
             int sup = Supplier(), g = Goods();
