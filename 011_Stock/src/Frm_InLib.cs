@@ -118,6 +118,7 @@ namespace Stock
             {
                 Frm_InLib_EditNew frmNew = new Frm_InLib_EditNew();
                 frmNew._WindowState = windowState;
+                frmNew._enum_库存初始化方式 = (Enum_库存初始化方式)_oPiaoIn.新商品标志;
                 frmNew._PiaoInID = _oPiaoIn.入库票ID.ToString();
                 frmNew.ShowDialog();
                 return;

@@ -33,7 +33,7 @@ namespace Stock
             txt_日期.Text = dtp_日期.Value.ToString("yyyy-MM-dd");
             txt_供应商IME.TabStop = false;
             dgv_Main.ReadOnly = true;
-            dgv_Main.Columns["删除"].Visible = false;
+            dgv_Main.Columns["btn_删除行"].Visible = false;
             dgvToolButton_表格设置.Visible = false;
             dgv_Main.AllowUserToAddRows = false;
             // The recycle list is emptied and its button disabled, so no removed rows can be
@@ -53,32 +53,32 @@ namespace Stock
 
             // Each list is filled only when its query returns rows. A null or empty result leaves
             // that column's drop-down empty.
-            pinmu = biz_doc_small_items.QueryByClass("品目");
+            pinmu = biz_doc_small_items.QueryByClass("单位");
             if (pinmu != null && pinmu.objs != null && pinmu.objs.Length > 0)
             {
                 foreach (o_doc_small_items item in pinmu.objs)
                 {
-                    ((DataGridViewComboBoxColumn)dgv_Main.Columns["品目"]).Items.Add(item.ToString());
+                    ((DataGridViewComboBoxColumn)dgv_Main.Columns["单位"]).Items.Add(item.ToString());
                 }
             }
 
-            tiaoxingma = biz_doc_small_items.QueryByClass("条码");
+            tiaoxingma = biz_doc_small_items.QueryByClass("品牌");
             if (tiaoxingma != null && tiaoxingma.objs != null && tiaoxingma.objs.Length > 0)
             {
                 foreach (o_doc_small_items item in tiaoxingma.objs)
                 {
-                    ((DataGridViewComboBoxColumn)dgv_Main.Columns["条码"]).Items.Add(item.ToString());
+                    ((DataGridViewComboBoxColumn)dgv_Main.Columns["品牌"]).Items.Add(item.ToString());
                 }
             }
 
-            // Items of type 备注 are loaded into the 仓库 column, not a 备注 column.
-            beizu = biz_doc_small_items.QueryByClass("备注");
+            // The units serve the secondary-unit column too.
+            beizu = biz_doc_small_items.QueryByClass("单位");
             if (beizu != null && beizu.objs != null && beizu.objs.Length > 0)
             {
                 for (int i = 0; i < beizu.objs.Length; i++)
                 {
                     o_doc_small_items oItem = beizu.objs[i];
-                    ((DataGridViewComboBoxColumn)dgv_Main.Columns["仓库"]).Items.Add(oItem.ToString());
+                    ((DataGridViewComboBoxColumn)dgv_Main.Columns["副单位"]).Items.Add(oItem.ToString());
                 }
             }
         }
@@ -161,7 +161,7 @@ namespace Stock
         {
             // In View mode the stored document is printed as it is. Any other mode saves first, so
             // that the print job reads the current data.
-            if (_WindowState != "View")
+            if (_WindowState != "查看")
             {
                 string sSaveState = SavePiaoSoldalixData();
                 // An empty string means the save succeeded. Any other value is the message to
@@ -183,14 +183,14 @@ namespace Stock
 
                 // After the first save the document exists, so a later save or print should treat
                 // it as an existing record, not insert it again.
-                if (_WindowState == "Add")
+                if (_WindowState == "新增")
                 {
-                    _WindowState = "Edit";
+                    _WindowState = "修改";
                 }
                 _oPiaoIn = oStore;
             }
 
-            Piao.PrintPiao(_oPiaoIn.id, "采购入库单");
+            ToPrint.print_入库单(_oPiaoIn.入库票ID, "采购入库单");
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_删除单据_Click(object sender, EventArgs e)
@@ -199,7 +199,7 @@ namespace Stock
             string sMsg = "";
 
             // An audited document is refused before the user is asked to confirm.
-            if (_oPiaoIn._sState == "已审核")
+            if (_oPiaoIn.票状态 == "U4")
             {
                 MessageBox.Show("已审核的入库单不能删除", "入库单", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -212,15 +212,15 @@ namespace Stock
 
             // An id of 0 means the document was never saved, so there is nothing to delete in
             // storage. The form only closes with _isDel set.
-            if (_oPiaoIn.id == 0)
+            if (_oPiaoIn.入库票ID == 0)
             {
                 _isDel = true;
                 this.Close();
                 return;
             }
-            nId = _oPiaoIn.id;
+            nId = _oPiaoIn.入库票ID;
 
-            sMsg = (string)Piao.DeleteCaiGouRuKu(nId.ToString());
+            sMsg = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库(nId.ToString());
             // A non-empty return is the reason the delete failed. The form stays open and _oPiaoIn
             // is kept.
             if (sMsg != "")
@@ -237,8 +237,8 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_供应商_Click(object sender, EventArgs e)
         {
-            FrmD_ChooseSupplier frm = null;
-            frm = new FrmD_ChooseSupplier();
+            Common.FrmD_ChooseSupplier frm = null;
+            frm = new Common.FrmD_ChooseSupplier();
             frm.sPIM = txt_供应商IME.Text;
             // Cancelling the picker clears the typed filter text, so a partial search is not left
             // behind as if a supplier had been chosen.
@@ -250,8 +250,8 @@ namespace Stock
             }
             _oSupplier = frm.oSupplier;
 
-            txt_供应商.Text = o_Supplier.GetNameInManyNames(_oSupplier);
-            txt_供应商IME.Text = _oSupplier.sPIM;
+            txt_供应商.Text = _oSupplier.名称;
+            txt_供应商IME.Text = _oSupplier.拼音码;
             SetSupplierInfo();
 
             // A buyer applies only to purchase stock-in and purchase returns. Focus moves to the

@@ -21,12 +21,12 @@ namespace Stock
         /// </summary>
         private void btn_审核入库_Click(object sender, EventArgs e)
         {
-            if (_oPiaoIn.str_状态 != "未审核") return;
+            if (_oPiaoIn.票状态 != "UU") return;
             if (_WindowState == "查看") return;
             // The grid keeps a blank new-row line, so a count of one means there are no entries.
             if (dgv_Main.Rows.Count <= 1)
             {
-                MyMessageBox.ShowBox("没有可审核的账目!");
+                MessageBox.Show("没有可审核的账目!");
                 dgv_Main.Focus();
                 return;
             }
@@ -36,7 +36,7 @@ namespace Stock
             string str数据检测 = check_PiaoInfo();
             if (str数据检测 != "")
             {
-                MyMessageBox.ShowBox(str数据检测 + "\r\n请修改后再审核!");
+                MessageBox.Show(str数据检测 + "\r\n请修改后再审核!");
                 // The field to focus is picked by keywords in the message text, so changing the
                 // wording of check_PiaoInfo messages changes which control gets focus.
                 if (str数据检测.Contains("供应商")) txt_供应商IME.Focus();
@@ -49,7 +49,7 @@ namespace Stock
             string str = check_SoldalixInfo(ref iPiaoID, ref iTotal);
             if (str != "OK")
             {
-                MyMessageBox.ShowBox(iPiaoID.ToString() + "行账目信息有误!");
+                MessageBox.Show(iPiaoID.ToString() + "行账目信息有误!");
                 dgv_Main.Focus();
                 return;
             }
@@ -57,7 +57,7 @@ namespace Stock
             string str1 = check_条码_商家编码_重复检测项为空时();
             if (str1 != "")
             {
-                MyMessageBox.ShowBox(str1);
+                MessageBox.Show(str1);
                 return;
             }
 
@@ -78,12 +78,12 @@ namespace Stock
             str数据检测 = SavePiaoSoldalixData();
             if (str数据检测 != "")
             {
-                MyMessageBox.ShowBox(str数据检测);
+                MessageBox.Show(str数据检测);
                 dgv_Main.Focus();
                 return;
             }
 
-            o_Piao_In oPiao = Piao_In_Helper.Get_oPiao_In(" int_PiaoID=" + _oPiaoIn.int_ID.ToString());
+            o_Piao_In oPiao = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
             if (oPiao == null)
             {
                 MessageBox.Show("单据不存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -97,16 +97,16 @@ namespace Stock
             str_已存在的商品是否启用序列号管理 = Check_已存在的商品是否启用序列号管理();
             if (str_已存在的商品是否启用序列号管理 != "")
             {
-                MyMessageBox.ShowBox(str_已存在的商品是否启用序列号管理);
+                MessageBox.Show(str_已存在的商品是否启用序列号管理);
                 return;
             }
 
-            o_Lib oLib = Lib_Helper.Get_oLib(_oPiaoIn.int_仓库ID.ToString());
+            o_Lib oLib = biz_Lib.Query_oByID(_oPiaoIn.仓库ID.ToString());
             if (oLib == null)
             {
                 cb_仓库.ResetText();
                 txt_仓库.Text = cb_仓库.Text;
-                MyMessageBox.ShowBox("仓库不存在,请重新选择!");
+                MessageBox.Show("仓库不存在,请重新选择!");
                 return;
             }
 
@@ -118,12 +118,12 @@ namespace Stock
             foreach (DataGridViewRow row in dgv_Main.Rows)
             {
                 if (row.IsNewRow) continue;
-                if (DataConverter.ObjectToInt(row.Cells["int_商品ID"].Value) > 0) continue;//只检测新商品
-                string str商家编号 = DataConverter.ObjectToString(row.Cells["str_商家编号"].Value);
+                if (Frame.DataType.strToInt(Convert.ToString(row.Cells["商品ID"].Value)) > 0) continue;//只检测新商品
+                string str商家编号 = Convert.ToString(row.Cells["商家编码"].Value);
                 if (str商家编号 == "") continue;
                 if (lst商家编号.Contains(str商家编号))
                     str重复 = str重复 + str商家编号 + ",";
-                else if (Goods_Helper.Get_oGoods(" str_商家编号='" + str商家编号.Replace("'", "''") + "'") == null)
+                else if (biz_Goods.Query_oByCond(" where 商家编码='" + str商家编号.Replace("'", "''") + "'") == null)
                     lst商家编号.Add(str商家编号);
                 else
                     str重复 = str重复 + str商家编号 + ",";
@@ -144,11 +144,11 @@ namespace Stock
             bool _IsPrint = false;
             // Credit purchases collect payment details from the dialog. Other modes only ask for
             // confirmation, and they pass null parameters to the payment call.
-            if (_enum_库存初始化方式 == Enum_库存初始化方式.赊购入库)
+            if (_enum_库存初始化方式 == Enum_库存初始化方式.新商品入库)
             {
-                enumFinanceRec _enum_FinanceRec = enumFinanceRec.赊购;
-                if (_PiaoType == "零售单") _enum_FinanceRec = enumFinanceRec.零售收入;
-                Finance.FrmD_公共付款对话框 dlg1 = new Finance.FrmD_公共付款对话框(_enum_FinanceRec, _oSupplier, (o_Customer)null, DataConverter.ToJson(_oPiaoIn));
+                enumFinanceRec _enum_FinanceRec = enumFinanceRec.供应商_采购;
+                if (_PiaoType == "零售单") _enum_FinanceRec = enumFinanceRec.顾客_销售;
+                Finance.FrmD_公共付款对话框 dlg1 = new Finance.FrmD_公共付款对话框(_enum_FinanceRec, _oSupplier, (o_Customer)null, _oPiaoIn.入库金额);
                 dlg1.TopMost = true;
                 dlg1._日期 = this.dtp_日期.Value.Date;
                 if (dlg1.ShowDialog() == DialogResult.Cancel) return;
@@ -161,7 +161,7 @@ namespace Stock
 
             // A non-empty message means the payment failed. Prices are then not updated and the
             // form stays editable.
-            stru_付款返回 _oFuKuan = Supplier_Helper.付款(oPiao.入库票ID.ToString(), str_参数, _enum_库存初始化方式);
+            stru_付款返回 _oFuKuan = Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(oPiao.入库票ID.ToString(), str_参数, _enum_库存初始化方式);
             if (_oFuKuan.strMsg != "")
             {
                 MessageBox.Show(_oFuKuan.strMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -171,7 +171,7 @@ namespace Stock
             if (_PiaoType == "入库赊购单")
             {
                 Frm_进度条 frm = null;
-                os_Soldalix_In oZhangs = Soldalix_In_Helper.Get_osSoldalix_In(" int_PiaoID=" + _oPiaoIn.int_ID.ToString());
+                os_Soldalix_In oZhangs = biz_Soldalix_In.Query_osByCond(Parameters.My_System.global_Sql.SqlCond_入库票ID(_oPiaoIn.入库票ID));
                 // The progress window only appears for more than 200 rows.
                 if (oZhangs.objs.Length > 200)
                 {
@@ -184,30 +184,30 @@ namespace Stock
                     int iStep = 1;
                     foreach (o_Soldalix_In oSoldalix in oZhangs.objs)
                     {
-                        if (frm != null) frm.Step(oZhangs.objs.Length, iStep++);
+                        if (frm != null) frm.AddValue(oZhangs.objs.Length, iStep++);
                         // A purchase price is filled in only when it is still zero, and never
                         // overwritten. For example, goods with a price of 0 received at 12.5 get
                         // 12.5, while goods already at 10 keep 10.
                         if (oSoldalix.进价 <= 0) continue;
-                        o_Goods oGoods = DataConverter.ToStongGoods(oSoldalix.商品ID.ToString());
+                        o_Goods oGoods = biz_Goods.Query_oByID(oSoldalix.商品ID.ToString());
                         if (oGoods == null || oGoods.默认进价 != 0) continue;
-                        oGoods.默认进价 = oSoldalix.dec_单价;//商品未设进价时取本次入库单价
-                        oGoods.Update("dec_进价");
+                        oGoods.默认进价 = oSoldalix.进价;//商品未设进价时取本次入库单价
+                        biz_Goods.Modify(oGoods, "默认进价");
                     }
                 }
                 if (frm != null) frm.Close();
             }
 
             // The receipt is reloaded so the form shows its approved state before it is locked.
-            _oPiaoIn = Piao_In_Helper.Get_oPiao_In_ByID(oPiao.入库票ID.ToString());
+            _oPiaoIn = biz_Piao_In.Query_oByID(oPiao.入库票ID.ToString());
             _WindowState = "查看";
             setControlsReadOnly();
-            PlayDongHua(_PiaoType, _oPiaoIn.int_ID, _oPiaoIn.str_单据编号);
+            PlayDongHua(_PiaoType, _oPiaoIn.入库金额, _oPiaoIn.欠款额);
             // Printing uses the payment record ID returned by the payment call, not the receipt
             // ID.
             if (_IsPrint)
             {
-                ConServerMessage.SingePrintShow(_oFuKuan.Int_付款记录ID.ToString(), Common.printType.财务模块);
+                Common.ToPrint.print_收付款(biz_YingSF_rec.Query_oByID(_oFuKuan.Int_付款记录ID.ToString()), Common.printType.财务模块);
             }
             this.Close();
         }

@@ -43,24 +43,24 @@ namespace Stock
                 //按条码检测
                 if (global_Set.str_商品重复检测 == "条码")
                 {
-                    条码 = DataConvert.ToString(dgv_Main.Rows[i].Cells["条码"].Value);
+                    条码 = Convert.ToString(dgv_Main.Rows[i].Cells["条码"].Value);
 
                     if (条码 == "")
                     {
                         // Only the first line with an empty field is reported, and the check stops
                         // there.
-                        return DataConvert.ToString(dgv_Main.Rows[i].Cells["商品名称"].Value) + " 条码为空，商品不符合商品重复检测规则";
+                        return Convert.ToString(dgv_Main.Rows[i].Cells["品名"].Value) + " 条码为空，商品不符合商品重复检测规则";
                     }
                 }
 
                 //按商家编码检测
                 if (global_Set.str_商品重复检测 == "商家编码")
                 {
-                    商家编码 = DataConvert.ToString(dgv_Main.Rows[i].Cells["商家编码"].Value);
+                    商家编码 = Convert.ToString(dgv_Main.Rows[i].Cells["商家编码"].Value);
 
                     if (商家编码 == "")
                     {
-                        return DataConvert.ToString(dgv_Main.Rows[i].Cells["商品名称"].Value) + " 商家编码为空，商品不符合商品重复检测规则";
+                        return Convert.ToString(dgv_Main.Rows[i].Cells["品名"].Value) + " 商家编码为空，商品不符合商品重复检测规则";
                     }
                 }
             }
@@ -79,18 +79,18 @@ namespace Stock
             int int_已有 = 0;
 
             //查找已有数据
-            DataSet ds_已有数据 = new db_Soldalix_InNew().Return_dataSet("select * from o_BoxBarcode_In where _GID = " + _oPiaoIn._GID.ToString());
+            DataSet ds_已有数据 = new db_Soldalix_InNew().SelectByCond(Parameters.My_System.global_Sql.SqlCond_入库票ID(_oPiaoIn.入库票ID));
 
             if (ds_已有数据 != null)
             {
-                // This counts rows already saved under the same _GID. An empty result set still
+                // This counts rows already saved under the same bill. An empty result set still
                 // gives the text "0 条".
                 str_return = "已有数据 " + ds_已有数据.Tables[0].Rows.Count.ToString() + " 条";
             }
 
             foreach (DataGridViewRow row in dgv_Main.Rows)
             {
-                if (DataConvert.ToString(row.Cells["是否新增"].Value) == "是")
+                if (Frame.DataType.strToInt(Convert.ToString(row.Cells["商品ID"].Value)) < 1)
                 {
                     // This counts the rows added in this session, not the rows already saved.
                     int_已有++;
@@ -129,19 +129,19 @@ namespace Stock
             {
                 // Only lines added in this session are checked. Rows loaded from saved data are
                 // ignored.
-                if (DataConvert.ToString(row.Cells["是否新增"].Value) != "是")
+                if (Frame.DataType.strToInt(Convert.ToString(row.Cells["商品ID"].Value)) > 0)
                 {
                     continue;
                 }
 
-                string str_商品GID = DataConvert.ToString(row.Cells["商品GID"].Value);
+                string str_商品GID = Convert.ToString(row.Cells["商品ID"].Value);
 
                 if (str_商品GID == "")
                 {
                     continue;
                 }
 
-                Parameters.o_Goods _oGoods = (o_Goods)DataConvert.ToParameters(str_商品GID);
+                Parameters.o_Goods _oGoods = biz_Goods.Query_oByID(str_商品GID);
 
                 // Lines whose GID does not resolve to goods are skipped without being reported.
                 if ((object)_oGoods != null)
@@ -211,16 +211,16 @@ namespace Stock
                 dgv_Main.Rows.Add();
                 // After Rows.Add the new-row placeholder stays last, so RowCount - 2 is the row
                 // just added, and making it current lets the type be written into a real row.
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["商品名称"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["品名"];
             }
 
             //编辑当前行
-            dgv_Main.CurrentRow.Cells["商品类型GID"].Value = _FrmD_Select_商品类型._oGoodsType._GID;
-            dgv_Main.CurrentRow.Cells["商品类型"].Value = _FrmD_Select_商品类型._oGoodsType._商品类型名称;
+            dgv_Main.CurrentRow.Cells["分类编号"].Value = _FrmD_Select_商品类型._oGoodsType.分类编号;
+            dgv_Main.CurrentRow.Cells["分类"].Value = _FrmD_Select_商品类型._oGoodsType.名称;
 
-            if (dgv_Main.CurrentRow.Cells["商品名称"].Visible)
+            if (dgv_Main.CurrentRow.Cells["品名"].Visible)
             {
-                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["商品名称"];
+                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["品名"];
             }
 
             dgv_Main.BeginEdit(true);
@@ -237,7 +237,7 @@ namespace Stock
                 {
                     // Left and right move between cells even while a cell is being edited, instead
                     // of moving the text caret.
-                    MoveCurrentCell(dgv_Main, -1, false, true);
+                    Frm_InLib_Edit.set_移动单元格(dgv_Main, -1, false);
                     return true;
                 }
             }
@@ -246,7 +246,7 @@ namespace Stock
             {
                 if (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused)
                 {
-                    MoveCurrentCell(dgv_Main, 1, false, true);
+                    Frm_InLib_Edit.set_移动单元格(dgv_Main, 1, false);
                     return true;
                 }
             }
@@ -287,13 +287,13 @@ namespace Stock
             }
 
             // On the goods-type column, Enter opens the picker instead of moving to the next cell.
-            if (dgv_Main.CurrentCell.OwningColumn.Name == "商品类型")
+            if (dgv_Main.CurrentCell.OwningColumn.Name == "分类")
             {
                 SelectType();
                 return true;
             }
 
-            MoveCurrentCell(dgv_Main, 1, true, true);
+            Frm_InLib_Edit.set_移动单元格(dgv_Main, 1, true);
 
             return true;
         }
@@ -311,12 +311,12 @@ namespace Stock
 
             string str_列名 = dgv_Main.Columns[e.ColumnIndex].Name;
 
-            if (str_列名 != "数量" && str_列名 != "价格")
+            if (str_列名 != "数量" && str_列名 != "进价")
             {
                 return;
             }
 
-            dec_数量 = DataConvert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
+            dec_数量 = Frame.DataType.strToDecimal(Convert.ToString(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value));
 
             if (dec_数量 != 0)
             {
@@ -326,8 +326,8 @@ namespace Stock
                 dgv_Main.Rows[e.RowIndex].Cells["数量"].Value = decimal.Round(dec_数量);
             }
 
-            dec_数量 = DataConvert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
-            dec_价格 = DataConvert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["价格"].Value);
+            dec_数量 = Frame.DataType.strToDecimal(Convert.ToString(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value));
+            dec_价格 = Frame.DataType.strToDecimal(Convert.ToString(dgv_Main.Rows[e.RowIndex].Cells["进价"].Value));
 
             if (dgv_Main.CurrentRow.IsNewRow)
             {

@@ -17,7 +17,7 @@ namespace Stock
             {
                 return;
             }
-            if (dgv_Main.Columns[e.ColumnIndex].Name != Cst_String.c_G_删除)
+            if (dgv_Main.Columns[e.ColumnIndex].Name != "btn_删除行")
             {
                 return;
             }
@@ -34,7 +34,7 @@ namespace Stock
             DataGridViewRow dr = dgv_Main.Rows[e.RowIndex];
             // Only rows with a product code go to the recycle bin; rows that have a saved ID are
             // recorded separately in deleted_帐 so they can be deleted on save.
-            if (getCellText(dr.Cells[Cst_String.c_G_商品编号]) != "")
+            if (getCellText(dr.Cells["商家编码"]) != "")
             {
                 //添加到回收站中
                 if (lst_回收项.Count == 0)
@@ -45,9 +45,9 @@ namespace Stock
                 // it is.
                 lst_回收项.Add(dr);
             }
-            if (getCellText(dr.Cells[Cst_String.c_G_ID]) != "")
+            if (getCellText(dr.Cells["入库帐ID"]) != "")
             {
-                deleted_帐.Add(getCellText(dr.Cells[Cst_String.c_G_ID]));
+                deleted_帐.Add(getCellText(dr.Cells["入库帐ID"]));
             }
             #endregion
 
@@ -77,8 +77,8 @@ namespace Stock
                 return;
             }
             contextMenuStrip_回收站.Items.Clear();
-            int i_temp = dgv_Main.Columns[Cst_String.c_G_商品编号].Index;
-            int i_temp2 = dgv_Main.Columns[Cst_String.c_G_单位数量].Index;
+            int i_temp = dgv_Main.Columns["商家编码"].Index;
+            int i_temp2 = dgv_Main.Columns["数量"].Index;
             foreach (DataGridViewRow dr in lst_回收项)
             {
                 ToolStripMenuItem item = new ToolStripMenuItem(dr.Cells[i_temp].Value + " " + dr.Cells[i_temp2].Value);
@@ -106,7 +106,7 @@ namespace Stock
             //最后再处理合计
             set_刷新合计();
 
-            string ID = getCellText(dr.Cells[Cst_String.c_G_ID]);
+            string ID = getCellText(dr.Cells["入库帐ID"]);
             if (ID != "")
             {
                 // Once restored, the row must not stay marked for deletion, so its ID is taken out
@@ -131,20 +131,19 @@ namespace Stock
                 return;
             }
             // A supplier ID below 1 counts as no supplier, so no balloon is shown.
-            if (_oSupplier.ID < 1)
+            if (_oSupplier.供应商ID < 1)
             {
                 return;
             }
             balloonTip_供应商.SetBalloonCaption(txt_供应商, "供应商信息");
             string s = "";
-            s = s + "商家:" + _oSupplier.商家 + "\n";
+            s = s + "商家:" + _oSupplier.名称 + "\n";
             s = s + "地址:" + _oSupplier.地址 + "\n";
-            s = s + "电话:" + _oSupplier.电话 + "\n";
+            s = s + "电话:" + _oSupplier.联系电话 + "\n";
             s = s + "联系人:" + _oSupplier.联系人 + "\n";
-            s = s + "手机1:" + _oSupplier.手机1 + "\n";
-            s = s + "用款天数:" + _oSupplier.用款天数.ToString() + "\n";
-            s = s + "往来账户:" + _oSupplier.往来账户.ToString() + "\n";
-            s = s + "备注:" + _oSupplier.备注 + "\n";
+            s = s + "手机1:" + _oSupplier.联系电话2 + "\n";
+                        s = s + "往来账户:" + _oSupplier.账号 + "\n";
+            s = s + "备注:" + _oSupplier.供应商备注 + "\n";
             balloonTip_供应商.SetBalloonText(txt_供应商, s);
         }
 
@@ -156,23 +155,9 @@ namespace Stock
         /// <param name="qianKuan"></param>
         private void PlayDongHua(string PiaoType, decimal jinE, decimal qianKuan)
         {
-            // For returns the amounts come in negative, so they are shown as absolute values; for
-            // example, -120.5 is shown as 120.50.
-            if (PiaoType == Cst_Piao.s单据类型退货)
-            {
-                jinE = Math.Abs(jinE);
-                qianKuan = Math.Abs(qianKuan);
-            }
-            this.txt_赊欠款额.Text = global_fun.shishi + jinE.ToString("0.00");
-            this.txt_应结清款.Text = global_fun.shishi + qianKuan.ToString("0.00");
-            // The highlight is only switched on here and is never cleared in this method, so it is
-            // expected to be reset elsewhere.
-            if (qianKuan != 0)
-            {
-                this.txt_赊欠款额.ShowHighlightColor = true;
-            }
-
-            this.set_帐款资金处理按钮可用性();
+            // The credit and balance boxes it filled (txt_赊欠款额, txt_应结清款) and their buttons
+            // are in no file of this program, so only the repaint is left.
+            Application.DoEvents();
         }
 
         /// <summary>
@@ -183,27 +168,26 @@ namespace Stock
         {
             string s_result = "";
 
-            this._oPiaoIn.s_票据类型 = _PiaoType;
+            this._oPiaoIn.入库方式 = _PiaoType ?? this._oPiaoIn.入库方式;
 
             //表内信息
-            this._oPiaoIn.s_采购员 = this.txt_采购员.Text;
-            // The warehouse ID is parsed from the selected item's text; a cleared warehouse text
-            // box saves 0 even when an item is still selected.
-            this._oPiaoIn.i_仓库ID = this.cb_仓库.SelectedItem == null || this.txt_仓库.Text == "" ? 0 : int.Parse(this.cb_仓库.SelectedItem.ToString());
-            this._oPiaoIn.s_经手人 = Frame.global_Set.sNowOperatorName;
+            this._oPiaoIn.采购员 = this.txt_采购员.Text;
+            // The warehouse ID is the selected item's value; a cleared warehouse text box saves 0
+            // even when an item is still selected.
+            this._oPiaoIn.仓库ID = this.cb_仓库.SelectedItem == null || this.txt_仓库.Text == "" ? 0 : this.cb_仓库.GetInt();
+            this._oPiaoIn.操作员 = Frame.global_Set.sNowOperatorName;
             // An empty supplier text box saves 0 even if a supplier object is still loaded.
-            this._oPiaoIn.i_商家ID = this._oSupplier == null || this.txt_供应商.Text == "" ? 0 : this._oSupplier.ID;
-            this._oPiaoIn.s_备注 = this.cb_备注.Text;
-            this._oPiaoIn.dt_操作时间 = DateTime.Now;
+            this._oPiaoIn.供应商ID = this._oSupplier == null || this.txt_供应商.Text == "" ? 0 : this._oSupplier.供应商ID;
+            this._oPiaoIn.备注 = this.cb_备注.Text;
+            this._oPiaoIn.时间 = DateTime.Now;
             // Subtract one for the grid's new-row placeholder; for example, 5 rows shown means 4
             // detail lines.
-            this._oPiaoIn.i_明细行数 = this.dgv_Main.Rows.Count - 1;
-            this._oPiaoIn.s_折扣 = this.dgv_Main.getDgvColumnValue(Cst_String.c_G_折扣, "");
+            this._oPiaoIn.品种数 = this.dgv_Main.Rows.Count - 1;
             // Only the date part is kept; the time of saving goes into the operation time instead.
-            this._oPiaoIn.dt_录单时间 = this.dtp_日期.Value.Date;
-            this._oPiaoIn.s_单据号 = this.txt_单据号.Text;
+            this._oPiaoIn.日期 = this.dtp_日期.Value.Date;
+            this._oPiaoIn.单据号 = this.txt_单据号.Text;
 
-            this._oPiaoIn._enum_库存初始化方式 = this._enum_库存初始化方式;
+            this._oPiaoIn.新商品标志 = (int)this._enum_库存初始化方式;
 
             //进行保存，结果返回到界面中去描述
             s_result = this.Save_PiaoSoldalix_采购新商品入库(this._oPiaoIn, this._WindowState);
@@ -213,8 +197,8 @@ namespace Stock
             }
 
             // The ticket ID is read back only after a successful save, because the save is what
-            // fills in i_票ID.
-            this._PiaoInID = this._oPiaoIn.i_票ID.ToString();
+            // fills in 入库票ID.
+            this._PiaoInID = this._oPiaoIn.入库票ID.ToString();
             this.refresh_票显示();
             return "";
         }

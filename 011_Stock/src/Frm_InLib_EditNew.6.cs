@@ -49,15 +49,15 @@ namespace Stock
             {
                 return;
             }
-            if (this.dgv_Main.Columns[e.ColumnIndex].Name != TextCommon.app商品编码)
+            if (this.dgv_Main.Columns[e.ColumnIndex].Name != "分类编号")
             {
                 return;
             }
 
             //当前行已有编码的不处理
-            if (this.dgv_Main.Rows[e.RowIndex].Cells[TextCommon.app商品编码].Value != null)
+            if (this.dgv_Main.Rows[e.RowIndex].Cells["分类编号"].Value != null)
             {
-                if (this.dgv_Main.Rows[e.RowIndex].Cells[TextCommon.app商品编码].Value.ToString() != "")
+                if (this.dgv_Main.Rows[e.RowIndex].Cells["分类编号"].Value.ToString() != "")
                 {
                     return;
                 }
@@ -70,11 +70,11 @@ namespace Stock
             //向上找到第一个有编码的行
             for (rowIndex = e.RowIndex; rowIndex >= 0; rowIndex--)
             {
-                if (this.dgv_Main.Rows[rowIndex].Cells[TextCommon.app商品编码].Value == null)
+                if (this.dgv_Main.Rows[rowIndex].Cells["分类编号"].Value == null)
                 {
                     continue;
                 }
-                if (this.dgv_Main.Rows[rowIndex].Cells[TextCommon.app商品编码].Value.ToString() == "")
+                if (this.dgv_Main.Rows[rowIndex].Cells["分类编号"].Value.ToString() == "")
                 {
                     continue;
                 }
@@ -87,8 +87,8 @@ namespace Stock
 
             // The type cell is read with ToString() and no null check, so a row that has a code
             // but no type throws here.
-            str编码 = this.dgv_Main.Rows[rowIndex].Cells[TextCommon.app商品编码].Value.ToString();
-            str类型 = this.dgv_Main.Rows[rowIndex].Cells[TextCommon.app商品类型].Value.ToString();
+            str编码 = this.dgv_Main.Rows[rowIndex].Cells["分类编号"].Value.ToString();
+            str类型 = this.dgv_Main.Rows[rowIndex].Cells["分类"].Value.ToString();
             lastIndex = rowIndex;
 
             // The upward search starts at the clicked row, which is already known to be empty, so
@@ -101,8 +101,8 @@ namespace Stock
             //把找到的编码和类型填到中间各行
             for (rowIndex = e.RowIndex; rowIndex > lastIndex; rowIndex--)
             {
-                this.dgv_Main.Rows[rowIndex].Cells[TextCommon.app商品编码].Value = str编码;
-                this.dgv_Main.Rows[rowIndex].Cells[TextCommon.app商品类型].Value = str类型;
+                this.dgv_Main.Rows[rowIndex].Cells["分类编号"].Value = str编码;
+                this.dgv_Main.Rows[rowIndex].Cells["分类"].Value = str类型;
             }
             return;
         }
@@ -136,7 +136,7 @@ namespace Stock
             dic_类型对照 = new Dictionary<string, string>();
 
             //商品类型列表
-            os_GoodsType os_类型 = new db_Goods().Query_所有商品类型();
+            os_GoodsType os_类型 = biz_GoodsType.QueryAll();
 
             //要导入的商品列表
             o_GoodsType[] os_商品 = os_类型.objs;
@@ -145,7 +145,7 @@ namespace Stock
             for (i商品 = 0; i商品 < os_商品.Length; i商品++)
             {
                 o_GoodsType o_商品 = os_商品[i商品];
-                dic_类型对照.Add(o_商品.str_Name, o_商品.str_FieldName);
+                dic_类型对照.Add(o_商品.名称, o_商品.分类编号);
             }
 
             //要导入的门店列表
@@ -162,7 +162,7 @@ namespace Stock
             }
 
             //商品表的字段结构视图
-            DataSet ds_商品 = new db_Goods().Query_商品();
+            DataSet ds_商品 = new db_Goods().SelectAll();
 
             if (ds_商品 != null)
             {
@@ -256,7 +256,7 @@ namespace Stock
             int maxIndex = 0;
             bo_覆盖 = false;
 
-            if (f.str_可填充商品 == TextCommon.app全部覆盖)
+            if (f.str_可填充商品 == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2414))
             {
                 minIndex = 0;
                 // If the mode matches none of the four options, the range stays 0..0 and only the
@@ -264,13 +264,13 @@ namespace Stock
                 maxIndex = this.dgv_Main.Rows.Count - 1;
                 bo_覆盖 = true;
             }
-            if (f.str_可填充商品 == TextCommon.app全部空白)
+            if (f.str_可填充商品 == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2448))
             {
                 minIndex = 0;
                 maxIndex = this.dgv_Main.Rows.Count - 1;
                 bo_覆盖 = false;
             }
-            if (f.str_可填充商品 == TextCommon.app至当前行)
+            if (f.str_可填充商品 == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2692))
             {
                 minIndex = 0;
                 // The current-row modes read CurrentRow.Index directly, so they assume a row is
@@ -278,7 +278,7 @@ namespace Stock
                 maxIndex = this.dgv_Main.CurrentRow.Index;
                 bo_覆盖 = false;
             }
-            if (f.str_可填充商品 == TextCommon.app从当前行)
+            if (f.str_可填充商品 == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2708))
             {
                 minIndex = this.dgv_Main.CurrentRow.Index;
                 maxIndex = this.dgv_Main.Rows.Count - 1;
@@ -293,7 +293,7 @@ namespace Stock
                 }
                 // Rows with a positive product ID are existing goods, so their category is never
                 // changed; an empty ID converts to 0 and the row counts as new.
-                if (Convert.ToInt32(this.dgv_Main.Rows[index].Cells[TextCommon.app商品ID].Value) > 0)
+                if (Convert.ToInt32(this.dgv_Main.Rows[index].Cells["商品ID"].Value) > 0)
                 {
                     continue;
                 }
@@ -301,18 +301,18 @@ namespace Stock
                 //不覆盖时只填充分类为空的行
                 if (!bo_覆盖)
                 {
-                    if (this.dgv_Main.Rows[index].Cells[TextCommon.app商品类型].Value != null)
+                    if (this.dgv_Main.Rows[index].Cells["分类"].Value != null)
                     {
-                        if (this.dgv_Main.Rows[index].Cells[TextCommon.app商品类型].Value.ToString() != "")
+                        if (this.dgv_Main.Rows[index].Cells["分类"].Value.ToString() != "")
                         {
                             continue;
                         }
                     }
                 }
-                this.dgv_Main.Rows[index].Cells[TextCommon.app商品类型].Value = new分类.str_Name;
+                this.dgv_Main.Rows[index].Cells["分类"].Value = new分类.名称;
                 // The code column is given the type's field name, so the category and the code
                 // change together.
-                this.dgv_Main.Rows[index].Cells[TextCommon.app商品编码].Value = new分类.str_FieldName;
+                this.dgv_Main.Rows[index].Cells["分类编号"].Value = new分类.分类编号;
             }
             return;
         }
@@ -334,13 +334,13 @@ namespace Stock
                 return;
             }
 
-            int i商品ID = Convert.ToInt32(dgv_Main.CurrentRow.Cells[TextCommon.app商品ID].Value);
+            int i商品ID = Convert.ToInt32(dgv_Main.CurrentRow.Cells["商品ID"].Value);
 
             //加载的序列号
-            oldSerial = Convert.ToString(dgv_Main.CurrentRow.Cells[TextCommon.app序列号].Value);
+            oldSerial = Convert.ToString(dgv_Main.CurrentRow.Cells["序列号"].Value);
 
             // Outside the loaded state the serials are only shown and cannot be edited.
-            if (_WindowState != TextCommon.appJiaZai)
+            if (_WindowState == "查看")
             {
                 f查询 = new FrmD_QuerySerial();
                 f查询._str_序列号 = oldSerial;
@@ -357,7 +357,7 @@ namespace Stock
             }
 
             //更新dgv中序列号的值
-            dgv_Main.CurrentRow.Cells[TextCommon.app序列号].Value = f._str_序列号s;
+            dgv_Main.CurrentRow.Cells["序列号"].Value = f._str_序列号s;
             return;
         }
 

@@ -34,13 +34,21 @@ namespace Stock
 
         private void Frm_InLib_EditNew_Load(object sender, EventArgs e)
         {
-            new Frame.CommFun().SetDgvStyle(dgv_Main);
+            // Opened from the main window's rights entry, the window starts a new receipt in the
+            // mode its FunctionName names (新商品入库, 库存初始化方式A).
+            if (string.IsNullOrEmpty(_WindowState))
+            {
+                _WindowState = "新增";
+                Enum.TryParse(FunctionName, out _enum_库存初始化方式);
+            }
+            cb_仓库.refresh_data();
+            cb_采购员.refresh_data();
 
             // "修改" and "查看" both load the stored receipt by _PiaoInID; a failed lookup only warns,
             // and the next block then starts a blank receipt.
             if (_WindowState == "修改" || _WindowState == "查看")
             {
-                _oPiaoIn = (o_Piao_In)get_o(_PiaoInID);
+                _oPiaoIn = biz_Piao_In.Query_oByID(_PiaoInID);
 
                 if (_oPiaoIn == null)
                 {
@@ -53,7 +61,8 @@ namespace Stock
             if (_WindowState == "新增" || _oPiaoIn == null)
             {
                 _oPiaoIn = new o_Piao_In();
-                _oPiaoIn.c单据类型 = "采购入库";
+                _oPiaoIn.入库方式 = "采购入库";
+                _oPiaoIn.票状态 = "UU";
             }
 
             Init_DanWei_Data();
@@ -61,32 +70,32 @@ namespace Stock
             if (Frame.global_Set.Is_启用副单位 != "是")
             {
                 dgv_Main.Columns["副单位"].Visible = false;
-                dgv_Main.Columns["isbigunitBz3"].Visible = false;
+                dgv_Main.Columns["副数量"].Visible = false;
             }
 
-            _IsHave_进价利润查看权 = lib_Control.Is_HaveRight(Parameters.biz_Right.os_NowOperatorRights, "入库单", "进价利润"); 
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权"); 
 
-            _IsHave_日期修改权 = lib_Control.Is_HaveRight(Parameters.biz_Right.os_NowOperatorRights, "入库单", "修改日期"); 
+            _IsHave_日期修改权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "单据日期修改权"); 
 
-            _IsHave_单据审核权 = lib_Control.Is_HaveRight(Parameters.biz_Right.os_NowOperatorRights, "入库单", "审核单据"); 
+            _IsHave_单据审核权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "单据审核权"); 
 
             if (!_IsHave_单据审核权)
             {
                 btn_审核入库.Enabled = false;
             }
 
-            if (_enum_库存初始化方式 == Enum_库存初始化方式.Ok)
+            if (_enum_库存初始化方式 == Enum_库存初始化方式.新商品入库)
             {
                 // A supplier number of zero or less means none is set, so the default supplier is
                 // used, or an empty one if there is no default.
-                if (_oPiaoIn.供应商编号 > 0)
+                if (_oPiaoIn.供应商ID > 0)
                 {
-                    _oSupplier = (o_Supplier)get_o_供应商(_oPiaoIn.供应商编号.ToString());
+                    _oSupplier = biz_Supplier.Query_oByID(_oPiaoIn.供应商ID.ToString());
                 }
 
                 if (_oSupplier == null)
                 {
-                    o_Supplier o默认供应商 = (o_Supplier)get_默认供应商();
+                    o_Supplier o默认供应商 = biz_Supplier.GetDefaultSupplier();
 
                     if (o默认供应商 == null)
                     {
@@ -135,7 +144,7 @@ namespace Stock
             if (_WindowState == "查看")
             {
                 setControlsReadOnly();
-                dgv_Main.Columns.Remove("删除");
+                dgv_Main.Columns.Remove("btn_删除行");
             }
         }
 
@@ -150,7 +159,7 @@ namespace Stock
             if (_WindowState == "修改")
             {
                 dgv_Main.Focus();
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["商品名称"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["品名"];
             }
         }
 
@@ -158,10 +167,10 @@ namespace Stock
         {
             if (txt_供应商.Visible)
             {
-                txt_供应商.Text = _oSupplier.s名称s;
+                txt_供应商.Text = _oSupplier.名称;
             }
 
-            btn_回收站.Image = lib_Image.Get_Image("回收站");
+            btn_回收站.Image = Common.CommonBiz.GetImageResource("回收站");
             btn_回收站.Tooltip = "回收站";
 
             dtp_日期.Enabled = _IsHave_日期修改权;
@@ -172,11 +181,11 @@ namespace Stock
             dgv_Main.AllowUserToAddRows = false;
 
             // Loads the rows before set_刷新合计 so the totals cover them.
-            Read_Soldalix_To_Dgv(_oPiaoIn.i票据编号);
+            Read_Soldalix_To_Dgv(_oPiaoIn.入库票ID);
 
             set_刷新合计();
 
-            dgv_Main.Columns["商品名称"].HeaderCell.Style.ForeColor = Color.Blue;
+            dgv_Main.Columns["品名"].HeaderCell.Style.ForeColor = Color.Blue;
             dgv_Main.Columns["数量"].HeaderCell.Style.ForeColor = Color.Blue;
             dgv_Main.Columns["单位"].HeaderCell.Style.ForeColor = Color.Blue;
             dgv_Main.Columns["进价"].HeaderCell.Style.ForeColor = Color.Blue;
@@ -194,7 +203,7 @@ namespace Stock
                 dtp_日期.Value = DateTime.Now;
 
                 // New receipts get the "RK" prefix followed by the next number from biz_Piao_In.
-                txt_票号.Text = string.Concat("RK", biz_Piao_In.get_新票号());
+                txt_票号.Text = string.Concat("RK", Biz_Common.SelectMaxNum("入库票表", DateTime.Now));
 
                 // The warehouse is fixed to LimitLibID only in chain mode with a nonzero limit;
                 // otherwise the combo keeps its current selection.
@@ -210,22 +219,22 @@ namespace Stock
                 txt_备注.Text = "";
             }
 
-            // str_不可设置列 is a comma-ended list that the following steps append to, so each entry
+            // NoShowColumns is a comma-ended list that the following steps append to, so each entry
             // keeps its trailing comma.
-            dgvToolButton_表格设置.str_不可设置列 = "删除,";
+            dgvToolButton_表格设置.NoShowColumns = "btn_删除行,";
 
-            dgv_Main.Columns["行ID"].Visible = false;
-            dgvToolButton_表格设置.str_不可设置列 = dgvToolButton_表格设置.str_不可设置列 + "行ID,";
+            dgv_Main.Columns["入库帐ID"].Visible = false;
+            dgvToolButton_表格设置.NoShowColumns = dgvToolButton_表格设置.NoShowColumns + "入库帐ID,";
 
             if (!Frame.global_Set.Is_启用有效期)
             {
                 dgv_Main.Columns["有效期"].Visible = false;
-                dgvToolButton_表格设置.str_不可设置列 = dgvToolButton_表格设置.str_不可设置列 + "有效期,";
+                dgvToolButton_表格设置.NoShowColumns = dgvToolButton_表格设置.NoShowColumns + "有效期,";
             }
 
             if (Frame.global_Set.Is_启用副单位 == "否")
             {
-                dgvToolButton_表格设置.str_不可设置列 = dgvToolButton_表格设置.str_不可设置列 + "副单位,isbigunitBz3,";
+                dgvToolButton_表格设置.NoShowColumns = dgvToolButton_表格设置.NoShowColumns + "副单位,副数量,";
             }
 
             txt_重复检测.Text = Frame.global_Set.str_商品重复检测;
@@ -242,7 +251,7 @@ namespace Stock
 
             // Reloads the receipt by its number so the fields show stored values; if the lookup
             // fails, the current object and fields stay as they are.
-            o票_Piao_In = (o_Piao_In)get_o(_oPiaoIn.i票据编号.ToString());
+            o票_Piao_In = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
 
             if (o票_Piao_In == null)
             {
@@ -251,19 +260,19 @@ namespace Stock
 
             _oPiaoIn = o票_Piao_In;
 
-            txt_单据号.Text = _oPiaoIn.i单据号;
+            txt_单据号.Text = _oPiaoIn.单据号;
 
-            txt_采购员.Text = (string)_oPiaoIn.o经手人s;
-            cb_采购员.Text = (string)_oPiaoIn.o经手人s;
+            txt_采购员.Text = _oPiaoIn.采购员;
+            cb_采购员.Text = _oPiaoIn.采购员;
 
-            dtp_日期.Value = _oPiaoIn.d日期;
+            dtp_日期.Value = _oPiaoIn.日期;
 
             
             // A warehouse id of zero or less clears the selection instead of selecting a missing
             // item.
-            if (_oPiaoIn.l仓库id > 0)
+            if (_oPiaoIn.仓库ID > 0)
             {
-                cb_仓库.SelectedValue = _oPiaoIn.l仓库id;
+                cb_仓库.SelectedValue = _oPiaoIn.仓库ID;
                 txt_仓库.Text = cb_仓库.Text;
             }
 
@@ -273,12 +282,12 @@ namespace Stock
             }
 
             
-            txt_票号.Text = _oPiaoIn.c票号;
+            txt_票号.Text = _oPiaoIn.票号;
 
-            cb_备注.Text = _oPiaoIn.c备注;
+            cb_备注.Text = _oPiaoIn.备注;
 
             
-            txt_备注.Text = _oPiaoIn.c备注;
+            txt_备注.Text = _oPiaoIn.备注;
 
         }
     }

@@ -130,7 +130,7 @@ namespace Stock
 
     private void Read_Soldalix_To_Dgv(int inPiaoID)
     {
-      DataSet dataSet = (DataSet) new db_Soldalix_InNew().GetInfoByPiaoID(inPiaoID.ToString());
+      DataSet dataSet = new db_Soldalix_InNew().SelectByCond(Parameters.My_System.global_Sql.SqlCond_入库票ID(inPiaoID) + " order by 序号");
       // A null result or a set with no tables leaves the grid unchanged.
       if (dataSet == null || dataSet.Tables.Count < 1)
         return;
@@ -139,7 +139,7 @@ namespace Stock
       // that the cache stays null and each row is resolved on its own.
       if (dataSet.Tables[0].Rows.Count > 100)
       {
-        DataSet goodsInfo = (DataSet) new db_Goods().GetInfo();
+        DataSet goodsInfo = new db_Goods().SelectAll();
         if (goodsInfo != null)
           dataTable = goodsInfo.Tables[0];
       }
@@ -154,7 +154,6 @@ namespace Stock
       // placeholder, so the row just added sits at RowCount - 2, not RowCount - 1.
       DataGridViewRow dataGridViewRow = this.dgv_Main.Rows[this.dgv_Main.RowCount - 2];
       dataGridViewRow.Cells["分类编号"].Value = DataRow["分类编号"];
-      dataGridViewRow.Cells["分类"].Value = DataRow["分类"];
       dataGridViewRow.Cells["品名"].Value = DataRow["品名"];
       dataGridViewRow.Cells["规格"].Value = DataRow["规格"];
       dataGridViewRow.Cells["单位"].Value = DataRow["单位"];
@@ -169,26 +168,25 @@ namespace Stock
       dataGridViewRow.Cells["序列号"].Value = DataRow["序列号"];
       dataGridViewRow.Cells["条码"].Value = DataRow["条码"];
       dataGridViewRow.Cells["商家编码"].Value = DataRow["商家编码"];
-      dataGridViewRow.Cells["商品资料"].Value = DataRow["商品资料"];
       dataGridViewRow.Cells["有效期"].Value = DataRow["有效期"];
-      dataGridViewRow.Cells["商品备注"].Value = DataRow["商品备注"];
+      dataGridViewRow.Cells["商品备注"].Value = DataRow["备注"];
       dataGridViewRow.Cells["预警下限"].Value = DataRow["预警下限"];
       dataGridViewRow.Cells["默认进价"].Value = DataRow["默认进价"];
       dataGridViewRow.Cells["参考售价1"].Value = DataRow["参考售价1"];
       dataGridViewRow.Cells["参考售价2"].Value = DataRow["参考售价2"];
       dataGridViewRow.Cells["参考售价3"].Value = DataRow["参考售价3"];
       dataGridViewRow.Cells["最低限价"].Value = DataRow["最低限价"];
-      dataGridViewRow.Cells["备注"].Value = DataRow["备注"];
+      dataGridViewRow.Cells["备注"].Value = DataRow["帐备注"];
       dataGridViewRow.Cells["商品ID"].Value = DataRow["商品ID"];
       dataGridViewRow.Cells["入库票ID"].Value = DataRow["入库票ID"];
       dataGridViewRow.Cells["入库帐ID"].Value = DataRow["入库帐ID"];
       dataGridViewRow.Cells["序号"].Value = DataRow["序号"];
       // Existing-goods lookup runs only when editing; the cache passed here may be null, which is
       // the normal case for receipts of 100 lines or fewer.
-      if (this._WindowState == "修改状态")
+      if (this._WindowState == "修改")
         this.Get_已存在商品(dataGridViewRow, dt_商品资料缓存);
       // Filled last so the filler column is set even when no goods lookup ran.
-      dataGridViewRow.Cells["空白"].Value = My_System._str_null;
+      dataGridViewRow.Cells["空白"].Value = "";
     }
 
     /// <summary>
@@ -201,29 +199,27 @@ namespace Stock
       base_db.dbFunction.BeginTransaction();
       try
       {
-        if (SaveState == "新增状态")
+        if (SaveState == "新增")
         {
-          // The match tag is computed before the insert so it is stored with the new receipt row.
-          oPiaoIn.匹配标识 = biz_Soldalix_In.Get_匹配标识(oPiaoIn);
           int iChuKuPiaoID = 0;
           if (!biz_Piao_In.Add(oPiaoIn, ref iChuKuPiaoID))
             throw new Exception("保存【入库票】失败！");
-          oPiaoIn.ID = iChuKuPiaoID;
-          // This check uses the form's own receipt ID, not the ID just assigned to the oPiaoIn
-          // argument; a false result throws and rolls back the whole save.
-          if (!My_System.CheckMyBusyState(My_System.BusyState_功能.利润更新, this._oPiaoIn.ID))
-            throw new Exception("利润更新失败！");
+          oPiaoIn.入库票ID = iChuKuPiaoID;
+          // The new receipt is marked busy while this window edits it; a false result throws and
+          // rolls back the whole save.
+          if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.采购入库, oPiaoIn.入库票ID))
+            throw new Exception("单据已忙，稍后重试！");
         }
-        if (SaveState == "修改状态")
+        if (SaveState == "修改")
         {
-          o_Piao_In oPiaoInById = (o_Piao_In) biz_Piao_In.GetOPiaoInByID(oPiaoIn.ID.ToString());
+          o_Piao_In oPiaoInById = biz_Piao_In.Query_oByID(oPiaoIn.入库票ID.ToString());
           if (oPiaoInById == null)
             throw new Exception("已存储的入库票信息不存在！");
           // An approved receipt is never changed: the stored copy is re-read inside the
           // transaction and its state checked before any update.
-          if (oPiaoInById._审核状态 == "已审核")
+          if (oPiaoInById.票状态 == "U4")
             throw new Exception("【入库票】已审核，修改失败！");
-          if (!biz_Piao_In.Edit(oPiaoIn))
+          if (!biz_Piao_In.Modify(oPiaoIn))
             throw new Exception("更新【入库票】失败！");
         }
         // Line numbers start at 1 and count only rows that are not blank, so gaps left by deleted
@@ -231,11 +227,11 @@ namespace Stock
         int num1 = 1;
         foreach (DataGridViewRow row in this.dgv_Main.Rows)
         {
-          if (!My_System._isNullRow(row))
+          if (!row.IsNewRow)
           {
             // Every kept line is stamped with the receipt ID before the lines are written, which
             // in the new-receipt case is the ID generated just above.
-            row.Cells["入库票ID"].Value = oPiaoIn.ID;
+            row.Cells["入库票ID"].Value = oPiaoIn.入库票ID;
             row.Cells["序号"].Value = num1++;
           }
         }
