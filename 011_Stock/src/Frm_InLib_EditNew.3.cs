@@ -31,7 +31,7 @@ namespace Stock
                 return;
             }
             // A date later than today stops approval without any message.
-            if (DateTime.Compare(dtp_日期.Value, DateTime.Now.Date) > 0) return;
+            if (DateTime.Compare(dtp_日期.Value.Date, DateTime.Now.Date) > 0) return;
 
             string str数据检测 = check_PiaoInfo();
             if (str数据检测 != "")

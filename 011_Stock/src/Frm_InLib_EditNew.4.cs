@@ -79,7 +79,7 @@ namespace Stock
             int int_已有 = 0;
 
             //查找已有数据
-            DataSet ds_已有数据 = new db_Soldalix_InNew().SelectByCond(Parameters.My_System.global_Sql.SqlCond_入库票ID(_oPiaoIn.入库票ID));
+            DataSet ds_已有数据 = new db_Soldalix_InNew().SelectByCond(" InPiaoID=" + _oPiaoIn.入库票ID);
 
             if (ds_已有数据 != null)
             {

@@ -19,10 +19,14 @@ namespace Stock
 
         private void set_刷新合计()
         {
-            txt_品种.Text = dgv_Main.Rows.Count.ToString();
+            txt_品种.Text = (dgv_Main.Rows.Count - (dgv_Main.AllowUserToAddRows ? 1 : 0)).ToString();
             txt_数量.Text = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "数量").ToString("0.##");
             txt_金额.Text = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "金额").ToString("0.00");
         }
+
+        /// <summary>The warehouse and buyer lines show what their combos hold.</summary>
+        private void cb_仓库_SelectedIndexChanged(object sender, EventArgs e) { txt_仓库.Text = cb_仓库.Text; }
+        private void cb_采购员_SelectedIndexChanged(object sender, EventArgs e) { txt_采购员.Text = cb_采购员.Text; }
 
         /// <summary>选择商品 shows only while the grid can be edited.</summary>
         private void ReSet_btn_选择商品_position()

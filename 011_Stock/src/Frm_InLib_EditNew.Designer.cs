@@ -296,6 +296,8 @@ namespace Stock
             this.lb_备注.Text = "备注";
             this.cb_仓库.ContentType = Common.EnumContentType.Warehouse;
             this.cb_采购员.ContentType = Common.EnumContentType.Employee;
+            this.cb_仓库.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cb_采购员.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_备注.ContentType = Common.EnumContentType.备注;
             this.btn_小资料.Set_绑定MyComboBox = this.cb_备注;
             this.btn_供应商.Text = "选择";
@@ -367,6 +369,8 @@ namespace Stock
             this.dgv_Main.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_Main_CellMouseDoubleClick);
             this.dgv_Main.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_Main_CellMouseDown);
             this.dgv_Main.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_Main_DeleteRowForMouse);
+            this.cb_仓库.SelectedIndexChanged += new System.EventHandler(this.cb_仓库_SelectedIndexChanged);
+            this.cb_采购员.SelectedIndexChanged += new System.EventHandler(this.cb_采购员_SelectedIndexChanged);
             this.btn_供应商.Click += new System.EventHandler(this.btn_供应商_Click);
             this.btn_选择商品.Click += new System.EventHandler(this.btn_选择商品_Click);
             this.btn_商品菜单.Click += new System.EventHandler(this.btn_商品菜单_Click);

@@ -175,10 +175,10 @@ namespace Stock
 
             dtp_日期.Enabled = _IsHave_日期修改权;
 
-            // AllowUserToAddRows is off, so rows are added only by code, never through a blank new
-            // row.
+            // The grid keeps a blank new row, which the goods-type picker and the audit's row
+            // count rely on.
             dgv_Main.ReadOnly = false;
-            dgv_Main.AllowUserToAddRows = false;
+            dgv_Main.AllowUserToAddRows = true;
 
             // Loads the rows before set_刷新合计 so the totals cover them.
             Read_Soldalix_To_Dgv(_oPiaoIn.入库票ID);

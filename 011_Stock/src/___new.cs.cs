@@ -21,8 +21,8 @@ namespace Stock
     private bool _IsHave_日期修改权;
     private bool _IsHave_单据审核权;
     private int _iCurrentEditRowIndex;
-    private ArrayList deleted_帐;
-    private List<DataGridViewRow> lst_回收项;
+    private ArrayList deleted_帐 = new ArrayList();
+    private List<DataGridViewRow> lst_回收项 = new List<DataGridViewRow>();
     private IContainer components;
     private Panel panel_Bottom;
     private ContextMenuStrip contextMenuStrip_回收站;
@@ -130,7 +130,7 @@ namespace Stock
 
     private void Read_Soldalix_To_Dgv(int inPiaoID)
     {
-      DataSet dataSet = new db_Soldalix_InNew().SelectByCond(Parameters.My_System.global_Sql.SqlCond_入库票ID(inPiaoID) + " order by 序号");
+      DataSet dataSet = new db_Soldalix_InNew().SelectByCond(" InPiaoID=" + inPiaoID + " order by XH");
       // A null result or a set with no tables leaves the grid unchanged.
       if (dataSet == null || dataSet.Tables.Count < 1)
         return;
@@ -153,34 +153,34 @@ namespace Stock
       // Rows.Add on a grid that allows user-added rows inserts above the trailing new-row
       // placeholder, so the row just added sits at RowCount - 2, not RowCount - 1.
       DataGridViewRow dataGridViewRow = this.dgv_Main.Rows[this.dgv_Main.RowCount - 2];
-      dataGridViewRow.Cells["分类编号"].Value = DataRow["分类编号"];
-      dataGridViewRow.Cells["品名"].Value = DataRow["品名"];
-      dataGridViewRow.Cells["规格"].Value = DataRow["规格"];
-      dataGridViewRow.Cells["单位"].Value = DataRow["单位"];
-      dataGridViewRow.Cells["数量"].Value = DataRow["数量"];
-      dataGridViewRow.Cells["进价"].Value = DataRow["进价"];
-      dataGridViewRow.Cells["金额"].Value = DataRow["金额"];
-      dataGridViewRow.Cells["副数量"].Value = DataRow["副数量"];
-      dataGridViewRow.Cells["副单位"].Value = DataRow["副单位"];
-      dataGridViewRow.Cells["零售价"].Value = DataRow["零售价"];
-      dataGridViewRow.Cells["品牌"].Value = DataRow["品牌"];
-      dataGridViewRow.Cells["批号"].Value = DataRow["批号"];
-      dataGridViewRow.Cells["序列号"].Value = DataRow["序列号"];
-      dataGridViewRow.Cells["条码"].Value = DataRow["条码"];
-      dataGridViewRow.Cells["商家编码"].Value = DataRow["商家编码"];
-      dataGridViewRow.Cells["有效期"].Value = DataRow["有效期"];
-      dataGridViewRow.Cells["商品备注"].Value = DataRow["备注"];
-      dataGridViewRow.Cells["预警下限"].Value = DataRow["预警下限"];
-      dataGridViewRow.Cells["默认进价"].Value = DataRow["默认进价"];
-      dataGridViewRow.Cells["参考售价1"].Value = DataRow["参考售价1"];
-      dataGridViewRow.Cells["参考售价2"].Value = DataRow["参考售价2"];
-      dataGridViewRow.Cells["参考售价3"].Value = DataRow["参考售价3"];
-      dataGridViewRow.Cells["最低限价"].Value = DataRow["最低限价"];
-      dataGridViewRow.Cells["备注"].Value = DataRow["帐备注"];
-      dataGridViewRow.Cells["商品ID"].Value = DataRow["商品ID"];
-      dataGridViewRow.Cells["入库票ID"].Value = DataRow["入库票ID"];
+      dataGridViewRow.Cells["分类编号"].Value = DataRow["FLBH"];
+      dataGridViewRow.Cells["品名"].Value = DataRow["PM"];
+      dataGridViewRow.Cells["规格"].Value = DataRow["GG"];
+      dataGridViewRow.Cells["单位"].Value = DataRow["JLDW"];
+      dataGridViewRow.Cells["数量"].Value = DataRow["SL"];
+      dataGridViewRow.Cells["进价"].Value = DataRow["PRICE"];
+      dataGridViewRow.Cells["金额"].Value = DataRow["JE"];
+      dataGridViewRow.Cells["副数量"].Value = DataRow["FSL"];
+      dataGridViewRow.Cells["副单位"].Value = DataRow["fJLDW"];
+      dataGridViewRow.Cells["零售价"].Value = DataRow["SPJ"];
+      dataGridViewRow.Cells["品牌"].Value = DataRow["PinPai"];
+      dataGridViewRow.Cells["批号"].Value = DataRow["PiHao"];
+      dataGridViewRow.Cells["序列号"].Value = DataRow["XuLie"];
+      dataGridViewRow.Cells["条码"].Value = DataRow["TM"];
+      dataGridViewRow.Cells["商家编码"].Value = DataRow["Shangjbm"];
+      dataGridViewRow.Cells["有效期"].Value = DataRow["YouXQ"];
+      dataGridViewRow.Cells["商品备注"].Value = DataRow["BZ"];
+      dataGridViewRow.Cells["预警下限"].Value = DataRow["XiaXsx"];
+      dataGridViewRow.Cells["默认进价"].Value = DataRow["Morjinj"];
+      dataGridViewRow.Cells["参考售价1"].Value = DataRow["ckspj1"];
+      dataGridViewRow.Cells["参考售价2"].Value = DataRow["ckspj2"];
+      dataGridViewRow.Cells["参考售价3"].Value = DataRow["ckspj3"];
+      dataGridViewRow.Cells["最低限价"].Value = DataRow["ckzdjj"];
+      dataGridViewRow.Cells["备注"].Value = DataRow["StockBZ"];
+      dataGridViewRow.Cells["商品ID"].Value = DataRow["Goods_ID"];
+      dataGridViewRow.Cells["入库票ID"].Value = DataRow["InPiaoID"];
       dataGridViewRow.Cells["入库帐ID"].Value = DataRow["入库帐ID"];
-      dataGridViewRow.Cells["序号"].Value = DataRow["序号"];
+      dataGridViewRow.Cells["序号"].Value = DataRow["XH"];
       // Existing-goods lookup runs only when editing; the cache passed here may be null, which is
       // the normal case for receipts of 100 lines or fewer.
       if (this._WindowState == "修改")

@@ -147,6 +147,38 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void InLibEditNew_Save_WritesTheReceiptAndItsNewGoodsLine()
+        {
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_InLib_EditNew())
+                using (AnswerDialogs())
+                {
+                    // Opened as the rights entry of opening stock way A. Its audit stops in Parameters,
+                    // which reads the new-goods lines under 入库票ID where their table has InPiaoID.
+                    frm.Execute(null, new ControlParameters { FunctionName = "库存初始化方式A", isMdiWindow = false });
+                    Field<ComboBox>(frm, "cb_仓库").SelectedValue = 1;
+                    var dgv = Field<DataGridView>(frm, "dgv_Main");
+                    var row = dgv.Rows[dgv.Rows.Add()];
+                    row.Cells["品名"].Value = "新铅笔";
+                    row.Cells["单位"].Value = "支";
+                    row.Cells["商家编码"].Value = "XQ1";
+                    row.Cells["数量"].Value = 3m;
+                    row.Cells["进价"].Value = 2m;
+                    Assert.Equal("", frm.GetType().GetMethod("SavePiaoSoldalixData", Flags).Invoke(frm, null));
+                }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+            var bill = Parameters.biz_Piao_In.Query_oByCond(" where 新商品标志 = " + (int)Parameters.Enum_库存初始化方式.库存初始化方式A);
+            Assert.Equal("UU", bill.票状态);
+            var line = Parameters.biz_Soldalix_InNew.Query_oByCond(" InPiaoID = " + bill.入库票ID);
+            Assert.Equal("新铅笔", line.品名);
+            Assert.Equal(6m, line.金额);
+        }
+
+        [Fact]
         public void InLibEdit_PurchaseReturn_SaveAndAudit_LowersTheStock()
         {
             int sup = Supplier(), g = Goods();
