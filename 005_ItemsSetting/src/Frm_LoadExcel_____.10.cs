@@ -24,7 +24,7 @@ namespace ItemsSetting
             string str_重复行 = "";
             int int_名称重复数 = 0;
             DataTable dataTable = null;
-            DataSet dataSet = new db_Customer().GetAllList();
+            DataSet dataSet = new db_Customer().SelectAll();
             if (dataSet != null)
             {
                 dataTable = dataSet.Tables[0];
@@ -41,8 +41,8 @@ namespace ItemsSetting
             Dictionary<string, string> dic_名称 = new Dictionary<string, string>();
             for (int i = 0; i < this.dgv_Main.Rows.Count; i++)
             {
-                string str_名称 = this.dgv_Main.Rows[i].Cells["名稱"].Value.ToString().Trim();
-                str_条码 = this.dgv_Main.Rows[i].Cells["條碼"].Value.ToString();
+                string str_名称 = this.dgv_Main.Rows[i].Cells["colCM_str_1"].Value.ToString().Trim();
+                str_条码 = this.dgv_Main.Rows[i].Cells["colCM_str_19"].Value.ToString();
                 // The name check runs before the empty-barcode skip, so rows without a barcode
                 // still count toward name duplicates. If the customer list could not be loaded, no
                 // name or system-barcode checks happen.
@@ -50,7 +50,7 @@ namespace ItemsSetting
                 {
                     // Doubling single quotes keeps a name containing ' from breaking the
                     // DataTable.Select filter expression. The same applies to barcodes.
-                    DataRow[] rows_名称 = dataTable.Select("名稱='" + str_名称.Replace("'", "''") + "'");
+                    DataRow[] rows_名称 = dataTable.Select("顾客名称='" + str_名称.Replace("'", "''") + "'");
                     if (rows_名称 != null && rows_名称.Length != 0)
                     {
                         // A name already in the system adds one to the count for every matching
@@ -81,7 +81,7 @@ namespace ItemsSetting
                 }
                 if (dataTable != null)
                 {
-                    DataRow[] rows_条码 = dataTable.Select("條碼='" + str_条码.Replace("'", "''") + "'");
+                    DataRow[] rows_条码 = dataTable.Select("条码='" + str_条码.Replace("'", "''") + "'");
                     if (rows_条码 != null && rows_条码.Length != 0)
                     {
                         // The reported row is the grid index plus 2, so index 0 shows as 第2行, the
@@ -100,7 +100,7 @@ namespace ItemsSetting
                 }
                 if (this._frm_进度条 != null)
                 {
-                    this._frm_进度条.Set_进度(this.dgv_Main.Rows.Count, i);
+                    this._frm_进度条.AddValue(this.dgv_Main.Rows.Count, i);
                 }
             }
             if (this._frm_进度条 != null)

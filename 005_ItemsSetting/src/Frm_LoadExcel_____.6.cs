@@ -78,7 +78,7 @@ namespace ItemsSetting
 
                     cb_ExcelWorkSheet.DataSource = null;
 
-                    ShowMessageBoxError("读取Excel文件出错! Excel文件版本要求在Ecxel2007及以上, Xml文件版本要求在Excel2003及以上.");
+                    MessageBox.Show("读取Excel文件出错! Excel文件版本要求在Ecxel2007及以上, Xml文件版本要求在Excel2003及以上.");
                 }
             }
         }
@@ -93,7 +93,7 @@ namespace ItemsSetting
 
             // Only column 2 of each schema row is taken as the worksheet name; the other schema
             // columns are ignored.
-            foreach (DataRow row in CommFun.GetExcelTableSchema(txt_Excel文件路径.Text).Rows)
+            foreach (DataRow row in CommFun.GetExcelSheetNames(txt_Excel文件路径.Text).Rows)
             {
                 arrayList.Add(row[2]);
             }

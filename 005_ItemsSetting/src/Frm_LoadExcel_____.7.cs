@@ -23,7 +23,7 @@ namespace ItemsSetting
 
             if (!File.Exists(txt_Excel文件路径.Text) || cb_ExcelWorkSheet.SelectedIndex < 0)
             {
-                MyMessageBox.Show("请选择Excel文件及工作表");
+                MyMessageBox.ShowInformation("请选择Excel文件及工作表");
                 return false;
             }
 
@@ -86,7 +86,7 @@ namespace ItemsSetting
                 {
                     // Single quotes in the name are doubled so the name stays inside the quoted
                     // literal of the filter.
-                    Parameters.o_Employee employee = (Parameters.o_Employee)Parameters.db_Employee.SelectByWhere("xm='" + row["教师介绍人"].ToString().Replace("'", "''") + "'");
+                    Parameters.o_Employee employee = Parameters.biz_Employee.Query_oByCond("where 姓名='" + row["教师介绍人"].ToString().Replace("'", "''") + "'");
 
                     if ((object)employee == null)
                     {
@@ -104,7 +104,7 @@ namespace ItemsSetting
                         _frm_进度条 = null;
                     }
 
-                    MyMessageBox.Show("数据有误：" + strError + "请修改后再导入");
+                    MyMessageBox.ShowInformation("数据有误：" + strError + "请修改后再导入");
                     return false;
                 }
 
@@ -112,8 +112,8 @@ namespace ItemsSetting
                 {
                     // The dates are parsed only to test them and the result is discarded. A bad
                     // value in either column gives the same date message.
-                    if (row["顾客生日"].SafeToString() != "") DateTime.Parse(row["顾客生日"].ToString());
-                    if (row["学生录入日"].SafeToString() != "") DateTime.Parse(row["学生录入日"].ToString());
+                    if (Convert.ToString(row["顾客生日"]) != "") DateTime.Parse(row["顾客生日"].ToString());
+                    if (Convert.ToString(row["学生录入日"]) != "") DateTime.Parse(row["学生录入日"].ToString());
                 }
                 catch (Exception)
                 {
@@ -123,11 +123,11 @@ namespace ItemsSetting
                         _frm_进度条 = null;
                     }
 
-                    MyMessageBox.Show("日期格式不正确");
+                    MyMessageBox.ShowInformation("日期格式不正确");
                     return false;
                 }
 
-                string strType = row["客户类型"].SafeToString().Trim();
+                string strType = Convert.ToString(row["客户类型"]).Trim();
 
                 if (strType != "")
                 {
@@ -152,7 +152,7 @@ namespace ItemsSetting
                 {
                     // The progress is given as the total row count and the current zero-based
                     // index.
-                    _frm_进度条.SetProgress(dgv_Main.Rows.Count, i);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, i);
                 }
             }
 
@@ -166,7 +166,7 @@ namespace ItemsSetting
 
             // Each collected type is matched against the bm code column of the customer-type
             // table. A type with no match is listed as not on file.
-            DataSet dsType = new Parameters.db_CustomerType().RetrieveAll();
+            DataSet dsType = new Parameters.db_CustomerType().SelectAll();
             if (dsType != null)
             {
                 DataView dv_Type = null;
@@ -174,7 +174,7 @@ namespace ItemsSetting
                 foreach (string item in lsType)
                 {
                     dv_Type = new DataView(dsType.Tables[0]);
-                    dv_Type.RowFilter = "bm='" + item + "'";
+                    dv_Type.RowFilter = "类型名称='" + item + "'";
 
                     if (dv_Type.Count == 0)
                     {
@@ -195,6 +195,12 @@ namespace ItemsSetting
             }
 
             return true;
+        }
+
+        private static bool IsNumeric(string s)
+        {
+            decimal d;
+            return decimal.TryParse(s, out d);
         }
 
         /// <summary>

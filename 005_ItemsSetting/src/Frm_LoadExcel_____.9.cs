@@ -34,7 +34,7 @@ namespace ItemsSetting
             }
             DataTable _dt_info = null;
             Parameters.db_CustomerType _db_CustomerType = new Parameters.db_CustomerType();
-            DataSet _ds_info = _db_CustomerType.get_CustomerType();
+            DataSet _ds_info = _db_CustomerType.SelectAll();
             if (_ds_info != null)
             {
                 _dt_info = _ds_info.Tables[0];
@@ -45,20 +45,20 @@ namespace ItemsSetting
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
                 o_Customer _o_顾客资料 = new o_Customer();
-                _o_顾客资料._str_顾客名称 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_1"].Value).Trim();
-                _o_顾客资料._str_手机号码 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_3"].Value);
-                // Only the literal text "是" counts as 1. Any other value, including blank, gives
-                // 0.
-                _o_顾客资料._int_性别 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_20"].Value) == "是" ? 1 : 0;
-                _o_顾客资料._int_是否参与分红 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_21"].Value) == "是" ? 1 : 0;
-                _o_顾客资料._int_是否启用 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_22"].Value) == "是" ? 1 : 0;
+                _o_顾客资料.顾客名称 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_1"].Value).Trim();
+                _o_顾客资料.联系电话 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_3"].Value);
+                // Only the literal text "是" counts as enabled. Any other value, including blank,
+                // stops the customer.
+                // Sex, dividend, work unit, job, WeChat, referrer, level and discount columns of the
+                // sheet have no column in the customer table and are not imported.
+                _o_顾客资料.已停用 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_22"].Value) == "是" ? 0 : 1;
 
                 try
                 {
                     // A blank date becomes DateTime.MinValue.Date. Any unparseable date aborts the
                     // whole import before anything is saved, and closes the progress window first.
-                    _o_顾客资料._datetime_生日 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_8"].Value) == "" ? DateTime.MinValue.Date : DateTime.Parse(dgv_Main.Rows[i].Cells["colCM_str_8"].Value.ToString());
-                    _o_顾客资料._datetime_建档日期 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_4"].Value) == "" ? DateTime.MinValue.Date : DateTime.Parse(dgv_Main.Rows[i].Cells["colCM_str_4"].Value.ToString());
+                    _o_顾客资料.生日 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_8"].Value) == "" ? DateTime.MinValue.Date : DateTime.Parse(dgv_Main.Rows[i].Cells["colCM_str_8"].Value.ToString());
+                    _o_顾客资料.开户日期 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_4"].Value) == "" ? DateTime.MinValue.Date : DateTime.Parse(dgv_Main.Rows[i].Cells["colCM_str_4"].Value.ToString());
                 }
                 catch (Exception ex)
                 {
@@ -72,27 +72,22 @@ namespace ItemsSetting
 
                 }
 
-                _o_顾客资料._str_备注 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_6"].Value);
-                _o_顾客资料._str_电话 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_7"].Value);
-                _o_顾客资料._str_地址 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_9"].Value);
-                _o_顾客资料._str_QQ = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_10"].Value);
-                _o_顾客资料._str_邮箱 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_11"].Value);
-                _o_顾客资料._str_身份证号 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_13"].Value);
-                _o_顾客资料._str_工作单位 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_14"].Value);
-                _o_顾客资料._str_职业 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_15"].Value);
-                _o_顾客资料._str_微信 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_16"].Value);
-                _o_顾客资料._str_介绍人 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_17"].Value);
-                _o_顾客资料._str_消费等级 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_18"].Value);
-                _o_顾客资料._str_会员卡号 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_19"].Value);
+                _o_顾客资料.顾客备注 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_6"].Value);
+                _o_顾客资料.联系方式2 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_7"].Value);
+                _o_顾客资料.顾客地址 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_9"].Value);
+                _o_顾客资料.QQ = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_10"].Value);
+                _o_顾客资料.Email = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_11"].Value);
+                _o_顾客资料.证件号码 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_13"].Value);
+                _o_顾客资料.条码 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_19"].Value);
 
                 if (dgv_Main.Rows[i].Cells["colCM_str_5"].Value != null && dgv_Main.Rows[i].Cells["colCM_str_5"].Value.ToString().Trim() != "")
                 {
                     // Staff are matched by exact name with quotes doubled. An unknown name leaves
                     // the owner code unset, and the row is still imported.
-                    o_Employee _o_Employee = (o_Employee)o_Employee.Get_Info("员工名称='" + dgv_Main.Rows[i].Cells["colCM_str_5"].Value.ToString().Replace("'", "''") + "'");
+                    o_Employee _o_Employee = biz_Employee.Query_oByCond("where 姓名='" + dgv_Main.Rows[i].Cells["colCM_str_5"].Value.ToString().Replace("'", "''") + "'");
                     if (_o_Employee != null)
                     {
-                        _o_顾客资料._str_负责人编号 = _o_Employee._str_员工编号;
+                        _o_顾客资料.默认业务员ID = _o_Employee.员工ID;
                     }
                 }
 
@@ -100,19 +95,18 @@ namespace ItemsSetting
                 // customer name through Common.PinYin.Get_首字母.
                 if (dgv_Main.Rows[i].Cells["colCM_num_2"].Value != null && Convert.ToString(dgv_Main.Rows[i].Cells["colCM_num_2"].Value) != "")
                 {
-                    _o_顾客资料._str_顾客编号 = dgv_Main.Rows[i].Cells["colCM_num_2"].Value.ToString();
+                    _o_顾客资料.拼音码 = dgv_Main.Rows[i].Cells["colCM_num_2"].Value.ToString();
                 }
                 else if (dgv_Main.Rows[i].Cells["colCM_str_1"].Value != null)
                 {
-                    _o_顾客资料._str_顾客编号 = Common.PinYin.Get_首字母(dgv_Main.Rows[i].Cells["colCM_str_1"].Value.ToString().Trim());
+                    _o_顾客资料.拼音码 = My_数据转换.ShuRuMa(dgv_Main.Rows[i].Cells["colCM_str_1"].Value.ToString().Trim());
                 }
 
                 // Recharge, initial balance and current balance all start equal to the imported
                 // amount. The same applies to initial points and current points. An empty cell
                 // converts to 0.
-                _o_顾客资料._dec_充值金额 = _o_顾客资料._dec_初始余额 = _o_顾客资料._dec_余额 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["colCM_num_3"].Value);
-                _o_顾客资料._dec_初始积分 = _o_顾客资料._dec_积分 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["colCM_num_4"].Value);
-                _o_顾客资料._dec_优惠比例 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["colCM_str_12"].Value);
+                _o_顾客资料.储值金额 = _o_顾客资料.期初预收额 = _o_顾客资料.预收款 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["colCM_num_3"].Value);
+                _o_顾客资料.累计积分 = _o_顾客资料.积分 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["colCM_num_4"].Value);
 
                 string str_类别名称 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_2"].Value).Trim();
                 if (str_类别名称 != "")
@@ -121,15 +115,15 @@ namespace ItemsSetting
                     if (_dt_info != null)
                     {
                         DataView _dv_info = new DataView(_dt_info);
-                        _dv_info.RowFilter = "类别名称='" + str_类别名称.Replace("'", "''") + "'";
+                        _dv_info.RowFilter = "类型名称='" + str_类别名称.Replace("'", "''") + "'";
                         if (_dv_info.Count > 0)
                         {
-                            int_类别ID = Convert.ToInt32(_dv_info[0]["ID"]);
+                            int_类别ID = Convert.ToInt32(_dv_info[0]["顾客类型ID"]);
                         }
                     }
                     if (int_类别ID > 0)
                     {
-                        _o_顾客资料._int_顾客类别ID = int_类别ID;
+                        _o_顾客资料.顾客类型ID = int_类别ID;
                     }
                     else
                     {
@@ -138,14 +132,14 @@ namespace ItemsSetting
                         // The value is a string ID, so it is parsed back to int.
                         if (Dic_顾客类别.TryGetValue(str_类别名称, out str_类别ID))
                         {
-                            _o_顾客资料._int_顾客类别ID = int.Parse(str_类别ID);
+                            _o_顾客资料.顾客类型ID = int.Parse(str_类别ID);
                         }
                         else
                         {
                             _o_CustomerType = new o_CustomerType();
-                            _o_CustomerType._str_类别名称 = str_类别名称;
-                            _o_CustomerType._num_价位权重 = new decimal(1);
-                            if (!_o_CustomerType.Add())
+                            _o_CustomerType.类型名称 = str_类别名称;
+                            _o_CustomerType.折扣 = new decimal(1);
+                            if (!biz_CustomerType.Add(_o_CustomerType))
                             {
                                 DevComponents.DotNetBar.MessageBoxEx.Show("新增顾客类别失败！");
                                 return;
@@ -154,12 +148,12 @@ namespace ItemsSetting
                             // because each single quote is doubled before the lookup. The new ID
                             // is read back by name since Add only reports success. For example,
                             // O'Neil becomes O''Neil.
-                            _o_CustomerType = (o_CustomerType)o_CustomerType.Get_Info("类别名称='" + str_类别名称.Replace("'", "''") + "'");
-                            _o_顾客资料._int_顾客类别ID = _o_CustomerType._int_ID;
+                            _o_CustomerType = biz_CustomerType.Query_oByCond("类型名称='" + str_类别名称.Replace("'", "''") + "'");
+                            _o_顾客资料.顾客类型ID = _o_CustomerType.顾客类型ID;
                             // Categories created in this run are cached by name, so later rows
                             // with the same new category reuse this ID instead of adding it again.
                             // The cached table from before the loop never sees them.
-                            Dic_顾客类别.Add(str_类别名称, _o_顾客资料._int_顾客类别ID.ToString());
+                            Dic_顾客类别.Add(str_类别名称, _o_顾客资料.顾客类型ID.ToString());
                         }
                     }
                 }
@@ -167,7 +161,7 @@ namespace ItemsSetting
                 if (_frm_进度条 != null)
                 {
                     // Reports row i out of the total, so the last step shows Count-1 of Count.
-                    _frm_进度条.set_ProgressValue(dgv_Main.Rows.Count, i);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, i);
                 }
                 list_顾客信息.Add(_o_顾客资料);
 
@@ -195,12 +189,12 @@ namespace ItemsSetting
             if (error != "")
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show(error);
-                DialogResult = DialogResult.Cancel;
+                DialogResult = System.Windows.Forms.DialogResult.Cancel;
                 return;
             }
 
             DevComponents.DotNetBar.MessageBoxEx.Show("导入成功！");
-            DialogResult = DialogResult.OK;
+            DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
         }
     }

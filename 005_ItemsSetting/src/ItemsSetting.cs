@@ -15,7 +15,7 @@ namespace ItemsSetting
         {
             // The tree is reloaded on every call, so the lookups below always see the current
             // categories rather than a cached copy.
-            _osCustomerTree = GetCustomerTree();
+            _osCustomerTree = Parameters.biz_CustomerTree.QueryAll();
             Parameters.o_CustomerTree 顾客分类 = null;
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
@@ -27,7 +27,7 @@ namespace ItemsSetting
                     if (顾客分类 != null)
                     {
                         dgv_Main.Rows[i].Cells["PLACEHOLDER_NAME_COLUMN"].Value = 顾客分类.名称;
-                        dgv_Main.Rows[i].Cells["PLACEHOLDER_ID_COLUMN"].Value = 顾客分类.ID;
+                        dgv_Main.Rows[i].Cells["PLACEHOLDER_ID_COLUMN"].Value = 顾客分类.分类ID;
                         continue;
                     }
                 }
@@ -38,7 +38,7 @@ namespace ItemsSetting
                     List<Parameters.o_CustomerTree> list_tt = retrun_By分类名称(dgv_Main.Rows[i].Cells["PLACEHOLDER_NAME_COLUMN"].Value.ToString());
                     if (list_tt != null && list_tt.Count == 1)
                     {
-                        dgv_Main.Rows[i].Cells["PLACEHOLDER_ID_COLUMN"].Value = list_tt[0].ID;
+                        dgv_Main.Rows[i].Cells["PLACEHOLDER_ID_COLUMN"].Value = list_tt[0].分类ID;
                         dgv_Main.Rows[i].Cells["客户类别"].Value = list_tt[0].分类编号;
                         continue;
                     }
