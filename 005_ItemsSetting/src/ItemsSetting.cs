@@ -15,7 +15,7 @@ namespace ItemsSetting
         {
             // The tree is reloaded on every call, so the lookups below always see the current
             // categories rather than a cached copy.
-            _osCustomerTree = Parameters.biz_CustomerTree.QueryAll();
+            _osCustomerTree = Parameters.biz_CustomerTree.QueryAll() ?? new Parameters.os_CustomerTree { objs = new Parameters.o_CustomerTree[0] };
             Parameters.o_CustomerTree 顾客分类 = null;
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {

@@ -459,5 +459,71 @@ namespace Enterprise.Tests
                 Assert.Null(Parameters.biz_Supplier.Query_oByID(id.ToString()));
             }
         }
+        [Fact]
+        public void Customers_list_shows_a_saved_customer_and_deletes_it()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三", 联系电话 = "5550102" }, ref id));
+
+                using (ItemsSetting.Frm_Customer frm = new ItemsSetting.Frm_Customer())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    ListView lv = (ListView)frm.Controls.Find("lstv_顾客", true)[0];
+                    int before = lv.Items.Count;
+                    ListViewItem item = null;
+                    foreach (ListViewItem i in lv.Items) if (i.Text == "张三") item = i;
+                    Assert.NotNull(item);
+
+                    item.Selected = true;
+                    ((Button)frm.Controls.Find("btn_删除", true)[0]).PerformClick();
+                    Assert.Equal(before - 1, lv.Items.Count);
+                    Assert.Equal(before - 1, dgv.Rows.Count);
+                }
+                Assert.Null(Parameters.biz_Customer.Query_oByID(id.ToString()));
+            }
+        }
+        [Fact]
+        public void ImportCustomers_saves_the_rows_of_the_read_sheet_with_a_new_type()
+        {
+            using (TempDb db = new TempDb())
+            {
+                DataTable sheet = new DataTable();
+                foreach (string c in new[] { "顾客姓名", "客户类型", "手机号码", "课程余额", "顾客编号", "教师介绍人", "顾客生日", "学生录入日", "客户类别", "是否启用", "会员卡号" })
+                    sheet.Columns.Add(c);
+                sheet.Rows.Add("李四", "批发", "13800000000", "50", "", "", "", "", "", "是", "");
+                string file = Path.GetTempFileName();
+                try
+                {
+                    using (ItemsSetting.Frm_LoadExcel_顾客资料 frm = new ItemsSetting.Frm_LoadExcel_顾客资料())
+                    using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                    {
+                        frm.Show();
+                        // The sheet's OleDb read is not available here; the read table is handed over.
+                        typeof(ItemsSetting.Frm_LoadExcel_顾客资料).GetField("_dt_XmlDataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, sheet);
+                        frm.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
+                        ComboBox cb = (ComboBox)frm.Controls.Find("cb_ExcelWorkSheet", true)[0];
+                        cb.Items.Add(" ");
+                        cb.SelectedIndex = 0;
+                        ((Button)frm.Controls.Find("btn_下一步", true)[0]).PerformClick();
+                        ((Button)frm.Controls.Find("btn_导入数据", true)[0]).PerformClick();
+                    }
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
+
+                Parameters.o_Customer c1 = Parameters.biz_Customer.Query_oByCond("顾客名称='李四'");
+                Assert.NotNull(c1);
+                Assert.Equal("13800000000", c1.联系电话);
+                Assert.Equal(50m, c1.预收款);
+                Assert.Equal(0, c1.已停用);
+                Assert.Equal("批发", Parameters.biz_CustomerType.Query_oByID(c1.顾客类型ID.ToString()).类型名称);
+            }
+        }
     }
 }

@@ -224,7 +224,7 @@ namespace ItemsSetting
             this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_str_3", DataPropertyName = "手机号码", HeaderText = "手机号码" });
             this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_str_20", DataPropertyName = "colCM_str_20", HeaderText = "colCM_str_20" });
             this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_str_21", DataPropertyName = "colCM_str_21", HeaderText = "colCM_str_21" });
-            this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_str_22", DataPropertyName = "colCM_str_22", HeaderText = "colCM_str_22" });
+            this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_str_22", DataPropertyName = "是否启用", HeaderText = "是否启用" });
             this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_str_8", DataPropertyName = "顾客生日", HeaderText = "顾客生日" });
             this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_str_4", DataPropertyName = "学生录入日", HeaderText = "学生录入日" });
             this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_str_6", DataPropertyName = "colCM_str_6", HeaderText = "colCM_str_6" });
@@ -238,7 +238,7 @@ namespace ItemsSetting
             this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_str_16", DataPropertyName = "colCM_str_16", HeaderText = "colCM_str_16" });
             this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_str_17", DataPropertyName = "colCM_str_17", HeaderText = "colCM_str_17" });
             this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_str_18", DataPropertyName = "colCM_str_18", HeaderText = "colCM_str_18" });
-            this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_str_19", DataPropertyName = "colCM_str_19", HeaderText = "colCM_str_19" });
+            this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_str_19", DataPropertyName = "会员卡号", HeaderText = "会员卡号" });
             this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_str_5", DataPropertyName = "教师介绍人", HeaderText = "教师介绍人" });
             this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_num_2", DataPropertyName = "顾客编号", HeaderText = "顾客编号" });
             this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "colCM_num_3", DataPropertyName = "课程余额", HeaderText = "课程余额" });
