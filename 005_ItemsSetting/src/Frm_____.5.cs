@@ -16,7 +16,6 @@ namespace ItemsSetting
         }
         private void Frm_售价管理_Load(object sender, EventArgs e)
         {
-            Frame.B_DGV.Set_DataGirdViev_To(dgv_售价, false);
             // Which price columns show depends on the pricing scheme: "固定" drops columns 1 to 3,
             // "随机" drops column 4.
             if (Frame.global_Set.is_售价方案 == "固定")
@@ -62,9 +61,9 @@ namespace ItemsSetting
             bool x = false;
             foreach (DataGridViewRow dgv_row in dgv_售价.Rows)
             {
-                // Expects every row to carry a non-null 修改状态 value; the first flagged row is
+                // Expects every row to carry a non-null 是否修改 value; the first flagged row is
                 // enough to report a change.
-                if (dgv_row.Cells["修改状态"].Value.ToString() == "修改")
+                if (dgv_row.Cells["是否修改"].Value.ToString() == "修改")
                 {
                     x = true;
                     break;
@@ -110,44 +109,44 @@ namespace ItemsSetting
                 btn_保存售价.PerformClick();
             }
 
-            string sql = "select * from " + global_Data.goods + "";
+            string sql = "select * from VIEW_商品资料 where 1=1";
             // The root node, or a node without a goods-type tag, leaves the query unfiltered by
             // category.
             if ((Tree_售价.SelectedNode != null) && (Tree_售价.SelectedNode.Level != 0) && (Tree_售价.SelectedNode.Tag != null))
             {
                 var goods_type = (Parameters.o_GoodsType)Tree_售价.SelectedNode.Tag;
-                if (goods_type.少鞋_type_id > 0)
+                if (goods_type.分类ID > 0)
                 {
-                    sql = sql + " where type_id=" + goods_type.type_id + "";
+                    sql = sql + " and 分类='" + goods_type.名称.Replace("'", "''") + "'";
                 }
             }
             if (txt_品名.Text.Trim() != "")
             {
                 // Single quotes are doubled so the typed text stays inside the SQL string literal,
                 // e.g. O'Neil becomes O''Neil.
-                sql = sql + " and goods_name like '%" + txt_品名.Text.Trim().Replace("'", "''") + "%'";
+                sql = sql + " and 品名 like '%" + txt_品名.Text.Trim().Replace("'", "''") + "%'";
             }
             if (txt_拼音码.Text.Trim() != "")
             {
-                sql = sql + " and goods_py like '%" + txt_拼音码.Text.Trim().Replace("'", "''") + "%'";
+                sql = sql + " and 拼音码 like '%" + txt_拼音码.Text.Trim().Replace("'", "''") + "%'";
             }
             if (txt_条码.Text.Trim() != "")
             {
                 // The barcode must match exactly, while name and pinyin code match any substring.
-                sql = sql + " and goods_tm = '" + txt_条码.Text.Trim().Replace("'", "''") + "'";
+                sql = sql + " and 条码 = '" + txt_条码.Text.Trim().Replace("'", "''") + "'";
             }
             if (this.cb_是否特价.Text == "是")
             {
-                sql = sql + " and iftj=1";
+                sql = sql + " and 是否特价商品=1";
             }
             if (this.cb_是否特价.Text == "否")
             {
-                sql = sql + " and iftj=0";
+                sql = sql + " and 是否特价商品=0";
             }
             // Ordering by goods_id keeps rows in a stable order between refreshes.
-            sql = sql + " order by goods_id";
+            sql = sql + " order by 商品ID";
  
-            DataSet ds = new Parameters.db_Goods().uf_sql(sql);
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(sql);
             // A null DataSet clears the grid and the total instead of binding.
             if (ds != null) { _dt_售价 = ds.Tables[0]; }
             else { _dt_售价 = null; }
@@ -167,7 +166,7 @@ namespace ItemsSetting
 
         #region"保存数据"
         /// <summary>
-        /// Only rows whose 修改状态 cell reads "修改" are written back, each goods item loaded and
+        /// Only rows whose 是否修改 cell reads "修改" are written back, each goods item loaded and
         /// updated on its own, so one failed update sounds an alert and the loop moves on to the
         /// next row.
         /// </summary>
@@ -179,23 +178,23 @@ namespace ItemsSetting
                 return;
             }
             if (isDgv_数据修改了() == false) { 
-                Frame.B_Frame.Trip("商品资料有变动请保存据到商品资料!", "提示");
+                MessageBox.Show("商品资料有变动请保存据到商品资料!", "提示");
                 return; 
             }
 
             foreach (DataGridViewRow row in dgv_售价.Rows)
             {
-                if (row.Cells["修改状态"].Value.ToString() != "修改") { continue; }
+                if (row.Cells["是否修改"].Value.ToString() != "修改") { continue; }
                 int _商品ID = Convert.ToInt16(row.Cells["商品ID"].Value.ToString());
                 // IDs below 1 are skipped, as are IDs with no stored goods item.
                 if (_商品ID < 1) { continue; }
-                o_Goods = Parameters.o_Goods.uf_get(_商品ID.ToString());
+                o_Goods = Parameters.biz_Goods.Query_oByID(_商品ID.ToString());
                 if (o_Goods == null) { continue; }
-                o_Goods.uf_set_售价(row.Cells["售价"].Value.ToString());
+                o_Goods.默认进价 = Convert.ToDecimal(row.Cells["默认进价"].Value);
                 
-                if (!o_Goods.uf_update("售价"))
+                if (!Parameters.biz_Goods.Modify(o_Goods, "默认进价"))
                 {
-                    声音("保存失败:" + _商品ID.ToString());
+                    MessageBox.Show("保存失败:" + _商品ID.ToString());
                 }
             }
             MessageBox.Show("保存成功!");
@@ -213,7 +212,7 @@ namespace ItemsSetting
         /// </summary>
         private void dgv_售价_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            声音("错误输入数据类型！");
+            MessageBox.Show("错误输入数据类型！");
             if (dgv_售价.EditingControl != null)
             {
                 dgv_售价.EditingControl.Text = "";
@@ -230,14 +229,14 @@ namespace ItemsSetting
 
 
         /// <summary>
-        /// Only edits to the 售价 column flag a row as changed; edits in other columns are never
+        /// Only edits to the 默认进价 column flag a row as changed; edits in other columns are never
         /// saved by this window.
         /// </summary>
         private void dgv_售价_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv_售价.Columns[e.ColumnIndex].Name == "售价")
+            if (dgv_售价.Columns[e.ColumnIndex].Name == "默认进价")
             {
-                dgv_售价.Rows[e.RowIndex].Cells["修改状态"].Value = "修改";
+                dgv_售价.Rows[e.RowIndex].Cells["是否修改"].Value = "修改";
             }
         }
 
@@ -246,8 +245,8 @@ namespace ItemsSetting
         {
             foreach (DataGridViewRow row in dgv_售价.Rows)
             {
-                if (row.Cells["影响行数"].Value == null) { continue; }
-                if (row.Cells["影响行数"].Value.ToString() == "0") { continue; }
+                if (row.Cells["选择"].Value == null) { continue; }
+                if (row.Cells["选择"].Value.ToString() == "0") { continue; }
                 return true;
             }
             return false ;

@@ -525,5 +525,24 @@ namespace Enterprise.Tests
                 Assert.Equal("批发", Parameters.biz_CustomerType.Query_oByID(c1.顾客类型ID.ToString()).类型名称);
             }
         }
+        [Fact]
+        public void DefaultPurchasePrices_saves_the_edited_price()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐", 条码 = "690001" }, ref id));
+                using (ItemsSetting.Frm_默认进价管理 frm = new ItemsSetting.Frm_默认进价管理())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_售价", true)[0];
+                    Assert.Equal(1, dgv.Rows.Count);
+                    dgv.Rows[0].Cells["默认进价"].Value = 2.5m;
+                    ((Button)frm.Controls.Find("btn_保存售价", true)[0]).PerformClick();
+                }
+                Assert.Equal(2.5m, Parameters.biz_Goods.Query_oByID(id.ToString()).默认进价);
+            }
+        }
     }
 }
