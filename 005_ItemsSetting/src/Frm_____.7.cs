@@ -42,8 +42,6 @@ namespace ItemsSetting
             this.dgv_Main.Columns["BH"].ValueType = typeof(string);
             this.dgv_Main.Columns["隐藏"].ValueType = typeof(string);
 
-            this.dgv_Main.SetBasicTable(false);
-            this.dgv_业务员.SetBasicTable(false);
 
             //初始化商品系列树
             this.GoodsTypeTree.Refresh_Tree();
@@ -74,40 +72,40 @@ namespace ItemsSetting
             #region 构造执行语句
             string str_Sql = "";
             str_Sql =
-                        "select b.GoodsID as PDID,b.GoodsNumber,b.GoodsName,b.GoodsSize,b.Place,b.RetailPrice," +
-                        "a.BH,isnull(a.提成,0) as 提成,isnull(a.一级提成,0) as 一级提成 from R_V_GoodsInfo as b " +
-                        "left join db_TiCheng_Setting as a on a.PDID=b.GoodsID where b.GoodsState='启用'";
+                        "select b.商品ID as PDID,b.条码 as GoodsNumber,b.品名 as GoodsName,b.规格 as GoodsSize,b.品牌 as Place,b.零售价 as RetailPrice," +
+                        "a.备注 as BH,isnull(a.百分比提成,0) as 提成,isnull(a.单品提成,0) as 一级提成 from Goods as b " +
+                        "left join Comp_TiCheng_Setting as a on a.商品ID=b.商品ID where b.已停用=0";
 
             this.dgv_Main.CellValueChanged -= new DataGridViewCellEventHandler(this.dgv_Main_CellValueChanged);
 
             if (GoodsTypeTree.SelectedNode != null && GoodsTypeTree.SelectedNode.Level != 0 && GoodsTypeTree.SelectedNode.Tag != null)
             {
                 Parameters.o_GoodsType o_GoodsType = (Parameters.o_GoodsType)GoodsTypeTree.SelectedNode.Tag;
-                if (o_GoodsType.Lvl > 0)
+                if (o_GoodsType.分类ID > 0)
                 {
-                    str_Sql = str_Sql + " and b.GoodsTypeID='" + o_GoodsType.ID + "'";
+                    str_Sql = str_Sql + " and b.分类1ID='" + o_GoodsType.分类ID + "'";
                 }
             }
 
             if (txt_品名.Text.Trim() != "")
             {
-                str_Sql = str_Sql + " and b.GoodsName like  '%" + txt_品名.Text.Trim().Replace("'", "''") + "%'";
+                str_Sql = str_Sql + " and b.品名 like  '%" + txt_品名.Text.Trim().Replace("'", "''") + "%'";
             }
 
             if (txt_拼音码.Text.Trim() != "")
             {
-                str_Sql = str_Sql + " and b.InputCode like  '%" + txt_拼音码.Text.Trim().Replace("'", "''") + "%'";
+                str_Sql = str_Sql + " and b.拼音码 like  '%" + txt_拼音码.Text.Trim().Replace("'", "''") + "%'";
             }
 
             str_Sql = str_Sql + " " + " and " + btn_查询.getWhere();
 
             if (chk_仅显示设置商品.Checked)
             {
-                str_Sql = str_Sql + " and a.PDID is not null";
+                str_Sql = str_Sql + " and a.商品ID is not null";
             }
             #endregion
 
-            DataSet ds = new db_TiCheng_Setting().Fill(str_Sql);
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(str_Sql);
             this.dgv_Main.Rows.Clear();
             if (ds != null)
             {
@@ -125,7 +123,7 @@ namespace ItemsSetting
                     dr.Cells["提成"].Value = ds.Tables[0].Rows[i]["提成"];
                     dr.Cells["GoodsName"].Value = ds.Tables[0].Rows[i]["GoodsName"];
                     dr.Cells["BH"].Value = ds.Tables[0].Rows[i]["BH"];
-                    dr.Cells["隐藏"].Value = "No";
+                    dr.Cells["修改标记"].Value = "-1";
                 }
 
                 txt_合计.Text = "共 " + dgv_Main.Rows.Count + " 条";
@@ -153,38 +151,38 @@ namespace ItemsSetting
             string str_错误信息 = "";
             foreach (DataGridViewRow dr in this.dgv_Main.Rows)
             {
-                if (dr.Cells["隐藏"].Value.ToString() == "No")
+                if (dr.Cells["修改标记"].Value.ToString() == "-1")
                 {
                     continue;
                 }
                 this.bl_是否修改 = true;
 
                 str_PDID = dr.Cells["PDID"].Value.ToString();
-                o_TiCheng_Setting = (Parameters.o_TiCheng_Setting)db_TiCheng_Setting.SelectByPDID(str_PDID);
+                o_TiCheng_Setting = Parameters.biz_TiCheng_Setting.Query_oByID(str_PDID);
                 if (o_TiCheng_Setting == null)
                 {
                     o_TiCheng_Setting = new o_TiCheng_Setting();
-                    o_TiCheng_Setting.f_PDID = Convert.ToInt32(str_PDID);
-                    o_TiCheng_Setting.f_提成 = TypeTransition.ToDouble(dr.Cells["提成"].Value);
-                    o_TiCheng_Setting.f_BH = Convert.ToString(dr.Cells["BH"].Value);
-                    o_TiCheng_Setting.f_一级提成 = TypeTransition.ToDouble(dr.Cells["一级提成"].Value);
-                    if (!o_TiCheng_Setting.Insert())
+                    o_TiCheng_Setting.商品ID = Convert.ToInt32(str_PDID);
+                    o_TiCheng_Setting.百分比提成 = Convert.ToDecimal(dr.Cells["提成"].Value);
+                    o_TiCheng_Setting.备注 = Convert.ToString(dr.Cells["BH"].Value);
+                    o_TiCheng_Setting.单品提成 = Convert.ToDecimal(dr.Cells["一级提成"].Value);
+                    if (!Parameters.biz_TiCheng_Setting.Add(o_TiCheng_Setting))
                     {
                         str_错误信息 = str_错误信息 + "新增失败：" + dr.Cells["GoodsNumber"].Value.ToString() + "\r\n";
                     }
                 }
                 else
                 {
-                    o_TiCheng_Setting.f_提成 = TypeTransition.ToDouble(dr.Cells["提成"].Value);
-                    o_TiCheng_Setting.f_BH = Convert.ToString(dr.Cells["BH"].Value);
-                    o_TiCheng_Setting.f_一级提成 = TypeTransition.ToDouble(dr.Cells["一级提成"].Value);
-                    if (!o_TiCheng_Setting.Update("PDID"))
+                    o_TiCheng_Setting.百分比提成 = Convert.ToDecimal(dr.Cells["提成"].Value);
+                    o_TiCheng_Setting.备注 = Convert.ToString(dr.Cells["BH"].Value);
+                    o_TiCheng_Setting.单品提成 = Convert.ToDecimal(dr.Cells["一级提成"].Value);
+                    if (!Parameters.biz_TiCheng_Setting.Modify(o_TiCheng_Setting))
                     {
                         str_错误信息 = str_错误信息 + "修改失败：" + dr.Cells["GoodsNumber"].Value.ToString() + "\r\n";
                     }
                 }
 
-                dr.Cells["隐藏"].Value = "No";
+                dr.Cells["修改标记"].Value = "-1";
             }
 
             if (bl_是否修改 == true)

@@ -89,7 +89,7 @@ namespace ItemsSetting
                 where = where + " and 姓名 like '%" + txt_姓名.Text.Trim().Replace("'", "''") + "%'";
             }
 
-            DataSet dataSet = new db_Employee().TableName_Get(where);
+            DataSet dataSet = new db_Employee().SelectByCond("where " + where);
 
             dgv_业务员.Rows.Clear();
 
@@ -103,11 +103,11 @@ namespace ItemsSetting
                 {
                     dgv_业务员.Rows.Add();
                     DataGridViewRow row = dgv_业务员.Rows[dgv_业务员.RowCount - 1];
-                    row.Cells[Cmd.s_EmployeeID].Value = dataSet.Tables[0].Rows[i][Cmd.s_EmployeeID];
-                    row.Cells[Cmd.s_姓名].Value = dataSet.Tables[0].Rows[i][Cmd.s_姓名];
-                    row.Cells[Cmd.s_工号].Value = dataSet.Tables[0].Rows[i][Cmd.s_工号];
-                    row.Cells["部门"].Value = dataSet.Tables[0].Rows[i]["部门"];
-                    row.Cells[Cmd.s_提成].Value = dataSet.Tables[0].Rows[i][Cmd.s_提成];
+                    row.Cells["员工ID"].Value = dataSet.Tables[0].Rows[i]["员工ID"];
+                    row.Cells["姓名"].Value = dataSet.Tables[0].Rows[i]["姓名"];
+                    row.Cells["员工ID"].Value = dataSet.Tables[0].Rows[i]["员工ID"];
+                    row.Cells["职务"].Value = dataSet.Tables[0].Rows[i]["职务"];
+                    row.Cells["提成比例"].Value = dataSet.Tables[0].Rows[i]["提成比例"];
                     // "-1" marks a row as unchanged. The first later edit turns it into "*", and
                     // saving only processes rows that are not "-1".
                     row.Cells["业务员修改标记"].Value = "-1";
@@ -138,7 +138,7 @@ namespace ItemsSetting
 
         private void dgv_业务员_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            Log.Write("提成设置数据有误");
+            SaveLog.Write_App("提成设置数据有误");
             if (dgv_业务员.EditingControl != null)
             {
                 // The typed text is cleared before the edit is cancelled so the value that could
@@ -162,19 +162,19 @@ namespace ItemsSetting
                 // save are written.
                 if (row.Cells["业务员修改标记"].Value.ToString() == "-1") continue;
 
-                employee = o_Employee.GetByID(row.Cells[Cmd.s_EmployeeID].Value.ToString());
+                employee = biz_Employee.Query_oByID(row.Cells["员工ID"].Value.ToString());
 
                 if (employee == null)
                 {
-                    error = error + row.Cells[Cmd.s_姓名].Value.ToString() + "不存在\n";
+                    error = error + row.Cells["姓名"].Value.ToString() + "不存在\n";
                 }
                 else
                 {
                     //修改提成
-                    employee.提成 = Convert.ToDecimal(row.Cells[Cmd.s_提成].Value);
-                    if (!employee.Update(Cmd.s_提成))
+                    employee.提成比例 = Convert.ToDecimal(row.Cells["提成比例"].Value);
+                    if (!biz_Employee.Modify(employee, "提成比例"))
                     {
-                        error = error + "*" + row.Cells[Cmd.s_姓名].Value.ToString() + "的提成修改失败\n";
+                        error = error + "*" + row.Cells["姓名"].Value.ToString() + "的提成修改失败\n";
                     }
                 }
 
@@ -189,16 +189,16 @@ namespace ItemsSetting
             {
                 if (error == "")
                 {
-                    ShowMsg("修改提成成功！");
+                    MessageBox.Show("修改提成成功！");
                 }
                 else
                 {
-                    Log.Write(error);
+                    SaveLog.Write_App(error);
                 }
             }
             else
             {
-                ShowMsg("提成没有修改");
+                MessageBox.Show("提成没有修改");
             }
 
             // Cleared last so that the question in the search handler does not come up again for
@@ -217,15 +217,15 @@ namespace ItemsSetting
             // have commissions set.
             if (is_允许排列用户录入值 == true)
             {
-                dgv_Main.Columns[Cmd.s_是否设置提成].SortMode = DataGridViewColumnSortMode.Automatic;
-                dgv_Main.Columns[Cmd.s_是否设置业务提成].SortMode=DataGridViewColumnSortMode.Automatic;
-                dgv_Main.Columns[Cmd.s_Status].SortMode = DataGridViewColumnSortMode.Automatic;
+                dgv_Main.Columns["提成"].SortMode = DataGridViewColumnSortMode.Automatic;
+                dgv_Main.Columns["一级提成"].SortMode=DataGridViewColumnSortMode.Automatic;
+                dgv_Main.Columns["修改标记"].SortMode = DataGridViewColumnSortMode.Automatic;
             }
             else
             {
-                dgv_Main.Columns[Cmd.s_是否设置提成].SortMode=DataGridViewColumnSortMode.NotSortable;
-                dgv_Main.Columns[Cmd.s_是否设置业务提成].SortMode=DataGridViewColumnSortMode.NotSortable;
-                dgv_Main.Columns[Cmd.s_Status].SortMode = DataGridViewColumnSortMode.NotSortable;
+                dgv_Main.Columns["提成"].SortMode=DataGridViewColumnSortMode.NotSortable;
+                dgv_Main.Columns["一级提成"].SortMode=DataGridViewColumnSortMode.NotSortable;
+                dgv_Main.Columns["修改标记"].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
         }
     }

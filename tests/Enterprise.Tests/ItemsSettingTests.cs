@@ -544,5 +544,30 @@ namespace Enterprise.Tests
                 Assert.Equal(2.5m, Parameters.biz_Goods.Query_oByID(id.ToString()).默认进价);
             }
         }
+        [Fact]
+        public void Commissions_saves_an_edited_goods_commission_and_a_salesman_rate()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int g = 0, e = 0;
+                Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐" }, ref g));
+                Assert.True(Parameters.biz_Employee.Add(new Parameters.o_Employee { 姓名 = "王五" }, ref e));
+                using (ItemsSetting.Frm_提成设置 frm = new ItemsSetting.Frm_提成设置())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    ((CheckBox)frm.Controls.Find("chk_仅显示设置商品", true)[0]).Checked = false;
+                    DataGridView goods = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    Assert.Equal(1, goods.Rows.Count);
+                    goods.Rows[0].Cells["提成"].Value = 5m;
+                    ((Button)frm.Controls.Find("btn_保存", true)[0]).PerformClick();
+                    DataGridView men = (DataGridView)frm.Controls.Find("dgv_业务员", true)[0];
+                    men.Rows[0].Cells["提成比例"].Value = 3m;
+                    ((Button)frm.Controls.Find("btn_保存业务员提成", true)[0]).PerformClick();
+                }
+                Assert.Equal(5m, Parameters.biz_TiCheng_Setting.Query_oByID(g.ToString()).百分比提成);
+                Assert.Equal(3m, Parameters.biz_Employee.Query_oByID(e.ToString()).提成比例);
+            }
+        }
     }
 }
