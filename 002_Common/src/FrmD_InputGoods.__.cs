@@ -45,7 +45,7 @@ namespace Common
         /// </summary>
         void Init_多单位分页显示(o_Goods oGoods)
         {
-            if (this._strOperatorType != "新增" && this._strOperatorType != "添加" && this._strOperatorType != "编辑")
+            if (this._strOperatorType != "新增" && this._strOperatorType != "复制新增" && this._strOperatorType != "修改")
                 return;
             // This flag is raised before the lists are refreshed and the combos are set, and
             // cleared at the end. It is not cleared on the early return when oGoods is null, so

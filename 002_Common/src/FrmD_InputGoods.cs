@@ -52,7 +52,7 @@ namespace Common
         }
 
         /// <summary>
-        /// 修改 (or Edit) writes the loaded item back; every other operator type adds a new row,
+        /// 修改 writes the loaded item back; every other operator type adds a new row,
         /// a copy keeping the source item's other fields.
         /// </summary>
         private bool Save_商品资料()
@@ -63,7 +63,7 @@ namespace Common
                 txt_品名.Focus();
                 return false;
             }
-            bool is修改 = _oGoods != null && (_strOperatorType == "修改" || _strOperatorType == "Edit");
+            bool is修改 = _oGoods != null && _strOperatorType == "修改";
             o_Goods o = _oGoods ?? new o_Goods();
             o.品名 = txt_品名.Text.Trim();
             o.拼音码 = txt_拼音码.Text.Trim() == "" ? My_数据转换.ShuRuMa(o.品名) : txt_拼音码.Text.Trim();

@@ -297,9 +297,9 @@ namespace Common
             os_Picture os_图片 = null;
 
             #region 显示商品图片
-            // For any operator type other than "0", an existing picture is loaded. Flag "1" makes
+            // For any operator type other than 新增, an existing picture is loaded. Flag "1" makes
             // SavePicture update that record.
-            if (_strOperatorType != "0")
+            if (_strOperatorType != "新增")
             {
                 os_图片 = biz_Picture.Query_osByGroupAndName("Images_3", _oGoods.商品ID.ToString());
                 if (os_图片 != null)
@@ -313,9 +313,9 @@ namespace Common
                 }
             }
 
-            // Type "1" always sets the flag to "0", so SavePicture inserts a new picture record
+            // 复制新增 always sets the flag to "0", so SavePicture inserts a new picture record
             // even if one was loaded.
-            if (_strOperatorType == "1")
+            if (_strOperatorType == "复制新增")
             {
                 _Is_新增or修改图片 = "0";
             }

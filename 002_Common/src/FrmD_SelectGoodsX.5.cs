@@ -244,7 +244,7 @@ namespace Common
 
             FrmD_InputGoods fci = new FrmD_InputGoods();
             fci._oGoods = oG;
-            fci._strOperatorType = "New";
+            fci._strOperatorType = "新增";
             fci._GoodsTypeNumber = oG.分类编号;
 
             //获取商品分类的信息
@@ -295,7 +295,7 @@ namespace Common
 
             FrmD_InputGoods fci = new FrmD_InputGoods();
             fci._oGoods = oG;
-            fci._strOperatorType = "Edit";
+            fci._strOperatorType = "修改";
             fci._GoodsTypeNumber = oG.分类编号;
 
             //获取商品分类的信息
