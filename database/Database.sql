@@ -883,6 +883,13 @@ CREATE VIEW "VIEW_商品资料" AS
   FROM "Goods" g LEFT JOIN "tbl_GoodsType_4" t ON t."分类ID" = g."分类1ID"
   WHERE g."已停用" = 0;
 
+-- ---- added for 002_Common/005_ItemsSetting (items5)
+-- 商品分类树视图 (db_Goods.Query_商品及分类, Query_支持分类名称; CommonBiz.Get_同名商品 reads 商品ID, 品名,
+-- 规格, 型号, 颜色): the goods with their category's name; the goods table holds no model or colour.
+CREATE VIEW "商品分类树视图" AS
+  SELECT g.*, t."名称" AS "分类名称", '' AS "型号", '' AS "颜色"
+  FROM "Goods" g LEFT JOIN "tbl_GoodsType_4" t ON t."分类编号" = g."分类编号";
+
 -- ---------------------------------------------------------------- rows the program needs to start
 -- The operator to log in with: an empty password, stored as Frame.SymmetryCrypt.MD5_Encrypt("")
 -- computes it in this build (its byte format is a hidden string, so bytes print as decimals).

@@ -70,7 +70,7 @@ namespace Common
             Parameters.o_Goods[] ArrayList_同名商品 = null;
             // A null name is searched as an empty name, and single quotes are doubled so the name
             // stays inside the SQL string literal.
-            DataSet dataset_同名商品 = new Parameters.db_Goods().Query_商品及分类(" and 品名='" + (str_商品品名 ?? "").Replace("'", "''") + "'");
+            DataSet dataset_同名商品 = new Parameters.db_Goods().Query_商品及分类(" where 品名='" + (str_商品品名 ?? "").Replace("'", "''") + "'");
             // Exactly one match returns only the "新商品" entry, even when that match is a different
             // product.
             if (dataset_同名商品 != null && dataset_同名商品.Tables[0].Rows.Count != 1)

@@ -116,6 +116,13 @@ namespace Common
             DataSource = list;
         }
 
+        // Warehouse and employee lists need no option: an empty list loads when the box is created.
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (!DesignMode && Items.Count == 0 && Frame.Database.base_db.dbFunction.DbConnect1 != null) refresh_data();
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (!DroppedDown)
