@@ -27,16 +27,16 @@ namespace Query
             //初始化，员工
             Parameters.db_Employee eSQL = new Parameters.db_Employee();
             DataSet ds;
-            ds = (DataSet)eSQL.SelectByCond("1=1");
+            ds = (DataSet)eSQL.SelectByCond("where 1=1");
 
             if (ds != null)
             {
                 DataTable table;
                 table = ds.Tables[0];
                 DataRow row = table.NewRow();
-                row["EmployeeName"] = "";
-                row["EmployeeID"] = 0;
-                // A blank entry with EmployeeID 0 is placed first, so that picking it leaves the
+                row["姓名"] = "";
+                row["员工ID"] = 0;
+                // A blank entry with 员工ID 0 is placed first, so that picking it leaves the
                 // salesperson text empty and no salesperson filter is applied.
                 table.Rows.InsertAt(row, 0);
                 this.cb_业务员.DataSource = ds.Tables[0];
@@ -96,10 +96,9 @@ namespace Query
 
             Parameters.db_Soldalix_Out_Order o订单SQL = new Parameters.db_Soldalix_Out_Order();
 
-            // The range is passed as two quoted literals covering whole days, for example
-            // '2010-05-01 00:00:00','2010-05-31 23:59:59', so the end date counts in full whatever
-            // its time part.
-            string strWhere = "'" + this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd") + " 00:00:00','" + this.dtp_日期1._EndDate.ToString("yyyy-MM-dd") + " 23:59:59'";
+            // Query_按商品汇总 appends this after " AND 录入日期", so it is the comparison covering
+            // whole days, for example between '2010-05-01 00:00:00' and '2010-05-31 23:59:59'.
+            string strWhere = " between '" + this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd") + " 00:00:00' and '" + this.dtp_日期1._EndDate.ToString("yyyy-MM-dd") + " 23:59:59'";
 
             ds = (DataSet)o订单SQL.Query_按商品汇总(营业员, 票ID, strWhere);
 
