@@ -586,7 +586,8 @@ CREATE TABLE "hg_Soldalix_Out" (
   "操作员" TEXT,
   "客人存帐ID" INTEGER DEFAULT 0,
   "销售单ID" INTEGER DEFAULT 0,
-  "标记" TEXT
+  "标记" TEXT,
+  "停用" INTEGER DEFAULT 0
 );
 
 -- db_Soldalix_Out_Order (db_Soldalix_Out_Order)
@@ -882,6 +883,30 @@ CREATE VIEW "VIEW_商品资料" AS
     g."品牌", g."拼音码", g."条码", g."商品备注", '0' AS "是否修改"
   FROM "Goods" g LEFT JOIN "tbl_GoodsType_4" t ON t."分类ID" = g."分类1ID"
   WHERE g."已停用" = 0;
+
+-- ---- added for queries
+-- view_挂账 (db_YingSF_rec.Select_收银报表, is_移动支付销售票): the receipts the sales-out save writes
+-- (pl_应付款_sr, its bill in 应收收付款明细): 小票 when against a sales bill, else 预收; 新增 until voided
+CREATE VIEW "view_挂账" AS
+  SELECT r."付款方式", IFNULL(d."修改金额", r."金额") AS "金额",
+    CASE WHEN r."已红冲" = 1 THEN '红冲' ELSE '新增' END AS "类型",
+    CASE WHEN d."关联票ID" > 0 THEN '小票' ELSE '预收' END AS "单据类型",
+    date(r."日期") AS "日期", IFNULL(d."关联票ID", 0) AS "销售票ID"
+  FROM "pl_应付款_sr" r LEFT JOIN "应收收付款明细" d ON d."付款记录ID" = r."付款记录ID"
+  WHERE r."收款或付款" = '收款';
+-- fun_按商品汇总 (db_Soldalix_Out_Order.Query_按商品汇总): sales-order lines by goods, order person,
+-- customer and entry time: orders, quantity ordered, quantity delivered by the sales bills made from them
+CREATE VIEW "fun_按商品汇总" AS
+  SELECT g."商品ID", g."品名", g."规格", g."单位", g."品牌", t."名称" AS "商品分类", p."经办人", p."顾客ID", p."录入日期",
+    COUNT(DISTINCT p."订单票ID") AS "订单数量", SUM(s."数量") AS "数量", SUM(s."出库数量") AS "出库数量",
+    SUM(s."数量") - SUM(s."出库数量") AS "未完成数量"
+  FROM (SELECT l.*, (SELECT IFNULL(SUM(o."数量"), 0) FROM "hg_Soldalix_Out" o JOIN "Piao_Out" b ON b."销售票ID" = o."销售票ID"
+          WHERE b."订单票ID" = l."订单票ID" AND o."商品ID" = l."商品ID") AS "出库数量" FROM "db_Soldalix_Out_Order" l) s
+  JOIN "Piao_Out_Order" p ON p."订单票ID" = s."订单票ID"
+  JOIN "Goods" g ON g."商品ID" = s."商品ID" LEFT JOIN "tbl_GoodsType_4" t ON t."分类ID" = g."分类1ID"
+  GROUP BY g."商品ID", p."经办人", p."顾客ID", p."录入日期";
+-- v_当前库存查询 (db_NowLib): current stock lines per goods, warehouse and batch
+CREATE VIEW "v_当前库存查询" AS SELECT n.*, n."数量" AS "库存数量" FROM "o_NowLib" n;
 
 -- ---------------------------------------------------------------- rows the program needs to start
 -- The operator to log in with: an empty password, stored as Frame.SymmetryCrypt.MD5_Encrypt("")

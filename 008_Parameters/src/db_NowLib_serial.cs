@@ -20,18 +20,18 @@ namespace Parameters
             string sql = @" select {top}
  d_NowLib_serial.序列号
 ,d_NowLib_serial.商品ID
-,商品.条形码
-,商品.商品名
-,商品.型号
-,商品.单价 as 报价
+,商品.条码
+,商品.品名
+,商品.规格
+,商品.零售价 as 报价
 ,d_NowLib_serial.仓库ID
-,仓库.名称
+,仓库.仓库名称
 ,d_NowLib_serial.状态
 ,d_NowLib_serial.进价
 ,d_NowLib_serial.备注
 from d_NowLib_serial 
- left join d_NowLib_item 商品  on d_NowLib_serial.商品ID=商品.ID 
- left join s_NowLib_depot 仓库  on  d_NowLib_serial.仓库ID=仓库.ID
+ left join Goods 商品  on d_NowLib_serial.商品ID=商品.商品ID 
+ left join Lib 仓库  on  d_NowLib_serial.仓库ID=仓库.仓库ID
 where 1=1
 {cond}
 ";

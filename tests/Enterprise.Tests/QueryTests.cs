@@ -135,26 +135,53 @@ namespace Enterprise.Tests
             [Fact]
         public void CashierReport_embeds_the_cash_report_for_today()
         {
+            // The receipt records the sales-out save writes for a bill paid in cash (its account
+            // check compares hidden strings, so the records are written as that save writes them).
+            foreach (int days in new[] { 0, -1 })
+            {
+                int b = 0, r = 0;
+                Assert.True(Parameters.biz_Piao_Out.Add(new Parameters.o_Piao_Out { 日期 = DateTime.Today.AddDays(days), 票号 = "XS" + days, 销售金额 = 15 }, ref b));
+                Assert.True(Parameters.biz_YingSF_rec.Add(Parameters.KuCun.库存管理.get_YingSF_rec(new Parameters.stru_付款参数集 { 付款方式 = "现金", 金额 = 15,
+                    日期 = DateTime.Today.AddDays(days), 财务记录类型 = Parameters.enumFinanceRec.顾客_销售 }), ref r));
+                Assert.True(Parameters.biz_YingSF_rec_detail.Add(new Parameters.o_YingSF_rec_detail { 付款记录ID = r, 关联票ID = b, 修改金额 = 15 }));
+            }
             using (Query.Frm_收银报表 frm = new Query.Frm_收银报表())
             {
                 frm.Show();
                 Control box = frm.Controls.Find("panel_报表容器", true)[0];
                 Assert.Single(box.Controls);
                 Assert.Equal("收银现金缴款报表", ((Form)box.Controls[0]).Text);
+                System.Data.DataTable dt = (System.Data.DataTable)typeof(Common.Frm_PrintBase).GetField("_table",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box.Controls[0]);
+                Assert.Single(dt.Rows);
+                Assert.Equal("现金", dt.Rows[0]["付款方式"]);
+                Assert.Equal(15m, Convert.ToDecimal(dt.Rows[0]["合计"]));
                 frm.Close();
             }
         }
 
         [Fact]
-        public void SalesOrderByGoods_lists_the_salespeople_after_a_blank_entry()
+        public void SalesOrderByGoods_lists_ordered_and_delivered_quantities()
         {
+            int g = 0, o = 0, b = 0;
             Assert.True(Parameters.biz_Employee.Add(new Parameters.o_Employee { 姓名 = "王五" }));
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "钢笔", 单位 = "支" }, ref g));
+            Assert.True(Parameters.biz_Piao_Out_Order.Add(new Parameters.o_Piao_Out_Order { 票号 = "DD1", 经办人 = "王五", 录入日期 = DateTime.Now }, ref o));
+            Assert.True(Parameters.biz_Soldalix_Out_Order.Add(new Parameters.o_Soldalix_Out_Order { 订单票ID = o, 商品ID = g, 数量 = 5 }));
+            Assert.True(Parameters.biz_Piao_Out.Add(new Parameters.o_Piao_Out { 订单票ID = o, 日期 = DateTime.Today, 票号 = "XS1" }, ref b));
+            Assert.True(Parameters.biz_Soldalix_Out.Add(new Parameters.o_Soldalix_Out { 销售票ID = b, 商品ID = g, 数量 = 2, 时间 = DateTime.Now }));
             using (Query.FrmQ_销售订单按商品汇总 frm = new Query.FrmQ_销售订单按商品汇总())
             {
                 frm.Show();
                 ComboBox cb = (ComboBox)frm.Controls.Find("cb_业务员", true)[0];
                 Assert.Equal(2, cb.Items.Count);
                 Assert.Equal("王五", cb.GetItemText(cb.Items[1]));
+                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_汇总", true)[0];
+                Assert.Equal(1, dgv.RowCount);
+                Assert.Equal("钢笔", dgv.Rows[0].Cells["品名"].Value);
+                Assert.Equal(5m, Convert.ToDecimal(dgv.Rows[0].Cells["数量"].Value));
+                Assert.Equal(2m, Convert.ToDecimal(dgv.Rows[0].Cells["出库数量"].Value));
+                Assert.Equal(3m, Convert.ToDecimal(dgv.Rows[0].Cells["未完成数量"].Value));
                 frm.Close();
             }
         }
@@ -173,11 +200,37 @@ namespace Enterprise.Tests
             }
         }
         [Fact]
-        public void SerialTracking_finds_the_goods_of_a_received_serial()
+        public void SingleItemFlow_shows_the_stock_of_the_chosen_warehouse()
+        {
+            int g = 0, lib = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "钢笔", 单位 = "支" }, ref g));
+            Assert.True(Parameters.biz_Lib.Add(new Parameters.o_Lib { 仓库名称 = "分店" }, ref lib));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 7, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = lib, 数量 = 3, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_单品流通表 frm = new Query.FrmQ_单品流通表())
+            {
+                frm.Show();
+                typeof(Query.FrmQ_单品流通表).GetField("_oGoods", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .SetValue(frm, Parameters.biz_Goods.Query_oByID(g.ToString()));
+                ((DevComponents.DotNetBar.ButtonX)frm.Controls.Find("btn_查询", true)[0]).PerformClick();
+                Assert.Equal("10", frm.Controls.Find("txt_库存量", true)[0].Text);
+                Common.MyComboBox cb = (Common.MyComboBox)frm.Controls.Find("cb_仓库", true)[0];
+                cb.refresh_data();
+                cb.SelectedValue = lib;
+                Assert.Equal("3", frm.Controls.Find("txt_库存量", true)[0].Text);
+                frm.Close();
+            }
+        }
+        [Fact]
+        public void SerialTracking_finds_the_goods_and_movement_of_a_received_serial()
         {
             int gid = 0;
             Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "手机", 规格 = "X1", 品牌 = "甲" }, ref gid));
             Assert.True(Parameters.biz_Soldalix_In.Add(new Parameters.o_Soldalix_In { 商品ID = gid, 数量 = 1, 序列号 = "SN1", 时间 = DateTime.Now }));
+            Assert.True(Parameters.biz_Soldalix_Out.Add(new Parameters.o_Soldalix_Out { 商品ID = gid, 数量 = 1, 序列号 = "SN1", 时间 = DateTime.Now }));
             Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
             using (Query.FrmQ_序列号管理 frm = new Query.FrmQ_序列号管理())
             {
@@ -187,6 +240,7 @@ namespace Enterprise.Tests
                 ((DevComponents.DotNetBar.ButtonX)frm.Controls.Find("btn_序列号查询", true)[0]).PerformClick();
                 Assert.Equal("手机", frm.Controls.Find("txt_商品名称", true)[0].Text);
                 Assert.Equal("X1", frm.Controls.Find("txt_商品规格", true)[0].Text);
+                Assert.Equal(2, ((System.Data.DataTable)((DataGridView)frm.Controls.Find("dgv_序列号流通", true)[0]).DataSource).Rows.Count);
                 frm.Close();
             }
         }
