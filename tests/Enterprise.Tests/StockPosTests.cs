@@ -1,0 +1,112 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 011_Stock: POS sale, stocktakes, processing and the smart purchase plan, through the windows'
+    /// own code on a fresh SQLite database (set up by StockBillTests).
+    /// </summary>
+    public class StockPosTests : IDisposable
+    {
+        readonly StockBillTests db = new StockBillTests();
+        readonly Parameters.os_Right rights = Parameters.biz_Right.os_NowOperatorRights;
+
+        public StockPosTests()
+        {
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+        }
+
+        public void Dispose()
+        {
+            Parameters.biz_Right.os_NowOperatorRights = rights;
+            db.Dispose();
+        }
+
+        static T Bill<T>(string name, params object[] args)
+        {
+            return (T)typeof(StockBillTests).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
+        }
+
+        static void Click(object frm, string handler)
+        {
+            frm.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+        }
+
+        // A surplus goes in through the overflow bill, a shortage out through the loss bill.
+        [Theory]
+        [InlineData(13, 3)]
+        [InlineData(7, -3)]
+        public void SimpleStocktake_CorrectStock_WritesTheCountedDifference(int counted, int difference)
+        {
+            int g = Bill<int>("GoodsWithStock", 10m);
+            int pd = 0, pi = 0;
+            Assert.True(Parameters.biz_PanDian.Add(new Parameters.o_PanDian { 开始日期 = DateTime.Now, 备注 = "" }, ref pd));
+            Assert.True(Parameters.biz_PanDianPi.Add(new Parameters.o_PanDianPi { 盘点ID = pd, 仓库ID = 1, 批名称 = "", 开始时间 = DateTime.Now }, ref pi));
+            Assert.True(Parameters.biz_PanDianDetail.Add(new Parameters.o_PanDianDetail { 盘点批ID = pi, 商品ID = g, 批号 = "",
+                库存数量 = 10, 盘点数量 = counted, 差异数量 = difference }));
+            using (var frm = new Stock.Frm_简易盘点 { _WindowState = "修改", _oPanDianID = pd.ToString() })
+            using (StockTests.AnswerMessageBoxes())
+            {
+                frm.Show();
+                Click(frm, "btn_修正库存_Click");
+            }
+            Assert.Equal((decimal)counted, Bill<decimal>("Stock", g, 1));
+            Assert.Equal(4, Parameters.biz_PanDianPi.Query_oByID(pi.ToString()).盘点进度);
+        }
+
+        [Fact]
+        public void Processing_RecipeFromTheEditor_OpenedFromTheList_MovesTheMaterialIntoTheProduct()
+        {
+            int material = Bill<int>("GoodsWithStock", 10m);
+            int product = 0, recipe = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔盒", 单位 = "个" }, ref product));
+            using (var editor = new Stock.FrmD_工艺模板编辑())
+            using (StockTests.AnswerMessageBoxes())
+            {
+                editor.Show();
+                editor.Controls.Find("txt_工艺名称", true)[0].Text = "装盒";
+                foreach (var line in new[] { Tuple.Create("原料", material, 2), Tuple.Create("产品", product, 1) })
+                {
+                    var dgv = (DataGridView)editor.Controls.Find("dgv_" + line.Item1, true)[0];
+                    var row = dgv.Rows[dgv.Rows.Add()];
+                    editor.GetType().GetMethod("Add_新行", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(editor, new object[] { row, Parameters.biz_Goods.Query_oByID(line.Item2.ToString()), line.Item1, null });
+                    row.Cells["数量_" + line.Item1].Value = line.Item3;
+                }
+                Click(editor, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, editor.DialogResult);
+            }
+            recipe = Parameters.biz_Gongyi.Query_oByCond(" and 工艺名称 = '装盒'").工艺ID;
+            // The process list opens the processing dialog for the chosen recipe; the dialog is driven from a timer.
+            using (var list = new Stock.Frm_工艺管理())
+            using (StockTests.AnswerMessageBoxes())
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Stock.FrmD_加工 && f.Visible)
+                        {
+                            t.Stop();
+                            f.Controls.Find("txt_加工数量", true)[0].Text = "3";
+                            ((ComboBox)f.Controls.Find("cb_加工后仓库", true)[0]).SelectedValue = 1;
+                            Click(f, "btn_计算_Click");
+                            Click(f, "btn_Ok_Click");
+                            break;
+                        }
+                };
+                list.Show();
+                var dgv = (DataGridView)list.Controls.Find("dgv_main", true)[0];
+                Assert.Equal(recipe, Convert.ToInt32(dgv.Rows[0].Cells["编号"].Value));
+                dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                t.Start();
+                Click(list, "btn_加工_Click");
+            }
+            Assert.Equal(4m, Bill<decimal>("Stock", material, 1));
+            Assert.Equal(3m, Bill<decimal>("Stock", product, 1));
+        }
+    }
+}
