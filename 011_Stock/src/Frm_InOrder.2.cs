@@ -281,7 +281,7 @@ namespace Stock
         {
             if (txt_供应商.Text == "")
             {
-                Query.FrmD_ChooseSupplier Form = new Query.FrmD_ChooseSupplier();
+                FrmD_ChooseSupplier Form = new FrmD_ChooseSupplier();
                 if (Form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // The supplier object is kept in Tag, and the text box only shows its ToString

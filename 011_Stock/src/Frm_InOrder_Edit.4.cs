@@ -128,7 +128,8 @@ namespace Stock
         {
             #region 选择供应商
 
-            Query.FrmD_ChooseSupplier t = new Query.FrmD_ChooseSupplier();
+            FrmD_ChooseSupplier t = new Common.FrmD_ChooseSupplier();
+            t.sPIM = txt_供应商IME.Text;
             // If the choice is cancelled, the typed search text is cleared and the current
             // supplier stays.
             if (t.ShowDialog() != DialogResult.OK)

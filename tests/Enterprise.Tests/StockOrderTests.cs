@@ -135,5 +135,32 @@ namespace Enterprise.Tests
             }
             Assert.Null(biz_Piao_In_Order.QueryAll());
         }
+
+        [Fact]
+        public void PurchaseOrderList_ListsTheAuditedOrder_AndMakesItsStockInBill()
+        {
+            int g = Goods("订货品");
+            int id = PurchaseOrderThroughEditor(g, 5);
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_InOrder())
+                using (StockTests.AnswerMessageBoxes())
+                {
+                    frm.Show();
+                    Click(frm, "btn_已审核_Click");
+                    var list = (ListView)frm.Controls.Find("lstv_已审核", true)[0];
+                    Assert.Single(list.Items);
+                    Assert.Equal(id, ((o_Piao_In_Order)list.Items[0].Tag).订单票ID);
+                    list.Items[0].Selected = true;
+                    Click(frm, "btn_新入库票_Click");
+                }
+            }
+            finally { biz_Right.os_NowOperatorRights = rights; }
+            o_Piao_In bill = biz_Piao_In.Query_oByCond(" where 订单票ID=" + id);
+            Assert.Equal("采购入库", bill.入库方式);
+            Assert.Equal(5m, biz_Soldalix_In.Query_oByCond("入库票ID=" + bill.入库票ID).数量);
+        }
     }
 }
