@@ -104,6 +104,8 @@ namespace DevComponents.Editors.DateTimeAdv
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
+        public DateTimeInput() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();
         public MonthCalendarItem MonthCalendar { get; } = new MonthCalendarItem();
