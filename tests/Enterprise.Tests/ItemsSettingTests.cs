@@ -569,5 +569,37 @@ namespace Enterprise.Tests
                 Assert.Equal(3m, Parameters.biz_Employee.Query_oByID(e.ToString()).提成比例);
             }
         }
+        [Fact]
+        public void Customers_menu_sets_the_category_of_the_selected_customer()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id = 0, node = 0;
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "赵六" }, ref id));
+                Assert.True(Parameters.biz_CustomerTree.Add(new Parameters.o_CustomerTree { 名称 = "华东", 分类编号 = "01" }, ref node));
+                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is ItemsSetting.FrmD_选择顾客分类树 && f.Visible)
+                        {
+                            // the category picked in its tree dialog
+                            typeof(ItemsSetting.FrmD_选择顾客分类树).GetField("_oCustomerTree", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, Parameters.biz_CustomerTree.Query_oByID(node.ToString()));
+                            typeof(ItemsSetting.FrmD_选择顾客分类树).GetMethod("btn_Ok_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                            break;
+                        }
+                };
+                using (ItemsSetting.Frm_Customer frm = new ItemsSetting.Frm_Customer())
+                {
+                    frm.Show();
+                    ListView lv = (ListView)frm.Controls.Find("lstv_顾客", true)[0];
+                    foreach (ListViewItem i in lv.Items) i.Selected = i.Text == "赵六";
+                    t.Start();
+                    typeof(ItemsSetting.Frm_Customer).GetMethod("设定分类树分类ToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    t.Dispose();
+                }
+                Assert.Equal("01", Parameters.biz_Customer.Query_oByID(id.ToString()).分类编号);
+            }
+        }
     }
 }
