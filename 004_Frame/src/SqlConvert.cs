@@ -438,6 +438,10 @@ namespace Frame
             // T-SQL lets FROM be left out of DELETE: delete Table where ... is delete from Table where ...
             sql = Regex.Replace(sql, @"(?<=^|;|\s)delete\s+(?!from\b)(?=[\w\[`""])", "delete from ", RegexOptions.IgnoreCase);
 
+            // ADDED (stockE): T-SQL's second FROM names the rows to delete by its sources:
+            // delete from T from T ... where ... is delete from T where rowid in (select T.rowid from T ... where ...)
+            sql = Regex.Replace(sql, @"(?<=^|;|\s)delete\s+from\s+([\w\[\]`""]+)\s+from\s+([^;]*)", "delete from $1 where rowid in (select $1.rowid from $2)", RegexOptions.IgnoreCase);
+
             sql = ReplaceCall(sql, "datediff", a => a.Count == 3 ? SqlLite_datediff(a[0].Trim().ToLower(), a[1], a[2]) : "datediff(" + string.Join(",", a) + ")");
 
             sql = ReplaceCall(sql, "convert", a => a.Count >= 2 ? SqlLite_convert(a[0].Trim().ToLower(), a[1], a.Count > 2 ? a[2].Trim() : "") : "convert(" + string.Join(",", a) + ")");

@@ -137,7 +137,7 @@ namespace Parameters
 
         /// <summary>
         /// Builds one message listing every line of batch 盘点批ID that query_差异数量不正确 returns; each
-        /// entry is "盘点明细ID=&gt;{id},{物料编号}账面\实物不一致{物料名称};". Returns "" when no rows come back or
+        /// entry is "盘点明细ID=&gt;{id},{商品ID}账面\实物不一致{品名};". Returns "" when no rows come back or
         /// the DataSet is null.
         /// </summary>
         public static string check_差异数量(int 盘点批ID) { 
@@ -156,9 +156,9 @@ namespace Parameters
                         oVal[1] = "盘点明细ID=>";
                         oVal[2] = dr["盘点明细ID"]; 
                         oVal[3] = ","; 
-                        oVal[4] = dr["物料编号"];
+                        oVal[4] = dr["商品ID"];
                         oVal[5] = "账面\\实物不一致"; 
-                        oVal[6] = dr["物料名称"];
+                        oVal[6] = biz_Goods.Query_oByID(dr["商品ID"].ToString()).品名;
                         oVal[7] = ";";
                         strExp = string.Concat(oVal);
                     }

@@ -127,7 +127,7 @@ using Frame.Database;
             string strSql;
 
             strSql = "select * from tbl_Gongyi";
-            strSql += " order by 分类ID";
+            strSql += " order by 分类";
 
 			return(DataSet)base_db.dbFunction.GetDataSet(strSql);
 		}

@@ -420,7 +420,7 @@ namespace Parameters
 			public DataSet query_差异数量不正确(int PanDianPiID)
 			{
 				string sqlstr;
-				sqlstr = "Select * from 盘点明细表 where  盘点明细表.库存数量 <> 盘点明细表.盘点数量 and 盘点明细表.商品ID<>0 and 盘点明细表.批号<>'' and 差异数量 <>(盘点明细表.库存数量 - 盘点明细表.盘点数量) and 盘点批ID="+ PanDianPiID + "";
+				sqlstr = "Select * from 盘点明细表 where  盘点明细表.库存数量 <> 盘点明细表.盘点数量 and 盘点明细表.商品ID<>0 and 盘点明细表.批号<>'' and 差异数量 <>(盘点明细表.盘点数量 - 盘点明细表.库存数量) and 盘点批ID="+ PanDianPiID + "";
 				DataSet ds = (DataSet)dbFunction.GetDataSet(sqlstr);
 
 				return ds;

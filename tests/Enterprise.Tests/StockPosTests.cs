@@ -35,17 +35,19 @@ namespace Enterprise.Tests
             frm.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
         }
 
-        // A surplus goes in through the overflow bill, a shortage out through the loss bill.
+        // A surplus goes in through the overflow bill, a shortage out through the loss bill; a batch
+        // row whose difference is not counted minus book is refused and the stock stays.
         [Theory]
-        [InlineData(13, 3)]
-        [InlineData(7, -3)]
-        public void SimpleStocktake_CorrectStock_WritesTheCountedDifference(int counted, int difference)
+        [InlineData(13, 3, 13)]
+        [InlineData(7, -3, 7)]
+        [InlineData(13, 5, 10)]
+        public void SimpleStocktake_CorrectStock_WritesTheCountedDifference(int counted, int difference, int stock)
         {
             int g = Bill<int>("GoodsWithStock", 10m);
             int pd = 0, pi = 0;
             Assert.True(Parameters.biz_PanDian.Add(new Parameters.o_PanDian { 开始日期 = DateTime.Now, 备注 = "" }, ref pd));
             Assert.True(Parameters.biz_PanDianPi.Add(new Parameters.o_PanDianPi { 盘点ID = pd, 仓库ID = 1, 批名称 = "", 开始时间 = DateTime.Now }, ref pi));
-            Assert.True(Parameters.biz_PanDianDetail.Add(new Parameters.o_PanDianDetail { 盘点批ID = pi, 商品ID = g, 批号 = "",
+            Assert.True(Parameters.biz_PanDianDetail.Add(new Parameters.o_PanDianDetail { 盘点批ID = pi, 商品ID = g, 批号 = "B1",
                 库存数量 = 10, 盘点数量 = counted, 差异数量 = difference }));
             using (var frm = new Stock.Frm_简易盘点 { _WindowState = "修改", _oPanDianID = pd.ToString() })
             using (StockTests.AnswerMessageBoxes())
@@ -53,8 +55,8 @@ namespace Enterprise.Tests
                 frm.Show();
                 Click(frm, "btn_修正库存_Click");
             }
-            Assert.Equal((decimal)counted, Bill<decimal>("Stock", g, 1));
-            Assert.Equal(4, Parameters.biz_PanDianPi.Query_oByID(pi.ToString()).盘点进度);
+            Assert.Equal((decimal)stock, Bill<decimal>("Stock", g, 1));
+            Assert.Equal(stock == counted ? 4 : 0, Parameters.biz_PanDianPi.Query_oByID(pi.ToString()).盘点进度);
         }
 
         [Fact]
@@ -107,6 +109,26 @@ namespace Enterprise.Tests
             }
             Assert.Equal(4m, Bill<decimal>("Stock", material, 1));
             Assert.Equal(3m, Bill<decimal>("Stock", product, 1));
+        }
+
+        [Fact]
+        public void Processing_DeleteRecipe_FromTheList_RemovesItAndItsLines()
+        {
+            int g = Bill<int>("GoodsWithStock", 10m), recipe = 0;
+            Assert.True(Parameters.biz_Gongyi.Add(new Parameters.o_Gongyi { 工艺名称 = "拆盒", 分类 = "", 备注 = "", 是否停用 = "否" }, ref recipe));
+            Assert.True(Parameters.biz_GongYi_Detail.Add(new Parameters.o_GongYi_Detail { 工艺ID = recipe, 商品ID = g, 数量 = 1, 原料或产品 = "原料", 仓库ID = 1 }));
+            Assert.NotNull(Parameters.biz_Gongyi.QueryAll());
+            using (var list = new Stock.Frm_工艺管理())
+            using (StockTests.AnswerMessageBoxes())
+            {
+                list.Show();
+                var dgv = (DataGridView)list.Controls.Find("dgv_main", true)[0];
+                dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                Click(list, "bnt_删除模板_Click");
+                Assert.Equal(0, dgv.Rows.Count);
+            }
+            Assert.Null(Parameters.biz_Gongyi.Query_oByID(recipe.ToString()));
+            Assert.Null(Parameters.biz_GongYi_Detail.Query_oByCond(" where 工艺ID=" + recipe));
         }
     }
 }

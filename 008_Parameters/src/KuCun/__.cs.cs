@@ -90,7 +90,7 @@ namespace Parameters.KuCun
                         }
                         else if (oPanDianDetail.是否清空)
                         {
-                            string tsql = "delete from 盘点明细 where 盘点明细ID=" + oPanDianDetail.盘点明细ID;
+                            string tsql = "delete from 盘点明细表 where 盘点明细ID=" + oPanDianDetail.盘点明细ID;
                             if (!Frame.Database.base_db.dbFunction.ExecuteSQL(tsql))
                             {
                                 throw new Exception("修改盘点数量为空时明细信息删除失败!");
