@@ -31,10 +31,11 @@ namespace Stock
             InitializeComponent();
         }
 
-        /// <summary>Editing a recipe shows its stored material and product lines.</summary>
+        /// <summary>Editing a recipe shows its stored material and product lines; "复制新增" (copy as new,
+        /// from the list) shows them as new lines of a new recipe.</summary>
         private void FrmD_工艺模板编辑_Load(object sender, EventArgs e)
         {
-            if (_str_新增或修改 != Biz_Operation.const_str_Modify) return;
+            if (_str_新增或修改 != Biz_Operation.const_str_Modify && _str_新增或修改 != "复制新增") return;
             _oGongyi = biz_Gongyi.Query_oByID(_Int_工艺ID.ToString());
             if (_oGongyi == null) return;
             txt_工艺名称.Text = _oGongyi.工艺名称;
@@ -50,8 +51,9 @@ namespace Stock
                 DataGridViewRow row = dgv.Rows[dgv.Rows.Add()];
                 Add_新行(row, oGoods, o.原料或产品, o.仓库ID > 0 ? new o_NowLib { 仓库ID = o.仓库ID } : null);
                 row.Cells[Package_Operation.Gy_dgvColumn_数量 + o.原料或产品].Value = o.数量;
-                row.Cells[Package_Operation.Gy_dgvColumn_状态 + o.原料或产品].Value = Biz_Operation.const_str_NoChange;
+                row.Cells[Package_Operation.Gy_dgvColumn_状态 + o.原料或产品].Value = _str_新增或修改 == Biz_Operation.const_str_Modify ? Biz_Operation.const_str_NoChange : Biz_Operation.const_str_Add;
             }
+            if (_str_新增或修改 != Biz_Operation.const_str_Modify) _str_新增或修改 = Biz_Operation.const_str_Add;
         }
 
         private void btn_增加原料_Click(object sender, EventArgs e)

@@ -111,12 +111,40 @@ namespace Enterprise.Tests
             Assert.Equal(3m, Bill<decimal>("Stock", product, 1));
         }
 
-        [Fact]
-        public void Processing_DeleteRecipe_FromTheList_RemovesItAndItsLines()
+        static int Recipe()
         {
             int g = Bill<int>("GoodsWithStock", 10m), recipe = 0;
             Assert.True(Parameters.biz_Gongyi.Add(new Parameters.o_Gongyi { 工艺名称 = "拆盒", 分类 = "", 备注 = "", 是否停用 = "否" }, ref recipe));
             Assert.True(Parameters.biz_GongYi_Detail.Add(new Parameters.o_GongYi_Detail { 工艺ID = recipe, 商品ID = g, 数量 = 1, 原料或产品 = "原料", 仓库ID = 1 }));
+            Assert.True(Parameters.biz_GongYi_Detail.Add(new Parameters.o_GongYi_Detail { 工艺ID = recipe, 商品ID = g, 数量 = 2, 原料或产品 = "产品" }));
+            return recipe;
+        }
+
+        [Fact]
+        public void Processing_CopyRecipe_FromTheList_SavesANewRecipeWithItsLines()
+        {
+            int recipe = Recipe();
+            using (var list = new Stock.Frm_工艺管理())
+            using (StockTests.AnswerMessageBoxes())
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Stock.FrmD_工艺模板编辑 && f.Visible) { t.Stop(); Click(f, "btn_Ok_Click"); f.Close(); break; }
+                };
+                list.Show();
+                t.Start();
+                Click(list, "btn_复制新增_Click");
+                Assert.Equal(2, ((DataGridView)list.Controls.Find("dgv_main", true)[0]).Rows.Count);
+            }
+            Assert.Equal(2, Parameters.biz_GongYi_Detail.Query_osByCond(" where 工艺ID<>" + recipe).objs.Length);
+        }
+
+        [Fact]
+        public void Processing_DeleteRecipe_FromTheList_RemovesItAndItsLines()
+        {
+            int recipe = Recipe();
             Assert.NotNull(Parameters.biz_Gongyi.QueryAll());
             using (var list = new Stock.Frm_工艺管理())
             using (StockTests.AnswerMessageBoxes())
