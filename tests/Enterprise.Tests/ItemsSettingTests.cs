@@ -459,5 +459,115 @@ namespace Enterprise.Tests
                 Assert.Null(Parameters.biz_Supplier.Query_oByID(id.ToString()));
             }
         }
+        [Fact]
+        public void Customers_list_shows_a_saved_customer_and_deletes_it()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三", 联系电话 = "5550102" }, ref id));
+
+                using (ItemsSetting.Frm_Customer frm = new ItemsSetting.Frm_Customer())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    ListView lv = (ListView)frm.Controls.Find("lstv_顾客", true)[0];
+                    int before = lv.Items.Count;
+                    ListViewItem item = null;
+                    foreach (ListViewItem i in lv.Items) if (i.Text == "张三") item = i;
+                    Assert.NotNull(item);
+
+                    item.Selected = true;
+                    ((Button)frm.Controls.Find("btn_删除", true)[0]).PerformClick();
+                    Assert.Equal(before - 1, lv.Items.Count);
+                    Assert.Equal(before - 1, dgv.Rows.Count);
+                }
+                Assert.Null(Parameters.biz_Customer.Query_oByID(id.ToString()));
+            }
+        }
+        [Fact]
+        public void ImportCustomers_saves_the_rows_of_the_read_sheet_with_a_new_type()
+        {
+            using (TempDb db = new TempDb())
+            {
+                DataTable sheet = new DataTable();
+                foreach (string c in new[] { "顾客姓名", "客户类型", "手机号码", "课程余额", "顾客编号", "教师介绍人", "顾客生日", "学生录入日", "客户类别", "是否启用", "会员卡号" })
+                    sheet.Columns.Add(c);
+                sheet.Rows.Add("李四", "批发", "13800000000", "50", "", "", "", "", "", "是", "");
+                string file = Path.GetTempFileName();
+                try
+                {
+                    using (ItemsSetting.Frm_LoadExcel_顾客资料 frm = new ItemsSetting.Frm_LoadExcel_顾客资料())
+                    using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                    {
+                        frm.Show();
+                        // The sheet's OleDb read is not available here; the read table is handed over.
+                        typeof(ItemsSetting.Frm_LoadExcel_顾客资料).GetField("_dt_XmlDataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, sheet);
+                        frm.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
+                        ComboBox cb = (ComboBox)frm.Controls.Find("cb_ExcelWorkSheet", true)[0];
+                        cb.Items.Add(" ");
+                        cb.SelectedIndex = 0;
+                        ((Button)frm.Controls.Find("btn_下一步", true)[0]).PerformClick();
+                        ((Button)frm.Controls.Find("btn_导入数据", true)[0]).PerformClick();
+                    }
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
+
+                Parameters.o_Customer c1 = Parameters.biz_Customer.Query_oByCond("顾客名称='李四'");
+                Assert.NotNull(c1);
+                Assert.Equal("13800000000", c1.联系电话);
+                Assert.Equal(50m, c1.预收款);
+                Assert.Equal(0, c1.已停用);
+                Assert.Equal("批发", Parameters.biz_CustomerType.Query_oByID(c1.顾客类型ID.ToString()).类型名称);
+            }
+        }
+        [Fact]
+        public void DefaultPurchasePrices_saves_the_edited_price()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐", 条码 = "690001" }, ref id));
+                using (ItemsSetting.Frm_默认进价管理 frm = new ItemsSetting.Frm_默认进价管理())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_售价", true)[0];
+                    Assert.Equal(1, dgv.Rows.Count);
+                    dgv.Rows[0].Cells["默认进价"].Value = 2.5m;
+                    ((Button)frm.Controls.Find("btn_保存售价", true)[0]).PerformClick();
+                }
+                Assert.Equal(2.5m, Parameters.biz_Goods.Query_oByID(id.ToString()).默认进价);
+            }
+        }
+        [Fact]
+        public void Commissions_saves_an_edited_goods_commission_and_a_salesman_rate()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int g = 0, e = 0;
+                Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐" }, ref g));
+                Assert.True(Parameters.biz_Employee.Add(new Parameters.o_Employee { 姓名 = "王五" }, ref e));
+                using (ItemsSetting.Frm_提成设置 frm = new ItemsSetting.Frm_提成设置())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    ((CheckBox)frm.Controls.Find("chk_仅显示设置商品", true)[0]).Checked = false;
+                    DataGridView goods = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    Assert.Equal(1, goods.Rows.Count);
+                    goods.Rows[0].Cells["提成"].Value = 5m;
+                    ((Button)frm.Controls.Find("btn_保存", true)[0]).PerformClick();
+                    DataGridView men = (DataGridView)frm.Controls.Find("dgv_业务员", true)[0];
+                    men.Rows[0].Cells["提成比例"].Value = 3m;
+                    ((Button)frm.Controls.Find("btn_保存业务员提成", true)[0]).PerformClick();
+                }
+                Assert.Equal(5m, Parameters.biz_TiCheng_Setting.Query_oByID(g.ToString()).百分比提成);
+                Assert.Equal(3m, Parameters.biz_Employee.Query_oByID(e.ToString()).提成比例);
+            }
+        }
     }
 }
