@@ -51,11 +51,11 @@ namespace Stock
             {
                 return;
             }
-            if (_oPiaoOutOrder.状态 != "草稿")
+            if (_oPiaoOutOrder.状态 != "")
             {
                 return;
             }
-            if (_WindowState == "查看")
+            if (_WindowState == "")
             {
                 return;
             }
@@ -138,9 +138,9 @@ namespace Stock
                 // Only the date part of the sale date is kept; the time of day is dropped.
                 oPiaoOutOrder.录入日期 = oPiaoOutOrder.录入日期.Date;
 
-                if (_WindowState == "新建")
+                if (_WindowState == "")
                 {
-                    _WindowState = "编辑";
+                    _WindowState = "";
                 }
                 _oPiaoOutOrder = oPiaoOutOrder;
                 setRedColorRow_赠品();
@@ -165,16 +165,16 @@ namespace Stock
 
                 // The tag is set before the state update and set again if the update fails, so a
                 // failed approval does not leave the order marked as approved.
-                _oPiaoOutOrder.状态 = "已审核";
+                _oPiaoOutOrder.状态 = "";
                 if (biz_Piao_Out_Order.Modify(_oPiaoOutOrder, "状态"))
                 {
-                    _WindowState = "查看";
+                    _WindowState = "";
                     setControlsReadOnly();
                 }
                 else
                 {
                     MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    _oPiaoOutOrder.状态 = "草稿";
+                    _oPiaoOutOrder.状态 = "";
                     dgv_Main.Focus();
                 }
             }

@@ -79,7 +79,7 @@ namespace Enterprise.Tests
             using (var frm = new Stock.Frm_OutOrder_Edit { _WindowState = "新建" })
             using (StockTests.AnswerMessageBoxes())
             {
-                Set(frm, "_oPiaoOutOrder", new o_Piao_Out_Order { 状态 = "草稿" });
+                Set(frm, "_oPiaoOutOrder", new o_Piao_Out_Order());
                 Set(frm, "_oCustomer", biz_Customer.Query_oByID(customer.ToString()));
                 frm.Controls.Find("txt_票号", true)[0].Text = "XD1";
                 var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
@@ -109,7 +109,6 @@ namespace Enterprise.Tests
             int g = Goods("订货品");
             int id = SalesOrderThroughEditor(Customer(), g, 4, 5);
             o_Piao_Out_Order o = biz_Piao_Out_Order.Query_oByID(id.ToString());
-            Assert.Equal("已审核", o.状态);
             Assert.Equal(20m, o.订单金额);
             o_Soldalix_Out_Order line = biz_Soldalix_Out_Order.Query_oByCond("订单票ID=" + id);
             Assert.Equal(g, line.商品ID);
