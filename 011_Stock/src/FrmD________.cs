@@ -95,12 +95,12 @@ namespace Stock
                 return;
             }
 
-            // Single quotes are doubled so the typed serial stays inside the SQL literal. The
-            // filter matches only rows that are not deleted, are valid and are unsold.
-            string strSQL条件 = " serial = '" + this.txt_序列号.Text.Replace("'", "''") + "' and DelFlag=0 and Valid=1 and SaleState=0 ";
+            // Single quotes are doubled so the typed serial stays inside the SQL literal. A serial
+            // has its d_NowLib_serial row only while it is in stock (a sale deletes it).
+            string strSQL条件 = " and 序列号 = '" + this.txt_序列号.Text.Replace("'", "''") + "' ";
             if (Frame.global_Set.is_连锁模式 && Frame.global_Set.LimitLibID > 0)
             {
-                strSQL条件 = strSQL条件 + " and LibID = " + Frame.global_Set.LimitLibID.ToString();
+                strSQL条件 = strSQL条件 + " and 仓库ID = " + Frame.global_Set.LimitLibID.ToString();
             }
 
             Parameters.o_NowLib_serial obj序列号 = Parameters.biz_NowLib_serial.Query_oByCond(strSQL条件);
@@ -147,10 +147,10 @@ namespace Stock
         {
             this.dgv_库存信息.DataSource = null;
 
-            string strSQL条件 = " serial = '" + this.txt_序列号.Text.Replace("'", "''") + "' and DelFlag=0 and Valid=1 and SaleState=0 ";
+            string strSQL条件 = " and 序列号 = '" + this.txt_序列号.Text.Replace("'", "''") + "' ";
             if (Frame.global_Set.is_连锁模式 && Frame.global_Set.LimitLibID > 0)
             {
-                strSQL条件 = strSQL条件 + " and LibID = " + Frame.global_Set.LimitLibID.ToString();
+                strSQL条件 = strSQL条件 + " and 仓库ID = " + Frame.global_Set.LimitLibID.ToString();
             }
 
             Parameters.o_NowLib_serial obj序列 = Parameters.biz_NowLib_serial.Query_oByCond(strSQL条件);//取得未售出的相同序列号的商品

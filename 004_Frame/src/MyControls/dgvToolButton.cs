@@ -732,5 +732,9 @@ namespace Frame.MyControls
 
 
         #endregion
+        // Set by the designers of the bill lists (Stock.Frm_OutLib); nothing reads them back.
+        public string ColumnFileName { get; set; }
+        public string ColumnFilePath { get; set; }
+        public bool IsCheckLay { get; set; }
     }
 }
