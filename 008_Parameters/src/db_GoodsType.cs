@@ -159,5 +159,13 @@ namespace Parameters
             System.String strSql = "select dbo.return_商品的分类名称(" + int_商品ID.ToString() + ") ";
             return base_db.dbFunction.GetStringValue(strSql);
         }
+        /// <summary>
+        /// The name of the goods type with this 分类ID ("" when there is none); called by
+        /// Stock.Frm_OutLib_Edit when it loads a bill's lines.
+        /// </summary>
+        public string GetGoodsTypeName(int int_分类ID)
+        {
+            return base_db.dbFunction.GetStringValue("select 名称 from tbl_GoodsType_4 where 分类ID=" + int_分类ID.ToString());
+        }
     }
 }

@@ -17,4 +17,16 @@ namespace Stock
         忙 = 1,
         不忙,
     }
+    /// <summary>
+    /// The kinds of Frm_OutLib_Edit (_strOutLibType); the text is what the bill's 销售方式 holds.
+    /// </summary>
+    public static class Enum_OutLibType
+    {
+        public const string 销售出库 = "销售出库";
+        public const string 销售退货 = "销售退货";
+        public const string 领用出库 = "领用出库";
+        public const string 采购入库 = "采购入库";
+        public const string 组装 = "组装";
+        public const string 销售订单 = "销售订单";
+    }
 }

@@ -191,7 +191,7 @@ namespace Stock
                 // Each ID is reloaded so only receipts still in draft state are erased; missing or
                 // non-draft ones are reported and skipped.
                 p1 = biz_Piao_Out.Query_oByID(int_ID.ToString());
-                if (p1 == null || p1.票状态 != "草稿")
+                if (p1 == null || p1.票状态 != "已销售")
                 {
                     MessageBox.Show("指定销售票不存在！");
                     continue;
@@ -224,6 +224,11 @@ namespace Stock
         private BusyState_功能 _myBusyState = BusyState_功能.销售出库;
         private Frm_OutLib_Edit _FrmOutLibEdit;
         private State_窗口票状态 _state_窗口票状态;
+
+        public Frm_OutLib()
+        {
+            InitializeComponent();
+        }
 
         private void Frm_OutLib_Load(object sender, EventArgs e)
         {
@@ -271,7 +276,7 @@ namespace Stock
         {
             this.lstv_草稿.Items.Clear();
             dgv_草稿.DataSource = null;
-            string str_Where = " where 票状态 = '草稿'";
+            string str_Where = " where 票状态 = '已销售'";
             if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
                 str_Where += " and 仓库ID = " + Frame.global_Set.LimitLibID.ToString();
             DataSet ds = new db_Piao_Out().SelectByCond(str_Where + " order by 销售票ID desc");
@@ -398,7 +403,7 @@ namespace Stock
             o_Piao_Out oPiaoOutN = biz_Piao_Out.Query_oByID(id.ToString());
             if (oPiaoOut == null)
                 return;
-            oPiaoOutN.票状态 = "草稿";
+            oPiaoOutN.票状态 = "已销售";
             oPiaoOutN.日期 = DateTime.Now;
             oPiaoOutN.时间 = DateTime.Now;
             oPiaoOutN.操作员 = Frame.global_Set.sNowOperatorName;

@@ -80,14 +80,12 @@ namespace Stock {
         {
             if (this.dgv_Main.CurrentRow == null)
                 return;
-            if (this.dgv_Main.CurrentRow.Cells[_int_商品序号_index].Value.ToStr2().ToInt32(1) < 1)
+            if (ToInt(this.dgv_Main.CurrentRow.Cells[_int_商品序号_index].Value) < 1)
                 return;
 
-            // The menu item's caption is the price itself, so the sender must be a
-            // ToolStripMenuItem whose Text parses as a decimal.
-            decimal dec_卖价 = ((ToolStripMenuItem)sender).Text.ToDecimal();
-            decimal dec_原价 = this.dgv_Main.CurrentRow.Cells[_int_原价_index].Value.ToStr2().ToDecimal1();
-            decimal dec_数量 = this.dgv_Main.CurrentRow.Cells[_int_数量_index].Value.ToStr2().ToDecimal1();
+                decimal dec_卖价 = ToDec(((ToolStripMenuItem)sender).Tag);
+            decimal dec_原价 = ToDec(this.dgv_Main.CurrentRow.Cells[_int_原价_index].Value);
+            decimal dec_数量 = ToDec(this.dgv_Main.CurrentRow.Cells[_int_数量_index].Value);
 
             this.dgv_Main.CurrentRow.Cells[_int_卖价_index].Value = dec_卖价;
             // Discount per unit is list price minus chosen price; a price above list gives a
@@ -104,7 +102,7 @@ namespace Stock {
                 return;
             // Only the current row is checked here; when it holds no goods, no line gets the price
             // type.
-            if (this.dgv_Main.CurrentRow.Cells[_int_商品序号_index].Value.ToStr2().ToInt32(1) < 1)
+            if (ToInt(this.dgv_Main.CurrentRow.Cells[_int_商品序号_index].Value) < 1)
                 return;
 
             Common.FrmD_SetType SetType = new Common.FrmD_SetType();
@@ -118,23 +116,23 @@ namespace Stock {
                 if (Row.IsNewRow)
                     continue;
                 // Gift lines keep their own price and are never repriced.
-                if (Row.Cells[_int_是赠品_index].Value.ToStr2().ToInt32(1) == 1)
+                if (ToInt(Row.Cells[_int_是赠品_index].Value) == 1)
                     continue;
-                int int_商品序号 = Row.Cells[_int_商品序号_index].Value.ToStr2().ToInt32(1);
+                int int_商品序号 = ToInt(Row.Cells[_int_商品序号_index].Value);
                 if (int_商品序号 < 1)
                     continue;
 
-                o_Goods Goods = (o_Goods)Get_Goods(int_商品序号.ToString());
+                o_Goods Goods = biz_Goods.Query_oByID(int_商品序号.ToString());
                 if (Goods == null)
                     continue;
                 // For member price, goods not taking part in member pricing keep their current
                 // price.
-                if (C_Type == Common.FrmD_SetType.Type_销售价格.会员价 && Goods.int_参与会员价 != 1)
+                if (C_Type == Common.FrmD_SetType.Type_销售价格.会员价 && !参与会员价(Goods))
                     continue;
 
                 decimal dec_卖价 = Get_Price(SetType, C_Type, Goods);
-                decimal dec_原价 = Row.Cells[_int_原价_index].Value.ToStr2().ToDecimal1();
-                decimal dec_数量 = Row.Cells[_int_数量_index].Value.ToStr2().ToDecimal1();
+                decimal dec_原价 = ToDec(Row.Cells[_int_原价_index].Value);
+                decimal dec_数量 = ToDec(Row.Cells[_int_数量_index].Value);
 
                 // The stored price keeps four decimals, while the discounts are worked from the
                 // unrounded price and rounded to two.

@@ -28,50 +28,52 @@ namespace Stock
 
             if (_state_PiaoOut.State == Enum_State.已保存)
             {
-                int iPiaoID_DB = _state_PiaoOut.I_PiaoID;
-                o_Piao_Out oPiao_DB = o_Piao_Out.Load(iPiaoID_DB.ToString());
+                int iPiaoID_DB = _state_PiaoOut.PiaoID;
+                o_Piao_Out oPiao_DB = biz_Piao_Out.Query_oByID(iPiaoID_DB.ToString());
                 if (oPiao_DB == null)
                 {
-                    return "单据(" + _state_PiaoOut.I_PiaoID.ToString() + ")不存在！";
+                    return "单据(" + _state_PiaoOut.PiaoID.ToString() + ")不存在！";
                 }
-                if (oPiao_DB.票状态 != "未审核")
+                if (oPiao_DB.票状态 != "已销售")
                 {
                     return "单据状态为：" + oPiao_DB.票状态 + "，不能修改！";
                 }
             }
 
             // Line totals are recomputed first because the slip's sums below are read back from
-            // the 总价格 and 总成本 columns.
+            // the 销售金额 and 成本金额 columns.
             refresh_dgv_金额_成本_利润();
 
             _oPiaoOut.日期 = this.dtp_日期.Value.Date;
             _oPiaoOut.备注 = this.cb_备注.Text;
-            _oPiaoOut.S_Name_Piao = this.cb_业务员.Text;
+            _oPiaoOut.业务员 = this.cb_业务员.Text;
             _oPiaoOut.操作员 = global_Set.sNowOperatorName;
             _oPiaoOut.顾客ID = _oCustomer.顾客ID;
-            _oPiaoOut.D_Date_Edit = DateTime.Now;
+            _oPiaoOut.时间 = DateTime.Now;
             // Subtracts the grid's trailing new-entry row, so an empty grid gives zero items.
             _oPiaoOut.品种数 = dgv_Main.Rows.Count - 1;
-            _oPiaoOut.销售金额 = GFun.Round(GFun.Sum_Column(dgv_Main, "总价格", ""), 2);
-            _oPiaoOut.成本金额 = GFun.Round(GFun.Sum_Column(dgv_Main, "总成本", ""), 2);
-            _oPiaoOut.S_OutLibType = _strOutLibType;
+            _oPiaoOut.销售金额 = Math.Round(CommFun.GetSumFrom_Dgv(dgv_Main, "销售金额"), 2);
+            _oPiaoOut.成本金额 = Math.Round(CommFun.GetSumFrom_Dgv(dgv_Main, "成本金额"), 2);
+            _oPiaoOut.销售方式 = _strOutLibType;
+            // Saved and not audited: the state the sales audit (销售出库.Auditing_Trans_销售审核) takes.
+            _oPiaoOut.票状态 = "已销售";
             // Profit comes from the already rounded sums, e.g. 10.00 - 7.35 = 2.65.
-            _oPiaoOut.利润 = GFun.Round(_oPiaoOut.销售金额 - _oPiaoOut.成本金额, 2);
+            _oPiaoOut.利润 = Math.Round(_oPiaoOut.销售金额 - _oPiaoOut.成本金额, 2);
             _oPiaoOut.单据号 = this.txt_单据号.Text;
 
             // The post warehouse is set only in chain mode with a limited warehouse, otherwise it
             // keeps its earlier value.
             if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
             {
-                _oPiaoOut.I_PostLibID = global_Set.LimitLibID;
+                _oPiaoOut.强制仓库ID = global_Set.LimitLibID;
             }
-            if (_strOutLibType == Frame.Const.strOrderOut)
+            if (_strOutLibType == Enum_OutLibType.销售订单)
             {
-                _oPiaoOut.I_OrderLibID = GFun.toInt(this.cb_仓库.SelectedValue);
+                _oPiaoOut.仓库ID = ToInt(this.cb_仓库.SelectedValue);
             }
-            if (_strOutLibType == Frame.Const.strSellOut)
+            if (_strOutLibType == Enum_OutLibType.销售出库)
             {
-                _oPiaoOut.I_LimitLibID = GFun.toInt(this.cb_仓库.SelectedValue);
+                _oPiaoOut.仓库ID = ToInt(this.cb_仓库.SelectedValue);
             }
 
             // Returned only if the state is none of the handled ones.
@@ -83,16 +85,16 @@ namespace Stock
                 Write_用户操作("新增销售出库单");
                 // Begin_保存, Cancel_保存 and End_保存 frame the insert so that a failed save puts the
                 // state back and a new slip is not left half-saved.
-                if (!_state_PiaoOut.Begin_保存()) return "保存失败！";
+                if (!_state_PiaoOut.set_准备第一次保存()) return "保存失败！";
 
-                err = Save_PiaoSoldalix_销售出库(_oPiaoOut, out iID);   //保存票
+                err = Save_PiaoSoldalix_销售出库(_oPiaoOut, ref iID);   //保存票
                 if (err != "")
                 {
-                    _state_PiaoOut.Cancel_保存();
+                    _state_PiaoOut.set_撤销第一次保存();
                     return err;
                 }
 
-                if (!_state_PiaoOut.End_保存(iID)) return "保存失败！";
+                if (!_state_PiaoOut.set_结束第一次保存(iID)) return "保存失败！";
 
                 o_Piao_Out oData = null;
                 o_Customer oCustomer = null;
@@ -100,7 +102,7 @@ namespace Stock
                 // The new slip is reloaded by its assigned ID so the form holds what was stored,
                 // along with the customer and customer type.
                 string strErr = do_加载销售票和顾客(iID,
-                    out oData, out oCustomer, out oCustomerType);    //重新加载销售出库票
+                    ref oData, ref oCustomer, ref oCustomerType);    //重新加载销售出库票
                 if (strErr != "") return strErr;
 
                 _oPiaoOut = oData;
@@ -112,7 +114,7 @@ namespace Stock
             if (_state_PiaoOut.State == Enum_State.已保存)
             {
                 Write_用户操作("修改销售出库单");
-                err = Save_PiaoSoldalix_销售出库(_oPiaoOut, out iID);   //保存票
+                err = Save_PiaoSoldalix_销售出库(_oPiaoOut, ref iID);   //保存票
                 if (err != "") return err;
 
                 o_Piao_Out oData = null;
@@ -120,8 +122,8 @@ namespace Stock
                 o_CustomerType oCustomerType = null;
                 // An existing slip keeps its ID, so it is reloaded by the ID already held in the
                 // state object.
-                string strErr = do_加载销售票和顾客(_state_PiaoOut.I_PiaoID,
-                    out oData, out oCustomer, out oCustomerType);    //重新加载销售出库票
+                string strErr = do_加载销售票和顾客(_state_PiaoOut.PiaoID,
+                    ref oData, ref oCustomer, ref oCustomerType);    //重新加载销售出库票
                 if (strErr != "") return strErr;
 
                 _oPiaoOut = oData;
@@ -144,26 +146,26 @@ namespace Stock
 
                 // A value of 1 marks a gift row. Gift prices are always locked, whatever the
                 // user's rights.
-                if (GFun.toInt(row.Cells["s_security"].Value) == 1)
+                if (ToInt(row.Cells["赠品标志"].Value) == 1)
                 {
                     row.DefaultCellStyle.ForeColor = Color.Red;
                     row.DefaultCellStyle.SelectionForeColor = Color.Red;
-                    row.Cells["销售单价"].ReadOnly = true;
-                    row.Cells["销售单价"].Style.BackColor = Color.FromArgb(224, 224, 224);
+                    row.Cells["卖价"].ReadOnly = true;
+                    row.Cells["卖价"].Style.BackColor = Color.FromArgb(224, 224, 224);
                 }
                 else if (_IsHave_修改销售价权)
                 {
                     row.DefaultCellStyle.ForeColor = Color.Black;
                     row.DefaultCellStyle.SelectionForeColor = Color.Black;
-                    row.Cells["销售单价"].ReadOnly = false; //非赠品可输入
-                    row.Cells["销售单价"].Style.BackColor = Color.White;
+                    row.Cells["卖价"].ReadOnly = false; //非赠品可输入
+                    row.Cells["卖价"].Style.BackColor = Color.White;
                 }
                 else
                 {
                     row.DefaultCellStyle.ForeColor = Color.Black;
                     row.DefaultCellStyle.SelectionForeColor = Color.Black;
-                    row.Cells["销售单价"].ReadOnly = true;
-                    row.Cells["销售单价"].Style.BackColor = Color.FromArgb(224, 224, 224);
+                    row.Cells["卖价"].ReadOnly = true;
+                    row.Cells["卖价"].Style.BackColor = Color.FromArgb(224, 224, 224);
                 }
             }
         }
@@ -179,7 +181,7 @@ namespace Stock
 
             this.dtp_日期.Value = oPiaoOut.日期;
             this.txt_票号.Text = oPiaoOut.票号;
-            this.cb_业务员.Text = oPiaoOut.S_Name_Piao;
+            this.cb_业务员.Text = oPiaoOut.业务员;
             this.cb_备注.Text = oPiaoOut.备注;
             this.txt_备注.Text = oPiaoOut.备注;
             this.txt_单据号.Text = oPiaoOut.单据号;
@@ -189,7 +191,7 @@ namespace Stock
 
             // Order shipments use the order warehouse and sales shipments use the limit warehouse,
             // matching how SavePiaoSoldalixData stores them.
-            this.cb_仓库.SelectedValue = (_strOutLibType == Frame.Const.strOrderOut ? oPiaoOut.I_OrderLibID : oPiaoOut.I_LimitLibID);
+            this.cb_仓库.SelectedValue = oPiaoOut.仓库ID;
             this.txt_仓库.Text = this.cb_仓库.Text;
             #endregion
 
@@ -199,10 +201,10 @@ namespace Stock
             string strFormula = "";
             if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
             {
-                strFormula = " where N_Post_LibID=" + global_Set.LimitLibID.ToString();
+                strFormula = " and 仓库ID=" + global_Set.LimitLibID.ToString();
             }
 
-            DataSet ds = (DataSet)DB_PDA.Data_Solve(new db_Soldalix_Out_Order(), oPiaoOut.销售票ID.ToString(), strFormula);
+            DataSet ds = new db_Soldalix_Out().SelectByCond(" 销售票ID = " + oPiaoOut.销售票ID.ToString() + strFormula);
             if (ds == null) return;
 
             if (ds.Tables[0] == null) return;
@@ -223,15 +225,15 @@ namespace Stock
             // zero.
             for (int i = 0; i < dgv_Main.Rows.Count; i++ )
             {
-                销售价 = GFun.toDecimal(dgv_Main.Rows[i].Cells["销售单价"].Value);
-                加权平均成本 = GFun.toDecimal(dgv_Main.Rows[i].Cells["加权平均成本"].Value);
-                数量 = GFun.toDecimal(dgv_Main.Rows[i].Cells["数量"].Value);
+                销售价 = ToDec(dgv_Main.Rows[i].Cells["卖价"].Value);
+                加权平均成本 = ToDec(dgv_Main.Rows[i].Cells["进价"].Value);
+                数量 = ToDec(dgv_Main.Rows[i].Cells["数量"].Value);
 
-                dgv_Main.Rows[i].Cells["总价格"].Value = GFun.Round(数量 * 销售价, 2);
-                dgv_Main.Rows[i].Cells["总成本"].Value = GFun.Round(数量 * 加权平均成本, 2);
+                dgv_Main.Rows[i].Cells["销售金额"].Value = Math.Round(数量 * 销售价, 2);
+                dgv_Main.Rows[i].Cells["成本金额"].Value = Math.Round(数量 * 加权平均成本, 2);
                 // Profit is rounded once from unrounded products, so it can differ by a cent from
-                // 总价格 minus 总成本.
-                dgv_Main.Rows[i].Cells["利润"].Value = GFun.Round(数量 * 销售价 - 数量 * 加权平均成本, 2);
+                // 销售金额 minus 成本金额.
+                dgv_Main.Rows[i].Cells["利润"].Value = Math.Round(数量 * 销售价 - 数量 * 加权平均成本, 2);
             }
         }
         #endregion
@@ -245,13 +247,13 @@ namespace Stock
             // When 售价方案 is "0", the customer's price type is shown instead of a discount.
             if (global_Set.is_售价方案 == "0")
             {
-                return "  售价方案：" + oCustomer.S_PriceType;
+                return "  售价方案：" + oCustomer.选定价格;
             }
 
             if (oCustomerType == null) return "0";
 
             // Stored as a fraction, so 0.95 is shown as "95.00%".
-            decimal 折扣 = oCustomerType.N_Zhekou * 100;
+            decimal 折扣 = oCustomerType.折扣 * 100;
             return "  折扣：" + 折扣.ToString("N2") + "%";
         }
         #endregion

@@ -50,47 +50,47 @@ namespace Stock
 			// added is second from last. This index holds only while the grid shows that
 			// placeholder; without it, it points one row too high.
 			DataGridViewRow dataGridViewRow = this.dgv_Main.Rows[this.dgv_Main.RowCount - 2];
-			dataGridViewRow.Cells["No"].Value = DataRow["No"];
-			dataGridViewRow.Cells["StocksName"].Value = DataRow["StocksName"];
-			dataGridViewRow.Cells["Supplier"].Value = DataRow["Supplier"];
-			dataGridViewRow.Cells["ColorId"].Value = DataRow["ColorId"];
-			dataGridViewRow.Cells["TypeId"].Value = DataRow["TypeId"];
-			dataGridViewRow.Cells["Ord"].Value = DataRow["Ord"];
-			dataGridViewRow.Cells["SoldalixTime"].Value = DataRow["SoldalixTime"];
-			dataGridViewRow.Cells["Id"].Value = DataRow["Id"];
-			dataGridViewRow.Cells["Jin"].Value = DataRow["Jin"];
-			dataGridViewRow.Cells["Num"].Value = DataRow["Num"];
-			dataGridViewRow.Cells["Price"].Value = DataRow["Price"];
-			dataGridViewRow.Cells["Weight"].Value = DataRow["Weight"];
-			dataGridViewRow.Cells["ImagesUrl"].Value = DataRow["ImagesUrl"];
-			dataGridViewRow.Cells["Ton"].Value = DataRow["Ton"];
-			dataGridViewRow.Cells["Customer"].Value = DataRow["Customer"];
-			// Grid column names do not always match the source column names, for example Column16
-			// reads Source16.
-			dataGridViewRow.Cells["Column16"].Value = DataRow["Source16"];
-			dataGridViewRow.Cells["Ton2"].Value = DataRow["Ton2"];
-			dataGridViewRow.Cells["Style"].Value = DataRow["Style"];
-			dataGridViewRow.Cells["Column19"].Value = DataRow["Column19"];
-			dataGridViewRow.Cells["Column20"].Value = DataRow["Column20"];
-			dataGridViewRow.Cells["Column21"].Value = DataRow["Column21"];
-			dataGridViewRow.Cells["Column22"].Value = DataRow["Column22"];
-			dataGridViewRow.Cells["Column23"].Value = DataRow["Column23"];
-			dataGridViewRow.Cells["Column24"].Value = DataRow["Column24"];
-			dataGridViewRow.Cells["Column25"].Value = DataRow["Column25"];
-			dataGridViewRow.Cells["Column26"].Value = DataRow["Column26"];
-			dataGridViewRow.Cells["Column27"].Value = DataRow["Column27"];
-			dataGridViewRow.Cells["Column28"].Value = DataRow["Source28"];
-			dataGridViewRow.Cells["Column29"].Value = DataRow["Column29"];
-			dataGridViewRow.Cells["Column30"].Value = DataRow["Column30"];
-			dataGridViewRow.Cells["Column31"].Value = DataRow["Column31"];
-			dataGridViewRow.Cells["Column32"].Value = DataRow["Column32"];
-			// Convert.ToInt32 throws on a DBNull or non-numeric ColorId, which stops the loading
-			// of all later rows. The goods-type name is looked up by this value with one database
-			// call per row.
-			int num = Convert.ToInt32(DataRow["ColorId"]);
-			dataGridViewRow.Cells["GoodsTypeId"].Value = new db_GoodsType().GetGoodsTypeName(num);
-			// Column35 always starts empty.
-			dataGridViewRow.Cells["Column35"].Value = "";
+			// The grid's columns carry hg_Soldalix_Out's names, so each line column is filled
+			// from its own column; the goods' own fields come from the goods.
+			dataGridViewRow.Cells["序号"].Value = DataRow["序号"];
+			dataGridViewRow.Cells["仓库ID"].Value = DataRow["仓库ID"];
+			dataGridViewRow.Cells["帐供应商ID"].Value = DataRow["帐供应商ID"];
+			dataGridViewRow.Cells["商品ID"].Value = DataRow["商品ID"];
+			dataGridViewRow.Cells["销售票ID"].Value = DataRow["销售票ID"];
+			dataGridViewRow.Cells["序列号"].Value = DataRow["序列号"];
+			dataGridViewRow.Cells["有效期"].Value = DataRow["有效期"];
+			dataGridViewRow.Cells["销售帐ID"].Value = DataRow["销售帐ID"];
+			dataGridViewRow.Cells["进价"].Value = DataRow["进价"];
+			dataGridViewRow.Cells["数量"].Value = DataRow["数量"];
+			dataGridViewRow.Cells["卖价"].Value = DataRow["卖价"];
+			dataGridViewRow.Cells["副数量"].Value = DataRow["副数量"];
+			dataGridViewRow.Cells["批号"].Value = DataRow["批号"];
+			dataGridViewRow.Cells["成本金额"].Value = DataRow["成本金额"];
+			dataGridViewRow.Cells["销售金额"].Value = DataRow["销售金额"];
+			dataGridViewRow.Cells["利润"].Value = DataRow["利润"];
+			dataGridViewRow.Cells["折扣"].Value = DataRow["折扣"];
+			dataGridViewRow.Cells["赠品标志"].Value = DataRow["赠品标志"];
+			dataGridViewRow.Cells["备注"].Value = DataRow["帐备注"];
+			dataGridViewRow.Cells["零售价"].Value = DataRow["折前售价"];
+			o_Goods oGoods = biz_Goods.Query_oByID(DataRow["商品ID"].ToString()) ?? new o_Goods();
+			dataGridViewRow.Cells["品名"].Value = oGoods.品名;
+			dataGridViewRow.Cells["规格"].Value = oGoods.规格;
+			dataGridViewRow.Cells["单位"].Value = oGoods.单位;
+			dataGridViewRow.Cells["条码"].Value = oGoods.条码;
+			dataGridViewRow.Cells["商家编码"].Value = oGoods.商家编码;
+			dataGridViewRow.Cells["品牌"].Value = oGoods.品牌;
+			dataGridViewRow.Cells["副单位"].Value = oGoods.副单位;
+			dataGridViewRow.Cells["普通限价"].Value = oGoods.普通限价;
+			dataGridViewRow.Cells["最低限价"].Value = oGoods.最低限价;
+			dataGridViewRow.Cells["不计算库存"].Value = oGoods.不计算库存;
+			dataGridViewRow.Cells["商品备注"].Value = oGoods.商品备注;
+			dataGridViewRow.Cells["拼音码"].Value = oGoods.拼音码;
+			// The goods-type name is looked up by the goods' type with one database call per row.
+			int num = oGoods.分类1ID;
+			dataGridViewRow.Cells["分类"].Value = new db_GoodsType().GetGoodsTypeName(num);
+			// A line read from the database is a saved line (GlobalNames.RowState), so a later
+			// save modifies it instead of adding it again.
+			dataGridViewRow.Cells[GlobalNames.RowState].Value = GlobalNames.State_Saved;
 		}
 	}
 }

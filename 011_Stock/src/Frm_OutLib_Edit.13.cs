@@ -54,13 +54,13 @@ namespace Stock
                 {
                     // A sell number is issued only for a new ticket. An update keeps the existing
                     // number.
-                    oPiaoOut.SellNo = My_System.Get_SchemaId(GlobalNames.销售单号, DateTime.Now);
+                    oPiaoOut.票号 = txt_票号.Text;
                     if (!biz_Piao_Out.Add(oPiaoOut, ref retrun_新增票ID))
                         throw new Frame.NoSendMessageException("票录入失败！");
                     // The new ticket ID must be set before the lines are built, because each new
                     // line takes this ID as its owner.
                     oPiaoOut.销售票ID = retrun_新增票ID;
-                    if (!My_System.Save_BusyState(_myBusyState, oPiaoOut.销售票ID))
+                    if (!Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, oPiaoOut.销售票ID))
                         throw new Exception("销售出库(未保存)->");
                 }
                 else if (_state_PiaoOut.State == Enum_State.已保存)
@@ -96,7 +96,7 @@ namespace Stock
                         {
                             throw new Frame.NoSendMessageException("帐录入失败！");
                         }
-                        oSoldalixOut.AccountflowID = xx;
+                        oSoldalixOut.销售帐ID = xx;
                         // The new account ID is written back to the grid, so a later save treats
                         // this row by its stored ID.
                         dr.Cells[GlobalNames.AccountFlow].Value = xx;
@@ -117,15 +117,8 @@ namespace Stock
                     }
                 }
 
-                // The ticket is sent only after all database writes succeed. A non-empty result is
-                // an error and is thrown so the transaction rolls back.
-                string err2 = new db_Piao_Out().SendData_Exec(oPiaoOut.销售票ID);
-                if (err2 != "")
-                    throw new Exception(err2);
-
-                // The delete notice is sent only after the ticket send reports no error.
-                if (deleted_帐.Count > 0)
-                    Parameters.biz_Soldalix_Out.SendData_DelMethod(deleted_帐);
+                // No part holds a remote sender for the ticket (db_Piao_Out.SendData_Exec,
+                // biz_Soldalix_Out.SendData_DelMethod); the writes above are the whole save.
                 #endregion
 
                 int int_auxNoIndex = dgv_Main.Columns[GlobalNames.RowState].Index;
@@ -237,39 +230,39 @@ namespace Stock
         {
             Parameters.o_Soldalix_Out rev1 = new Parameters.o_Soldalix_Out();
             rev1.销售票ID = int_销售票ID;
-            rev1.AccountflowID = Convert.ToInt32(getCellText(row.Cells[GlobalNames.AccountFlow]));
-            rev1.Unit = Convert.ToInt32(getCellText(row.Cells[GlobalNames.Unit]));
-            rev1.BankID = Convert.ToInt32(getCellText(row.Cells[GlobalNames.BankID]));
-            rev1.Income = Convert.ToDecimal(row.Cells[GlobalNames.Income].Value);
-            rev1.Outgo = Convert.ToDecimal(row.Cells[GlobalNames.Outgo].Value);
-            rev1.Ratio = Convert.ToDecimal(row.Cells[GlobalNames.Ratio].Value);
+            rev1.销售帐ID = ToInt(getCellText(row.Cells[GlobalNames.AccountFlow]));
+            rev1.商品ID = ToInt(getCellText(row.Cells[GlobalNames.Unit]));
+            rev1.仓库ID = ToInt(getCellText(row.Cells[GlobalNames.BankID]));
+            rev1.卖价 = Convert.ToDecimal(row.Cells[GlobalNames.Income].Value);
+            rev1.进价 = Convert.ToDecimal(row.Cells[GlobalNames.Outgo].Value);
+            rev1.折扣 = Convert.ToDecimal(row.Cells[GlobalNames.Ratio].Value);
             // A ratio above 9999 is replaced by 1 before it is stored.
-            if (rev1.Ratio > 9999)
-                rev1.Ratio = 1;
-            rev1.ExRate = Convert.ToDecimal(row.Cells[GlobalNames.ExRate].Value);
-            rev1.Summary = getCellText(row.Cells[GlobalNames.AccountNote]);
-            rev1.AccountMoney = Convert.ToDecimal(row.Cells[GlobalNames.AccountMoney].Value);
-            // Local-currency amounts are rounded to 2 places. For example, Income 100 at ExRate
-            // 6.8321 gives IncomeRMB 683.21. With Outgo 0, Balance is 683.21.
-            rev1.IncomeRMB = Math.Round(rev1.Income * rev1.ExRate, 2);
-            rev1.OutgoRMB = Math.Round(rev1.Outgo * rev1.ExRate, 2);
-            rev1.Balance = rev1.IncomeRMB - rev1.OutgoRMB;
-            rev1.OperatorID = Convert.ToInt32(row.Cells[GlobalNames.OperatorID].Value);
-            rev1.AccountType = getCellText(row.Cells[GlobalNames.AccountType]);
-            rev1.AccounterID = Convert.ToInt32(row.Cells[GlobalNames.AccounterID].Value);
-            // The operation time is the moment of saving, not a value from the row.
-            rev1.OpertorData = DateTime.Now;
-            rev1.BZ = Convert.ToString(row.Cells[GlobalNames.BZ].Value);
+            if (rev1.折扣 > 9999)
+                rev1.折扣 = 1;
+            rev1.数量 = Convert.ToDecimal(row.Cells[GlobalNames.ExRate].Value);
+            rev1.帐备注 = getCellText(row.Cells[GlobalNames.AccountNote]);
+            rev1.折前售价 = Convert.ToDecimal(row.Cells[GlobalNames.AccountMoney].Value);
+            // Amounts are rounded to 2 places. For example, 卖价 2.5 for 3 gives 销售金额 7.50;
+            // 利润 is 销售金额 less 成本金额.
+            rev1.销售金额 = Math.Round(rev1.卖价 * rev1.数量, 2);
+            rev1.成本金额 = Math.Round(rev1.进价 * rev1.数量, 2);
+            rev1.利润 = rev1.销售金额 - rev1.成本金额;
+            rev1.帐供应商ID = Convert.ToInt32(row.Cells[GlobalNames.OperatorID].Value);
+            rev1.批号 = getCellText(row.Cells[GlobalNames.AccountType]);
+            rev1.赠品标志 = Convert.ToInt32(row.Cells[GlobalNames.AccounterID].Value);
+            // The line time is the moment of saving, not a value from the row.
+            rev1.时间 = DateTime.Now;
+            rev1.序列号 = Convert.ToString(row.Cells[GlobalNames.BZ].Value);
             string str_日期 = Convert.ToString(row.Cells[GlobalNames.AccountDate].Value);
-            rev1.StockID = Convert.ToInt32(row.Cells[GlobalNames.StockID].Value);
-            rev1.Fee = Convert.ToDecimal(row.Cells[GlobalNames.Fee].Value);
-            // An empty or unparseable date leaves AccountDate unset by this method and does not
-            // fail the save.
+            rev1.序号 = Convert.ToInt32(row.Cells[GlobalNames.StockID].Value);
+            rev1.副数量 = Convert.ToDecimal(row.Cells[GlobalNames.Fee].Value);
+            // An empty or unparseable date leaves 有效期 unset by this method and does not fail
+            // the save.
             if (str_日期 != "")
             {
                 try
                 {
-                    rev1.AccountDate = Convert.ToDateTime(str_日期);
+                    rev1.有效期 = Convert.ToDateTime(str_日期);
                 }
                 catch
                 {

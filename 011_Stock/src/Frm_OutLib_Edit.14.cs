@@ -46,10 +46,10 @@ namespace Stock {
                 return "录入的序列号重复，请重新录入";
             }
             else {
-                int oGoods_id = oNowLib_serial.goods_id;
-                o_Goods oGoods = (o_Goods)DataChange.GetObject(oGoods_id.ToString());
+                int oGoods_id = oNowLib_serial.商品ID;
+                o_Goods oGoods = biz_Goods.Query_oByID(oGoods_id.ToString());
                 if (oGoods == null) {
-                    return "录入的序列号重复，请重新录入[" + oNowLib_serial.goods_id;
+                    return "录入的序列号重复，请重新录入[" + oNowLib_serial.商品ID;
                 }
                 Add_一行商品(oGoods, oNowLib, oNowLib_serial, true);
                 return ("");
@@ -78,65 +78,65 @@ namespace Stock {
                 // After Rows.Add the placeholder row is last, so RowCount - 2 is the row just
                 // added. Example: with 3 rows shown plus the placeholder, RowCount is 5 after the
                 // add, and index 3 is the new row.
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["goods_Bar"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["条码"];
             }
-            dgv_Main.CurrentRow.Cells["goods_id"].Value = oGoods.商品ID;
-            dgv_Main.CurrentRow.Cells["goods_Bar"].Value = oGoods.bar;
-            dgv_Main.CurrentRow.Cells["goods_Name"].Value = oGoods.品名;
-            dgv_Main.CurrentRow.Cells["goods_Type_id"].Value = oGoods.goods_type_id;
-            dgv_Main.CurrentRow.Cells["bar特"].Value = oGoods.bar特;
-            dgv_Main.CurrentRow.Cells["jgd_价1"].Value = oGoods.jgd_价1;
-            dgv_Main.CurrentRow.Cells["jgd_价2"].Value = oGoods.jgd_价2;
-            dgv_Main.CurrentRow.Cells["is_批准文号"].Value = oGoods.is_批准文号;
-            dgv_Main.CurrentRow.Cells["goods_Spec"].Value = oGoods.规格;
-            dgv_Main.CurrentRow.Cells["goods_Unit"].Value = oGoods.单位;
-            dgv_Main.CurrentRow.Cells["bulk_ratio"].Value = oGoods.副单位比率.ToString("F");
+            dgv_Main.CurrentRow.Cells["商品ID"].Value = oGoods.商品ID;
+            dgv_Main.CurrentRow.Cells["条码"].Value = oGoods.条码;
+            dgv_Main.CurrentRow.Cells["品名"].Value = oGoods.品名;
+            dgv_Main.CurrentRow.Cells["分类"].Value = oGoods.分类编号;
+            dgv_Main.CurrentRow.Cells["商家编码"].Value = oGoods.商家编码;
+            dgv_Main.CurrentRow.Cells["普通限价"].Value = oGoods.普通限价;
+            dgv_Main.CurrentRow.Cells["最低限价"].Value = oGoods.最低限价;
+            dgv_Main.CurrentRow.Cells["品牌"].Value = oGoods.品牌;
+            dgv_Main.CurrentRow.Cells["规格"].Value = oGoods.规格;
+            dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.单位;
+            dgv_Main.CurrentRow.Cells["副单位"].Value = oGoods.副单位;
 
-            string value = oGoods.sale_Piao.ToString("F");
-            dgv_Main.CurrentRow.Cells["sale_price"].Value = value;
-            dgv_Main.CurrentRow.Cells["priceCost"].Value = oGoods.Piao_Cost.ToString("F");
+            string value = oGoods.零售价.ToString("F");
+            dgv_Main.CurrentRow.Cells["零售价"].Value = value;
+            dgv_Main.CurrentRow.Cells["进价"].Value = oGoods.默认进价.ToString("F");
 
             customer_id = _oCustomer.顾客ID;
-            客户价格 = DataChange.Get_客户价格(customer_id.ToString(), oGoods.商品ID.ToString());
+            客户价格 = Parameters.ShangPin.售价.Compute_销售价格(customer_id.ToString(), oGoods.商品ID.ToString());
 
             // The bulk price is the customer price divided by the bulk ratio. Example: price 12.00
             // with ratio 4 gives 3.00. A zero ratio would divide by zero, so the bulk price falls
             // back to 1.
             if ((oGoods.副单位比率) != 0) 批发换算 = 客户价格 / oGoods.副单位比率;
             else 批发换算 = 1;
-            dgv_Main.CurrentRow.Cells["base_price"].Value = (double)客户价格;
+            dgv_Main.CurrentRow.Cells["卖价"].Value = (double)客户价格;
             dgv_Main.CurrentRow.Cells["bulk_price"].Value = 批发换算;
-            dgv_Main.CurrentRow.Cells["base_count"].Value = 1;
-            dgv_Main.CurrentRow.Cells["is_Open"].Value = oGoods.is_Open;
+            dgv_Main.CurrentRow.Cells["数量"].Value = 1;
+            dgv_Main.CurrentRow.Cells["不计算库存"].Value = oGoods.不计算库存;
 
-            oGoodsType = (o_GoodsType)DataChange.GetObject_GoodsType("物价体系套餐种类_" + oGoods.goods_type_code);
+            oGoodsType = biz_GoodsType.Query_oByID(oGoods.分类1ID.ToString());
             if (oGoodsType != null) {
-                dgv_Main.CurrentRow.Cells["损溢进销底价"].Value = oGoodsType.floor_sale_rate;
+                dgv_Main.CurrentRow.Cells["分类"].Value = oGoodsType.名称;
             }
 
-            // When is_Open is nonzero, the stock fields are reset to zeros and empty text and the
+            // When 不计算库存 is nonzero, the stock fields are reset to zeros and empty text and the
             // method returns before reading oNowLib, so oNowLib may be null only on this path.
-            if (oGoods.is_Open != 0) {
-                dgv_Main.CurrentRow.Cells["NowLibCount"].Value = 0;
-                dgv_Main.CurrentRow.Cells["jgd_价3"].Value = "";
-                dgv_Main.CurrentRow.Cells["serial_son_id"].Value = 0;
-                dgv_Main.CurrentRow.Cells["归属"].Value = "";
-                dgv_Main.CurrentRow.Cells["StockCheck_id"].Value = 0;
+            if (oGoods.不计算库存 != 0) {
+                dgv_Main.CurrentRow.Cells["库存量"].Value = 0;
+                dgv_Main.CurrentRow.Cells["批号"].Value = "";
+                dgv_Main.CurrentRow.Cells["仓库ID"].Value = 0;
+                dgv_Main.CurrentRow.Cells["仓库"].Value = "";
+                dgv_Main.CurrentRow.Cells["帐供应商ID"].Value = 0;
                 return;
             }
-            dgv_Main.CurrentRow.Cells["NowLibCount"].Value = oNowLib.数量.ToString("F");
-            dgv_Main.CurrentRow.Cells["jgd_价3"].Value = oNowLib.pb_Done;
-            dgv_Main.CurrentRow.Cells["serial"].Value = (oNowLib_serial != null) ? oNowLib_serial.serial : "";
-            dgv_Main.CurrentRow.Cells["serial_son_id"].Value = oNowLib.serial_son_id;
-            // DateTime.MinValue marks no production date. In that case the cell is not written and
+            dgv_Main.CurrentRow.Cells["库存量"].Value = oNowLib.数量.ToString("F");
+            dgv_Main.CurrentRow.Cells["批号"].Value = oNowLib.批号;
+            dgv_Main.CurrentRow.Cells["序列号"].Value = (oNowLib_serial != null) ? oNowLib_serial.序列号 : "";
+            dgv_Main.CurrentRow.Cells["仓库ID"].Value = oNowLib.仓库ID;
+            // DateTime.MinValue marks no expiry date. In that case the cell is not written and
             // keeps its previous value.
-            if (oNowLib.produce_date != DateTime.MinValue) {
-                dgv_Main.CurrentRow.Cells["produce_Date"].Value = oNowLib.produce_date;
+            if (oNowLib.有效期 != DateTime.MinValue) {
+                dgv_Main.CurrentRow.Cells["有效期"].Value = oNowLib.有效期;
             }
-            // The ownership text is looked up from the serial record by serial_son_id, not from
-            // the serial object passed in.
-            dgv_Main.CurrentRow.Cells["归属"].Value = zTool.Get_归属(DataChange.GetObject_Serial(oNowLib.serial_son_id.ToString()));
-            dgv_Main.CurrentRow.Cells["StockCheck_id"].Value = oNowLib.StockCheck_id;
+            // The warehouse name is looked up from the stock row's warehouse.
+            o_Lib oLib = biz_Lib.Query_oByID(oNowLib.仓库ID.ToString());
+            dgv_Main.CurrentRow.Cells["仓库"].Value = oLib == null ? "" : oLib.仓库名称;
+            dgv_Main.CurrentRow.Cells["帐供应商ID"].Value = oNowLib.供应商ID;
         }
         /// <summary>
         /// 记录操作：用户操作
@@ -156,7 +156,7 @@ namespace Stock {
         private string return_最近用户操作() {
             string steps = "库存单据" + Frame.global_Set.str_成本核算 + "; ";
             if (this._oPiaoOut != null) {
-                steps = steps + "代码" + this._oPiaoOut.ViewType + "; ";
+                steps = steps + "代码" + this._oPiaoOut.销售方式 + "; ";
             }
             // The count subtracts 1 to leave out the grid's placeholder row.
             steps = steps + "行数" + (dgv_Main.Rows.Count - 1) + "; ";

@@ -47,13 +47,11 @@ namespace Stock
             // and all others are treated as 已保存.
             if (is_已审核)
             {
-                _state_PiaoOut._PiaoID = PiaoID;
-                _state_PiaoOut._State = Enum_State.已审核;
+                _state_PiaoOut.Set_初始化为_已审核(PiaoID);
             }
             else
             {
-                _state_PiaoOut._PiaoID = PiaoID;
-                _state_PiaoOut._State = Enum_State.已保存;
+                _state_PiaoOut.Set_初始化为_已保存(PiaoID);
             }
 
             deleted_帐 = new ArrayList();
@@ -65,7 +63,7 @@ namespace Stock
         }
         private void Frm_OutLib_Edit_Load(object sender, EventArgs e)
         {
-            new CommFun()._Set_DataGridView(dgv_Main);
+            new CommFun().dgv_添加行号(dgv_Main);
 
             // Only these two slip types set the busy state. Any other type leaves _myBusyState at
             // its earlier value for the busy check.
@@ -83,18 +81,19 @@ namespace Stock
             #region 操作权限设置
             // These rights replace the true default set in the constructor, so the price column is
             // locked only after this line runs.
-            _IsHave_修改销售价权 = Right_Get.GetIsHave_指定权限(biz_Right.os_NowOperatorRights, RightParentText.销售出库, RightText.修改销售源价权);//"修改销售价");
-            _IsHave_低于进价销售权 = Right_Get.GetIsHave_指定权限(biz_Right.os_NowOperatorRights, RightParentText.销售出库, RightText.低于进价销售权);// "低于进价销售");
-            _IsHave_赠品销售权 = Right_Get.GetIsHave_指定权限(biz_Right.os_NowOperatorRights, RightParentText.销售出库, RightText.赠品销售权);//"赠品销售");
-            _IsHave_进价利润查看权 = Right_Get.GetIsHave_指定权限(biz_Right.os_NowOperatorRights, RightParentText.销售出库, RightText.进价利润查看权);//"进价利润查看");
-            _IsHave_日期修改权 = Right_Get.GetIsHave_指定权限(biz_Right.os_NowOperatorRights, RightParentText.销售出库, RightText.修改日期权);//"日期修改权"
-            _IsHave_低于普通限价销售权 = Right_Get.GetIsHave_指定权限(biz_Right.os_NowOperatorRights, RightParentText.销售出库, RightText.低于普通限价销售权);//"低于普通限价销售"
-            _IsHave_单据审核权 = Right_Get.GetIsHave_指定权限(biz_Right.os_NowOperatorRights, RightParentText.销售出库, RightText.单据审核权);
+            _IsHave_修改销售价权 = biz_Right.os_NowOperatorRights.HaveRight("综合", "修改销售价权");//"修改销售价");
+            _IsHave_低于进价销售权 = biz_Right.os_NowOperatorRights.HaveRight("综合", "低于进价销售权");// "低于进价销售");
+            _IsHave_赠品销售权 = biz_Right.os_NowOperatorRights.HaveRight("综合", "赠品销售权");//"赠品销售");
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("综合", "进价利润查看权");//"进价利润查看");
+            _IsHave_日期修改权 = biz_Right.os_NowOperatorRights.HaveRight("业务操作", "单据日期修改权");//"日期修改权"
+            _IsHave_低于普通限价销售权 = biz_Right.os_NowOperatorRights.HaveRight("综合", "低于普通限价销售权");//"低于普通限价销售"
+            _IsHave_单据审核权 = biz_Right.os_NowOperatorRights.HaveRight("业务操作", "单据审核权");
             #endregion
 
-            dgv_Main.AllowUserToAddRows = false;
+            // Lines are added on the grid's new row (Add_一行商品, Add_NewRow), so it stays on.
+            dgv_Main.AllowUserToAddRows = true;
 
-            cb_业务员.Text = IniFile.ReadValue("销售设置", "默认业务员", "User.ini", "");
+            cb_业务员.Text = new IniFiles(global_Set.AppStartPath + "/User.ini").ReadString("销售设置", "默认业务员", "");
 
             btn_按统一单价类型销售.Visible = false;
             if (_strOutLibType == Enum_OutLibType.销售出库
@@ -126,7 +125,7 @@ namespace Stock
             if (global_Set.Is_启用副单位 != "是")
             {
                 dgv_Main.Columns["副单位"].Visible = false;
-                dgv_Main.Columns["副单位数量"].Visible = false;
+                dgv_Main.Columns["副数量"].Visible = false;
                 dgvToolButton_表格设置._表格名称 += "_无副单位";
             }
             if (global_Set.en_版本名称 == en_软件版本.简易版)
@@ -145,14 +144,14 @@ namespace Stock
             // when the user lacks the price right.
             if (!_IsHave_修改销售价权 && _strOutLibType == Enum_OutLibType.销售出库)
             {
-                dgv_Main.Columns["amount"].ReadOnly = true;
-                dgv_Main.Columns["amount"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                dgv_Main.Columns["销售金额"].ReadOnly = true;
+                dgv_Main.Columns["销售金额"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
             if (!_IsHave_修改销售价权)
             {
                 // This is inside the no-right branch, so the value is always true here.
-                dgv_Main.Columns["price"].ReadOnly = !_IsHave_修改销售价权;
-                dgv_Main.Columns["price"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                dgv_Main.Columns["卖价"].ReadOnly = !_IsHave_修改销售价权;
+                dgv_Main.Columns["卖价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
 
             ToolStripMenuItem_非赠品.Visible = _IsHave_赠品销售权;
@@ -167,15 +166,15 @@ namespace Stock
 
             // A slip is loaded only when it has a positive ID and a state other than 未保存. The
             // parameterless constructor never sets the ID, so a window built that way opens empty.
-            if (_state_PiaoOut._PiaoID > 0 && _state_PiaoOut._State != Enum_State.未保存)
+            if (_state_PiaoOut.PiaoID > 0 && _state_PiaoOut.State != Enum_State.未保存)
             {
-                bool is_已审核 = _state_PiaoOut._State == Enum_State.已审核;
-                string strRes = do_加载_下_加载销售票和顾客_回写全局变量(_state_PiaoOut._PiaoID, is_已审核);
+                bool is_已审核 = _state_PiaoOut.State == Enum_State.已审核;
+                string strRes = do_加载_下_加载销售票和顾客_回写全局变量(_state_PiaoOut.PiaoID, is_已审核);
                 // An empty string means success. Any other value is the error text, which is
                 // logged and shown, but the window stays open.
                 if (strRes != "")
                 {
-                    LogHelper.WriteLog("加载销售票失败：" + strRes, true);
+                    SaveLog.Write_App("加载销售票失败：" + strRes, true);
                     MessageBox.Show(strRes + "，请关闭窗口后重试！");
                 }
             }
@@ -202,20 +201,20 @@ namespace Stock
             o_Piao_Out oPiao = null;
             o_Customer oCustomer = null;
             o_CustomerType oCustomerType = null;
-            string strRes = do_加载销售票和顾客(PiaoID, out oPiao, out oCustomer, out oCustomerType);
+            string strRes = do_加载销售票和顾客(PiaoID, ref oPiao, ref oCustomer, ref oCustomerType);
             if (strRes != "") return strRes;
 
             _oPiaoOut = oPiao;
             _oCustomer = oCustomer;
             _oCustomerType = oCustomerType;
 
-            btn_标识订单未完成.Visible = _oPiaoOut.OrderID != 0;
+            btn_标识订单未完成.Visible = _oPiaoOut.订单票ID != 0;
 
             // The busy check only warns. Loading continues, and an unaudited slip stays editable
             // while another user has it open.
-            if (!BusyState.Check_可编辑(_myBusyState, PiaoID))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, PiaoID))
             {
-                LogHelper.WriteLog("单据正被其他用户编辑，单号：" + PiaoID.ToString(), true);
+                SaveLog.Write_App("单据正被其他用户编辑，单号：" + PiaoID.ToString(), true);
                 MessageBox.Show("该单据正被其他用户编辑！");
             }
 

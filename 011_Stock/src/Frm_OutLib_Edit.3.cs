@@ -32,13 +32,13 @@ namespace Stock
         {
             #region 恢复默认状态
             _oPiaoOut = new o_Piao_Out();
-            _oPiaoOut.c_code = "";
+            _oPiaoOut.票号 = "";
             refresh_仓库显示();
-            dtp_日期.Value = DataSource.CurTime;
+            dtp_日期.Value = DateTime.Now;
             txt_日期.Text = dtp_日期.Value.ToString("yyyy-MM-dd");
             // The invoice number is the prefix 销 followed by the next order string for the current
             // time.
-            txt_票号.Text = "销" + NumericalOrder.GetOrderString(NumericalOrder.Kind.Out_Piao_Out_Code, DataSource.CurTime);
+            txt_票号.Text = "销" + string.Format("{0:yyyyMMddHHmmss}", DateTime.Now);
             cb_备注.Text = string.Empty;
             txt_备注.Text = string.Empty;
             txt_单据号.Text = "";
@@ -49,12 +49,12 @@ namespace Stock
             #region 顾客
             // A fresh invoice starts with the default customer; without one an empty customer is
             // used, so later code can read its fields without a null check.
-            _oCustomer = (o_Customer)DAO_o_Customer.get_默认顾客();
+            _oCustomer = biz_Customer.GetDefaultCustomer();
             if (_oCustomer == null)
             {
                 _oCustomer = new o_Customer();
                 _oCustomerType = null;
-                StatusInfo.Show("选择商品(F8)");
+                Frame.SaveLog.Write_App("选择商品(F8)");
             }
             else
             {
@@ -62,7 +62,7 @@ namespace Stock
                 // whatever it already held.
                 if (_oCustomer.顾客类型ID > 0)
                 {
-                    _oCustomerType = (o_CustomerType)new DAO_o_CustomerType().getObject(_oCustomer.顾客类型ID.ToString());
+                    _oCustomerType = biz_CustomerType.Query_oByID(_oCustomer.顾客类型ID.ToString());
                 }
                 txt_顾客.Text = _oCustomer.顾客名称 + Get_顾客_折扣(_oCustomer, _oCustomerType);
                 if (cb_业务员.Items.Count > 0)
@@ -89,7 +89,7 @@ namespace Stock
             txt_销售金额.Text = "0.00";
             _lst_回收项.Clear();
 
-            btn_回收站.Image = MyImage.GetImage("回收站");
+            btn_回收站.Image = CommonBiz.GetImageResource("回收站");
             btn_回收站.Text = "回收站";
 
             set_销售单可编辑();
@@ -121,7 +121,7 @@ namespace Stock
             #region 加载销售票和顾客
             // Returns an error message on failure and an empty string on success; the form is only
             // refreshed once the invoice and its customer have both loaded.
-            oPiaoOut = (o_Piao_Out)new DAO_o_Piao_Out().getObject(int_销售票ID.ToString());
+            oPiaoOut = biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
 
             if (oPiaoOut == null)
             {
@@ -129,7 +129,7 @@ namespace Stock
             }
             if (oPiaoOut.顾客ID > 0)
             {
-                oCustomer = (o_Customer)new DAO_o_Customer().getObject(oPiaoOut.顾客ID.ToString());
+                oCustomer = biz_Customer.Query_oByID(oPiaoOut.顾客ID.ToString());
             }
             // A customer ID of zero or less leaves the passed customer unchanged, so a non-null
             // customer from the caller would be used here.
@@ -143,7 +143,7 @@ namespace Stock
             }
             else
             {
-                oCustomerType = (o_CustomerType)new DAO_o_CustomerType().getObject(oCustomer.顾客类型ID.ToString());
+                oCustomerType = biz_CustomerType.Query_oByID(oCustomer.顾客类型ID.ToString());
             }
             // Header fields are filled before the rows are read, and totals and gift highlighting
             // run only after the rows exist.
@@ -217,7 +217,7 @@ namespace Stock
             _oCustomerType = null;
             if (_oCustomer.顾客类型ID > 0)
             {
-                _oCustomerType = (o_CustomerType)new DAO_o_CustomerType().getObject(_oCustomer.顾客类型ID.ToString());
+                _oCustomerType = biz_CustomerType.Query_oByID(_oCustomer.顾客类型ID.ToString());
             }
             txt_顾客.Text = _oCustomer.顾客名称 + Get_顾客_折扣(_oCustomer, _oCustomerType);
             txt_顾客IME.Text = _oCustomer.拼音码;
@@ -271,7 +271,7 @@ namespace Stock
                 if (Convert.ToDecimal(row.Cells["是否赠品标记"].Value) == 1)
                     continue;
 
-                Parameters.o_Goods o_商品 = (o_Goods)new DAO_o_Goods().getObject(row.Cells["商品序列"].Value.ToString());
+                Parameters.o_Goods o_商品 = biz_Goods.Query_oByID(row.Cells["商品序列"].Value.ToString());
 
                 //顾客对应的价格类别
                 string str_价格类别ID = "";
@@ -279,9 +279,9 @@ namespace Stock
                 // price level.
                 if (_oCustomer != null)
                 {
-                    str_价格类别ID = _oCustomer.ID_o_PriceType.ToString();
+                    str_价格类别ID = _oCustomer.顾客ID.ToString();
                 }
-                decimal decimal_折价 = Convert.ToDecimal(DAO_o_Goods.get_顾客价格(str_价格类别ID, o_商品.商品ID.ToString()));
+                decimal decimal_折价 = Parameters.ShangPin.售价.Compute_销售价格(str_价格类别ID, o_商品.商品ID.ToString());
 
                 decimal decimal_数量 = Convert.ToDecimal(row.Cells["实际数量"].Value);
                 decimal decimal_其它费用 = Convert.ToDecimal(row.Cells["其它费用"].Value);

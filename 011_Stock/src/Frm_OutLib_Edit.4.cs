@@ -27,7 +27,7 @@ namespace Stock
             //如果用户没选择顾客，提示要选顾客
             if (_oCustomer == null || _oCustomer.顾客ID < 1)
             {
-                ShowMsg.ShowHand("单据必须完整，请选择客户");
+                global_Set.FrmShowBox_Ok("单据必须完整，请选择客户", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 txt_顾客IME.Focus();
                 return;
             }
@@ -40,20 +40,20 @@ namespace Stock
             frmD_Select._IniCode = strCode;
             // The picker raises Boiled, and setRedColorRow_赠品 handles it for lines that are 赠品.
             frmD_Select.do_销售出库_对赠品标记为红色字体 += new FrmD_SelectGoodsX.BoiledEventHandler(setRedColorRow_赠品);
-            if (_strOutLibType.Equals(_str_OutLibType.销售_出库))
+            if (_strOutLibType.Equals(Enum_OutLibType.销售出库))
             {
                 frmD_Select.set_窗口功能类型(Common.enum_选择商品类型.选择商品_显示当前库存);
                 frmD_Select.set_顾客ID(_oCustomer.顾客ID);
                 // A warehouse key of 0 or less leaves _仓库ID unset on the picker.
-                int rukid = Convert.ToInt32(cb_仓库.get_SelectKeyID());
+                int rukid = cb_仓库.GetInt();
                 if (rukid > 0)
                 {
                     frmD_Select.set_仓库ID(rukid);
                 }
             }
-            if (_strOutLibType.Equals(_str_OutLibType.采购_入库))
+            if (_strOutLibType.Equals(Enum_OutLibType.采购入库))
             {
-                frmD_Select.set_选择商品类型(Common.enum_选择商品类型.选择商品_不显示当前库存);
+                frmD_Select.set_窗口功能类型(Common.enum_选择商品类型.选择商品_不显示当前库存);
                 frmD_Select.set_顾客ID(_oCustomer.顾客ID);
             }
             #region 当商品选择时
@@ -67,28 +67,28 @@ namespace Stock
                 // the whole grid, not just this row.
                 if (goods.商品ID == 0)
                 {
-                    dgv_Main.Columns["赠品"].ReadOnly = true;
-                    dgv_Main.Columns["赠品"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                    dgv_Main.Columns["赠品标志"].ReadOnly = true;
+                    dgv_Main.Columns["赠品标志"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
                 }
 
                 // Runs the quantity-cell validation on the new row so that row amounts are
                 // computed before the totals refresh below.
                 dgv_Main_CellValidated(dgv_Main.CurrentRow.Index, 数量.Index);
-                if (dgv_Main.CurrentRow.Cells[num.Name].Visible)
+                if (dgv_Main.CurrentRow.Cells[数量.Name].Visible)
                 {
-                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells[num.Name];
+                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells[数量.Name];
                 }
             }
-            else if (dgv_Main.CurrentRow.Cells[code.Name].Visible)
+            else if (dgv_Main.CurrentRow.Cells[品名.Name].Visible)
             {
-                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells[code.Name];
+                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells[品名.Name];
             }
             #endregion
             // This runs whether the picker was confirmed or cancelled, so the grid is always left
             // editing its current cell.
             dgv_Main.BeginEdit(true);
             set_刷新合计();
-            ShowMsg.ShowStatus("商品已添加", true);
+            Write_用户操作("商品已添加");
         }
         #endregion
         #region 检查单据完整性
@@ -108,38 +108,38 @@ namespace Stock
             string cs = SavePiaoSoldalixData();
             if (cs != "")
             {
-                MessageBox.Show(cs, _oPiaoOut._str_BillType);
+                MessageBox.Show(cs, _oPiaoOut.销售方式);
                 dgv_Main.Focus();
                 return;
             }
 
             // Reloads the bill from the saved id so the checks and payment below read stored data,
             // not the grid.
-            _oPiaoOut = new Parameters.o_Piao_Out(_state_PiaoOut._PiaoID.ToString());
+            _oPiaoOut = Parameters.biz_Piao_Out.Query_oByID(_state_PiaoOut.PiaoID.ToString());
 
             // Sales bills are checked against the sale price and purchase bills against the buy
             // price.
-            cs = Common.Net.check_价格(_oPiaoOut._dt_mxb, _oPiaoOut._str_BillType == _str_OutLibType.销售_出库 ? _str_PrictType.卖价 : _str_PrictType.进价);
+            cs = check_价格(_oPiaoOut.销售票ID, _oPiaoOut.销售方式 == Enum_OutLibType.销售出库 ? "卖价" : "进价");
             if (cs != "")
             {
-                MessageBox.Show(cs, _oPiaoOut._str_BillType);
+                MessageBox.Show(cs, _oPiaoOut.销售方式);
                 dgv_Main.Focus();
                 return;
             }
 
-            if (_strOutLibType.Equals(_str_OutLibType.销售_出库))
+            if (_strOutLibType.Equals(Enum_OutLibType.销售出库))
             {
-                int piaoid = _state_PiaoOut._PiaoID;
-                if (!Common.Net.isOk_收款(piaoid.ToString()))
+                int piaoid = _state_PiaoOut.PiaoID;
+                if (!isOk_收款(piaoid.ToString()))
                 {
                     dgv_Main.Focus();
                     return;
                 }
             }
 
-            if (_strOutLibType.Equals(_str_OutLibType.采购_入库))
+            if (_strOutLibType.Equals(Enum_OutLibType.采购入库))
             {
-                DataTable dt = _oPiaoOut.get_价格变动();
+                DataTable dt = get_价格变动(_oPiaoOut.销售票ID);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     FrmD_整单提示 frm = new FrmD_整单提示();
@@ -152,10 +152,10 @@ namespace Stock
             bool isPrint = false;
             FrmD_销售_Pay frmD_Pay = new FrmD_销售_Pay();
             frmD_Pay._PiaoType = this._strOutLibType;
-            frmD_Pay._YingShouFuJinE = _oPiaoOut._应收款;
+            frmD_Pay._YingShouFuJinE = _oPiaoOut.销售金额;
             frmD_Pay._oCustomer = this._oCustomer;
-            frmD_Pay._日期 = _oPiaoOut._日期.Date;
-            frmD_Pay._票ID = _state_PiaoOut._PiaoID;
+            frmD_Pay._日期 = _oPiaoOut.日期.Date;
+            frmD_Pay._票ID = _state_PiaoOut.PiaoID;
             frmD_Pay._IS_POS销售 = false;
             // Cancelling the payment dialog leaves the bill saved but not approved.
             if (frmD_Pay.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
@@ -166,62 +166,62 @@ namespace Stock
 
             // Payment is judged by the state object, not the dialog result, so an OK without a
             // completed payment still stops here.
-            if (!_state_PiaoOut._IsPay)
+            if (!_state_PiaoOut.set_准备审核())
             {
-                ShowMsg.ShowHand("收款未完成！");
+                global_Set.FrmShowBox_Ok("收款未完成！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
             // A non-empty receipt message stores the bill as unapproved (set_审核(false)) and keeps
             // the form open. An empty one goes on to approve and close.
-            string strInfo = frmD_Pay.stru_销售收款.strReturn_收款信息;
+            string strInfo = Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(frmD_Pay.stru_销售收款);
             if (strInfo != "")
             {
                 MessageBox.Show(strInfo, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Write_用户操作("点击【确认收款】 ");
-                if (!_state_PiaoOut.set_审核(false))
+                if (!_state_PiaoOut.set_结束审核(false))
                 {
-                    ShowMsg.ShowHand("保存失败！");
+                    global_Set.FrmShowBox_Ok("保存失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 dgv_Main.Focus();
                 return;
             }
 
-            Common.PrintInfo.set_表头("销售单据", "打印", "业务员", cb_业务员.Text);
+            PrintInfo.set_表头("销售单据", "打印", "业务员", cb_业务员.Text);
             #region 判断是否是已审核状态
             // A failed approval only shows a message. The form is still locked, printed and closed
             // after it.
-            if (!_state_PiaoOut.set_审核(true))
+            if (!_state_PiaoOut.set_结束审核(true))
             {
-                ShowMsg.ShowHand("保存失败！");
+                global_Set.FrmShowBox_Ok("保存失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             set_销售单不可编辑();
             #endregion
 
             // Reloads again after approval so the print details show the approved figures.
-            _oPiaoOut = new Parameters.o_Piao_Out(_state_PiaoOut._PiaoID.ToString());
-            if (_strOutLibType.Equals(_str_OutLibType.销售_出库))
+            _oPiaoOut = Parameters.biz_Piao_Out.Query_oByID(_state_PiaoOut.PiaoID.ToString());
+            if (_strOutLibType.Equals(Enum_OutLibType.销售出库))
             {
-                Common.PrintInfo.set_标题("销售单");
-                Common.PrintInfo.add_项目("原应收：", _oPiaoOut._原应收款.ToString());
-                if (_oPiaoOut._订金 != 0)
+                PrintInfo.set_标题("销售单");
+                PrintInfo.add_项目("原应收：", get_原应收款(_oPiaoOut).ToString());
+                if (get_订金(_oPiaoOut) != 0)
                 {
-                    Common.PrintInfo.add_项目("订金：", _oPiaoOut._订金.ToString("0.00"));
+                    PrintInfo.add_项目("订金：", get_订金(_oPiaoOut).ToString("0.00"));
                 }
             }
             else
             {
-                Common.PrintInfo.set_标题("采购单");
+                PrintInfo.set_标题("采购单");
                 // Purchase bills take their "payable" value from the same _原应收款 field.
-                Common.PrintInfo.add_项目("原应付：", _oPiaoOut._原应收款.ToString());
-                if (_oPiaoOut._订金 != 0)
+                PrintInfo.add_项目("原应付：", get_原应收款(_oPiaoOut).ToString());
+                if (get_订金(_oPiaoOut) != 0)
                 {
-                    Common.PrintInfo.add_项目("订金：", _oPiaoOut._订金.ToString("0.00"));
+                    PrintInfo.add_项目("订金：", get_订金(_oPiaoOut).ToString("0.00"));
                 }
             }
             if (isPrint)
             {
-                _oPiaoOut.Print(Common.printType.正常打印);
+                new FMr_出库明细表(_state_PiaoOut.PiaoID, _strOutLibType);
             }
 
             btn_选择商品.Enabled = false;
@@ -237,10 +237,10 @@ namespace Stock
         bool isOk_收款前检查()
         {
             // An approved bill returns false without any message.
-            if (_state_PiaoOut._State == Enum_State.已审核) return false;
+            if (_state_PiaoOut.State == Enum_State.已审核) return false;
             if (_oPiaoOut == null)
             {
-                ShowMsg.ShowHand("票据不存在！");
+                global_Set.FrmShowBox_Ok("票据不存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
 
@@ -248,17 +248,17 @@ namespace Stock
             // The grid always keeps a blank new-entry row, so a count of 1 or less means no goods.
             if (rowsCount <= 1)
             {
-                MessageBox.Show("请先添加商品！", _oPiaoOut._str_BillType);
+                MessageBox.Show("请先添加商品！", _oPiaoOut.销售方式);
                 dgv_Main.Focus();
                 return false;
             }
-            if (!Common.Net.IsDate(dtp_日期.Text)) return false;
+            DateTime 日期; if (!DateTime.TryParse(dtp_日期.Text, out 日期)) return false;
 
             string r = null;
             r = check_PiaoInfo();
             if (r != "")
             {
-                MessageBox.Show(r + "，请检查！", _oPiaoOut._str_BillType);
+                MessageBox.Show(r + "，请检查！", _oPiaoOut.销售方式);
                 // Focus moves according to the words found in the message text, so changing those
                 // message strings changes where focus goes.
                 if (r.Contains("业务员")) cb_业务员.Focus();
@@ -268,14 +268,14 @@ namespace Stock
             r = check_SoldalixInfo();
             if (r != "")
             {
-                MessageBox.Show("账务信息不完整，请检查！", _oPiaoOut._str_BillType);
+                MessageBox.Show("账务信息不完整，请检查！", _oPiaoOut.销售方式);
                 dgv_Main.Focus();
                 return false;
             }
             r = check_PriceOut();
             if (r != "")
             {
-                MessageBox.Show(r, _oPiaoOut._str_BillType);
+                MessageBox.Show(r, _oPiaoOut.销售方式);
                 dgv_Main.Focus();
                 return false;
             }
@@ -286,7 +286,7 @@ namespace Stock
             {
                 FrmD_整单提示 win = new FrmD_整单提示();
                 win._dt = dt;
-                win._str_提示 = "负数量必须大于售价，" + _oPiaoOut._str_BillType + "------";
+                win._str_提示 = "负数量必须大于售价，" + _oPiaoOut.销售方式 + "------";
                 win._is_询问 = false;
                 win.ShowDialog();
                 dgv_Main.Focus();
@@ -300,7 +300,7 @@ namespace Stock
             {
                 FrmD_整单提示 win = new FrmD_整单提示();
                 win._dt = dt;
-                win._str_提示 = "存在低于进价的交易，" + _oPiaoOut._str_BillType + "请吓清楚下一步-----";
+                win._str_提示 = "存在低于进价的交易，" + _oPiaoOut.销售方式 + "请吓清楚下一步-----";
                 win._is_询问 = true;
                 if (win.ShowDialog() == DialogResult.Cancel)
                 {

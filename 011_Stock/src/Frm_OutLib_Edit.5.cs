@@ -94,7 +94,7 @@ namespace Stock
                     // returns here are entered as negative quantities; zero passes this test.
                     if (该行数量 > 0)
                     {
-                        Write_日志(dr_showLineTable.Cells[GetString(2906)].Value);
+                        Write_用户操作(Convert.ToString(dr_showLineTable.Cells[GetString(2906)].Value));
 
                         dr = dt_检查是否是退货_退货时候负数量.NewRow();
                         dr[0] = str_商品信息 + GetString(12442);
@@ -104,7 +104,7 @@ namespace Stock
                     // The price-floor check runs on every retail line whatever the quantity sign,
                     // and receives both permission flags so it can skip limits the operator may go
                     // below.
-                    str_causeError_低于什么了 = Check_退货负数量(该行折扣, 该行售价, 该行记录的可销售底价, 该行记录的可销售进价, 是否是负数的折扣, str_商品信息, 是否按进价利润计算, _IsHave_低于普通限价销售权, _IsHave_低于进价销售权);
+                    str_causeError_低于什么了 = Parameters.ShangPin.售价.check_商品低价销售检查_固定结论(该行记录的可销售进价, 该行售价, 该行记录的可销售底价, 0, false, str_商品信息, !是否按进价利润计算, _IsHave_低于普通限价销售权, _IsHave_低于进价销售权);
 
                     if (str_causeError_低于什么了 != "")
                     {
@@ -207,7 +207,7 @@ namespace Stock
 
                     // Unlike the first check, no permission flags are passed, so this test applies
                     // whatever rights the operator holds.
-                    str_causeError_低于什么了 = Check_低于进价(该行折扣, 该行售价, 该行记录的可销售底价, 该行记录的可销售进价, 是否是负数的折扣, str_商品信息, 是否按进价利润计算);
+                    str_causeError_低于什么了 = Parameters.ShangPin.售价.check_商品低价销售检查_可选结论(该行记录的可销售进价, 该行售价, 该行记录的可销售底价, 0, false, str_商品信息, !是否按进价利润计算);
 
                     if (str_causeError_低于什么了 != "")
                     {
@@ -242,7 +242,7 @@ namespace Stock
                 str_提醒操作员没有录入的项目 = str_提醒操作员没有录入的项目 + GetString(12516);
             }
 
-            if (_oCustomer._Count() < 1)
+            if (_oCustomer == null || _oCustomer.顾客ID < 1)
             {
                 str_提醒操作员没有录入的项目 = str_提醒操作员没有录入的项目 + GetString(12528);
             }
@@ -261,7 +261,7 @@ namespace Stock
         {
             // Both buttons do nothing while the ticket state is busy, so a second click cannot
             // start over a ticket that is still being processed.
-            if (Convert.ToInt32(_state_PiaoOut) == Enum_Busy.忙)
+            if (_state_PiaoOut.isBusy == Enum_Busy.忙)
             {
                 return;
             }
@@ -273,11 +273,11 @@ namespace Stock
             {
                 do_加载_上_窗口恢复默认状态();
 
-                if (!Is_新单状态(_state_PiaoOut))
+                if (_state_PiaoOut.State != Enum_State.未保存)
                 {
-                    ShowMsg(GetString(12558), true);
+                    global_Set_Show(GetString(12558));
                 }
-                Write_提示(GetString(12586));
+                Write_用户操作(GetString(12586));
 
                 // The two animation flags are always set as a pair, one true and one false, so at
                 // most one of them is on after either button.
@@ -300,7 +300,7 @@ namespace Stock
             int piaoID = -1;
             int xIhaoPiaoChuLib_currentSheetRowCount = 0;
             string str系统关闭的原因 = "";
-            if (Convert.ToInt32(_state_PiaoOut) == Enum_Busy.忙)
+            if (_state_PiaoOut.isBusy == Enum_Busy.忙)
             {
                 return;
             }
@@ -322,7 +322,7 @@ namespace Stock
             // the open ticket untouched.
             if (piaoID < 1)
             {
-                ShowMsg(GetString(12604), true);
+                global_Set_Show(GetString(12604));
                 return;
             }
 
@@ -342,26 +342,26 @@ namespace Stock
             }
 
             // A missing ticket is reported twice, but loading still continues below.
-            if (!Is_票据存在(_myBusyState, piaoID))
+            if (biz_Piao_Out.Query_oByID(piaoID.ToString()) == null)
             {
-                ShowMsg(GetString(11556) + piaoID.ToString(), true);
+                global_Set_Show(GetString(11556) + piaoID.ToString());
                 MessageBox.Show(GetString(11590));
             }
 
             do_加载_上_窗口恢复默认状态();
 
             // A failed load-permission test only shows a message; the load below runs regardless.
-            if (!Is_可调单(_state_PiaoOut, piaoID))
+            if (!_state_PiaoOut.Set_初始化为_已保存(piaoID))
             {
-                ShowMsg(GetString(12642), true);
+                global_Set_Show(GetString(12642));
             }
 
             // The load returns an empty string on success; any other text is the reason shown to
             // the operator.
-            str系统关闭的原因 = do_加载_下_加载销售票和顾客_回写全局变量(this._state_PiaoOut.ToString(), false);
+            str系统关闭的原因 = do_加载_下_加载销售票和顾客_回写全局变量(this._state_PiaoOut.PiaoID, false);
             if (str系统关闭的原因 != "")
             {
-                ShowMsg(str系统关闭的原因, true);
+                global_Set_Show(str系统关闭的原因);
             }
             _is_直接调单_关闭动画 = true;
             _is_直接新单_关闭动画 = false;

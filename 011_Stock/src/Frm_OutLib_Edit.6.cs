@@ -17,9 +17,9 @@ namespace Stock
             // An audited bill prints straight away without being saved again.
             if (_state_PiaoOut.State == Enum_State.已审核)
             {
-                if (_state_PiaoOut.ID >= 1)
+                if (_state_PiaoOut.PiaoID >= 1)
                 {
-                    new FMr_出库明细表(_state_PiaoOut.ID, _strOutLibType);
+                    new FMr_出库明细表(_state_PiaoOut.PiaoID, _strOutLibType);
                 }
                 return;
             }
@@ -48,15 +48,15 @@ namespace Stock
                 return;
             }
 
-            _oPiaoOut = (o_Piao_Out)Pub_GetTableModel("ID=" + _state_PiaoOut.ID.ToString());
+            _oPiaoOut = biz_Piao_Out.Query_oByID(_state_PiaoOut.PiaoID.ToString());
             if (_oPiaoOut == null)
             {
                 MessageBox.Show("未保存!", "友情提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (_state_PiaoOut.ID >= 1)
+            if (_state_PiaoOut.PiaoID >= 1)
             {
-                new FMr_出库明细表(_state_PiaoOut.ID, _strOutLibType);
+                new FMr_出库明细表(_state_PiaoOut.PiaoID, _strOutLibType);
             }
         }
 
@@ -73,10 +73,10 @@ namespace Stock
             }
             Write_用户操作("删除.");
             // An ID of 0 means the bill was never saved, so only the form is reset.
-            if (_state_PiaoOut.ID != 0)
+            if (_state_PiaoOut.PiaoID != 0)
             {
-                int x = _state_PiaoOut.ID;
-                string strMsg = del_tb_OutStockList(x.ToString());
+                int x = _state_PiaoOut.PiaoID;
+                string strMsg = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(x.ToString());
 
                 if (strMsg != "")
                 {
@@ -85,7 +85,7 @@ namespace Stock
                 }
             }
             do_加载_上_窗口恢复默认状态();
-            _state_PiaoOut.Reset();
+            _state_PiaoOut.Set_初始化为_未保存();
             _is_直接新单_关闭动画 = true;
             this.Close();
         }
@@ -94,7 +94,7 @@ namespace Stock
         private void btn_查看订单未采购商品_Click(object sender, EventArgs e)
         {
             FrmD_销售订单无批次的单品 frm = new FrmD_销售订单无批次的单品();
-            frm._str_订单票ID = _oPiaoOut.ID.ToString();
+            frm._str_订单票ID = _oPiaoOut.订单票ID.ToString();
             frm.Show();
         }
 
@@ -122,7 +122,7 @@ namespace Stock
             {
                 if (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused)
                 {
-                    dgv_Main.MoveCurrentCell(-1, false);
+                    MoveCurrentCell(dgv_Main, -1, false);
                     return true;
                 }
             }
@@ -131,7 +131,7 @@ namespace Stock
             {
                 if (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused)
                 {
-                    dgv_Main.MoveCurrentCell(1, false);
+                    MoveCurrentCell(dgv_Main, 1, false);
                     return true;
                 }
             }
@@ -159,7 +159,7 @@ namespace Stock
                     return true;
                 }
                 // In any other column Enter moves to the next cell.
-                dgv_Main.MoveCurrentCell(1, true);
+                MoveCurrentCell(dgv_Main, 1, true);
                 return true;
             }
             return false;
@@ -172,7 +172,7 @@ namespace Stock
             if (dgv_Main.CurrentRow == null)
                 return;
             // Audited bills are never recalculated.
-            if (_oPiaoOut != null && _oPiaoOut.状态 == "已审核")
+            if (_oPiaoOut != null && _oPiaoOut.票状态 == "已审核")
                 return;
 
             string strColumnName = dgv_Main.Columns[e.ColumnIndex].Name;

@@ -43,7 +43,7 @@ namespace Stock
                     && dgv_Main.Rows[RowIndex].Cells[COLUMN_GOODSID].Value != null
                     && Convert.ToString(dgv_Main.Rows[RowIndex].Cells[COLUMN_GOODSID].Value) != "")
                 {
-                    Parameters.o_Goods goodTemp = (Parameters.o_Goods)Basic.Property.GetGoodsInfoById(dgv_Main.Rows[RowIndex].Cells[COLUMN_GOODSID].Value.ToString());
+                    Parameters.o_Goods goodTemp = Parameters.biz_Goods.Query_oByID(dgv_Main.Rows[RowIndex].Cells[COLUMN_GOODSID].Value.ToString());
                     if (goodTemp != null && goodTemp.副单位比率 != 0)
                     {
                         // Quantities are in the smaller unit, so the secondary quantity is the
@@ -64,7 +64,7 @@ namespace Stock
                     && Convert.ToString(dgv_Main.Rows[RowIndex].Cells[COLUMN_GOODSID].Value) != ""
                     && Frame.global_Set.Is_自动计算主单位数量)
                 {
-                    Parameters.o_Goods goodTemp = (Parameters.o_Goods)Basic.Property.GetGoodsInfoById(dgv_Main.Rows[RowIndex].Cells[COLUMN_GOODSID].Value.ToString());
+                    Parameters.o_Goods goodTemp = Parameters.biz_Goods.Query_oByID(dgv_Main.Rows[RowIndex].Cells[COLUMN_GOODSID].Value.ToString());
                     if (goodTemp != null && goodTemp.副单位比率 != 0)
                     {
                         // This is the reverse of the conversion above and runs only when automatic
@@ -178,12 +178,12 @@ namespace Stock
                     }
                     DataGridViewTextBoxEditingControl _TextBox = dgv_Main.EditingControl as DataGridViewTextBoxEditingControl;
                     decimal basePrice = Convert.ToDecimal(this.dgv_Main.Rows[e.RowIndex].Cells[COLUMN_SMALLBASEPRICE].Value);
-                    Id_Controls.Property.PutText(_TextBox, basePrice.ToString("f" + 2));
+                    _TextBox.Text = basePrice.ToString("f" + 2);
                     if (Convert.ToDecimal(_TextBox.Text) <= 0)
                     {
-                        Id_Controls.Property.PutText(_TextBox, "0.00");
+                        _TextBox.Text = "0.00";
                     }
-                    Id_Controls.Property.PutFocus(_TextBox);
+                    _TextBox.Focus();
                 }
                 e.Cancel = true;
                 return;
@@ -197,7 +197,7 @@ namespace Stock
             // The first check takes the user's rights for selling below the limit price and below
             // cost. A message here is a hard failure, but it only informs: e.Cancel stays false,
             // the value is kept, and the second check is skipped.
-            string messageOut = Basic.Property.CheckGoodsPrice(price_JinJia, priceSell, price_Limit, price_Min, isGift, "", isSpecialPrice, _IsHave_低于普通限价销售权, _IsHave_低于进价销售权);
+            string messageOut = Parameters.ShangPin.售价.check_商品低价销售检查_固定结论(price_JinJia, priceSell, price_Limit, price_Min, isGift, "", isSpecialPrice, _IsHave_低于普通限价销售权, _IsHave_低于进价销售权);
             if (messageOut != "")
             {
                 MessageBox.Show(messageOut);
@@ -206,7 +206,7 @@ namespace Stock
             // The second check leaves out the user's rights. A price that passes only because of a
             // right gets a Yes/No warning. No is the default button, so pressing Enter cancels the
             // edit.
-            messageOut = Basic.Property.CheckGoodsPrice(price_JinJia, priceSell, price_Limit, price_Min, isGift, "", isSpecialPrice);
+            messageOut = Parameters.ShangPin.售价.check_商品低价销售检查_可选结论(price_JinJia, priceSell, price_Limit, price_Min, isGift, "", isSpecialPrice);
             if (messageOut != "")
             {
                 if (MessageBox.Show(messageOut, "", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2) == DialogResult.No)
@@ -224,9 +224,9 @@ namespace Stock
             {
                 // The bad text in the editor is cleared and the grid's error state is reset. This
                 // lets the user keep typing instead of being stuck on the format error.
-                Id_Controls.Property.PutText(dgv_Main.EditingControl, "");
+                dgv_Main.EditingControl.Text = "";
             }
-            Operation_DataGridView.Property.ClearError(dgv_Main);
+            dgv_Main.CancelEdit();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -141,7 +141,7 @@ namespace Stock
                     str = dgv_Main.CurrentCell.Value.ToString();
                     break;
                 case "#折扣":    // 0，0.0
-                    str = ((DataGridViewComboBoxCell)dgv_Main.CurrentRow.Cells[DgvHelper.GetIndexByName(dgv_Main, "#折扣方式")]).Value.ToString();
+                    str = ((DataGridViewComboBoxCell)dgv_Main.CurrentRow.Cells[dgv_Main.Columns["#折扣方式"].Index]).Value.ToString();
                     if (str == "打折收入" && maxIndex < 3)
                         maxIndex = 3;
                     break;
@@ -191,7 +191,7 @@ namespace Stock
                 return;
             }
 
-            DgvHelper.ReSetFocusAndTextMember(dgv_Main, e, maxIndex);
+            Frame.CommFun.KeyPress_只允许数字录入(dgv_Main, e, maxIndex);
         }
 
 
@@ -208,13 +208,13 @@ namespace Stock
             str = check_SoldalixInfo();
             // A ticket that fails check_SoldalixInfo can still be closed only when it is already
             // approved.
-            if (str != "" && _state_PiaoOut._enum_State != Enum_State.已审核)
+            if (str != "" && _state_PiaoOut.State != Enum_State.已审核)
                 return false;
 
-            if (((string)_state_PiaoOut.current_PiaoInfo["#结算状态"] == "挂单" || _state_PiaoOut._enum_State == Enum_State.未保存) && (_oPiaoOut != null)) 
+            if ((_state_PiaoOut.State == Enum_State.已保存 || _state_PiaoOut.State == Enum_State.未保存) && (_oPiaoOut != null)) 
             {
                 // An empty grid is not saved and blocks leaving the ticket.
-                if(!DgvHelper.DgvHasRows(dgv_Main))
+                if(dgv_Main.Rows.Count <= (dgv_Main.AllowUserToAddRows ? 1 : 0))
                     return false;
 
                 FrmD_提示选择 frm_ts;
@@ -235,27 +235,27 @@ namespace Stock
                 errorStr = SavePiaoSoldalixData();
                 // Incomplete rows are removed only after a successful save, so the saved data and
                 // the grid match only for complete rows.
-                if (errorStr == Enum_Assert.断言_成功)
+                if (errorStr == "")
                 {
                     DeleteDgvErrorRows();
-                    infoStr = My_InfoManager.GetInfoText(_state_PiaoOut._enum_State == Enum_State.已审核 ? Enum_Info.零售出库_修改成功
-                        : Enum_Info.零售出库_挂单成功);
-                    MessageControl_Display(infoStr);
-                    My_InfoManager.MessageBox_Information(infoStr + "_@TimeLongLong = 1200");
+                    infoStr = _state_PiaoOut.State == Enum_State.已审核 ? "修改成功"
+                        : "挂单成功";
+                    Write_用户操作(infoStr);
+                    MyMessageBox.ShowInformation(infoStr + "_@TimeLongLong = 1200");
                     // An approved ticket goes back to the default state after an edit has been
                     // saved.
-                    if (_state_PiaoOut._enum_State == Enum_State.已审核)
-                        _state_PiaoOut.SwitchToDefaultState();
+                    if (_state_PiaoOut.State == Enum_State.已审核)
+                        _state_PiaoOut.Set_初始化为_未保存();
                 }
                 else if(errorStr != "")
-                    My_InfoManager.MessageBox_Information(errorStr + "_@TimeLongLong = 1200");
+                    MyMessageBox.ShowInformation(errorStr + "_@TimeLongLong = 1200");
                 else
                     return false;
             }
-            else if ((string)_state_PiaoOut.current_PiaoInfo["#结算状态"] != "挂单" && _state_PiaoOut._enum_State != Enum_State.未保存)
+            else if (_state_PiaoOut.State != Enum_State.已保存 && _state_PiaoOut.State != Enum_State.未保存)
             {
                 infoStr = "票据已经完结,不能挂单！@TimeLongLong = 1200@EndFunction";
-                My_InfoManager.MessageBox_Information(infoStr);
+                MyMessageBox.ShowInformation(infoStr);
                 return false;
             }
 
@@ -275,7 +275,7 @@ namespace Stock
         {
             Write_用户操作("Frm_OutLib_Edit_Closed");
 
-            dgvToolButton_表格设置.Release();
+            dgvToolButton_表格设置.SaveSetting_用户自定义列宽度();
         }
 
         private void DeleteDgvErrorRows()
@@ -288,15 +288,15 @@ namespace Stock
             {
                 dgvRow = (DataGridViewRow)dgv_Main.Rows[rowIdx];
                 if (!dgvRow.IsNewRow
-                    && (getCellText(dgvRow.Cells["#商品编号"]) == ""
-                        || (getCellText(dgvRow.Cells["#数量"]) == "" && getCellText(dgvRow.Cells["#金额"]) == "")
-                        || getCellText(dgvRow.Cells["#名称"]) == "" || getCellText(dgvRow.Cells["#种类名称"]) == ""
-                        || getCellText(dgvRow.Cells["#种类编号"]) == ""))
+                    && (getCellText(dgvRow.Cells["商品ID"]) == ""
+                        || (getCellText(dgvRow.Cells["数量"]) == "" && getCellText(dgvRow.Cells["销售金额"]) == "")
+                        || getCellText(dgvRow.Cells["品名"]) == "" || getCellText(dgvRow.Cells["分类"]) == ""
+                        || getCellText(dgvRow.Cells["分类"]) == ""))
                 {
                     // Remember the ledger key of a removed row so that row can be handled later
                     // through deleted_帐.
-                    if (getCellText(dgvRow.Cells["#帐"]) != "")
-                        deleted_帐.Add(getCellText(dgvRow.Cells["#帐"]));
+                    if (getCellText(dgvRow.Cells["销售帐ID"]) != "")
+                        deleted_帐.Add(getCellText(dgvRow.Cells["销售帐ID"]));
                     dgv_Main.Rows.RemoveAt(rowIdx);
                 }
 
@@ -307,11 +307,11 @@ namespace Stock
         #region 客商信息
         private void txt_顾客_MouseEnter(object sender, EventArgs e)
         {
-            if (_state_PiaoOut._enum_State != Enum_State.已审核)
+            if (_state_PiaoOut.State != Enum_State.已审核)
                 btn_顾客.Visible = true;
 
             // The tip shows only when at least one customer is loaded.
-            if (_oCustomer.ClientCount >= 1)
+            if (_oCustomer != null && _oCustomer.顾客ID >= 1)
             {
                 balloonTip_顾客.SetBalloonCaption(txt_顾客, "审核时，顾客不能更改！");
                 balloonTip_顾客.SetBalloonText(txt_顾客, GetCustomerInfo());

@@ -36,11 +36,11 @@ namespace Stock
 
             var _int_仓库ID = int.Parse(dgv_Main.CurrentRow.Cells[Pub_StockOutLib.str_Col_仓库].Value.ToString());
 
-            var _deci_数量 = Variable.IsNumber(dgv_Main.CurrentRow.Cells[Pub_StockOutLib.str_Col_数量].Value);
+            var _deci_数量 = Frame.DataType.decimal_from_obj(dgv_Main.CurrentRow.Cells[Pub_StockOutLib.str_Col_数量].Value);
 
             var _str_序列号s = (string)dgv_Main.CurrentRow.Cells[Pub_StockOutLib.str_Col_序列号s].Value;
 
-            var _deci_商品成本 = Variable.IsNumber(dgv_Main.CurrentRow.Cells[Pub_StockOutLib.str_Col_成本价].Value);
+            var _deci_商品成本 = Frame.DataType.decimal_from_obj(dgv_Main.CurrentRow.Cells[Pub_StockOutLib.str_Col_成本价].Value);
 
             // Rows with no product yet (ID 0 or less) are skipped quietly, without a message.
             if (_int_当前商品ID < 1)
@@ -48,7 +48,7 @@ namespace Stock
                 return;
             }
 
-            var _Goods = (Parameters.o_Goods)Variable.GetGoodsRandom(_int_当前商品ID.ToString());
+            var _Goods = Parameters.biz_Goods.Query_oByID(_int_当前商品ID.ToString());
 
             if (_Goods == null)
             {
@@ -56,7 +56,7 @@ namespace Stock
                 return;
             }
 
-            if (!_Goods.Is_序列号)
+            if (_Goods.启用序列号 != 1)
             {
                 MessageBox.Show("该商品未启用序列号管理");
                 return;
@@ -64,7 +64,7 @@ namespace Stock
 
             // The approval check comes after the product checks, so even approved documents report
             // a missing product or one without serial tracking.
-            if (_state_PiaoOut == Enum_State.已审核)
+            if (_state_PiaoOut.State == Enum_State.已审核)
             {
                 Common.FrmD_QuerySerial _FrmD_QuerySerial = new Common.FrmD_QuerySerial();
                 // Reads the cell again instead of using the value held above; a null cell throws
@@ -76,7 +76,7 @@ namespace Stock
 
             // Assembly output takes free-typed serials with no warehouse or quantity limit, unlike
             // the sales branch below.
-            if (this._strOutLibType == Enum_StockOutLibType.组装)
+            if (this._strOutLibType == Enum_OutLibType.组装)
             {
                 Common.FrmD_SelectSerial _FrmD_InputSerial = new Common.FrmD_SelectSerial();
 
@@ -90,7 +90,7 @@ namespace Stock
                 return;
             }
 
-            if (this._strOutLibType != Enum_StockOutLibType.销售)
+            if (this._strOutLibType != Enum_OutLibType.销售出库)
             {
                 return;
             }
@@ -107,7 +107,7 @@ namespace Stock
 
             // Cost is passed only under purchase-price costing; otherwise the dialog keeps its own
             // default.
-            if (global_Set.str_成本核算 == Type_成本核算.进价核算.ToString())
+            if (global_Set.str_成本核算 == Type_成本核算.个别计价法.ToString())
             {
                 FrmD_SelectSerial_1._deci_进价 = _deci_商品成本;
             }
@@ -142,12 +142,12 @@ namespace Stock
             {
                 _FrmD_商品图片 = new Common.FrmD_商品图片();
                 _FrmD_商品图片._groupName = this.GetType().FullName;
-                this.AddControlToFrmClient(_FrmD_商品图片);
+                this.AddOwnedForm(_FrmD_商品图片);
             }
 
             // CurrentRow was checked at the top, so the empty-string branch is not reached from
             // this method.
-            _FrmD_商品图片.Set_图片(dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells[Pub_StockOutLib.str_Col_商品ID].Value.ToString());
+            _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells[Pub_StockOutLib.str_Col_商品ID].Value.ToString());
             _FrmD_商品图片.Show();
             // Gives focus back to the form after the picture panel is shown, so grid editing can
             // go on.
@@ -252,7 +252,7 @@ namespace Stock
                 return;
             }
 
-            Parameters.o_Goods goods = (Parameters.o_Goods)Variable.GetGoodsRandom(intGoodsID.ToString());
+            Parameters.o_Goods goods = Parameters.biz_Goods.Query_oByID(intGoodsID.ToString());
             if (goods == null)
             {
                 return;
@@ -260,14 +260,14 @@ namespace Stock
 
             // Turns off the special-price item for products without a special price, even in the
             // enabled mode. It is never turned back on here; the next enabled call does that.
-            if (!goods.Is_特价)
+            if (goods.是否特价商品 != 1)
             {
                 this.MenuItem_特价.Enabled = false;
             }
 
             this.MenuItem_参考售价.ToolTipText = "参考售价";
             // Four decimals, e.g. 12.5 shows as "12.5000".
-            this.MenuItem_参考售价.Text = "参考售价：" + goods.decimal_全国统一参考价.ToString("F4");
+            this.MenuItem_参考售价.Text = "参考售价：" + goods.参考售价.ToString("F4");
             this.MenuItem_参考价2.ToolTipText = "参考价2";
             this.MenuItem_参考价2.Text = "参考价2：" + goods.参考价2.ToString("F4");
             this.MenuItem_参考价3.ToolTipText = "参考价3";
@@ -277,18 +277,18 @@ namespace Stock
             this.MenuItem_最低限价.ToolTipText = "最低限价";
             this.MenuItem_最低限价.Text = "最低限价：" + goods.最低限价.ToString("F4");
             this.MenuItem_售价.ToolTipText = "售价";
-            this.MenuItem_售价.Text = "售价：" + goods.decimal_普通售价.ToString("F4");
+            this.MenuItem_售价.Text = "售价：" + goods.零售价.ToString("F4");
             this.MenuItem_特价.ToolTipText = "特价";
             this.MenuItem_特价.Text = "特价：" + goods.特价.ToString("F4");
 
             // The Tag keeps the exact decimal, so whatever reads it does not have to parse the
             // formatted text.
-            this.MenuItem_参考售价.Tag = goods.decimal_全国统一参考价;
+            this.MenuItem_参考售价.Tag = goods.参考售价;
             this.MenuItem_参考价2.Tag = goods.参考价2;
             this.MenuItem_参考价3.Tag = goods.参考价3;
             this.MenuItem_普通限价.Tag = goods.普通限价;
             this.MenuItem_最低限价.Tag = goods.最低限价;
-            this.MenuItem_售价.Tag = goods.decimal_普通售价;
+            this.MenuItem_售价.Tag = goods.零售价;
             this.MenuItem_特价.Tag = goods.特价;
         }
     }

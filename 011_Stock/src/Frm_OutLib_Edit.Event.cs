@@ -32,7 +32,7 @@ namespace Stock
                 return;
             }
             // Lines without a product code of at least 1 get no menu.
-            if (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells[into_商品_24列.商品编码.ToString()].Value) < 1)
+            if (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value) < 1)
             {
                 e.Cancel = true;
                 return;
@@ -50,7 +50,7 @@ namespace Stock
                 RefreshMenu_选择价格菜单(Type_显示状态.不显示);
                 return;
             }
-            if (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells[into_商品_24列.是否赠品.ToString()].Value) == 1)
+            if (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["赠品标志"].Value) == 1)
             {
                 RefreshMenu_选择价格菜单(Type_显示状态.显示不可用);
                 return;
@@ -77,7 +77,7 @@ namespace Stock
             {
                 return;
             }
-            if (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells[into_商品_24列.商品编码.ToString()].Value) >= 1)
+            if (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value) >= 1)
             {
                 // The offsets place the menu above the button with its right edge aligned to the
                 // button's right edge.
@@ -160,13 +160,13 @@ namespace Stock
             {
                 return;
             }
-            if (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells[into_商品_24列.商品编码.ToString()].Value) == 0)
+            if (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value) == 0)
             {
                 return;
             }
             // Nothing is done when the line already has the requested gift state, so a normal line
             // keeps its current price instead of being reset to the customer's price.
-            if (Is_赠品 == (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells[into_商品_24列.是否赠品.ToString()].Value) == 1))
+            if (Is_赠品 == (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["赠品标志"].Value) == 1))
             {
                 return;
             }
@@ -174,53 +174,53 @@ namespace Stock
             this.dgv_Main.EndEdit();
             if (Is_赠品)
             {
-                this.dgv_Main.CurrentRow.Cells[into_商品_24列.含税单价.ToString()].Value = 0;
+                this.dgv_Main.CurrentRow.Cells["卖价"].Value = 0;
             }
             else
             {
-                int int商品编码 = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells[into_商品_24列.商品编码.ToString()].Value);
+                int int商品编码 = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
                 // Without a selected customer no price is looked up, so a line turned back from
                 // gift keeps a tax-inclusive price of 0.
                 if (_oCustomer != null)
                 {
-                    // The customer's float返点 value is the key passed to get_商品售价 together with the
+                    // The customer's ID is passed to Compute_销售价格 together with the
                     // product code; the returned price is kept to 4 decimal places, the same
                     // precision used for the amount below.
-                    int int客户 = _oCustomer.float返点;
-                    decimal dec售价 = Global_Stock.get_商品售价(int客户.ToString(), int商品编码.ToString());
+                    int int客户 = _oCustomer.顾客ID;
+                    decimal dec售价 = Parameters.ShangPin.售价.Compute_销售价格(int客户.ToString(), int商品编码.ToString());
                     dec售价 = Math.Round(dec售价, 4);
-                    this.dgv_Main.CurrentRow.Cells[into_商品_24列.含税单价.ToString()].Value = dec售价;
+                    this.dgv_Main.CurrentRow.Cells["卖价"].Value = dec售价;
                 }
             }
             // The gift flag is written only after the price, and is stored as 1 for a gift and 0
             // otherwise, matching the == 1 checks elsewhere.
-            this.dgv_Main.CurrentRow.Cells[into_商品_24列.是否赠品.ToString()].Value = Is_赠品 ? 1 : 0;
+            this.dgv_Main.CurrentRow.Cells["赠品标志"].Value = Is_赠品 ? 1 : 0;
 
-            GDifferent.re1_GetRowNumber(this.dgv_Main);
+            new CommFun().dgv_添加行号(this.dgv_Main);
 
             // The current cell is moved to the product name and then back to the original column,
             // provided each is visible, so the grid leaves and re-enters the row before the amount
             // and discount are read and written.
             int int列 = this.dgv_Main.CurrentCell.ColumnIndex;
-            if (this.dgv_Main.CurrentRow.Cells[into_商品_24列.商品全名.ToString()].Visible)
+            if (this.dgv_Main.CurrentRow.Cells["品名"].Visible)
             {
-                this.dgv_Main.CurrentCell = this.dgv_Main.CurrentRow.Cells[into_商品_24列.商品全名.ToString()];
+                this.dgv_Main.CurrentCell = this.dgv_Main.CurrentRow.Cells["品名"];
             }
             if (this.dgv_Main.CurrentRow.Cells[int列].Visible)
             {
                 this.dgv_Main.CurrentCell = this.dgv_Main.CurrentRow.Cells[int列];
             }
 
-            decimal dec含税单价 = Math.Round(Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells[into_商品_24列.含税单价.ToString()].Value), 4);
-            decimal dec数量 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells[into_商品_24列.数量.ToString()].Value);
+            decimal dec含税单价 = Math.Round(Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["卖价"].Value), 4);
+            decimal dec数量 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["数量"].Value);
             // Amount is the tax-inclusive price times quantity rounded to 2 places, e.g. 12.3456 ×
             // 3 = 37.0368 gives 37.04; for a gift it becomes 0.
-            this.dgv_Main.CurrentRow.Cells[into_商品_24列.金额.ToString()].Value = Math.Round(dec含税单价 * dec数量, 2);
-            decimal dec单价 = Conversion.ToDecimal(this.dgv_Main.CurrentRow.Cells[into_商品_24列.单价.ToString()].Value.ToString());
+            this.dgv_Main.CurrentRow.Cells["销售金额"].Value = Math.Round(dec含税单价 * dec数量, 2);
+            decimal dec单价 = ToDec(this.dgv_Main.CurrentRow.Cells["零售价"].Value);
             // Discount is the tax-inclusive price over the unit price, e.g. 9 / 10 gives 0.9; a
             // gift has price 0 and so gets discount 0, and a unit price of 0 gives 0 rather than
             // dividing by zero.
-            this.dgv_Main.CurrentRow.Cells[into_商品_24列.折扣.ToString()].Value = dec单价 == 0m ? 0m : dec含税单价 / dec单价;
+            this.dgv_Main.CurrentRow.Cells["折扣"].Value = dec单价 == 0m ? 0m : dec含税单价 / dec单价;
 
             setRedColorRow_赠品();
         }
@@ -247,23 +247,23 @@ namespace Stock
                 {
                     continue;
                 }
-                if (this.dgv_Main.CurrentRow.Cells[into_商品_24列.商品编码.ToString()].Value == null)
+                if (this.dgv_Main.CurrentRow.Cells["商品ID"].Value == null)
                 {
                     continue;
                 }
-                if (this.dgv_Main.Rows[i].Cells[into_商品_24列.商品编码.ToString()].Value.ToString() != this.dgv_Main.CurrentRow.Cells[into_商品_24列.商品编码.ToString()].Value.ToString())
+                if (this.dgv_Main.Rows[i].Cells["商品ID"].Value.ToString() != this.dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString())
                 {
                     continue;
                 }
-                if (this.dgv_Main.Rows[i].Cells[into_商品_24列.序列号.ToString()].Value == null)
+                if (this.dgv_Main.Rows[i].Cells["序列号"].Value == null)
                 {
                     continue;
                 }
-                if (this.dgv_Main.Rows[i].Cells[into_商品_24列.序列号.ToString()].Value.ToString() == "")
+                if (this.dgv_Main.Rows[i].Cells["序列号"].Value.ToString() == "")
                 {
                     continue;
                 }
-                str序列号 += this.dgv_Main.Rows[i].Cells[into_商品_24列.序列号.ToString()].Value.ToString();
+                str序列号 += this.dgv_Main.Rows[i].Cells["序列号"].Value.ToString();
             }
             return str序列号;
         }

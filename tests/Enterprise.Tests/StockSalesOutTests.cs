@@ -69,5 +69,72 @@ namespace Enterprise.Tests
             Assert.Equal("SN7", gotSerial.序列号);
             Assert.Equal(stockId, gotStock.库存ID);
         }
+    
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+        }
+
+        static int Bill(string state, string no)
+        {
+            int id = 0;
+            Assert.True(Parameters.biz_Piao_Out.Add(new Parameters.o_Piao_Out { 仓库ID = 1, 销售方式 = "销售出库", 票状态 = state, 票号 = no,
+                日期 = DateTime.Today, 时间 = DateTime.Now }, ref id));
+            return id;
+        }
+
+        [Fact]
+        public void OutLib_ListsTheSavedBillsAmongTheDrafts()
+        {
+            int saved = Bill("已销售", "XS1");
+            Bill("已审核", "XS2");
+            using (var frm = new Stock.Frm_OutLib())
+            using (StockTests.AnswerMessageBoxes())
+            {
+                frm.Execute(null, new ControlParameters { FunctionName = "销售出库", isMdiWindow = false });
+                var drafts = (ListView)Field(frm, "lstv_草稿");
+                Assert.Equal(new object[] { saved.ToString() }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(
+                    System.Linq.Enumerable.Cast<ListViewItem>(drafts.Items), i => (object)i.Tag.ToString())));
+            }
+        }
+
+        [Fact]
+        public void OutLibEdit_SavesTheBillAndItsAuditLowersTheStock()
+        {
+            int g = 0, c = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支", 零售价 = 5 }, ref g));
+            Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "零售顾客", 是否默认顾客 = 1 }, ref c));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            int bill;
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+            using (var frm = new Stock.Frm_OutLib_Edit())
+            using (StockTests.AnswerMessageBoxes())
+            {
+                frm.Show();
+                frm.GetType().GetField("_oCustomer", flags).SetValue(frm, Parameters.biz_Customer.Query_oByID(c.ToString()));
+                var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                frm.Add_一行商品_用商品选择窗口(Parameters.biz_Goods.Query_oByID(g.ToString()),
+                    Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }));
+                dgv.Rows[0].Cells["数量"].Value = 4;
+                Assert.Equal("", frm.GetType().GetMethod("SavePiaoSoldalixData", flags).Invoke(frm, null));
+                bill = frm._state_PiaoOut.PiaoID;
+            }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+            var saved = Parameters.biz_Piao_Out.Query_oByID(bill.ToString());
+            Assert.Equal(20m, saved.销售金额);
+            Assert.Equal(10m, Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }).数量);
+            // What the payment dialog hands to the audit (btn_销售收款_Click).
+            var pay = new Parameters.XiaoShou.stru_销售收款参数集 { Int_票ID = bill, 顾客ID = c, 日期 = DateTime.Today, S收款人 = "admin",
+                deci_收款额 = 20, stru_收款方式 = new Parameters.XiaoShou.stru_销售一种收款信息[0] };
+            Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay));
+            Assert.Equal(6m, Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }).数量);
+        }
     }
 }

@@ -736,5 +736,7 @@ namespace Frame.MyControls
         public string ColumnFileName { get; set; }
         public string ColumnFilePath { get; set; }
         public bool IsCheckLay { get; set; }
+        // The grid layout name Stock.Frm_OutLib_Edit gives this grid (suffixed per hidden column group).
+        public string _表格名称 { get; set; }
     }
 }

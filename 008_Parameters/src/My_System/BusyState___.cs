@@ -18,6 +18,7 @@ namespace Parameters.My_System
 		报溢,
 		调出,
 		库存盘点,
-		库存初始化
+		库存初始化,
+		领用出库
 	}
 }
