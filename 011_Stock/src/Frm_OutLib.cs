@@ -101,17 +101,16 @@ namespace Stock
             }
             if (this.rb_今天.Checked)
             {
-                // The date is written in the short date pattern of the current culture, so it
-                // matches stored 日期 values only when they use the same text form.
-                str_Where += " and 日期 = '" + DateTime.Now.ToString("d") + "'";
+                // 日期 is stored as "yyyy-MM-dd HH:mm:ss" (SqlBuilder), so the day is a range.
+                str_Where += " and 日期 >= '" + DateTime.Now.ToString("yyyy-MM-dd") + "' and 日期 < '" + DateTime.Now.AddDays(1).ToString("yyyy-MM-dd") + "'";
             }
             else if (rb_昨天.Checked)
             {
-                str_Where += " and 日期 = '" + DateTime.Now.AddDays(-1).ToString("d") + "'";
+                str_Where += " and 日期 >= '" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd") + "' and 日期 < '" + DateTime.Now.ToString("yyyy-MM-dd") + "'";
             }
             else if (rb_指定日期.Checked)
             {
-                str_Where += " and 日期 = '" + this.dtp_日期.Value.ToString("d") + "'";
+                str_Where += " and 日期 >= '" + this.dtp_日期.Value.ToString("yyyy-MM-dd") + "' and 日期 < '" + this.dtp_日期.Value.AddDays(1).ToString("yyyy-MM-dd") + "'";
             }
             // Newest booking date first; when one day is chosen all rows share a date, so this
             // order does not separate them.

@@ -54,7 +54,9 @@ namespace Stock
             _oPiaoOut.品种数 = dgv_Main.Rows.Count - 1;
             _oPiaoOut.销售金额 = Math.Round(CommFun.GetSumFrom_Dgv(dgv_Main, "销售金额"), 2);
             _oPiaoOut.成本金额 = Math.Round(CommFun.GetSumFrom_Dgv(dgv_Main, "成本金额"), 2);
-            _oPiaoOut.销售方式 = _strOutLibType;
+            // A loaded bill keeps its own 销售方式 (a whole-bill return stays 销售退货); a new
+            // one takes the window's type.
+            if (_oPiaoOut.销售方式 == "") _oPiaoOut.销售方式 = _strOutLibType;
             // Saved and not audited: the state the sales audit (销售出库.Auditing_Trans_销售审核) takes.
             _oPiaoOut.票状态 = "已销售";
             // Profit comes from the already rounded sums, e.g. 10.00 - 7.35 = 2.65.

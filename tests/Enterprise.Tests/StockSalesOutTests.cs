@@ -136,5 +136,45 @@ namespace Enterprise.Tests
             Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay));
             Assert.Equal(6m, Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }).数量);
         }
+    
+        [Fact]
+        public void OutLib_WholeBillReturn_MakesAReturnBillWhoseAuditPutsTheStockBack()
+        {
+            int g = 0, c = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支" }, ref g));
+            Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "零售顾客", 是否默认顾客 = 1 }, ref c));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            var sale = new Parameters.o_Piao_Out { 顾客ID = c, 仓库ID = 1, 销售方式 = "销售出库", 票状态 = "已销售", 票号 = "XS1", 品种数 = 1,
+                日期 = DateTime.Today, 时间 = DateTime.Now, 销售金额 = 15, 收款额 = 15 };
+            Assert.Equal("", Parameters.XiaoShou.销售订单.Create销售出库单(sale, new[] { new Parameters.o_Soldalix_Out { 商品ID = g, 仓库ID = 1,
+                数量 = 3, 卖价 = 5, 销售金额 = 15, 进价 = 2, 时间 = DateTime.Now } }));
+            Func<int, decimal, Parameters.XiaoShou.stru_销售收款参数集> pay = (id, sum) => new Parameters.XiaoShou.stru_销售收款参数集 { Int_票ID = id,
+                顾客ID = c, 日期 = DateTime.Today, S收款人 = "admin", deci_收款额 = sum, stru_收款方式 = new Parameters.XiaoShou.stru_销售一种收款信息[0] };
+            Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay(sale.销售票ID, 15)));
+            Assert.Equal(7m, Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }).数量);
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_OutLib())
+                using (StockTests.AnswerMessageBoxes())
+                {
+                    frm.Execute(null, new ControlParameters { FunctionName = "销售出库", isMdiWindow = false });
+                    var done = (ListView)Field(frm, "lstv_已收款");
+                    System.Linq.Enumerable.Single(System.Linq.Enumerable.Cast<ListViewItem>(done.Items), i => i.Tag.ToString() == sale.销售票ID.ToString()).Selected = true;
+                    var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    frm.GetType().GetMethod("btn_整单退货_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    // The return opens in the editor, whose save totals it from its lines.
+                    var edit = Field(frm, "_FrmOutLibEdit");
+                    Assert.Equal("", edit.GetType().GetMethod("SavePiaoSoldalixData", flags).Invoke(edit, null));
+                }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+            var ret = Parameters.biz_Piao_Out.Query_osByCond(" where 销售方式 = '销售退货'").objs[0];
+            Assert.Equal("已销售", ret.票状态);
+            Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay(ret.销售票ID, -15)));
+            Assert.Equal(10m, Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }).数量);
+        }
     }
 }
