@@ -7,6 +7,11 @@ namespace Frame
     {
         public string _str_标题 = "";
 
+        public Frm_进度条()
+        {
+            InitializeComponent();
+        }
+
         private void Frm_进度条_Load(object sender, EventArgs e)
         {
             // Keeps the designer caption when the title is blank or whitespace.

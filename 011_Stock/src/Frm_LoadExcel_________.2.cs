@@ -31,7 +31,7 @@ namespace Stock
                             for (int j = 0; j < _dt.Columns.Count; j++)
                             {
                                 // _匹配方式 is a comma-separated list of column names. When it is
-                                // exactly "商品编号", that column is matched against FirstCode instead
+                                // exactly "商品编号", that column is matched against 商家编码 instead
                                 // of a column of the same name.
                                 if (is_字段符合匹配条件(_匹配方式, _dt.Columns[j].ToString()) || (_dt.Columns[j].ToString() == "商品编号" && _匹配方式 == "商品编号"))
                                 {
@@ -40,7 +40,7 @@ namespace Stock
                                         // Single quotes are doubled so a value with an apostrophe
                                         // stays one string literal in the filter. This branch does
                                         // not trim, unlike the branch below.
-                                        str_filter = str_filter + (str_filter == "" ? "" : " and ") + "FirstCode = '" + _dt.Rows[i][j].ToString().Replace("'", "''") + "'"; 
+                                        str_filter = str_filter + (str_filter == "" ? "" : " and ") + "商家编码 = '" + _dt.Rows[i][j].ToString().Replace("'", "''") + "'"; 
                                     }
                                     else if (is_字段符合匹配条件(_匹配方式, _dt.Columns[j].ToString()))
                                     {
@@ -54,7 +54,7 @@ namespace Stock
                             str_filter = str_filter.Trim().Trim(',');
                             str_filter = str_filter.Replace("匹配结果", "");
 
-                            Parameters.os_Goods _objs = EC_Goods.EC_Goods_BGetObjects(str_filter);
+                            Parameters.os_Goods _objs = biz_Goods.Query_osByCond(" where " + str_filter);
                             // A grid row is added before the outcome is known, so unmatched,
                             // ambiguous and out-of-stock rows still appear with their imported
                             // values.
@@ -62,41 +62,41 @@ namespace Stock
                             DataGridViewRow _DataGridViewRow0 = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 1];
                             if (_objs == null || _objs.objs == null || _objs.objs.Length <= 0) //无 匹配
                             {
-                                _DataGridViewRow0.Cells["匹配结果"].Value = "无";
+                                _DataGridViewRow0.Cells["匹配"].Value = "无";
                                 _int_无匹配数++;
                             }
                             else if (_objs.objs.Length == 1)//只有一条匹配
                             {
-                                // When d_Tag17 is 1, the stock check is skipped and the single
+                                // When 不计算库存 is 1, the stock check is skipped and the single
                                 // match is accepted.
-                                if (_objs.objs[0].d_Tag17 == 1)
+                                if (_objs.objs[0].不计算库存 == 1)
                                 {
-                                    _DataGridViewRow0.Cells["匹配结果"].Value = "有";
+                                    _DataGridViewRow0.Cells["匹配"].Value = "有";
                                     _DataGridViewRow0.Cells["商品ID"].Value = _objs.objs[0].商品ID;
                                     _int_匹配数++;
                                 }
                                 else //库存匹配
                                 {
                                     // _仓库ID and the goods ID are placed in the filter unquoted, so
-                                    // both must be numeric. With 商品编号 matching, the FirstCode
+                                    // both must be numeric. With 商品编号 matching, the 商家编码
                                     // clause is repeated on the stock lookup.
-                                    string str_filter2 = "NowLib.StockContact = 1" + " and NowLib.WareHouseID = " + _仓库ID + " and NowLib.GoodsID =" + _objs.objs[0].商品ID;//库存也需要匹配 
+                                    string str_filter2 = " and 数量 > 0" + " and 仓库ID = " + _仓库ID + " and 商品ID =" + _objs.objs[0].商品ID;//库存也需要匹配 
                                     if (_匹配方式 == "商品编号")
                                     {
-                                        str_filter2 +=(" and FirstCode = '" + _dt.Rows[i]["商品编号"].ToString().Replace("'", "''") + "'");
+                                        str_filter2 +=(" and 商品ID in (select 商品ID from Goods where 商家编码 = '" + _dt.Rows[i]["商品编号"].ToString().Replace("'", "''") + "')");
                                     }
-                                    Parameters.o_NowLib _obj1 = EC_NowLib.EC_NowLib_BGetObject(str_filter2);
+                                    Parameters.o_NowLib _obj1 = biz_NowLib.Query_oByCond(str_filter2);
                                     // A missing stock record counts as 库无, and 商品ID is left empty
                                     // for that row.
                                     if (_obj1 == null)
                                     {
-                                        _DataGridViewRow0.Cells["匹配结果"].Value = "库无";
+                                        _DataGridViewRow0.Cells["匹配"].Value = "库无";
                                         _int_无库存数++;
 
                                     }
                                     else
                                     {
-                                        _DataGridViewRow0.Cells["匹配结果"].Value = "有";
+                                        _DataGridViewRow0.Cells["匹配"].Value = "有";
                                         _DataGridViewRow0.Cells["商品ID"].Value = _objs.objs[0].商品ID;
                                         _int_匹配数++;
                                     }
@@ -106,7 +106,7 @@ namespace Stock
                             {
                                 if (_objs.objs.Length > 1)//有多个匹配
                                 {
-                                    _DataGridViewRow0.Cells["匹配结果"].Value = "多";
+                                    _DataGridViewRow0.Cells["匹配"].Value = "多";
                                     _int_多匹配数++;
                                 }
                             }
@@ -133,7 +133,7 @@ namespace Stock
                             
                             if (_Frm_进度条 != null)
                             {
-                                _Frm_进度条.Set_表格数据((int)_dt.Rows.Count, i);
+                                _Frm_进度条.AddValue((int)_dt.Rows.Count, i);
                             }
                         }
                     }

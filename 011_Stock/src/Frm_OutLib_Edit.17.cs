@@ -320,5 +320,26 @@ namespace Stock
             internal const string StockID = "序号";
             internal const string Fee = "副数量";
         }
+            /// <summary>
+        /// 从Excel导入: the lines the sales-out import matched become lines of this bill.
+        /// </summary>
+        private void btn_从Excel导入_Click(object sender, EventArgs e)
+        {
+            Frm_LoadExcel_销售出库商品导入 frm = new Frm_LoadExcel_销售出库商品导入();
+            frm.ShowDialog();
+            if (frm._oSoldalixOuts == null) return;
+            foreach (o_Soldalix_Out o in frm._oSoldalixOuts)
+            {
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.NewRowIndex].Cells["条码"];
+                Add_一行商品_用商品选择窗口(biz_Goods.Query_oByID(o.商品ID.ToString()),
+                    Parameters.KuCun.库存管理.Select_NowLib(new o_NowLib { 商品ID = o.商品ID, 仓库ID = o.仓库ID }));
+                dgv_Main.CurrentRow.Cells["数量"].Value = o.数量;
+                dgv_Main.CurrentRow.Cells["卖价"].Value = o.卖价;
+                dgv_Main.CurrentRow.Cells["备注"].Value = o.帐备注;
+                if (o.批号 != "") dgv_Main.CurrentRow.Cells["批号"].Value = o.批号;
+                dgv_Main_CellValidated(dgv_Main.CurrentRow.Index, 数量.Index);
+            }
+            set_刷新合计();
+        }
     }
 }

@@ -314,6 +314,7 @@ namespace Stock
             this.MenuItem_最低限价.Click += new System.EventHandler(this.set_卖价);
             this.MenuItem_参考价2.Click += new System.EventHandler(this.set_卖价);
             this.MenuItem_参考价3.Click += new System.EventHandler(this.set_卖价);
+            this.btn_从Excel导入.Click += new System.EventHandler(this.btn_从Excel导入_Click);
             this.contextMenuStrip_商品菜单.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_设置赠品_Opening);
             this.dgv_Main.Name = "dgv_Main";
             this.Controls.Add(this.dgv_Main);

@@ -22,48 +22,46 @@ namespace Stock {
             }
             _frm_进度条 = new Frame.Frm_进度条();
             _frm_进度条.Show();
-            _frm_进度条.Reset();
+            _frm_进度条.AddValue(dgv_Main.Rows.Count, 0);
             List<o_Soldalix_Out> list = new List<o_Soldalix_Out>();
             for (int i = 0; i < dgv_Main.Rows.Count; i++) {
-                // Only rows whose 匹配情况 is exactly "---" become outbound lines. Ambiguous and
-                // unmatched rows are skipped here.
-                if (dgv_Main.Rows[i].Cells["匹配情况"].Value.ToString() != "---") {
+                // Only rows whose 匹配 is exactly "有" (set by AddData) become outbound lines.
+                // Ambiguous and unmatched rows are skipped here.
+                if (Convert.ToString(dgv_Main.Rows[i].Cells["匹配"].Value) != "有") {
                     continue;
                 }
-                int goodsId = Convert.ToInt32(dgv_Main.Rows[i].Cells["PID"].Value);
+                int goodsId = Convert.ToInt32(dgv_Main.Rows[i].Cells["商品ID"].Value);
                 if (goodsId < 1) {
                     continue;
                 }
-                o_Goods goods = (o_Goods)o_Goods.GetGoods(goodsId.ToString());
+                o_Goods goods = biz_Goods.Query_oByID(goodsId.ToString());
                 if (goods == null) {
                     continue;
                 }
 
                 o_Soldalix_Out o_soldalixOut = new o_Soldalix_Out();
-                o_soldalixOut._str_Goods_ID = goods._str_ID;
-                o_soldalixOut._str_Ck_ID = Convert.ToInt32(_仓库ID);
+                o_soldalixOut.商品ID = goods.商品ID;
+                o_soldalixOut.仓库ID = Convert.ToInt32(_仓库ID);
                 // If the price cell is null, the price stays at its default, so the amount for
                 // that line comes out as that default times the quantity.
                 if (dgv_Main.Rows[i].Cells["单价"].Value != null) {
-                    o_soldalixOut._dec_HanshuiDanJia = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["单价"].Value), 4);
+                    o_soldalixOut.卖价 = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["单价"].Value), 4);
                 }
-                if (dgv_Main.Rows[i].Cells["货号"].Value != null) {
-                    o_soldalixOut._str_HuoHao = dgv_Main.Rows[i].Cells["货号"].Value.ToString();
+                if (dgv_Main.Rows[i].Cells["序列号"].Value != null) {
+                    o_soldalixOut.序列号 = dgv_Main.Rows[i].Cells["序列号"].Value.ToString();
                 }
                 o_soldalixOut.数量 = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["数量"].Value), 4);
                 // The amount uses the already-rounded price and quantity, then rounds to 2 places.
                 // For example, 1.2345 × 3 = 3.7035, which becomes 3.70.
-                o_soldalixOut._dec_HansuiJinE = Math.Round(o_soldalixOut._dec_HanshuiDanJia * o_soldalixOut.数量, 2);
+                o_soldalixOut.销售金额 = Math.Round(o_soldalixOut.卖价 * o_soldalixOut.数量, 2);
                 o_soldalixOut.帐备注 = Convert.ToString(dgv_Main.Rows[i].Cells["备注"].Value);
-                // Batch numbers are only set when the match mode includes 批号 and the goods has
-                // _byte_YaoPin 0. A blank batch is filled from the current-stock record for this
-                // warehouse and goods, keyed like "CkID:2,GoodsID:15". If there is no such record,
-                // the batch stays empty.
-                if (_匹配方式.Contains("批号") && goods._byte_YaoPin == 0) {
+                // Batch numbers are only set when the match mode includes 批号 and the goods keeps
+                // stock (不计算库存 0). A blank batch is filled from the current-stock record for
+                // this warehouse and goods. If there is no such record, the batch stays empty.
+                if (_匹配方式.Contains("批号") && goods.不计算库存 == 0) {
                     string pihao = Convert.ToString(dgv_Main.Rows[i].Cells["批号"].Value);
                     if (pihao == "") {
-                        string key = string.Concat("CkID:", o_soldalixOut._str_Ck_ID, ",GoodsID:", o_soldalixOut._str_Goods_ID);
-                        o_NowLib nowLib = (o_NowLib)o_NowLib.GetNowLib(key);
+                        o_NowLib nowLib = Parameters.KuCun.库存管理.Select_NowLib(new o_NowLib { 商品ID = o_soldalixOut.商品ID, 仓库ID = o_soldalixOut.仓库ID });
                         if (nowLib != null) {
                             pihao = (string)nowLib.批号;
                         }
@@ -71,7 +69,7 @@ namespace Stock {
                     o_soldalixOut.批号 = pihao;
                 }
                 if (_frm_进度条 != null)
-                    _frm_进度条.SetValue(dgv_Main.Rows.Count, i);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, i);
                 list.Add(o_soldalixOut);
             }
             // _oSoldalixOuts is only replaced when at least one line was built. Otherwise it keeps
@@ -102,7 +100,7 @@ namespace Stock {
         private void btn_修改_Click(object sender, EventArgs e) {
             FrmD_选择商品匹配方式 frm = new FrmD_选择商品匹配方式();
             if (frm.ShowDialog() != DialogResult.Cancel) {
-                txt_匹配方式.Text = Frame.IniHelper.Read("商品匹配方式", "销售出库商品导入", "销售出库商品导入", "");
+                txt_匹配方式.Text = Frame.CommonX.LoadReg("商品匹配方式", "匹配字段", "匹配字段", "");
             }
         }
 

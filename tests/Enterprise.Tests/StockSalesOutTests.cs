@@ -176,5 +176,34 @@ namespace Enterprise.Tests
             Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay(ret.销售票ID, -15)));
             Assert.Equal(10m, Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }).数量);
         }
+    
+        [Fact]
+        public void ExcelImport_MatchesTheSheetRowsByCodeAndHandsBackTheSaleLines()
+        {
+            int g = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支", 商家编码 = "QB01" }, ref g));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            // The sheet as Frame.CommFun.GetExcelSheetContent reads it (the read itself needs the Jet driver).
+            var sheet = new System.Data.DataTable();
+            sheet.Columns.Add("商品编号"); sheet.Columns.Add("数量", typeof(decimal)); sheet.Columns.Add("单价", typeof(decimal));
+            sheet.Rows.Add("QB01", 3m, 2.5m);
+            sheet.Rows.Add("NONE", 1m, 1m);
+            using (var frm = new Stock.Frm_LoadExcel_销售出库商品导入())
+            using (StockTests.AnswerMessageBoxes())
+            {
+                frm.Show();
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                frm.GetType().GetField("_dt", flags).SetValue(frm, sheet);
+                ((Control)Field(frm, "txt_匹配方式")).Text = "商品编号";
+                ((ComboBox)Field(frm, "cb_仓库")).SelectedValue = 1;
+                frm.GetType().GetMethod("btn_开始匹配_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                var dgv = (DataGridView)Field(frm, "dgv_Main");
+                Assert.Equal(new[] { "有", "无" }, new[] { dgv.Rows[0].Cells["匹配"].Value, dgv.Rows[1].Cells["匹配"].Value });
+                frm.GetType().GetMethod("btn_导入数据_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                var line = System.Linq.Enumerable.Single(frm._oSoldalixOuts);
+                Assert.Equal(new object[] { g, 1, 3m, 2.5m, 7.5m }, new object[] { line.商品ID, line.仓库ID, line.数量, line.卖价, line.销售金额 });
+            }
+        }
     }
 }
