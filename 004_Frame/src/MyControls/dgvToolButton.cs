@@ -732,11 +732,19 @@ namespace Frame.MyControls
 
 
         #endregion
+    
+        // ADDED (stockD, for Stock.Frm_工艺管理): hides the menu entry with the given text.
+        public void HideButton(string text)
+        {
+            foreach (ToolStripItem item in MenuMain.Items)
+                if (item.Text == text) item.Visible = false;
+        }
+	
         // Set by the designers of the bill lists (Stock.Frm_OutLib); nothing reads them back.
         public string ColumnFileName { get; set; }
         public string ColumnFilePath { get; set; }
         public bool IsCheckLay { get; set; }
         // The grid layout name Stock.Frm_OutLib_Edit gives this grid (suffixed per hidden column group).
         public string _表格名称 { get; set; }
-    }
+	}
 }
