@@ -1,0 +1,209 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Frame;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 011_Stock's sales-out windows (Frm_OutLib, Frm_OutLib_Edit, the serial-number picker) on a
+    /// fresh SQLite database made from database/Database.sql.
+    /// </summary>
+    public class StockSalesOutTests : IDisposable
+    {
+        readonly string dir, oldPath, oldDb, oldLog;
+
+        public StockSalesOutTests()
+        {
+            oldPath = global_Set.AppStartPath; oldDb = global_Set.sIniDataBase; oldLog = global_Set.save_log_Path;
+            dir = Path.Combine(Path.GetTempPath(), "so_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir + "/Log");
+            global_Set.AppStartPath = dir;
+            global_Set.sIniDataBase = "Database";
+            global_Set.save_log_Path = dir + "/Log/";
+            global_Set.isAccessDatabase = true;
+            global_Set.str_单机数据库类型 = "SQLite";
+            using (var c = new System.Data.SQLite.SQLiteConnection("Data Source=" + dir + "/Database.db"))
+            {
+                c.Open();
+                var cmd = c.CreateCommand();
+                cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql"));
+                cmd.ExecuteNonQuery();
+            }
+            Assert.True(Frame.Database.base_db.dbFunction.IniConnect(new Frame.Database.ConnectMsg()), Frame.Database.base_db.dbFunction.sErrMsg);
+        }
+
+        public void Dispose()
+        {
+            Frame.Database.base_db.dbFunction.CloseConnect();
+            global_Set.AppStartPath = oldPath; global_Set.sIniDataBase = oldDb; global_Set.save_log_Path = oldLog;
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        static void Sql(string sql)
+        {
+            Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL(sql), sql);
+        }
+
+        [Fact]
+        public void SerialPicker_HandsTheSerialAndItsStockRowToTheBill()
+        {
+            Sql("insert into d_NowLib_serial (序列号, 商品ID, 仓库ID, 进价) values ('SN7', 5, 1, 3)");
+            Sql("insert into o_NowLib (商品ID, 仓库ID, 数量, 进价) values (5, 1, 2, 3)");
+            int stockId = Frame.Database.base_db.dbFunction.GetIntValue("select max(库存ID) from o_NowLib");
+            Sql("insert into a_序列号管理表 (库存ID, 商品ID, 仓库ID, 进价, 批号, 仓库名称) values (" + stockId + ", 5, 1, 3, 'P1', '主仓库')");
+            Parameters.o_NowLib_serial gotSerial = null;
+            Parameters.o_NowLib gotStock = null;
+            using (var frm = new Stock.FrmD_用序列号选商品())
+            using (StockTests.AnswerMessageBoxes())
+            {
+                frm.add_一行商品_通过序列号 = (s, n) => { gotSerial = s; gotStock = n; return ""; };
+                frm.Show();
+                frm.Controls.Find("txt_序列号", true)[0].Text = "SN7";
+                ((Button)frm.Controls.Find("btn_查询", true)[0]).PerformClick();
+                Assert.Equal(1, ((DataGridView)frm.Controls.Find("dgv_库存信息", true)[0]).Rows.Count);
+                ((Button)typeof(FrmBaseDialog).GetField("btn_Ok", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm)).PerformClick();
+            }
+            Assert.Equal("SN7", gotSerial.序列号);
+            Assert.Equal(stockId, gotStock.库存ID);
+        }
+    
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+        }
+
+        static int Bill(string state, string no)
+        {
+            int id = 0;
+            Assert.True(Parameters.biz_Piao_Out.Add(new Parameters.o_Piao_Out { 仓库ID = 1, 销售方式 = "销售出库", 票状态 = state, 票号 = no,
+                日期 = DateTime.Today, 时间 = DateTime.Now }, ref id));
+            return id;
+        }
+
+        [Fact]
+        public void OutLib_ListsTheSavedBillsAmongTheDrafts()
+        {
+            int saved = Bill("已销售", "XS1");
+            Bill("已审核", "XS2");
+            using (var frm = new Stock.Frm_OutLib())
+            using (StockTests.AnswerMessageBoxes())
+            {
+                frm.Execute(null, new ControlParameters { FunctionName = "销售出库", isMdiWindow = false });
+                var drafts = (ListView)Field(frm, "lstv_草稿");
+                Assert.Equal(new object[] { saved.ToString() }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(
+                    System.Linq.Enumerable.Cast<ListViewItem>(drafts.Items), i => (object)i.Tag.ToString())));
+            }
+        }
+
+        [Fact]
+        public void OutLibEdit_SavesTheBillAndItsAuditLowersTheStock()
+        {
+            int g = 0, c = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支", 零售价 = 5 }, ref g));
+            Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "零售顾客", 是否默认顾客 = 1 }, ref c));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            int bill;
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+            using (var frm = new Stock.Frm_OutLib_Edit())
+            using (StockTests.AnswerMessageBoxes())
+            {
+                frm.Show();
+                frm.GetType().GetField("_oCustomer", flags).SetValue(frm, Parameters.biz_Customer.Query_oByID(c.ToString()));
+                var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                frm.Add_一行商品_用商品选择窗口(Parameters.biz_Goods.Query_oByID(g.ToString()),
+                    Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }));
+                dgv.Rows[0].Cells["数量"].Value = 4;
+                Assert.Equal("", frm.GetType().GetMethod("SavePiaoSoldalixData", flags).Invoke(frm, null));
+                bill = frm._state_PiaoOut.PiaoID;
+            }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+            var saved = Parameters.biz_Piao_Out.Query_oByID(bill.ToString());
+            Assert.Equal(20m, saved.销售金额);
+            Assert.Equal(10m, Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }).数量);
+            // What the payment dialog hands to the audit (btn_销售收款_Click).
+            var pay = new Parameters.XiaoShou.stru_销售收款参数集 { Int_票ID = bill, 顾客ID = c, 日期 = DateTime.Today, S收款人 = "admin",
+                deci_收款额 = 20, stru_收款方式 = new Parameters.XiaoShou.stru_销售一种收款信息[0] };
+            Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay));
+            Assert.Equal(6m, Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }).数量);
+        }
+    
+        [Fact]
+        public void OutLib_WholeBillReturn_MakesAReturnBillWhoseAuditPutsTheStockBack()
+        {
+            int g = 0, c = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支" }, ref g));
+            Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "零售顾客", 是否默认顾客 = 1 }, ref c));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            var sale = new Parameters.o_Piao_Out { 顾客ID = c, 仓库ID = 1, 销售方式 = "销售出库", 票状态 = "已销售", 票号 = "XS1", 品种数 = 1,
+                日期 = DateTime.Today, 时间 = DateTime.Now, 销售金额 = 15, 收款额 = 15 };
+            Assert.Equal("", Parameters.XiaoShou.销售订单.Create销售出库单(sale, new[] { new Parameters.o_Soldalix_Out { 商品ID = g, 仓库ID = 1,
+                数量 = 3, 卖价 = 5, 销售金额 = 15, 进价 = 2, 时间 = DateTime.Now } }));
+            Func<int, decimal, Parameters.XiaoShou.stru_销售收款参数集> pay = (id, sum) => new Parameters.XiaoShou.stru_销售收款参数集 { Int_票ID = id,
+                顾客ID = c, 日期 = DateTime.Today, S收款人 = "admin", deci_收款额 = sum, stru_收款方式 = new Parameters.XiaoShou.stru_销售一种收款信息[0] };
+            Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay(sale.销售票ID, 15)));
+            Assert.Equal(7m, Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }).数量);
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_OutLib())
+                using (StockTests.AnswerMessageBoxes())
+                {
+                    frm.Execute(null, new ControlParameters { FunctionName = "销售出库", isMdiWindow = false });
+                    var done = (ListView)Field(frm, "lstv_已收款");
+                    System.Linq.Enumerable.Single(System.Linq.Enumerable.Cast<ListViewItem>(done.Items), i => i.Tag.ToString() == sale.销售票ID.ToString()).Selected = true;
+                    var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    frm.GetType().GetMethod("btn_整单退货_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    // The return opens in the editor, whose save totals it from its lines.
+                    var edit = Field(frm, "_FrmOutLibEdit");
+                    Assert.Equal("", edit.GetType().GetMethod("SavePiaoSoldalixData", flags).Invoke(edit, null));
+                }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+            var ret = Parameters.biz_Piao_Out.Query_osByCond(" where 销售方式 = '销售退货'").objs[0];
+            Assert.Equal("已销售", ret.票状态);
+            Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay(ret.销售票ID, -15)));
+            Assert.Equal(10m, Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }).数量);
+        }
+    
+        [Fact]
+        public void ExcelImport_MatchesTheSheetRowsByCodeAndHandsBackTheSaleLines()
+        {
+            int g = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支", 商家编码 = "QB01" }, ref g));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            // The sheet as Frame.CommFun.GetExcelSheetContent reads it (the read itself needs the Jet driver).
+            var sheet = new System.Data.DataTable();
+            sheet.Columns.Add("商品编号"); sheet.Columns.Add("数量", typeof(decimal)); sheet.Columns.Add("单价", typeof(decimal));
+            sheet.Rows.Add("QB01", 3m, 2.5m);
+            sheet.Rows.Add("NONE", 1m, 1m);
+            using (var frm = new Stock.Frm_LoadExcel_销售出库商品导入())
+            using (StockTests.AnswerMessageBoxes())
+            {
+                frm.Show();
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                frm.GetType().GetField("_dt", flags).SetValue(frm, sheet);
+                ((Control)Field(frm, "txt_匹配方式")).Text = "商品编号";
+                ((ComboBox)Field(frm, "cb_仓库")).SelectedValue = 1;
+                frm.GetType().GetMethod("btn_开始匹配_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                var dgv = (DataGridView)Field(frm, "dgv_Main");
+                Assert.Equal(new[] { "有", "无" }, new[] { dgv.Rows[0].Cells["匹配"].Value, dgv.Rows[1].Cells["匹配"].Value });
+                frm.GetType().GetMethod("btn_导入数据_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                var line = System.Linq.Enumerable.Single(frm._oSoldalixOuts);
+                Assert.Equal(new object[] { g, 1, 3m, 2.5m, 7.5m }, new object[] { line.商品ID, line.仓库ID, line.数量, line.卖价, line.销售金额 });
+            }
+        }
+    }
+}
