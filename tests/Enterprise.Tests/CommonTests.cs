@@ -328,9 +328,9 @@ namespace Enterprise.Tests
             Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = box, 仓库ID = 1, 进价 = 24m, 数量 = 5m, 入库日期 = DateTime.Today, 销完日期 = DateTime.Today, 有效期 = DateTime.Today }, ref stockId));
             var rights = biz_Right.os_NowOperatorRights;
             biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal && f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.OK; break; } };
-            t.Start();
+            // every message box it shows is answered OK as soon as it waits for input
+            EventHandler answer = (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal && f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.OK; break; } };
+            Application.Idle += answer;
             try
             {
                 using (var frm = new FrmD_拆分 { _oGoods_当前商品 = biz_Goods.Query_oByID(box.ToString()) })
@@ -340,10 +340,11 @@ namespace Enterprise.Tests
                     Field<ComboBox>(frm, "cb_选择下级商品").SelectedValue = bottle;
                     Field<Control>(frm, "txt_拆分数量").Text = "1";
                     Field<Control>(frm, "txt_拆分比例").Text = "12";
+                    Application.DoEvents(); // messages left queued by earlier windows would end the confirmation box at once
                     Click(frm, "btn_Ok_Click");
                 }
             }
-            finally { t.Dispose(); biz_Right.os_NowOperatorRights = rights; }
+            finally { Application.Idle -= answer; biz_Right.os_NowOperatorRights = rights; }
             Assert.Equal(4m, new db_NowLib().SelectByID_库存数量(box, 1));
             Assert.Equal(12m, new db_NowLib().SelectByID_库存数量(bottle, 1));
             Assert.Equal(12m, biz_GoodsBili.Query_oByCond(" where 上级ID=" + box).拆分比例);
