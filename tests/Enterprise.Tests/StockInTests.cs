@@ -1,0 +1,193 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Frame;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 011_Stock's stock-in editors on a fresh SQLite database (set up as StockBillTests does).
+    /// </summary>
+    public class StockInTests : IDisposable
+    {
+        readonly StockBillTests db = new StockBillTests();
+        const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public void Dispose()
+        {
+            db.Dispose();
+        }
+
+        static decimal Stock(int goodsId)
+        {
+            var o = Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = goodsId, 仓库ID = 1 });
+            return o == null ? 0 : o.数量;
+        }
+
+        static T Field<T>(object frm, string name)
+        {
+            return (T)frm.GetType().GetField(name, Flags).GetValue(frm);
+        }
+
+        // OK on the supplier payment dialog (through its own OK handler) and on every message box.
+        static Timer AnswerDialogs()
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    // Posted, so the tick ends and can answer a message box the OK handler shows.
+                    if (f is Finance.FrmD_公共付款对话框 && f.Visible && f.Tag == null)
+                    {
+                        Form pay = f;
+                        pay.Tag = "ok";
+                        pay.BeginInvoke((Action)(() =>
+                        {
+                            Field<ComboBox>(pay, "cb_付款方式").SelectedIndex = 0;   // the cash account
+                            // Nothing paid: a paid amount posts a finance record whose SQL is made of
+                            // hidden strings (biz_Finance.Insert_FinanceRecord).
+                            Field<Control>(pay, "txt_实际收付金额").Text = "0";
+                            pay.GetType().GetMethod("btn_Ok_Click", Flags).Invoke(pay, new object[] { null, EventArgs.Empty });
+                        }));
+                        break;
+                    }
+                    if (f.Modal && f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.OK; break; }
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        // Opens Frm_InLib_Edit as the main window's rights entry does, fills one line and runs the
+        // editor's own handler (audit, or the save it starts with) on it.
+        static void OneLine(string function, int supplier, int goods, decimal qty, string handler)
+        {
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_InLib_Edit())
+                using (AnswerDialogs())
+                {
+                    frm.Execute(null, new ControlParameters { FunctionName = function, isMdiWindow = false });
+                    var oSupplier = Parameters.biz_Supplier.Query_oByID(supplier.ToString());
+                    frm.GetType().GetField("_oSupplier", Flags).SetValue(frm, oSupplier);
+                    Field<Control>(frm, "txt_供应商").Text = oSupplier.名称;
+                    Field<ComboBox>(frm, "cb_仓库").SelectedValue = 1;
+                    var dgv = Field<DataGridView>(frm, "dgv_Main");
+                    dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                    frm.Add_一行商品(Parameters.biz_Goods.Query_oByID(goods.ToString()), null);
+                    dgv.Rows[0].Cells["数量"].Value = qty;
+                    dgv.Rows[0].Cells["进价"].Value = 2m;
+                    dgv.Rows[0].Cells["金额"].Value = qty * 2;
+                    var m = frm.GetType().GetMethod(handler, Flags);
+                    Assert.Equal("", m.Invoke(frm, m.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty }) ?? "");
+                }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+        }
+
+        static int Supplier()
+        {
+            int sup = 0;
+            Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "一号供应商" }, ref sup));
+            return sup;
+        }
+
+        static int Goods()
+        {
+            int g = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支" }, ref g));
+            return g;
+        }
+
+        [Fact]
+        public void InLibEdit_PurchaseIn_SavedBill_AuditRaisesTheStockOfItsWarehouse()
+        {
+            int sup = Supplier(), g = Goods();
+            // The editor's audit asks a purchase to be paid (more than 0), and paying posts through
+            // hidden SQL, so the bill the editor saves is audited with nothing paid, as Parameters does.
+            OneLine("采购入库", sup, g, 5, "SavePiaoSoldalixData");
+            var bill = Parameters.biz_Piao_In.Query_oByCond(" where 入库方式 = '采购入库'");
+            Assert.Equal("UU", bill.票状态);
+            Assert.Equal(10m, bill.入库金额);
+            var pay = new Parameters.stru_付款参数集 { 顾客或供应商ID = sup, 日期 = DateTime.Today, 付款方式 = "现金" };
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(bill.入库票ID.ToString(), pay, Parameters.Enum_库存初始化方式.普通入库).strMsg);
+            Assert.Equal(5m, Stock(g));
+        }
+
+        [Fact]
+        public void InLibIniB_SaveAndAudit_WritesTheOpeningStock()
+        {
+            int g = Goods();
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_InLib_INI_B())
+                using (AnswerDialogs())
+                {
+                    frm.Execute(null, new ControlParameters { FunctionName = "库存初始化", isMdiWindow = false });
+                    Field<ComboBox>(frm, "cb_仓库").SelectedValue = 1;
+                    var dgv = Field<DataGridView>(frm, "dgv_Main");
+                    dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                    frm.Add_一行商品(Parameters.biz_Goods.Query_oByID(g.ToString()), null);
+                    // At no cost: the way-B audit pays nothing, and its closing check wants the bill's
+                    // amount to equal what was paid and owed (0).
+                    dgv.Rows[0].Cells["数量"].Value = 7m;
+                    dgv.Rows[0].Cells["进价"].Value = 0m;
+                    frm.GetType().GetMethod("btn_审核入库_Click", Flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+            Assert.Equal(7m, Stock(g));
+            Assert.Equal("U4", Parameters.biz_Piao_In.Query_oByCond(" where 入库方式 = '进货单'").票状态);
+        }
+
+        [Fact]
+        public void InLibEditNew_Save_WritesTheReceiptAndItsNewGoodsLine()
+        {
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_InLib_EditNew())
+                using (AnswerDialogs())
+                {
+                    // Opened as the rights entry of opening stock way A. Its audit stops in Parameters,
+                    // which reads the new-goods lines under 入库票ID where their table has InPiaoID.
+                    frm.Execute(null, new ControlParameters { FunctionName = "库存初始化方式A", isMdiWindow = false });
+                    Field<ComboBox>(frm, "cb_仓库").SelectedValue = 1;
+                    var dgv = Field<DataGridView>(frm, "dgv_Main");
+                    var row = dgv.Rows[dgv.Rows.Add()];
+                    row.Cells["品名"].Value = "新铅笔";
+                    row.Cells["单位"].Value = "支";
+                    row.Cells["商家编码"].Value = "XQ1";
+                    row.Cells["数量"].Value = 3m;
+                    row.Cells["进价"].Value = 2m;
+                    Assert.Equal("", frm.GetType().GetMethod("SavePiaoSoldalixData", Flags).Invoke(frm, null));
+                }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+            var bill = Parameters.biz_Piao_In.Query_oByCond(" where 新商品标志 = " + (int)Parameters.Enum_库存初始化方式.库存初始化方式A);
+            Assert.Equal("UU", bill.票状态);
+            var line = Parameters.biz_Soldalix_InNew.Query_oByCond(" InPiaoID = " + bill.入库票ID);
+            Assert.Equal("新铅笔", line.品名);
+            Assert.Equal(6m, line.金额);
+        }
+
+        [Fact]
+        public void InLibEdit_PurchaseReturn_SaveAndAudit_LowersTheStock()
+        {
+            int sup = Supplier(), g = Goods();
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            // Return lines carry negative quantities, as Parameters' whole-bill return writes them.
+            OneLine("采购退货", sup, g, -4, "btn_审核入库_Click");
+            Assert.Equal(6m, Stock(g));
+            Assert.Equal("U4", Parameters.biz_Piao_In.Query_oByCond(" where 入库方式 = '采购退货'").票状态);
+        }
+    }
+}
