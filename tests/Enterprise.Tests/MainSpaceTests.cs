@@ -275,7 +275,7 @@ namespace Enterprise.Tests
                 timer.Tick += (s, e) =>
                 {
                     foreach (System.Windows.Forms.Form o in System.Windows.Forms.Application.OpenForms)
-                        if (o != f) { told = true; o.Close(); break; }
+                        if (o != f && o.Modal) { told = true; o.Close(); break; }
                 };
                 timer.Start();
                 t.GetMethod("btn_控制_Click", flags).Invoke(f, new object[] { f, EventArgs.Empty });
