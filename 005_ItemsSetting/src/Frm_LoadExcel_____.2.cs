@@ -44,40 +44,18 @@ namespace ItemsSetting
                 DataGridViewRow row = this.dgv_Main.Rows[condition_行号];
                 // Moving CurrentCell to each row leaves the grid on the failing row, which the
                 // "在当前行" message refers to.
-                this.dgv_Main.CurrentCell = row.Cells["商品名称"];
-                if ((row.Cells["商品名称"].Value == null) || (row.Cells["商品名称"].Value.ToString() == ""))
+                this.dgv_Main.CurrentCell = row.Cells["品名"];
+                if ((row.Cells["品名"].Value == null) || (row.Cells["品名"].Value.ToString() == ""))
                 {
                     str = str + "\r\n请完善商品名称信息!";
                 }
-                object value = row.Cells["商品编码"].Value;
-                if (((value != null) && (value.ToString() != "")) && !this.IsNumber(value.ToString()))
-                {
-                    str = str + "\r\n编码不是数字类型!";
-                }
-                value = row.Cells["购货码"].Value;
-                if (((value != null) && (value.ToString() != "")) && !this.IsNumber(value.ToString()))
-                {
-                    str = str + "\r\n购货码不是数字类型!";
-                }
-                value = row.Cells["购货码类型"].Value;
-                if (((value != null) && (value.ToString() != "")) && !this.IsNumber(value.ToString()))
-                {
-                    str = str + "\r\n购货码类型不是数字类型!";
-                }
-                value = row.Cells["单位"].Value;
-                if (((value != null) && (value.ToString() != "")) && !this.IsNumber(value.ToString()))
-                {
-                    str = str + "\r\n单位不是数字类型!";
-                }
-                value = row.Cells["折扣"].Value;
+                // The goods code, purchase code and its type, and the deletion fee have no column in
+                // the goods table or the sheet, and 单位 holds the unit's text, so only the discount
+                // is checked for a number.
+                object value = row.Cells["商品折扣"].Value;
                 if (((value != null) && (value.ToString() != "")) && !this.IsNumber(value.ToString()))
                 {
                     str = str + "\r\n折扣不是数字类型!";
-                }
-                value = row.Cells["删除管理费"].Value;
-                if (((value != null) && (value.ToString() != "")) && !this.IsNumber(value.ToString()))
-                {
-                    str = str + "\r\n删除管理费不是数字类型!";
                 }
                 // str is never cleared, so the loop stops at the first row with any error and
                 // reports only that row.
@@ -87,9 +65,9 @@ namespace ItemsSetting
                     return false;
                 }
             }
-            // Built only from 法人利息, 售价 and 进货价; a blank cell converts to null, so the comparison
-            // is not true and that row is not rejected here.
-            string[] strArray = new string[] { "(", this.DvRowFilter("法人利息"), " < 0 OR ", this.DvRowFilter("售价"), " < 0 OR ", this.DvRowFilter("进货价"), " < 0)" };
+            // Built only from 售价 and 默认进价 (the sheet has no 法人利息); a blank cell converts to null,
+            // so the comparison is not true and that row is not rejected here.
+            string[] strArray = new string[] { "(", this.DvRowFilter("售价"), " < 0 OR ", this.DvRowFilter("默认进价"), " < 0)" };
             string rowFilter = string.Concat(strArray);
             // The filter runs on a copy so the table bound to the grid keeps its rows and its view
             // is left unfiltered.
@@ -98,7 +76,7 @@ namespace ItemsSetting
             DataTable result = view.ToTable();
             if ((result != null) && (result.Rows.Count != 0))
             {
-                MessageBox.Show("售价、进货价和法人利息不能为负数!");
+                MessageBox.Show("售价和进货价不能为负数!");
                 return false;
             }
             return true;
@@ -107,10 +85,9 @@ namespace ItemsSetting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string DvRowFilter(string rowFilter)
         {
-            // Order matters: 售价 and 进货价 are bracketed first so the later "[售价]"/"[进货价]" rules can
-            // wrap them in CONVERT. 法人利息 is matched without brackets, so passing "[法人利息]" would
-            // produce double brackets.
-            return rowFilter.Replace("售价", "[售价]").Replace("进货价", "[进货价]").Replace("[删除管理费]", "CONVERT([删除管理费], 'System.Double')").Replace("[折扣]", "CONVERT([折扣], 'System.Double')").Replace("[售价]", "CONVERT([售价], 'System.Double')").Replace("[进货价]", "CONVERT([进货价], 'System.Double')").Replace("法人利息", "CONVERT([法人利息], 'System.Double')");
+            // Order matters: 售价 and 默认进价 are bracketed first so the later "[售价]"/"[默认进价]" rules
+            // can wrap them in CONVERT.
+            return rowFilter.Replace("售价", "[售价]").Replace("默认进价", "[默认进价]").Replace("[商品折扣]", "CONVERT([商品折扣], 'System.Double')").Replace("[售价]", "CONVERT([售价], 'System.Double')").Replace("[默认进价]", "CONVERT([默认进价], 'System.Double')");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

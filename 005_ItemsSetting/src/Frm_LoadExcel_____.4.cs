@@ -12,6 +12,12 @@ namespace ItemsSetting
 
     public partial class Frm_LoadExcel_商品资料 : FrmBaseFrame
     {
+        private static decimal ToDecimal(object value)
+        {
+            decimal d;
+            return decimal.TryParse(Convert.ToString(value), out d) ? d : 0;
+        }
+
         private void btn_导入数据_Click(object sender, EventArgs e)
         {
             // Nothing is imported until a spreadsheet or XML table has been loaded into the
@@ -49,89 +55,61 @@ namespace ItemsSetting
             {
                 DataGridViewCellCollection cells = this.dgv_Main.Rows[currRow].Cells;
                 o_Goods item = new o_Goods();
-                if (cells["col_原编码"].Value != null)
+                if (cells["商家编码"].Value != null)
                 {
-                    item.原编码 = cells["col_原编码"].Value.ToString();
+                    item.商家编码 = cells["商家编码"].Value.ToString();
                 }
-                if (cells["col_商品"].Value != null)
+                if (cells["品名"].Value != null)
                 {
-                    item.商品名称 = cells["col_商品"].Value.ToString();
+                    item.品名 = cells["品名"].Value.ToString();
                 }
-                if (cells["col_规格代码"].Value != null)
+                if (cells["规格"].Value != null)
                 {
-                    item.规格代码 = cells["col_规格代码"].Value.ToString();
+                    item.规格 = cells["规格"].Value.ToString();
                 }
-                if (cells["col_计价单位"].Value != null)
+                if (cells["单位"].Value != null)
                 {
-                    item.计价单位 = cells["col_计价单位"].Value.ToString();
+                    item.单位 = cells["单位"].Value.ToString();
                 }
-                if (cells["col_主供应商"].Value != null)
+                if (cells["品牌"].Value != null)
                 {
-                    item.主供应商 = cells["col_主供应商"].Value.ToString();
+                    item.品牌 = cells["品牌"].Value.ToString();
                 }
-                if (cells["col_备注"].Value != null)
+                if (cells["商品备注"].Value != null)
                 {
-                    item.备注 = cells["col_备注"].Value.ToString();
+                    item.商品备注 = cells["商品备注"].Value.ToString();
                 }
-                if (cells["col_销售单价"].Value != null)
+                if (cells["条码"].Value != null)
                 {
-                    item.销售单价 = Convert.ToDecimal(cells["col_销售单价"].Value.ToString());
+                    item.条码 = cells["条码"].Value.ToString();
                 }
-                if (cells["col_商品方案"].Value != null)
-                {
-                    item.商品方案 = cells["col_商品方案"].Value.ToString();
-                }
-                if (cells["col_批发价"].Value != null)
-                {
-                    item.批发价 = Convert.ToDecimal(cells["col_批发价"].Value.ToString());
-                }
-                if (cells["col_会员价"].Value != null)
-                {
-                    item.会员价 = Convert.ToDecimal(cells["col_会员价"].Value.ToString());
-                }
-                if (cells["col_建议售价"].Value != null)
-                {
-                    item.建议售价 = Convert.ToDecimal(cells["col_建议售价"].Value.ToString());
-                }
-                if (cells["col_采购单价"].Value != null)
-                {
-                    item.采购单价 = Convert.ToDecimal(cells["col_采购单价"].Value.ToString());
-                }
-                if (cells["col_基础采购成本"].Value != null)
-                {
-                    item.基础采购成本 = Convert.ToDecimal(cells["col_基础采购成本"].Value.ToString());
-                }
-                if (cells["col_条形码"].Value != null)
-                {
-                    item.条形码 = cells["col_条形码"].Value.ToString();
-                }
-                // The category, subcategory, shelf-life and price columns are converted without a
-                // null check. A null cell becomes 0 through Convert.ToDecimal.
-                item.商品大类 = Convert.ToDecimal(cells["col_商品大类"].Value);
-                item.常用标识 = 0;
-                item.是否参与促销 = 0;
-                item.停用标识 = 0;
-                item.商品中类 = Convert.ToDecimal(cells["col_商品中类"].Value);
-                item.销售单价 = Convert.ToDecimal(cells["col_销售单价"].Value);
-                item.商品小类 = Convert.ToDecimal(cells["col_商品小类"].Value);
-                item.保质期 = Convert.ToDecimal(cells["col_保质期"].Value);
-                if (cells["col_是否参与促销"].Value != null)
-                {
-                    // Promotion is read as the text 是, while the points flag compares against
-                    // "True", the text a checkbox cell gives.
-                    item.是否参与促销 = cells["col_是否参与促销"].Value.ToString() == "是" ? 1 : 0;
-                }
-                if (cells["col_是否积分"].Value != null)
-                {
-                    item.是否积分 = cells["col_是否积分"].Value.ToString() == "True" ? 1 : 0;
-                }
-                if (item.条形码 != "")
+                // The sheet has no main-supplier, goods-scheme, base-cost, middle-category,
+                // shelf-life, favourite or points column, and the goods table none for them either;
+                // they are not imported. The price, limit, category and flag cells convert without a
+                // null check; a blank or empty cell gives 0.
+                item.零售价 = ToDecimal(cells["售价"].Value);
+                item.参考售价 = ToDecimal(cells["参考售价1"].Value);
+                item.参考价2 = ToDecimal(cells["参考售价2"].Value);
+                item.参考价3 = ToDecimal(cells["参考售价3"].Value);
+                item.普通限价 = ToDecimal(cells["普通限价"].Value);
+                item.商品折扣 = ToDecimal(cells["商品折扣"].Value);
+                item.最低限价 = ToDecimal(cells["最低限价"].Value);
+                item.默认进价 = ToDecimal(cells["默认进价"].Value);
+                item.特价 = ToDecimal(cells["特价"].Value);
+                item.预警下限 = ToDecimal(cells["预警下限"].Value);
+                item.分类1ID = Convert.ToInt32(cells["分类ID"].Value);
+                item.分类编号 = Convert.ToString(cells["分类编号"].Value);
+                item.已停用 = 0;
+                // Both flags are read as the text 是.
+                item.不计算库存 = Convert.ToString(cells["不计算库存"].Value) == "是" ? 1 : 0;
+                item.启用序列号 = Convert.ToString(cells["开启序列号"].Value) == "是" ? 1 : 0;
+                if (item.条码 != "")
                 {
                     bool isExist = false;
                     // Single quotes are doubled so that a barcode containing an apostrophe still
-                    // forms a valid SQL string literal. Any non-null result means the barcode is
-                    // already in t_Goods.
-                    if (DBHelper.ExecSqlString("select [条形码] from t_Goods where 条形码='" + item.条形码.Replace("'", "''") + "'") != null)
+                    // forms a valid SQL string literal. Any non-empty result means the barcode is
+                    // already in Goods.
+                    if (Frame.Database.base_db.dbFunction.GetStringValue("select [条码] from Goods where 条码='" + item.条码.Replace("'", "''") + "'") != "")
                     {
                         isExist = true;
                     }
@@ -147,11 +125,11 @@ namespace ItemsSetting
                                 continue;
                             }
                             string otherCode = "";
-                            if (this.dgv_Main.Rows[otherRow].Cells["col_条形码"].Value != null)
+                            if (this.dgv_Main.Rows[otherRow].Cells["条码"].Value != null)
                             {
-                                otherCode = this.dgv_Main.Rows[otherRow].Cells["col_条形码"].Value.ToString();
+                                otherCode = this.dgv_Main.Rows[otherRow].Cells["条码"].Value.ToString();
                             }
-                            if (otherCode == item.条形码)
+                            if (otherCode == item.条码)
                             {
                                 isExist = true;
                                 break;
@@ -168,18 +146,18 @@ namespace ItemsSetting
                 // own pinyin column is used as-is.
                 if (isChk_自动生成拼音码)
                 {
-                    if (cells["col_商品"].Value != null)
+                    if (cells["品名"].Value != null)
                     {
-                        item.拼音码 = PinYinHelper.GetSpell(cells["col_商品"].Value.ToString());
+                        item.拼音码 = My_数据转换.ShuRuMa(cells["品名"].Value.ToString());
                     }
                 }
-                else if (cells["col_拼音码"].Value != null)
+                else if (cells["拼音码"].Value != null)
                 {
-                    item.拼音码 = cells["col_拼音码"].Value.ToString();
+                    item.拼音码 = cells["拼音码"].Value.ToString();
                 }
                 if (this._frm_进度条 != null)
                 {
-                    this._frm_进度条.增副表进度_显示进度(this.dgv_Main.Rows.Count, currRow);
+                    this._frm_进度条.AddValue(this.dgv_Main.Rows.Count, currRow);
                 }
                 // The field-duplicate test compares only against rows already accepted into list2.
                 // The first occurrence is therefore kept, and each later row matching it on every
@@ -196,7 +174,7 @@ namespace ItemsSetting
                         matchCount = 0;
                         foreach (string field in fields)
                         {
-                            string importedValue = (string)current[field];
+                            string importedValue = CommonX.GetModelValue(field, current);
                             // The chosen field names are used both as indexers on o_Goods and as
                             // grid column names, so each must exist in both places.
                             string cellValue = cells[field].Value.ToString();

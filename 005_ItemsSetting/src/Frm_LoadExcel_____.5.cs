@@ -23,8 +23,8 @@ namespace ItemsSetting
         {
             try
             {
-                // Path is application path + template folder + 数据资料\商品资料.xls.
-                string str_FilePath = Parameters.ParameterProperty.GetInstance().str_GetApplicationPath + Parameters.ParameterProperty.GetInstance().str_XmlTemplatePath + "数据资料" + "\\" + "商品资料.xls";
+                // Path is application path + template folder (Excel模板, as the supplier import has it) + 数据资料\商品资料.xls.
+                string str_FilePath = System.AppDomain.CurrentDomain.BaseDirectory + @"Excel模板\" + "数据资料" + "\\" + "商品资料.xls";
                 if (File.Exists(str_FilePath))
                 {
                     Process.Start(str_FilePath);

@@ -106,18 +106,15 @@ namespace ItemsSetting
         {
             InitializeComponent();
             //设置字体
-            SetFont(this);
+            ZoomInit(this);
 
             //商品分类
             _FrmD_SelectType = new FrmD_SelectGoodsType();
-            // The category picker is reused here only to choose a category, so its reload and
-            // default-grade controls are turned off.
-            _FrmD_SelectType.btn_加载分类.Enabled = false;//禁用“重新加载分类”
-            _FrmD_SelectType.cb_InitGrade.Enabled = false;//禁用“新建商品时默认显示级别”
-            _FrmD_SelectType.lb_InitGrade.Visible = false;//禁用“新建商品时默认显示级别”
+            // The category picker is reused here only to choose a category; Common's picker has no
+            // reload or default-grade controls to turn off.
 
             //是否允许打开商品分类界面(默认）
-            _IsAllowShow = new db_GoodsType().uf_GetLastGradeCodeAll() > 0 ? true : false;
+            _IsAllowShow = new db_GoodsType().SelectCount() > 0 ? true : false;
         }
 
         /// <summary>
@@ -145,7 +142,7 @@ namespace ItemsSetting
             if (!_IsAllowShow)
             {
                 //提示框
-                MessageDialog.ShowPromptMessage(Language.StringByID(R.请先在商品界面中维护商品分类信息));
+                MyMessageBox.ShowInformation(Language.StringByID(R.请先在商品界面中维护商品分类信息));
                 // Closing happens in Shown rather than Load so the prompt appears after the form
                 // exists.
                 Close();
@@ -209,7 +206,7 @@ namespace ItemsSetting
                     _dt_XmlDataTable = null;
 
                     cb_ExcelWorkSheet.DataSource = null;
-                    MessageDialog.ShowPromptMessage(Language.StringByID(R.该文件的类型不正确));
+                    MyMessageBox.ShowInformation(Language.StringByID(R.该文件的类型不正确));
                 }
             }
 
@@ -224,7 +221,7 @@ namespace ItemsSetting
 
             // Throws when the path is not a workbook OLE DB can open; the caller relies on that
             // exception to fall back to XML.
-            foreach (DataRow dr in GetOleDbDataTable(txt_Excel文件路径.Text).Rows)
+            foreach (DataRow dr in CommFun.GetExcelSheetNames(txt_Excel文件路径.Text).Rows)
             {
                 // Column index 2 of the schema rows holds the table name; rows with an empty name
                 // are skipped, so a workbook with no readable sheets yields an empty list.

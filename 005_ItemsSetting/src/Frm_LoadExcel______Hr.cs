@@ -22,13 +22,12 @@ namespace ItemsSetting
             // Fields are checked in this order and only the first one that is too long is
             // reported, so a row with several long fields needs several passes. Null or empty
             // values are never rejected.
-            if (!string.IsNullOrEmpty(oGoods.厂家) && oGoods.厂家.Length > 60) return check_字段长度_提示("厂家", oGoods.厂家, 60);
             if (!string.IsNullOrEmpty(oGoods.规格) && oGoods.规格.Length > 100) return check_字段长度_提示("规格", oGoods.规格, 100);
-            if (!string.IsNullOrEmpty(oGoods.商家条码) && oGoods.商家条码.Length > 12) return check_字段长度_提示("商家条码", oGoods.商家条码, 12);
-            if (!string.IsNullOrEmpty(oGoods.商品编号) && oGoods.商品编号.Length > 60) return check_字段长度_提示("商品编号", oGoods.商品编号, 60);
-            if (!string.IsNullOrEmpty(oGoods.助记码) && oGoods.助记码.Length > 30) return check_字段长度_提示("助记码", oGoods.助记码, 30);
+            if (!string.IsNullOrEmpty(oGoods.商家编码) && oGoods.商家编码.Length > 12) return check_字段长度_提示("商家编码", oGoods.商家编码, 12);
+            if (!string.IsNullOrEmpty(oGoods.条码) && oGoods.条码.Length > 60) return check_字段长度_提示("条码", oGoods.条码, 60);
+            if (!string.IsNullOrEmpty(oGoods.拼音码) && oGoods.拼音码.Length > 30) return check_字段长度_提示("拼音码", oGoods.拼音码, 30);
             if (!string.IsNullOrEmpty(oGoods.品牌) && oGoods.品牌.Length > 50) return check_字段长度_提示("品牌", oGoods.品牌, 50);
-            if (!string.IsNullOrEmpty(oGoods.名称) && oGoods.名称.Length > 80) return check_字段长度_提示("商品名称", oGoods.名称, 80);
+            if (!string.IsNullOrEmpty(oGoods.品名) && oGoods.品名.Length > 80) return check_字段长度_提示("商品名称", oGoods.品名, 80);
             return true;
         }
 
@@ -41,7 +40,7 @@ namespace ItemsSetting
         {
             // Always returns false so that the caller can return the result of the prompt
             // directly.
-            MessageDialog.Show(str_字段名 + " : " + str_字段值 + " 的长度不能超过" + max + "个字符！");
+            MyMessageBox.ShowInformation(str_字段名 + " : " + str_字段值 + " 的长度不能超过" + max + "个字符！");
             return false;
         }
 
@@ -56,16 +55,16 @@ namespace ItemsSetting
             AutoSet_商品分类();
             for (int i = 0; i < dgv_Main.RowCount; i++)
             {
-                // colT7 holds the matched category ID, or -1 when no match was found; AutoSet_商品分类
+                // 分类ID holds the matched category ID, or -1 when no match was found; AutoSet_商品分类
                 // always fills it just before this loop, so ToString on the value is not null
                 // here.
-                int Number = Convert.ToInt32(dgv_Main[colT7, i].Value.ToString());
+                int Number = Convert.ToInt32(dgv_Main["分类ID", i].Value.ToString());
                 if (Number < 0)
                 {
                     // Moving the current cell to the category column shows the user the first
                     // unmatched row before returning.
-                    dgv_Main.CurrentCell = dgv_Main[colGoodType, i];
-                    MessageDialog.Show("存在未匹配商品分类的商品，请选择商品分类！");
+                    dgv_Main.CurrentCell = dgv_Main["商品分类", i];
+                    MyMessageBox.ShowInformation("存在未匹配商品分类的商品，请选择商品分类！");
                     return false;
                 }
             }
@@ -79,43 +78,43 @@ namespace ItemsSetting
         {
             // Both category lists are reloaded on each call, so categories added from the tree
             // dialog count in the next match.
-            _osGoodsType_分类名称 = GoodsClass.GetGoodsType_ByParentID("%");
-            _osGoodsType_分类编号 = GoodsClass.GetGoodsType_ByNumber();
+            _osGoodsType_分类名称 = biz_GoodsType.QueryAll();
+            _osGoodsType_分类编号 = biz_GoodsType.QueryAll();
             for (int i = 0; i < dgv_Main.RowCount; i++)
             {
                 o_GoodsType oGoodsType = null;
-                if (dgv_Main[colGoodTypeNum, i].Value != null)
+                if (dgv_Main["分类编号", i].Value != null)
                 {
-                    oGoodsType = get_oGoodsType_分类编号(dgv_Main[colGoodTypeNum, i].Value.ToString());
+                    oGoodsType = get_oGoodsType_分类编号(dgv_Main["分类编号", i].Value.ToString());
                 }
                 // A match by category code wins; the name is only tried when the code cell is
                 // empty or matches nothing.
                 if (oGoodsType != null)
                 {
-                    dgv_Main[colGoodType, i].Value = oGoodsType.名称;
-                    dgv_Main[colT7, i].Value = oGoodsType.ID;
+                    dgv_Main["商品分类", i].Value = oGoodsType.名称;
+                    dgv_Main["分类ID", i].Value = oGoodsType.分类ID;
                 }
                 else
                 {
                     List<o_GoodsType> listGoodsType = null;
-                    if (dgv_Main[colGoodType, i].Value != null)
+                    if (dgv_Main["商品分类", i].Value != null)
                     {
-                        listGoodsType = get_oGoodsType_分类名称(dgv_Main[colGoodType, i].Value.ToString());
+                        listGoodsType = get_oGoodsType_分类名称(dgv_Main["商品分类", i].Value.ToString());
                     }
                     // A name shared by two or more categories counts as no match, so a row is
                     // never given an ambiguous category.
                     if (listGoodsType != null && listGoodsType.Count == 1)
                     {
-                        dgv_Main[colT7, i].Value = listGoodsType[0].ID;
-                        dgv_Main[colGoodTypeNum, i].Value = listGoodsType[0].编号;
+                        dgv_Main["分类ID", i].Value = listGoodsType[0].分类ID;
+                        dgv_Main["分类编号", i].Value = listGoodsType[0].分类编号;
                     }
                     else
                     {
                         // Clearing all three cells makes a failed row look the same whatever was
                         // typed, and the -1 is what CheckGoodType looks for.
-                        dgv_Main[colGoodType, i].Value = null;
-                        dgv_Main[colT7, i].Value = -1;
-                        dgv_Main[colGoodTypeNum, i].Value = System.DBNull.Value;
+                        dgv_Main["商品分类", i].Value = null;
+                        dgv_Main["分类ID", i].Value = -1;
+                        dgv_Main["分类编号", i].Value = System.DBNull.Value;
                     }
                 }
             }
@@ -132,7 +131,7 @@ namespace ItemsSetting
             // case-sensitive.
             for (int i = 0; i < _osGoodsType_分类编号.objs.Length; i++)
             {
-                if (_osGoodsType_分类编号.objs[i].编号 == TypeNumber)
+                if (_osGoodsType_分类编号.objs[i].分类编号 == TypeNumber)
                 {
                     return _osGoodsType_分类编号.objs[i];
                 }
@@ -192,7 +191,7 @@ namespace ItemsSetting
         {
             if (oGoodsType == null)
             {
-                MessageDialog.Show("请选择商品分类！");
+                MyMessageBox.ShowInformation("请选择商品分类！");
                 return;
             }
             // Nothing is changed when no rows are selected; a null category is reported first,
@@ -200,9 +199,9 @@ namespace ItemsSetting
             if (dgv_Main.SelectedRows.Count <= 0) return;
             for (int i = 0; i < dgv_Main.SelectedRows.Count; i++)
             {
-                dgv_Main.SelectedRows[i].Cells[colGoodType].Value = oGoodsType.名称;
-                dgv_Main.SelectedRows[i].Cells[colT7].Value = oGoodsType.ID;
-                dgv_Main.SelectedRows[i].Cells[colGoodTypeNum].Value = oGoodsType.编号;
+                dgv_Main.SelectedRows[i].Cells["商品分类"].Value = oGoodsType.名称;
+                dgv_Main.SelectedRows[i].Cells["分类ID"].Value = oGoodsType.分类ID;
+                dgv_Main.SelectedRows[i].Cells["分类编号"].Value = oGoodsType.分类编号;
             }
             return;
         }

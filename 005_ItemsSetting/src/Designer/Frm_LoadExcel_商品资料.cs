@@ -212,7 +212,6 @@ namespace ItemsSetting
             this.商家编码.DataPropertyName = "商家编码";
             this.商家编码.HeaderText = "商家编码";
             this.dgv_Main.Columns.Add(this.商家编码);
-            this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "col_条形码", DataPropertyName = "col_条形码", HeaderText = "col_条形码" });
             this.tabControlPanel2.TabItem = this.tabItem_第一步;
             this.tabItem_第一步.AttachedControl = this.tabControlPanel2;
             this.tabControlPanel3.TabItem = this.tabItem_第二步;
