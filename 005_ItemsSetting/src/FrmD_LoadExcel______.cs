@@ -25,12 +25,12 @@ namespace ItemsSetting
 
         private void FrmD_LoadExcel_防重复字段_Load(object sender, EventArgs e)
         {
-            Frame.os_Enum o = (Frame.os_Enum)Frame.biz_Enum.QueryAll(typeof(Frame.os_Enum));
+            Frame.os_Enum o = (Frame.os_Enum)Frame.biz_Enum.QueryAll(typeof(enum_防重复字段));
             if (o != null)
             {
                 this.list_字段列表.DataSource = o.objs;  //数据源
-                this.list_字段列表.DisplayMember = "fg_desc";  //显示字段
-                this.list_字段列表.ValueMember = "objs";  //值字段
+                this.list_字段列表.DisplayMember = "DisplayMember";  //显示字段
+                this.list_字段列表.ValueMember = "SelectedValue";  //值字段
                 this.list_字段列表.SelectedIndex = 0;
             }
             this.list_字段列表.SetItemChecked(0, true);
@@ -67,7 +67,7 @@ namespace ItemsSetting
             this._str_字段列表 = "";
             foreach (var o in this.list_字段列表.CheckedItems)
             {
-                this._str_字段列表 += ",'" + this.list_字段列表.GetItemText(o);
+                this._str_字段列表 += "," + this.list_字段列表.GetItemText(o);
             }
 
             // This check runs even when duplicate blocking is off, so OK always needs at least one
@@ -85,7 +85,7 @@ namespace ItemsSetting
             this._Is_自动生成拼音码 = this.chk_自动生成拼音码.Checked;
             this._Is_禁止重复导入商品资料 = this.chk_禁止重复导入商品资料.Checked;
             // Each item is prefixed with a comma, so trimming removes the leading one; checked
-            // items A and B give "'A,'B".
+            // items A and B give "A,B".
             this._str_字段列表 = this._str_字段列表.Trim(',');
         }
 
@@ -237,4 +237,9 @@ namespace ItemsSetting
         private System.Windows.Forms.CheckBox chk_禁止重复导入商品资料;
         private System.Windows.Forms.CheckBox chk_自动生成拼音码;
     }
+
+    // The goods fields the import can refuse to repeat: each is an o_Goods member, a Goods column and
+    // a column of the import grid (Frm_LoadExcel_商品资料); the first, second and fourth are checked
+    // by default.
+    public enum enum_防重复字段 { 品名, 规格, 单位, 条码, 品牌, 商家编码 }
 }

@@ -601,5 +601,56 @@ namespace Enterprise.Tests
                 Assert.Equal("01", Parameters.biz_Customer.Query_oByID(id.ToString()).分类编号);
             }
         }
+        [Fact]
+        public void ImportGoods_saves_the_rows_of_the_read_sheet_in_the_matched_category()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int type = 0;
+                Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "饮料", 分类编号 = "01" }, ref type));
+                DataTable sheet = new DataTable();
+                foreach (string c in new[] { "商品分类", "分类编号", "品名", "规格", "单位", "售价", "默认进价", "条码", "不计算库存" })
+                    sheet.Columns.Add(c);
+                sheet.Rows.Add("饮料", "", "可乐", "330ml", "瓶", "3.5", "2", "690001", "是");
+                string file = Path.GetTempFileName();
+                System.Windows.Forms.Timer fields = new System.Windows.Forms.Timer { Interval = 50 };
+                fields.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is ItemsSetting.FrmD_LoadExcel_防重复字段 && f.Visible) { f.DialogResult = DialogResult.OK; break; }
+                };
+                try
+                {
+                    using (ItemsSetting.Frm_LoadExcel_商品资料 frm = new ItemsSetting.Frm_LoadExcel_商品资料())
+                    using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                    {
+                        frm.Show();
+                        // The sheet's OleDb read is not available here; the read table is handed over.
+                        typeof(ItemsSetting.Frm_LoadExcel_商品资料).GetField("_dt_XmlDataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, sheet);
+                        frm.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
+                        ComboBox cb = (ComboBox)frm.Controls.Find("cb_ExcelWorkSheet", true)[0];
+                        cb.Items.Add(" ");
+                        cb.SelectedIndex = 0;
+                        ((Button)frm.Controls.Find("btn_下一步", true)[0]).PerformClick();
+                        fields.Start();
+                        ((Button)frm.Controls.Find("btn_导入数据", true)[0]).PerformClick();
+                    }
+                }
+                finally
+                {
+                    fields.Dispose();
+                    File.Delete(file);
+                }
+
+                Parameters.o_Goods g = Parameters.biz_Goods.Query_oByCond("where 品名='可乐'");
+                Assert.NotNull(g);
+                Assert.Equal(type, g.分类1ID);
+                Assert.Equal("01", g.分类编号);
+                Assert.Equal("690001", g.条码);
+                Assert.Equal(3.5m, g.零售价);
+                Assert.Equal(2m, g.默认进价);
+                Assert.Equal(1, g.不计算库存);
+            }
+        }
     }
 }
