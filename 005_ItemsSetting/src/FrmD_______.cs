@@ -169,6 +169,15 @@ namespace ItemsSetting
             // Windows Forms 设计器支持所必需的
             //
             InitializeComponent();
+            // The types come from CustomerType, as in FrmD_InputCustomer's type box; the combo's own
+            // list (option) holds none.
+            Parameters.os_CustomerType types = Parameters.biz_CustomerType.QueryAll();
+            if (types != null)
+            {
+                cb_顾客类型.DataSource = types.objs;
+                cb_顾客类型.DisplayMember = "类型名称";
+                cb_顾客类型.ValueMember = "顾客类型ID";
+            }
         }
 
 		#region 箭头

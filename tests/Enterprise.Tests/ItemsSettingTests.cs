@@ -652,5 +652,31 @@ namespace Enterprise.Tests
                 Assert.Equal(1, g.不计算库存);
             }
         }
+        [Fact]
+        public void CustomerTypeDialog_sets_the_chosen_type_on_the_listed_customers()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "孙七" }, ref id));
+                Assert.True(Parameters.biz_CustomerType.Add(new Parameters.o_CustomerType { 类型名称 = "批发" }));
+                int type = Parameters.biz_CustomerType.QueryAll().objs[0].顾客类型ID;
+                Parameters.os_Right rights = Parameters.biz_Right.os_NowOperatorRights;
+                Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+                try
+                {
+                    using (ItemsSetting.FrmD_选择顾客类型 frm = new ItemsSetting.FrmD_选择顾客类型 { _IDs = id + "," })
+                    {
+                        frm.Show();
+                        ComboBox cb = (ComboBox)frm.Controls.Find("cb_顾客类型", true)[0];
+                        cb.SelectedValue = type;
+                        typeof(ItemsSetting.FrmD_选择顾客类型).GetMethod("btn_Ok_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                        Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    }
+                }
+                finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+                Assert.Equal(type, Parameters.biz_Customer.Query_oByID(id.ToString()).顾客类型ID);
+            }
+        }
     }
 }
