@@ -23,10 +23,10 @@ namespace ItemsSetting
             {
                 goodsType = (o_GoodsType)GoodsTypeTree.SelectedNode.Tag;
 
-                if (goodsType.level > 0)
+                if (GoodsTypeTree.SelectedNode.Level > 0)
                 {
-                    where = where + string.Format(@" and _GoodsType like '{0},%'"
-                        , goodsType.ToString());
+                    where = where + string.Format(@" and 分类编号 like '{0}%'"
+                        , goodsType.分类编号);
                 }
             }
 
@@ -43,36 +43,36 @@ namespace ItemsSetting
 
             if (txt_品名.Text.Trim() != @"")
             {
-                where = where + string.Format(@" and Goods_品名 like '%{0}%'"
+                where = where + string.Format(@" and 品名 like '%{0}%'"
                     , txt_品名.Text.Trim().Replace("'", "''"));
             }
 
             if (txt_拼音码.Text.Trim() != @"")
             {
-                where =  where + string.Format(@" and Goods_拼音码 like '{0}%'"
+                where =  where + string.Format(@" and 拼音码 like '{0}%'"
                     , txt_拼音码.Text.Trim().Replace("'", "''"));
 
             }
 
             if (txt_条码.Text.Trim() != @"")
             {
-                where = where + string.Format(@" and Goods_条码 like '%{0}%'"
+                where = where + string.Format(@" and 条码 like '%{0}%'"
                        , txt_条码.Text.Trim().Replace("'", "''"));
             }
 
             switch (_enum_特定商品类型)
             {
                 case enum_特定商品.非停用:
-                    where = where + @" and Goods_是否停用 = 0";
+                    where = where + @" and 已停用 = 0";
                     break;
                 case enum_特定商品.特价:
-                    where = where + @" and Goods_是否特价 = 1";
+                    where = where + @" and 是否特价商品 = 1";
                     break;
                 case enum_特定商品.停用:
-                    where = where + @" and Goods_是否停用 = 1";
+                    where = where + @" and 已停用 = 1";
                     break;
                 case enum_特定商品.非特价:
-                    where = where + @" and Goods_是否特价 = 0";
+                    where = where + @" and 是否特价商品 = 0";
                     break;
             }
 
@@ -81,15 +81,17 @@ namespace ItemsSetting
                 where = where + @" and " + Query_商品.getWhere();
             }
 
-            where = where + @" order by Goods_商品ID";
+            where = where + @" order by 商品ID";
 
             db_Goods dbGoods = new db_Goods();
-            DataSet dataset = dbGoods.db_读取数据表(where, key);
+            DataSet dataset = dbGoods.Query_支持分类名称(where);
             if (dataset != null && dataset.Tables != null && dataset.Tables[0].Rows.Count > 0)
             {
                 dgv_Main.DataSource = dataset.Tables[0];
                 txt_合计.Text = ("共：" + dataset.Tables[0].Rows.Count.ToString());
-                dgv_Main.SetCellValue(@"Goods_ID", _商品ID.ToString());
+                foreach (DataGridViewRow row in dgv_Main.Rows)
+                    if (Convert.ToString(row.Cells["商品ID"].Value) == _商品ID.ToString())
+                        dgv_Main.CurrentCell = row.Cells["品名"];
                 _商品ID = 0;
             }
             else
@@ -97,12 +99,12 @@ namespace ItemsSetting
                 dgv_Main.DataSource = null;
                 if (_FrmD_商品图片.Visible)
                 {
-                    _FrmD_商品图片.ShowBigImage(@"");
+                    _FrmD_商品图片.Show_图片(@"");
                 }
                 txt_合计.Text = @"";
             }
             
-            dgvToolButton1.Restore();
+            dgvToolButton1.RefreshSort_dgv();
         }
 
         #endregion
@@ -156,7 +158,7 @@ namespace ItemsSetting
             {
                 return;
             }
-            o_Goods goods = (o_Goods)(dgv_Main.CurrentRow.Cells[@"Goods_ID"].Value.ToString());
+            o_Goods goods = biz_Goods.Query_oByID(dgv_Main.CurrentRow.Cells[@"商品ID"].Value.ToString());
             if (goods == null)
             {
                 return;
@@ -178,12 +180,12 @@ namespace ItemsSetting
                 return;
             }
 
-            if (goodsType.level < 1)
+            if (m_draggednode.Level < 1)
             {
                 return;
             }
 
-            if (goods._GoodsType == goodsType.ToString())
+            if (goods.分类编号 == goodsType.分类编号)
             {
                 MessageBoxEx.Show(@"该商品已在分类" + goodsType.名称 + @"中");
                 return;
@@ -191,23 +193,21 @@ namespace ItemsSetting
 
             if (!_NoTip)
             {
-                FrmD_Tips frmD_Tips = new FrmD_Tips();
-                string barcode = dgv_Main.CurrentRow.Cells[@"Goods_条码"].Value == null
+                string barcode = dgv_Main.CurrentRow.Cells[@"条码"].Value == null
                     ? @""
-                    : dgv_Main.CurrentRow.Cells[@"Goods_条码"].Value.ToString();
-                frmD_Tips._TipText = string.Concat(new string[]
+                    : dgv_Main.CurrentRow.Cells[@"条码"].Value.ToString();
+                string tipText = string.Concat(new string[]
                 {
                     @"即将设置", goods.品名, @"【", barcode, @"】商品所在的分类为", goodsType.名称, @",确定吗？"
                 });
-                if (frmD_Tips.ShowDialog() == DialogResult.Cancel)
+                if (Frame.MyMessageBox.ShowInformation(tipText) == DialogResult.Cancel)
                 {
                     return;
                 }
-                _NoTip = frmD_Tips._NoTip;
             }
 
-            goods._GoodsType = goodsType.ToString();
-            if (!goods.db_更新(@"_GoodsType"))
+            goods.分类编号 = goodsType.分类编号;
+            if (!biz_Goods.Modify(goods, @"分类编号"))
             {
                 MessageBoxEx.Show(@"商品分类更新失败", @"提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -217,7 +217,7 @@ namespace ItemsSetting
             //刷新列表
             RefreshData();
             dgv_Main.Rows[_selectionIdx].Selected = true;
-            dgv_Main.CurrentCell = dgv_Main.Rows[_selectionIdx].Cells[@"Goods_品名"];
+            dgv_Main.CurrentCell = dgv_Main.Rows[_selectionIdx].Cells[@"品名"];
         }
         #endregion
 

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using Common;
+using DevComponents.DotNetBar;
 using ItemsSetting;
 
 namespace ItemsSetting
@@ -55,7 +56,7 @@ namespace ItemsSetting
             {
                 o_Goods _oGoods = new o_Goods();
                 _oGoods.商品ID = Convert.ToInt32((dgv_Main.Rows[i].Cells["商品ID"].Value).ToString());
-                _oGoods.类型编码 = _商品分类.类型编码;
+                _oGoods.分类编号 = _商品分类.分类编号;
                 obj.Add(_oGoods);
             }
             bool result = biz_Goods.modify分类编码By商品ID(obj);
@@ -65,7 +66,7 @@ namespace ItemsSetting
             }
             else
             {
-                FrmA_Msgbox.ShowMsg("修改分类失败！");
+                MessageBoxEx.Show("修改分类失败！");
             }
         }
 
@@ -86,7 +87,7 @@ namespace ItemsSetting
             {
                 o_Goods _oGoods = new o_Goods();
                 _oGoods.商品ID = Convert.ToInt32((dgv_Main.Rows[i].Cells["商品ID"].Value).ToString());
-                _oGoods._deci_预警下限 = o._deci_预警下限;
+                _oGoods.预警下限 = o._deci_预警下限;
                 obj.Add(_oGoods);
             }
             bool result = biz_Goods.modify预警下限By商品ID(obj);
@@ -96,7 +97,7 @@ namespace ItemsSetting
             }
             else
             {
-                FrmA_Msgbox.ShowMsg("设置预警下限失败!");
+                MessageBoxEx.Show("设置预警下限失败!");
             }
         }
 
@@ -108,7 +109,7 @@ namespace ItemsSetting
             {
                 o_Goods _oGoods = new o_Goods();
                 _oGoods.商品ID = Convert.ToInt32((dgv_Main.Rows[i].Cells["商品ID"].Value).ToString());
-                _oGoods.商品编码 = (dgv_Main.Rows[i].Cells["商品编码"].Value).ToString();
+                _oGoods.条码 = (dgv_Main.Rows[i].Cells["条码"].Value).ToString();
                 list_Goods.Add(_oGoods);
             }
 
@@ -138,7 +139,7 @@ namespace ItemsSetting
             // Zero and negative amounts are rejected before any row is written.
             if (_deci_金额<=0)
             {
-                FrmA_Msgbox.ShowMsg("积分金额必须大于0！");
+                MessageBoxEx.Show("积分金额必须大于0！");
                 return;
             }
       
@@ -158,26 +159,26 @@ namespace ItemsSetting
                 }
                  // The full goods object is loaded again, so this change writes only the points
                  // amount and keeps its other stored fields.
-                 _oGoods= (o_Goods)biz_Goods.get_oGoods_By商品编码_Single(_商品ID.ToString());
+                 _oGoods= biz_Goods.Query_oByID(_商品ID.ToString());
                  // Rows that no longer resolve to a goods object are skipped without a message.
                  if (_oGoods == null)
                 {
                         continue;
                 }           
                 _oGoods.积分金额 = _deci_金额;
-                bool result = biz_Goods.modify_GoodsExt(_oGoods,"积分金额");
+                bool result = biz_Goods.Modify(_oGoods,"积分金额");
                 if (result)
                 {
                     continue;
                 }
-                arr[0] = _oGoods.商品编码;
+                arr[0] = _oGoods.商品ID.ToString();
                 arr[1] = ">";  
-                arr[2] = _oGoods.商品名称;
+                arr[2] = _oGoods.品名;
                 arr[3] = ">";
-                arr[4] = _oGoods.规格型号;
+                arr[4] = _oGoods.规格;
                 arr[5] = " 设置积分金额失败，积分金额："; 
                 arr[6] = _deci_金额.ToString();
-                FrmA_Msgbox.ShowMsg(string.Concat(arr));
+                MessageBoxEx.Show(string.Concat(arr));
                 // Processing stops at the first failed write. Rows already saved keep the new
                 // amount, and the grid is not refreshed.
                 return;

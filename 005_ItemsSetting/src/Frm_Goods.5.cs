@@ -16,20 +16,20 @@ namespace ItemsSetting
         #region 右键菜单("刷新")
         private void 重新生成所有商品拼音码ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (MessageBoxShowError("商品编码重置【会消耗一些时间】，请点击确定按钮继续", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
+            if (global_Set.FrmShowBox_Ok("商品编码重置【会消耗一些时间】，请点击确定按钮继续", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
                 return;
 
-            DataSet dsGoods = new db_Goods().GetList("拼音码,品名");
+            DataSet dsGoods = new db_Goods().SelectByCond("");
             // A null result and an empty table get the same message, and neither opens a
             // transaction.
             if (dsGoods == null)
             {
-                MessageBoxShowError("系统未找到商品");
+                MessageBoxEx.Show("系统未找到商品");
                 return;
             }
             if (dsGoods.Tables[0].Rows.Count == 0)
             {
-                MessageBoxShowError("系统未找到商品");
+                MessageBoxEx.Show("系统未找到商品");
                 return;
             }
 
@@ -46,18 +46,18 @@ namespace ItemsSetting
                 #region 商品 
                 for (int i = 0; i < dsGoods.Tables[0].Rows.Count; i++)
                 {
-                    str = dsGoods.Tables[0].Rows[i]["商品编码"].ToString();
-                    py = Frame.tool.helper.I.GetPinYin(str.Trim());
-                    f.Set(dsGoods.Tables[0].Rows.Count, i);
+                    str = dsGoods.Tables[0].Rows[i]["品名"].ToString();
+                    py = My_数据转换.ShuRuMa(str.Trim());
+                    f.AddValue(dsGoods.Tables[0].Rows.Count, i);
                     o_Goods ga = new o_Goods();
-                    ga.商品信息ID = Convert.ToInt64(dsGoods.Tables[0].Rows[i]["商品信息ID"].ToString());
+                    ga.商品ID = Convert.ToInt32(dsGoods.Tables[0].Rows[i]["商品ID"].ToString());
                     ga.拼音码 = py;
                     // Cuts the generated code to at most 60 characters, so an 80-character result
                     // keeps only its first 60.
                     ga.拼音码 = ga.拼音码.Length > 60 ? ga.拼音码.Substring(0, 60) : ga.拼音码;
                     // A failed update throws, so the catch below rolls back every row, not just
                     // this one. No partial set of codes is kept.
-                    if (!ga.Update("拼音码"))
+                    if (!biz_Goods.Modify(ga, "拼音码"))
                         throw new Exception("商品编码：" + str + "，重置出错");
                 }
 
@@ -69,10 +69,10 @@ namespace ItemsSetting
             }
             catch (Exception ex)
             {
-                // Hands the exception to Leave before showing the message, so the transaction is
+                // Hands the exception to RollBack before showing the message, so the transaction is
                 // ended before the user sees the error.
-                base_db.dbFunction.Leave(ex);
-                MessageBoxShowError(ex.Message);
+                base_db.dbFunction.RollBack(ex);
+                MessageBoxEx.Show(ex.Message);
             }
             finally
             {
@@ -105,7 +105,7 @@ namespace ItemsSetting
             string s = "";
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
-                int id = Convert.ToInt32(dgv_Main.Rows[i].Cells["商品信息ID"].Value);
+                int id = Convert.ToInt32(dgv_Main.Rows[i].Cells["商品ID"].Value);
                 s = s + id + ",";
             }
             // Drops the trailing comma, so IDs 3, 7 and 12 give "3,7,12".
@@ -122,16 +122,16 @@ namespace ItemsSetting
             string uID = get_界面商品ID();
             if (uID == "")
             {
-                MessageBoxShowError("请选择一个有效的商品");
+                MessageBoxEx.Show("请选择一个有效的商品");
                 return;
             }
 
-            if (MessageBoxShowError("操作中,请稍等,可能需要一些时间,请点确定继续", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
+            if (global_Set.FrmShowBox_Ok("操作中,请稍等,可能需要一些时间,请点确定继续", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
             {
                 // false enables the listed products. The disable handler passes true.
-                if (!new db_Goods().CanUpdate是否停用(uID, false))
+                if (!new db_Goods().Update_已停用(uID, false))
                 {
-                    MessageBoxShowError("启用失败");
+                    MessageBoxEx.Show("启用失败");
                     return;
                 }
                 RefreshData();
@@ -145,15 +145,15 @@ namespace ItemsSetting
             string uID = get_界面商品ID();
             if (uID == "")
             {
-                MessageBoxShowError("请选择一个有效的商品");
+                MessageBoxEx.Show("请选择一个有效的商品");
                 return;
             }
 
-            if (MessageBoxShowError("操作中,请稍等,可能需要一些时间,请点确定继续", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
+            if (global_Set.FrmShowBox_Ok("操作中,请稍等,可能需要一些时间,请点确定继续", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
             {
-                if (!new db_Goods().CanUpdate是否停用(uID, true))
+                if (!new db_Goods().Update_已停用(uID, true))
                 {
-                    MessageBoxShowError("停用失败");
+                    MessageBoxEx.Show("停用失败");
                     return;
                 }
                 RefreshData();

@@ -17,8 +17,9 @@ namespace ItemsSetting
             InitializeComponent();
             // With no item categories at all the form cannot work, so this flag makes Load
             // minimise the window and Shown close it after an alert.
-            _IsAllowShow = (new db_GoodsType().db_Count() > 0);
-            ObjectTo.setDataGridViewX(dgv_Main, Menu_功能);
+            os_GoodsType types = biz_GoodsType.QueryAll();
+            _IsAllowShow = (types != null && types.objs != null && types.objs.Length > 0);
+            dgv_Main.ContextMenuStrip = Menu_功能;
         }
         #endregion
         #region 事件
@@ -38,7 +39,7 @@ namespace ItemsSetting
             if (!_IsAllowShow)
                 this.WindowState = FormWindowState.Minimized;
             if (global_Set.en_版本名称 == en_软件版本.餐饮版)
-                ObjectGet.setDataGridViewCheckBox(MenuItem_显示图片, false);
+                MenuItem_显示图片.Checked = false;
             setControl();
             // Without barcode generation enabled, the batch barcode item is removed from the menu
             // rather than disabled.
@@ -56,13 +57,13 @@ namespace ItemsSetting
             if ("是" == global_Set.is_售价方案)
             {
                 if (!dgvToolButton1.is_保存)
-                    dgv_Main.Columns["参考进价"].Visible = false;
+                    dgv_Main.Columns["默认进价"].Visible = false;
             }
             else if (!dgvToolButton1.is_保存)
             {
-                dgv_Main.Columns["进价"].Visible = false;
+                dgv_Main.Columns["默认进价"].Visible = false;
                 dgv_Main.Columns["成本价"].Visible = false;
-                dgv_Main.Columns["库存金额"].Visible = false;
+                dgv_Main.Columns["库存总金额"].Visible = false;
             }
         }
         /// <summary>
@@ -75,7 +76,7 @@ namespace ItemsSetting
             // own columns, even on a form that is about to close.
             if (!_IsAllowShow)
             {
-                MsgBoxHelper.MessageAlerting("请先设置商品类别！");
+                MessageBoxEx.Show("请先设置商品类别！");
                 this.Close();
                 return;
             }
@@ -119,22 +120,22 @@ namespace ItemsSetting
                     return;
                 if (dgv_Main.CurrentRow == null)
                     return;
-                strFilter = dgv_Main.CurrentRow.Cells["商品编码"].Value.ToString();
-                _商品ID = Get(strFilter);
-                o = (o_Goods)GlobalFind.FindDB_First(strFilter);
+                strFilter = dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString();
+                _商品ID = Convert.ToInt32(strFilter);
+                o = biz_Goods.Query_oByID(strFilter);
                 if (null == o)
                 {
-                    MsgBoxHelper.MessageAlerting("该商品不存在！");
+                    MessageBoxEx.Show("该商品不存在！");
                     return;
                 }
-                // The copy starts with zero stock, so the new item does not inherit the source
-                // item's quantity.
-                o.库存量a = 0;
+                // The copy starts with zero stock value, so the new item does not inherit the
+                // source item's stock.
+                o.库存总金额 = 0;
                 FrmD_InputGoods FrmDCopy = new FrmD_InputGoods();
                 FrmDCopy._strOperatorType = "复制新增";
                 FrmDCopy._oGoods = o;
-                FrmDCopy._GoodsTypeName = dgv_Main.CurrentRow.Cells["商品类别名称"].Value.ToString();
-                FrmDCopy._GoodsTypeNumber = dgv_Main.CurrentRow.Cells["类别编码"].Value.ToString();
+                FrmDCopy._GoodsTypeName = dgv_Main.CurrentRow.Cells["分类名称"].Value.ToString();
+                FrmDCopy._GoodsTypeNumber = dgv_Main.CurrentRow.Cells["分类编号"].Value.ToString();
                 // Any result other than Cancel is treated as a save and reloads the list.
                 if (FrmDCopy.ShowDialog() != DialogResult.Cancel)
                     RefreshData();
@@ -148,7 +149,7 @@ namespace ItemsSetting
             // choose.
             if (GoodsTypeTree.SelectedNode != null && GoodsTypeTree.SelectedNode.Level >= 1)
             {
-                FrmD._GoodsTypeNumber = ((o_GoodsType)GoodsTypeTree.SelectedNode.Tag).类别编码;
+                FrmD._GoodsTypeNumber = ((o_GoodsType)GoodsTypeTree.SelectedNode.Tag).分类编号;
                 FrmD._GoodsTypeName = GoodsTypeTree.getFullPathName(GoodsTypeTree.SelectedNode);
             }
             if (FrmD.ShowDialog() != DialogResult.Cancel)
@@ -167,20 +168,20 @@ namespace ItemsSetting
                 return;
             if (dgv_Main.CurrentRow == null)
                 return;
-            string strFilter = dgv_Main.CurrentRow.Cells["商品编码"].Value.ToString();
-            _商品ID = Get(strFilter);
-            o_Goods o = (o_Goods)GlobalFind.FindDB_First(strFilter);
+            string strFilter = dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString();
+            _商品ID = Convert.ToInt32(strFilter);
+            o_Goods o = biz_Goods.Query_oByID(strFilter);
             if (null == o)
             {
-                MsgBoxHelper.MessageAlerting("该商品不存在！");
+                MessageBoxEx.Show("该商品不存在！");
                 return;
             }
 
             FrmD_InputGoods FrmD = new FrmD_InputGoods();
             FrmD._oGoods = o;
             FrmD._strOperatorType = "修改";
-            FrmD._GoodsTypeName = dgv_Main.CurrentRow.Cells["商品类别名称"].Value.ToString();
-            FrmD._GoodsTypeNumber = dgv_Main.CurrentRow.Cells["类别编码"].Value.ToString();
+            FrmD._GoodsTypeName = dgv_Main.CurrentRow.Cells["分类名称"].Value.ToString();
+            FrmD._GoodsTypeNumber = dgv_Main.CurrentRow.Cells["分类编号"].Value.ToString();
             if (FrmD.ShowDialog() != DialogResult.Cancel)
             {
                 RefreshData();
@@ -199,55 +200,55 @@ namespace ItemsSetting
                 return;
             // Delete takes the first selected row, while edit and copy take the current row; the
             // two can differ when the selection and the focus row disagree.
-            string strFilter = dgv_Main.SelectedRows[0].Cells["商品编码"].Value.ToString();
-            o_Goods o = (o_Goods)GlobalFind.FindDB_First(strFilter);
+            string strFilter = dgv_Main.SelectedRows[0].Cells["商品ID"].Value.ToString();
+            o_Goods o = biz_Goods.Query_oByID(strFilter);
             if (null == o)
                 return;
 
             // Deletion is refused while any stock, incoming, outgoing or order record still refers
             // to this item's ID; the checks run in this order and stop at the first table with
             // rows, so only one reason is shown.
-            os_NowLib oS = (os_NowLib)fd_Soldalix.FindDBobjects_Filter("商品ID=" + o.商品ID.ToString());
+            os_NowLib oS = biz_NowLib.Query_osByCond(" and 商品ID=" + o.商品ID.ToString());
             if (null != oS && null != oS.objs && oS.objs.Length > 0)
             {
-                MsgBoxHelper.MessageAlerting("该商品在‘库存查询-商品库存’列表中有记录！");
+                MessageBoxEx.Show("该商品在‘库存查询-商品库存’列表中有记录！");
                 return;
             }
-            os_Soldalix_In oS_Soldalix = (os_Soldalix_In)fd_Soldalix_In.FindDBobjects_Filter("商品ID=" + o.商品ID.ToString());
+            os_Soldalix_In oS_Soldalix = biz_Soldalix_In.Query_osByCond("商品ID=" + o.商品ID.ToString());
             if (null != oS_Soldalix && null != oS_Soldalix.objs && oS_Soldalix.objs.Length > 0)
             {
-                MsgBoxHelper.MessageAlerting("该商品在‘往来交易-商品分析’列表中有记录！");
+                MessageBoxEx.Show("该商品在‘往来交易-商品分析’列表中有记录！");
                 return;
             }
-            os_Soldalix_Out oS_Out = (os_Soldalix_Out)fd_Soldalix_Out.FindDBobjects_Filter("商品ID=" + o.商品ID.ToString());
+            os_Soldalix_Out oS_Out = biz_Soldalix_Out.Query_osByCond("商品ID=" + o.商品ID.ToString());
             if (null != oS_Out && null != oS_Out.objs && oS_Out.objs.Length > 0)
             {
-                MsgBoxHelper.MessageAlerting("该商品在‘往来交易-商品分析’列表中有记录！");
+                MessageBoxEx.Show("该商品在‘往来交易-商品分析’列表中有记录！");
                 return;
             }
             // Any of these lookups may return null or an empty objs array; both count as no
             // records, so only a non-empty array blocks the delete.
-            os_Soldalix_In_Order oS_Soldalix_Order = (os_Soldalix_In_Order)fd_Soldalix_In_Order.FindDBobjects_Filter("商品ID = " + o.商品ID);
+            os_Soldalix_In_Order oS_Soldalix_Order = biz_Soldalix_In_Order.Query_osByCond(" and 商品ID = " + o.商品ID);
             if (null != oS_Soldalix_Order && null != oS_Soldalix_Order.objs && oS_Soldalix_Order.objs.Length > 0)
             {
-                MsgBoxHelper.MessageAlerting("该商品在‘订单管理-商品入库统计’列表中有记录！");
+                MessageBoxEx.Show("该商品在‘订单管理-商品入库统计’列表中有记录！");
                 return;
             }
-            os_Soldalix_Out_Order oS_Out_Order = (os_Soldalix_Out_Order)fd_Soldalix_Out_Order.FindDBobjects_Filter("商品ID = " + o.商品ID);
+            os_Soldalix_Out_Order oS_Out_Order = biz_Soldalix_Out_Order.Query_osByCond("商品ID = " + o.商品ID);
             if (null != oS_Out_Order && null != oS_Out_Order.objs && oS_Out_Order.objs.Length > 0)
             {
-                MsgBoxHelper.MessageAlerting("该商品在‘订单管理-商品出库统计’列表中有记录！");
+                MessageBoxEx.Show("该商品在‘订单管理-商品出库统计’列表中有记录！");
                 return;
             }
-            if (TipMsgBoxHelper.TipMessageAlerting("真的要删除商品名称为“" + o.商品名称 + "”的商品吗？", "确认", MessageBoxButtons.OKCancel)
+            if (MessageBoxEx.Show("真的要删除商品名称为“" + o.品名 + "”的商品吗？", "确认", MessageBoxButtons.OKCancel)
                 == DialogResult.Cancel)
                 return;
             // A non-empty return string is an error message; the grid is only refreshed when the
             // delete reported no error.
-            string strMsg = GlobalFind.DeleteDB(strFilter);
+            string strMsg = biz_Goods.Delete(strFilter) ? "" : "删除失败";
             if (strMsg != "")
             {
-                MsgBoxHelper.MessageAlerting(strMsg);
+                MessageBoxEx.Show(strMsg);
                 return;
             }
 
