@@ -5,8 +5,6 @@ using System.Drawing;
 
 using Frame;
 
-using Finance;
-
 using Parameters;
 
 
@@ -26,13 +24,13 @@ namespace Stock {
 
             // The right-click position is recorded before parsing so the context point matches the
             // selected row.
-            _ClosePoint = Finance.KXT_FormTool.ControlRightClick(lstv_已完成, _UserMousePostion);
+            _ClosePoint = lstv_已完成.PointToScreen(_UserMousePostion);
 
             // The first column of each row holds the numeric ID; int.Parse throws if it is not a
             // number.
-            int_ID = int.Parse(lstv_已完成.SelectedItems[0].Text);
+            int_ID = int.Parse(lstv_已完成.SelectedItems[0].Tag.ToString());
 
-            oP_入库票_选中 = (Parameters.o_Piao_Out_Order)Lib_Stock.Manager_Object.get_Frame(int_ID.ToString());
+            oP_入库票_选中 = biz_Piao_Out_Order.Query_oByID(int_ID.ToString());
 
             // A null object means the list row points at a record that no longer exists, so every
             // list is reloaded to drop it.
@@ -44,10 +42,10 @@ namespace Stock {
                 return;
             }
 
-            // The completed list only opens orders whose state equals str_入库票; any other state
+            // The completed list only opens orders whose state is 已完成; any other state
             // means the list is stale, so all three lists are reloaded.
-            if (oP_入库票_选中.str_单号 != Library.string_总库.str_入库票) {
-                MessageBox.Show("当前操作无效，单据状态为：" + oP_入库票_选中.str_单号);
+            if (oP_入库票_选中.状态 != "已完成") {
+                MessageBox.Show("当前操作无效，单据状态为：" + oP_入库票_选中.状态);
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
@@ -57,7 +55,7 @@ namespace Stock {
             int_flag = 0;
             // TestBusy_票 returns true when another employee holds this order and writes that
             // employee's ID into int_flag, which is reset to 0 first so a stale ID is never shown.
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.出库_出库订单, oP_入库票_选中.int_订单票ID, ref int_flag)) {
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, oP_入库票_选中.订单票ID, ref int_flag)) {
                 MessageBox.Show("选中的票据已被员工ID为" + int_flag + "的员工占用，无法操作！");
                 return;
             }
@@ -105,11 +103,11 @@ namespace Stock {
             if (lstv_出库单_完成订单.Items.Count < 1) return;
             if (lstv_出库单_完成订单.SelectedItems.Count < 1) return;
 
-            _ClosePoint = Finance.KXT_FormTool.ControlRightClick(lstv_出库单_完成订单, _UserMousePostion);
+            _ClosePoint = lstv_出库单_完成订单.PointToScreen(_UserMousePostion);
 
-            int_ID = int.Parse(lstv_出库单_完成订单.SelectedItems[0].Text);
+            int_ID = int.Parse(lstv_出库单_完成订单.SelectedItems[0].Tag.ToString());
 
-            oP_入库票_选中 = (Parameters.o_Piao_Out)Lib_Stock.Manager_Object.get_Frame(int_ID.ToString());
+            oP_入库票_选中 = biz_Piao_Out.Query_oByID(int_ID.ToString());
 
             if (oP_入库票_选中 == null) {
                 MessageBox.Show("数据出错。出库单完成列表有异常！");
@@ -118,17 +116,17 @@ namespace Stock {
             }
 
             int_flag = 0;
-            // The lock is checked against int_订单票ID of the slip, under the outbound-slip function,
+            // The lock is checked against 订单票ID of the slip, under the outbound-slip function,
             // not the order function used for orders.
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.出库_出库单, oP_入库票_选中.订单票ID, ref int_flag)) {
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售出库, oP_入库票_选中.订单票ID, ref int_flag)) {
                 MessageBox.Show("选中的票据已被员工ID为" + int_flag + "的员工占用，无法操作！");
                 return;
             }
 
-            // Only a slip still in the draft state (str_出库票) opens for editing; any other state
+            // Only a slip still in the saved, unaudited state (已销售) opens for editing; any other state
             // opens read-only, and the slip list is refreshed after editing since its state may
             // have changed.
-            if (oP_入库票_选中.票号 == Library.string_总库.str_出库票) {
+            if (oP_入库票_选中.票状态 == "已销售") {
                 Open_出库单(State_窗口票状态.修改, oP_入库票_选中);
                 Refresh_list完成订单对应出库单();
             }
@@ -199,16 +197,16 @@ namespace Stock {
                 return;
             }
 
-            int_ID = int.Parse(lstv_草稿.SelectedItems[0].Text);
+            int_ID = int.Parse(lstv_草稿.SelectedItems[0].Tag.ToString());
 
-            oP_入库票_选中 = (Parameters.o_Piao_Out_Order)Lib_Stock.Manager_Object.get_Frame(int_ID.ToString());
+            oP_入库票_选中 = biz_Piao_Out_Order.Query_oByID(int_ID.ToString());
 
             if (oP_入库票_选中 == null) {
                 MessageBox.Show("数据出错。草稿票库缺少对应的对象，_ID:" + int_ID);
                 return;
             }
 
-            str_message = checkCode_审核(oP_入库票_选中.int_订单票ID);
+            str_message = checkCode_审核(oP_入库票_选中.订单票ID);
             if (str_message != "") {
                 MessageBox.Show(str_message);
                 return;
@@ -219,7 +217,7 @@ namespace Stock {
             // The check runs again after confirmation because the dialog can stay open while
             // another employee takes the order or changes its state; without the recheck a stale
             // draft could be audited.
-            str_message = checkCode_审核(oP_入库票_选中.int_订单票ID);
+            str_message = checkCode_审核(oP_入库票_选中.订单票ID);
             if (str_message != "") {
                 MessageBox.Show(str_message);
                 return;
@@ -228,9 +226,9 @@ namespace Stock {
             // The state is changed in memory before set_Frame; if saving fails the object keeps
             // the new state, so the lists are not refreshed and the message warns of possible
             // loss.
-            oP_入库票_选中.str_单号 = "已审核";
+            oP_入库票_选中.状态 = "已审核";
 
-            if (!Lib_Stock.Manager_Object.set_Frame(oP_入库票_选中, "审核")) {
+            if (!biz_Piao_Out_Order.Modify(oP_入库票_选中, "状态")) {
                 MessageBox.Show("审核失败，数据库读取数据出错。有可能会发生丢失错误。");
                 return;
             }
@@ -256,7 +254,7 @@ namespace Stock {
 
             int sign = 0;
 
-            oP_入库票_选中 = (Parameters.o_Piao_Out_Order)Lib_Stock.Manager_Object.get_Frame(int_订单票ID.ToString());
+            oP_入库票_选中 = biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString());
 
             if (oP_入库票_选中 == null) {
                 refresh_List草稿();
@@ -265,29 +263,29 @@ namespace Stock {
                 return "数据出错。数据库缺少对应的对象。";
             }
 
-            if (oP_入库票_选中.str_单号 != Library.string_总库.str_出库票) {
+            if (oP_入库票_选中.状态 != "草稿") {
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
-                return "当前操作无效，单据状态为：" + oP_入库票_选中.str_单号;
+                return "当前操作无效，单据状态为：" + oP_入库票_选中.状态;
             }
 
             int_flag_0 = 0;
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.出库_出库订单, oP_入库票_选中.int_订单票ID, ref int_flag_0)) {
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, oP_入库票_选中.订单票ID, ref int_flag_0)) {
                 return "选中的票据已被员工ID为" + int_flag_0 + "的员工占用，无法操作！";
             }
 
-            dt_只返回日期以下 = oP_入库票_选中.dt_操作时间;
+            dt_只返回日期以下 = oP_入库票_选中.录入日期;
             // An operation time whose date equals DateTime.MinValue is treated as an inconsistent
             // record, not as a valid draft.
             if (dt_只返回日期以下.Date == DateTime.MinValue) return "数据库出错。发现属性字段不一致。";
 
             // An order with zero or negative entry count has no goods to send out and cannot be
             // audited.
-            if (oP_入库票_选中.int_条目数量 <= 0) return "选中的出库订单还未装载货物（没有出库订单条目），无法审核！";
+            if (oP_入库票_选中.品种数 <= 0) return "选中的出库订单还未装载货物（没有出库订单条目），无法审核！";
 
-            sign = oP_入库票_选中.int_订单票ID;
-            str_flag = (string)Lib_Stock.checkCode_auditingCodeReturnStr(sign.ToString());
+            sign = oP_入库票_选中.订单票ID;
+            str_flag = checkCode_auditingCodeReturnStr(sign.ToString());
 
             // An empty result from the audit check means it passed; any other text is shown with a
             // failure suffix appended.

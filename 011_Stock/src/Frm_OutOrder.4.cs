@@ -27,7 +27,7 @@ namespace Stock
                     return;
                 }
                 else
-                    num订单票ID = int.Parse(lstv_已审核.SelectedItems[0].Text);
+                    num订单票ID = int.Parse(lstv_已审核.SelectedItems[0].Tag.ToString());
             }
             else
             {
@@ -35,9 +35,9 @@ namespace Stock
                 return;
             }
 
-            // The ID comes from the first column text of the selected row; int.Parse throws if
-            // that text is not an integer.
-            tmp_os_订单票 = (Parameters.o_Piao_Out_Order)获得指定的_os_Piao(num订单票ID.ToString());
+            // The ID comes from the Tag of the selected row; int.Parse throws if it is not an
+            // integer.
+            tmp_os_订单票 = Parameters.biz_Piao_Out_Order.Query_oByID(num订单票ID.ToString());
 
             if (tmp_os_订单票 == null)
             {
@@ -45,7 +45,7 @@ namespace Stock
                 return;
             }
 
-            str_返回说明 = chkeckCode_完成(tmp_os_订单票.ID);
+            str_返回说明 = chkeckCode_完成(tmp_os_订单票.订单票ID);
             if (!string.Equals(str_返回说明, ""))
             {
                 MessageBox.Show(str_返回说明);
@@ -58,7 +58,7 @@ namespace Stock
             // The check is repeated after the confirmation dialog because the order may have been
             // changed or locked by another user while the dialog was open; skipping it would let a
             // stale status overwrite a newer one.
-            str_返回说明 = chkeckCode_完成(tmp_os_订单票.ID);
+            str_返回说明 = chkeckCode_完成(tmp_os_订单票.订单票ID);
             if (!string.Equals(str_返回说明, ""))
             {
                 MessageBox.Show(str_返回说明);
@@ -67,8 +67,8 @@ namespace Stock
 
             // Only the status field is written. On success the approved and completed lists and
             // their outbound slip lists are reloaded so the order moves between tabs.
-            tmp_os_订单票.制单状态 = @"已完成";
-            if (tmp_os_订单票.Update(@"制单状态"))
+            tmp_os_订单票.状态 = @"已完成";
+            if (Parameters.biz_Piao_Out_Order.Modify(tmp_os_订单票, "状态"))
             {
                 refresh_List已审核();
                 ReFresh_list审核订单对应出库单();
@@ -85,7 +85,7 @@ namespace Stock
         /// </summary>
         private string chkeckCode_完成(int int_订单票ID)
         {
-            Parameters.o_Piao_Out_Order tmp_os_订单票 = (Parameters.o_Piao_Out_Order)获得指定的_os_Piao(int_订单票ID.ToString());
+            Parameters.o_Piao_Out_Order tmp_os_订单票 = Parameters.biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString());
             int int_原因 = 0;
 
             if (tmp_os_订单票 == null)
@@ -98,17 +98,17 @@ namespace Stock
 
             // Only an approved order can be completed. On a status mismatch the lists are reloaded
             // so the screen drops the stale row.
-            if (!string.Equals(获得制单状态中文(tmp_os_订单票), @"已审核"))
+            if (!string.Equals(tmp_os_订单票.状态, @"已审核"))
             {
                 refresh_List草稿();//刷新三个list列表
                 refresh_List已审核();
                 refresh_List已完成();
-                return @"此订单已被“反审核”！" + 获得制单状态中文(tmp_os_订单票);
+                return @"此订单已被“反审核”！" + tmp_os_订单票.状态;
             }
 
             // If another user holds the lock, int_原因 receives the holder value and it is shown in
             // the message; an empty return string means all checks passed.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.出库票, tmp_os_订单票.ID, ref int_原因))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, tmp_os_订单票.订单票ID, ref int_原因))
             {
                 return @"本单据正在被" + int_原因.ToString() + @"占用，不能操作";
             }
@@ -135,7 +135,7 @@ namespace Stock
                     return;
                 }
                 else
-                    num订单票ID = int.Parse(lstv_已完成.SelectedItems[0].Text);
+                    num订单票ID = int.Parse(lstv_已完成.SelectedItems[0].Tag.ToString());
             }
             else
             {
@@ -143,7 +143,7 @@ namespace Stock
                 return;
             }
 
-            tmp_os_订单票 = (Parameters.o_Piao_Out_Order)获得指定的_os_Piao(num订单票ID.ToString());
+            tmp_os_订单票 = Parameters.biz_Piao_Out_Order.Query_oByID(num订单票ID.ToString());
 
             if (tmp_os_订单票 == null)
             {
@@ -151,7 +151,7 @@ namespace Stock
                 return;
             }
 
-            str_返回说明 = checkCode_反完成(tmp_os_订单票.ID);
+            str_返回说明 = checkCode_反完成(tmp_os_订单票.订单票ID);
             if (!string.Equals(str_返回说明, ""))
             {
                 MessageBox.Show(str_返回说明);
@@ -163,12 +163,12 @@ namespace Stock
 
             // Rechecked after confirmation since the status or lock may have changed while the
             // dialog was open.
-            str_返回说明 = checkCode_反完成(tmp_os_订单票.ID);
+            str_返回说明 = checkCode_反完成(tmp_os_订单票.订单票ID);
             if (string.Equals(str_返回说明, ""))
             {
                 // Completion is undone by setting the status back to approved.
-                tmp_os_订单票.制单状态 = @"已审核";
-                if (tmp_os_订单票.Update(@"制单状态"))
+                tmp_os_订单票.状态 = @"已审核";
+                if (Parameters.biz_Piao_Out_Order.Modify(tmp_os_订单票, "状态"))
                 {
                     refresh_List已审核();
                     ReFresh_list审核订单对应出库单();
@@ -187,7 +187,7 @@ namespace Stock
         /// </summary>
         private string checkCode_反完成(int int_订单票ID)
         {
-            Parameters.o_Piao_Out_Order tmp_os_订单票 = (Parameters.o_Piao_Out_Order)获得指定的_os_Piao(int_订单票ID.ToString());
+            Parameters.o_Piao_Out_Order tmp_os_订单票 = Parameters.biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString());
             int int_原因 = 0;
 
             if (tmp_os_订单票 == null)
@@ -201,15 +201,15 @@ namespace Stock
 
             // Only a completed order can have completion undone; the message text still says the
             // order was un-approved, whatever its actual status.
-            if (!string.Equals(获得制单状态中文(tmp_os_订单票), @"已完成"))
+            if (!string.Equals(tmp_os_订单票.状态, @"已完成"))
             {
                 refresh_List草稿();//刷新三个list列表
                 refresh_List已审核();
                 refresh_List已完成();
                 Refresh_list完成订单对应出库单();
-                return @"此订单已被“反审核”！" + 获得制单状态中文(tmp_os_订单票);
+                return @"此订单已被“反审核”！" + tmp_os_订单票.状态;
             }
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.出库票, tmp_os_订单票.ID, ref int_原因))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, tmp_os_订单票.订单票ID, ref int_原因))
             {
                 return @"本单据正在被" + int_原因.ToString() + @"占用，不能操作";
             }
@@ -245,16 +245,16 @@ namespace Stock
             // Records the screen point of the last mouse position over the approved list in
             // _ClosePoint.
             _ClosePoint = this.lstv_已审核.PointToScreen(_UserMousePostion);
-            num订单票ID = int.Parse(lstv_已审核.SelectedItems[0].Text);
+            num订单票ID = int.Parse(lstv_已审核.SelectedItems[0].Tag.ToString());
 
-            tmp_os_订单票 = (Parameters.o_Piao_Out_Order)获得指定的_os_Piao(num订单票ID.ToString());
+            tmp_os_订单票 = Parameters.biz_Piao_Out_Order.Query_oByID(num订单票ID.ToString());
             if (tmp_os_订单票 == null)
             {
                 MessageBox.Show(@"订单不存在，操作失败" + num订单票ID);
                 return;
             }
 
-            str_返回说明 = checkCode_反审核(tmp_os_订单票.ID);
+            str_返回说明 = checkCode_反审核(tmp_os_订单票.订单票ID);
             if (!string.Equals(str_返回说明, ""))
             {
                 MessageBox.Show(str_返回说明);
@@ -266,7 +266,7 @@ namespace Stock
 
             // Rechecked after confirmation since another user may have changed the order, locked
             // it or created an outbound slip while the dialog was open.
-            str_返回说明 = checkCode_反审核(tmp_os_订单票.ID);
+            str_返回说明 = checkCode_反审核(tmp_os_订单票.订单票ID);
             if (!string.Equals(str_返回说明, ""))
             {
                 MessageBox.Show(str_返回说明);
@@ -275,8 +275,8 @@ namespace Stock
 
             // Undoing approval returns the order to draft, so the draft and approved lists are
             // reloaded; the completed list is not affected.
-            tmp_os_订单票.制单状态 = @"草稿";
-            if (tmp_os_订单票.Update(@"制单状态"))
+            tmp_os_订单票.状态 = @"草稿";
+            if (Parameters.biz_Piao_Out_Order.Modify(tmp_os_订单票, "状态"))
             {
                 refresh_List草稿();
                 refresh_List已审核();
@@ -292,7 +292,7 @@ namespace Stock
         /// </summary>
         private string checkCode_反审核(int int_订单票ID)
         {
-            Parameters.o_Piao_Out_Order tmp_os_订单票 = (Parameters.o_Piao_Out_Order)获得指定的_os_Piao(int_订单票ID.ToString());
+            Parameters.o_Piao_Out_Order tmp_os_订单票 = Parameters.biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString());
             int int_原因 = 0;
             string str_返回说明 = "";
             Parameters.os_Piao_Out tmp_os_出库单 = null;
@@ -307,25 +307,23 @@ namespace Stock
             }
 
             // Only an approved order can be returned to draft.
-            if (!string.Equals(获得制单状态中文(tmp_os_订单票), @"已审核"))
+            if (!string.Equals(tmp_os_订单票.状态, @"已审核"))
             {
                 refresh_List草稿();//刷新三个list列表
                 refresh_List已审核();
                 ReFresh_list审核订单对应出库单();
                 refresh_List已完成();
-                return @"此订单已被“反审核”！" + 获得制单状态中文(tmp_os_订单票);
+                return @"此订单已被“反审核”！" + tmp_os_订单票.状态;
             }
 
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.出库票, tmp_os_订单票.ID, ref int_原因))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, tmp_os_订单票.订单票ID, ref int_原因))
             {
                 return @"本单据正在被" + int_原因.ToString() + @"占用，不能操作";
             }
 
-            // A linked outbound slip is looked up by the key "出库订单_" followed by the order ID,
-            // e.g. order 57 gives "出库订单_57". While such a slip exists the order cannot go back to
-            // draft.
-            str_返回说明 = @"出库订单_" + tmp_os_订单票.ID.ToString();
-            tmp_os_出库单 = (Parameters.os_Piao_Out)获得指定的_os_Piao_反射(str_返回说明);
+            // A linked outbound slip is one whose 订单票ID is this order's. While such a slip exists
+            // the order cannot go back to draft.
+            tmp_os_出库单 = Parameters.biz_Piao_Out.Query_osByCond(" where 订单票ID=" + tmp_os_订单票.订单票ID);
 
             if (tmp_os_出库单 != null)
                 return @"订单存在关联出库单，请先反审核该订单对应的出库单！";

@@ -31,10 +31,10 @@ namespace Stock
                         return;
                     }
 
-                    // Editing and read-only views both take the order lock here; when another user
-                    // holds it the panel never opens and the shared fields set above stay
-                    // assigned.
-                    if (!Frame.My_System.GetBusyState(BusyState_功能.出库订单, oPiaoOutOrder.Piao_Out_Order_ID))
+                    // Editing and read-only views both take the order lock here (SetBusy_票 gives
+                    // false when another user holds it); then the panel never opens and the shared
+                    // fields set above stay assigned.
+                    if (!忙状态控制.SetBusy_票(BusyState_功能.销售订单, oPiaoOutOrder.订单票ID))
                     {
                         MessageBox.Show("当前单票被其他用户占用，暂时无法编辑！");
                         return;
@@ -61,7 +61,7 @@ namespace Stock
 
             _FrmOutOrderEdit._WindowState = state_窗口票状态.ToString();
             // A new order has no object, so the editor gets an empty ID string.
-            _FrmOutOrderEdit._PiaoOutID = oPiaoOutOrder != null ? oPiaoOutOrder.Piao_Out_Order_ID.ToString() : "";
+            _FrmOutOrderEdit._PiaoOutID = oPiaoOutOrder != null ? oPiaoOutOrder.订单票ID.ToString() : "";
             _FrmOutOrderEdit.Show();
             panel_编辑窗口容器.Controls.Add(_FrmOutOrderEdit);
             _FrmOutOrderEdit.Dock = DockStyle.Fill;
@@ -78,7 +78,7 @@ namespace Stock
         {
             // The lock is released by function type, not by record ID, and a failed release is
             // only reported; closing goes on.
-            if (!Frame.My_System.ClearBusyState(BusyState_功能.出库订单))
+            if (!忙状态控制.CancelBusy_票(BusyState_功能.销售订单))
             {
                 MessageBox.Show("解除单票占用失败！");
             }
@@ -90,22 +90,22 @@ namespace Stock
             {
                 // The editor may have saved or audited the order, so its copy replaces the one
                 // passed in on open.
-                _oPiaoOutOrder = _FrmOutOrderEdit._oPiaoOutOrder;
+                _oPiaoOutOrder = _FrmOutOrderEdit._oPiaoOutOrderA;
             }
 
             // An unsaved or unclassified order can only affect the draft list.
-            if ((_oPiaoOutOrder == null) || (_oPiaoOutOrder.Piao_Out_Order_No == "") || (_oPiaoOutOrder.Is_Acc_Pass == ""))
+            if ((_oPiaoOutOrder == null) || (_oPiaoOutOrder.票号 == "") || (_oPiaoOutOrder.状态 == ""))
             {
                 refresh_List草稿();
                 ClearAll_入库票窗口打开操作所使用的变量();
                 return;
             }
 
-            if (_oPiaoOutOrder.Is_Acc_Pass == "草稿")
+            if (_oPiaoOutOrder.状态 == "草稿")
             {
                 refresh_List草稿();
             }
-            else if (_oPiaoOutOrder.Is_Acc_Pass == "审核")
+            else if (_oPiaoOutOrder.状态 == "已审核")
             {
                 // A new order audited straight away never appeared among drafts, so only the
                 // audited list needs reloading.
@@ -152,7 +152,7 @@ namespace Stock
                     // Unlike the order editor, the outbound-slip lock is taken only for 修改; a
                     // read-only slip opens even while another user is editing it.
                     if ((state_窗口票状态 == State_窗口票状态.修改) &&
-                        !Frame.My_System.GetBusyState(BusyState_功能.出库单, _oPiaoOut.Piao_Out_ID))
+                        !忙状态控制.SetBusy_票(BusyState_功能.销售出库, _oPiaoOut.销售票ID))
                     {
                         MessageBox.Show("当前单票被其他用户占用，暂时无法编辑！");
                         return;
@@ -173,7 +173,7 @@ namespace Stock
             _FrmOutLibEdit = new Frm_OutLib_Edit();
 
             // Zero is passed as the ID when no slip object was supplied.
-            int iPiaoOutID = _oPiaoOut != null ? _oPiaoOut.Piao_Out_ID : 0;
+            int iPiaoOutID = _oPiaoOut != null ? _oPiaoOut.销售票ID : 0;
 
             if (state_窗口票状态 == State_窗口票状态.修改)
             {
@@ -185,7 +185,7 @@ namespace Stock
             }
 
             _FrmOutLibEdit.TopLevel = false;
-            _FrmOutLibEdit._strOutLibType = "OutLib";
+            _FrmOutLibEdit._strOutLibType = Enum_OutLibType.销售出库;
             _FrmOutLibEdit.Show();
             panel_编辑窗口容器.Controls.Add(_FrmOutLibEdit);
             _FrmOutLibEdit.Dock = DockStyle.Fill;
@@ -202,37 +202,36 @@ namespace Stock
             ListView lstv = null;
             int iPiaoOutID = 0;
 
-            if (!Frame.My_System.ClearBusyState(BusyState_功能.出库单))
+            if (!忙状态控制.CancelBusy_票(BusyState_功能.销售出库))
             {
                 MessageBox.Show("解除单票占用失败！");
             }
 
             if (_FrmOutLibEdit != null)
             {
-                // The slip is reloaded from the database using the editor's _state_PiaoOut value
+                // The slip is reloaded from the database using the editor's _state_PiaoOut bill ID
                 // as the key.
-                _oPiaoOut = (o_Piao_Out)new db_Piao_Out().Get_Item(
-                             ((int)_FrmOutLibEdit._state_PiaoOut).ToString());
+                _oPiaoOut = biz_Piao_Out.Query_oByID(_FrmOutLibEdit._state_PiaoOut.PiaoID.ToString());
             }
 
             if (tab_订单.SelectedTab == tab_已审核)
             {
                 lstv = lstv_出库单_审核订单;
-                // The selected order's ID is read from the first selected row; this assumes a row
+                // The selected order's ID is read from the Tag of the first selected row; this assumes a row
                 // is selected on the active tab.
-                iPiaoOutID = Frame.global_ConvertTo.toInt(lstv_已审核.SelectedItems[0].Text);
+                iPiaoOutID = Convert.ToInt32(lstv_已审核.SelectedItems[0].Tag);
             }
             else if(tab_订单.SelectedTab == tab_完成)
             {
                 lstv = lstv_出库单_完成订单;
-                iPiaoOutID = Frame.global_ConvertTo.toInt(lstv_已完成.SelectedItems[0].Text);
+                iPiaoOutID = Convert.ToInt32(lstv_已完成.SelectedItems[0].Tag);
             }
 
             panel_Top.Visible = true;
             // Runs even when neither tab is active, with a null list and an ID of zero.
             refresh_List出库单(iPiaoOutID, lstv);
 
-            if ((_oPiaoOut == null) || (_oPiaoOut.Piao_Out_No == "") || (_oPiaoOut.Is_Acc_Pass == ""))
+            if ((_oPiaoOut == null) || (_oPiaoOut.票号 == "") || (_oPiaoOut.票状态 == ""))
             {
                 ClearAll_入库票窗口打开操作所使用的变量();
                 return;
@@ -298,14 +297,13 @@ namespace Stock
             {
                 if (Frame.global_Set.LimitLibID != 0)
                 {
-                    sWhere += " and Piao_Out_Order.Out_Lib_ID = " + Frame.global_Set.LimitLibID.ToString();
+                    sWhere += " and Piao_Out_Order.强制仓库ID = " + Frame.global_Set.LimitLibID.ToString();
                 }
             }
             //我的草稿票 + 其他库管理员创建的草稿票
-            sWhere += " 	 and Piao_Out_Order.Is_Acc_Pass = '草稿' ";
-            // The filter string is appended after a leading "and", so Get_Ds_List is expected to
-            // supply the preceding condition.
-            DataSet ds = new db_Piao_Out_Order().Get_Ds_List(sWhere);
+            sWhere += " 	 and Piao_Out_Order.状态 = '草稿' ";
+            // The filter string begins with "and", so "where 1=1" is put before it.
+            DataSet ds = new db_Piao_Out_Order().SelectByCond(" where 1=1" + sWhere);
 
             if (ds == null)
             {

@@ -32,16 +32,16 @@ namespace Stock
             lstv_已审核.Items.Clear();
             lstv_已审核.Groups.Clear();
 
-            where = where + "  and State=0 and OutorderDate>='" + this.dtp_已审核.StartDate + "'and OutorderDate<='" + this.dtp_已审核.EndDate + "'";
+            where = where + "  and 状态='已审核' and 录入日期>='" + this.dtp_已审核._strBeginDate + "'and 录入日期<='" + this.dtp_已审核._strEndDate + " 23:59:59'";
 
             if (this.txt_顾客.Tag != null)
             {
-                where += " and CustomerID =" + ((o_Customer)this.txt_顾客.Tag).CustomerID;
+                where += " and 顾客ID =" + ((o_Customer)this.txt_顾客.Tag).顾客ID;
             }
 
             if (this.btn_业务员.Tag != null)
             {
-                where += " and (EmployeeID =" + ((o_Employee)this.btn_业务员.Tag).EmployeeID + ")";
+                where += " and (经办人 ='" + ((o_Employee)this.btn_业务员.Tag).姓名 + "')";
             }
 
             // 票号查询
@@ -51,19 +51,19 @@ namespace Stock
                 // literal. The same text is matched against both the ticket number and the order
                 // ID.
                 string 票号 = this.txt_票号.Text.Replace("'", "''");
-                where = where + " and (Piao_no like '%" + 票号 + "%' or OutorderID like '%" + 票号 + "%')";
+                where = where + " and (票号 like '%" + 票号 + "%' or 订单票ID like '%" + 票号 + "%')";
             }
 
             // The branch filter applies only in chain mode with a nonzero branch ID; zero means no
             // branch limit.
             if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
             {
-                where += " and LibID =" + Frame.global_Set.LimitLibID.ToString();
+                where += " and 强制仓库ID =" + Frame.global_Set.LimitLibID.ToString();
             }
 
-            where += " order by OutorderDate desc";
+            where += " order by 录入日期 desc";
 
-            DataSet ds = QueryData.SelectTable(new db_Piao_Out_Order(), where);
+            DataSet ds = new db_Piao_Out_Order().SelectByCond(" where 1=1" + where);
 
             // With no rows, the detail list is cleared and the groups stay empty.
             if (ds == null || ds.Tables[0].Rows.Count == 0)
@@ -75,19 +75,20 @@ namespace Stock
             foreach (System.Data.DataRow dr in ds.Tables[0].Rows)
             {
                 string[] data = new string[5];
-                data[0] = (dr["ReckonerName"].ToString() == "" ? "[原会计]" : dr["ReckonerName"].ToString());
+                o_Customer oCustomer = biz_Customer.Query_oByID(dr["顾客ID"].ToString());
+                data[0] = (dr["操作员"].ToString() == "" ? "[原会计]" : dr["操作员"].ToString());
                 data[1] = "";
-                data[2] = "顾客：" + dr["CustomerName"].ToString();
+                data[2] = "顾客：" + (oCustomer == null ? "" : oCustomer.顾客名称);
                 data[3] = "";
-                data[4] = "[" + dr["ContactorName"].ToString() + "]" + Convert.ToDecimal(dr["OutMonetary"].ToString());
+                data[4] = "[" + dr["经办人"].ToString() + "]" + Convert.ToDecimal(dr["订单金额"].ToString());
 
                 System.Windows.Forms.ListViewItem lv = new System.Windows.Forms.ListViewItem(data);
-                lv.Tag = dr["OutorderID"];
+                lv.Tag = dr["订单票ID"];
                 lv.ImageKey = "check";
 
                 // Rows come sorted by date descending, so a new group starts whenever the month
                 // changes or the day drops below the current period's start.
-                DateTime date = (DateTime)dr["OutorderDate"];
+                DateTime date = Convert.ToDateTime(dr["录入日期"]);
 
                 if (month != date.ToString("yyyy-MM"))
                 {

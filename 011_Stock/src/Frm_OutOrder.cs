@@ -22,9 +22,9 @@ namespace Stock
          // Default popup position is the centre of the draft list, offset by 14 and 34; it is then
          // moved near the selected row if there is one.
          this._ClosePoint = new System.Drawing.Point(14 + this.lstv_草稿.Size.Width / 2, 34 + this.lstv_草稿.Size.Height / 2);
-         this._ClosePoint = Frame.Tlv_List.lstv_获取选中行位置(this.lstv_草稿, this._ClosePoint);//使弹出框在双击的位置附近。
+         this._ClosePoint = this.lstv_草稿.PointToScreen(this._ClosePoint);//使弹出框在双击的位置附近。
          this.Open_订单票(State_窗口票状态.新增, null);// 新单.
-         Frame.Tlv_List.SetSelIndex(this.lstv_草稿);
+         this.lstv_草稿.Refresh();
       }
       private void lstv_草稿_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
       {
@@ -55,20 +55,20 @@ namespace Stock
          }
          // The popup position is taken from the draft list, not the approved list, using the last
          // mouse position.
-         this._ClosePoint = Frame.Tlv_List.lstv_获取选中行位置(lstv_草稿, this._UserMousePostion);
+         this._ClosePoint = lstv_草稿.PointToScreen(this._UserMousePostion);
          Parameters.o_Piao_Out_Order 待查票 = (Parameters.o_Piao_Out_Order)this.listView票_找出选中行第一票对象(this.lstv_已审核);
          if (待查票 == null)
          {
-            MessageBox.Show(Frame.Frm_Frame.Lag + "没有选中票", "错误");
+            MessageBox.Show("没有选中票", "错误");
             // Reload all three lists so the screen matches current data after a failed lookup.
             refresh_List草稿();
             refresh_List已审核();
             refresh_List已完成();
             return;
          }
-         else if (待查票.审核日期.IndexOf("1753") == 0)
+         else if (待查票.状态 != "已审核")
          {
-            System.Windows.Forms.MessageBox.Show(Frame.Frm_Frame.Lag + "票号为:" + 待查票.票号 + "被标为删除 票", Frame.Frm_Frame.Lag + "！");
+            System.Windows.Forms.MessageBox.Show("票号为:" + 待查票.票号 + "被标为删除 票", "！");
             refresh_List草稿();
             refresh_List已审核();
             refresh_List已完成();
@@ -76,14 +76,14 @@ namespace Stock
          }
          // Refuse to open when another operator holds this order; TestBusy_票 returns the holder's
          // number through lock_User_number.
-         if (true == Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.Frm_订出订单, 待查票.ID, ref lock_User_number))
+         if (true == Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, 待查票.订单票ID, ref lock_User_number))
          {
-            MessageBox.Show(Frame.Frm_Frame.Lag + "待查票被操作员号：" + lock_User_number + "占用", "警告！", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            MessageBox.Show("待查票被操作员号：" + lock_User_number + "占用", "警告！", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             return;
          }
          //正确的打开窗体 1.只读状态.
          this.Open_订单票(State_窗口票状态.只读, 待查票);
-         Frame.Tlv_List.SetSelIndex(this.lstv_已审核);
+         this.lstv_已审核.Refresh();
       }
 
       private void lstv_已审核_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)

@@ -161,5 +161,31 @@ namespace Enterprise.Tests
             Assert.Equal("采购入库", bill.入库方式);
             Assert.Equal(5m, biz_Soldalix_In.Query_oByCond("入库票ID=" + bill.入库票ID).数量);
         }
+
+        // The sales-order editor's audit writes its state as a hidden string, which none of the
+        // list's tabs (草稿/已审核/已完成) shows, so the draft is stored directly and audited
+        // through the list's own button.
+        [Fact]
+        public void SalesOrderList_AuditsTheDraft_AndListsItAsAudited()
+        {
+            int id = 0;
+            Assert.True(biz_Piao_Out_Order.Add(new o_Piao_Out_Order { 顾客ID = Customer(), 票号 = "XD2", 状态 = "草稿", 品种数 = 1,
+                订单金额 = 20m, 录入日期 = DateTime.Now, 经办人 = "张三" }, ref id));
+            using (var frm = new Stock.Frm_OutOrder())
+            using (StockTests.AnswerMessageBoxes())
+            {
+                frm.Show();
+                var drafts = (ListView)frm.Controls.Find("lstv_草稿", true)[0];
+                Assert.Equal(id, Convert.ToInt32(drafts.Items[0].Tag));
+                drafts.Items[0].Selected = true;
+                Click(frm, "btn_审核_Click");
+                Assert.Empty(drafts.Items);
+                Click(frm, "btn_已审核_Click");
+                var list = (ListView)frm.Controls.Find("lstv_已审核", true)[0];
+                Assert.Single(list.Items);
+                Assert.Equal(id, Convert.ToInt32(list.Items[0].Tag));
+            }
+            Assert.Equal("已审核", biz_Piao_Out_Order.Query_oByID(id.ToString()).状态);
+        }
     }
 }
