@@ -166,7 +166,7 @@ namespace Enterprise.Tests
         // list's tabs (草稿/已审核/已完成) shows, so the draft is stored directly and audited
         // through the list's own button.
         [Fact]
-        public void SalesOrderList_AuditsTheDraft_AndListsItAsAudited()
+        public void SalesOrderList_AuditsTheDraft_ListsItAsAudited_AndCompletesIt()
         {
             int id = 0;
             Assert.True(biz_Piao_Out_Order.Add(new o_Piao_Out_Order { 顾客ID = Customer(), 票号 = "XD2", 状态 = "草稿", 品种数 = 1,
@@ -184,8 +184,13 @@ namespace Enterprise.Tests
                 var list = (ListView)frm.Controls.Find("lstv_已审核", true)[0];
                 Assert.Single(list.Items);
                 Assert.Equal(id, Convert.ToInt32(list.Items[0].Tag));
+                Assert.Equal("已审核", biz_Piao_Out_Order.Query_oByID(id.ToString()).状态);
+                list.Items[0].Selected = true;
+                Click(frm, "btn_完成_Click");
+                Assert.Empty(list.Items);
+                Click(frm, "btn_已完成_Click");
+                Assert.Equal(id, Convert.ToInt32(((ListView)frm.Controls.Find("lstv_已完成", true)[0]).Items[0].Tag));
             }
-            Assert.Equal("已审核", biz_Piao_Out_Order.Query_oByID(id.ToString()).状态);
         }
     }
 }
