@@ -114,7 +114,7 @@ namespace ItemsSetting
             }
 
             FrmD_Goods条码批量生成 o = new FrmD_Goods条码批量生成();
-            // The dialog receives only the ID and the code of each listed row.
+            // The dialog receives only the ID and the barcode of each listed row.
             o.list_goods = list_Goods;
             if (o.ShowDialog() == DialogResult.OK)
             {
