@@ -17,7 +17,7 @@ namespace Stock
         private ListView lstv_草稿, lstv_已审核, lstv_已完成, lstv_入库单_审核订单, lstv_入库单_完成订单;
         private DevComponents.DotNetBar.ButtonX btn_新票, btn_打开草稿, btn_删除草稿, btn_清空草稿, btn_审核;
         private DevComponents.DotNetBar.ButtonX btn_查看已审核, btn_删除已审核, btn_完成, btn_新入库票, btn_反审核, btn_打开入库单, btn_删除草稿入库单;
-        private DevComponents.DotNetBar.ButtonX btn_打开已完成, btn_反完成, btn_查询已完成, btn_查看入库单, btn_供应商;
+        private DevComponents.DotNetBar.ButtonX btn_打开已完成, btn_反完成, btn_查询已完成, btn_查看入库单, btn_供应商, btn_已审核订单查询, btn_已全部转化的订单;
         private DevComponents.DotNetBar.Controls.TextBoxX txt_供应商, txt_票号;
         private Panel panel_按钮, panel_编辑窗口容器;
 
@@ -77,7 +77,10 @@ namespace Stock
             this.btn_供应商 = NewButton("btn_供应商", "请选择", 170, 4, this.btn_供应商_Click);
             this.txt_票号 = new DevComponents.DotNetBar.Controls.TextBoxX { Name = "txt_票号", Location = new Point(270, 5), Size = new Size(120, 23) };
             Panel p筛选 = new Panel { Dock = DockStyle.Top, Height = 32 };
-            p筛选.Controls.AddRange(new Control[] { this.txt_供应商, this.btn_供应商, this.txt_票号 });
+            this.btn_已审核订单查询 = NewButton("btn_已审核订单查询", "查询", 395, 4, this.btn_已审核订单查询_Click);
+            this.btn_已全部转化的订单 = NewButton("btn_已全部转化的订单", "已全部转化的订单", 490, 4, this.btn_已全部转化的订单_Click);
+            this.btn_已全部转化的订单.Width = 120;
+            p筛选.Controls.AddRange(new Control[] { this.txt_供应商, this.btn_供应商, this.txt_票号, this.btn_已审核订单查询, this.btn_已全部转化的订单 });
             this.btn_查看已审核 = NewButton("btn_查看已审核", "查看", 5, 5, this.btn_查看已审核_Click);
             this.btn_删除已审核 = NewButton("btn_删除已审核", "删除", 100, 5, this.btn_删除已审核_Click);
             this.btn_完成 = NewButton("btn_完成", "完成", 195, 5, this.btn_完成_Click);
@@ -125,6 +128,7 @@ namespace Stock
             this.Name = "Frm_InOrder";
             this.Text = "采购订单";
             this.Load += new System.EventHandler(this.Frm_InOrder_Load);
+            this.FormClosing += new FormClosingEventHandler(this.Frm_InOrder_FormClosing);
             this.ResumeLayout(false);
         }
     }

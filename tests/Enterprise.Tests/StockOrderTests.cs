@@ -161,5 +161,46 @@ namespace Enterprise.Tests
             Assert.Equal("采购入库", bill.入库方式);
             Assert.Equal(5m, biz_Soldalix_In.Query_oByCond("入库票ID=" + bill.入库票ID).数量);
         }
+
+        [Fact]
+        public void ConvertedOrders_ListTheOrderMadeIntoAStockInBill_NotTheOpenOne()
+        {
+            int g = Goods("订货品");
+            int done = PurchaseOrderThroughEditor(g, 5), open = 0;
+            Assert.True(biz_Piao_In_Order.Add(new o_Piao_In_Order { 票号 = "CG2", 状态 = "已审核", 录入日期 = DateTime.Now }, ref open));
+            Assert.True(biz_Soldalix_In_Order.Add(new o_Soldalix_In_Order { 订单票ID = open, 商品ID = g, 数量 = 2 }));
+            var listed = new System.Collections.Generic.List<int>();
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_InOrder())
+                using (StockTests.AnswerMessageBoxes())
+                using (var t = new Timer { Interval = 50 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f is Stock.FrmD_已全部转化的采购订单 && f.Visible)
+                            {
+                                t.Stop();
+                                foreach (DataGridViewRow r in ((DataGridView)f.Controls.Find("dgv_main", true)[0]).Rows)
+                                    listed.Add(Convert.ToInt32(r.Cells["订单票ID"].Value));
+                                f.Close();
+                                break;
+                            }
+                    };
+                    frm.Show();
+                    Click(frm, "btn_已审核_Click");
+                    foreach (ListViewItem i in ((ListView)frm.Controls.Find("lstv_已审核", true)[0]).Items)
+                        i.Selected = ((o_Piao_In_Order)i.Tag).订单票ID == done;
+                    Click(frm, "btn_新入库票_Click");
+                    t.Start();
+                    Click(frm, "btn_已全部转化的订单_Click");
+                }
+            }
+            finally { biz_Right.os_NowOperatorRights = rights; }
+            Assert.Equal(new[] { done }, listed);
+        }
     }
 }
