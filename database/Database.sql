@@ -835,18 +835,12 @@ CREATE TABLE "GoodsBarCode" (
   "商品ID" INTEGER DEFAULT 0,
   "条码" TEXT
 );
--- a_序列号管理表 (db_NowLib.get_序列号管理): serial numbers in stock
-CREATE TABLE "a_序列号管理表" (
-  "库存ID" INTEGER DEFAULT 0,
-  "商品ID" INTEGER DEFAULT 0,
-  "仓库ID" INTEGER DEFAULT 0,
-  "进价" NUMERIC DEFAULT 0,
-  "批号" TEXT,
-  "仓库名称" TEXT,
-  "供应商" TEXT,
-  "供应商ID" INTEGER DEFAULT 0,
-  "DelFlag" INTEGER DEFAULT 0
-);
+-- a_序列号管理表 (db_NowLib.get_序列号管理, read by Stock.FrmD_用序列号选商品): the stock rows a
+-- serial's goods can be taken from, with warehouse and supplier names; DelFlag 1 once sold out
+CREATE VIEW "a_序列号管理表" AS
+  SELECT n."库存ID", n."商品ID", n."仓库ID", n."进价", n."批号", l."仓库名称", s."名称" AS "供应商", n."供应商ID",
+    CASE WHEN n."数量" > 0 THEN 0 ELSE 1 END AS "DelFlag"
+  FROM "o_NowLib" n LEFT JOIN "Lib" l ON l."仓库ID" = n."仓库ID" LEFT JOIN "供应商表" s ON s."供应商ID" = n."供应商ID";
 -- 应收统计查询_最近交易 (db_Customer.Query_应收统计查询): each customer's receivables, dated by
 -- the customer's latest audited sale
 CREATE VIEW "应收统计查询_最近交易" AS

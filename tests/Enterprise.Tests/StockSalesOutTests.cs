@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Frame;
 using Xunit;
@@ -53,7 +54,6 @@ namespace Enterprise.Tests
             Sql("insert into d_NowLib_serial (序列号, 商品ID, 仓库ID, 进价) values ('SN7', 5, 1, 3)");
             Sql("insert into o_NowLib (商品ID, 仓库ID, 数量, 进价) values (5, 1, 2, 3)");
             int stockId = Frame.Database.base_db.dbFunction.GetIntValue("select max(库存ID) from o_NowLib");
-            Sql("insert into a_序列号管理表 (库存ID, 商品ID, 仓库ID, 进价, 批号, 仓库名称) values (" + stockId + ", 5, 1, 3, 'P1', '主仓库')");
             Parameters.o_NowLib_serial gotSerial = null;
             Parameters.o_NowLib gotStock = null;
             using (var frm = new Stock.FrmD_用序列号选商品())
@@ -203,6 +203,32 @@ namespace Enterprise.Tests
                 frm.GetType().GetMethod("btn_导入数据_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
                 var line = System.Linq.Enumerable.Single(frm._oSoldalixOuts);
                 Assert.Equal(new object[] { g, 1, 3m, 2.5m, 7.5m }, new object[] { line.商品ID, line.仓库ID, line.数量, line.卖价, line.销售金额 });
+            }
+        }
+
+        // A serial received on an audited purchase-in bill lists its stock row, warehouse and supplier.
+        [Fact]
+        public void SerialPicker_ListsTheStockRowOfAReceivedSerial()
+        {
+            int g = 0, sup = 0, b = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "手机", 单位 = "台" }, ref g));
+            Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "四号供应商" }, ref sup));
+            Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 供应商ID = sup, 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "UU", 票号 = "CG9",
+                品种数 = 1, 入库金额 = 100, 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            Assert.True(Parameters.biz_Soldalix_In.Add(new Parameters.o_Soldalix_In { 入库票ID = b, 序号 = 1, 商品ID = g, 数量 = 1, 进价 = 100, 金额 = 100,
+                序列号 = "SN9", 帐供应商ID = sup, 时间 = DateTime.Now }));
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(b.ToString(), new Parameters.stru_付款参数集 { 顾客或供应商ID = sup,
+                日期 = DateTime.Today, 付款方式 = "现金" }, Parameters.Enum_库存初始化方式.普通入库).strMsg);
+            using (var frm = new Stock.FrmD_用序列号选商品())
+            using (StockTests.AnswerMessageBoxes())
+            {
+                frm.Show();
+                frm.Controls.Find("txt_序列号", true)[0].Text = "SN9";
+                ((Button)frm.Controls.Find("btn_查询", true)[0]).PerformClick();
+                DataGridViewRow row = Assert.Single(((DataGridView)frm.Controls.Find("dgv_库存信息", true)[0]).Rows.Cast<DataGridViewRow>());
+                Assert.Equal(Frame.Database.base_db.dbFunction.GetIntValue("select 库存ID from o_NowLib where 商品ID=" + g), Convert.ToInt32(row.Cells["库存ID"].Value));
+                Assert.Equal("总仓库", row.Cells["仓库"].Value);
+                Assert.Equal("四号供应商", row.Cells["供应商"].Value);
             }
         }
     }
