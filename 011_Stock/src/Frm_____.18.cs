@@ -219,8 +219,7 @@ namespace Stock
             if (panel_down.Visible)
             {
                 if (dgv_双窗口.CurrentRow == null) return;
-                // A flag value containing "3" blocks processing. The two-pane grid checks the
-                // "功能标识查询" column and the main grid checks "功能标识编辑".
+                // A flag value containing "3" blocks processing; both grids keep it in "功能标识查询".
                 if (Convert.ToString(dgv_双窗口.CurrentRow.Cells["功能标识查询"].Value).Contains("3"))
                 {
                     MessageBox.Show("无权限，请联系主管");
@@ -234,7 +233,7 @@ namespace Stock
             else
             {
                 if (dgv_main.CurrentRow == null) return;
-                if (Convert.ToString(dgv_main.CurrentRow.Cells["功能标识编辑"].Value).Contains("3"))
+                if (Convert.ToString(dgv_main.CurrentRow.Cells["功能标识查询"].Value).Contains("3"))
                 {
                     MessageBox.Show("无权限，请联系主管");
                     return;

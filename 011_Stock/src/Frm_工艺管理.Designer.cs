@@ -185,7 +185,7 @@ namespace Stock
             this.dgv_main.Columns.Add(new DataGridViewTextBoxColumn { Name = "成品明细", HeaderText = "成品明细", Visible = true });
             this.dgv_main.Columns.Add(new DataGridViewTextBoxColumn { Name = "成品加工费", HeaderText = "成品加工费", Visible = true });
             this.dgv_main.Columns.Add(new DataGridViewTextBoxColumn { Name = "成品备注", HeaderText = "成品备注", Visible = true });
-            this.dgv_main.Columns.Add(new DataGridViewTextBoxColumn { Name = "功能标识编辑", HeaderText = "", Visible = false });
+            this.dgv_main.Columns.Add(new DataGridViewTextBoxColumn { Name = "功能标识查询", HeaderText = "功能标识查询", Visible = false });
             this.dgv_main.CellDoubleClick += new DataGridViewCellEventHandler(this.dgv_main_CellDoubleClick);
             // dgv_双窗口 and the two detail grids show the columns of their queries
             this.dgv_双窗口.Name = "dgv_双窗口";

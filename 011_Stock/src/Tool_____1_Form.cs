@@ -85,6 +85,8 @@ namespace Stock
                         dgvr.Cells["编号"].Value = dr["编号"];
                         dgvr.Cells["品名"].Value = dr["匹配"];
                         dgvr.Cells["状态"].Value = dr["状态"];
+                        // No template carries a function flag (Get工艺模板_双窗口 gives '' too).
+                        dgvr.Cells["功能标识查询"].Value = "";
                         xx[0] = xx[1] = xx[2] = "";
                         mc[0] = mc[1] = mc[2] = "";
                         编号 = Convert.ToInt32(dr["编号"]);

@@ -158,5 +158,37 @@ namespace Enterprise.Tests
             Assert.Null(Parameters.biz_Gongyi.Query_oByID(recipe.ToString()));
             Assert.Null(Parameters.biz_GongYi_Detail.Query_oByCond(" where 工艺ID=" + recipe));
         }
+
+        // The print button hands the chosen template row to the print window, every column filled.
+        [Fact]
+        public void Processing_Print_HandsTheChosenRecipeToThePrintWindow()
+        {
+            int recipe = Recipe();
+            System.Data.DataTable printed = null;
+            using (var list = new Stock.Frm_工艺管理())
+            using (StockTests.AnswerMessageBoxes())
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Common.Frm_PrintBase && f.Visible)
+                        {
+                            t.Stop();
+                            printed = (System.Data.DataTable)typeof(Common.Frm_PrintBase).GetField("_table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                            f.Close();
+                            break;
+                        }
+                };
+                list.Show();
+                var dgv = (DataGridView)list.Controls.Find("dgv_main", true)[0];
+                dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                t.Start();
+                Click(list, "btn_打印_Click");
+            }
+            Assert.Equal(1, printed.Rows.Count);
+            Assert.Equal(recipe.ToString(), printed.Rows[0]["编号"]);
+            Assert.Equal("拆盒", printed.Rows[0]["工艺名称"]);
+        }
     }
 }
