@@ -28,7 +28,8 @@ namespace Stock
             // salesperson itself.
             if (Frame.global_Set.str_本机业务员ID != "" && Frame.global_Set.is_连锁模式)
                 ssql0 += " and (账号ID<>1 or 账号ID=" + Frame.global_Set.str_本机业务员ID + ")";
-            os_Employee oArray = (os_Employee)Account.Bridge.DataBridge_Factory.ReturnArray(ssql0, typeof(o_Employee), new object[] { 1 });
+            os_Employee oArray = new os_Employee();
+            if (!oArray.Mapping(Frame.Database.base_db.dbFunction.GetDataSet(ssql0))) oArray = null;
             this.Menu_业务员.Items.Clear();
             if (oArray != null)
             {
@@ -140,7 +141,7 @@ namespace Stock
             int id = int.Parse(lvi.Tag.ToString());
             // The order is reloaded by id from the Tag. A null result means it was changed or
             // removed after the list was filled, so every list is refreshed.
-            o_Piao_Out_Order oPiao_Out_Order = (o_Piao_Out_Order)Parameters.XiaoShou.销售订单.GetModel(id.ToString());
+            o_Piao_Out_Order oPiao_Out_Order = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(id.ToString());
             if (oPiao_Out_Order == null)
             {
                 MessageBoxEx.Show("该订单已经被修改或删除！");

@@ -17,7 +17,8 @@ namespace Stock
         private ListView lstv_草稿, lstv_已审核, lstv_已完成, lstv_出库单_审核订单, lstv_出库单_完成订单;
         private DevComponents.DotNetBar.ButtonX btn_新票, btn_打开草稿, btn_删除草稿, btn_清空草稿, btn_审核;
         private DevComponents.DotNetBar.ButtonX btn_查看已审核, btn_删除已审核, btn_完成, btn_新入库票, btn_反审核, btn_打开入库单, btn_删除草稿销售单;
-        private DevComponents.DotNetBar.ButtonX btn_打开已完成, btn_反完成, btn_查询已完成, btn_查看入库单, btn_业务员;
+        private DevComponents.DotNetBar.ButtonX btn_打开已完成, btn_反完成, btn_查询已完成, btn_查看入库单, btn_业务员, btn_已审核查询, btn_已全部转化的订单, btn_生成采购订单;
+        private ContextMenuStrip Menu_业务员;
         private DevComponents.DotNetBar.Controls.TextBoxX txt_顾客, txt_票号;
         private Common.DateInterval dtp_已审核;
         private Panel panel_按钮, panel_编辑窗口容器;
@@ -74,10 +75,14 @@ namespace Stock
             this.lstv_出库单_审核订单.Height = 120;
             this.dtp_已审核 = new Common.DateInterval { Name = "dtp_已审核", Location = new Point(5, 3), Size = new Size(260, 26) };
             this.txt_顾客 = new DevComponents.DotNetBar.Controls.TextBoxX { Name = "txt_顾客", ReadOnly = true, Location = new Point(270, 5), Size = new Size(120, 23) };
-            this.btn_业务员 = NewButton("btn_业务员", "", 395, 4, null);
+            this.btn_业务员 = NewButton("btn_业务员", "", 395, 4, this.btn_业务员_Click);
+            this.Menu_业务员 = new ContextMenuStrip(this.components) { Name = "Menu_业务员" };
             this.txt_票号 = new DevComponents.DotNetBar.Controls.TextBoxX { Name = "txt_票号", Location = new Point(490, 5), Size = new Size(120, 23) };
             Panel p筛选 = new Panel { Dock = DockStyle.Top, Height = 32 };
-            p筛选.Controls.AddRange(new Control[] { this.dtp_已审核, this.txt_顾客, this.btn_业务员, this.txt_票号 });
+            this.btn_已审核查询 = NewButton("btn_已审核查询", "查询", 615, 4, this.btn_已审核查询_Click);
+            this.btn_已全部转化的订单 = NewButton("btn_已全部转化的订单", "已全部转化的订单", 710, 4, this.btn_已全部转化的订单_Click);
+            this.btn_已全部转化的订单.Width = 120;
+            p筛选.Controls.AddRange(new Control[] { this.dtp_已审核, this.txt_顾客, this.btn_业务员, this.txt_票号, this.btn_已审核查询, this.btn_已全部转化的订单 });
             this.btn_查看已审核 = NewButton("btn_查看已审核", "查看", 5, 5, this.btn_查看已审核_Click);
             this.btn_删除已审核 = NewButton("btn_删除已审核", "删除", 100, 5, null);
             this.btn_完成 = NewButton("btn_完成", "完成", 195, 5, this.btn_完成_Click);
@@ -85,9 +90,10 @@ namespace Stock
             this.btn_新入库票 = NewButton("btn_新入库票", "生成出库单", 385, 5, null);
             this.btn_打开入库单 = NewButton("btn_打开入库单", "打开出库单", 480, 5, null);
             this.btn_删除草稿销售单 = NewButton("btn_删除草稿销售单", "删除出库单", 575, 5, null);
+            this.btn_生成采购订单 = NewButton("btn_生成采购订单", "生成采购订单", 670, 5, this.btn_生成采购订单_Click);
             Panel p已审核 = new Panel { Dock = DockStyle.Bottom, Height = 36 };
             p已审核.Controls.AddRange(new Control[] { this.btn_查看已审核, this.btn_删除已审核, this.btn_完成, this.btn_反审核, this.btn_新入库票,
-                this.btn_打开入库单, this.btn_删除草稿销售单 });
+                this.btn_打开入库单, this.btn_删除草稿销售单, this.btn_生成采购订单 });
             this.tab_已审核 = new TabPage { Name = "tab_已审核", Text = "已审核" };
             this.tab_已审核.Controls.Add(this.lstv_已审核);
             this.tab_已审核.Controls.Add(p筛选);
@@ -103,6 +109,7 @@ namespace Stock
             this.lstv_出库单_完成订单.Height = 120;
             this.lstv_出库单_完成订单.MouseDoubleClick += new MouseEventHandler(this.lstv_入库单_完成订单_MouseDoubleClick);
             this.lstv_出库单_完成订单.KeyDown += new KeyEventHandler(this.lstv_入库单_完成订单_KeyDown);
+            this.lstv_出库单_完成订单.SelectedIndexChanged += new System.EventHandler(this.lstv_出库单_完成订单_SelectedIndexChanged);
             this.btn_打开已完成 = NewButton("btn_打开已完成", "查看", 5, 5, this.btn_打开已完成_Click);
             this.btn_反完成 = NewButton("btn_反完成", "反完成", 100, 5, this.btn_反完成_Click);
             this.btn_查询已完成 = NewButton("btn_查询已完成", "查询", 195, 5, this.btn_查询已完成_Click);
@@ -125,6 +132,7 @@ namespace Stock
             this.Name = "Frm_OutOrder";
             this.Text = "销售订单";
             this.Load += new System.EventHandler(this.Frm_OutOrder_Load);
+            this.FormClosing += new FormClosingEventHandler(this.Frm_OutOrder_FormClosing);
             this.ResumeLayout(false);
         }
     }

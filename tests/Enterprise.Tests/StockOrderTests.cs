@@ -233,5 +233,41 @@ namespace Enterprise.Tests
             finally { biz_Right.os_NowOperatorRights = rights; }
             Assert.Equal(new[] { done }, listed);
         }
+
+        // The list's 生成出库单 button has no handler here, so the sales-out bills are made through
+        // XiaoShou.销售订单.Create销售出库单; the open order went out only in part (1 of 2).
+        [Fact]
+        public void ConvertedSalesOrders_ListTheOrderMadeIntoASalesOutBill_NotTheOpenOne()
+        {
+            int g = Goods("订货品"), c = Customer();
+            int done = SalesOrderThroughEditor(c, g, 4, 5), open = 0;
+            Assert.True(biz_Piao_Out_Order.Add(new o_Piao_Out_Order { 顾客ID = c, 票号 = "XD2", 状态 = "已审核", 录入日期 = DateTime.Now }, ref open));
+            Assert.True(biz_Soldalix_Out_Order.Add(new o_Soldalix_Out_Order { 订单票ID = open, 商品ID = g, 数量 = 2 }));
+            foreach (var o in new[] { new[] { done, 4 }, new[] { open, 1 } })
+                Assert.Equal("", Parameters.XiaoShou.销售订单.Create销售出库单(new o_Piao_Out { 顾客ID = c, 订单票ID = o[0], 日期 = DateTime.Today, 时间 = DateTime.Now },
+                    new[] { new o_Soldalix_Out { 商品ID = g, 仓库ID = 1, 数量 = o[1], 时间 = DateTime.Now } }));
+            var listed = new System.Collections.Generic.List<int>();
+            using (var frm = new Stock.Frm_OutOrder())
+            using (StockTests.AnswerMessageBoxes())
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Stock.FrmD_已全部转化的销售订单 && f.Visible)
+                        {
+                            t.Stop();
+                            foreach (DataGridViewRow r in ((DataGridView)f.Controls.Find("dgv_main", true)[0]).Rows)
+                                listed.Add(Convert.ToInt32(r.Cells["订单票ID"].Value));
+                            f.Close();
+                            break;
+                        }
+                };
+                frm.Show();
+                t.Start();
+                Click(frm, "btn_已全部转化的订单_Click");
+            }
+            Assert.Equal(new[] { done }, listed);
+        }
     }
 }
