@@ -161,5 +161,113 @@ namespace Enterprise.Tests
             Assert.Equal("采购入库", bill.入库方式);
             Assert.Equal(5m, biz_Soldalix_In.Query_oByCond("入库票ID=" + bill.入库票ID).数量);
         }
+
+        // The sales-order editor's audit writes its state as a hidden string, which none of the
+        // list's tabs (草稿/已审核/已完成) shows, so the draft is stored directly and audited
+        // through the list's own button.
+        [Fact]
+        public void SalesOrderList_AuditsTheDraft_ListsItAsAudited_AndCompletesIt()
+        {
+            int id = 0;
+            Assert.True(biz_Piao_Out_Order.Add(new o_Piao_Out_Order { 顾客ID = Customer(), 票号 = "XD2", 状态 = "草稿", 品种数 = 1,
+                订单金额 = 20m, 录入日期 = DateTime.Now, 经办人 = "张三" }, ref id));
+            using (var frm = new Stock.Frm_OutOrder())
+            using (StockTests.AnswerMessageBoxes())
+            {
+                frm.Show();
+                var drafts = (ListView)frm.Controls.Find("lstv_草稿", true)[0];
+                Assert.Equal(id, Convert.ToInt32(drafts.Items[0].Tag));
+                drafts.Items[0].Selected = true;
+                Click(frm, "btn_审核_Click");
+                Assert.Empty(drafts.Items);
+                Click(frm, "btn_已审核_Click");
+                var list = (ListView)frm.Controls.Find("lstv_已审核", true)[0];
+                Assert.Single(list.Items);
+                Assert.Equal(id, Convert.ToInt32(list.Items[0].Tag));
+                Assert.Equal("已审核", biz_Piao_Out_Order.Query_oByID(id.ToString()).状态);
+                list.Items[0].Selected = true;
+                Click(frm, "btn_完成_Click");
+                Assert.Empty(list.Items);
+                Click(frm, "btn_已完成_Click");
+                Assert.Equal(id, Convert.ToInt32(((ListView)frm.Controls.Find("lstv_已完成", true)[0]).Items[0].Tag));
+            }
+        }
+
+        [Fact]
+        public void ConvertedOrders_ListTheOrderMadeIntoAStockInBill_NotTheOpenOne()
+        {
+            int g = Goods("订货品");
+            int done = PurchaseOrderThroughEditor(g, 5), open = 0;
+            Assert.True(biz_Piao_In_Order.Add(new o_Piao_In_Order { 票号 = "CG2", 状态 = "已审核", 录入日期 = DateTime.Now }, ref open));
+            Assert.True(biz_Soldalix_In_Order.Add(new o_Soldalix_In_Order { 订单票ID = open, 商品ID = g, 数量 = 2 }));
+            var listed = new System.Collections.Generic.List<int>();
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_InOrder())
+                using (StockTests.AnswerMessageBoxes())
+                using (var t = new Timer { Interval = 50 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f is Stock.FrmD_已全部转化的采购订单 && f.Visible)
+                            {
+                                t.Stop();
+                                foreach (DataGridViewRow r in ((DataGridView)f.Controls.Find("dgv_main", true)[0]).Rows)
+                                    listed.Add(Convert.ToInt32(r.Cells["订单票ID"].Value));
+                                f.Close();
+                                break;
+                            }
+                    };
+                    frm.Show();
+                    Click(frm, "btn_已审核_Click");
+                    foreach (ListViewItem i in ((ListView)frm.Controls.Find("lstv_已审核", true)[0]).Items)
+                        i.Selected = ((o_Piao_In_Order)i.Tag).订单票ID == done;
+                    Click(frm, "btn_新入库票_Click");
+                    t.Start();
+                    Click(frm, "btn_已全部转化的订单_Click");
+                }
+            }
+            finally { biz_Right.os_NowOperatorRights = rights; }
+            Assert.Equal(new[] { done }, listed);
+        }
+
+        // The list's 生成出库单 button has no handler here, so the sales-out bills are made through
+        // XiaoShou.销售订单.Create销售出库单; the open order went out only in part (1 of 2).
+        [Fact]
+        public void ConvertedSalesOrders_ListTheOrderMadeIntoASalesOutBill_NotTheOpenOne()
+        {
+            int g = Goods("订货品"), c = Customer();
+            int done = SalesOrderThroughEditor(c, g, 4, 5), open = 0;
+            Assert.True(biz_Piao_Out_Order.Add(new o_Piao_Out_Order { 顾客ID = c, 票号 = "XD2", 状态 = "已审核", 录入日期 = DateTime.Now }, ref open));
+            Assert.True(biz_Soldalix_Out_Order.Add(new o_Soldalix_Out_Order { 订单票ID = open, 商品ID = g, 数量 = 2 }));
+            foreach (var o in new[] { new[] { done, 4 }, new[] { open, 1 } })
+                Assert.Equal("", Parameters.XiaoShou.销售订单.Create销售出库单(new o_Piao_Out { 顾客ID = c, 订单票ID = o[0], 日期 = DateTime.Today, 时间 = DateTime.Now },
+                    new[] { new o_Soldalix_Out { 商品ID = g, 仓库ID = 1, 数量 = o[1], 时间 = DateTime.Now } }));
+            var listed = new System.Collections.Generic.List<int>();
+            using (var frm = new Stock.Frm_OutOrder())
+            using (StockTests.AnswerMessageBoxes())
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Stock.FrmD_已全部转化的销售订单 && f.Visible)
+                        {
+                            t.Stop();
+                            foreach (DataGridViewRow r in ((DataGridView)f.Controls.Find("dgv_main", true)[0]).Rows)
+                                listed.Add(Convert.ToInt32(r.Cells["订单票ID"].Value));
+                            f.Close();
+                            break;
+                        }
+                };
+                frm.Show();
+                t.Start();
+                Click(frm, "btn_已全部转化的订单_Click");
+            }
+            Assert.Equal(new[] { done }, listed);
+        }
     }
 }
