@@ -108,10 +108,9 @@ namespace ItemsSetting
             //设置字体
             ZoomInit(this);
 
-            //商品分类
-            _FrmD_SelectType = new FrmD_SelectGoodsType();
-            // The category picker is reused here only to choose a category; Common's picker has no
-            // reload or default-grade controls to turn off.
+            // The category picker is made by btn_选择分类 on first use, which hooks its choice to the
+            // selected rows (one made here would be reused unhooked); Common's picker has no reload or
+            // default-grade controls to turn off.
 
             //是否允许打开商品分类界面(默认）
             _IsAllowShow = new db_GoodsType().SelectCount() > 0 ? true : false;

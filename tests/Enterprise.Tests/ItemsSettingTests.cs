@@ -602,7 +602,7 @@ namespace Enterprise.Tests
             }
         }
         [Fact]
-        public void ImportGoods_saves_the_rows_of_the_read_sheet_in_the_matched_category()
+        public void ImportGoods_saves_the_rows_of_the_read_sheet_in_the_matched_or_picked_category()
         {
             using (TempDb db = new TempDb())
             {
@@ -612,6 +612,7 @@ namespace Enterprise.Tests
                 foreach (string c in new[] { "商品分类", "分类编号", "品名", "规格", "单位", "售价", "默认进价", "条码", "不计算库存" })
                     sheet.Columns.Add(c);
                 sheet.Rows.Add("饮料", "", "可乐", "330ml", "瓶", "3.5", "2", "690001", "是");
+                sheet.Rows.Add("", "", "薯片", "", "袋", "5", "3", "690002", "");
                 string file = Path.GetTempFileName();
                 System.Windows.Forms.Timer fields = new System.Windows.Forms.Timer { Interval = 50 };
                 fields.Tick += (s, e) =>
@@ -632,6 +633,15 @@ namespace Enterprise.Tests
                         cb.Items.Add(" ");
                         cb.SelectedIndex = 0;
                         ((Button)frm.Controls.Find("btn_下一步", true)[0]).PerformClick();
+                        // The second row matches no category: it is given one in the category tree.
+                        DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                        dgv.ClearSelection();
+                        dgv.Rows[1].Selected = true;
+                        ((Button)frm.Controls.Find("btn_选择分类", true)[0]).PerformClick();
+                        Common.FrmD_SelectGoodsType picker = (Common.FrmD_SelectGoodsType)typeof(ItemsSetting.Frm_LoadExcel_商品资料).GetField("_FrmD_SelectType", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                        foreach (TreeNode n in picker.tree_Menu.Nodes[0].Nodes)
+                            if (n.Tag is Parameters.o_GoodsType && ((Parameters.o_GoodsType)n.Tag).分类ID == type) picker.tree_Menu.SelectedNode = n;
+                        typeof(Common.FrmD_SelectGoodsType).GetMethod("btn_Ok_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, new object[] { null, EventArgs.Empty });
                         fields.Start();
                         ((Button)frm.Controls.Find("btn_导入数据", true)[0]).PerformClick();
                     }
@@ -650,6 +660,7 @@ namespace Enterprise.Tests
                 Assert.Equal(3.5m, g.零售价);
                 Assert.Equal(2m, g.默认进价);
                 Assert.Equal(1, g.不计算库存);
+                Assert.Equal(type, Parameters.biz_Goods.Query_oByCond("where 品名='薯片'").分类1ID);
             }
         }
         [Fact]
