@@ -689,5 +689,91 @@ namespace Enterprise.Tests
                 Assert.Equal(type, Parameters.biz_Customer.Query_oByID(id.ToString()).顾客类型ID);
             }
         }
+
+        // Two categories with one goods item each; the list window, opened and shown.
+        private static ItemsSetting.Frm_Goods OpenGoodsList(out int id1)
+        {
+            int a = 0, b = 0, id2 = 0;
+            id1 = 0;
+            Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "饮料", 分类编号 = "01", 序号 = 1 }, ref a));
+            Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "零食", 分类编号 = "02", 序号 = 2 }, ref b));
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐", 条码 = "6901", 分类编号 = "01" }, ref id1));
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "薯片", 条码 = "6902", 分类编号 = "02" }, ref id2));
+            ItemsSetting.Frm_Goods frm = new ItemsSetting.Frm_Goods();
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+        [Fact]
+        public void Goods_list_shows_saved_goods_and_filters_by_the_chosen_category()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id;
+                using (ItemsSetting.Frm_Goods frm = OpenGoodsList(out id))
+                {
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    Assert.Equal(2, dgv.Rows.Count);
+                    TreeView tree = (TreeView)frm.Controls.Find("GoodsTypeTree", true)[0];
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                    Assert.Equal(1, dgv.Rows.Count);
+                    Assert.Equal("可乐", dgv.Rows[0].Cells["品名"].Value);
+                    Assert.Equal("饮料", dgv.Rows[0].Cells["分类名称"].Value);
+                }
+            }
+        }
+        [Fact]
+        public void Goods_list_add_opens_the_goods_editor_in_add_mode_with_the_chosen_category()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id;
+                string mode = null, type = null;
+                using (ItemsSetting.Frm_Goods frm = OpenGoodsList(out id))
+                using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                        {
+                            Common.FrmD_InputGoods g = f as Common.FrmD_InputGoods;
+                            if (g == null || !g.Modal) continue;
+                            mode = g._strOperatorType;
+                            type = g._GoodsTypeNumber;
+                            g.DialogResult = DialogResult.Cancel;
+                            break;
+                        }
+                    };
+                    t.Start();
+                    TreeView tree = (TreeView)frm.Controls.Find("GoodsTypeTree", true)[0];
+                    tree.SelectedNode = tree.Nodes[0].Nodes[1];
+                    ((Button)frm.Controls.Find("btn_新增", true)[0]).PerformClick();
+                }
+                Assert.Equal("新增", mode);
+                Assert.Equal("02", type);
+            }
+        }
+        [Fact]
+        public void Goods_list_stops_the_listed_goods_and_deletes_one()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id;
+                using (ItemsSetting.Frm_Goods frm = OpenGoodsList(out id))
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    dgv.Rows[0].Selected = true;
+                    ((Button)frm.Controls.Find("btn_删除", true)[0]).PerformClick();
+                    Assert.Null(Parameters.biz_Goods.Query_oByID(id.ToString()));
+                    Assert.Equal(1, dgv.Rows.Count);
+
+                    ContextMenuStrip menu = (ContextMenuStrip)dgv.ContextMenuStrip;
+                    menu.Items["停用商品ToolStripMenuItem"].PerformClick();
+                    Assert.Equal(0, dgv.Rows.Count);
+                }
+                Assert.Equal(1, Parameters.biz_Goods.Query_osByCond(" where 已停用=1").objs.Length);
+            }
+        }
     }
 }
