@@ -421,6 +421,10 @@ namespace Frame
         /// </summary>
         static string SqlLite_TSql函数转换(string sql)
         {
+            // ADDED (items8): T-SQL session settings (set nocount on, set xact_abort on) mean nothing
+            // to SQLite; such a statement becomes one that does nothing and succeeds.
+            sql = Regex.Replace(sql, @"^\s*set\s+(nocount|xact_abort)\s+(on|off)\s*;?\s*$", "select 0", RegexOptions.IgnoreCase);
+
             // getdate()-7 is a date seven days back, not a number.
             sql = Regex.Replace(sql, @"\bgetdate\s*\(\s*\)\s*([-+])\s*(\d+)\b", "datetime('now','localtime','$1$2 days')", RegexOptions.IgnoreCase);
 

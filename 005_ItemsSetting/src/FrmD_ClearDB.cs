@@ -78,7 +78,7 @@ namespace ItemsSetting
             _dicNameTableComp.Add("顾客", "customer");
             _dicNameTableComp.Add("商品分类", "tbl_GoodsType_4");
             _dicNameTableComp.Add("仓库", "Lib");
-            _dicNameTableComp.Add("商品", "Goods");
+            _dicNameTableComp.Add("商品及商品成本", "Goods");
 
             _dicNameTableComp.Add("员工函数", "tb_UN_OperCode");
             _dicNameTableComp.Add("供应商", "供应商表");

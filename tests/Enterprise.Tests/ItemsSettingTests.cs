@@ -775,5 +775,24 @@ namespace Enterprise.Tests
                 Assert.Equal(1, Parameters.biz_Goods.Query_osByCond(" where 已停用=1").objs.Length);
             }
         }
-    }
+            [Fact]
+        public void Clear_data_empties_the_ticked_goods_and_keeps_the_customers()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐", 条码 = "690001" }, ref id));
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三" }, ref id));
+                using (ItemsSetting.FrmD_ClearDB frm = new ItemsSetting.FrmD_ClearDB())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    ((CheckBox)frm.Controls.Find("chk_商品", true)[0]).Checked = true;
+                    ((Button)frm.Controls.Find("btn_Delete", true)[0]).PerformClick();
+                }
+                Assert.Equal(0, Frame.Database.base_db.dbFunction.GetIntValue("select count(*) from Goods"));
+                Assert.Equal(1, Frame.Database.base_db.dbFunction.GetIntValue("select count(*) from customer"));
+            }
+        }
+}
 }
