@@ -214,9 +214,14 @@ namespace Enterprise.Tests
                         foreach (Form f in Application.OpenForms)
                             if (f is Stock.FrmD_已全部转化的采购订单 && f.Visible)
                             {
-                                t.Stop();
-                                foreach (DataGridViewRow r in ((DataGridView)f.Controls.Find("dgv_main", true)[0]).Rows)
-                                    listed.Add(Convert.ToInt32(r.Cells["订单票ID"].Value));
+                                // Read once, then closed on every tick until gone (a close asked while it is still
+                                // being shown may be lost).
+                                if (f.Tag == null)
+                                {
+                                    f.Tag = true;
+                                    foreach (DataGridViewRow r in ((DataGridView)f.Controls.Find("dgv_main", true)[0]).Rows)
+                                        listed.Add(Convert.ToInt32(r.Cells["订单票ID"].Value));
+                                }
                                 f.Close();
                                 break;
                             }
@@ -256,9 +261,14 @@ namespace Enterprise.Tests
                     foreach (Form f in Application.OpenForms)
                         if (f is Stock.FrmD_已全部转化的销售订单 && f.Visible)
                         {
-                            t.Stop();
-                            foreach (DataGridViewRow r in ((DataGridView)f.Controls.Find("dgv_main", true)[0]).Rows)
-                                listed.Add(Convert.ToInt32(r.Cells["订单票ID"].Value));
+                            // Read once, then closed on every tick until gone (a close asked while it is still
+                            // being shown may be lost).
+                            if (f.Tag == null)
+                            {
+                                f.Tag = true;
+                                foreach (DataGridViewRow r in ((DataGridView)f.Controls.Find("dgv_main", true)[0]).Rows)
+                                    listed.Add(Convert.ToInt32(r.Cells["订单票ID"].Value));
+                            }
                             f.Close();
                             break;
                         }

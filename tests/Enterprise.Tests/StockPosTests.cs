@@ -174,8 +174,9 @@ namespace Enterprise.Tests
                     foreach (Form f in Application.OpenForms)
                         if (f is Common.Frm_PrintBase && f.Visible)
                         {
-                            t.Stop();
-                            printed = (System.Data.DataTable)typeof(Common.Frm_PrintBase).GetField("_table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                            // Closed on every tick until the dialog is gone: a close asked while
+                            // the dialog is still being shown may be lost.
+                            printed = printed ?? (System.Data.DataTable)typeof(Common.Frm_PrintBase).GetField("_table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                             f.Close();
                             break;
                         }
