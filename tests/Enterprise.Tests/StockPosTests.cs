@@ -165,27 +165,26 @@ namespace Enterprise.Tests
         {
             int recipe = Recipe();
             System.Data.DataTable printed = null;
+            // the print window is read and ended as soon as its modal loop waits for input
+            EventHandler answer = (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is Common.Frm_PrintBase && f.Modal)
+                    {
+                        printed = printed ?? (System.Data.DataTable)typeof(Common.Frm_PrintBase).GetField("_table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                        f.DialogResult = DialogResult.Cancel;
+                        break;
+                    }
+            };
             using (var list = new Stock.Frm_工艺管理())
             using (StockTests.AnswerMessageBoxes())
-            using (var t = new Timer { Interval = 50 })
             {
-                t.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                        if (f is Common.Frm_PrintBase && f.Visible)
-                        {
-                            // Closed on every tick until the dialog is gone: a close asked while
-                            // the dialog is still being shown may be lost.
-                            printed = printed ?? (System.Data.DataTable)typeof(Common.Frm_PrintBase).GetField("_table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                            f.Close();
-                            break;
-                        }
-                };
                 list.Show();
                 var dgv = (DataGridView)list.Controls.Find("dgv_main", true)[0];
                 dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
-                t.Start();
-                Click(list, "btn_打印_Click");
+                Application.Idle += answer;
+                try { Click(list, "btn_打印_Click"); }
+                finally { Application.Idle -= answer; }
             }
             Assert.Equal(1, printed.Rows.Count);
             Assert.Equal(recipe.ToString(), printed.Rows[0]["编号"]);
