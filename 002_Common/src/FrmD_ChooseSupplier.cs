@@ -18,6 +18,9 @@ namespace Common
         /// <summary>The chosen supplier after OK.</summary>
         public o_Supplier oSupplier;
 
+        /// <summary>Set false by the queries; the dialog offers no adding of suppliers.</summary>
+        public bool _Allow_添加供应商 = true;
+
         private TextBox txt_查找;
         private DataGridView dgv_供应商;
         private o_Supplier[] _suppliers = new o_Supplier[0];
