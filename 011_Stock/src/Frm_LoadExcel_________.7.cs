@@ -21,14 +21,14 @@ namespace Stock
         public Frm_LoadExcel_采购入库商品导入()
         {
             _str_匹配方式s = "";
-            CommFun.LocalClassInitMethod(this);
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.gaA6oSUzM0QnZ();
             InitializeComponent();
         }
 
 
         private void Frm_LoadExcel_商品资料_Load(object sender, EventArgs e)
         {
-            CommFun.ControlInitializeWithMouseDown(dgv_Main, false);
+            dgv_Main.AutoGenerateColumns = false;
             
         }
 
@@ -51,7 +51,7 @@ namespace Stock
                     // Any failure while listing sheets clears the list, so 下一步 refuses to go on
                     // until a sheet can be chosen.
                     cb_ExcelWorkSheet.DataSource = null;
-                    CommFun.Msg("没有找到Excel表格，请先确保Excel安装在本机上");
+                    MessageBox.Show("没有找到Excel表格，请先确保Excel安装在本机上");
                 }
                 
             }
@@ -62,7 +62,7 @@ namespace Stock
             ArrayList al;
             al = new ArrayList();
 
-            foreach (DataRow dr in ExcelHelper.GetExcelWorkSheets(txt_Excel文件路径.Text).Rows)
+            foreach (DataRow dr in CommFun.GetExcelSheetNames(txt_Excel文件路径.Text).Rows)
             {
                 // Column 2 of the worksheet schema row holds the sheet name.
                 al.Add(dr[2]);
@@ -105,7 +105,7 @@ namespace Stock
                 }
                 else
                 {
-                    CommFun.Msg("请输入导入的excel文件路径!");
+                    MessageBox.Show("请输入导入的excel文件路径!");
                     return false;
                 }
             }
@@ -161,11 +161,9 @@ namespace Stock
 
 
             string[] r;
-            string b = _str_匹配方式s + "商品名称;商品品牌;商品条码";
+            string b = _str_匹配方式s + ",商品名称,商品品牌,商品条码";
 
-            // The list is split on ',' but the fixed names are joined with ';', so they form a
-            // single entry that only matches a column literally named with the semicolons; any ','
-            // separated names in _str_匹配方式s are checked one by one.
+            // The match fields and the fixed names are checked one by one.
             r = b.Split(new char[] { ',' });
 
 
@@ -205,13 +203,7 @@ namespace Stock
                 return;
             }
 
-            txt_匹配方式.Text = TextUtil.GetDefaultTextBox(ProductPara.PROD_MATCH, ProductPara.TAKEOUT, ProductPara.TAKEOUT, "");
-
-            if (_PiaoType == PiaoType.开单)
-            {
-                // For 开单 the barcode match option is taken out of the default match list.
-                txt_匹配方式.Text = txt_匹配方式.Text.Replace(ProductPara.BAR_CODE_GNH, "");
-            }
+            txt_匹配方式.Text = CommonX.LoadReg("商品匹配方式", "匹配字段", "匹配字段", "");
 
             Change_面板(true);
 

@@ -23,20 +23,22 @@ namespace Stock
             ////匹配结果
             if (_int_匹配数 <= 0)
             {
-                Frame.User.showErrInfo("没有匹配成功的数据，不能导入！");
+                MessageBox.Show("没有匹配成功的数据，不能导入！");
                 return;
             }
             DataTable dt_new = _dt;
             #region 检查表头的字段是否存在和数据准确性
             DataView dv = new DataView(dt_new);
-            if (_PiaoType == "采购入库商品导入" && dt_new.Columns.Contains("数量"))
+            // The stock-in editor opens this window for its 采购入库 and 采购退货 bills and hands it
+            // that bill type.
+            if (_PiaoType == "采购入库" && dt_new.Columns.Contains("数量"))
                 dv.RowFilter = "[数量] <= 0";
-            if (_PiaoType == "销售出库商品导入" && dt_new.Columns.Contains("数量"))
+            if (_PiaoType == "采购退货" && dt_new.Columns.Contains("数量"))
                 dv.RowFilter = "[数量] <= 0";
             DataTable dt_错误 = dv.ToTable();
             if (dt_错误 != null && dt_错误.Rows.Count > 0)
             {
-                Frame.User.showErrInfo("有" + dt_错误.Rows.Count + "条数据的数量不正确，请修改后再导入！");
+                MessageBox.Show("有" + dt_错误.Rows.Count + "条数据的数量不正确，请修改后再导入！");
                 return;
             }
             #endregion;
@@ -54,34 +56,33 @@ namespace Stock
             {
                 // Only rows marked 已匹配 become receipt lines. Unmatched and multi-matched rows are
                 // skipped.
-                if (dgv_Main.Rows[i].Cells["匹配状态"].Value.ToString() != "已匹配")
+                if (dgv_Main.Rows[i].Cells["匹配"].Value.ToString() != "已匹配")
                     continue;
                 ////单据明细 转
                 o_Soldalix_In oSoldalixIn = new o_Soldalix_In();
-                // The goods are looked up again by code, so a row whose code no longer resolves is
+                // The goods are looked up again by ID, so a row whose goods no longer exist is
                 // dropped without any message.
-                o_Goods oGoodsOld = goodsHelper.GetGoodsForXIaoShou(dgv_Main.Rows[i].Cells["商品编码"].Value.ToString());
+                o_Goods oGoodsOld = biz_Goods.Query_oByID(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
                 if (oGoodsOld == null)
                     continue;
-                oSoldalixIn.货品id = oGoodsOld.商品ID;
-                // An empty quantity cell leaves 采购数量 at its default, and the amount follows from
+                oSoldalixIn.商品ID = oGoodsOld.商品ID;
+                // An empty quantity cell leaves 数量 at its default, and the amount follows from
                 // that.
                 if (this.dgv_Main.Rows[i].Cells["数量"].Value != null)
-                    oSoldalixIn.采购数量 = Math.Round(Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["数量"].Value), 4);
-                oSoldalixIn.采购价 = Math.Round(Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["单价"].Value), 4);
+                    oSoldalixIn.数量 = Math.Round(Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["数量"].Value), 4);
+                oSoldalixIn.进价 = Math.Round(Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["进价"].Value), 4);
                 // Amount uses the already rounded price and quantity, then rounds to 2 places:
                 // price 1.23456 becomes 1.2346, and times 3 gives 3.7038, stored as 3.70.
-                oSoldalixIn.采购金额 = Math.Round(oSoldalixIn.采购价 * oSoldalixIn.采购数量, 2);
-                oSoldalixIn.供应商 = dgv_Main.Rows[i].Cells["供应商"].Value == null ? "" : dgv_Main.Rows[i].Cells["供应商"].Value.ToString();
+                oSoldalixIn.金额 = Math.Round(oSoldalixIn.进价 * oSoldalixIn.数量, 2);
                 oSoldalixIn.帐备注 = Convert.ToString(dgv_Main.Rows[i].Cells["备注"].Value);
-                // An empty cell or DateTime.MinValue leaves 生产日期 unset. Text that cannot be parsed
+                // An empty cell or DateTime.MinValue leaves 有效期 unset. Text that cannot be parsed
                 // as a date throws here.
-                if (this.dgv_Main.Rows[i].Cells["生产日期"].Value != null && DateTime.Parse(this.dgv_Main.Rows[i].Cells["生产日期"].Value.ToString()) != DateTime.MinValue)
-                    oSoldalixIn.生产日期 = DateTime.Parse(this.dgv_Main.Rows[i].Cells["生产日期"].Value.ToString());
+                if (this.dgv_Main.Rows[i].Cells["有效期"].Value != null && DateTime.Parse(this.dgv_Main.Rows[i].Cells["有效期"].Value.ToString()) != DateTime.MinValue)
+                    oSoldalixIn.有效期 = DateTime.Parse(this.dgv_Main.Rows[i].Cells["有效期"].Value.ToString());
                 if (dgv_Main.Rows[i].Cells["批号"].Value != null && dgv_Main.Rows[i].Cells["批号"].Value.ToString() != "")
                     oSoldalixIn.批号 = dgv_Main.Rows[i].Cells["批号"].Value.ToString();
                 if (_frm_进度条 != null)
-                    _frm_进度条.SetDLCurrent(dgv_Main.Rows.Count, i);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, i);
                 lis_账.Add(oSoldalixIn);
             }
             // _oSoldalixIns is assigned only when at least one line was built. Otherwise it keeps
@@ -92,7 +93,7 @@ namespace Stock
             // The progress window is closed before this form closes so it does not stay on screen.
             if (_frm_进度条 != null)
             {
-                _frm_进度条.close();
+                _frm_进度条.Close();
                 _frm_进度条 = null;
             }
             ////导入完成
@@ -103,32 +104,32 @@ namespace Stock
         {
             try
             {
-                string s_模板 = Parameters.i_config.config_Frm_edit_Path() + @"采购入库.xls";
+                string s_模板 = Application.StartupPath + @"\Template\采购入库.xls";
                 // The file is checked first so a missing template gives its own message. The catch
                 // covers the case where no program can open .xls files.
                 if (!File.Exists(s_模板))
                 {
-                    Frame.User.showErrInfo("数据导入模板(采购入库)不存在，不能查看！");
+                    MessageBox.Show("数据导入模板(采购入库)不存在，不能查看！");
                     return;
                 }
                 System.Diagnostics.Process.Start(s_模板);
             }
             catch (Exception)
             {
-                Frame.User.showErrInfo("需要系统自动安装打开模板文件的相关程序。\r\n请取得模板文件（采购入库.xls），并保存到系统目录！");
+                MessageBox.Show("需要系统自动安装打开模板文件的相关程序。\r\n请取得模板文件（采购入库.xls），并保存到系统目录！");
             }
         }
 
         void btn_修改_Click(object sender, EventArgs e)
         {
             FrmD_选择商品匹配方式 f = new FrmD_选择商品匹配方式();
-            if (_PiaoType == "采购入库商品导入")
+            if (_PiaoType == "采购入库")
             {
                 // The batch-number matching option is turned off for purchase receipt import.
                 f.is使用批号 = false;
             }
             if (f.ShowDialog() != DialogResult.OK) return;
-            txt_匹配方式.Text = Frm_选择日期.GetRow("1,3,5,7", "+", "+", "");
+            txt_匹配方式.Text = CommonX.LoadReg("商品匹配方式", "匹配字段", "匹配字段", "");
         }
 
         void btn_开始匹配_Click(object sender, EventArgs e)
@@ -137,7 +138,7 @@ namespace Stock
             _str_匹配方式s = txt_匹配方式.Text.Trim();
             if (string.Empty.Equals(_str_匹配方式s))
             {
-                Frame.User.showErrInfo("请先选择商品匹配方式！");
+                MessageBox.Show("请先选择商品匹配方式！");
                 return;
             }
             // The counters are reset so the labels show only this matching run.
@@ -153,7 +154,7 @@ namespace Stock
             }
             else
             {
-                Frame.User.showErrInfo(s_Err + "您选择的Excel文件缺少指定的列,请确认您的Excel文件中是否存在以下列名！\r\n");
+                MessageBox.Show(s_Err + "您选择的Excel文件缺少指定的列,请确认您的Excel文件中是否存在以下列名！\r\n");
             }
         }
         #endregion

@@ -189,5 +189,59 @@ namespace Enterprise.Tests
             Assert.Equal(6m, Stock(g));
             Assert.Equal("U4", Parameters.biz_Piao_In.Query_oByCond(" where 入库方式 = '采购退货'").票状态);
         }
+
+        // 从Excel导入 on a purchase-in bill: the import window matches the sheet rows to goods by the
+        // chosen field and the editor adds the matched ones as lines.
+        [Fact]
+        public void InLibEdit_ExcelImport_AddsTheMatchedSheetRowsAsLines()
+        {
+            int g = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支", 条码 = "XL01" }, ref g));
+            // The sheet as Frame.CommFun.GetExcelSheetContent reads it (the read itself needs the Jet driver).
+            var sheet = new System.Data.DataTable();
+            foreach (string c in new[] { "条码", "商品名称", "商品品牌", "商品条码", "数量" }) sheet.Columns.Add(c);
+            sheet.Columns.Add("进价", typeof(decimal));
+            sheet.Rows.Add("XL01", "铅笔", "", "XL01", "4", 2.5m);
+            sheet.Rows.Add("NONE", "橡皮", "", "NONE", "1", 1m);
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_InLib_Edit())
+                using (AnswerDialogs())
+                using (var t = new Timer { Interval = 50 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f is Stock.Frm_LoadExcel_采购入库商品导入 && f.Visible && f.Tag == null)
+                            {
+                                Form imp = f;
+                                imp.Tag = "ok";
+                                imp.BeginInvoke((Action)(() =>
+                                {
+                                    imp.GetType().GetField("_dt", Flags).SetValue(imp, sheet);
+                                    Field<Control>(imp, "txt_匹配方式").Text = "条码";
+                                    imp.GetType().GetMethod("btn_开始匹配_Click", Flags).Invoke(imp, new object[] { null, EventArgs.Empty });
+                                    imp.GetType().GetMethod("btn_导入数据_Click", Flags).Invoke(imp, new object[] { null, EventArgs.Empty });
+                                    if (imp.Visible) imp.Close();   // a failed import must not hang the run
+                                }));
+                                break;
+                            }
+                    };
+                    t.Start();
+                    frm.Execute(null, new ControlParameters { FunctionName = "采购入库", isMdiWindow = false });
+                    Field<ComboBox>(frm, "cb_仓库").SelectedValue = 1;
+                    var dgv = Field<DataGridView>(frm, "dgv_Main");
+                    dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                    frm.GetType().GetMethod("btn_从Excel导入_Click", Flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    DataGridViewRow row = dgv.Rows[0];
+                    Assert.Equal(new object[] { "铅笔", 4m, 2.5m, 10m }, new object[] { row.Cells["品名"].Value,
+                        Convert.ToDecimal(row.Cells["数量"].Value), Convert.ToDecimal(row.Cells["进价"].Value), Convert.ToDecimal(row.Cells["金额"].Value) });
+                    Assert.True(dgv.Rows.Count == 1 || dgv.Rows[1].IsNewRow);
+                }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+        }
     }
 }
