@@ -9,6 +9,10 @@ namespace Stock
 {
     public partial class Frm_LoadExcel_采购入库商品导入 : Frame.FrmBaseFrame
 	{
+        public Frm_LoadExcel_采购入库商品导入()
+		{
+			InitializeComponent();
+        }
 
         private void Frm_LoadExcel初始物料导入_Load(object sender, EventArgs e)
         {

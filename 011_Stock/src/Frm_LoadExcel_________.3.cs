@@ -248,9 +248,8 @@ namespace Stock
                 return;
             }
 
-            // string.Format uses only {0}, so the extra arguments are ignored; after "|" is
-            // removed the text is "匹配商品编码-条码".
-            txt_匹配方式.Text = string.Format("匹配|{0}", "商品编码-条码", "商品编码-条码", "").Replace("|", "");
+            // The match fields saved by FrmD_选择商品匹配方式.
+            txt_匹配方式.Text = Frame.CommonX.LoadReg("商品匹配方式", "匹配字段", "匹配字段", "");
 
             Change_面板(true);
         }

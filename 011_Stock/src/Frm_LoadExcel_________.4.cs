@@ -35,11 +35,11 @@ namespace Stock
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
                  //当行状态栏无匹配成功或匹配多个 即 不导入
-                 if (dgv_Main.Rows[i].Cells["状态"].Value.ToString() == "匹配成功")
+                 if (dgv_Main.Rows[i].Cells["匹配"].Value.ToString() == "匹配成功")
                  {
 
                      //商品编号取匹配到的商品 中的商品编号
-                     int 匹配商品ID = System.Convert.ToInt32(dgv_Main.Rows[i].Cells["匹配商品ID"].Value);
+                     int 匹配商品ID = System.Convert.ToInt32(dgv_Main.Rows[i].Cells["商品ID"].Value);
                      // A missing or non-positive ID, or a goods record that cannot be loaded,
                      // drops the row silently. The confirmed count can therefore exceed the number
                      // actually imported.
@@ -50,8 +50,8 @@ namespace Stock
 
                      Parameters.o_Soldalix_Out_Order oSoldalixOutOrder = new Parameters.o_Soldalix_Out_Order();
                      oSoldalixOutOrder.商品ID = om_Goods.商品ID;
-                     oSoldalixOutOrder.数量 = System.Convert.ToDecimal(dgv_Main.Rows[i].Cells["data0"].Value);
-                     oSoldalixOutOrder.售价 = System.Convert.ToDecimal(dgv_Main.Rows[i].Cells["商品编号"].Value);
+                     oSoldalixOutOrder.数量 = System.Convert.ToDecimal(dgv_Main.Rows[i].Cells["数量"].Value);
+                     oSoldalixOutOrder.售价 = System.Convert.ToDecimal(dgv_Main.Rows[i].Cells["单价"].Value);
 
                      // Progress only advances on rows that are actually imported.
                      if (_frm_进度条 != null) { _frm_进度条.AddValue(dgv_Main.Rows.Count, i); }
@@ -100,9 +100,8 @@ namespace Stock
             FrmD_选择商品匹配方式 frm = new FrmD_选择商品匹配方式();
             frm.is使用批号 = false;
             if (frm.ShowDialog() == DialogResult.Cancel) { return; }
-            // Whenever the dialog is not cancelled, the match list is set to this fixed field set,
-            // whatever was picked in it.
-            txt_匹配方式.Text = "data0,data1,data2,data3,data4,data5,data8,data9,data10,data11";
+            // The match fields the dialog saved.
+            txt_匹配方式.Text = Frame.CommonX.LoadReg("商品匹配方式", "匹配字段", "匹配字段", "");
         }
 
         /// <summary>
@@ -144,10 +143,10 @@ namespace Stock
             {
                 for (int i = 0; i < _dt.Rows.Count; i++)
                 {
-                    // Rows with an empty 商品编号 or data0 are skipped entirely. They get no grid row
+                    // Rows with an empty 单价 or 数量 are skipped entirely. They get no grid row
                     // and are counted in none of the three tallies.
-                    if (_dt.Rows[i]["商品编号"] == null || _dt.Rows[i]["商品编号"].ToString() == "") { continue; }
-                    if (_dt.Rows[i]["data0"] == null || _dt.Rows[i]["data0"].ToString() == "") { continue; }
+                    if (_dt.Rows[i]["单价"] == null || _dt.Rows[i]["单价"].ToString() == "") { continue; }
+                    if (_dt.Rows[i]["数量"] == null || _dt.Rows[i]["数量"].ToString() == "") { continue; }
 
                     //循环匹配方式中，找出全部匹配对象
                     string str_匹配条件 = "";
@@ -159,7 +158,7 @@ namespace Stock
                         {
                             // Single quotes in the cell value are doubled so that a value
                             // containing an apostrophe stays inside its quoted literal.
-                            str_匹配条件 = str_匹配条件 + str_字段名 + "='" + _dt.Rows[i][j].ToString().Replace("'", "''") + "'" + "and ";
+                            str_匹配条件 = str_匹配条件 + (str_匹配条件 == "" ? "" : " and ") + str_字段名 + "='" + _dt.Rows[i][j].ToString().Replace("'", "''") + "'";
                         }
                     }
                     str_匹配条件 = str_匹配条件.Trim().TrimEnd(char.Parse(",")).Replace(",", "and");
@@ -175,28 +174,28 @@ namespace Stock
                     //匹配无数据
                     if (om_Goods == null || om_Goods.objs == null || om_Goods.objs.Length < 0)
                     {
-                        row.Cells["状态"].Value = "匹配失败";
+                        row.Cells["匹配"].Value = "匹配失败";
                         _int_无匹配数 = _int_无匹配数 + 1;
                     }
                     //匹配一条数据
                     else if (om_Goods.objs.Length == 1)
                     {
-                        row.Cells["状态"].Value = "匹配成功";
-                        row.Cells["匹配商品ID"].Value = om_Goods.objs[0].商品ID;
+                        row.Cells["匹配"].Value = "匹配成功";
+                        row.Cells["商品ID"].Value = om_Goods.objs[0].商品ID;
                         _int_匹配数 = _int_匹配数 + 1;
                     }
                     //匹配多条数据
                     else if (om_Goods.objs.Length > 1)
                     {
-                        row.Cells["状态"].Value = "匹配多个商品";
+                        row.Cells["匹配"].Value = "匹配多个商品";
                         _int_多匹配数 = _int_多匹配数 + 1;
                     }
 
                     //展示商品编号中的值
                     if (this._dt.Columns.Contains("商品编码"))
-                        row.Cells["商品编码"].Value = this._dt.Rows[i]["商品编码"];
+                        row.Cells["商家编码"].Value = this._dt.Rows[i]["商品编码"];
                     if (this._dt.Columns.Contains("商品名称"))
-                        row.Cells["商品名称"].Value = this._dt.Rows[i]["商品名称"];
+                        row.Cells["品名"].Value = this._dt.Rows[i]["商品名称"];
                     if (_dt.Columns.Contains("总计"))
                         row.Cells["总计"].Value = this._dt.Rows[i]["总计"];
                     if (_dt.Columns.Contains("简称"))
@@ -209,11 +208,11 @@ namespace Stock
                         row.Cells["中单量"].Value = this._dt.Rows[i]["中单量"];
                     if (_dt.Columns.Contains("小单量"))
                         row.Cells["小单量"].Value = this._dt.Rows[i]["小单量"];
-                    row.Cells["data0"].Value = this._dt.Rows[i]["data0"];
-                    row.Cells["商品编号"].Value = this._dt.Rows[i]["商品编号"];
+                    row.Cells["数量"].Value = this._dt.Rows[i]["数量"];
+                    row.Cells["单价"].Value = this._dt.Rows[i]["单价"];
 
-                    //成本单价
-                    row.Cells["成本单价"].Value = System.Convert.ToDecimal(this._dt.Rows[i]["商品编号"]) - System.Convert.ToDecimal(this._dt.Rows[i]["data0"]);
+                    //金额
+                    row.Cells["金额"].Value = System.Convert.ToDecimal(this._dt.Rows[i]["单价"]) * System.Convert.ToDecimal(this._dt.Rows[i]["数量"]);
 
                     if (frm != null) { frm.AddValue(this._dt.Rows.Count, i); }
                 }

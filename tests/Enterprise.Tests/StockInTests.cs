@@ -220,11 +220,14 @@ namespace Enterprise.Tests
                                 imp.Tag = "ok";
                                 imp.BeginInvoke((Action)(() =>
                                 {
-                                    imp.GetType().GetField("_dt", Flags).SetValue(imp, sheet);
-                                    Field<Control>(imp, "txt_匹配方式").Text = "条码";
-                                    imp.GetType().GetMethod("btn_开始匹配_Click", Flags).Invoke(imp, new object[] { null, EventArgs.Empty });
-                                    imp.GetType().GetMethod("btn_导入数据_Click", Flags).Invoke(imp, new object[] { null, EventArgs.Empty });
-                                    if (imp.Visible) imp.Close();   // a failed import must not hang the run
+                                    try
+                                    {
+                                        imp.GetType().GetField("_dt", Flags).SetValue(imp, sheet);
+                                        Field<Control>(imp, "txt_匹配方式").Text = "条码";
+                                        imp.GetType().GetMethod("btn_开始匹配_Click", Flags).Invoke(imp, new object[] { null, EventArgs.Empty });
+                                        imp.GetType().GetMethod("btn_导入数据_Click", Flags).Invoke(imp, new object[] { null, EventArgs.Empty });
+                                    }
+                                    finally { if (imp.Visible) imp.Close(); }   // a failed import must not hang the run
                                 }));
                                 break;
                             }

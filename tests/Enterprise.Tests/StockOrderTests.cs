@@ -279,5 +279,55 @@ namespace Enterprise.Tests
             }
             Assert.Equal(new[] { done }, listed);
         }
+
+        // 从Excel导入 on a sales order: the import window matches the sheet rows to goods by the
+        // chosen field and the editor adds the matched ones as order lines at the sheet's price.
+        [Fact]
+        public void SalesOrderEditor_ExcelImport_AddsTheMatchedSheetRowsAsLines()
+        {
+            int g = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "订货品", 单位 = "个", 条码 = "DH01" }, ref g));
+            // The sheet as Frame.CommFun.GetExcelSheetContent reads it (the read itself needs the Jet driver).
+            var sheet = new System.Data.DataTable();
+            sheet.Columns.Add("条码"); sheet.Columns.Add("匹配");
+            sheet.Columns.Add("数量", typeof(decimal)); sheet.Columns.Add("单价", typeof(decimal));
+            sheet.Rows.Add("DH01", "", 3m, 2.5m);
+            sheet.Rows.Add("NONE", "", 1m, 1m);
+            using (var frm = new Stock.Frm_OutOrder_Edit { _WindowState = "新建" })
+            using (StockTests.AnswerMessageBoxes())
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Stock.Frm_LoadExcel_销售订单商品导入 && f.Visible && f.Tag == null)
+                        {
+                            Form imp = f;
+                            imp.Tag = "ok";
+                            imp.BeginInvoke((Action)(() =>
+                            {
+                                try
+                                {
+                                    Set(imp, "_dt", sheet);
+                                    imp.Controls.Find("txt_匹配方式", true)[0].Text = "条码";
+                                    Click(imp, "btn_开始匹配_Click");
+                                    Click(imp, "btn_导入数据_Click");
+                                }
+                                finally { if (imp.Visible) imp.Close(); }   // a failed import must not hang the run
+                            }));
+                            break;
+                        }
+                };
+                t.Start();
+                Set(frm, "_oCustomer", biz_Customer.Query_oByID(Customer().ToString()));
+                Click(frm, "btn_从Excel导入_Click");
+                var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                // The one line that carries a goods is the imported one.
+                DataGridViewRow row = Assert.Single(System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<DataGridViewRow>(dgv.Rows),
+                    r => r.Cells["商品ID"].Value != null));
+                Assert.Equal(new object[] { g, 3m, 2.5m, 7.5m }, new object[] { Convert.ToInt32(row.Cells["商品ID"].Value),
+                    Convert.ToDecimal(row.Cells["数量"].Value), Convert.ToDecimal(row.Cells["售价"].Value), Convert.ToDecimal(row.Cells["金额"].Value) });
+            }
+        }
     }
 }
