@@ -907,6 +907,12 @@ CREATE VIEW "fun_按商品汇总" AS
   GROUP BY g."商品ID", p."经办人", p."顾客ID", p."录入日期";
 -- v_当前库存查询 (db_NowLib): current stock lines per goods, warehouse and batch
 CREATE VIEW "v_当前库存查询" AS SELECT n.*, n."数量" AS "库存数量" FROM "o_NowLib" n;
+-- v026_采购票帐查询 (db_Piao_In.selectPiaoSoldalixByCond(_无票状态), FrmQ_采购查询's all-lines grid):
+-- the lines of the purchase-in and purchase-return bills with their bill and goods
+CREATE VIEW "v026_采购票帐查询" AS
+  SELECT z.*, p."票号", p."日期", p."仓库ID", p."入库方式", p."票状态", p."供应商ID", g."品名", g."规格", g."单位", g."拼音码"
+  FROM "入库帐" z JOIN "Piao_In" p ON p."入库票ID" = z."入库票ID" LEFT JOIN "Goods" g ON g."商品ID" = z."商品ID"
+  WHERE p."入库方式" IN ('采购入库', '采购退货');
 
 -- ---------------------------------------------------------------- rows the program needs to start
 -- The operator to log in with: an empty password, stored as Frame.SymmetryCrypt.MD5_Encrypt("")

@@ -244,5 +244,24 @@ namespace Enterprise.Tests
                 frm.Close();
             }
         }
+        [Fact]
+        public void PurchaseQuery_from_the_stock_in_window_lists_the_purchase_lines()
+        {
+            Func<string, int> bill = way => { Parameters.o_Piao_In p = new Parameters.o_Piao_In { 仓库ID = 1, 入库方式 = way, 票状态 = "U4", 票号 = way, 日期 = DateTime.Today, 时间 = DateTime.Now };
+                Assert.True(Parameters.biz_Piao_In.Add(p)); return Parameters.biz_Piao_In.Query_osByCond(" where 票号 = '" + way + "'").objs[0].入库票ID; };
+            Assert.True(Parameters.biz_Soldalix_In.Add(new Parameters.o_Soldalix_In { 入库票ID = bill("采购入库"), 数量 = 1, 序列号 = "SN1", 时间 = DateTime.Now }));
+            Assert.True(Parameters.biz_Soldalix_In.Add(new Parameters.o_Soldalix_In { 入库票ID = bill("报溢"), 数量 = 1, 序列号 = "SN2", 时间 = DateTime.Now }));
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Stock.Frm_InLib inLib = new Stock.Frm_InLib())
+            {
+                inLib.Execute(null, new Frame.ControlParameters { FunctionName = "采购退货", isMdiWindow = false });
+                ((Button)inLib.Controls.Find("btn_入库查询", true)[0]).PerformClick();
+                Form frm = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<Query.FrmQ_采购查询>(Application.OpenForms));
+                DataGridView all = (DataGridView)frm.Controls.Find("dgv_全部明细", true)[0];
+                Assert.Equal(1, all.RowCount);
+                Assert.Equal("SN1", all.Rows[0].Cells["序列号"].Value);
+                frm.Close();
+            }
+        }
 }
 }
