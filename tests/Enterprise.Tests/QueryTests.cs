@@ -262,6 +262,12 @@ namespace Enterprise.Tests
                 Assert.Equal("SN1", all.Rows[0].Cells["序列号"].Value);
                 frm.Close();
             }
+            // As its rights entry opens it (FunctionName "").
+            using (Query.FrmQ_采购查询 frm = new Query.FrmQ_采购查询())
+            {
+                frm.Execute(null, new Frame.ControlParameters { FunctionName = "", isMdiWindow = false });
+                Assert.Equal(1, ((DataGridView)frm.Controls.Find("dgv_全部明细", true)[0]).RowCount);
+            }
         }
 }
 }
