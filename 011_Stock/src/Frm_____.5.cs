@@ -129,14 +129,14 @@ namespace Stock
 
             // The start date is last month's date, formatted to text with a suffix appended, then
             // parsed back. The end date is now.
-            dtp_日期.StartDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(GetString(4432)) + GetString(22782));
-            dtp_日期.EndDate = DateTime.Now;
+            dtp_日期._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(GetString(4432)) + GetString(22782));
+            dtp_日期._EndDate = DateTime.Now;
 
 
             //进价及利润的查看权。
-            _IsHave_进价利润查看权 = IsHaveRight(Parameters.biz_Right.os_NowOperatorRights, GetString(5866), GetString(5874));
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight(GetString(5866), GetString(5874));
             //商品资料的查看权。
-            _IsHave_商品资料 = IsHaveRight(Parameters.biz_Right.os_NowOperatorRights, GetString(6588), GetString(31238));
+            _IsHave_商品资料 = Parameters.biz_Right.os_NowOperatorRights.HaveRight(GetString(6588), GetString(31238));
 
             // The tree must be loaded before RefreshData, because the filter reads SelectedNode.
             // With no node selected, every category is listed.
@@ -156,7 +156,7 @@ namespace Stock
             {
                 dgv_票明细.Columns[GetString(33702)].Visible = false;
                 dgv_票明细.Columns[GetString(33712)].Visible = false;
-                dgvToolButton2.HideColumns = GetString(33722);
+                dgvToolButton2.NoShowColumns = GetString(33722);
             }
 
             // Without the goods-data right the edit button is hidden, so double-click still splits
@@ -192,9 +192,9 @@ namespace Stock
             if (GoodsTypeTree.SelectedNode != null && GoodsTypeTree.SelectedNode.Level != 0 && GoodsTypeTree.SelectedNode.Tag != null)
             {
                 o_GoodsType = (Parameters.o_GoodsType)GoodsTypeTree.SelectedNode.Tag;
-                if (o_GoodsType.GoodsTypeID > 0)
+                if (o_GoodsType.分类ID > 0)
                 {
-                    strSelect = strSelect + GetString(17528) + o_GoodsType.GoodsTypeNumber + GetString(17584);
+                    strSelect = strSelect + GetString(17528) + o_GoodsType.分类编号 + GetString(17584);
                 }
             }
 
@@ -223,7 +223,7 @@ namespace Stock
 
 
             //=========================================================================
-            dataSet = new Parameters.db_Goods().ExecuteDataSet(strSelect);
+            dataSet = Parameters.db_Goods.dbFunction.GetDataSet(strSelect);
 
             // A null result empties the grid, the totals box and the tool button, so no rows from
             // an earlier query stay on screen.
@@ -231,7 +231,7 @@ namespace Stock
             {
                 dgv_Main.DataSource = null;
                 txt_合计.Text = "";
-                dgvToolButton1.RefreshData();
+                dgvToolButton1.RefreshSort_dgv();
                 return;
             }
             dgv_Main.DataSource = dataSet.Tables[0];
@@ -258,15 +258,15 @@ namespace Stock
             // Row count first, then the column sum appended to the same text, so the order of
             // these two lines sets the display order.
             txt_合计.Text = GetString(34056) + dataSet.Tables[0].Rows.Count.ToString();
-            txt_合计.Text = txt_合计.Text + GetString(34070) + SumColumn(dgv_Main, GetString(16004), "").ToString();
+            txt_合计.Text = txt_合计.Text + GetString(34070) + CommFun.GetSumFrom_Dgv(dgv_Main, GetString(16004), "").ToString();
 
             //=========================================================================
-            LocateRow(dgv_Main, GetString(2906), _商品ID.ToString());
+            CommFun.SelectEditRow(dgv_Main, GetString(2906), _商品ID.ToString());
             // Clear the ID once the row is located, so later refreshes from the tree, search box
             // or checkbox do not jump back to the last edited goods.
             _商品ID = 0;
 
-            dgvToolButton1.RefreshData();
+            dgvToolButton1.RefreshSort_dgv();
         }
 
         #endregion
@@ -297,7 +297,7 @@ namespace Stock
             // this goods. If the dialog is cancelled no refresh runs, and the ID stays set until
             // the next refresh of any kind.
             _商品ID = Convert.ToInt32(strSelect);
-            o_Goods = Frame.MyGoods.GetGoods(strSelect);
+            o_Goods = Parameters.biz_Goods.Query_oByID(strSelect);
             if (o_Goods == null)
             {
                 MessageBoxEx.Show(GetString(34090));

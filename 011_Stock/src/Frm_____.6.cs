@@ -26,20 +26,20 @@ namespace Stock
             {
                 return;
             }
-            int int_商品ID = DataType.int_from_obj(this.dgv_Main.CurrentRow.Cells[Pub_Class.Pub_GoodTable.INT_ID].Value);
+            int int_商品ID = DataType.int_from_obj(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
             if (int_商品ID < 1)
             {
                 return;
             }
             _商品ID = int_商品ID;
 
-            decimal decCurr_结存数量 = DataType.decimal_from_obj(this.dgv_Main.CurrentRow.Cells[Pub_Class.Pub_GoodTable.decCurr_结存数量].Value);
+            decimal decCurr_结存数量 = DataType.decimal_from_obj(this.dgv_Main.CurrentRow.Cells["库存数量"].Value);
             //首先判断全局参数中是否允许 产生负库存
             if (!global_Set.Allow产生负库存)
             {
                 if (decCurr_结存数量 <= (decimal)0.0)
                 {
-                    string_StockBase.ShowInfo("结存数量小于0，不让拆分，请先盘点，然后再拆分！");
+                    MessageBoxEx.Show("结存数量小于0，不让拆分，请先盘点，然后再拆分！");
                     return;
                 }
             }
@@ -48,7 +48,7 @@ namespace Stock
             o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
             if (oGoods == null)
             {
-                string_StockBase.ShowInfo("没有找到该商品的资料！");
+                MessageBoxEx.Show("没有找到该商品的资料！");
                 return;
             }
 
@@ -78,14 +78,14 @@ namespace Stock
                 {
                     return;
                 }
-                int int_商品ID = DataType.int_from_obj(this.dgv_Main.CurrentRow.Cells[Pub_Class.Pub_GoodTable.INT_ID].Value);
+                int int_商品ID = DataType.int_from_obj(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
                 if (int_商品ID < 1)
                 {
                     return;
                 }
                 _商品ID = int_商品ID;
 
-                decimal decCurr_结存数量 = DataType.decimal_from_obj(this.dgv_Main.CurrentRow.Cells[Pub_Class.Pub_GoodTable.decCurr_结存数量].Value);
+                decimal decCurr_结存数量 = DataType.decimal_from_obj(this.dgv_Main.CurrentRow.Cells["库存数量"].Value);
                 //首先判断全局参数中是否允许 产生负库存
                 if (!global_Set.Allow产生负库存)
                 {
@@ -93,7 +93,7 @@ namespace Stock
                     // negative stock.
                     if (decCurr_结存数量 <= (decimal)0.0)
                     {
-                        string_StockBase.ShowInfo("结存数量小于0，不让合并，请先盘点，然后再合并！");
+                        MessageBoxEx.Show("结存数量小于0，不让合并，请先盘点，然后再合并！");
                         return;
                     }
                 }
@@ -102,7 +102,7 @@ namespace Stock
                 o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
                 if (oGoods == null)
                 {
-                    string_StockBase.ShowInfo("没有找到该商品的资料！");
+                    MessageBoxEx.Show("没有找到该商品的资料！");
                     return;
                 }
 
@@ -138,9 +138,9 @@ namespace Stock
             // The date filter uses #yyyy/MM/dd# literals. Only the date part is kept, so the range
             // runs from DateStart at midnight to DateEnd at midnight.
             str_Select_Piao[0] = "dtInvoiceDate >= #";
-            str_Select_Piao[1] = dtp_日期.DateStart.ToString("yyyy/MM/dd");
+            str_Select_Piao[1] = dtp_日期._BeginDate.ToString("yyyy/MM/dd");
             str_Select_Piao[2] = "#  AND dtInvoiceDate <= #";
-            str_Select_Piao[3] = dtp_日期.DateEnd.ToString("yyyy/MM/dd");
+            str_Select_Piao[3] = dtp_日期._EndDate.ToString("yyyy/MM/dd");
             str_Select_Piao[4] = "#";
 
             DataSet ds_Piao = null;
@@ -158,7 +158,7 @@ namespace Stock
                 str_Select = str_Select + " OR F_Spell like '%" + str_品名或拼音码 + "%')";
             }
             str_Select = str_Select + " ORDER BY dtInvoiceDate";
-            ds_Piao = new Parameters.db_Piao_Change().GetData(str_Select);
+            ds_Piao = new Parameters.db_Piao_Change().SelectByCond(" AND " + str_Select);
 
             // A null result clears the grid and the count label, so an old result is not left on
             // screen next to a failed query.
@@ -176,9 +176,9 @@ namespace Stock
             // which side of the conversion they hold. '单位对应表' rows fill the source columns
             // (case1-6), '厂家对应表' rows fill the target columns (case8-13).
             str_Select_帐信息 = "所在表='单位对应表' AND " + str_Select;
-            ds_帐信息原 = new Parameters.db_Piao_Change().GetDetailData(str_Select_帐信息);
+            ds_帐信息原 = new Parameters.db_Soldalix_Change().SelectSoldalix_拆分合并信息(" WHERE " + str_Select_帐信息);
             str_Select_帐信息 = "所在表='厂家对应表' AND " + str_Select;
-            ds_帐信息从 = new Parameters.db_Piao_Change().GetDetailData(str_Select_帐信息);
+            ds_帐信息从 = new Parameters.db_Soldalix_Change().SelectSoldalix_拆分合并信息(" WHERE " + str_Select_帐信息);
 
             string str原规格 = "";
             string str原单位 = "";
@@ -197,7 +197,7 @@ namespace Stock
             for (int i = 0; i < this.dgv_票明细.Rows.Count; i++) //得到这一行
             {
                 //转换表的ID
-                int_转换票ID = DataType.int_from_obj(this.dgv_票明细.Rows[i].Cells[Pub_Class.str_Col_declInvoiceID].Value);
+                int_转换票ID = DataType.int_from_obj(this.dgv_票明细.Rows[i].Cells["转换票ID"].Value);
 
                 // The same ref strings are reused for every row. get_帐信息 clears them on entry,
                 // which keeps one record's data out of the next.
@@ -258,22 +258,22 @@ namespace Stock
                 // aligned by position.
                 if (str_数量 != "")
                 {
-                    str_进价 = str_进价 + "/" + (DataType.decimal_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.decIN_PRICE]).ToString("0.00"));
-                    str_批号 = str_批号 + "/" + DataType.string_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.qyBatchNumber]);
-                    str_数量 = str_数量 + "/" + (DataType.decimal_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.qyQty]).ToString("0.00"));
-                    str_供应商 = str_供应商 + "/" + DataType.string_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.str原供应商贷款方]);
+                    str_进价 = str_进价 + "/" + (DataType.decimal_from_obj(dv[i]["单价"]).ToString("0.00"));
+                    str_批号 = str_批号 + "/" + DataType.string_from_obj(dv[i]["批号"]);
+                    str_数量 = str_数量 + "/" + (DataType.decimal_from_obj(dv[i]["数量"]).ToString("0.00"));
+                    str_供应商 = str_供应商 + "/" + DataType.string_from_obj(dv[i]["帐供应商ID"]);
                 }
                 else
                 {
-                    str_进价 = str_进价 + (DataType.decimal_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.decIN_PRICE]).ToString("0.00"));
-                    str_批号 = str_批号 + DataType.string_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.qyBatchNumber]);
-                    str_数量 = str_数量 + (DataType.decimal_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.qyQty]).ToString("0.00"));
-                    str_供应商 = str_供应商 + DataType.string_from_obj(dv[i][Pub_Class.Pub_PiaoTable_Change.str原供应商贷款方]);
+                    str_进价 = str_进价 + (DataType.decimal_from_obj(dv[i]["单价"]).ToString("0.00"));
+                    str_批号 = str_批号 + DataType.string_from_obj(dv[i]["批号"]);
+                    str_数量 = str_数量 + (DataType.decimal_from_obj(dv[i]["数量"]).ToString("0.00"));
+                    str_供应商 = str_供应商 + DataType.string_from_obj(dv[i]["帐供应商ID"]);
                 }
             }
 
-            str_单位 = str_单位 + DataType.string_from_obj(dv[0][Pub_Class.Pub_PiaoTable_Change.STR_单位]);
-            str_规格 = str_规格 + DataType.string_from_obj(dv[0][Pub_Class.Pub_PiaoTable_Change.STR_规格]);
+            str_单位 = str_单位 + DataType.string_from_obj(dv[0]["单位"]);
+            str_规格 = str_规格 + DataType.string_from_obj(dv[0]["规格"]);
         }
 
         private void chk_只显示有上下级单位的_CheckedChanged(object sender, EventArgs e)
