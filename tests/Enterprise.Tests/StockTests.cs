@@ -245,6 +245,7 @@ namespace Enterprise.Tests
                 {
                     frm.Show();
                     var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    for (Control c = dgv; c != null; c = c.Parent) Console.WriteLine("DBG2 " + c.GetType().Name + " " + c.Name + " " + c.Visible); Console.WriteLine("DBG " + frm.Visible + " " + dgv.Created + " " + dgv.Visible + " " + dgv.Rows.Count + " " + dgv.Columns.Count + " " + (dgv.BindingContext != null));
                     dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
                     frm.Add_一行商品(Parameters.biz_Goods.Query_oByID(g.ToString()),
                         Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }));
@@ -320,6 +321,56 @@ namespace Enterprise.Tests
         {
             return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<ListViewItem>(lstv.Items), i => i.SubItems[2].Text));
         }
+
+        #region Frm_拆分合并
+        // The window's goods list is read with a hidden string (GetString(30084)), and its Load stops
+        // at columns named by hidden strings, so the test puts the goods row into the grid of the
+        // window as built and clicks 拆分; the split dialog it opens is filled in once it shows.
+        [Fact]
+        public void SplitMerge_SplittingACaseFromTheWindow_MovesTheStockIntoBottles()
+        {
+            int box = GoodsWithStock(5), bottle = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "瓶" }, ref bottle));
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            Func<Form, string, Control> field = (f, name) => (Control)f.GetType().GetField(name, flags).GetValue(f);
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is Common.FrmD_拆分 && f.Modal && f.Tag == null)
+                    {
+                        f.Tag = "filled";
+                        ((ComboBox)field(f, "cb_仓库_当前商品")).SelectedValue = 1;
+                        ((ComboBox)field(f, "cb_选择下级商品")).SelectedValue = bottle;
+                        field(f, "txt_拆分数量").Text = "1";
+                        field(f, "txt_拆分比例").Text = "12";
+                        f.GetType().GetMethod("btn_Ok_Click", flags).Invoke(f, new object[] { null, EventArgs.Empty });
+                        break;
+                    }
+            };
+            try
+            {
+                using (var frm = new Stock.Frm_拆分合并())
+                using (StockTests.AnswerMessageBoxes())
+                {
+                    var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    var rows = new System.Data.DataTable();
+                    rows.Columns.Add("商品ID", typeof(int)); rows.Columns.Add("库存数量", typeof(decimal));
+                    rows.Rows.Add(box, 5m);
+                    dgv.AutoGenerateColumns = false;
+                    dgv.DataSource = rows;
+                    dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                    t.Start();
+                    frm.GetType().GetMethod("btn_拆分_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                }
+            }
+            finally { t.Dispose(); Parameters.biz_Right.os_NowOperatorRights = rights; }
+            Assert.Equal(4m, Stock(box, 1));
+            Assert.Equal(12m, Stock(bottle, 1));
+        }
+        #endregion
 
         [Fact]
         public void InLib_ListsTheDraftAndStockedInBillsOfItsFunction()
