@@ -137,9 +137,9 @@ namespace Stock
             string[] str_Select_Piao = new string[5] {"", "" ,"" ,"" ,"" };
             // The date filter uses #yyyy/MM/dd# literals. Only the date part is kept, so the range
             // runs from DateStart at midnight to DateEnd at midnight.
-            str_Select_Piao[0] = "dtInvoiceDate >= #";
+            str_Select_Piao[0] = "日期 >= #";
             str_Select_Piao[1] = dtp_日期._BeginDate.ToString("yyyy/MM/dd");
-            str_Select_Piao[2] = "#  AND dtInvoiceDate <= #";
+            str_Select_Piao[2] = "#  AND 日期 <= #";
             str_Select_Piao[3] = dtp_日期._EndDate.ToString("yyyy/MM/dd");
             str_Select_Piao[4] = "#";
 
@@ -154,10 +154,10 @@ namespace Stock
                 // Single quotes are doubled so a name like O'Brien stays a valid string literal in
                 // the like filter.
                 string str_品名或拼音码 = txt_品名或拼音码.Text.Replace("'", "''");
-                str_Select = str_Select + " AND (F_Goods_Name like '%" + str_品名或拼音码 + "%'";
-                str_Select = str_Select + " OR F_Spell like '%" + str_品名或拼音码 + "%')";
+                str_Select = str_Select + " AND (品名 like '%" + str_品名或拼音码 + "%'";
+                str_Select = str_Select + " OR 拼音码 like '%" + str_品名或拼音码 + "%')";
             }
-            str_Select = str_Select + " ORDER BY dtInvoiceDate";
+            str_Select = str_Select + " ORDER BY 日期";
             ds_Piao = new Parameters.db_Piao_Change().SelectByCond(" AND " + str_Select);
 
             // A null result clears the grid and the count label, so an old result is not left on
@@ -226,7 +226,7 @@ namespace Stock
           
 
         /// <summary>
-        /// Joins every account row of one conversion record into display strings, in intID order.
+        /// Joins every account row of one conversion record into display strings, in 转换帐ID order.
         /// Price, batch, quantity and supplier are joined with "/", e.g. quantities 2 and 10.5 give
         /// "2.00/10.50". Unit and spec come from the first row only. All six outputs are reset to
         /// "" first, so a null set or no matching rows leaves blank cells, not the previous
@@ -243,8 +243,8 @@ namespace Stock
             DataView dv = null;
 
             dv = new DataView(ds_帐信息.Tables[0]);
-            dv.RowFilter = ("declInvoiceID_Conversion = " + int_转换票ID);
-            dv.Sort = "intID";
+            dv.RowFilter = ("转换票ID = " + int_转换票ID);
+            dv.Sort = "转换帐ID";
 
             if (dv.Count <= 0)
             {
