@@ -484,8 +484,8 @@ namespace Finance
 
         private void Star_搜素异常应付()
         {
-            // A blank entry stops the check before any data is loaded.
-            if ((this.txt_顾客ID.Text.Trim() == "") && (Frame.DataType.strToInt(this.txt_顾客ID.Text.Trim()) <= 0))
+            // An entered start number that is not above 0 stops the check before any data is loaded.
+            if ((this.txt_顾客ID.Text.Trim() != "") && (Frame.DataType.strToInt(this.txt_顾客ID.Text.Trim()) <= 0))
             {
                 MessageBox.Show("请输入顾客数字开头");
                 return;
@@ -520,7 +520,7 @@ namespace Finance
         {
             // i indexes _dt_供应商预付, so it must be a row the loop has just checked.
             DataRow row = this._dt_预付差异.NewRow();
-            row["供应商名称"] = this._dt_供应商预付.Rows[i]["供应商名称"];
+            row["供应商名称"] = this._dt_供应商预付.Rows[i]["名称"];
             row["供应商ID"] = this._dt_供应商预付.Rows[i]["供应商ID"];
             row["预付款"] = this._dt_供应商预付.Rows[i]["预付款"];
             row["统计预付款"] = deci_统计应付额;

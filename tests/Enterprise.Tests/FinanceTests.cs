@@ -138,6 +138,46 @@ namespace Enterprise.Tests
             }
         }
 
+        // Opens a balance check, runs its scan from the start button and returns its mismatch rows.
+        static System.Data.DataRow[] Mismatches(Form frm, string load, string grid)
+        {
+            Handler(frm, load);
+            Handler(frm, "btn_控制进度条_Click");
+            return Assert.IsType<System.Data.DataTable>(Field<DataGridView>(frm, grid).DataSource).Rows.Cast<System.Data.DataRow>().ToArray();
+        }
+
+        [Fact]
+        public void Receivable_and_advance_checks_list_only_the_accounts_whose_balance_differs_from_opening_plus_records()
+        {
+            using (new TempDb())
+            {
+                int c = 0;
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "平账顾客", 应收额 = 50m, 期初应收额 = 50m, 预收款 = 30m, 期初预收额 = 30m }, ref c));
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "差额顾客", 应收额 = 80m, 预收款 = 40m }, ref c));
+                Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "平账供应商", 预付款 = 20m, 期初预付额 = 20m }));
+                Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "差额供应商", 预付款 = 60m }));
+
+                using (FrmQ_查询异常应收 frm = new FrmQ_查询异常应收())
+                {
+                    System.Data.DataRow r = Assert.Single(Mismatches(frm, "FrmQ_查询异常应收_Load", "dgv_应收差异"));
+                    Assert.Equal("差额顾客", r["顾客名称"]);
+                    Assert.Equal(80m, r["应收额"]);
+                }
+                using (FrmQ_查询异常预收 frm = new FrmQ_查询异常预收())
+                {
+                    System.Data.DataRow r = Assert.Single(Mismatches(frm, "FrmQ_查询异常预收_Load", "dgv_预收差异"));
+                    Assert.Equal("差额顾客", r["顾客名称"]);
+                    Assert.Equal(40m, r["预收款"]);
+                }
+                using (FrmQ_查询异常预付 frm = new FrmQ_查询异常预付())
+                {
+                    System.Data.DataRow r = Assert.Single(Mismatches(frm, "FrmQ_查询异常预付_Load", "dgv_预付差异"));
+                    Assert.Equal("差额供应商", r["供应商名称"]);
+                    Assert.Equal(60m, r["预付款"]);
+                }
+            }
+        }
+
         // Answers every message box the code under test shows with the given result.
         private static Timer AnswerMessageBoxes(DialogResult answer)
         {
