@@ -159,7 +159,8 @@ CREATE TABLE "资产信息" (
   "联系人" TEXT,
   "联系电话" TEXT,
   "删除" INTEGER DEFAULT 0,
-  "所有者类型" TEXT
+  "所有者类型" TEXT,
+  "使用范围" TEXT
 );
 
 -- GongYi_Detail (db_GongYi_Detail)
@@ -919,7 +920,7 @@ INSERT INTO "sys_version" ("ver") VALUES ('');
 -- IniSetting.selectAll() reads the settings table; LoadAll_ServerSetting needs a row in it.
 INSERT INTO "globalset" ("group", "name", "value", "data") VALUES ('功能设置', '用户号', '', 0);
 -- The payment account the customer and supplier editors offer first.
-INSERT INTO "资产信息" ("资产分类ID", "名称", "资产类别", "所有者类型") VALUES (1, '现金', '资产', '公共');
+INSERT INTO "资产信息" ("资产分类ID", "名称", "资产类别", "所有者类型", "使用范围") VALUES (1, '现金', '资产', '公共', '销售结算');
 -- The operator holds every entry of the shipped rights file (bin/设定信息/Rights.xml, ids 1 to 68).
 INSERT INTO "BASE_OperatorRight" ("操作员ID", "权限ID")
   WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 68) SELECT 1, i FROM n;

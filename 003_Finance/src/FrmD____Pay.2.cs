@@ -213,7 +213,7 @@ namespace Finance {
         bool isOk_输入移动支付授权码(ref List<Parameters.XiaoShou.stru_销售一种收款信息> list) {
             for (int i = 0; i < list.Count; i++) {
                 Parameters.XiaoShou.stru_销售一种收款信息 o = list[i];
-                if (o.付款方式.IndexOf("微信") < 0 && o.付款方式.IndexOf("微信") < 0)
+                if (o.付款方式.IndexOf("微信") < 0 && o.付款方式.IndexOf("支付宝") < 0)
                     continue;
 
 
@@ -252,7 +252,7 @@ namespace Finance {
         #region  加载收款方式类型
         void Refresh_cb付款方式_and_欠款额(Common.MyComboBox cb_付款方式) {
 
-            string strSql = "";
+            string strSql = " and ";
             // Retail and membership top-up allow every class except purchase settlement. Other
             // ticket types allow only sale settlement.
             if (_PiaoType == "零售" || _PiaoType == "会员充值") {

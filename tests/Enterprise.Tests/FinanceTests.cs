@@ -287,5 +287,55 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Sale_payment_shows_the_amount_still_owed_and_returns_the_mobile_payment_with_its_code()
+        {
+            using (new TempDb())
+            {
+                int pay = 0;
+                Assert.True(Parameters.biz_Finance_ZiChan.Add(new Parameters.o_Finance_ZiChan { 名称 = "支付宝支付", 资产类别 = "资产" }, ref pay));
+                Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL("update 资产信息 set 使用范围 = '销售结算' where 资产分类ID = " + pay));
+                Parameters.o_Customer c = new Parameters.o_Customer { 顾客ID = 3, 顾客名称 = "李四", 默认资产分类ID = pay };
+                using (FrmD_销售_Pay frm = new FrmD_销售_Pay { _oCustomer = c, _PiaoType = "销售出库", _YingShouFuJinE = 100m, _票ID = 9 })
+                using (Timer t = new Timer { Interval = 50 })
+                {
+                    // The payment-code dialog is answered with a scanned code, the confirmation with OK.
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        {
+                            if (f is FrmD_移动支付授权码)
+                            {
+                                Field<Control>(f, "txt_微信条码").Text = "280000000000000001";
+                                Field<Button>(f, "btn_Ok").PerformClick();
+                            }
+                            else if (f.Modal && f.GetType().Name == "MessageBoxForm")
+                                f.DialogResult = DialogResult.OK;
+                        }
+                    };
+                    t.Start();
+                    Handler(frm, "FrmD_POS_Pay_Load");
+                    ComboBox cb = Field<ComboBox>(frm, "cb_收款方式1");
+                    Assert.Equal(2, cb.Items.Count);
+                    Assert.Equal("100.00", Field<Control>(frm, "txt_收款1").Text);
+
+                    cb.Text = "支付宝支付";
+                    Field<Control>(frm, "txt_收款1").Text = "60";
+                    Assert.Equal("40.00", Field<Control>(frm, "txt_找零").Text);
+                    Field<Control>(frm, "txt_收款1").Text = "100";
+                    Handler(frm, "btn_Ok_Click");
+
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    Assert.Equal(0m, frm.stru_销售收款.deci_欠款额);
+                    Assert.Equal(100m, frm.stru_销售收款.deci_收款额);
+                    Assert.Equal(Parameters.enumFinanceRec.顾客_销售, frm.stru_销售收款.财务记录类型);
+                    Parameters.XiaoShou.stru_销售一种收款信息 p = Assert.Single(frm.stru_销售收款.stru_收款方式);
+                    Assert.Equal(pay, p.资产分类ID);
+                    Assert.Equal(100m, p.金额);
+                    Assert.Equal("280000000000000001", p.str_手机支付码);
+                }
+            }
+        }
     }
 }
