@@ -626,10 +626,10 @@ namespace Finance
                 this.dgv_往来.DataSource = ds.Tables[0];
 
                 // Totals are looked up by grid column Name (销售金额_借, 付款金额_贷), not by data field
-                // name, so renaming those columns changes the sums. The 已红冲 column and the value
-                // "1" are passed along with each column.
-                decimal dec_销售合计Total = CommFun.GetSumFrom_Dgv(this.dgv_往来, "销售金额_借", "已红冲", "1");
-                decimal dec_付款合计Total = CommFun.GetSumFrom_Dgv(this.dgv_往来, "付款金额_贷", "已红冲", "1");
+                // name, so renaming those columns changes the sums. Only rows whose 已红冲 is "0" are
+                // summed, so voided rows never count even when shown.
+                decimal dec_销售合计Total = CommFun.GetSumFrom_Dgv(this.dgv_往来, "销售金额_借", "已红冲", "0");
+                decimal dec_付款合计Total = CommFun.GetSumFrom_Dgv(this.dgv_往来, "付款金额_贷", "已红冲", "0");
                 // Balance is sales minus payments. For example, sales 500 and payments 800 give
                 // -300, shown as "-300.000".
                 decimal dec_欠款合计Total = dec_销售合计Total - dec_付款合计Total;

@@ -227,7 +227,7 @@ namespace Finance
             }
             else
             {
-                set_定位(Convert.ToInt32(oS_YingSF_Rec.objs[0]));
+                set_定位(oS_YingSF_Rec.objs[0].付款记录ID);
             }
         }
         /// <summary>

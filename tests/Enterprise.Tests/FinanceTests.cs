@@ -337,5 +337,45 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Two_value_dialog_refuses_an_amount_above_its_limit_and_returns_the_typed_values()
+        {
+            using (FrmD_两个值输入 frm = new FrmD_两个值输入 { _Lb_Title = "预收", _Lb_名称 = "预收", _Lb_信息 = "备注", _int_名称_小数位数 = 2, _deci_最大金额 = 100m, Value_名称 = "20" })
+            {
+                Handler(frm, "FrmD_一两个值输入_Load");
+                Assert.Equal("预收", frm.lb_Caption.Text);
+                Assert.Equal("20", Field<Control>(frm, "txt_名称").Text);
+
+                Field<Control>(frm, "txt_名称").Text = "-150";
+                Handler(frm, "btn_Ok_Click");
+                Assert.Equal("数据过大!", Field<Control>(frm, "lb_Msg").Text);
+                Assert.Equal(DialogResult.None, frm.DialogResult);
+
+                Field<Control>(frm, "txt_名称").Text = "99.5";
+                Field<Control>(frm, "txt_信息").Text = "7";
+                Handler(frm, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal("99.5", frm.Value_名称);
+                Assert.Equal("7", frm.Value_信息);
+            }
+        }
+
+        [Fact]
+        public void Record_locator_lists_the_records_handed_in_and_returns_the_chosen_one()
+        {
+            Parameters.os_YingSF_rec recs = new Parameters.os_YingSF_rec { objs = new[] {
+                new Parameters.o_YingSF_rec { 付款记录ID = 11, 金额 = 30m }, new Parameters.o_YingSF_rec { 付款记录ID = 12, 金额 = 70m } } };
+            using (FrmD_往来记录_定位 frm = new FrmD_往来记录_定位 { yingSFArray = recs })
+            {
+                frm.Show();
+                DataGridView dgv = Field<DataGridView>(frm, "dgv_明细");
+                Assert.Equal(2, dgv.Rows.Count);
+                dgv.CurrentCell = dgv.Rows[1].Cells["金额"];
+                Handler(frm, "btn_Ok_Click");
+                Assert.Equal("12", frm.付款记录ID);
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+        }
     }
 }
