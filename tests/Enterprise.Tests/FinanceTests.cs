@@ -377,5 +377,47 @@ namespace Enterprise.Tests
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
         }
+
+        [Fact]
+        public void Cash_journal_dialogs_offer_the_accounts_keep_the_entry_sign_and_refuse_a_transfer_to_the_same_account()
+        {
+            using (new TempDb())
+            {
+                Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+                using (FrmD_Finance_收入支出 frm = new FrmD_Finance_收入支出 { _oJingYing = new Parameters.o_Finance_JingYing { 名称 = "房租", 收入或支出 = "支出" } })
+                {
+                    Handler(frm, "FrmD_Finance_收入支出_Load");
+                    Assert.Equal("记录支出", frm.lb_Caption.Text);
+                    Assert.Equal("房租", Field<Control>(frm, "txt_经营分类").Text);
+                    Assert.Equal("现金", Field<Control>(frm, "cb_资产分类").Text);
+                    frm.txt_金额.Text = "30";
+                    Assert.Equal("-30.00", frm.txt_金额.Text);
+                }
+                using (FrmD_Finance_流转 frm = new FrmD_Finance_流转())
+                using (Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    Handler(frm, "FrmD_Finance_流转_Load");
+                    Assert.Equal("现金", Field<Control>(frm, "cb_从资产分类").Text);
+                    Assert.Equal("现金", Field<Control>(frm, "cb_到资产分类").Text);
+                    Field<Control>(frm, "txt_金额").Text = "50";
+                    Handler(frm, "btn_Ok_Click");
+                    Assert.Equal(DialogResult.None, frm.DialogResult);
+                    Assert.Equal(0, Frame.Database.base_db.dbFunction.GetRecordCount("select * from FinanceRecord"));
+                }
+            }
+        }
+
+        [Fact]
+        public void Payment_code_dialog_refuses_a_code_that_is_not_18_characters_long()
+        {
+            using (FrmD_移动支付授权码 frm = new FrmD_移动支付授权码())
+            using (Timer t = AnswerMessageBoxes(DialogResult.OK))
+            {
+                Field<Control>(frm, "txt_微信条码").Text = "28000000000000000";
+                Handler(frm, "btn_Ok_Click");
+                Assert.Equal("", frm._str_支付授权码);
+                Assert.Equal(DialogResult.None, frm.DialogResult);
+            }
+        }
     }
 }
