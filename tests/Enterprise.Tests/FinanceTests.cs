@@ -419,5 +419,30 @@ namespace Enterprise.Tests
                 Assert.Equal(DialogResult.None, frm.DialogResult);
             }
         }
+
+        [Fact]
+        public void Sale_payment_discount_by_rate_rounds_the_amount_paid_and_keeps_the_rest_as_discount()
+        {
+            using (new TempDb())
+            using (FrmD_销售_Pay frm = new FrmD_销售_Pay { _oCustomer = new Parameters.o_Customer { 顾客名称 = "王五" }, _PiaoType = "销售出库", _YingShouFuJinE = 123.45m })
+            using (Timer t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        if (f is FrmD_计算打折)
+                        {
+                            Field<Control>(f, "txt_信息").Text = "85";
+                            Field<Button>(f, "btn_Ok").PerformClick();
+                        }
+                };
+                t.Start();
+                Handler(frm, "FrmD_POS_Pay_Load");
+                Handler(frm, "btn_计算打折_Click");
+                Assert.Equal("105.00", Field<Control>(frm, "txt_收款1").Text);
+                Assert.Equal("18.45", Field<Control>(frm, "txt_优惠").Text);
+                Assert.Equal("0.00", Field<Control>(frm, "txt_找零").Text);
+            }
+        }
     }
 }
