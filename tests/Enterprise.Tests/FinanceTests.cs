@@ -138,6 +138,46 @@ namespace Enterprise.Tests
             }
         }
 
+        // Opens a balance check, runs its scan from the start button and returns its mismatch rows.
+        static System.Data.DataRow[] Mismatches(Form frm, string load, string grid)
+        {
+            Handler(frm, load);
+            Handler(frm, "btn_控制进度条_Click");
+            return Assert.IsType<System.Data.DataTable>(Field<DataGridView>(frm, grid).DataSource).Rows.Cast<System.Data.DataRow>().ToArray();
+        }
+
+        [Fact]
+        public void Receivable_and_advance_checks_list_only_the_accounts_whose_balance_differs_from_opening_plus_records()
+        {
+            using (new TempDb())
+            {
+                int c = 0;
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "平账顾客", 应收额 = 50m, 期初应收额 = 50m, 预收款 = 30m, 期初预收额 = 30m }, ref c));
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "差额顾客", 应收额 = 80m, 预收款 = 40m }, ref c));
+                Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "平账供应商", 预付款 = 20m, 期初预付额 = 20m }));
+                Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "差额供应商", 预付款 = 60m }));
+
+                using (FrmQ_查询异常应收 frm = new FrmQ_查询异常应收())
+                {
+                    System.Data.DataRow r = Assert.Single(Mismatches(frm, "FrmQ_查询异常应收_Load", "dgv_应收差异"));
+                    Assert.Equal("差额顾客", r["顾客名称"]);
+                    Assert.Equal(80m, r["应收额"]);
+                }
+                using (FrmQ_查询异常预收 frm = new FrmQ_查询异常预收())
+                {
+                    System.Data.DataRow r = Assert.Single(Mismatches(frm, "FrmQ_查询异常预收_Load", "dgv_预收差异"));
+                    Assert.Equal("差额顾客", r["顾客名称"]);
+                    Assert.Equal(40m, r["预收款"]);
+                }
+                using (FrmQ_查询异常预付 frm = new FrmQ_查询异常预付())
+                {
+                    System.Data.DataRow r = Assert.Single(Mismatches(frm, "FrmQ_查询异常预付_Load", "dgv_预付差异"));
+                    Assert.Equal("差额供应商", r["供应商名称"]);
+                    Assert.Equal(60m, r["预付款"]);
+                }
+            }
+        }
+
         // Answers every message box the code under test shows with the given result.
         private static Timer AnswerMessageBoxes(DialogResult answer)
         {
@@ -245,6 +285,163 @@ namespace Enterprise.Tests
                     Assert.Equal(b, d.票ID);
                     Assert.Equal(60m, d.付款额);
                 }
+            }
+        }
+
+        [Fact]
+        public void Sale_payment_shows_the_amount_still_owed_and_returns_the_mobile_payment_with_its_code()
+        {
+            using (new TempDb())
+            {
+                int pay = 0;
+                Assert.True(Parameters.biz_Finance_ZiChan.Add(new Parameters.o_Finance_ZiChan { 名称 = "支付宝支付", 资产类别 = "资产" }, ref pay));
+                Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL("update 资产信息 set 使用范围 = '销售结算' where 资产分类ID = " + pay));
+                Parameters.o_Customer c = new Parameters.o_Customer { 顾客ID = 3, 顾客名称 = "李四", 默认资产分类ID = pay };
+                using (FrmD_销售_Pay frm = new FrmD_销售_Pay { _oCustomer = c, _PiaoType = "销售出库", _YingShouFuJinE = 100m, _票ID = 9 })
+                using (Timer t = new Timer { Interval = 50 })
+                {
+                    // The payment-code dialog is answered with a scanned code, the confirmation with OK.
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        {
+                            if (f is FrmD_移动支付授权码)
+                            {
+                                Field<Control>(f, "txt_微信条码").Text = "280000000000000001";
+                                Field<Button>(f, "btn_Ok").PerformClick();
+                            }
+                            else if (f.Modal && f.GetType().Name == "MessageBoxForm")
+                                f.DialogResult = DialogResult.OK;
+                        }
+                    };
+                    t.Start();
+                    Handler(frm, "FrmD_POS_Pay_Load");
+                    ComboBox cb = Field<ComboBox>(frm, "cb_收款方式1");
+                    Assert.Equal(2, cb.Items.Count);
+                    Assert.Equal("100.00", Field<Control>(frm, "txt_收款1").Text);
+
+                    cb.Text = "支付宝支付";
+                    Field<Control>(frm, "txt_收款1").Text = "60";
+                    Assert.Equal("40.00", Field<Control>(frm, "txt_找零").Text);
+                    Field<Control>(frm, "txt_收款1").Text = "100";
+                    Handler(frm, "btn_Ok_Click");
+
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    Assert.Equal(0m, frm.stru_销售收款.deci_欠款额);
+                    Assert.Equal(100m, frm.stru_销售收款.deci_收款额);
+                    Assert.Equal(Parameters.enumFinanceRec.顾客_销售, frm.stru_销售收款.财务记录类型);
+                    Parameters.XiaoShou.stru_销售一种收款信息 p = Assert.Single(frm.stru_销售收款.stru_收款方式);
+                    Assert.Equal(pay, p.资产分类ID);
+                    Assert.Equal(100m, p.金额);
+                    Assert.Equal("280000000000000001", p.str_手机支付码);
+                }
+            }
+        }
+
+        [Fact]
+        public void Two_value_dialog_refuses_an_amount_above_its_limit_and_returns_the_typed_values()
+        {
+            using (FrmD_两个值输入 frm = new FrmD_两个值输入 { _Lb_Title = "预收", _Lb_名称 = "预收", _Lb_信息 = "备注", _int_名称_小数位数 = 2, _deci_最大金额 = 100m, Value_名称 = "20" })
+            {
+                Handler(frm, "FrmD_一两个值输入_Load");
+                Assert.Equal("预收", frm.lb_Caption.Text);
+                Assert.Equal("20", Field<Control>(frm, "txt_名称").Text);
+
+                Field<Control>(frm, "txt_名称").Text = "-150";
+                Handler(frm, "btn_Ok_Click");
+                Assert.Equal("数据过大!", Field<Control>(frm, "lb_Msg").Text);
+                Assert.Equal(DialogResult.None, frm.DialogResult);
+
+                Field<Control>(frm, "txt_名称").Text = "99.5";
+                Field<Control>(frm, "txt_信息").Text = "7";
+                Handler(frm, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal("99.5", frm.Value_名称);
+                Assert.Equal("7", frm.Value_信息);
+            }
+        }
+
+        [Fact]
+        public void Record_locator_lists_the_records_handed_in_and_returns_the_chosen_one()
+        {
+            Parameters.os_YingSF_rec recs = new Parameters.os_YingSF_rec { objs = new[] {
+                new Parameters.o_YingSF_rec { 付款记录ID = 11, 金额 = 30m }, new Parameters.o_YingSF_rec { 付款记录ID = 12, 金额 = 70m } } };
+            using (FrmD_往来记录_定位 frm = new FrmD_往来记录_定位 { yingSFArray = recs })
+            {
+                frm.Show();
+                DataGridView dgv = Field<DataGridView>(frm, "dgv_明细");
+                Assert.Equal(2, dgv.Rows.Count);
+                dgv.CurrentCell = dgv.Rows[1].Cells["金额"];
+                Handler(frm, "btn_Ok_Click");
+                Assert.Equal("12", frm.付款记录ID);
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void Cash_journal_dialogs_offer_the_accounts_keep_the_entry_sign_and_refuse_a_transfer_to_the_same_account()
+        {
+            using (new TempDb())
+            {
+                Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+                using (FrmD_Finance_收入支出 frm = new FrmD_Finance_收入支出 { _oJingYing = new Parameters.o_Finance_JingYing { 名称 = "房租", 收入或支出 = "支出" } })
+                {
+                    Handler(frm, "FrmD_Finance_收入支出_Load");
+                    Assert.Equal("记录支出", frm.lb_Caption.Text);
+                    Assert.Equal("房租", Field<Control>(frm, "txt_经营分类").Text);
+                    Assert.Equal("现金", Field<Control>(frm, "cb_资产分类").Text);
+                    frm.txt_金额.Text = "30";
+                    Assert.Equal("-30.00", frm.txt_金额.Text);
+                }
+                using (FrmD_Finance_流转 frm = new FrmD_Finance_流转())
+                using (Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    Handler(frm, "FrmD_Finance_流转_Load");
+                    Assert.Equal("现金", Field<Control>(frm, "cb_从资产分类").Text);
+                    Assert.Equal("现金", Field<Control>(frm, "cb_到资产分类").Text);
+                    Field<Control>(frm, "txt_金额").Text = "50";
+                    Handler(frm, "btn_Ok_Click");
+                    Assert.Equal(DialogResult.None, frm.DialogResult);
+                    Assert.Equal(0, Frame.Database.base_db.dbFunction.GetRecordCount("select * from FinanceRecord"));
+                }
+            }
+        }
+
+        [Fact]
+        public void Payment_code_dialog_refuses_a_code_that_is_not_18_characters_long()
+        {
+            using (FrmD_移动支付授权码 frm = new FrmD_移动支付授权码())
+            using (Timer t = AnswerMessageBoxes(DialogResult.OK))
+            {
+                Field<Control>(frm, "txt_微信条码").Text = "28000000000000000";
+                Handler(frm, "btn_Ok_Click");
+                Assert.Equal("", frm._str_支付授权码);
+                Assert.Equal(DialogResult.None, frm.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void Sale_payment_discount_by_rate_rounds_the_amount_paid_and_keeps_the_rest_as_discount()
+        {
+            using (new TempDb())
+            using (FrmD_销售_Pay frm = new FrmD_销售_Pay { _oCustomer = new Parameters.o_Customer { 顾客名称 = "王五" }, _PiaoType = "销售出库", _YingShouFuJinE = 123.45m })
+            using (Timer t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        if (f is FrmD_计算打折)
+                        {
+                            Field<Control>(f, "txt_信息").Text = "85";
+                            Field<Button>(f, "btn_Ok").PerformClick();
+                        }
+                };
+                t.Start();
+                Handler(frm, "FrmD_POS_Pay_Load");
+                Handler(frm, "btn_计算打折_Click");
+                Assert.Equal("105.00", Field<Control>(frm, "txt_收款1").Text);
+                Assert.Equal("18.45", Field<Control>(frm, "txt_优惠").Text);
+                Assert.Equal("0.00", Field<Control>(frm, "txt_找零").Text);
             }
         }
     }
