@@ -228,7 +228,7 @@ namespace Parameters
         /// 最大优惠金额
         public decimal GetMaxYouHuiJinE(string OperatorID)
         {
-            String str_Sql = "select 权限类别 from y_Operator where 操作员ID='" + EscapeSql(OperatorID) + "'";
+            String str_Sql = "select 销售优惠限额 from y_Operator where 操作员ID='" + EscapeSql(OperatorID) + "'";
 
             return dbFunction.GetDecimalValue(str_Sql);
 
