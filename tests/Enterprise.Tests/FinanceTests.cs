@@ -424,11 +424,11 @@ namespace Enterprise.Tests
         public void Sale_payment_discount_by_rate_rounds_the_amount_paid_and_keeps_the_rest_as_discount()
         {
             using (new TempDb())
-            using (FrmD_销售_Pay frm = new FrmD_销售_Pay { _oCustomer = new Parameters.o_Customer { 顾客名称 = "王五" }, _PiaoType = "销售出库", _YingShouFuJinE = 123.45m })
+            using (FrmD_销售_Pay frm = new FrmD_销售_Pay { _oCustomer = new Parameters.o_Customer { 顾客名称 = "王五", 默认资产分类ID = 1 }, _PiaoType = "销售出库", _YingShouFuJinE = 123.45m })
             using (Timer t = new Timer { Interval = 50 })
             using (Timer boxes = AnswerMessageBoxes(DialogResult.OK))
             {
-                // The operator may give up to 20 off, so the 18.45 discount passes the checks.
+                // The operator may give up to 20 off, so the 18.45 discount passes the checks, paid to the customer's default account.
                 Frame.global_Set.sNowOperatorID = "1";
                 Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL("update y_Operator set 销售优惠限额 = 20 where 操作员ID = 1"));
                 t.Tick += (s, e) =>
@@ -446,7 +446,6 @@ namespace Enterprise.Tests
                 Assert.Equal("105.00", Field<Control>(frm, "txt_收款1").Text);
                 Assert.Equal("18.45", Field<Control>(frm, "txt_优惠").Text);
                 Assert.Equal("0.00", Field<Control>(frm, "txt_找零").Text);
-                Field<ComboBox>(frm, "cb_收款方式1").SelectedIndex = 0; // picked by hand: the default text is hidden
                 Assert.True((bool)typeof(FrmD_销售_Pay).GetMethod("CheckInput", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null));
             }
         }

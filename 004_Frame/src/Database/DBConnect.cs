@@ -652,6 +652,10 @@ namespace Frame.Database
                 {
                     objDataAdapter.Fill(dsRet);
                 }
+                if (global_Set.isAccessDatabase && global_Set.str_单机数据库类型 == "SQLite")
+                {
+                    NarrowIntegers(dsRet);
+                }
                 if (SpaceIsNull == true && dsRet.Tables[0].Rows.Count < 1)
                 {
                     dsRet = null;
@@ -1074,6 +1078,38 @@ namespace Frame.Database
             }
             SaveLog.Write_Sql(dbCommandBase.CommandText, SqlLogType.OK_Query);
             return nID;
+        }
+
+        /// <summary>
+        /// SQLite reads every INTEGER column as Int64, where Access and SQL Server give the Int32
+        /// that the entities' int fields hold; a list bound to an Int64 column matches no int set
+        /// as its SelectedValue. Columns whose values all fit are read as Int32.
+        /// </summary>
+        private static void NarrowIntegers(DataSet ds)
+        {
+            foreach (DataTable t in ds.Tables)
+            {
+                for (int i = 0; i < t.Columns.Count; i++)
+                {
+                    DataColumn c = t.Columns[i];
+                    bool fits = c.DataType == typeof(long);
+                    foreach (DataRow r in t.Rows)
+                    {
+                        fits = fits && (r.IsNull(c) || ((long)r[c] >= int.MinValue && (long)r[c] <= int.MaxValue));
+                    }
+                    if (!fits) continue;
+                    DataColumn n = t.Columns.Add(null, typeof(int));
+                    foreach (DataRow r in t.Rows)
+                    {
+                        r[n] = r.IsNull(c) ? (object)DBNull.Value : (int)(long)r[c];
+                    }
+                    string name = c.ColumnName;
+                    t.Columns.Remove(c);
+                    n.ColumnName = name;
+                    n.SetOrdinal(i);
+                }
+                t.AcceptChanges();
+            }
         }
 
         /// <summary>
