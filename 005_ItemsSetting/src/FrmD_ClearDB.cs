@@ -11,8 +11,8 @@ namespace ItemsSetting
         #region 属性
 
         /// <summary>
-        /// Keys are the checkbox captions, or the parts of a caption between "_", and values are
-        /// table names. Several keys share a table, so the same table can be listed more than once.
+        /// Keys are the parts between "_" of the checkbox names (chk_入库票_入库帐: 入库票, 入库帐), and
+        /// values are table names. Several keys share a table, so the same table can be listed more than once.
         /// </summary>
         Dictionary<string, string> _dicNameTableComp; //名称和控件映射
         /// <summary>
@@ -78,7 +78,7 @@ namespace ItemsSetting
             _dicNameTableComp.Add("顾客", "customer");
             _dicNameTableComp.Add("商品分类", "tbl_GoodsType_4");
             _dicNameTableComp.Add("仓库", "Lib");
-            _dicNameTableComp.Add("商品及商品成本", "Goods");
+            _dicNameTableComp.Add("商品", "Goods");
 
             _dicNameTableComp.Add("员工函数", "tb_UN_OperCode");
             _dicNameTableComp.Add("供应商", "供应商表");
@@ -106,7 +106,7 @@ namespace ItemsSetting
             _dicNameTableComp.Add("入库票", "Piao_In");
             _dicNameTableComp.Add("入库帐", "入库帐");
             _dicNameTableComp.Add("转换票", "T_Piao_转换票");
-            _dicNameTableComp.Add("转换账", "Soldalix_Change");
+            _dicNameTableComp.Add("转换帐", "Soldalix_Change");
             _dicNameTableComp.Add("摘要", "tb_SA_Note");
             _dicNameTableComp.Add("银行设置", "资产信息");
 
@@ -226,10 +226,10 @@ namespace ItemsSetting
                         {
                             if (((CheckBox)ctr).Checked)
                             {
-                                // Each caption is joined with "_" and later split on "_". A
-                                // caption such as "盘点_盘点批次_盘点明细" becomes three lookup names: "盘点",
-                                // "盘点批次" and "盘点明细".
-                                colcheck = colcheck + ((CheckBox)ctr).Text.ToString() + @"_";
+                                // Each box name is joined with "_" and later split on "_". A
+                                // name such as "chk_盘点_盘点批次_盘点明细" becomes the lookup names "chk"
+                                // (no entry), "盘点", "盘点批次" and "盘点明细".
+                                colcheck = colcheck + ((CheckBox)ctr).Name + @"_";
                             }
                         }
                     }

@@ -775,23 +775,36 @@ namespace Enterprise.Tests
                 Assert.Equal(1, Parameters.biz_Goods.Query_osByCond(" where 已停用=1").objs.Length);
             }
         }
-            [Fact]
-        public void Clear_data_empties_the_ticked_goods_and_keeps_the_customers()
+        // The stock, stocktaking, bill and ledger boxes of the locked group (Load ticks it by its
+        // select-all button, a click Mono drops: it raises Load before the form is visible), and
+        // the tables their names reach.
+        static readonly string[] LockedGroupBoxes = { "chk_库存", "chk_盘点_盘点批次_盘点明细", "chk_入库票_入库帐",
+            "chk_销售票_销售帐", "chk_调库票_调库帐", "chk_转换票_转换帐" };
+        static readonly string[] LockedGroupTables = { "o_NowLib", "t_panDian", "bs_pandianPi", "盘点明细表", "Piao_In", "入库帐",
+            "Piao_Out", "hg_Soldalix_Out", "Piao_To", "调库", "T_Piao_转换票", "Soldalix_Change" };
+        [Fact]
+        public void Clear_data_empties_the_ticked_goods_and_the_locked_bill_group_and_keeps_the_customers()
         {
             using (TempDb db = new TempDb())
             {
                 int id = 0;
                 Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐", 条码 = "690001" }, ref id));
                 Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三" }, ref id));
+                foreach (string table in LockedGroupTables)
+                    Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL("insert into " + table + " default values"), table);
                 using (ItemsSetting.FrmD_ClearDB frm = new ItemsSetting.FrmD_ClearDB())
                 using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
                 {
                     frm.Show();
+                    foreach (string box in LockedGroupBoxes)
+                        ((CheckBox)frm.Controls.Find(box, true)[0]).Checked = true;
                     ((CheckBox)frm.Controls.Find("chk_商品", true)[0]).Checked = true;
                     ((Button)frm.Controls.Find("btn_Delete", true)[0]).PerformClick();
                 }
                 Assert.Equal(0, Frame.Database.base_db.dbFunction.GetIntValue("select count(*) from Goods"));
                 Assert.Equal(1, Frame.Database.base_db.dbFunction.GetIntValue("select count(*) from customer"));
+                foreach (string table in LockedGroupTables)
+                    Assert.True(0 == Frame.Database.base_db.dbFunction.GetIntValue("select count(*) from " + table), table);
             }
         }
 }
