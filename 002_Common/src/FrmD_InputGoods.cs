@@ -194,17 +194,17 @@ namespace Common
             }
 
             // Only an unsaved new picture is cleared here without asking; after this block the
-            // flag still reads "标记为新增图片", so the modify branch below does not run as well.
-            if (_Is_新增or修改图片 == "标记为新增图片")
+            // flag still reads "0" (new picture), so the modify branch below does not run as well.
+            if (_Is_新增or修改图片 == "0")
             {
                 pic_商品.Image = null;
-                _Is_新增or修改图片 = "标记为新增图片";
+                _Is_新增or修改图片 = "0";
                 _Is_保存图片 = false;
             }
 
             // A picture already stored for this goods item needs confirmation and a server-side
             // check before the box is cleared.
-            if (_Is_新增or修改图片 == "标记为修改图片")
+            if (_Is_新增or修改图片 == "1")
             {
                 DialogResult dr = MessageBox.Show("确定要删除选定的图片吗？", "删除图片", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
                 if (dr != DialogResult.OK)
@@ -234,7 +234,7 @@ namespace Common
                 // prompting, and _Is_保存图片 = false keeps the empty box from being saved as a
                 // picture.
                 pic_商品.Image = null;
-                _Is_新增or修改图片 = "标记为新增图片";
+                _Is_新增or修改图片 = "0";
                 _Is_保存图片 = false;
             }
         }

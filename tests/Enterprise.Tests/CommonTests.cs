@@ -164,6 +164,48 @@ namespace Enterprise.Tests
             Assert.Equal(2.50m, saved.零售价);
         }
 
+        /// <summary>
+        /// The goods list's edit (修改) with a second barcode from the barcode list and the stored
+        /// picture dropped: the same row is updated and the picture is gone.
+        /// </summary>
+        [Fact]
+        public void GoodsEditor_EditWithASecondBarcodeAndThePictureDropped_UpdatesTheRow()
+        {
+            int id = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "可乐", 条码 = "6901" }, ref id));
+            Assert.True(biz_Picture.Add(new o_Picture { 分组 = "Images_3", 名称 = id.ToString(), 数据 = new System.Drawing.Bitmap(4, 4), 图片格式 = "Png" }));
+            using (var timer = new Timer { Interval = 50 })
+            using (var frm = new FrmD_InputGoods())
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (!f.Modal) continue;
+                        if (f is FrmD_EditTiaoMa)
+                        {
+                            Field<Control>(f, "txt_条码").Text = "6909";
+                            Click(f, "btn_新增_Click");
+                        }
+                        f.DialogResult = DialogResult.OK;
+                        break;
+                    }
+                };
+                timer.Start();
+                frm._oGoods = biz_Goods.Query_oByID(id.ToString());
+                frm._strOperatorType = "修改";
+                frm.Show();
+                Assert.NotNull(Field<PictureBox>(frm, "pic_商品").Image);
+                Click(frm, "btn_多条码_Click");
+                Click(frm, "btn_删除图片_Click");
+                Click(frm, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Single(biz_Goods.Query_osByCond("").objs);
+            Assert.Equal(",6901,6909,", biz_Goods.Query_oByID(id.ToString()).条码);
+            Assert.Null(biz_Picture.Query_osByGroupAndName("Images_3", id.ToString()));
+        }
+
         [Fact]
         public void SupplierEditor_InputANewSupplier_WritesItsRow()
         {
