@@ -775,6 +775,35 @@ namespace Enterprise.Tests
                 Assert.Equal(1, Parameters.biz_Goods.Query_osByCond(" where 已停用=1").objs.Length);
             }
         }
+        [Fact]
+        public void Goods_list_sets_the_low_stock_limit_of_the_listed_goods()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id;
+                using (ItemsSetting.Frm_Goods frm = OpenGoodsList(out id))
+                using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                        {
+                            if (!(f is ItemsSetting.FrmD_Input预警下限) || !f.Modal) continue;
+                            f.Controls.Find("txt_预警下限", true)[0].Text = "5";
+                            f.GetType().GetMethod("btn_Ok_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                            break;
+                        }
+                    };
+                    t.Start();
+                    TreeView tree = (TreeView)frm.Controls.Find("GoodsTypeTree", true)[0];
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                    ContextMenuStrip menu = (ContextMenuStrip)frm.GetType().GetField("Menu_功能", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                    menu.Items["设置预警下限ToolStripMenuItem"].PerformClick();
+                }
+                Assert.Equal(5m, Parameters.biz_Goods.Query_oByID(id.ToString()).预警下限);
+                Assert.Equal(0m, Parameters.biz_Goods.Query_oByCond(" where 品名='薯片'").预警下限);
+            }
+        }
         // The stock, stocktaking, bill and ledger boxes of the locked group (Load ticks it by its
         // select-all button, a click Mono drops: it raises Load before the form is visible), and
         // the tables their names reach.
