@@ -227,12 +227,12 @@ namespace Common
                 result = 1;
                 where = Biz_Goods条码规则.getTodaySqlWhere(Biz_Goods条码规则.get_商品规则());
                 db_Goods db = new db_Goods();
-                DataSet ds = (DataSet)db.SelectByCond(where);
+                DataSet ds = (DataSet)db.SelectByCond(" where 1=1" + where + " order by 条码 desc");
                 if (ds != null)
                 {
-                    // This reads the "count" column of the first row, so the query must return at
-                    // least one row.
-                    int i = Frame.DataType.strToInt(Biz_Goods条码规则.get_数字(ds.Tables[0].Rows[0]["count"].ToString(), Biz_Goods条码规则.get_商品规则()));
+                    // The first row holds the highest barcode of the rule, as in the goods
+                    // editor's set_条码.
+                    int i = Frame.DataType.strToInt(Biz_Goods条码规则.get_数字(ds.Tables[0].Rows[0]["条码"].ToString(), Biz_Goods条码规则.get_商品规则()));
                     i++;
                     result = i;
                 }

@@ -804,6 +804,53 @@ namespace Enterprise.Tests
                 Assert.Equal(0m, Parameters.biz_Goods.Query_oByCond(" where 品名='薯片'").预警下限);
             }
         }
+        [Fact]
+        public void Goods_list_batch_barcodes_number_the_listed_goods_without_one_on_from_the_highest()
+        {
+            string oldRule = Frame.global_Set.str_商品条码生成规则;
+            int oldMulti = Frame.global_Set.UseMultiCode;
+            bool oldOn = Frame.global_Set.is_商品条码生成;
+            Frame.global_Set.str_商品条码生成规则 = "IfDate=False;Ifstr=True;date=;AddText=SP;SeqLen=4";
+            Frame.global_Set.UseMultiCode = 0;
+            Frame.global_Set.is_商品条码生成 = true;
+            try
+            {
+                using (TempDb db = new TempDb())
+                {
+                    int id, id2 = 0;
+                    bool clicked = false;
+                    using (ItemsSetting.Frm_Goods frm = OpenGoodsList(out id))
+                    using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                    {
+                        Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "饼干", 条码 = "SP0007", 分类编号 = "02" }, ref id2));
+                        Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "面包", 条码 = "", 分类编号 = "02" }, ref id2));
+                        t.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms)
+                            {
+                                if (!(f is Common.FrmD_Goods条码批量生成) || !f.Modal || clicked) continue;
+                                clicked = true;
+                                ((ComboBox)f.Controls.Find("cb_商品范围", true)[0]).SelectedIndex = 1;
+                                f.BeginInvoke((Action)(() => f.GetType().GetMethod("btn_Ok_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty })));
+                                break;
+                            }
+                        };
+                        TreeView tree = (TreeView)frm.Controls.Find("GoodsTypeTree", true)[0];
+                        tree.SelectedNode = tree.Nodes[0].Nodes[1];
+                        ContextMenuStrip menu = (ContextMenuStrip)frm.GetType().GetField("Menu_功能", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                        menu.Items["批量条码生成ToolStripMenuItem"].PerformClick();
+                    }
+                    Assert.Equal("SP0008", Parameters.biz_Goods.Query_oByID(id2.ToString()).条码);
+                    Assert.Equal("6902", Parameters.biz_Goods.Query_oByCond(" where 品名='薯片'").条码);
+                }
+            }
+            finally
+            {
+                Frame.global_Set.str_商品条码生成规则 = oldRule;
+                Frame.global_Set.UseMultiCode = oldMulti;
+                Frame.global_Set.is_商品条码生成 = oldOn;
+            }
+        }
         // The stock, stocktaking, bill and ledger boxes of the locked group (Load ticks it by its
         // select-all button, a click Mono drops: it raises Load before the form is visible), and
         // the tables their names reach.
