@@ -851,6 +851,28 @@ namespace Enterprise.Tests
                 Frame.global_Set.is_商品条码生成 = oldOn;
             }
         }
+        [Fact]
+        public void TestConsole_runs_a_query_into_its_grid_and_executes_a_statement()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐", 条码 = "690001" }, ref id));
+                using (ItemsSetting.Frm_TestAction frm = new ItemsSetting.Frm_TestAction())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    TextBox sql = (TextBox)frm.Controls.Find("txt_SQL", true)[0];
+                    sql.Text = "select 品名 from Goods";
+                    frm.GetType().GetMethod("btn_执行SQL_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    DataTable shown = (DataTable)((DataGridView)frm.Controls.Find("dgv_sql_result", true)[0]).DataSource;
+                    Assert.Equal("可乐", shown.Rows[0]["品名"]);
+                    sql.Text = "update Goods set 品名='雪碧'";
+                    frm.GetType().GetMethod("btn_执行Execute_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal("雪碧", Parameters.biz_Goods.Query_oByID(id.ToString()).品名);
+            }
+        }
         // The stock, stocktaking, bill and ledger boxes of the locked group (Load ticks it by its
         // select-all button, a click Mono drops: it raises Load before the form is visible), and
         // the tables their names reach.
