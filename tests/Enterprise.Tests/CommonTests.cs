@@ -1,6 +1,7 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Common;
@@ -207,21 +208,37 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void SupplierEditor_InputANewSupplier_WritesItsRow()
+        public void SupplierEditor_InputANewSupplier_WritesItsRowAndItsAddedInformation()
         {
             Assert.True(biz_Finance_ZiChan.Add(new o_Finance_ZiChan { 名称 = "现金", 资产类别 = "资产", 图片编号 = "现金" }));
+            using (var timer = new Timer { Interval = 50 })
             using (var frm = new FrmD_InputSupplier())
             {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (!(f is FrmD_添加名称信息) || !f.Modal) continue;
+                        Field<Control>(f, "txt_名称").Text = "网址";
+                        Field<Control>(f, "txt_信息").Text = "hg.example";
+                        Click(f, "btn_Ok_Click");
+                        break;
+                    }
+                };
+                timer.Start();
                 frm._strOperatorType = "Input";
                 frm.Show();
                 Field<Control>(frm, "txt_名称").Text = "华光文具厂";
                 Field<Control>(frm, "txt_联系人").Text = "李四";
+                Click(frm, "btn_新增_Click");
                 Click(frm, "btn_Ok_Click");
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             var os = biz_Supplier.Query_osByCond(" where 名称='华光文具厂'");
             Assert.NotNull(os);
             Assert.Equal("李四", os.objs[0].联系人);
+            var info = biz_SupplierAppend.Query_osByCond("供应商ID=" + os.objs[0].供应商ID);
+            Assert.Equal("hg.example", info.objs.Single(a => a.名称 == "网址").信息);
         }
 
         [Fact]
