@@ -197,6 +197,7 @@ namespace Enterprise.Tests
                 frm._strOperatorType = "修改";
                 frm.Show();
                 Assert.NotNull(Field<PictureBox>(frm, "pic_商品").Image);
+                Application.DoEvents(); // messages left queued by earlier windows would end the dialog at once
                 Click(frm, "btn_多条码_Click");
                 Click(frm, "btn_删除图片_Click");
                 Click(frm, "btn_Ok_Click");
@@ -230,6 +231,7 @@ namespace Enterprise.Tests
                 frm.Show();
                 Field<Control>(frm, "txt_名称").Text = "华光文具厂";
                 Field<Control>(frm, "txt_联系人").Text = "李四";
+                Application.DoEvents(); // messages left queued by earlier windows would end the dialog at once
                 Click(frm, "btn_新增_Click");
                 Click(frm, "btn_Ok_Click");
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
