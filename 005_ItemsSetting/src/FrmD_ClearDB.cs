@@ -91,7 +91,7 @@ namespace ItemsSetting
             _dicNameTableComp.Add("盘点批次", "bs_pandianPi");
             _dicNameTableComp.Add("盘点明细", "盘点明细表");
 
-            _dicNameTableComp.Add("交接班记录", "tb_SA_HandsetRecord");
+            _dicNameTableComp.Add("交接班记录", "ChangeGroup");
             _dicNameTableComp.Add("库存", "o_NowLib");
 
             _dicNameTableComp.Add("出入库流水账", "tb_IM_Stock_Record");
@@ -110,9 +110,9 @@ namespace ItemsSetting
             _dicNameTableComp.Add("摘要", "tb_SA_Note");
             _dicNameTableComp.Add("银行设置", "资产信息");
 
-            _dicNameTableComp.Add("费用记录", "tb_FM_ExpenseRecord");
-            _dicNameTableComp.Add("付款记录", "tb_FM_FinancePayment");
-            _dicNameTableComp.Add("付款记录_明细帐", "tb_FM_FinancePaymentDetail");
+            _dicNameTableComp.Add("费用记录", "FinanceRecord");
+            _dicNameTableComp.Add("付款记录", "pl_应付款_sr");
+            _dicNameTableComp.Add("付款记录_明细帐", "应收收付款明细");
             _dicNameTableComp.Add("往来帐", "tb_FM_ReconciliationRecord");
             _dicNameTableComp.Add("调价记录", "P_进价变动表");
 
@@ -141,7 +141,7 @@ namespace ItemsSetting
             _dicCheckTableComp.Add(chk_基本资料.Name, "tb_IM_Category,customer,tbl_GoodsType_4,Lib,Goods,tb_UN_OperCode,供应商表,tb_IM_Unit,tb_UN_PMID,员工,tb_UN_Role_PMID,T_HistoryPrice");
         
             _dicCheckTableComp.Add(chk_盘点_盘点批次_盘点明细.Name, "t_panDian,bs_pandianPi,盘点明细表");
-            _dicCheckTableComp.Add(chk_交接班记录.Name, "tb_SA_HandsetRecord");
+            _dicCheckTableComp.Add(chk_交接班记录.Name, "ChangeGroup");
             _dicCheckTableComp.Add(chk_库存.Name, "o_NowLib");
             
             _dicCheckTableComp.Add(chk_部门出入库记录.Name, "tb_IN_DepartmentRecord");
@@ -160,10 +160,10 @@ namespace ItemsSetting
             _dicCheckTableComp.Add(chk_转换票_转换帐.Name, "T_Piao_转换票,tb_IM_Change_Form_Detail,Soldalix_Change");
             _dicCheckTableComp.Add(chk_积分兑现记录.Name, "tb_JiFen_DuiXian");
 
-            _dicCheckTableComp.Add(chk_付款记录_付款记录明细.Name, "tb_FM_FinancePayment,tb_FM_FinancePaymentDetail,tb_FM_ReconciliationRecord");
+            _dicCheckTableComp.Add(chk_付款记录_付款记录明细.Name, "pl_应付款_sr,应收收付款明细,tb_FM_ReconciliationRecord");
             _dicCheckTableComp.Add(chk_银行设置.Name, "资产信息");
             _dicCheckTableComp.Add(chk_忙状态.Name, "BusyState");
-            _dicCheckTableComp.Add(chk_费用记录.Name, "tb_FM_ExpenseRecord");
+            _dicCheckTableComp.Add(chk_费用记录.Name, "FinanceRecord");
             _dicCheckTableComp.Add(chk_积分设置.Name, "tb_PM_PointRecord,t_积分设置");
 
             _dicCheckTableComp.Add(chk_员工.Name, "员工,tb_UN_Role_PMID");

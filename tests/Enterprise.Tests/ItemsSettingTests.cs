@@ -873,15 +873,15 @@ namespace Enterprise.Tests
                 Assert.Equal("雪碧", Parameters.biz_Goods.Query_oByID(id.ToString()).品名);
             }
         }
-        // The stock, stocktaking, bill and ledger boxes of the locked group (Load ticks it by its
-        // select-all button, a click Mono drops: it raises Load before the form is visible), and
-        // the tables their names reach.
+        // The stock, stocktaking, bill, ledger and finance boxes of the locked groups (Load ticks
+        // them by their select-all buttons, a click Mono drops: it raises Load before the form is
+        // visible), and the tables their names reach.
         static readonly string[] LockedGroupBoxes = { "chk_库存", "chk_盘点_盘点批次_盘点明细", "chk_入库票_入库帐",
-            "chk_销售票_销售帐", "chk_调库票_调库帐", "chk_转换票_转换帐" };
+            "chk_销售票_销售帐", "chk_调库票_调库帐", "chk_转换票_转换帐", "chk_付款记录_付款记录明细", "chk_交接班记录", "chk_费用记录" };
         static readonly string[] LockedGroupTables = { "o_NowLib", "t_panDian", "bs_pandianPi", "盘点明细表", "Piao_In", "入库帐",
-            "Piao_Out", "hg_Soldalix_Out", "Piao_To", "调库", "T_Piao_转换票", "Soldalix_Change" };
+            "Piao_Out", "hg_Soldalix_Out", "Piao_To", "调库", "T_Piao_转换票", "Soldalix_Change", "pl_应付款_sr", "ChangeGroup", "FinanceRecord" };
         [Fact]
-        public void Clear_data_empties_the_ticked_goods_and_the_locked_bill_group_and_keeps_the_customers()
+        public void Clear_data_empties_the_ticked_goods_and_the_locked_groups_and_keeps_the_customers()
         {
             using (TempDb db = new TempDb())
             {
