@@ -874,8 +874,9 @@ namespace Enterprise.Tests
             }
         }
         // The stock, stocktaking, bill, ledger and finance boxes of the locked groups (Load ticks
-        // them by their select-all buttons, a click Mono drops: it raises Load before the form is
-        // visible), and the tables their names reach.
+        // them by their select-all buttons, which the designer hides; the DotNetBar stand-in's
+        // ButtonX, a WinForms Button, ignores PerformClick on a hidden button), and the tables
+        // their names reach.
         static readonly string[] LockedGroupBoxes = { "chk_库存", "chk_盘点_盘点批次_盘点明细", "chk_入库票_入库帐",
             "chk_销售票_销售帐", "chk_调库票_调库帐", "chk_转换票_转换帐", "chk_付款记录_付款记录明细", "chk_交接班记录", "chk_费用记录" };
         static readonly string[] LockedGroupTables = { "o_NowLib", "t_panDian", "bs_pandianPi", "盘点明细表", "Piao_In", "入库帐",
