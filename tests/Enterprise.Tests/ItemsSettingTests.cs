@@ -873,36 +873,37 @@ namespace Enterprise.Tests
                 Assert.Equal("雪碧", Parameters.biz_Goods.Query_oByID(id.ToString()).品名);
             }
         }
-        // The stock, stocktaking, bill, ledger and finance boxes of the locked groups (Load ticks
-        // them by their select-all buttons, which the designer hides; the DotNetBar stand-in's
-        // ButtonX, a WinForms Button, ignores PerformClick on a hidden button), and the tables
-        // their names reach.
-        static readonly string[] LockedGroupBoxes = { "chk_库存", "chk_盘点_盘点批次_盘点明细", "chk_入库票_入库帐",
-            "chk_销售票_销售帐", "chk_调库票_调库帐", "chk_转换票_转换帐", "chk_付款记录_付款记录明细", "chk_交接班记录", "chk_费用记录" };
-        static readonly string[] LockedGroupTables = { "o_NowLib", "t_panDian", "bs_pandianPi", "盘点明细表", "Piao_In", "入库帐",
-            "Piao_Out", "hg_Soldalix_Out", "Piao_To", "调库", "T_Piao_转换票", "Soldalix_Change", "pl_应付款_sr", "ChangeGroup", "FinanceRecord" };
+        // The boxes of the master-data group a user ticks, then the stock, stocktaking, bill,
+        // ledger and finance boxes of the locked groups (Load ticks these by their select-all
+        // buttons, which the designer hides; the DotNetBar stand-in's ButtonX, a WinForms Button,
+        // ignores PerformClick on a hidden button), and the tables their names reach.
+        static readonly string[] ClearedBoxes = { "chk_商品", "chk_仓库", "chk_供应商", "chk_员工", "chk_商品分类", "chk_顾客类型",
+            "chk_积分设置", "chk_经营分类", "chk_银行设置", "chk_商品历史价", "chk_调价记录", "chk_忙状态", "chk_积分兑现记录", "chk_出货单",
+            "chk_库存", "chk_盘点_盘点批次_盘点明细", "chk_入库票_入库帐", "chk_销售票_销售帐", "chk_调库票_调库帐", "chk_转换票_转换帐",
+            "chk_付款记录_付款记录明细", "chk_交接班记录", "chk_费用记录" };
+        static readonly string[] ClearedTables = { "Goods", "Lib", "供应商表", "员工", "tbl_GoodsType_4", "CustomerType", "t_积分设置",
+            "t_Finance_JingYing", "资产信息", "T_HistoryPrice", "P_进价变动表", "BusyState", "tb_JiFen_DuiXian", "o_NowLib", "t_panDian",
+            "bs_pandianPi", "盘点明细表", "Piao_In", "入库帐", "Piao_Out", "hg_Soldalix_Out", "Piao_To", "调库", "T_Piao_转换票",
+            "Soldalix_Change", "pl_应付款_sr", "ChangeGroup", "FinanceRecord" };
         [Fact]
-        public void Clear_data_empties_the_ticked_goods_and_the_locked_groups_and_keeps_the_customers()
+        public void Clear_data_empties_the_tables_of_the_ticked_boxes_and_keeps_the_customers()
         {
             using (TempDb db = new TempDb())
             {
                 int id = 0;
-                Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐", 条码 = "690001" }, ref id));
                 Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三" }, ref id));
-                foreach (string table in LockedGroupTables)
+                foreach (string table in ClearedTables)
                     Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL("insert into " + table + " default values"), table);
                 using (ItemsSetting.FrmD_ClearDB frm = new ItemsSetting.FrmD_ClearDB())
                 using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
                 {
                     frm.Show();
-                    foreach (string box in LockedGroupBoxes)
+                    foreach (string box in ClearedBoxes)
                         ((CheckBox)frm.Controls.Find(box, true)[0]).Checked = true;
-                    ((CheckBox)frm.Controls.Find("chk_商品", true)[0]).Checked = true;
                     ((Button)frm.Controls.Find("btn_Delete", true)[0]).PerformClick();
                 }
-                Assert.Equal(0, Frame.Database.base_db.dbFunction.GetIntValue("select count(*) from Goods"));
                 Assert.Equal(1, Frame.Database.base_db.dbFunction.GetIntValue("select count(*) from customer"));
-                foreach (string table in LockedGroupTables)
+                foreach (string table in ClearedTables)
                     Assert.True(0 == Frame.Database.base_db.dbFunction.GetIntValue("select count(*) from " + table), table);
             }
         }
