@@ -159,7 +159,8 @@ CREATE TABLE "资产信息" (
   "联系人" TEXT,
   "联系电话" TEXT,
   "删除" INTEGER DEFAULT 0,
-  "所有者类型" TEXT
+  "所有者类型" TEXT,
+  "使用范围" TEXT
 );
 
 -- GongYi_Detail (db_GongYi_Detail)
@@ -907,6 +908,12 @@ CREATE VIEW "fun_按商品汇总" AS
   GROUP BY g."商品ID", p."经办人", p."顾客ID", p."录入日期";
 -- v_当前库存查询 (db_NowLib): current stock lines per goods, warehouse and batch
 CREATE VIEW "v_当前库存查询" AS SELECT n.*, n."数量" AS "库存数量" FROM "o_NowLib" n;
+-- v026_采购票帐查询 (db_Piao_In.selectPiaoSoldalixByCond(_无票状态), FrmQ_采购查询's all-lines grid):
+-- the lines of the purchase-in and purchase-return bills with their bill and goods
+CREATE VIEW "v026_采购票帐查询" AS
+  SELECT z.*, p."票号", p."日期", p."仓库ID", p."入库方式", p."票状态", p."供应商ID", g."品名", g."规格", g."单位", g."拼音码"
+  FROM "入库帐" z JOIN "Piao_In" p ON p."入库票ID" = z."入库票ID" LEFT JOIN "Goods" g ON g."商品ID" = z."商品ID"
+  WHERE p."入库方式" IN ('采购入库', '采购退货');
 
 -- ---------------------------------------------------------------- rows the program needs to start
 -- The operator to log in with: an empty password, stored as Frame.SymmetryCrypt.MD5_Encrypt("")
@@ -919,7 +926,7 @@ INSERT INTO "sys_version" ("ver") VALUES ('');
 -- IniSetting.selectAll() reads the settings table; LoadAll_ServerSetting needs a row in it.
 INSERT INTO "globalset" ("group", "name", "value", "data") VALUES ('功能设置', '用户号', '', 0);
 -- The payment account the customer and supplier editors offer first.
-INSERT INTO "资产信息" ("资产分类ID", "名称", "资产类别", "所有者类型") VALUES (1, '现金', '资产', '公共');
+INSERT INTO "资产信息" ("资产分类ID", "名称", "资产类别", "所有者类型", "使用范围") VALUES (1, '现金', '资产', '公共', '销售结算');
 -- The operator holds every entry of the shipped rights file (bin/设定信息/Rights.xml, ids 1 to 68).
 INSERT INTO "BASE_OperatorRight" ("操作员ID", "权限ID")
   WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 68) SELECT 1, i FROM n;
