@@ -775,23 +775,136 @@ namespace Enterprise.Tests
                 Assert.Equal(1, Parameters.biz_Goods.Query_osByCond(" where 已停用=1").objs.Length);
             }
         }
-            [Fact]
-        public void Clear_data_empties_the_ticked_goods_and_keeps_the_customers()
+        [Fact]
+        public void Goods_list_sets_the_low_stock_limit_of_the_listed_goods()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id;
+                using (ItemsSetting.Frm_Goods frm = OpenGoodsList(out id))
+                using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                        {
+                            if (!(f is ItemsSetting.FrmD_Input预警下限) || !f.Modal) continue;
+                            f.Controls.Find("txt_预警下限", true)[0].Text = "5";
+                            f.GetType().GetMethod("btn_Ok_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                            break;
+                        }
+                    };
+                    t.Start();
+                    TreeView tree = (TreeView)frm.Controls.Find("GoodsTypeTree", true)[0];
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                    ContextMenuStrip menu = (ContextMenuStrip)frm.GetType().GetField("Menu_功能", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                    menu.Items["设置预警下限ToolStripMenuItem"].PerformClick();
+                }
+                Assert.Equal(5m, Parameters.biz_Goods.Query_oByID(id.ToString()).预警下限);
+                Assert.Equal(0m, Parameters.biz_Goods.Query_oByCond(" where 品名='薯片'").预警下限);
+            }
+        }
+        [Fact]
+        public void Goods_list_batch_barcodes_number_the_listed_goods_without_one_on_from_the_highest()
+        {
+            string oldRule = Frame.global_Set.str_商品条码生成规则;
+            int oldMulti = Frame.global_Set.UseMultiCode;
+            bool oldOn = Frame.global_Set.is_商品条码生成;
+            Frame.global_Set.str_商品条码生成规则 = "IfDate=False;Ifstr=True;date=;AddText=SP;SeqLen=4";
+            Frame.global_Set.UseMultiCode = 0;
+            Frame.global_Set.is_商品条码生成 = true;
+            try
+            {
+                using (TempDb db = new TempDb())
+                {
+                    int id, id2 = 0;
+                    bool clicked = false;
+                    using (ItemsSetting.Frm_Goods frm = OpenGoodsList(out id))
+                    using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                    {
+                        Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "饼干", 条码 = "SP0007", 分类编号 = "02" }, ref id2));
+                        Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "面包", 条码 = "", 分类编号 = "02" }, ref id2));
+                        t.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms)
+                            {
+                                if (!(f is Common.FrmD_Goods条码批量生成) || !f.Modal || clicked) continue;
+                                clicked = true;
+                                ((ComboBox)f.Controls.Find("cb_商品范围", true)[0]).SelectedIndex = 1;
+                                f.BeginInvoke((Action)(() => f.GetType().GetMethod("btn_Ok_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty })));
+                                break;
+                            }
+                        };
+                        TreeView tree = (TreeView)frm.Controls.Find("GoodsTypeTree", true)[0];
+                        tree.SelectedNode = tree.Nodes[0].Nodes[1];
+                        ContextMenuStrip menu = (ContextMenuStrip)frm.GetType().GetField("Menu_功能", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                        menu.Items["批量条码生成ToolStripMenuItem"].PerformClick();
+                    }
+                    Assert.Equal("SP0008", Parameters.biz_Goods.Query_oByID(id2.ToString()).条码);
+                    Assert.Equal("6902", Parameters.biz_Goods.Query_oByCond(" where 品名='薯片'").条码);
+                }
+            }
+            finally
+            {
+                Frame.global_Set.str_商品条码生成规则 = oldRule;
+                Frame.global_Set.UseMultiCode = oldMulti;
+                Frame.global_Set.is_商品条码生成 = oldOn;
+            }
+        }
+        [Fact]
+        public void TestConsole_runs_a_query_into_its_grid_and_executes_a_statement()
         {
             using (TempDb db = new TempDb())
             {
                 int id = 0;
                 Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐", 条码 = "690001" }, ref id));
+                using (ItemsSetting.Frm_TestAction frm = new ItemsSetting.Frm_TestAction())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    TextBox sql = (TextBox)frm.Controls.Find("txt_SQL", true)[0];
+                    sql.Text = "select 品名 from Goods";
+                    frm.GetType().GetMethod("btn_执行SQL_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    DataTable shown = (DataTable)((DataGridView)frm.Controls.Find("dgv_sql_result", true)[0]).DataSource;
+                    Assert.Equal("可乐", shown.Rows[0]["品名"]);
+                    sql.Text = "update Goods set 品名='雪碧'";
+                    frm.GetType().GetMethod("btn_执行Execute_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal("雪碧", Parameters.biz_Goods.Query_oByID(id.ToString()).品名);
+            }
+        }
+        // The boxes of the master-data group a user ticks, then the stock, stocktaking, bill,
+        // ledger and finance boxes of the locked groups (Load ticks these by their select-all
+        // buttons, which the designer hides; the DotNetBar stand-in's ButtonX, a WinForms Button,
+        // ignores PerformClick on a hidden button), and the tables their names reach.
+        static readonly string[] ClearedBoxes = { "chk_商品", "chk_仓库", "chk_供应商", "chk_员工", "chk_商品分类", "chk_顾客类型",
+            "chk_积分设置", "chk_经营分类", "chk_银行设置", "chk_商品历史价", "chk_调价记录", "chk_忙状态", "chk_积分兑现记录", "chk_出货单",
+            "chk_库存", "chk_盘点_盘点批次_盘点明细", "chk_入库票_入库帐", "chk_销售票_销售帐", "chk_调库票_调库帐", "chk_转换票_转换帐",
+            "chk_付款记录_付款记录明细", "chk_交接班记录", "chk_费用记录" };
+        static readonly string[] ClearedTables = { "Goods", "Lib", "供应商表", "员工", "tbl_GoodsType_4", "CustomerType", "t_积分设置",
+            "t_Finance_JingYing", "资产信息", "T_HistoryPrice", "P_进价变动表", "BusyState", "tb_JiFen_DuiXian", "o_NowLib", "t_panDian",
+            "bs_pandianPi", "盘点明细表", "Piao_In", "入库帐", "Piao_Out", "hg_Soldalix_Out", "Piao_To", "调库", "T_Piao_转换票",
+            "Soldalix_Change", "pl_应付款_sr", "ChangeGroup", "FinanceRecord" };
+        [Fact]
+        public void Clear_data_empties_the_tables_of_the_ticked_boxes_and_keeps_the_customers()
+        {
+            using (TempDb db = new TempDb())
+            {
+                int id = 0;
                 Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三" }, ref id));
+                foreach (string table in ClearedTables)
+                    Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL("insert into " + table + " default values"), table);
                 using (ItemsSetting.FrmD_ClearDB frm = new ItemsSetting.FrmD_ClearDB())
                 using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
                 {
                     frm.Show();
-                    ((CheckBox)frm.Controls.Find("chk_商品", true)[0]).Checked = true;
+                    foreach (string box in ClearedBoxes)
+                        ((CheckBox)frm.Controls.Find(box, true)[0]).Checked = true;
                     ((Button)frm.Controls.Find("btn_Delete", true)[0]).PerformClick();
                 }
-                Assert.Equal(0, Frame.Database.base_db.dbFunction.GetIntValue("select count(*) from Goods"));
                 Assert.Equal(1, Frame.Database.base_db.dbFunction.GetIntValue("select count(*) from customer"));
+                foreach (string table in ClearedTables)
+                    Assert.True(0 == Frame.Database.base_db.dbFunction.GetIntValue("select count(*) from " + table), table);
             }
         }
 }
