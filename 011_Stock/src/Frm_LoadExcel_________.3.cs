@@ -11,7 +11,7 @@ namespace Stock
     public partial class Frm_LoadExcel_销售订单商品导入 : Frame.FrmBaseFrame
     {
         /// <summary>
-        /// Set by the caller before the form is used; nothing in this file reads or writes it.
+        /// The matched lines the import (btn_导入数据_Click) hands back; the sales-order editor reads them.
         /// </summary>
         public Parameters.o_Soldalix_Out_Order[] _oSoldalixOutOrders;
 
