@@ -48,9 +48,9 @@ namespace Finance
             _JinE_最大优惠 = _JinE_最大优惠 = GetMaxDiscount(Frame.global_Set.sNowOperatorID);
 
             #region --初始化付款方式下拉--
-            cb_付款方式.ValueMember = "ID";
+            cb_付款方式.ValueMember = "资产分类ID";
             cb_付款方式.Items.Clear();
-            cb_付款方式.DataSource = _oSupplier.Get_付款方式列表();
+            cb_付款方式.DataSource = (_osFinance_ZiChan = (os_Finance_ZiChan)QueryAllAssets()).objs;
             // With no selection, show 未付款 as the default text.
             if (cb_付款方式.Text == "")
             {
@@ -68,7 +68,7 @@ namespace Finance
 
             txt_金额.Text = txt_欠款额.Text = _JinE_总应付金额.ToString("F2");
 
-            txt_名称.Text = _oSupplier.ToString();
+            txt_名称.Text = _oSupplier.名称;
 
             dgv_Main.ReadOnly = false;
 
@@ -160,7 +160,7 @@ namespace Finance
             stru_付款信息.财务记录类型 = Parameters.enumFinanceRec.供应商_应付;
             stru_付款信息.付款方式 = cb_付款方式.Text;
             stru_付款信息.付款人 = txt_付款人.Text;
-            stru_付款信息.顾客或供应商 = _oSupplier.ToString();
+            stru_付款信息.顾客或供应商 = _oSupplier.名称;
             stru_付款信息.顾客或供应商ID = _oSupplier.供应商ID;
             stru_付款信息.金额 = Convert.ToDecimal(txt_实际付款.Text);
             stru_付款信息.日期 = dtp_日期.Value.Date;

@@ -449,5 +449,40 @@ namespace Enterprise.Tests
                 Assert.True((bool)typeof(FrmD_销售_Pay).GetMethod("CheckInput", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null));
             }
         }
+
+        [Fact]
+        public void Supplier_payment_dialog_lists_the_chosen_purchase_and_returns_the_payment_per_bill()
+        {
+            using (new TempDb())
+            {
+                int s = 0, b = 0;
+                Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "付款供应商" }, ref s));
+                Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 供应商ID = s, 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "已审核",
+                    票号 = "JH1", 日期 = DateTime.Today, 时间 = DateTime.Now, 入库金额 = 100, 欠款额 = 100 }, ref b));
+                using (FrmD_SupplierPay frm = new FrmD_SupplierPay())
+                using (Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm._oSupplier = Parameters.biz_Supplier.Query_oByID(s.ToString());
+                    frm._strPiaoIDs = b.ToString();
+                    frm._JinE_总应付金额 = 100m;
+                    Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+                    Handler(frm, "FrmD_SupplierPay_Load");
+                    DataGridViewRow row = Assert.Single(Field<DataGridView>(frm, "dgv_Main").Rows.Cast<DataGridViewRow>());
+                    Assert.Equal("JH1", row.Cells["单号"].Value);
+                    Assert.Equal(100m, Convert.ToDecimal(row.Cells["付款额"].Value));
+
+                    row.Cells["付款额"].Value = 60m;
+                    Handler(frm, "btn_Ok_Click");
+
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    Assert.Equal("40.00", Field<Control>(frm, "txt_欠款额").Text);
+                    Assert.Equal("付款供应商", frm.stru_付款信息.顾客或供应商);
+                    Assert.Equal(Parameters.enumFinanceRec.供应商_应付, frm.stru_付款信息.财务记录类型);
+                    Parameters.stru_单票付款信息 d = Assert.Single(frm.stru_付款信息.票付款明细);
+                    Assert.Equal(b, d.票ID);
+                    Assert.Equal(60m, d.付款额);
+                }
+            }
+        }
     }
 }
