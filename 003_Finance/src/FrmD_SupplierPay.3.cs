@@ -98,11 +98,11 @@ namespace Finance
             string filter = "";
             if (_payType == 0)
             {
-                filter = "应付金额 > 0";
+                filter = "欠款额 > 0";
             }
             else
             {
-                filter = "应付金额 < 0";
+                filter = "欠款额 < 0";
             }
             // The filter keeps only rows whose payable has the sign that matches the pay type.
             // ToTable copies them, so the amounts written below go into the copy, not the grid.
@@ -114,17 +114,17 @@ namespace Finance
                 decimal row_应付 = 0;
                 decimal row_已付 = 0;
                 DataRow row = dt_筛选.Rows[index_行];
-                // A row with an empty payable is skipped, and its 本次付款 keeps whatever value it
+                // A row with an empty payable is skipped, and its 付款额 keeps whatever value it
                 // already had.
-                if (row["应付金额"] == null || row["应付金额"].ToString() == "")
+                if (row["欠款额"] == null || row["欠款额"].ToString() == "")
                 {
                     continue;
                 }
-                if (row["已付金额"] != null && row["已付金额"].ToString() != "")
+                if (row["优惠额"] != null && row["优惠额"].ToString() != "")
                 {
-                    row_已付 = Convert.ToDecimal(row["已付金额"].ToString());
+                    row_已付 = Convert.ToDecimal(row["优惠额"].ToString());
                 }
-                row_应付 = Convert.ToDecimal(row["应付金额"].ToString()) - row_已付;
+                row_应付 = Convert.ToDecimal(row["欠款额"].ToString()) - row_已付;
                 if (row_应付 < 0)
                 {
                     // Here row_应付 is negative, so subtracting it raises _payMoney. With 100 to pay
@@ -132,12 +132,12 @@ namespace Finance
                     // advanced for such rows.
                     if (_payMoney - sum_应付 > row_应付 && _payMoney - sum_应付 > 0)
                     {
-                        row["本次付款"] = row_应付;
+                        row["付款额"] = row_应付;
                         _payMoney = _payMoney - row_应付;
                     }
                     else
                     {
-                        row["本次付款"] = 0;
+                        row["付款额"] = 0;
                     }
                     continue;
                 }
@@ -145,15 +145,15 @@ namespace Finance
                 // 100 and 80, they get 100 and 50, and any later rows get 0.
                 if (_payMoney - sum_应付 >= row_应付)
                 {
-                    row["本次付款"] = row_应付;
+                    row["付款额"] = row_应付;
                 }
                 else if (_payMoney > sum_应付)
                 {
-                    row["本次付款"] = _payMoney - sum_应付;
+                    row["付款额"] = _payMoney - sum_应付;
                 }
                 else
                 {
-                    row["本次付款"] = 0;
+                    row["付款额"] = 0;
                 }
                 // The running total adds the whole amount owed even when the row was only partly
                 // paid. Because of this, every later row falls into the zero branch.
@@ -168,9 +168,9 @@ namespace Finance
                 {
                     // Each copied row is matched to the grid by its ID compared as text. This
                     // means every copied row is checked against every grid row.
-                    if (dt_筛选.Rows[index_筛选]["ID"].ToString() == dgv_Main.Rows[index_行].Cells["ID"].Value.ToString())
+                    if (dt_筛选.Rows[index_筛选]["入库票ID"].ToString() == dgv_Main.Rows[index_行].Cells["ID"].Value.ToString())
                     {
-                        dgv_Main.Rows[index_行].Cells["本次付款"].Value = dt_筛选.Rows[index_筛选]["本次付款"];
+                        dgv_Main.Rows[index_行].Cells["付款额"].Value = dt_筛选.Rows[index_筛选]["付款额"];
                     }
                 }
             }

@@ -484,5 +484,29 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Supplier_payment_autofill_pays_the_bills_in_order_up_to_the_amount()
+        {
+            using (new TempDb())
+            {
+                int s = 0, b1 = 0, b2 = 0;
+                Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "填充供应商" }, ref s));
+                Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 供应商ID = s, 票号 = "JH1", 日期 = DateTime.Today, 入库金额 = 100, 欠款额 = 100 }, ref b1));
+                Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 供应商ID = s, 票号 = "JH2", 日期 = DateTime.Today, 入库金额 = 80, 欠款额 = 80 }, ref b2));
+                using (FrmD_SupplierPay frm = new FrmD_SupplierPay())
+                {
+                    frm._oSupplier = Parameters.biz_Supplier.Query_oByID(s.ToString());
+                    frm._strPiaoIDs = b1 + "," + b2;
+                    frm._JinE_总应付金额 = 180m;
+                    Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+                    Handler(frm, "FrmD_SupplierPay_Load");
+                    typeof(FrmD_SupplierPay).GetField("_payMoney", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, 150m);
+                    typeof(FrmD_SupplierPay).GetMethod("set_自动填充金额", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
+                    DataGridView dgv = Field<DataGridView>(frm, "dgv_Main");
+                    Assert.Equal(new[] { 100m, 50m }, dgv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["付款额"].Value)).ToArray());
+                }
+            }
+        }
     }
 }
