@@ -25,8 +25,6 @@ namespace Finance
 		private DevComponents.DotNetBar.Controls.DataGridViewX dgv_Main;
 		private DataGridViewTextBoxColumn col_ID;
 		private DataGridViewTextBoxColumn col_单号;
-		private DataGridViewTextBoxColumn col_日期;
-		private DataGridViewTextBoxColumn col_入库金额;
 		private DataGridViewTextBoxColumn col_欠款额;
 		private DataGridViewTextBoxColumn col_付款额;
 		private DataGridViewTextBoxColumn col_优惠;
@@ -51,8 +49,6 @@ namespace Finance
 			this.dgv_Main = new DevComponents.DotNetBar.Controls.DataGridViewX();
 			this.col_ID = new DataGridViewTextBoxColumn();
 			this.col_单号 = new DataGridViewTextBoxColumn();
-			this.col_日期 = new DataGridViewTextBoxColumn();
-			this.col_入库金额 = new DataGridViewTextBoxColumn();
 			this.col_欠款额 = new DataGridViewTextBoxColumn();
 			this.col_付款额 = new DataGridViewTextBoxColumn();
 			this.col_优惠 = new DataGridViewTextBoxColumn();
@@ -107,7 +103,7 @@ namespace Finance
 			this.dgv_Main.Name = "dgv_Main";
 			this.dgv_Main.Location = new Point(8, 409);
 			this.dgv_Main.AllowUserToAddRows = false;
-			this.dgv_Main.Columns.AddRange(new DataGridViewColumn[] { this.col_ID, this.col_单号, this.col_日期, this.col_入库金额, this.col_欠款额, this.col_付款额, this.col_优惠 });
+			this.dgv_Main.Columns.AddRange(new DataGridViewColumn[] { this.col_ID, this.col_单号, this.col_欠款额, this.col_付款额, this.col_优惠 });
 			this.dgv_Main.Size = new Size(700, 180);
 			base.panel_Main.Controls.Add(this.dgv_Main);
 			this.col_ID.Name = "ID";
@@ -116,12 +112,6 @@ namespace Finance
 			this.col_单号.Name = "单号";
 			this.col_单号.HeaderText = "单号";
 			this.col_单号.DataPropertyName = "票号";
-			this.col_日期.Name = "日期";
-			this.col_日期.HeaderText = "日期";
-			this.col_日期.DataPropertyName = "日期";
-			this.col_入库金额.Name = "入库金额";
-			this.col_入库金额.HeaderText = "入库金额";
-			this.col_入库金额.DataPropertyName = "入库金额";
 			this.col_欠款额.Name = "欠款额";
 			this.col_欠款额.HeaderText = "欠款额";
 			this.col_欠款额.DataPropertyName = "欠款额";
