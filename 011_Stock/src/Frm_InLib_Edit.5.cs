@@ -199,8 +199,11 @@ namespace Stock
             Close();
         }
         
+        // The bill's lines are saved before this check, so its goods are in stock only once the
+        // stored bill is audited.
         private bool checkGoods(int piaoId){
-            return biz_Soldalix_In.Query_oByCond(Parameters.My_System.global_Sql.SqlCond_入库票ID(piaoId)) != null;
+            o_Piao_In o = biz_Piao_In.Query_oByID(piaoId.ToString());
+            return o != null && o.票状态 == "U4";
         }
 
         private bool Check_供应商(string str_票id, string str_票供应商id) {

@@ -246,5 +246,72 @@ namespace Enterprise.Tests
             }
             finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
         }
+
+        // 调拨入库, 盘点入库, 领用出库 and the list's 出入库类型1/5, each from its list as Frm_InLib is opened
+        // with that FunctionName: the draft opens in the editor, gets one line there and is audited;
+        // only the stock of the bill's warehouse moves (issue lines carry negative quantities, as a
+        // return's do), and the list's un-audit puts it back and the bill among the drafts.
+        [Theory]
+        [InlineData("调拨入库", 4)]
+        [InlineData("盘点入库", 4)]
+        [InlineData("领用出库", -4)]
+        [InlineData("出入库类型1", 4)]
+        [InlineData("出入库类型5", -4)]
+        public void InLib_DraftOfEachFunction_AuditedInItsEditorMovesItsWarehouseStock_UnAuditRestoresIt(string function, int qty)
+        {
+            int g = Goods(), lib2 = 0;
+            Assert.True(Parameters.biz_Lib.Add(new Parameters.o_Lib { 仓库名称 = "二号仓" }, ref lib2));
+            Func<int, decimal> stock = lib => Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = lib }).数量;
+            foreach (int lib in new[] { 1, lib2 })
+                Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = lib, 数量 = 10, 进价 = 2 },
+                    Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 仓库ID = lib2, 入库方式 = function, 票状态 = "UU", 票号 = "NB1",
+                日期 = DateTime.Now, 时间 = DateTime.Now }));
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+                using (var list = new Stock.Frm_InLib())
+                using (AnswerDialogs())
+                using (var t = new Timer { Interval = 50 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f is Stock.Frm_InLib_Edit && f.Visible && f.Tag == null)
+                            {
+                                var frm = (Stock.Frm_InLib_Edit)f;
+                                frm.Tag = "line";
+                                frm.BeginInvoke((Action)(() =>
+                                {
+                                    try
+                                    {
+                                        var dgv = Field<DataGridView>(frm, "dgv_Main");
+                                        dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                                        frm.Add_一行商品(Parameters.biz_Goods.Query_oByID(g.ToString()), null);
+                                        dgv.Rows[0].Cells["数量"].Value = (decimal)qty;
+                                        dgv.Rows[0].Cells["进价"].Value = 2m;
+                                        dgv.Rows[0].Cells["金额"].Value = qty * 2m;
+                                        frm.GetType().GetMethod("btn_审核入库_Click", Flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                                    }
+                                    finally { if (frm.Visible) frm.Close(); }   // a failed audit must not hang the run
+                                }));
+                                break;
+                            }
+                    };
+                    t.Start();
+                    list.Execute(null, new ControlParameters { FunctionName = function, isMdiWindow = false });
+                    var drafts = Field<ListView>(list, "lstv_草稿");
+                    var done = Field<ListView>(list, "lstv_已入库");
+                    drafts.Items[0].Selected = true;
+                    list.GetType().GetMethod("btn_打开_Click", Flags).Invoke(list, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(new decimal[] { 0, 1, 10, 10 + qty }, new[] { drafts.Items.Count, done.Items.Count, stock(1), stock(lib2) });
+                    done.Items[0].Selected = true;
+                    list.GetType().GetMethod("btn_反审核_Click", Flags).Invoke(list, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(new decimal[] { 1, 0, 10 }, new[] { drafts.Items.Count, done.Items.Count, stock(lib2) });
+                }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+        }
     }
 }

@@ -75,7 +75,7 @@ namespace Parameters.ShangPin
             // next loop has nothing to check.
             if (需查询的商品ID.Length > 0)
             {
-                os_Goods g = biz_Goods.Query_osByCond("商品ID in (" + 需查询的商品ID.Trim(',') + ")");
+                os_Goods g = biz_Goods.Query_osByCond(" where 商品ID in (" + 需查询的商品ID.Trim(',') + ")");
                 if (g != null && g.objs != null)
                 {
                     foreach (o_Goods o in g.objs)
