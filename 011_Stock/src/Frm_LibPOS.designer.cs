@@ -258,7 +258,6 @@ namespace Stock {
             this.btn_调单.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btn_调单.TabIndex = 2;
             this.btn_调单.TextAlignment = DevComponents.DotNetBar.eButtonTextAlignment.Left;
-            this.btn_调单.Click += new System.EventHandler(this.btn_调单_Click);
             // 
             // btn_挂单
             // 
@@ -272,7 +271,6 @@ namespace Stock {
             this.btn_挂单.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btn_挂单.TabIndex = 2;
             this.btn_挂单.TextAlignment = DevComponents.DotNetBar.eButtonTextAlignment.Left;
-            this.btn_挂单.Click += new System.EventHandler(this.btn_挂单_Click);
             // 
             // txt_积分
             // 
@@ -388,7 +386,6 @@ namespace Stock {
             this.txt_商品编码.Size = new System.Drawing.Size(270, 19);
             this.txt_商品编码.TabIndex = 0;
             this.txt_商品编码.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonEmpty;
-            this.txt_商品编码.TextChanged += new System.EventHandler(this.txt_商品编码_TextChanged);
             this.txt_商品编码.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_商品编码_KeyDown);
             // 
             // dgv_Goods
@@ -437,7 +434,6 @@ namespace Stock {
             this.dgv_Goods.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgv_Goods.Size = new System.Drawing.Size(802, 117);
             this.dgv_Goods.TabIndex = 0;
-            this.dgv_Goods.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgv_Goods_KeyDown);
             // 
             // dgv_Main
             // 
@@ -511,7 +507,6 @@ namespace Stock {
             this.dgv_Main.Size = new System.Drawing.Size(802, 325);
             this.dgv_Main.TabIndex = 4;
             this.dgv_Main.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellValueChanged);
-            this.dgv_Main.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgv_Main_DataBindingComplete);
             // 
             // 拼音码
             // 
@@ -816,7 +811,6 @@ namespace Stock {
             this.chk_显示提示.TabIndex = 4;
             this.chk_显示提示.Text = "显示库存提示";
             this.chk_显示提示.UseVisualStyleBackColor = true;
-            this.chk_显示提示.CheckedChanged += new System.EventHandler(this.chk_显示提示_CheckedChanged);
             // 
             // txt_备注
             // 
@@ -832,8 +826,8 @@ namespace Stock {
             // 
             // cb_仓库
             // 
-            this.cb_仓库.AddEmptyRow = false;
-            this.cb_仓库.AdvancedTabAble = true;
+            this.cb_仓库.Add_Space = false;
+            this.cb_仓库.allowEnter = true;
             this.cb_仓库.ContentType = Common.EnumContentType.Char;
             this.cb_仓库.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_仓库.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -848,8 +842,8 @@ namespace Stock {
             // 
             // cb_业务员
             // 
-            this.cb_业务员.AddEmptyRow = true;
-            this.cb_业务员.AdvancedTabAble = true;
+            this.cb_业务员.Add_Space = true;
+            this.cb_业务员.allowEnter = true;
             this.cb_业务员.ContentType = Common.EnumContentType.All;
             this.cb_业务员.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_业务员.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1058,7 +1052,6 @@ namespace Stock {
             this.btn_切换退货状态.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btn_切换退货状态.TabIndex = 10;
             this.btn_切换退货状态.TextAlignment = DevComponents.DotNetBar.eButtonTextAlignment.Left;
-            this.btn_切换退货状态.Click += new System.EventHandler(this.btn_切换_Click);
             // 
             // btn_反审核
             // 
@@ -1072,7 +1065,6 @@ namespace Stock {
             this.btn_反审核.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btn_反审核.TabIndex = 3;
             this.btn_反审核.TextAlignment = DevComponents.DotNetBar.eButtonTextAlignment.Left;
-            this.btn_反审核.Click += new System.EventHandler(this.btn_反审核_Click);
             // 
             // btn_赠品
             // 
@@ -1086,7 +1078,6 @@ namespace Stock {
             this.btn_赠品.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btn_赠品.TabIndex = 2;
             this.btn_赠品.TextAlignment = DevComponents.DotNetBar.eButtonTextAlignment.Left;
-            this.btn_赠品.Click += new System.EventHandler(this.btn_赠品_Click);
             // 
             // btn_退出
             // 
@@ -1128,7 +1119,6 @@ namespace Stock {
             this.btn_重打.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btn_重打.TabIndex = 2;
             this.btn_重打.TextAlignment = DevComponents.DotNetBar.eButtonTextAlignment.Left;
-            this.btn_重打.Click += new System.EventHandler(this.btn_重打_Click);
             // 
             // panel_GoodsList
             // 
@@ -1284,7 +1274,6 @@ namespace Stock {
             this.MinimizeBox = false;
             this.Name = "Frm_LibPOS";
             this.Text = "销售开单";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_POS_FormClosing);
             this.Load += new System.EventHandler(this.Frm_POS_Load);
             this.panel_Top.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);

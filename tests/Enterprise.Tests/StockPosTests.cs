@@ -190,5 +190,51 @@ namespace Enterprise.Tests
             Assert.Equal(recipe.ToString(), printed.Rows[0]["编号"]);
             Assert.Equal("拆盒", printed.Rows[0]["工艺名称"]);
         }
-    }
+    
+        // A scanned code adds a line at the goods' 零售价, the quantity gives the amount, and 收款 saves the
+        // sales-out bill with its line once the payment dialog is confirmed. (Its audit then stops at
+        // biz_Finance.make_oZiChan, whose account kinds are hidden strings: README.)
+        [Fact]
+        public void Pos_ScannedGoods_PaidInThePaymentDialog_SavesTheSalesOutBill()
+        {
+            int g = 0, c = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支", 条码 = "6900001", 零售价 = 5 }, ref g));
+            Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "零售顾客", 是否默认顾客 = 1, 默认资产分类ID = 1 }, ref c));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            using (var frm = new Stock.Frm_LibPOS())
+            using (StockTests.AnswerMessageBoxes())
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Finance.FrmD_销售_Pay && f.Visible)
+                        {
+                            t.Stop();
+                            f.Controls.Find("txt_收款1", true)[0].Text = "20";
+                            ((Button)typeof(Frame.FrmBaseDialog).GetField("btn_Ok", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
+                            break;
+                        }
+                };
+                frm.Show();
+                // biz_Customer.GetDefaultCustomer's SQL fails on its own cond (see report), so the customer is set as the chooser would.
+                frm.GetType().GetMethod("set_顾客", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { Parameters.biz_Customer.Query_oByID(c.ToString()) });
+                var code = (TextBox)frm.Controls.Find("txt_商品编码", true)[0];
+                code.Text = "6900001";
+                frm.GetType().GetMethod("txt_商品编码_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { code, new KeyEventArgs(Keys.Enter) });
+                var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                Assert.Equal("5.00", dgv.Rows[0].Cells["单价"].Value);
+                dgv.Rows[0].Cells["数量"].Value = 4;
+                Assert.Equal("20.00", frm.Controls.Find("txt_总金额", true)[0].Text);
+                t.Start();
+                Click(frm, "btn_收款_Click");
+                Assert.Equal(0, dgv.Rows.Count);
+            }
+            var sale = Parameters.biz_Piao_Out.Query_osByCond(" where 销售方式 = '销售出库'").objs[0];
+            Assert.Equal(20m, sale.销售金额);
+            var line = Parameters.biz_Soldalix_Out.Query_osByCond(" 销售票ID = " + sale.销售票ID).objs[0];
+            Assert.Equal(new object[] { g, 1, 4m, 5m }, new object[] { line.商品ID, line.仓库ID, line.数量, line.卖价 });
+        }
+}
 }
