@@ -218,7 +218,7 @@ namespace Enterprise.Tests
                         }
                 };
                 frm.Show();
-                // biz_Customer.GetDefaultCustomer's SQL fails on its own cond (see report), so the customer is set as the chooser would.
+                // biz_Customer.GetDefaultCustomer finds no customer on SQLite (its cond "order by 自动录入 desc" goes after " where "), so the customer is set as the chooser sets it.
                 frm.GetType().GetMethod("set_顾客", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { Parameters.biz_Customer.Query_oByID(c.ToString()) });
                 var code = (TextBox)frm.Controls.Find("txt_商品编码", true)[0];
                 code.Text = "6900001";
