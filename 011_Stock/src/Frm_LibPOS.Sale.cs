@@ -47,7 +47,7 @@ namespace Stock
         {
             InitializeComponent();
             _hotButtons = new Dictionary<string, ButtonX> { { "收款", btn_收款 }, { "改数量", btn_改数量 }, { "改单价", btn_改单价 },
-                { "全清", btn_全清 }, { "打开钱箱", btn_钱箱 }, { "调用顾客", btn_顾客 }, { "POS设置", btn_POS设置 }, { "删除小票", btn_删除 } };
+                { "全清", btn_全清 }, { "打开钱箱", btn_钱箱 }, { "调用顾客", btn_顾客 }, { "POS设置", btn_POS设置 }, { "删除小票", btn_删除 }, { "录赠", btn_赠品 } };
         }
 
         private void Frm_POS_Load(object sender, EventArgs e)
@@ -253,6 +253,20 @@ namespace Stock
             dgv_Main.Focus();
             dgv_Main.CurrentCell = cell;
             dgv_Main.BeginEdit(true);
+        }
+
+        /// <summary>
+        /// 录赠: the current line becomes a gift at price 0 (赠品标志 1, as Frm_OutLib_Edit's
+        /// goodsPriceFor_赠品设置 sets it); a gift line goes back to its 零售价.
+        /// </summary>
+        private void btn_赠品_Click(object sender, EventArgs e)
+        {
+            if (dgv_Main.CurrentRow == null) return;
+            dgv_Main.EndEdit();
+            DataGridViewRow row = dgv_Main.CurrentRow;
+            bool is_赠品 = Convert.ToInt32(row.Cells["赠品标志"].Value) != 1;
+            row.Cells["单价"].Value = is_赠品 ? "0.00" : row.Cells["零售价"].Value;
+            row.Cells["赠品标志"].Value = is_赠品 ? 1 : 0;
         }
 
         private void btn_删除_Click(object sender, EventArgs e)

@@ -1074,6 +1074,7 @@ namespace Stock {
             this.btn_赠品.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btn_赠品.Location = new System.Drawing.Point(0, 325);
             this.btn_赠品.Name = "btn_赠品";
+            this.btn_赠品.Click += new System.EventHandler(this.btn_赠品_Click);
             this.btn_赠品.Size = new System.Drawing.Size(110, 24);
             this.btn_赠品.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btn_赠品.TabIndex = 2;
