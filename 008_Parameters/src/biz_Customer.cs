@@ -10,12 +10,12 @@ namespace Parameters
     public class biz_Customer
     {
         /// <summary>
-        /// 默认顾客表中的最后一个章 自动录入了 这就为【默认顾客】表
+        /// The customer that update默认顾客ByID marks as the default (是否默认顾客 = 1).
         /// </summary>
         public static o_Customer GetDefaultCustomer()
         {
             db_Customer dbc = new db_Customer();
-            o_Customer Cust = (o_Customer)biz_Customer.Query_oByCond((string)("order by 自动录入 desc"));
+            o_Customer Cust = (o_Customer)biz_Customer.Query_oByCond((string)("是否默认顾客 = 1"));
             return Cust;
         }
         public static bool QueryCustomer_Used(string sCustomerID)

@@ -218,8 +218,6 @@ namespace Enterprise.Tests
                         }
                 };
                 frm.Show();
-                // biz_Customer.GetDefaultCustomer finds no customer on SQLite (its cond "order by 自动录入 desc" goes after " where "), so the customer is set as the chooser sets it.
-                frm.GetType().GetMethod("set_顾客", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { Parameters.biz_Customer.Query_oByID(c.ToString()) });
                 var code = (TextBox)frm.Controls.Find("txt_商品编码", true)[0];
                 code.Text = "6900001";
                 frm.GetType().GetMethod("txt_商品编码_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { code, new KeyEventArgs(Keys.Enter) });
