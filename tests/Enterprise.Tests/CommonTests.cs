@@ -1,12 +1,9 @@
 using System;
-using System.Data.SQLite;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Common;
 using Frame;
-using Frame.Database;
 using Parameters;
 using Xunit;
 
@@ -18,40 +15,9 @@ namespace Enterprise.Tests
     /// </summary>
     public class CommonTests : IDisposable
     {
-        readonly string dir, oldPath, oldDb, oldLog;
+        readonly FreshDatabase db = new FreshDatabase();
 
-        public CommonTests()
-        {
-            oldPath = global_Set.AppStartPath;
-            oldDb = global_Set.sIniDataBase;
-            oldLog = global_Set.save_log_Path;
-            dir = Path.Combine(Path.GetTempPath(), "ct_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir + "/Log");
-            global_Set.AppStartPath = dir;
-            global_Set.sIniDataBase = "Database";
-            global_Set.save_log_Path = dir + "/Log/";
-            global_Set.isAccessDatabase = true;
-            global_Set.str_单机数据库类型 = "SQLite";
-            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql");
-            using (var c = new SQLiteConnection("Data Source=" + dir + "/Database.db"))
-            {
-                c.Open();
-                var cmd = c.CreateCommand();
-                cmd.CommandText = File.ReadAllText(schema);
-                cmd.ExecuteNonQuery();
-            }
-            Assert.True(base_db.dbFunction.IniConnect(new ConnectMsg()), base_db.dbFunction.sErrMsg);
-        }
-
-        public void Dispose()
-        {
-            base_db.dbFunction.CloseConnect();
-            global_Set.AppStartPath = oldPath;
-            global_Set.sIniDataBase = oldDb;
-            global_Set.save_log_Path = oldLog;
-            SQLiteConnection.ClearAllPools();
-            try { Directory.Delete(dir, true); } catch { }
-        }
+        public void Dispose() { db.Dispose(); }
 
         static T Field<T>(object o, string name)
         {

@@ -1,10 +1,10 @@
 using System;
 using System.Linq;
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Finance;
 using Xunit;
+using static Enterprise.Tests.FreshDatabase;
 
 namespace Enterprise.Tests
 {
@@ -54,46 +54,10 @@ namespace Enterprise.Tests
             }
         }
 
-        // A fresh SQLite database from the shipped database/Database.sql, reached as the program
-        // reaches it (global_Set names the file, base_db.dbFunction connects).
-        private sealed class TempDb : IDisposable
-        {
-            readonly string dir, oldPath, oldDb;
-
-            public TempDb()
-            {
-                oldPath = Frame.global_Set.AppStartPath;
-                oldDb = Frame.global_Set.sIniDataBase;
-                dir = Path.Combine(Path.GetTempPath(), "fin_" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(dir);
-                Frame.global_Set.AppStartPath = dir;
-                Frame.global_Set.sIniDataBase = "Database";
-                Frame.global_Set.isAccessDatabase = true;
-                Frame.global_Set.str_单机数据库类型 = "SQLite";
-                using (System.Data.SQLite.SQLiteConnection c = new System.Data.SQLite.SQLiteConnection("Data Source=" + dir + "/Database.db"))
-                {
-                    c.Open();
-                    System.Data.SQLite.SQLiteCommand cmd = c.CreateCommand();
-                    cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql"));
-                    cmd.ExecuteNonQuery();
-                }
-                Assert.True(Frame.Database.base_db.dbFunction.IniConnect(new Frame.Database.ConnectMsg()), Frame.Database.base_db.dbFunction.sErrMsg);
-            }
-
-            public void Dispose()
-            {
-                Frame.Database.base_db.dbFunction.CloseConnect();
-                Frame.global_Set.AppStartPath = oldPath;
-                Frame.global_Set.sIniDataBase = oldDb;
-                System.Data.SQLite.SQLiteConnection.ClearAllPools();
-                try { Directory.Delete(dir, true); } catch { }
-            }
-        }
-
         [Fact]
         public void Handover_lists_past_handovers_and_offers_the_operators_by_name()
         {
-            using (new TempDb())
+            using (new FreshDatabase())
             using (Frm_EndWord frm = new Frm_EndWord())
             {
                 Parameters.o_ChangeGroup past = new Parameters.o_ChangeGroup();
@@ -119,7 +83,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Payable_check_lists_only_suppliers_whose_payable_differs_from_opening_plus_records()
         {
-            using (new TempDb())
+            using (new FreshDatabase())
             using (FrmQ_查询异常应付 frm = new FrmQ_查询异常应付())
             {
                 Parameters.o_Supplier ok = new Parameters.o_Supplier { 名称 = "平账供应商", 应付额 = 200m, 期初应付额 = 200m };
@@ -149,7 +113,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Receivable_and_advance_checks_list_only_the_accounts_whose_balance_differs_from_opening_plus_records()
         {
-            using (new TempDb())
+            using (new FreshDatabase())
             {
                 int c = 0;
                 Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "平账顾客", 应收额 = 50m, 期初应收额 = 50m, 预收款 = 30m, 期初预收额 = 30m }, ref c));
@@ -178,29 +142,10 @@ namespace Enterprise.Tests
             }
         }
 
-        // Answers every message box the code under test shows with the given result.
-        private static Timer AnswerMessageBoxes(DialogResult answer)
-        {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.Modal && f.GetType().Name == "MessageBoxForm")
-                    {
-                        f.DialogResult = answer;
-                        break;
-                    }
-                }
-            };
-            t.Start();
-            return t;
-        }
-
         [Fact]
         public void Opening_receipt_dialog_returns_the_customer_and_the_amount_received()
         {
-            using (new TempDb())
+            using (new FreshDatabase())
             {
                 // The dialog lists the accounts whose owner type it names and, with no debt allowed, a positive balance.
                 using (System.Data.SQLite.SQLiteConnection con = new System.Data.SQLite.SQLiteConnection("Data Source=" + Frame.global_Set.AppStartPath + "/Database.db"))
@@ -232,7 +177,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Receivable_ledger_lists_a_customers_audited_sale_and_sums_it()
         {
-            using (new TempDb())
+            using (new FreshDatabase())
             using (FrmQ_往来记录_应收 frm = new FrmQ_往来记录_应收())
             {
                 int c = 0, b = 0;
@@ -254,7 +199,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Customer_receipt_dialog_lists_the_chosen_sale_and_returns_the_receipt_per_bill()
         {
-            using (new TempDb())
+            using (new FreshDatabase())
             {
                 int c = 0, b = 0;
                 Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "收款顾客", 默认资产分类ID = 1 }, ref c));
@@ -291,7 +236,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Sale_payment_shows_the_amount_still_owed_and_returns_the_mobile_payment_with_its_code()
         {
-            using (new TempDb())
+            using (new FreshDatabase())
             {
                 int pay = 0;
                 Assert.True(Parameters.biz_Finance_ZiChan.Add(new Parameters.o_Finance_ZiChan { 名称 = "支付宝支付", 资产类别 = "资产" }, ref pay));
@@ -381,7 +326,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Cash_journal_dialogs_offer_the_accounts_keep_the_entry_sign_and_refuse_a_transfer_to_the_same_account()
         {
-            using (new TempDb())
+            using (new FreshDatabase())
             {
                 Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
                 using (FrmD_Finance_收入支出 frm = new FrmD_Finance_收入支出 { _oJingYing = new Parameters.o_Finance_JingYing { 名称 = "房租", 收入或支出 = "支出" } })
@@ -423,7 +368,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Sale_payment_discount_by_rate_rounds_the_amount_paid_and_keeps_the_rest_as_discount()
         {
-            using (new TempDb())
+            using (new FreshDatabase())
             using (FrmD_销售_Pay frm = new FrmD_销售_Pay { _oCustomer = new Parameters.o_Customer { 顾客名称 = "王五", 默认资产分类ID = 1 }, _PiaoType = "销售出库", _YingShouFuJinE = 123.45m })
             using (Timer t = new Timer { Interval = 50 })
             using (Timer boxes = AnswerMessageBoxes(DialogResult.OK))
@@ -453,7 +398,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Supplier_payment_dialog_lists_the_chosen_purchase_and_returns_the_payment_per_bill()
         {
-            using (new TempDb())
+            using (new FreshDatabase())
             {
                 int s = 0, b = 0;
                 Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "付款供应商" }, ref s));
@@ -488,7 +433,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Supplier_payment_autofill_pays_the_bills_in_order_up_to_the_amount()
         {
-            using (new TempDb())
+            using (new FreshDatabase())
             {
                 int s = 0, b1 = 0, b2 = 0;
                 Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "填充供应商" }, ref s));

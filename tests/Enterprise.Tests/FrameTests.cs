@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -25,39 +24,9 @@ namespace Enterprise.Tests
     /// </summary>
     public class FrameTests : IDisposable
     {
-        readonly string dir, oldPath, oldDb, oldLog;
+        readonly FreshDatabase fresh = new FreshDatabase("insert into Lib (仓库名称, 已停用) values ('分仓', null), ('停用仓', 1);", connect: false);
 
-        public FrameTests()
-        {
-            oldPath = global_Set.AppStartPath;
-            oldDb = global_Set.sIniDataBase;
-            oldLog = global_Set.save_log_Path;
-            dir = Path.Combine(Path.GetTempPath(), "ft_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            global_Set.AppStartPath = dir;
-            global_Set.sIniDataBase = "Database";
-            global_Set.save_log_Path = dir + "/Log/";
-            Directory.CreateDirectory(global_Set.save_log_Path);
-            global_Set.isAccessDatabase = true;
-            global_Set.str_单机数据库类型 = "SQLite";
-            using (var c = new SQLiteConnection("Data Source=" + dir + "/Database.db"))
-            {
-                c.Open();
-                var cmd = c.CreateCommand();
-                cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql")) +
-                    "insert into Lib (仓库名称, 已停用) values ('分仓', null), ('停用仓', 1);";
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        public void Dispose()
-        {
-            global_Set.AppStartPath = oldPath;
-            global_Set.sIniDataBase = oldDb;
-            global_Set.save_log_Path = oldLog;
-            SQLiteConnection.ClearAllPools();
-            try { Directory.Delete(dir, true); } catch { }
-        }
+        public void Dispose() { fresh.Dispose(); }
 
         static DBConnect Connect()
         {

@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static Enterprise.Tests.FreshDatabase;
 
 namespace Enterprise.Tests
 {
@@ -35,65 +36,10 @@ namespace Enterprise.Tests
             return th;
         }
 
-        // A fresh SQLite database from the shipped database/Database.sql, reached as the program
-        // reaches it (global_Set names the file, base_db.dbFunction connects).
-        private sealed class TempDb : IDisposable
-        {
-            readonly string dir, oldPath, oldDb;
-
-            public TempDb()
-            {
-                oldPath = Frame.global_Set.AppStartPath;
-                oldDb = Frame.global_Set.sIniDataBase;
-                dir = Path.Combine(Path.GetTempPath(), "its_" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(dir);
-                Frame.global_Set.AppStartPath = dir;
-                Frame.global_Set.sIniDataBase = "Database";
-                Frame.global_Set.isAccessDatabase = true;
-                Frame.global_Set.str_单机数据库类型 = "SQLite";
-                using (System.Data.SQLite.SQLiteConnection c = new System.Data.SQLite.SQLiteConnection("Data Source=" + dir + "/Database.db"))
-                {
-                    c.Open();
-                    System.Data.SQLite.SQLiteCommand cmd = c.CreateCommand();
-                    cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql"));
-                    cmd.ExecuteNonQuery();
-                }
-                Assert.True(Frame.Database.base_db.dbFunction.IniConnect(new Frame.Database.ConnectMsg()), Frame.Database.base_db.dbFunction.sErrMsg);
-            }
-
-            public void Dispose()
-            {
-                Frame.Database.base_db.dbFunction.CloseConnect();
-                Frame.global_Set.AppStartPath = oldPath;
-                Frame.global_Set.sIniDataBase = oldDb;
-                System.Data.SQLite.SQLiteConnection.ClearAllPools();
-                try { Directory.Delete(dir, true); } catch { }
-            }
-        }
-
-        // Answers every message box the code under test shows with the given result.
-        private static System.Windows.Forms.Timer AnswerMessageBoxes(DialogResult answer)
-        {
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.Modal && f.GetType().Name == "MessageBoxForm")
-                    {
-                        f.DialogResult = answer;
-                        break;
-                    }
-                }
-            };
-            t.Start();
-            return t;
-        }
-
         [Fact]
         public void ResetPoints_clears_the_ticked_point_totals_of_every_customer()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int id = 0;
                 Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三", 积分 = 50m, 累计积分 = 80m, 累计消费金额 = 900m }, ref id));
@@ -117,7 +63,7 @@ namespace Enterprise.Tests
         [Fact]
         public void ImportSuppliers_saves_the_rows_of_the_read_sheet()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 DataTable sheet = new DataTable();
                 foreach (string c in new[] { "供应商分类", "名称", "拼音码", "地址", "联系人", "联系电话", "期初应付额", "期初预付额", "已停用", "供应商备注", "账号", "税号", "联系电话2" })
@@ -159,7 +105,7 @@ namespace Enterprise.Tests
         [Fact]
         public void CustomerTypes_window_saves_an_added_type()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 using (ItemsSetting.Frm_CustomerType frm = new ItemsSetting.Frm_CustomerType())
                 {
@@ -178,7 +124,7 @@ namespace Enterprise.Tests
         [Fact]
         public void DatabaseUpdate_shows_the_stored_and_the_program_version()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 string oldVer = Frame.global_Set.sSoftVersion;
                 Frame.global_Set.sSoftVersion = "3.5.2";
@@ -201,7 +147,7 @@ namespace Enterprise.Tests
         [Fact]
         public void SalePrices_batch_price_raises_the_ticked_rows_by_the_given_share()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             using (ItemsSetting.Frm_售价管理 frm = new ItemsSetting.Frm_售价管理())
             {
                 frm.Show();
@@ -247,7 +193,7 @@ namespace Enterprise.Tests
         [Fact]
         public void SalePrices_batch_discount_sets_the_member_discount_of_the_ticked_rows()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             using (ItemsSetting.Frm_售价管理 frm = new ItemsSetting.Frm_售价管理())
             {
                 frm.Show();
@@ -349,7 +295,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Employees_list_shows_a_saved_employee_and_deletes_it_from_the_table()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 Assert.True(Parameters.biz_Employee.Add(new Parameters.o_Employee { 姓名 = "李四", 采购管理权 = 1, 出生日期 = new DateTime(1990, 1, 1) }));
 
@@ -374,7 +320,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Warehouses_list_shows_a_saved_warehouse_and_deletes_it()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int id = 0;
                 Assert.True(Parameters.biz_Lib.Add(new Parameters.o_Lib { 仓库名称 = "分仓库" }, ref id));
@@ -414,7 +360,7 @@ namespace Enterprise.Tests
             Frame.IInterAction old = Frame.global_Set.IInteraction;
             MainWindowSide main = new MainWindowSide();
             Frame.global_Set.IInteraction = main;
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int a = 0, b = 0;
                 Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "饮料", 分类编号 = "01", 序号 = 1 }, ref a));
@@ -437,7 +383,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Suppliers_list_shows_a_saved_supplier_and_deletes_it()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int id = 0;
                 Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "乙公司", 联系电话 = "5550101", 期初应付额 = 30m }, ref id));
@@ -462,7 +408,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Customers_list_shows_a_saved_customer_and_deletes_it()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int id = 0;
                 Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三", 联系电话 = "5550102" }, ref id));
@@ -489,7 +435,7 @@ namespace Enterprise.Tests
         [Fact]
         public void ImportCustomers_saves_the_rows_of_the_read_sheet_with_a_new_type()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 DataTable sheet = new DataTable();
                 foreach (string c in new[] { "顾客姓名", "客户类型", "手机号码", "课程余额", "顾客编号", "教师介绍人", "顾客生日", "学生录入日", "客户类别", "是否启用", "会员卡号" })
@@ -528,7 +474,7 @@ namespace Enterprise.Tests
         [Fact]
         public void DefaultPurchasePrices_saves_the_edited_price()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int id = 0;
                 Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐", 条码 = "690001" }, ref id));
@@ -547,7 +493,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Commissions_saves_an_edited_goods_commission_and_a_salesman_rate()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int g = 0, e = 0;
                 Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐" }, ref g));
@@ -572,7 +518,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Customers_menu_sets_the_category_of_the_selected_customer()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int id = 0, node = 0;
                 Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "赵六" }, ref id));
@@ -604,7 +550,7 @@ namespace Enterprise.Tests
         [Fact]
         public void ImportGoods_saves_the_rows_of_the_read_sheet_in_the_matched_or_picked_category()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int type = 0;
                 Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "饮料", 分类编号 = "01" }, ref type));
@@ -666,7 +612,7 @@ namespace Enterprise.Tests
         [Fact]
         public void CustomerTypeDialog_sets_the_chosen_type_on_the_listed_customers()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int id = 0;
                 Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "孙七" }, ref id));
@@ -707,7 +653,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Goods_list_shows_saved_goods_and_filters_by_the_chosen_category()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int id;
                 using (ItemsSetting.Frm_Goods frm = OpenGoodsList(out id))
@@ -725,7 +671,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Goods_list_add_opens_the_goods_editor_in_add_mode_with_the_chosen_category()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int id;
                 string mode = null, type = null;
@@ -756,7 +702,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Goods_list_stops_the_listed_goods_and_deletes_one()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int id;
                 using (ItemsSetting.Frm_Goods frm = OpenGoodsList(out id))
@@ -778,7 +724,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Goods_list_sets_the_low_stock_limit_of_the_listed_goods()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int id;
                 using (ItemsSetting.Frm_Goods frm = OpenGoodsList(out id))
@@ -815,7 +761,7 @@ namespace Enterprise.Tests
             Frame.global_Set.is_商品条码生成 = true;
             try
             {
-                using (TempDb db = new TempDb())
+                using (new FreshDatabase())
                 {
                     int id, id2 = 0;
                     bool clicked = false;
@@ -854,7 +800,7 @@ namespace Enterprise.Tests
         [Fact]
         public void TestConsole_runs_a_query_into_its_grid_and_executes_a_statement()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int id = 0;
                 Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐", 条码 = "690001" }, ref id));
@@ -888,7 +834,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Clear_data_empties_the_tables_of_the_ticked_boxes_and_keeps_the_customers()
         {
-            using (TempDb db = new TempDb())
+            using (new FreshDatabase())
             {
                 int id = 0;
                 Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三" }, ref id));

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SQLite;
 using System.IO;
 using Frame;
 using Frame.Database;
@@ -15,42 +14,10 @@ namespace Enterprise.Tests
     /// </summary>
     public class MainSpaceTests : IDisposable
     {
-        readonly string dir, oldPath, oldDb, oldLog;
+        readonly FreshDatabase db = new FreshDatabase(emptyRights: true);
+        string dir => db.Dir;
 
-        public MainSpaceTests()
-        {
-            oldPath = global_Set.AppStartPath;
-            oldDb = global_Set.sIniDataBase;
-            oldLog = global_Set.save_log_Path;
-            dir = Path.Combine(Path.GetTempPath(), "ms_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir + "/Log");
-            global_Set.AppStartPath = dir;
-            global_Set.sIniDataBase = "Database";
-            global_Set.save_log_Path = dir + "/Log/";
-            global_Set.xml_RightFile = Path.Combine(dir, "Right.xml");
-            File.WriteAllText(global_Set.xml_RightFile, "<ROOT>X</ROOT>");
-            global_Set.isAccessDatabase = true;
-            global_Set.str_单机数据库类型 = "SQLite";
-            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql");
-            using (var c = new SQLiteConnection("Data Source=" + dir + "/Database.db"))
-            {
-                c.Open();
-                var cmd = c.CreateCommand();
-                cmd.CommandText = File.ReadAllText(schema);
-                cmd.ExecuteNonQuery();
-            }
-            Assert.True(base_db.dbFunction.IniConnect(new ConnectMsg()), base_db.dbFunction.sErrMsg);
-        }
-
-        public void Dispose()
-        {
-            base_db.dbFunction.CloseConnect();
-            global_Set.AppStartPath = oldPath;
-            global_Set.sIniDataBase = oldDb;
-            global_Set.save_log_Path = oldLog;
-            SQLiteConnection.ClearAllPools();
-            try { Directory.Delete(dir, true); } catch { }
-        }
+        public void Dispose() { db.Dispose(); }
 
         [Fact]
         public void QuickGoodsSearch_FindsGoodsByPartOfName_NotStopped()
@@ -319,18 +286,12 @@ namespace Enterprise.Tests
             var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
             var t = typeof(MainSpace.Frm_票忙状态列表);
             using (var f = new MainSpace.Frm_票忙状态列表())
-            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
                 f.Show();
                 var grid = (System.Windows.Forms.DataGridView)t.GetField("dgv_Main", flags).GetValue(f);
                 Assert.Equal("12", grid.Rows[0].Cells["票号"].FormattedValue);
-                timer.Tick += (s, e) =>
-                {
-                    foreach (System.Windows.Forms.Form o in System.Windows.Forms.Application.OpenForms)
-                        if (o.Modal && o.GetType().Name == "MessageBoxForm") { o.DialogResult = System.Windows.Forms.DialogResult.OK; break; }
-                };
-                timer.Start();
-                t.GetMethod("btn_清除忙状态_Click", flags).Invoke(f, new object[] { f, EventArgs.Empty });
+                using (FreshDatabase.AnswerMessageBoxes())
+                    t.GetMethod("btn_清除忙状态_Click", flags).Invoke(f, new object[] { f, EventArgs.Empty });
                 Assert.Equal(0, grid.Rows.Count);
             }
             Assert.Null(biz_BusyState.Query_oByID("3", "销售出库"));

@@ -1,6 +1,4 @@
 using System;
-using System.Data.SQLite;
-using System.IO;
 using Frame;
 using Frame.Database;
 using Parameters;
@@ -15,43 +13,9 @@ namespace Enterprise.Tests
     /// </summary>
     public class ParametersTests : IDisposable
     {
-        readonly string dir, oldPath, oldDb, oldLog, oldCost;
+        readonly FreshDatabase db = new FreshDatabase();
 
-        public ParametersTests()
-        {
-            oldPath = global_Set.AppStartPath;
-            oldDb = global_Set.sIniDataBase;
-            oldLog = global_Set.save_log_Path;
-            oldCost = global_Set.str_成本核算;
-            global_Set.str_成本核算 = Type_成本核算.移动加权平均法.ToString();
-            dir = Path.Combine(Path.GetTempPath(), "pt_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir + "/Log");
-            global_Set.AppStartPath = dir;
-            global_Set.sIniDataBase = "Database";
-            global_Set.save_log_Path = dir + "/Log/";
-            global_Set.isAccessDatabase = true;
-            global_Set.str_单机数据库类型 = "SQLite";
-            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql");
-            using (var c = new SQLiteConnection("Data Source=" + dir + "/Database.db"))
-            {
-                c.Open();
-                var cmd = c.CreateCommand();
-                cmd.CommandText = File.ReadAllText(schema);
-                cmd.ExecuteNonQuery();
-            }
-            Assert.True(base_db.dbFunction.IniConnect(new ConnectMsg()), base_db.dbFunction.sErrMsg);
-        }
-
-        public void Dispose()
-        {
-            base_db.dbFunction.CloseConnect();
-            global_Set.AppStartPath = oldPath;
-            global_Set.sIniDataBase = oldDb;
-            global_Set.save_log_Path = oldLog;
-            global_Set.str_成本核算 = oldCost;
-            SQLiteConnection.ClearAllPools();
-            try { Directory.Delete(dir, true); } catch { }
-        }
+        public void Dispose() { db.Dispose(); }
 
         [Fact]
         public void Picture_SavedThroughBiz_ComesBackAsTheSameImage()

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,36 +9,9 @@ namespace Enterprise.Tests
     /// </summary>
     public class QueryTests : IDisposable
     {
-        readonly string dir, oldPath, oldDb;
+        readonly FreshDatabase db = new FreshDatabase();
 
-        public QueryTests()
-        {
-            oldPath = Frame.global_Set.AppStartPath;
-            oldDb = Frame.global_Set.sIniDataBase;
-            dir = Path.Combine(Path.GetTempPath(), "query_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Frame.global_Set.AppStartPath = dir;
-            Frame.global_Set.sIniDataBase = "Database";
-            Frame.global_Set.isAccessDatabase = true;
-            Frame.global_Set.str_单机数据库类型 = "SQLite";
-            using (System.Data.SQLite.SQLiteConnection c = new System.Data.SQLite.SQLiteConnection("Data Source=" + dir + "/Database.db"))
-            {
-                c.Open();
-                System.Data.SQLite.SQLiteCommand cmd = c.CreateCommand();
-                cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql"));
-                cmd.ExecuteNonQuery();
-            }
-            Assert.True(Frame.Database.base_db.dbFunction.IniConnect(new Frame.Database.ConnectMsg()), Frame.Database.base_db.dbFunction.sErrMsg);
-        }
-
-        public void Dispose()
-        {
-            Frame.Database.base_db.dbFunction.CloseConnect();
-            Frame.global_Set.AppStartPath = oldPath;
-            Frame.global_Set.sIniDataBase = oldDb;
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            try { Directory.Delete(dir, true); } catch { }
-        }
+        public void Dispose() { db.Dispose(); }
 
         private static void AddCategory(string name, string direction)
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using Frame;
 using Parameters;
@@ -13,43 +12,17 @@ namespace Enterprise.Tests
     /// </summary>
     public class RightManageTests : IDisposable
     {
-        private readonly string _dir, _oldPath, _oldDb, _oldLog;
+        private readonly FreshDatabase _db = new FreshDatabase(emptyRights: true);
+        private string _dir => _db.Dir;
 
         public RightManageTests()
         {
-            _oldPath = global_Set.AppStartPath;
-            _oldDb = global_Set.sIniDataBase;
-            _oldLog = global_Set.save_log_Path;
-            _dir = Path.Combine(Path.GetTempPath(), "rightmanage_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(_dir, "设定信息"));
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            File.Copy(Path.Combine(bin, "设定信息", "菜单定义.xsd"), Path.Combine(_dir, "设定信息", "菜单定义.xsd"));
-            string sql = Path.GetFullPath(Path.Combine(bin, "..", "database", "Database.sql"));
-            Process p = Process.Start(new ProcessStartInfo("sqlite3", "\"" + Path.Combine(_dir, "Database.db") + "\" \".read '" + sql + "'\"") { UseShellExecute = false });
-            p.WaitForExit();
-            global_Set.AppStartPath = _dir;
-            global_Set.isAccessDatabase = true;
-            global_Set.str_单机数据库类型 = "SQLite";
-            global_Set.sIniDataBase = "Database";
-            global_Set.save_log_Path = _dir + "/Log/";
-            Directory.CreateDirectory(global_Set.save_log_Path);
-            // The shared connection of every db_ class, as logging in opens it.
-            Assert.True(Frame.Database.base_db.dbFunction.IniConnect(new Frame.Database.ConnectMsg()));
-            // An empty rights file, as db_Right writes one with no entry.
-            global_Set.xml_RightFile = Path.Combine(_dir, "Right.xml");
-            File.WriteAllText(global_Set.xml_RightFile, "<ROOT>X</ROOT>");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "设定信息", "菜单定义.xsd"), Path.Combine(_dir, "设定信息", "菜单定义.xsd"));
             new db_Right().ReadRight_重新读文件();
         }
 
-        public void Dispose()
-        {
-            Frame.Database.base_db.dbFunction.CloseConnect();
-            global_Set.AppStartPath = _oldPath;
-            global_Set.sIniDataBase = _oldDb;
-            global_Set.save_log_Path = _oldLog;
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            try { Directory.Delete(_dir, true); } catch { }
-        }
+        public void Dispose() { _db.Dispose(); }
 
         private static o_Right NewRight(string name)
         {

@@ -39,7 +39,7 @@ namespace Enterprise.Tests
             int s = 0;
             Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "甲供应商" }, ref s));
             using (var frm = new Stock.Frm_InOrder_Edit())
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             {
                 Set(frm, "_oPiaoInOrder", new o_Piao_In_Order { 状态 = "草稿" });
                 Set(frm, "_oSupplier", biz_Supplier.Query_oByID(s.ToString()));
@@ -77,7 +77,7 @@ namespace Enterprise.Tests
         internal static int SalesOrderThroughEditor(int customer, int goods, decimal qty, decimal price)
         {
             using (var frm = new Stock.Frm_OutOrder_Edit { _WindowState = "新建" })
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             {
                 Set(frm, "_oPiaoOutOrder", new o_Piao_Out_Order());
                 Set(frm, "_oCustomer", biz_Customer.Query_oByID(customer.ToString()));
@@ -120,7 +120,7 @@ namespace Enterprise.Tests
         {
             int g = Goods("订货品");
             using (var frm = new Stock.Frm_InOrder_Edit())
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             {
                 Set(frm, "_oPiaoInOrder", new o_Piao_In_Order { 状态 = "草稿" });
                 Set(frm, "_oSupplier", new o_Supplier());
@@ -145,7 +145,7 @@ namespace Enterprise.Tests
             try
             {
                 using (var frm = new Stock.Frm_InOrder())
-                using (StockTests.AnswerMessageBoxes())
+                using (FreshDatabase.AnswerMessageBoxes())
                 {
                     frm.Show();
                     Click(frm, "btn_已审核_Click");
@@ -172,7 +172,7 @@ namespace Enterprise.Tests
             Assert.True(biz_Piao_Out_Order.Add(new o_Piao_Out_Order { 顾客ID = Customer(), 票号 = "XD2", 状态 = "草稿", 品种数 = 1,
                 订单金额 = 20m, 录入日期 = DateTime.Now, 经办人 = "张三" }, ref id));
             using (var frm = new Stock.Frm_OutOrder())
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             {
                 frm.Show();
                 var drafts = (ListView)frm.Controls.Find("lstv_草稿", true)[0];
@@ -206,7 +206,7 @@ namespace Enterprise.Tests
             try
             {
                 using (var frm = new Stock.Frm_InOrder())
-                using (StockTests.AnswerMessageBoxes())
+                using (FreshDatabase.AnswerMessageBoxes())
                 using (var t = new Timer { Interval = 50 })
                 {
                     t.Tick += (s, e) =>
@@ -253,7 +253,7 @@ namespace Enterprise.Tests
                     new[] { new o_Soldalix_Out { 商品ID = g, 仓库ID = 1, 数量 = o[1], 时间 = DateTime.Now } }));
             var listed = new System.Collections.Generic.List<int>();
             using (var frm = new Stock.Frm_OutOrder())
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             using (var t = new Timer { Interval = 50 })
             {
                 t.Tick += (s, e) =>
@@ -294,7 +294,7 @@ namespace Enterprise.Tests
             sheet.Rows.Add("DH01", "", 3m, 2.5m);
             sheet.Rows.Add("NONE", "", 1m, 1m);
             using (var frm = new Stock.Frm_OutOrder_Edit { _WindowState = "新建" })
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             using (var t = new Timer { Interval = 50 })
             {
                 t.Tick += (s, e) =>

@@ -50,7 +50,7 @@ namespace Enterprise.Tests
             Assert.True(Parameters.biz_PanDianDetail.Add(new Parameters.o_PanDianDetail { 盘点批ID = pi, 商品ID = g, 批号 = "B1",
                 库存数量 = 10, 盘点数量 = counted, 差异数量 = difference }));
             using (var frm = new Stock.Frm_简易盘点 { _WindowState = "修改", _oPanDianID = pd.ToString() })
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             {
                 frm.Show();
                 Click(frm, "btn_修正库存_Click");
@@ -66,7 +66,7 @@ namespace Enterprise.Tests
             int product = 0, recipe = 0;
             Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔盒", 单位 = "个" }, ref product));
             using (var editor = new Stock.FrmD_工艺模板编辑())
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             {
                 editor.Show();
                 editor.Controls.Find("txt_工艺名称", true)[0].Text = "装盒";
@@ -84,7 +84,7 @@ namespace Enterprise.Tests
             recipe = Parameters.biz_Gongyi.Query_oByCond(" and 工艺名称 = '装盒'").工艺ID;
             // The process list opens the processing dialog for the chosen recipe; the dialog is driven from a timer.
             using (var list = new Stock.Frm_工艺管理())
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             using (var t = new Timer { Interval = 50 })
             {
                 t.Tick += (s, e) =>
@@ -125,7 +125,7 @@ namespace Enterprise.Tests
         {
             int recipe = Recipe();
             using (var list = new Stock.Frm_工艺管理())
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             using (var t = new Timer { Interval = 50 })
             {
                 t.Tick += (s, e) =>
@@ -147,7 +147,7 @@ namespace Enterprise.Tests
             int recipe = Recipe();
             Assert.NotNull(Parameters.biz_Gongyi.QueryAll());
             using (var list = new Stock.Frm_工艺管理())
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             {
                 list.Show();
                 var dgv = (DataGridView)list.Controls.Find("dgv_main", true)[0];
@@ -177,7 +177,7 @@ namespace Enterprise.Tests
                     }
             };
             using (var list = new Stock.Frm_工艺管理())
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             {
                 list.Show();
                 var dgv = (DataGridView)list.Controls.Find("dgv_main", true)[0];
@@ -203,7 +203,7 @@ namespace Enterprise.Tests
             Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
                 Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
             using (var frm = new Stock.Frm_LibPOS())
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             using (var t = new Timer { Interval = 50 })
             {
                 t.Tick += (s, e) =>

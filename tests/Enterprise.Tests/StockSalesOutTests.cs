@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Frame;
@@ -13,35 +12,9 @@ namespace Enterprise.Tests
     /// </summary>
     public class StockSalesOutTests : IDisposable
     {
-        readonly string dir, oldPath, oldDb, oldLog;
+        readonly FreshDatabase db = new FreshDatabase();
 
-        public StockSalesOutTests()
-        {
-            oldPath = global_Set.AppStartPath; oldDb = global_Set.sIniDataBase; oldLog = global_Set.save_log_Path;
-            dir = Path.Combine(Path.GetTempPath(), "so_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir + "/Log");
-            global_Set.AppStartPath = dir;
-            global_Set.sIniDataBase = "Database";
-            global_Set.save_log_Path = dir + "/Log/";
-            global_Set.isAccessDatabase = true;
-            global_Set.str_单机数据库类型 = "SQLite";
-            using (var c = new System.Data.SQLite.SQLiteConnection("Data Source=" + dir + "/Database.db"))
-            {
-                c.Open();
-                var cmd = c.CreateCommand();
-                cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql"));
-                cmd.ExecuteNonQuery();
-            }
-            Assert.True(Frame.Database.base_db.dbFunction.IniConnect(new Frame.Database.ConnectMsg()), Frame.Database.base_db.dbFunction.sErrMsg);
-        }
-
-        public void Dispose()
-        {
-            Frame.Database.base_db.dbFunction.CloseConnect();
-            global_Set.AppStartPath = oldPath; global_Set.sIniDataBase = oldDb; global_Set.save_log_Path = oldLog;
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            try { Directory.Delete(dir, true); } catch { }
-        }
+        public void Dispose() { db.Dispose(); }
 
         static void Sql(string sql)
         {
@@ -57,7 +30,7 @@ namespace Enterprise.Tests
             Parameters.o_NowLib_serial gotSerial = null;
             Parameters.o_NowLib gotStock = null;
             using (var frm = new Stock.FrmD_用序列号选商品())
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             {
                 frm.add_一行商品_通过序列号 = (s, n) => { gotSerial = s; gotStock = n; return ""; };
                 frm.Show();
@@ -89,7 +62,7 @@ namespace Enterprise.Tests
             int saved = Bill("已销售", "XS1");
             Bill("已审核", "XS2");
             using (var frm = new Stock.Frm_OutLib())
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             {
                 frm.Execute(null, new ControlParameters { FunctionName = "销售出库", isMdiWindow = false });
                 var drafts = (ListView)Field(frm, "lstv_草稿");
@@ -113,7 +86,7 @@ namespace Enterprise.Tests
             try
             {
             using (var frm = new Stock.Frm_OutLib_Edit())
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             {
                 frm.Show();
                 frm.GetType().GetField("_oCustomer", flags).SetValue(frm, Parameters.biz_Customer.Query_oByID(c.ToString()));
@@ -158,7 +131,7 @@ namespace Enterprise.Tests
             try
             {
                 using (var frm = new Stock.Frm_OutLib())
-                using (StockTests.AnswerMessageBoxes())
+                using (FreshDatabase.AnswerMessageBoxes())
                 {
                     frm.Execute(null, new ControlParameters { FunctionName = "销售出库", isMdiWindow = false });
                     var done = (ListView)Field(frm, "lstv_已收款");
@@ -190,7 +163,7 @@ namespace Enterprise.Tests
             sheet.Rows.Add("QB01", 3m, 2.5m);
             sheet.Rows.Add("NONE", 1m, 1m);
             using (var frm = new Stock.Frm_LoadExcel_销售出库商品导入())
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             {
                 frm.Show();
                 var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
@@ -220,7 +193,7 @@ namespace Enterprise.Tests
             Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(b.ToString(), new Parameters.stru_付款参数集 { 顾客或供应商ID = sup,
                 日期 = DateTime.Today, 付款方式 = "现金" }, Parameters.Enum_库存初始化方式.普通入库).strMsg);
             using (var frm = new Stock.FrmD_用序列号选商品())
-            using (StockTests.AnswerMessageBoxes())
+            using (FreshDatabase.AnswerMessageBoxes())
             {
                 frm.Show();
                 frm.Controls.Find("txt_序列号", true)[0].Text = "SN9";

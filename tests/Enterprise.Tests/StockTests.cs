@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using Frame;
 using Xunit;
+using static Enterprise.Tests.FreshDatabase;
 
 namespace Enterprise.Tests
 {
@@ -29,19 +30,6 @@ namespace Enterprise.Tests
             global_Set.str_弹出钱箱密码 = oldPwd;
             global_Set.PosKey = oldKeys;
             try { Directory.Delete(dir, true); } catch { }
-        }
-
-        // Answers every message box the dialog under test shows.
-        internal static Timer AnswerMessageBoxes()
-        {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.Modal && f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.OK; break; }
-            };
-            t.Start();
-            return t;
         }
 
         static void Type(Form frm, string box, string text)
@@ -164,38 +152,9 @@ namespace Enterprise.Tests
     /// </summary>
     public class StockBillTests : IDisposable
     {
-        readonly string dir, oldPath, oldDb, oldLog, oldCost;
+        readonly FreshDatabase db = new FreshDatabase();
 
-        public StockBillTests()
-        {
-            oldPath = global_Set.AppStartPath; oldDb = global_Set.sIniDataBase;
-            oldLog = global_Set.save_log_Path; oldCost = global_Set.str_成本核算;
-            global_Set.str_成本核算 = Type_成本核算.移动加权平均法.ToString();
-            dir = Path.Combine(Path.GetTempPath(), "sb_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir + "/Log");
-            global_Set.AppStartPath = dir;
-            global_Set.sIniDataBase = "Database";
-            global_Set.save_log_Path = dir + "/Log/";
-            global_Set.isAccessDatabase = true;
-            global_Set.str_单机数据库类型 = "SQLite";
-            using (var c = new System.Data.SQLite.SQLiteConnection("Data Source=" + dir + "/Database.db"))
-            {
-                c.Open();
-                var cmd = c.CreateCommand();
-                cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../database/Database.sql"));
-                cmd.ExecuteNonQuery();
-            }
-            Assert.True(Frame.Database.base_db.dbFunction.IniConnect(new Frame.Database.ConnectMsg()), Frame.Database.base_db.dbFunction.sErrMsg);
-        }
-
-        public void Dispose()
-        {
-            Frame.Database.base_db.dbFunction.CloseConnect();
-            global_Set.AppStartPath = oldPath; global_Set.sIniDataBase = oldDb;
-            global_Set.save_log_Path = oldLog; global_Set.str_成本核算 = oldCost;
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            try { Directory.Delete(dir, true); } catch { }
-        }
+        public void Dispose() { db.Dispose(); }
 
         static decimal Stock(int goodsId, int libId)
         {
@@ -241,7 +200,7 @@ namespace Enterprise.Tests
             {
                 using (var frm = new global::Stock.Frm_ToLib_Edit { _WindowState = global::Stock.en_WindowState.状态_添加,
                     _oLibFrom = Parameters.biz_Lib.Query_oByID("1"), _oLibTo = Parameters.biz_Lib.Query_oByID(lib2.ToString()) })
-                using (StockTests.AnswerMessageBoxes())
+                using (AnswerMessageBoxes())
                 {
                     frm.Show();
                     var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
@@ -353,7 +312,7 @@ namespace Enterprise.Tests
             try
             {
                 using (var frm = new Stock.Frm_拆分合并())
-                using (StockTests.AnswerMessageBoxes())
+                using (AnswerMessageBoxes())
                 {
                     var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
                     var rows = new System.Data.DataTable();
