@@ -6,7 +6,7 @@ using Parameters;
 namespace Common
 {
     /// <summary>
-    /// Stock-in bill picker (ADDED IN OTHER PARTS, written from its caller, Stock's
+    /// Stock-in bill picker (written from its caller, Stock's
     /// Frm_InLib_Edit 调单): lists the bills of type _sPiaoType in state _sPiaoState whose number
     /// contains the typed text (new-goods receipts only with _bl_含新商品入库); OK or a double click
     /// returns the chosen one in _oPiaoIn.

@@ -6,7 +6,7 @@ using Parameters;
 namespace Common
 {
     /// <summary>
-    /// Supplier picker of the stock-in bills (ADDED IN OTHER PARTS, written from its callers in
+    /// Supplier picker of the stock-in bills (written from its callers in
     /// Stock): lists the suppliers in use whose name or pinyin code contains the typed text (sPIM
     /// is the starting text); OK or a double click returns the chosen one in oSupplier.
     /// </summary>

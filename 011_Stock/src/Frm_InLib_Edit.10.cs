@@ -215,9 +215,12 @@ namespace Stock
             set_刷新合计();
         }
 
-        private void dgv_Main_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dgv_Main_CellValidating(object sender, DataGridViewCellValidatingEventArgs e) { Check_数字单元格(dgv_Main, e); }
+
+        /// <summary>The quantity, price and amount cells take numbers only (also Frm_InLib_INI_B's grid).</summary>
+        internal static void Check_数字单元格(DataGridView dgv, DataGridViewCellValidatingEventArgs e)
         {
-            string col = dgv_Main.Columns[e.ColumnIndex].Name;
+            string col = dgv.Columns[e.ColumnIndex].Name;
             decimal d;
             if ((col == "数量" || col == "进价" || col == "金额" || col == "副数量") && e.FormattedValue.ToString() != ""
                 && !decimal.TryParse(e.FormattedValue.ToString(), out d))

@@ -50,17 +50,7 @@ namespace Stock
             set_刷新合计();
         }
 
-        private void dgv_Main_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
-        {
-            string col = dgv_Main.Columns[e.ColumnIndex].Name;
-            decimal d;
-            if ((col == "数量" || col == "进价" || col == "金额" || col == "副数量") && e.FormattedValue.ToString() != ""
-                && !decimal.TryParse(e.FormattedValue.ToString(), out d))
-            {
-                MessageBox.Show("请输入数字");
-                e.Cancel = true;
-            }
-        }
+        private void dgv_Main_CellValidating(object sender, DataGridViewCellValidatingEventArgs e) { Frm_InLib_Edit.Check_数字单元格(dgv_Main, e); }
 
         private void dgv_Main_CellLeave(object sender, DataGridViewCellEventArgs e) { dgv_Main.EndEdit(); }
         private void dgv_Main_CellValidated(object sender, DataGridViewCellEventArgs e) { set_刷新合计(); }
