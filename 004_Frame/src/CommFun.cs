@@ -362,7 +362,7 @@ namespace Frame
                         string strRow = (rowindex + 1).ToString();
                         using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(_dgv_商品添加行号.RowHeadersDefaultCellStyle.ForeColor))
                         {
-                            e.Graphics.DrawString(strRow, e.InheritedRowStyle.Font, brush, e.RowBounds.Location.X + 5, e.RowBounds.Location.Y + 5);
+                            e.Graphics.DrawString(strRow, e.InheritedRowStyle.Font ?? _dgv_商品添加行号.Font, brush, e.RowBounds.Location.X + 5, e.RowBounds.Location.Y + 5);
                         }
                     }
                     else

@@ -28,7 +28,7 @@ namespace MainSpace
                 this.lb_Version.Text = FrmReg.lb_Version.Text;
             this.lb_Version.Text += " " + global_Set.sSoftVersion;
 
-            os_Operator os = biz_Operator.QueryAllByOfficeID(sOfficeID == null ? "" : sOfficeID);
+            os_Operator os = biz_Operator.Query_Job_OfficeID("", sOfficeID == null ? "" : sOfficeID);
             cb_Operator.Items.Clear();
             if (os != null)
             {

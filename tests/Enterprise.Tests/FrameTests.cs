@@ -90,6 +90,24 @@ namespace Enterprise.Tests
             Assert.Equal("微信支付秘钥-123", new SymmetryCrypt().DecryptString(secret));
         }
 
+        /// <summary>
+        /// The row-number painter (as the bill lists number their rows) paints a shown grid.
+        /// </summary>
+        [Fact]
+        public void RowNumbers_PaintOnAShownGrid()
+        {
+            using (var f = new System.Windows.Forms.Form())
+            {
+                var grid = new System.Windows.Forms.DataGridView { Parent = f };
+                grid.Columns.Add("品名", "品名");
+                grid.Rows.Add("铅笔");
+                new CommFun().dgv_添加行号(grid);
+                f.Show();
+                using (var bmp = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                    grid.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+            }
+        }
+
         static byte[] Der(byte tag, params byte[][] parts)
         {
             byte[] v = parts.SelectMany(b => b).ToArray();
