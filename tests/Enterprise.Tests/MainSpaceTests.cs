@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using Frame;
 using Frame.Database;
 using Parameters;
@@ -77,15 +78,19 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Program.Main's steps behind the licence checks: local settings (written first when the
-        /// file is missing), the database connection, the server settings, the login's own check
-        /// for the schema's operator (empty password), and the main window.
+        /// Program.Main's steps behind the licence checks on the shipped rights file: local
+        /// settings (written first when the file is missing), the database connection, the server
+        /// settings, the login window (the schema's operator picked from its list, empty password,
+        /// OK), the main window shown, and an entry of its menu opening its window with its tab.
         /// </summary>
         [Fact]
         public void Start_BehindTheChecks_LogsInAndCreatesMainForm()
         {
+            string bin = AppDomain.CurrentDomain.BaseDirectory, cwd = Environment.CurrentDirectory;
             Directory.CreateDirectory(Path.Combine(dir, "设定信息"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "设定信息", "菜单定义.xsd"), Path.Combine(dir, "设定信息", "菜单定义.xsd"), true);
+            foreach (string n in new[] { "菜单定义.xsd", "Rights.xml" })
+                File.Copy(Path.Combine(bin, "设定信息", n), Path.Combine(dir, "设定信息", n), true);
+            global_Set.xml_RightFile = Path.Combine(dir, "设定信息", "Rights.xml");
             new db_Right().ReadRight_重新读文件();
             Assert.False(File.Exists(global_Set.xmlFileName));
             Assert.True(global_Set.SaveAll_LocalSetting(), "save local");
@@ -93,12 +98,39 @@ namespace Enterprise.Tests
             Assert.True(base_db.dbFunction.IniConnect(new ConnectMsg()), "connect " + base_db.dbFunction.sErrMsg);
             Assert.True(global_Set.LoadAll_ServerSetting(), "server");
 
-            Assert.NotEqual("", MainSpace.FrmLogin.Check_登录("admin", "x"));
-            Assert.Equal("", MainSpace.FrmLogin.Check_登录("admin", ""));
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var reg = new MainSpace.Frm_UseReg();
+            using (var login = new MainSpace.FrmLogin { FrmReg = reg })
+            {
+                login.Show();
+                var cb = (System.Windows.Forms.ComboBox)typeof(MainSpace.FrmLogin).GetField("cb_Operator", flags).GetValue(login);
+                Assert.Contains("admin", cb.Items.Cast<object>());
+                cb.SelectedItem = "admin";
+                typeof(MainSpace.FrmLogin).GetMethod("btn_Ok_Click", flags).Invoke(login, new object[] { login, EventArgs.Empty });
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, login.DialogResult);
+            }
             Assert.Equal("1", global_Set.sNowOperatorID);
 
-            using (var f = new MainSpace.MainForm())
-                Assert.NotNull(f);
+            // The program runs from its folder: the windows' assemblies and the entries' button
+            // images are found there.
+            global_Set.AppStartPath = bin;
+            Environment.CurrentDirectory = bin;
+            try
+            {
+                using (var f = new MainSpace.MainForm { FrmReg = reg })
+                {
+                    f.Show();
+                    var menu = (System.Windows.Forms.MenuStrip)typeof(MainSpace.MainForm).GetField("m_MainMenu", flags).GetValue(f);
+                    var mi = menu.Items.Cast<System.Windows.Forms.ToolStripMenuItem>().SelectMany(t => t.DropDownItems.OfType<System.Windows.Forms.ToolStripMenuItem>())
+                        .First(i => i.Tag is int && biz_Right.Query_oByID(i.Tag.ToString()).是否MDI窗口 == 1);
+                    string caption = biz_Right.Query_oByID(mi.Tag.ToString()).查看名称;
+                    typeof(MainSpace.MainForm).GetMethod("menuItem_Click", flags).Invoke(f, new object[] { mi, EventArgs.Empty });
+                    var tabs = (DevComponents.DotNetBar.TabStrip)typeof(MainSpace.MainForm).GetField("tabStrip_Nav", flags).GetValue(f);
+                    Assert.Contains(f.MdiChildren, c => c.Text == caption);
+                    Assert.Contains(tabs.Tabs.Cast<DevComponents.DotNetBar.TabItem>(), t => t.Text == caption);
+                }
+            }
+            finally { Environment.CurrentDirectory = cwd; }
         }
 
         [Fact]
@@ -134,30 +166,6 @@ namespace Enterprise.Tests
             global_Set.printCompanyName = "";
             Assert.True(global_Set.LoadAll_ServerSetting());
             Assert.Equal("某某商行", global_Set.printCompanyName);
-        }
-
-        [Fact]
-        public void MenuEntry_OpensItsWindowInsideMainForm()
-        {
-            Directory.CreateDirectory(Path.Combine(dir, "设定信息"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "设定信息", "菜单定义.xsd"), Path.Combine(dir, "设定信息", "菜单定义.xsd"), true);
-            new db_Right().ReadRight_重新读文件();
-            string img = Path.Combine(dir, "busy.png");
-            using (var bmp = new System.Drawing.Bitmap(8, 8)) bmp.Save(img, System.Drawing.Imaging.ImageFormat.Png);
-            var o = new o_Right { 权限类别 = "菜单项", 菜单标题 = "忙状态票据", 菜单层次 = 2, DLL名称 = "MainSpace.dll", 程序访问名称 = "MainSpace.Frm_票忙状态列表", 附加信息 = "忙状态", 是否MDI窗口 = 1, 按钮图片 = img, 是否显示菜单 = 1 };
-            Assert.True(biz_Right.Add(o));
-            new db_Right().ReadRight_重新读文件();
-            biz_Right.os_NowOperatorRights = biz_Right.QueryAll();
-
-            global_Set.AppStartPath = AppDomain.CurrentDomain.BaseDirectory;
-            global_Set.sNowOperatorID = "1";
-            using (var f = new MainSpace.MainForm())
-            {
-                var mi = new System.Windows.Forms.ToolStripMenuItem("忙状态票据");
-                mi.Tag = o.权限ID;
-                typeof(MainSpace.MainForm).GetMethod("menuItem_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { mi, EventArgs.Empty });
-                Assert.Contains(f.MdiChildren, c => c is MainSpace.Frm_票忙状态列表 && c.Text == "忙状态票据");
-            }
         }
 
         /// <summary>
