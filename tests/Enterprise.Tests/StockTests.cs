@@ -204,7 +204,6 @@ namespace Enterprise.Tests
                 {
                     frm.Show();
                     var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
-                    for (Control c = dgv; c != null; c = c.Parent) Console.WriteLine("DBG2 " + c.GetType().Name + " " + c.Name + " " + c.Visible); Console.WriteLine("DBG " + frm.Visible + " " + dgv.Created + " " + dgv.Visible + " " + dgv.Rows.Count + " " + dgv.Columns.Count + " " + (dgv.BindingContext != null));
                     dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
                     frm.Add_一行商品(Parameters.biz_Goods.Query_oByID(g.ToString()),
                         Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }));
