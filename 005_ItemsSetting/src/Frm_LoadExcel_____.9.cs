@@ -105,7 +105,7 @@ namespace ItemsSetting
                 // Recharge, initial balance and current balance all start equal to the imported
                 // amount. The same applies to initial points and current points. An empty cell
                 // converts to 0.
-                _o_顾客资料.储值金额 = _o_顾客资料.期初预收额 = _o_顾客资料.预收款 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["colCM_num_3"].Value);
+                _o_顾客资料.储值金额 = _o_顾客资料.期初预收额 = _o_顾客资料.预收款 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_num_3"].Value) == "" ? 0 : Convert.ToDecimal(dgv_Main.Rows[i].Cells["colCM_num_3"].Value);
                 _o_顾客资料.累计积分 = _o_顾客资料.积分 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["colCM_num_4"].Value);
 
                 string str_类别名称 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_2"].Value).Trim();

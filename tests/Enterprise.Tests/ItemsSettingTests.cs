@@ -433,7 +433,7 @@ namespace Enterprise.Tests
             }
         }
         [Fact]
-        public void ImportCustomers_saves_the_rows_of_the_read_sheet_with_a_new_type()
+        public void ImportCustomers_saves_the_rows_of_the_read_sheet_with_a_new_type_and_an_empty_balance()
         {
             using (new FreshDatabase())
             {
@@ -441,6 +441,7 @@ namespace Enterprise.Tests
                 foreach (string c in new[] { "顾客姓名", "客户类型", "手机号码", "课程余额", "顾客编号", "教师介绍人", "顾客生日", "学生录入日", "客户类别", "是否启用", "会员卡号" })
                     sheet.Columns.Add(c);
                 sheet.Rows.Add("李四", "批发", "13800000000", "50", "", "", "", "", "", "是", "");
+                sheet.Rows.Add("王五", "", "", "", "", "", "", "", "", "是", "");
                 string file = Path.GetTempFileName();
                 try
                 {
@@ -469,6 +470,8 @@ namespace Enterprise.Tests
                 Assert.Equal(50m, c1.预收款);
                 Assert.Equal(0, c1.已停用);
                 Assert.Equal("批发", Parameters.biz_CustomerType.Query_oByID(c1.顾客类型ID.ToString()).类型名称);
+                // An empty balance cell is a balance of 0.
+                Assert.Equal(0m, Parameters.biz_Customer.Query_oByCond("顾客名称='王五'").预收款);
             }
         }
         [Fact]
