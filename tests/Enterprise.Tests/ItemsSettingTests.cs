@@ -613,6 +613,60 @@ namespace Enterprise.Tests
             }
         }
         [Fact]
+        public void ImportGoods_reads_an_xml_sheet_file_and_saves_its_rows()
+        {
+            using (new FreshDatabase())
+            {
+                int type = 0;
+                Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "饮料", 分类编号 = "01" }, ref type));
+                // The XML sheet the window reads: one Row for each cell, its Index the sheet row (0 the header).
+                string[][] cells = { new[] { "商品分类", "品名", "单位", "售价", "默认进价", "条码" }, new[] { "饮料", "可乐", "瓶", "3.5", "2", "690001" } };
+                StringBuilder xml = new StringBuilder("<Workbook>");
+                for (int r = 0; r < cells.Length; r++)
+                    for (int c = 0; c < cells[r].Length; c++)
+                        xml.Append("<Row Index=\"" + r + "\"><Cell Index=\"" + c + "\">" + cells[r][c] + "</Cell></Row>");
+                string file = Path.GetTempFileName();
+                File.WriteAllText(file, xml.Append("</Workbook>").ToString());
+                System.Windows.Forms.Timer fields = new System.Windows.Forms.Timer { Interval = 50 };
+                fields.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is ItemsSetting.FrmD_LoadExcel_防重复字段 && f.Visible) { f.DialogResult = DialogResult.OK; break; }
+                };
+                try
+                {
+                    using (ItemsSetting.Frm_LoadExcel_商品资料 frm = new ItemsSetting.Frm_LoadExcel_商品资料())
+                    using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                    {
+                        frm.Show();
+                        // The file chooser tries OleDb first, which Mono lacks (the half-built connection's
+                        // finalizer would end the run); its fallback, the window's XML reader, reads the file.
+                        DataTable sheet = (DataTable)typeof(ItemsSetting.Frm_LoadExcel_商品资料).GetMethod("ReadXml_商品资料", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { file });
+                        typeof(ItemsSetting.Frm_LoadExcel_商品资料).GetField("_dt_XmlDataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, sheet);
+                        frm.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
+                        ComboBox cb = (ComboBox)frm.Controls.Find("cb_ExcelWorkSheet", true)[0];
+                        cb.Items.Add("Item");
+                        cb.SelectedIndex = 0;
+                        ((Button)frm.Controls.Find("btn_下一步", true)[0]).PerformClick();
+                        fields.Start();
+                        ((Button)frm.Controls.Find("btn_导入数据", true)[0]).PerformClick();
+                    }
+                }
+                finally
+                {
+                    fields.Dispose();
+                    File.Delete(file);
+                }
+
+                Parameters.o_Goods g = Parameters.biz_Goods.Query_oByCond("where 品名='可乐'");
+                Assert.NotNull(g);
+                Assert.Equal(type, g.分类1ID);
+                Assert.Equal("瓶", g.单位);
+                Assert.Equal(3.5m, g.零售价);
+                Assert.Equal("690001", g.条码);
+            }
+        }
+        [Fact]
         public void CustomerTypeDialog_sets_the_chosen_type_on_the_listed_customers()
         {
             using (new FreshDatabase())
