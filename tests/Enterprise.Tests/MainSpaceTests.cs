@@ -1,6 +1,10 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using Frame;
 using Frame.Database;
 using Parameters;
@@ -295,6 +299,76 @@ namespace Enterprise.Tests
                 Assert.Equal(0, grid.Rows.Count);
             }
             Assert.Null(biz_BusyState.Query_oByID("3", "销售出库"));
+        }
+
+        /// <summary>
+        /// 移动支付设置's update against a stand-in of the vendor's Get_PaySet on 127.0.0.1 (the program's
+        /// MainExe.exe.config points Frame's Service1 there; here its setting is pointed at the stand-in):
+        /// the parameters it answers are saved and shown, and its refusal is shown.
+        /// </summary>
+        [Fact]
+        public void MobilePaySettings_Update_SavesTheAnswerAndShowsTheRefusal()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0); l.Start(); int port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+            var http = new HttpListener();
+            http.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            http.Start();
+            string[] answers = { "<Get_PaySetResult><oPublic><ali开发者AppID>2021000000000001</ali开发者AppID></oPublic><oPaySet><ali子商户PID>2088000000000001</ali子商户PID>"
+                + "<ali已停用>0</ali已停用><wx已停用>1</wx已停用></oPaySet></Get_PaySetResult><str_Err></str_Err>", "<str_Err>卡号或密码错误</str_Err>" };
+            new Thread(() =>
+            {
+                foreach (string a in answers)
+                {
+                    HttpListenerContext c = http.GetContext();
+                    byte[] b = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
+                        + "<Get_PaySetResponse xmlns=\"http://tempuri.org/\">" + a + "</Get_PaySetResponse></soap:Body></soap:Envelope>");
+                    c.Response.ContentType = "text/xml; charset=utf-8";
+                    c.Response.OutputStream.Write(b, 0, b.Length);
+                    c.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+            var settings = (System.Configuration.SettingsBase)typeof(global_Set).Assembly.GetType("Frame.Properties.Settings").GetProperty("Default").GetValue(null);
+            object url = settings["Frame_MibeRix_Service_Service1_Web1_Service1"];
+            settings["Frame_MibeRix_Service_Service1_Web1_Service1"] = "http://127.0.0.1:" + port + "/Service1.asmx";
+            MobilePayMent pay = global_Set.payment;
+            string card = global_Set.str_用户卡号, password = global_Set.str_用户密码, shown = null;
+            global_Set.payment = new MobilePayMent();
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var t = typeof(MainSpace.Frm_移动支付设置);
+            var boxes = new System.Windows.Forms.Timer { Interval = 50 };
+            boxes.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                    if (f.Modal && f.GetType().Name == "MessageBoxForm") { shown = (string)f.GetType().GetField("msgbox_text", flags).GetValue(f); f.DialogResult = System.Windows.Forms.DialogResult.OK; break; }
+            };
+            boxes.Start();
+            try
+            {
+                using (var f = new MainSpace.Frm_移动支付设置())
+                {
+                    f.Show();
+                    ((System.Windows.Forms.Control)t.GetField("txt_卡号", flags).GetValue(f)).Text = "10001";
+                    ((System.Windows.Forms.Control)t.GetField("txt_密码", flags).GetValue(f)).Text = "pw";
+                    t.GetMethod("btn_更新支付设置_Click", flags).Invoke(f, new object[] { f, EventArgs.Empty });
+                    Assert.Equal("移动支付参数更新成功！", shown);
+                    Assert.Equal("2088000000000001", ((System.Windows.Forms.Control)t.GetField("txt_ali子商户PID", flags).GetValue(f)).Text);
+                    global_Set.payment = new MobilePayMent();
+                    Assert.True(global_Set.LoadAll_PayMent(null));
+                    Assert.Equal("2021000000000001", global_Set.payment.ali_开发者AppID);
+                    Assert.True(global_Set.payment.ali_启用支付宝支付);
+                    Assert.False(global_Set.payment.wx_启用微信支付);
+
+                    t.GetMethod("btn_更新支付设置_Click", flags).Invoke(f, new object[] { f, EventArgs.Empty });
+                    Assert.Equal("卡号或密码错误", shown);
+                }
+            }
+            finally
+            {
+                boxes.Dispose();
+                http.Close();
+                settings["Frame_MibeRix_Service_Service1_Web1_Service1"] = url;
+                global_Set.payment = pay; global_Set.str_用户卡号 = card; global_Set.str_用户密码 = password;
+            }
         }
     }
 }
