@@ -919,7 +919,7 @@ CREATE VIEW "v026_采购票帐查询" AS
 -- The operator to log in with: an empty password, stored as Frame.SymmetryCrypt.MD5_Encrypt("")
 -- computes it in this build (its byte format is a hidden string, so bytes print as decimals).
 INSERT INTO "y_Operator" ("操作员ID", "科室ID", "输入码", "权限类别", "姓名", "密码", "是否停用", "销售优惠限额")
-  VALUES (1, 0, 'admin', '系统权限', 'admin', '2122914021714300178042331280915223624866126', '0', 0);
+  VALUES (1, 0, 'admin', '系统权限', 'admin', '2122914021714300178042331280915223624866126', '否', 0);
 INSERT INTO "Lib" ("仓库ID", "仓库名称", "已停用") VALUES (1, '总仓库', 0);
 INSERT INTO "setting" ("id") VALUES (1);
 INSERT INTO "sys_version" ("ver") VALUES ('');

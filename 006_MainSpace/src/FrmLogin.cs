@@ -50,7 +50,7 @@ namespace MainSpace
         {
             o_Operator o = biz_Operator.Query_oByCond("姓名='" + sOperatorName.Replace("'", "''") + "'");
             if (o == null) return "操作员不存在！";
-            if (o.是否停用 == "1") return "该操作员已停用！";
+            if (o.是否停用 == "是") return "该操作员已停用！";
             if (SymmetryCrypt.MD5_Encrypt(sPassword) != o.密码) return "密码不正确！";
 
             global_Set.sNowOperatorID = o.操作员ID.ToString();

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Frame;
 using Parameters;
 using Xunit;
@@ -148,6 +150,67 @@ namespace Enterprise.Tests
 
             Assert.True(biz_Operator.Delete(id.ToString()));
             Assert.Null(biz_Operator.Query_oByID(id.ToString()));
+        }
+
+        /// <summary>
+        /// The operator editor's save refuses a second operator of a name already given.
+        /// </summary>
+        [Fact]
+        public void OperatorEditor_SecondOperatorOfTheSameName_IsRefused()
+        {
+            using (FreshDatabase.AnswerMessageBoxes())
+            {
+                Assert.Equal(DialogResult.OK, SaveInEditor("新增", null, "张三", false));
+                Assert.NotEqual(DialogResult.OK, SaveInEditor("新增", null, "张三", false));
+            }
+            Assert.Equal(1, base_dbCount("select count(*) from y_Operator where 姓名='张三'"));
+        }
+
+        /// <summary>
+        /// Stopping an operator in the editor is allowed while another (the schema's admin, who
+        /// holds every id, so the 系统管理 entry) keeps 系统管理; the login's own check then
+        /// refuses the stopped operator and still lets admin in.
+        /// </summary>
+        [Fact]
+        public void OperatorEditor_StopWhileAnotherKeeps系统管理_StoppedOneCannotLogIn()
+        {
+            Assert.True(biz_Right.Add(new o_Right { 权限类别 = "权限设置", 业务权限名称 = "系统管理", 菜单标题 = "系统管理" }));
+            int id = NewOperator("乙");
+            global_Set.sNowOperatorID = "1";
+            os_Right rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = biz_Right.QueryAllByOperator("1");
+            try
+            {
+                using (FreshDatabase.AnswerMessageBoxes())
+                    Assert.Equal(DialogResult.OK, SaveInEditor("修改", biz_Operator.Query_oByID(id.ToString()), "乙", true));
+            }
+            finally { biz_Right.os_NowOperatorRights = rights; }
+            Assert.Equal("是", biz_Operator.Query_oByID(id.ToString()).是否停用);
+
+            Assert.Equal("该操作员已停用！", MainSpace.FrmLogin.Check_登录("乙", ""));
+            Assert.Equal("", MainSpace.FrmLogin.Check_登录("admin", ""));
+        }
+
+        private static DialogResult SaveInEditor(string type, o_Operator o, string name, bool stop)
+        {
+            using (var frm = new RightManage.FrmD_InputOperator { _strOperatorType = type, _oOperator = o })
+            {
+                frm.Show();
+                Field<Control>(frm, "txt_姓名").Text = name;
+                Field<CheckBox>(frm, "chk_是否停用").Checked = stop;
+                Click(frm, "btn_Ok_Click");
+                return frm.DialogResult;
+            }
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static void Click(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         private static int base_dbCount(string sql)

@@ -97,8 +97,8 @@ namespace Parameters
                 if (o.权限类别 == strType)
                 {
                     // Type must match the entry's category before the name is compared: "菜单项"
-                    // matches on 菜单标题, while "工具按钮" and "业务操作" both match on 业务权限名称. Any other
-                    // type string never matches, so the result is false.
+                    // matches on 菜单标题, while "工具按钮", "业务操作" and "权限设置" match on 业务权限名称. Any
+                    // other type string never matches, so the result is false.
                     if (strType == "菜单项" && o.菜单标题 == strName)
                     {
                         return true;
@@ -108,6 +108,10 @@ namespace Parameters
                         return true;
                     }
                     if (strType == "业务操作" && o.业务权限名称 == strName)
+                    {
+                        return true;
+                    }
+                    if (strType == "权限设置" && o.业务权限名称 == strName)
                     {
                         return true;
                     }
@@ -147,6 +151,13 @@ namespace Parameters
                         }
                     }
                     if (strType == "业务操作")
+                    {
+                        if (o.业务权限名称 == strName)
+                        {
+                            return o;
+                        }
+                    }
+                    if (strType == "权限设置")
                     {
                         if (o.业务权限名称 == strName)
                         {

@@ -1,8 +1,8 @@
 namespace RightManage
 {
     /// <summary>
-    /// 权限管理用到的常量 (Frm_Right). The three 权限类别 are those that os_Right.HaveRight tells apart:
-    /// menu entries, toolbar buttons and business operations.
+    /// 权限管理用到的常量 (Frm_Right). The three 权限类别 Frm_Right edits, which os_Right.HaveRight tells
+    /// apart: menu entries, toolbar buttons and business operations (it also answers 权限设置).
     /// </summary>
     public static class DataType_CE
     {

@@ -193,7 +193,7 @@ namespace RightManage
             #region 查询
 
             // Single quotes are doubled so that names with apostrophes still form valid SQL.
-            sCond = "姓名='" + txt_姓名.Text.Trim().Replace("'", "''") + "'";
+            sCond = " and 姓名='" + txt_姓名.Text.Trim().Replace("'", "''") + "'";
             // When editing, the operator's own row is excluded, so keeping the same name is not
             // reported as a duplicate.
             if (_strOperatorType == "修改")
