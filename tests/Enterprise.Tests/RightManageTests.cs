@@ -191,6 +191,38 @@ namespace Enterprise.Tests
             Assert.Equal("", MainSpace.FrmLogin.Check_登录("admin", ""));
         }
 
+        /// <summary>
+        /// Frm_OperatorRight: one menu entry ticked for a new operator and saved (by admin, who
+        /// holds 系统管理) is his.
+        /// </summary>
+        [Fact]
+        public void OperatorRights_OneMenuRightTickedAndSaved_IsTheOperators()
+        {
+            Assert.True(biz_Right.Add(new o_Right { 权限类别 = "权限设置", 业务权限名称 = "系统管理", 菜单标题 = "系统管理" }));
+            Assert.True(biz_Right.Add(new o_Right { 权限类别 = "菜单项", 菜单标题 = "商品资料", 菜单层次 = 1 }));
+            int id = NewOperator("丙");
+            global_Set.sNowOperatorID = "1";
+            using (var timer = new Timer { Interval = 50 })
+            using (var f = new RightManage.Frm_OperatorRight())
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form m in Application.OpenForms)
+                        if (m.Modal) { m.DialogResult = DialogResult.OK; break; }
+                };
+                timer.Start();
+                f.Show();
+                ListView operators = Field<ListView>(f, "lstv_operator");
+                foreach (ListViewItem item in operators.Items)
+                    item.Selected = item.Tag.ToString() == id.ToString();
+                TreeNode entry = Field<TreeView>(f, "tree_Menu").Nodes[0].Nodes[0];
+                Assert.Equal("商品资料", entry.Text);
+                entry.Checked = true;
+                Click(f, "btn_SaveMenu_Click");
+            }
+            Assert.True(biz_Right.QueryAllByOperator(id.ToString()).HaveRight("菜单项", "商品资料"));
+        }
+
         private static DialogResult SaveInEditor(string type, o_Operator o, string name, bool stop)
         {
             using (var frm = new RightManage.FrmD_InputOperator { _strOperatorType = type, _oOperator = o })

@@ -60,12 +60,12 @@ namespace RightManage
 
             int int_操作员权限ID = Convert.ToInt32(drs[0]["权限ID"].ToString());
 
-            string sql = "select * from BASE_OperatorRight where 操作员ID = " + get_操作员ID() + " and 权限ID = " + int_操作员权限ID;
+            string sql = "select * from BASE_OperatorRight where 操作员ID = " + Frame.global_Set.sNowOperatorID + " and 权限ID = " + int_操作员权限ID;
 
             DataSet ds1 = Frame.Database.base_db.dbFunction.GetDataSet(sql);
 
-            // An operator already holding the administer right in BASE_OperatorRight passes without
-            // looking at the tree.
+            // A current operator holding the administer right in BASE_OperatorRight may configure
+            // others and passes without looking at the tree.
             if (ds1 != null && ds1.Tables[0].Rows.Count != 0)
                 return true;
 
