@@ -34,7 +34,7 @@ namespace MainSpace
             {
                 foreach (o_Operator o in os.objs)
                 {
-                    if (o.是否停用 == "1") continue;
+                    if (o.是否停用 == "是") continue;
                     cb_Operator.Items.Add(o.姓名);
                 }
             }
