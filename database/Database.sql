@@ -1,6 +1,7 @@
 -- Database.sql: schema of the single-machine edition on SQLite, with the rows the program
--- needs to start. The build creates bin/Database.db from this file with the sqlite3 tool when
--- the file is missing; the tests build their own copy from it.
+-- needs to start. The build creates bin/Database.mdb and bin/初始化数据库.mdb (the copy new
+-- account sets start from) from this file with the sqlite3 tool when they are missing; the tests
+-- build their own copy from it.
 -- Table and column names are those the entity's own db_ class gives to SqlBuilder.SetTableName
 -- and AddField (one name per table and column). A name written as a SQL Server cross-database
 -- name (parameters_data..BusyState) is the table BusyState here.

@@ -148,7 +148,7 @@ namespace Enterprise.Tests
             using (new FreshDatabase())
             {
                 // The dialog lists the accounts whose owner type it names and, with no debt allowed, a positive balance.
-                using (System.Data.SQLite.SQLiteConnection con = new System.Data.SQLite.SQLiteConnection("Data Source=" + Frame.global_Set.AppStartPath + "/Database.db"))
+                using (System.Data.SQLite.SQLiteConnection con = new System.Data.SQLite.SQLiteConnection("Data Source=" + Frame.global_Set.AppStartPath + "/Database.mdb"))
                 {
                     con.Open();
                     System.Data.SQLite.SQLiteCommand cmd = con.CreateCommand();

@@ -35,7 +35,7 @@ namespace Enterprise.Tests
             global_Set.save_log_Path = Dir + "/Log/";
             global_Set.isAccessDatabase = true;
             global_Set.str_单机数据库类型 = "SQLite";
-            using (var c = new SQLiteConnection("Data Source=" + Dir + "/Database.db"))
+            using (var c = new SQLiteConnection("Data Source=" + Dir + "/Database.mdb"))
             {
                 c.Open();
                 using (var cmd = c.CreateCommand())

@@ -92,7 +92,7 @@ namespace Enterprise.Tests
                 global_Set.AppStartPath = dir;
                 global_Set.sIniDataBase = "s";
                 global_Set.save_log_Path = dir + "/";
-                using (var c = new SQLiteConnection("Data Source=" + dir + "/s.db"))
+                using (var c = new SQLiteConnection("Data Source=" + dir + "/s.mdb"))
                 {
                     c.Open();
                     var cmd = c.CreateCommand();

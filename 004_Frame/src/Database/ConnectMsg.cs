@@ -44,9 +44,10 @@ namespace Frame.Database
 
             if (global_Set.isAccessDatabase && global_Set.str_单机数据库类型 == "SQLite")
             {
-                // The SQLite file is AppStartPath/sIniDataBase.db. A missing file is an error
-                // rather than a new empty database, as a missing Access file is.
-                string dbPath = dirPath + global_Set.sIniDataBase + ".db";
+                // The SQLite file is AppStartPath/sIniDataBase.mdb, the name Frm_MdbManage's file
+                // tools use. A missing file is an error rather than a new empty database, as a
+                // missing Access file is.
+                string dbPath = dirPath + global_Set.sIniDataBase + ".mdb";
                 sServerName = "";
                 sIniDataBase = dbPath;
                 return "Data Source=" + dbPath + ";FailIfMissing=True";
