@@ -81,6 +81,85 @@ namespace Enterprise.Tests
             Assert.Equal(0, db.GetIntValue("select count(*) from Lib where 仓库名称='新仓'"));
         }
 
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
+        }
+
+        static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// 本机备份: the day's backup of set Database, restored from the window's list while another
+        /// set is the one in use (restoring the set in use ends the program), brings back a goods
+        /// item deleted after the backup.
+        /// </summary>
+        [Fact]
+        public void MdbManage_RestoreFromTheBackupList_BringsBackADeletedGoodsItem()
+        {
+            string bak = Path.Combine(Path.GetTempPath(), "bak" + Guid.NewGuid().ToString("N")) + "/", oldBak = global_Set.DB_备份路径;
+            Directory.CreateDirectory(bak);
+            global_Set.DB_备份路径 = bak;
+            try
+            {
+                var db = Connect();
+                Assert.True(db.ExecuteSQL("insert into Goods (品名) values ('铅笔')"));
+                Assert.True(new Frm_MdbManage().bakDb_备份数据库());
+                Assert.True(db.ExecuteSQL("delete from Goods where 品名='铅笔'"));
+
+                global_Set.sIniDataBase = "分店";
+                using (FreshDatabase.AnswerMessageBoxes())
+                using (var f = new Frm_MdbManage())
+                {
+                    f.Execute(null, new ControlParameters { FunctionName = "本机备份", isMdiWindow = false });
+                    Field<System.Windows.Forms.ComboBox>(f, "cb_数据库_备份还原").Text = "Database";
+                    var list = Field<System.Windows.Forms.DataGridView>(f, "dgv_所有备份");
+                    Assert.Equal(1, list.RowCount);
+                    list.CurrentCell = list.Rows[0].Cells[0];
+                    Click(f, "btn_还原帐套_Click");
+                }
+                global_Set.sIniDataBase = "Database";
+                Assert.Equal(1, db.GetIntValue("select count(*) from Goods where 品名='铅笔'"));
+            }
+            finally
+            {
+                global_Set.DB_备份路径 = oldBak;
+                Directory.Delete(bak, true);
+            }
+        }
+
+        /// <summary>
+        /// Account sets (FunctionName other than 本机备份): a new set, copied from the shipped
+        /// 初始化数据库.mdb, shows in the window's list beside the current one.
+        /// </summary>
+        [Fact]
+        public void MdbManage_NewAccountSet_ShowsInTheSetList()
+        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "初始化数据库.mdb"), Path.Combine(fresh.Dir, "初始化数据库.mdb"));
+            string oldBak = global_Set.DB_备份路径;
+            using (FreshDatabase.AnswerMessageBoxes())
+            using (var answer = new System.Windows.Forms.Timer { Interval = 50 })
+            using (var f = new Frm_MdbManage())
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (System.Windows.Forms.Form d in System.Windows.Forms.Application.OpenForms)
+                        if (d is FrmD_InputPath) { Field<System.Windows.Forms.Control>(d, "txt_Name").Text = "分店"; Click(d, "btn_Ok_Click"); break; }
+                };
+                answer.Start();
+                f.Execute(null, new ControlParameters { FunctionName = "帐套管理", isMdiWindow = false });
+                Click(f, "btn_新建帐套_Click");
+                var sets = Field<System.Windows.Forms.DataGridView>(f, "dgv_帐套").Rows.Cast<System.Windows.Forms.DataGridViewRow>()
+                    .ToDictionary(r => r.Cells["帐套名称"].Value.ToString(), r => r.Cells["当前帐套"].Value.ToString());
+                Assert.Equal("", sets["分店"]);
+                Assert.Equal("当前", sets["Database"]);
+            }
+            global_Set.DB_备份路径 = oldBak;
+            Assert.True(File.Exists(Path.Combine(fresh.Dir, "分店.mdb")));
+        }
+
         [Fact]
         public void SymmetryCrypt_RoundTrip()
         {

@@ -32,6 +32,35 @@ namespace Enterprise.Tests
             Assert.Equal(1, MainSpace.FrmQ_查询商品信息.Query_商品("6900").Rows.Count);
         }
 
+        /// <summary>
+        /// The start's daily step (Program.do_自动备份数据库) copies the database file into the backup
+        /// folder under a dated name, once a day.
+        /// </summary>
+        [Fact]
+        public void DailyBackup_WritesOneDatedBackupADay()
+        {
+            string bak = Path.Combine(Path.GetTempPath(), "bak" + Guid.NewGuid().ToString("N")) + "/", oldBak = global_Set.DB_备份路径;
+            Directory.CreateDirectory(bak);
+            global_Set.DB_备份路径 = bak;
+            try
+            {
+                using (FreshDatabase.AnswerMessageBoxes())
+                {
+                    var step = Type.GetType("MainExe.Program, MainExe").GetMethod("do_自动备份数据库", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+                    step.Invoke(null, null);
+                    step.Invoke(null, null);
+                }
+                string file = Path.GetFileName(Assert.Single(Directory.GetFiles(bak)));
+                Assert.Matches("^Database_" + DateTime.Now.ToString("yyyyMMdd") + @"\d{6}\.bak$", file);
+                Assert.Equal(File.ReadAllBytes(Path.Combine(dir, "Database.mdb")), File.ReadAllBytes(bak + file));
+            }
+            finally
+            {
+                global_Set.DB_备份路径 = oldBak;
+                Directory.Delete(bak, true);
+            }
+        }
+
         [Fact]
         public void GetCommand_OnMainSpaceEntry_CreatesTheNamedWindow()
         {

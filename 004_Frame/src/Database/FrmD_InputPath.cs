@@ -15,6 +15,11 @@ namespace Frame.Database
         public Label lb_提示信息;
         public string _strName;
 
+        public FrmD_InputPath()
+        {
+            InitializeComponent();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -32,7 +32,7 @@ namespace Frame.Database
                     // Only the file name is kept. Files without an extension, or with one other
                     // than .mdb in any letter case, are skipped. For example, "...\\Main.MDB"
                     // becomes "Main".
-                    sPath = sPath.Substring(sPath.LastIndexOf('\\') + 1);
+                    sPath = sPath.Substring(sPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     if (sPath.LastIndexOf('.') < 0)
                     {
                         continue;

@@ -17,6 +17,10 @@ namespace Frame.Database
         public Frm_MdbManage()
         {
             InitializeComponent();
+            // The file tools work in the single-machine database file's folder (ConnectMsg's
+            // dirPath) and join names to it by concatenation; the backup folder is the setting's.
+            _DBPath = global_Set.AppStartPath + "/";
+            do_设置新备份路径();
         }
 
         private void InitializeComponent()

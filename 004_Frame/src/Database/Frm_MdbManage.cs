@@ -277,7 +277,7 @@ namespace Frame.Database
                     DBName = dbPath;
                     nameFileInfo = new FileInfo(DBName);
                     CreationTime = nameFileInfo.CreationTime;
-                    dbNameWithoutExtend = DBName.Substring(DBName.LastIndexOf('\\') + 1);
+                    dbNameWithoutExtend = DBName.Substring(DBName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     // Files without an extension are skipped so the Substring from the last dot
                     // below always has a dot to start at.
                     if (dbNameWithoutExtend.LastIndexOf(".") < 0)
@@ -316,7 +316,7 @@ namespace Frame.Database
                     // The date column shows file creation time, not the timestamp in the name;
                     // copied or restored files can differ.
                     System.DateTime LastTime = fi.CreationTime;
-                    string fileNameExtend = file.Substring(file.LastIndexOf('\\') + 1);
+                    string fileNameExtend = file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     // No database selected in the combo means no prefix to filter by, so the list
                     // stays empty.
                     if (cb_数据库_备份还原.Items.Count <= 0)
