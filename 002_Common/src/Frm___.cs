@@ -15,6 +15,9 @@ namespace Common
         public Frm_帐套()
         {
             InitializeComponent();
+            // The connection settings the start reads; a caller may hand in others.
+            _conMsg = new Frame.Database.ConnectMsg();
+            _conMsg.Read_XML_File();
         }
 
         /// <summary>

@@ -29,6 +29,21 @@ namespace Enterprise.Tests
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>
+        /// The account-set dialog, as its rights entry opens it (no connection settings handed in),
+        /// loads on the settings the start reads and leaves the program connected.
+        /// </summary>
+        [Fact]
+        public void AccountSets_LoadOnTheStartsConnectionSettings()
+        {
+            using (FreshDatabase.AnswerMessageBoxes())
+            using (var f = new Frm_帐套())
+            {
+                f.Show();
+                Assert.Equal(1, Frame.Database.base_db.dbFunction.GetIntValue("select 1"));
+            }
+        }
+
         [Fact]
         public void GoodsCategory_NewTopCategoryGetsNextCode_AndShowsInTree()
         {
