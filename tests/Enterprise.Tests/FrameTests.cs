@@ -135,7 +135,7 @@ namespace Enterprise.Tests
         /// 初始化数据库.mdb, shows in the window's list beside the current one.
         /// </summary>
         [Fact]
-        public void MdbManage_NewAccountSet_ShowsInTheSetList()
+        public void MdbManage_NewAccountSet_ShowsInTheSetList_DeleteRemovesIt()
         {
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "初始化数据库.mdb"), Path.Combine(fresh.Dir, "初始化数据库.mdb"));
             string oldBak = global_Set.DB_备份路径;
@@ -155,9 +155,15 @@ namespace Enterprise.Tests
                     .ToDictionary(r => r.Cells["帐套名称"].Value.ToString(), r => r.Cells["当前帐套"].Value.ToString());
                 Assert.Equal("", sets["分店"]);
                 Assert.Equal("当前", sets["Database"]);
+                Assert.True(File.Exists(Path.Combine(fresh.Dir, "分店.mdb")));
+
+                var grid = Field<System.Windows.Forms.DataGridView>(f, "dgv_帐套");
+                foreach (System.Windows.Forms.DataGridViewRow r in grid.Rows)
+                    r.Selected = r.Cells["帐套名称"].Value.ToString() == "分店";
+                Click(f, "btn_删除帐套_Click");
             }
             global_Set.DB_备份路径 = oldBak;
-            Assert.True(File.Exists(Path.Combine(fresh.Dir, "分店.mdb")));
+            Assert.False(File.Exists(Path.Combine(fresh.Dir, "分店.mdb")));
         }
 
         [Fact]

@@ -167,8 +167,8 @@ namespace Frame.Database
                 MessageBox.Show("初始化数据库不能删除");
                 return;
             }
-            // The set in use is identified by its status cell text, not by its file name.
-            if (row.Cells["帐套状态"].Value.ToString() == "当前帐套")
+            // The set in use is the row Refresh_帐套 marks 当前 in its 当前帐套 cell.
+            if (row.Cells["当前帐套"].Value.ToString() == "当前")
             {
                 MessageBox.Show("不能删除当前登录的帐套");
                 return;
