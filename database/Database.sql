@@ -928,6 +928,6 @@ INSERT INTO "sys_version" ("ver") VALUES ('');
 INSERT INTO "globalset" ("group", "name", "value", "data") VALUES ('功能设置', '用户号', '', 0);
 -- The payment account the customer and supplier editors offer first.
 INSERT INTO "资产信息" ("资产分类ID", "名称", "资产类别", "所有者类型", "使用范围") VALUES (1, '现金', '资产', '公共', '销售结算');
--- The operator holds every entry of the shipped rights file (bin/设定信息/Rights.xml, ids 1 to 76).
+-- The operator holds every entry of the shipped rights file (bin/设定信息/Rights.xml, ids 1 to 96).
 INSERT INTO "BASE_OperatorRight" ("操作员ID", "权限ID")
-  WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 76) SELECT 1, i FROM n;
+  WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 96) SELECT 1, i FROM n;

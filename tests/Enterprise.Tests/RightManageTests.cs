@@ -178,7 +178,7 @@ namespace Enterprise.Tests
             int id = NewOperator("乙");
             global_Set.sNowOperatorID = "1";
             os_Right rights = biz_Right.os_NowOperatorRights;
-            biz_Right.os_NowOperatorRights = biz_Right.QueryAllByOperator("1");
+            biz_Right.os_NowOperatorRights = biz_Right.QueryAllByOperator_强制读取("1");
             try
             {
                 using (FreshDatabase.AnswerMessageBoxes())
