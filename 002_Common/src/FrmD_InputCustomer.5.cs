@@ -41,6 +41,7 @@ namespace Common
             }
             if (_oCustomer == null)
             {
+                txt_期初应收额.Text = txt_期初预收额.Text = txt_预收款.Text = txt_欠款限额.Text = "0";
                 return;
             }
             _str顾客ID = _oCustomer.顾客ID.ToString();

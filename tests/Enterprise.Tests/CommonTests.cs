@@ -258,14 +258,12 @@ namespace Enterprise.Tests
             try
             {
                 using (var frm = new FrmD_InputCustomer())
+                using (FreshDatabase.AnswerMessageBoxes())
                 {
                     frm._strOperatorType = "Add";
                     frm.Show();
                     Field<Control>(frm, "txt_顾客名称").Text = "张三";
                     Field<Control>(frm, "txt_期初应收额").Text = "120";
-                    Field<Control>(frm, "txt_期初预收额").Text = "0";
-                    Field<Control>(frm, "txt_预收款").Text = "0";
-                    Field<Control>(frm, "txt_欠款限额").Text = "0";
                     Click(frm, "btn_Ok_Click");
                     Assert.Equal(DialogResult.OK, frm.DialogResult);
                 }
