@@ -870,13 +870,15 @@ CREATE VIEW "out_进销频度统计" AS
   LEFT JOIN "pl_应付款_sr" r ON r."付款记录ID" = d."付款记录ID"
   WHERE p."票状态" = '已审核';
 
--- VIEW_商品资料 (ItemsSetting's Frm_售价管理): the goods with their sale prices under the grid's names
+-- VIEW_商品资料 (ItemsSetting's Frm_售价管理): the goods with their sale prices under the grid's names;
+-- 选择 is 'False', the text the window's tick test reads as unticked (SQLite gives no boolean type
+-- to a view's expression); the category by 分类编号, as the goods editor and list set it
 CREATE VIEW "VIEW_商品资料" AS
-  SELECT 0 AS "选择", g."商品ID", g."商品ID" AS "itemID", t."名称" AS "分类", g."品名", g."规格", g."单位",
+  SELECT 'False' AS "选择", g."商品ID", g."商品ID" AS "itemID", t."名称" AS "分类", g."品名", g."规格", g."单位",
     g."零售价" AS "售价", g."参考售价" AS "参考售价1", g."参考价2" AS "参考售价2", g."参考价3" AS "参考售价3",
     g."特价" AS "商品特价", g."商品折扣" AS "折扣", g."最低限价", g."普通限价", g."是否特价商品", g."默认进价",
     g."品牌", g."拼音码", g."条码", g."商品备注", '0' AS "是否修改"
-  FROM "Goods" g LEFT JOIN "tbl_GoodsType_4" t ON t."分类ID" = g."分类1ID"
+  FROM "Goods" g LEFT JOIN "tbl_GoodsType_4" t ON t."分类编号" = g."分类编号"
   WHERE g."已停用" = 0;
 
 -- ---- added for 002_Common/005_ItemsSetting (items5)

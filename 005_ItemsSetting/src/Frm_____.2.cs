@@ -196,11 +196,11 @@ namespace ItemsSetting
             {
                 goodsType = (Parameters.o_GoodsType)Tree_售价.SelectedNode.Tag;
 
-                // Only positive enum values filter. The enum's name is matched as a substring of
-                // 分类, so a name contained in another category's name also matches that category.
-                if (Convert.ToInt32(goodsType) > 0)
+                // Only categories with a positive id filter. The category's name is matched as a
+                // substring of 分类, so a name contained in another category's name also matches.
+                if (Convert.ToInt32(goodsType.分类ID) > 0)
                 {
-                    sql += " AND 分类 like '%" + goodsType.ToString() + "%'";
+                    sql += " AND 分类 like '%" + goodsType.名称 + "%'";
                 }
             }
 

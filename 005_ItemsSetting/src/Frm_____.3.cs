@@ -67,7 +67,7 @@ namespace ItemsSetting
                     // so any other value selects the row.
                     if ((row.Cells["选择"].Value != null) && (row.Cells["选择"].Value.ToString() != "False"))
                     {
-                        row.Cells["会员折扣"].Value = num;
+                        row.Cells["折扣"].Value = num;
                         flag = true;
                     }
                 }
@@ -129,7 +129,7 @@ namespace ItemsSetting
         }
         private void dgv_售价_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if (this.dgv_售价.Columns[e.ColumnIndex].Name == "会员折扣")
+            if (this.dgv_售价.Columns[e.ColumnIndex].Name == "折扣")
             {
                 decimal num;
                 // Only a value that parses to exactly zero is refused; blank or non-numeric input
@@ -167,18 +167,18 @@ namespace ItemsSetting
         private void dgv_售价_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             string name = this.dgv_售价.Columns[e.ColumnIndex].Name;
-            if ((name == "价1") ||
-                (name == "价2") ||
-                (name == "价3") ||
-                (name == "价4") ||
-                (name == "会员价") ||
-                (name == "会员折扣") ||
-                (name == "积分价") ||
-                (name == "特价"))
+            if ((name == "售价") ||
+                (name == "参考售价1") ||
+                (name == "参考售价2") ||
+                (name == "参考售价3") ||
+                (name == "普通限价") ||
+                (name == "折扣") ||
+                (name == "最低限价") ||
+                (name == "商品特价"))
             {
-                // Any edit to a price or discount column marks the row with 修改标志 "1", including
+                // Any edit to a price or discount column marks the row with 是否修改 "1", including
                 // edits made by the batch buttons through their cell writes.
-                this.dgv_售价.Rows[e.RowIndex].Cells["修改标志"].Value = "1";
+                this.dgv_售价.Rows[e.RowIndex].Cells["是否修改"].Value = "1";
             }
         }
         private void dgv_售价_DataError(object sender, DataGridViewDataErrorEventArgs e)

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.IO;
 using System.Net;
@@ -144,93 +145,126 @@ namespace Enterprise.Tests
             }
         }
 
+        // Two goods items at 10 and 20; the sale-price window, shown (its Load lists VIEW_商品资料).
+        private static ItemsSetting.Frm_售价管理 OpenSalePrices(out DataGridView dgv)
+        {
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐", 零售价 = 10m, 商品折扣 = 1m }));
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "雪碧", 零售价 = 20m, 商品折扣 = 1m }));
+            ItemsSetting.Frm_售价管理 frm = new ItemsSetting.Frm_售价管理();
+            frm.Show();
+            Application.DoEvents();
+            dgv = (DataGridView)frm.Controls.Find("dgv_售价", true)[0];
+            Assert.Equal(2, dgv.Rows.Count);
+            return frm;
+        }
+
+        // Answers the batch dialog of type T with the given value in txt_浮动比例, then the closing
+        // message box.
+        private static System.Windows.Forms.Timer AnswerBatchDialog<T>(string value)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is T)
+                    {
+                        f.Controls.Find("txt_浮动比例", true)[0].Text = value;
+                        ((Button)f.AcceptButton).PerformClick();
+                        break;
+                    }
+                    if (f.Modal && f.GetType().Name == "MessageBoxForm")
+                    {
+                        f.DialogResult = DialogResult.OK;
+                        break;
+                    }
+                }
+            };
+            t.Start();
+            return t;
+        }
+
         [Fact]
         public void SalePrices_batch_price_raises_the_ticked_rows_by_the_given_share()
         {
             using (new FreshDatabase())
-            using (ItemsSetting.Frm_售价管理 frm = new ItemsSetting.Frm_售价管理())
             {
-                frm.Show();
-                DataTable dt = new DataTable();
-                dt.Columns.Add("商品ID", typeof(int));
-                dt.Columns.Add("选择", typeof(bool));
-                dt.Columns.Add("售价", typeof(decimal));
-                dt.Columns.Add("是否修改", typeof(string));
-                dt.Rows.Add(1, true, 10m, "0");
-                dt.Rows.Add(2, false, 20m, "0");
-                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_售价", true)[0];
-                dgv.DataSource = dt;
-
-                // The batch-price dialog gets 10 (percent) on the sale price; the closing message
-                // box is answered.
-                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
-                t.Tick += (s, e) =>
+                DataGridView dgv;
+                using (ItemsSetting.Frm_售价管理 frm = OpenSalePrices(out dgv))
+                using (AnswerBatchDialog<ItemsSetting.FrmD_批量设置价格>("10"))
                 {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f is ItemsSetting.FrmD_批量设置价格)
-                        {
-                            f.Controls.Find("txt_浮动比例", true)[0].Text = "10";
-                            ((Button)f.AcceptButton).PerformClick();
-                            break;
-                        }
-                        if (f.Modal && f.GetType().Name == "MessageBoxForm")
-                        {
-                            f.DialogResult = DialogResult.OK;
-                            break;
-                        }
-                    }
-                };
-                t.Start();
-                ((Button)frm.Controls.Find("btn_批量调整价格", true)[0]).PerformClick();
-                t.Dispose();
-
-                Assert.Equal(11m, Convert.ToDecimal(dgv.Rows[0].Cells["售价"].Value));
-                Assert.Equal(20m, Convert.ToDecimal(dgv.Rows[1].Cells["售价"].Value));
+                    dgv.Rows[0].Cells["选择"].Value = true;
+                    ((Button)frm.Controls.Find("btn_批量调整价格", true)[0]).PerformClick();
+                    Assert.Equal(11m, Convert.ToDecimal(dgv.Rows[0].Cells["售价"].Value));
+                    Assert.Equal(20m, Convert.ToDecimal(dgv.Rows[1].Cells["售价"].Value));
+                }
             }
         }
 
         [Fact]
-        public void SalePrices_batch_discount_sets_the_member_discount_of_the_ticked_rows()
+        public void SalePrices_batch_discount_sets_the_discount_of_the_ticked_rows()
         {
             using (new FreshDatabase())
-            using (ItemsSetting.Frm_售价管理 frm = new ItemsSetting.Frm_售价管理())
             {
-                frm.Show();
-                DataTable dt = new DataTable();
-                dt.Columns.Add("商品ID", typeof(int));
-                dt.Columns.Add("选择", typeof(bool));
-                dt.Columns.Add("会员折扣", typeof(decimal));
-                dt.Columns.Add("是否修改", typeof(string));
-                dt.Rows.Add(1, true, 1m, "0");
-                dt.Rows.Add(2, false, 1m, "0");
-                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_售价", true)[0];
-                dgv.DataSource = dt;
-
-                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
-                t.Tick += (s, e) =>
+                DataGridView dgv;
+                using (ItemsSetting.Frm_售价管理 frm = OpenSalePrices(out dgv))
+                using (AnswerBatchDialog<ItemsSetting.FrmD_批量设置折扣>("0.85"))
                 {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f is ItemsSetting.FrmD_批量设置折扣)
-                        {
-                            f.Controls.Find("txt_浮动比例", true)[0].Text = "0.85";
-                            ((Button)f.AcceptButton).PerformClick();
-                            break;
-                        }
-                        if (f.Modal && f.GetType().Name == "MessageBoxForm")
-                        {
-                            f.DialogResult = DialogResult.OK;
-                            break;
-                        }
-                    }
-                };
-                t.Start();
-                ((Button)frm.Controls.Find("btn_批量调整折扣", true)[0]).PerformClick();
-                t.Dispose();
+                    dgv.Rows[0].Cells["选择"].Value = true;
+                    ((Button)frm.Controls.Find("btn_批量调整折扣", true)[0]).PerformClick();
+                    Assert.Equal(0.85m, Convert.ToDecimal(dgv.Rows[0].Cells["折扣"].Value));
+                    Assert.Equal(1m, Convert.ToDecimal(dgv.Rows[1].Cells["折扣"].Value));
+                }
+            }
+        }
 
-                Assert.Equal(0.85m, Convert.ToDecimal(dgv.Rows[0].Cells["会员折扣"].Value));
-                Assert.Equal(1m, Convert.ToDecimal(dgv.Rows[1].Cells["会员折扣"].Value));
+        [Fact]
+        public void SalePrices_save_writes_a_changed_price_that_the_goods_list_shows()
+        {
+            using (new FreshDatabase())
+            {
+                DataGridView dgv;
+                using (ItemsSetting.Frm_售价管理 frm = OpenSalePrices(out dgv))
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    dgv.Rows[1].Cells["售价"].Value = 22.5m;
+                    ((Button)frm.Controls.Find("btn_保存售价", true)[0]).PerformClick();
+                }
+                Assert.Equal(22.5m, Parameters.biz_Goods.Query_oByCond("where 品名='雪碧'").零售价);
+                Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "饮料", 分类编号 = "01", 序号 = 1 }));
+                using (ItemsSetting.Frm_Goods goods = new ItemsSetting.Frm_Goods())
+                {
+                    goods.Show();
+                    DataGridView list = (DataGridView)goods.Controls.Find("dgv_Main", true)[0];
+                    Assert.Contains(list.Rows.Cast<DataGridViewRow>(), r => "雪碧".Equals(r.Cells["品名"].Value) && Convert.ToDecimal(r.Cells["零售价"].Value) == 22.5m);
+                }
+            }
+        }
+
+        [Fact]
+        public void SalePrices_show_the_category_the_goods_editor_saved_and_its_tree_filters_by_it()
+        {
+            using (new FreshDatabase())
+            {
+                Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "饮料", 分类编号 = "01", 序号 = 1 }));
+                Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "薯片" }));
+                using (Common.FrmD_InputGoods editor = new Common.FrmD_InputGoods { _strOperatorType = "新增", _GoodsTypeNumber = "01", _GoodsTypeName = "饮料" })
+                {
+                    editor.Show();
+                    Type t = typeof(Common.FrmD_InputGoods);
+                    ((Control)t.GetField("txt_品名", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor)).Text = "可乐";
+                    t.GetMethod("btn_Ok_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty });
+                }
+                using (ItemsSetting.Frm_售价管理 frm = new ItemsSetting.Frm_售价管理())
+                {
+                    frm.Show();
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_售价", true)[0];
+                    TreeView tree = (TreeView)frm.Controls.Find("Tree_售价", true)[0];
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                    Assert.Equal(1, dgv.Rows.Count);
+                    Assert.Equal("可乐", dgv.Rows[0].Cells["品名"].Value);
+                    Assert.Equal("饮料", dgv.Rows[0].Cells["分类"].Value);
+                }
             }
         }
 

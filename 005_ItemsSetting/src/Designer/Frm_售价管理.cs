@@ -192,7 +192,6 @@ namespace ItemsSetting
             this.是否修改.HeaderText = "是否修改";
             this.dgv_售价.Columns.Add(this.是否修改);
             this.dgv_售价.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "itemID", DataPropertyName = "itemID", HeaderText = "itemID" });
-            this.dgv_售价.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "修改标志", DataPropertyName = "修改标志", HeaderText = "修改标志" });
             this.tabControlPanel1.TabItem = this.tab_价格设定;
             this.tab_价格设定.AttachedControl = this.tabControlPanel1;
             this.Load += new System.EventHandler(this.Frm_售价管理_Load);
