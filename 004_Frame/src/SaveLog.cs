@@ -66,11 +66,11 @@ namespace Frame
         public static void Write_App(string sMsg, bool isSystem)
         {
             DateTime oNow = DateTime.Now;
-            // The date goes into the file name, so each day gets its own application log.
-            String strWhen = oNow.ToString("yyyy-MM-dd");
+            // The month goes into the file name: the month's log that Frm_LogManage lists.
+            String strWhen = oNow.ToString("yyyyMM");
 
             SymmetryCrypt oSC = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.RC2);
-            MyFile_Write m_FileOut = new MyFile_Write(global_Set.save_log_Path + @"\系统日志" + strWhen + ".txt", true);
+            MyFile_Write m_FileOut = new MyFile_Write(global_Set.save_log_Path + "Log" + strWhen + ".log", true);
 
             // The trailing marker tells the two kinds of entry apart: * for system entries and -
             // for user actions.
@@ -152,11 +152,11 @@ namespace Frame
 
             DateTime oNow = DateTime.Now;
             savedirpath = global_Set.save_log_Path;
-            strWhen = oNow.ToString("yyyy-MM-dd");
+            strWhen = oNow.ToString("yyyyMM");
 
-            // There is one SQL log file per day, appended to, named by the date prefix taken just
-            // above.
-            m_FileOut = new MyFile_Write(savedirpath + @"\SQL日志" + strWhen + ".txt", true);
+            // SQL entries go to the same month's log as the application's, appended to, named by
+            // the month taken just above.
+            m_FileOut = new MyFile_Write(savedirpath + "Log" + strWhen + ".log", true);
 
             string strHead = "[" + global_Set.sCurrentWindowName + "]\t" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
@@ -259,11 +259,11 @@ namespace Frame
         public static void Write_Sql(string sMsg)
         {
             DateTime oNow = DateTime.Now;
-            string strWhen = oNow.ToString("yyyy-MM-dd");
+            string strWhen = oNow.ToString("yyyyMM");
 
             // This overload writes the message as given. It adds no header or trace and leaves the
             // recent-SQL history untouched.
-            MyFile_Write m_FileOut = new MyFile_Write(global_Set.save_log_Path + @"\SQL日志" + strWhen + ".txt", true);
+            MyFile_Write m_FileOut = new MyFile_Write(global_Set.save_log_Path + "Log" + strWhen + ".log", true);
             SymmetryCrypt oSC = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.RC2);
 
             string strLog = oSC.EncryptString(sMsg + "\r\n");

@@ -232,7 +232,7 @@ namespace ItemsSetting
             string str日志文件;
             SymmetryCrypt symm;
 
-            symm = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.DES);
+            symm = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.RC2);
 
 
             string LogLine;
@@ -301,6 +301,7 @@ namespace ItemsSetting
                     str_标记 = @"骕骖霗霘\(";
 
                 str = Regex.Match(LogLine, @"[\d:.]+" + str_标记).Value.Replace(str_标记.Replace(@"\", ""), "") + "\n";
+                if (!Regex.IsMatch(LogLine, str_标记)) str = LogLine.TrimEnd() + "\n"; //Frame.SaveLog's entries carry no call marker
                 if (LogLine.Contains("(>"))
                     str = str + " " + Regex.Match(LogLine, @"\(>[^)]*\)").Value + "\n";
                 if (LogLine.Contains("(骕骖霗霘"))

@@ -300,29 +300,25 @@ namespace Enterprise.Tests
             Assert.Equal("密码错", ex.Message);
         }
         [Fact]
-        public void LogManage_lists_the_month_logs_and_shows_the_chosen_one()
+        public void LogManage_lists_the_programs_month_log_and_shows_its_entries()
         {
-            Directory.CreateDirectory(Frame.global_Set.save_log_Path);
-            string file = Frame.global_Set.save_log_Path + "Log203001.log";
-            Frame.SymmetryCrypt symm = new Frame.SymmetryCrypt(Frame.SymmetryCrypt.SymmetryProvEnum.DES);
-            File.WriteAllLines(file, new[] { symm.EncryptString("10:20:30.5-->(销售单保存)") }, Encoding.Default);
-            try
+            using (new FreshDatabase())
             {
+                Frame.SaveLog.Write_App("销售单保存");
+                Assert.True(Parameters.biz_Lib.Add(new Parameters.o_Lib { 仓库名称 = "二号库" }));
                 using (ItemsSetting.Frm_LogManage frm = new ItemsSetting.Frm_LogManage())
                 {
                     frm.Show();
                     ListBox lst = (ListBox)frm.Controls.Find("lst_日志列表", true)[0];
-                    int i = lst.Items.IndexOf("2030年01月 日志 大小：00.10 MB");
+                    int i = lst.Items.IndexOf(DateTime.Now.ToString("yyyy年MM月") + " 日志 大小：00.10 MB");
                     Assert.True(i >= 0);
 
                     lst.SelectedIndex = i;
 
-                    Assert.Contains("10:20:30.5", ((RichTextBox)frm.Controls.Find("txt_日志内容", true)[0]).Text);
+                    string text = ((RichTextBox)frm.Controls.Find("txt_日志内容", true)[0]).Text;
+                    Assert.Contains("销售单保存", text);
+                    Assert.Contains("二号库", text);
                 }
-            }
-            finally
-            {
-                File.Delete(file);
             }
         }
 
