@@ -927,6 +927,11 @@ INSERT INTO "setting" ("id") VALUES (1);
 INSERT INTO "sys_version" ("ver") VALUES ('');
 -- IniSetting.selectAll() reads the settings table; LoadAll_ServerSetting needs a row in it.
 INSERT INTO "globalset" ("group", "name", "value", "data") VALUES ('功能设置', '用户号', '', 0);
+-- The goods barcode rule (global_Set.str_商品条码生成规则) in the form Biz_Goods条码规则.get_商品规则 parses,
+-- with the keys FrmSystemSet's Load reads (date, size, prefix, dateprefix, randomLetter) and those
+-- the goods editors read (IfDate, Ifstr, AddText, SeqLen), the same rule under both names.
+INSERT INTO "globalset" ("group", "name", "value", "data") VALUES ('功能设置', 'str_商品条码生成规则',
+  'date=yyyyMMdd;size=4;prefix=;dateprefix=True;randomLetter=False;IfDate=True;Ifstr=False;AddText=;SeqLen=4', 0);
 -- The payment account the customer and supplier editors offer first.
 INSERT INTO "资产信息" ("资产分类ID", "名称", "资产类别", "所有者类型", "使用范围") VALUES (1, '现金', '资产', '公共', '销售结算');
 -- The operator holds every entry of the shipped rights file (bin/设定信息/Rights.xml, ids 1 to 77).

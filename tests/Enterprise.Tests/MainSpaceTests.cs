@@ -123,7 +123,7 @@ namespace Enterprise.Tests
         public void SystemSettings_Save_WritesWhatTheNextLoadReads()
         {
             Assert.True(global_Set.SaveAll_LocalSetting());
-            global_Set.str_商品条码生成规则 = "date=yyyyMMdd;size=6;prefix=A;dateprefix=True;randomLetter=False";
+            Assert.True(global_Set.LoadAll_ServerSetting());
             var f = new MainSpace.FrmSystemSet();
             var t = typeof(MainSpace.FrmSystemSet);
             var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
