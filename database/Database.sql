@@ -935,6 +935,6 @@ INSERT INTO "globalset" ("group", "name", "value", "data") VALUES ('功能设置
   'date=yyyyMMdd;size=4;prefix=;dateprefix=True;randomLetter=False;IfDate=True;Ifstr=False;AddText=;SeqLen=4', 0);
 -- The payment account the customer and supplier editors offer first.
 INSERT INTO "资产信息" ("资产分类ID", "名称", "资产类别", "所有者类型", "使用范围") VALUES (1, '现金', '资产', '公共', '销售结算');
--- The operator holds every entry of the shipped rights file (bin/设定信息/Rights.xml, ids 1 to 96).
+-- The operator holds every entry of the shipped rights file (bin/设定信息/Rights.xml, ids 1 to 95).
 INSERT INTO "BASE_OperatorRight" ("操作员ID", "权限ID")
-  WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 96) SELECT 1, i FROM n;
+  WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 95) SELECT 1, i FROM n;

@@ -146,6 +146,10 @@ namespace Enterprise.Tests
 
             // The program runs from its folder: the windows' assemblies and the entries' button
             // images are found there.
+            // ... with its database there (a copy of this test's, under a set name of its own).
+            string set = "t" + Guid.NewGuid().ToString("N");
+            File.Copy(Path.Combine(dir, "Database.mdb"), Path.Combine(bin, set + ".mdb"));
+            global_Set.sIniDataBase = set;
             global_Set.AppStartPath = bin;
             Environment.CurrentDirectory = bin;
             try
@@ -163,7 +167,7 @@ namespace Enterprise.Tests
                     Assert.Contains(tabs.Tabs.Cast<DevComponents.DotNetBar.TabItem>(), t => t.Text == caption);
                 }
             }
-            finally { Environment.CurrentDirectory = cwd; }
+            finally { Environment.CurrentDirectory = cwd; File.Delete(Path.Combine(bin, set + ".mdb")); }
         }
 
         [Fact]
