@@ -151,7 +151,7 @@ namespace Stock
 			}
 			if (this._PiaoType == "采购入库" || this._PiaoType == "调拨入库" || this._PiaoType == "盘点入库")
 			{
-				Common.FrmD_SelectSerial frmD_InputSerial = new Common.FrmD_SelectSerial();
+				Common.FrmD_InputSerial frmD_InputSerial = new Common.FrmD_InputSerial();
 				frmD_InputSerial._str_序列号s = str;
 				if (frmD_InputSerial.ShowDialog() == DialogResult.OK)
 				{

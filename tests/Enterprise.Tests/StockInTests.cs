@@ -60,9 +60,9 @@ namespace Enterprise.Tests
             return t;
         }
 
-        // Opens Frm_InLib_Edit as the main window's rights entry does, fills one line and runs the
-        // editor's own handler (audit, or the save it starts with) on it.
-        static void OneLine(string function, int supplier, int goods, decimal qty, string handler)
+        // Opens Frm_InLib_Edit as the main window's rights entry does, fills one line, runs the
+        // given step on it (if any) and then the editor's own handler (audit, or the save it starts with).
+        static void OneLine(string function, int supplier, int goods, decimal qty, string handler, Action<Form> step = null)
         {
             var rights = Parameters.biz_Right.os_NowOperatorRights;
             Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
@@ -82,6 +82,7 @@ namespace Enterprise.Tests
                     dgv.Rows[0].Cells["数量"].Value = qty;
                     dgv.Rows[0].Cells["进价"].Value = 2m;
                     dgv.Rows[0].Cells["金额"].Value = qty * 2;
+                    if (step != null) step(frm);
                     var m = frm.GetType().GetMethod(handler, Flags);
                     Assert.Equal("", m.Invoke(frm, m.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty }) ?? "");
                 }
@@ -116,6 +117,45 @@ namespace Enterprise.Tests
             var pay = new Parameters.stru_付款参数集 { 顾客或供应商ID = sup, 日期 = DateTime.Today, 付款方式 = "现金" };
             Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(bill.入库票ID.ToString(), pay, Parameters.Enum_库存初始化方式.普通入库).strMsg);
             Assert.Equal(5m, Stock(g));
+        }
+
+        // 序列号 on a purchase-in line opens the serial entry dialog; the serials typed there are
+        // saved with the line and its audit puts them in stock.
+        [Fact]
+        public void InLibEdit_PurchaseIn_SerialsEnteredInTheDialog_AuditPutsThemInStock()
+        {
+            int sup = Supplier(), g = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "手机", 单位 = "台", 启用序列号 = 1 }, ref g));
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is FrmBaseDialog && f.Modal && f.Visible && f.Tag == null)
+                        {
+                            Form d = f;
+                            d.Tag = "ok";
+                            d.BeginInvoke((Action)(() =>
+                            {
+                                try
+                                {
+                                    Field<RichTextBox>(d, "txt_序列号").Lines = new[] { "SN001", "SN002" };
+                                    ((Button)typeof(FrmBaseDialog).GetField("btn_Ok", Flags).GetValue(d)).PerformClick();
+                                }
+                                finally { if (d.Visible) d.Close(); }   // another dialog must not hang the run
+                            }));
+                            break;
+                        }
+                };
+                t.Start();
+                OneLine("采购入库", sup, g, 2, "SavePiaoSoldalixData",
+                    frm => frm.GetType().GetMethod("ToolStripMenuItem_序列号_Click", Flags).Invoke(frm, new object[] { null, EventArgs.Empty }));
+            }
+            var bill = Parameters.biz_Piao_In.Query_oByCond(" where 入库方式 = '采购入库'");
+            var pay = new Parameters.stru_付款参数集 { 顾客或供应商ID = sup, 日期 = DateTime.Today, 付款方式 = "现金" };
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(bill.入库票ID.ToString(), pay, Parameters.Enum_库存初始化方式.普通入库).strMsg);
+            foreach (string sn in new[] { "SN001", "SN002" })
+                Assert.Equal(g, Parameters.biz_NowLib_serial.Query_oByCond(" and 序列号 = '" + sn + "'").商品ID);
         }
 
         [Fact]
