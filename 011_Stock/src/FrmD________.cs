@@ -131,8 +131,10 @@ namespace Stock
                 return;
             }
 
+            // The added serial joins the list checked above, so a second scan of it is refused.
             // Clearing both the text and the grid after a successful add leaves the dialog ready
             // for the next scan, since the OK button's DialogResult is None.
+            this.str已使用序列号 += "," + this.txt_序列号.Text;
             this.txt_序列号.Text = "";
             this.dgv_库存信息.DataSource = null;
         }

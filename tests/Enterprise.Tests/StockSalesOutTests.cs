@@ -43,6 +43,57 @@ namespace Enterprise.Tests
             Assert.Equal(stockId, gotStock.库存ID);
         }
     
+        // 用序列号选商品 on a sales-out bill: the same serial scanned twice in the dialog gives one line.
+        [Fact]
+        public void OutLibEdit_SerialScannedTwiceInThePicker_AddsOneLine()
+        {
+            int g = 0, c = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "手机", 单位 = "台", 启用序列号 = 1 }, ref g));
+            Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "零售顾客", 是否默认顾客 = 1 }, ref c));
+            Sql("insert into d_NowLib_serial (序列号, 商品ID, 仓库ID, 进价) values ('SN7', " + g + ", 1, 3)");
+            Sql("insert into o_NowLib (商品ID, 仓库ID, 数量, 进价) values (" + g + ", 1, 2, 3)");
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (var frm = new Stock.Frm_OutLib_Edit())
+            using (FreshDatabase.AnswerMessageBoxes())
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Stock.FrmD_用序列号选商品 && f.Visible && f.Tag == null)
+                        {
+                            Form d = f;
+                            d.Tag = "scan";
+                            d.BeginInvoke((Action)(() =>
+                            {
+                                try
+                                {
+                                    for (int i = 0; i < 2; i++)
+                                    {
+                                        d.Controls.Find("txt_序列号", true)[0].Text = "SN7";
+                                        ((Button)d.Controls.Find("btn_查询", true)[0]).PerformClick();
+                                        ((Button)typeof(FrmBaseDialog).GetField("btn_Ok", flags).GetValue(d)).PerformClick();
+                                    }
+                                }
+                                finally { d.Close(); }
+                            }));
+                            break;
+                        }
+                };
+                t.Start();
+                frm.Show();
+                // Hidden while the dialog runs: under Mono a line's row header painted by Frame's
+                // CommFun.dgv_RowPostPaint_行号 throws (its row style has no font) and ends the run.
+                frm.Hide();
+                frm.GetType().GetField("_oCustomer", flags).SetValue(frm, Parameters.biz_Customer.Query_oByID(c.ToString()));
+                var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                frm.GetType().GetMethod("btn_用序列号选商品_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Single(dgv.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["序列号"].Value) == "SN7");
+            }
+        }
+
         static object Field(object o, string name)
         {
             return o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
