@@ -36,13 +36,12 @@ namespace Parameters
 			{ return false; }
 			if (biz.objs.Length<1)
 			{ return false; }
-			string sql = " Insert Into Soldalix_InShangHao  ( RKZH,InPiaoID,ZGYSID,Goods_ID,CWH,XH,SJ,SL,FSL,PRICE,JE,PM,GG,JLDW,fJLDW,SPJ,FLBH,TM,PiHao,BZ ,PinPai,XuLie,StockBZ,YouXQ,Shangjbm,XiaXsx,Morjinj,ckspj1,ckspj2,ckspj3,ckzdjj  ) " +
-                         " select (Ltrim(Rtrim(RKZH))+'-'+rtrim(case when XH<10 then '0' else '' end)+ltrim(rtrim(XH))) as RKZH, " +
-                         "   RK_ID as InPiaoID, " +
-                         "   ZGYSID,Goods_ID,CWH,XH,SJ,SL,FSL,PRICE,JE,PM,GG,JLDW,fJLDW,SPJ,FLBH,TM,PiHao,BZ ,PinPai,XuLie,StockBZ,YouXQ," +
-                         "   ShangjBM,XiaXsx,MorJinj,ckspj1,ckspj2,ckspj3,ckzdjj " +
-                         " From RKWarehouse " +
-						 " Where ZGYSID= @ZGYSID and RK_ID = " + ToSqlID(InPiaoID);
+			// The receipt's new-goods lines (by now each with its goods ID) become its ledger lines in
+			// 入库帐, under the receipt's supplier.
+			string sql = " Insert Into 入库帐  ( 入库票ID,帐供应商ID,商品ID,序号,时间,数量,副数量,进价,金额,批号,序列号,帐备注,有效期 ) " +
+                         " select InPiaoID,@ZGYSID,Goods_ID,XH,SJ,SL,FSL,PRICE,JE,PiHao,XuLie,StockBZ,YouXQ " +
+                         " From Soldalix_InShangHao " +
+						 " Where InPiaoID = " + ToSqlID(InPiaoID);
 			sql = sql.Replace("@ZGYSID", 帐供应商ID.ToString());
 			return dbFunction.ExecuteSQL(sql);
 		}

@@ -183,6 +183,8 @@ namespace Stock
             // Subtract one for the grid's new-row placeholder; for example, 5 rows shown means 4
             // detail lines.
             this._oPiaoIn.品种数 = this.dgv_Main.Rows.Count - 1;
+            // The receipt's amount is its lines' total, which its audit checks the ledger against.
+            this._oPiaoIn.入库金额 = Frame.CommFun.GetSumFrom_Dgv(this.dgv_Main, "金额");
             // Only the date part is kept; the time of saving goes into the operation time instead.
             this._oPiaoIn.日期 = this.dtp_日期.Value.Date;
             this._oPiaoIn.单据号 = this.txt_单据号.Text;

@@ -187,8 +187,9 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void InLibEditNew_Save_WritesTheReceiptAndItsNewGoodsLine()
+        public void InLibEditNew_Audit_CreatesTheNewGoodsAndTheirStock()
         {
+            int sup = Supplier();
             var rights = Parameters.biz_Right.os_NowOperatorRights;
             Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
             try
@@ -196,9 +197,13 @@ namespace Enterprise.Tests
                 using (var frm = new Stock.Frm_InLib_EditNew())
                 using (AnswerDialogs())
                 {
-                    // Opened as the rights entry of opening stock way A. Its audit stops in Parameters,
-                    // which reads the new-goods lines under 入库票ID where their table has InPiaoID.
-                    frm.Execute(null, new ControlParameters { FunctionName = "库存初始化方式A", isMdiWindow = false });
+                    // Opened as its rights entry 新商品入库. Its audit asks a payment from an account with
+                    // money, and paying posts through hidden SQL, so the saved receipt is audited with
+                    // nothing paid, as Parameters does.
+                    frm.Execute(null, new ControlParameters { FunctionName = "新商品入库", isMdiWindow = false });
+                    var oSupplier = Parameters.biz_Supplier.Query_oByID(sup.ToString());
+                    frm.GetType().GetField("_oSupplier", Flags).SetValue(frm, oSupplier);
+                    Field<Control>(frm, "txt_供应商").Text = oSupplier.名称;
                     Field<ComboBox>(frm, "cb_仓库").SelectedValue = 1;
                     var dgv = Field<DataGridView>(frm, "dgv_Main");
                     var row = dgv.Rows[dgv.Rows.Add()];
@@ -207,15 +212,17 @@ namespace Enterprise.Tests
                     row.Cells["商家编码"].Value = "XQ1";
                     row.Cells["数量"].Value = 3m;
                     row.Cells["进价"].Value = 2m;
+                    row.Cells["金额"].Value = 6m;
                     Assert.Equal("", frm.GetType().GetMethod("SavePiaoSoldalixData", Flags).Invoke(frm, null));
                 }
             }
             finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
-            var bill = Parameters.biz_Piao_In.Query_oByCond(" where 新商品标志 = " + (int)Parameters.Enum_库存初始化方式.库存初始化方式A);
-            Assert.Equal("UU", bill.票状态);
+            var bill = Parameters.biz_Piao_In.Query_oByCond(" where 新商品标志 = " + (int)Parameters.Enum_库存初始化方式.新商品入库);
+            var pay = new Parameters.stru_付款参数集 { 顾客或供应商ID = sup, 日期 = DateTime.Today, 付款方式 = "现金" };
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(bill.入库票ID.ToString(), pay, Parameters.Enum_库存初始化方式.新商品入库).strMsg);
             var line = Parameters.biz_Soldalix_InNew.Query_oByCond(" InPiaoID = " + bill.入库票ID);
-            Assert.Equal("新铅笔", line.品名);
-            Assert.Equal(6m, line.金额);
+            Assert.Equal("新铅笔", Parameters.biz_Goods.Query_oByID(line.商品ID.ToString()).品名);
+            Assert.Equal(3m, Stock(line.商品ID));
         }
 
         [Fact]

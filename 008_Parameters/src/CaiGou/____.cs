@@ -183,7 +183,7 @@ namespace Parameters.CaiGou
         private static void AddNewGoods_UpdateGoodsID_throwException(object oPiaoIn)
         {
             os_Soldalix_InNew doc_items_InNew = (os_Soldalix_InNew)biz_Soldalix_InNew.Query_osByCond(
-                Parameters.My_System.global_Sql.SqlCond_入库票ID(((o_Piao_In)oPiaoIn).入库票ID));
+                " InPiaoID=" + ((o_Piao_In)oPiaoIn).入库票ID);
             if (doc_items_InNew == null || doc_items_InNew.objs.Length < 1)
             { throw new Frame.NoSendMessageException("创建单据时，子项记录没有找到"); }
 
@@ -263,8 +263,9 @@ namespace Parameters.CaiGou
 
                 //保存子项商品编号关联
                 item.商品ID = goodsID;
-                // Only the goods ID column is written back to the detail row.
-                if (biz_Soldalix_InNew.Modify(item, Parameters.My_System.global_Sql.SqlCol_商品ID) == false)
+                // The detail row is written back whole: its table names the goods ID Goods_ID, which
+                // a field list (read as the object's member names) cannot reach.
+                if (biz_Soldalix_InNew.Modify(item) == false)
                 { throw new System.Exception("入帐表的商品ID将无法修改"); }
             }
         }
@@ -280,8 +281,7 @@ namespace Parameters.CaiGou
         {
             os_Soldalix_InNew account_doc_service = (os_Soldalix_InNew)biz_Soldalix_InNew.Query_osByCond
                 (
-                    Parameters.My_System.global_Sql.SqlCond_入库票ID(
-                        ((o_Piao_In)oPiaoIn).入库票ID)
+                    " InPiaoID=" + ((o_Piao_In)oPiaoIn).入库票ID
                 );
             if (account_doc_service == null) return false;
             if (account_doc_service.objs.Length < 1) return false;
@@ -315,8 +315,7 @@ namespace Parameters.CaiGou
         {
             os_Soldalix_InNew account_doc_service = (os_Soldalix_InNew)biz_Soldalix_InNew.Query_osByCond
                 (
-                    Parameters.My_System.global_Sql.SqlCond_入库票ID(
-                        ((o_Piao_In)oPiaoIn).入库票ID)
+                    " InPiaoID=" + ((o_Piao_In)oPiaoIn).入库票ID
                 );
             if (account_doc_service == null) return false;
             if (account_doc_service.objs.Length < 1) return false;
