@@ -189,8 +189,8 @@ namespace Query
             }
 
             // This lookup uses the untrimmed text, while the movement query below uses the trimmed
-            // text.
-            string strSql = "序列号='" + this.txt_序列号.Text + "'";
+            // text. A line holds one serial or a list of them (",SN1,SN2,").
+            string strSql = "(序列号='" + this.txt_序列号.Text + "' or 序列号 like '%," + this.txt_序列号.Text + ",%')";
             Parameters.o_Soldalix_In o = Parameters.biz_Soldalix_In.Query_oByCond(strSql);
 
             if (o == null)

@@ -128,8 +128,8 @@ where a.入库票ID="+SqlValue(InPiaoID);
 		public DataSet Select_流通情况_By序列号(string str_序列号)
 		{
             string sql = "";
-            sql = @"select  入库票ID,入库帐ID,时间,副数量,数量,停用 from  入库帐 where 序列号='" + SqlText(str_序列号) + "' union all";
-            sql += @"	select  销售票ID,销售帐ID,时间,副数量,数量,停用 from  hg_Soldalix_Out where 序列号='" + SqlText(str_序列号) + "'";
+            sql = @"select  入库票ID,入库帐ID,时间,副数量,数量,停用 from  入库帐 where 序列号='" + SqlText(str_序列号) + "' or 序列号 like '%," + SqlText(str_序列号) + ",%' union all";
+            sql += @"	select  销售票ID,销售帐ID,时间,副数量,数量,停用 from  hg_Soldalix_Out where 序列号='" + SqlText(str_序列号) + "' or 序列号 like '%," + SqlText(str_序列号) + ",%'";
 			return dbFunction.GetDataSet(sql);
 		}
 

@@ -216,6 +216,26 @@ namespace Enterprise.Tests
                 frm.Close();
             }
         }
+        // Bill lines hold their serials as a list (",SN001,SN002,", as the serial dialogs write it).
+        [Fact]
+        public void SerialTracking_finds_a_serial_held_in_a_line_s_list()
+        {
+            int gid = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "手机", 规格 = "X1" }, ref gid));
+            Assert.True(Parameters.biz_Soldalix_In.Add(new Parameters.o_Soldalix_In { 商品ID = gid, 数量 = 2, 序列号 = ",SN001,SN002,", 时间 = DateTime.Now }));
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_序列号管理 frm = new Query.FrmQ_序列号管理())
+            using (FreshDatabase.AnswerMessageBoxes())
+            {
+                frm.Show();
+                frm.Controls.Find("txt_序列号", true)[0].Text = "SN001";
+                ((DevComponents.DotNetBar.TabControl)frm.Controls.Find("tabControl_Main", true)[0]).SelectedTabIndex = 1;
+                ((DevComponents.DotNetBar.ButtonX)frm.Controls.Find("btn_序列号查询", true)[0]).PerformClick();
+                Assert.Equal("手机", frm.Controls.Find("txt_商品名称", true)[0].Text);
+                Assert.Single(((System.Data.DataTable)((DataGridView)frm.Controls.Find("dgv_序列号流通", true)[0]).DataSource).Rows);
+                frm.Close();
+            }
+        }
         [Fact]
         public void PurchaseQuery_from_the_stock_in_window_lists_the_purchase_lines()
         {
