@@ -134,7 +134,7 @@ namespace Query
             else
             {
                 this.dgv_票.DataSource = ds.Tables[0];
-                this.txt_票合计.Text = "数量:" + this.dgv_票.RowCount.ToString() + " 金额:" + CommFun.GetSumFrom_Dgv(this.dgv_票, "合计", "").ToString();
+                this.txt_票合计.Text = "数量:" + this.dgv_票.RowCount.ToString() + " 金额:" + CommFun.GetSumFrom_Dgv(this.dgv_票, "调库金额_票", "").ToString();
                 if (this._IsHave_进价利润查看权)
                 {
                     this.txt_票合计.Text = this.txt_票合计.Text + " 毛利:" + CommFun.GetSumFrom_Dgv(this.dgv_票, "毛利", "").ToString("N2") + "";

@@ -72,6 +72,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TransferQuery_totals_the_amounts_of_its_bills()
+        {
+            foreach (decimal amount in new[] { 12.5m, 7.5m })
+                Assert.True(Parameters.biz_Piao_To.Add(new Parameters.o_Piao_To { 从仓库ID = 1, 到仓库ID = 1, 日期 = DateTime.Today, 时间 = DateTime.Now, 票号 = "D" + amount, 调库金额 = amount }));
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_调库查询 frm = new Query.FrmQ_调库查询())
+            {
+                frm.Show();
+                Assert.StartsWith("数量:2 金额:20", frm.Controls.Find("txt_票合计", true)[0].Text);
+                frm.Close();
+            }
+        }
+
+        [Fact]
         public void ReceivablesQuery_lists_the_customer_with_its_audited_sales()
         {
             int cid = 0, pid = 0;
