@@ -263,6 +263,10 @@ namespace Enterprise.Tests
             Assert.Equal(DateTime.Today.ToString("yyMM") + "1001", no);
             var po = biz_Piao_In_Order.Query_oByCond(" and 票号='" + no + "'");
             Assert.Equal(12m, po.订单金额);
+            // The order is made audited (to be received); it is deleted after Frm_InOrder's 反审核
+            // puts it back among the drafts.
+            po.状态 = "草稿";
+            Assert.True(biz_Piao_In_Order.Modify(po, "状态"));
             Assert.Equal("", Parameters.CaiGou.采购订单.Delete_采购订单(po.订单票ID.ToString()));
             Assert.Equal(0, base_db.dbFunction.GetIntValue("select count(*) from Soldalix_In_Order where 订单票ID=" + po.订单票ID));
             Assert.Equal("", Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(o.ToString()));

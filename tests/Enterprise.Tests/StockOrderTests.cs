@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Parameters;
@@ -191,6 +192,38 @@ namespace Enterprise.Tests
                 Click(frm, "btn_已完成_Click");
                 Assert.Equal(id, Convert.ToInt32(((ListView)frm.Controls.Find("lstv_已完成", true)[0]).Items[0].Tag));
             }
+        }
+
+        // 生成采购订单 on an audited sales order: the purchase order it makes waits in Frm_InOrder's
+        // 已审核 tab, from which stock-in bills are made.
+        [Fact]
+        public void SalesOrderList_MakesAPurchaseOrder_ListedAmongTheAuditedPurchaseOrders()
+        {
+            int id = 0;
+            Assert.True(biz_Piao_Out_Order.Add(new o_Piao_Out_Order { 顾客ID = Customer(), 票号 = "XD3", 状态 = "已审核", 品种数 = 1, 录入日期 = DateTime.Now }, ref id));
+            Assert.True(biz_Soldalix_Out_Order.Add(new o_Soldalix_Out_Order { 订单票ID = id, 商品ID = Goods("订货品"), 数量 = 4, 售价 = 5 }));
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_OutOrder())
+                using (FreshDatabase.AnswerMessageBoxes())
+                {
+                    frm.Show();
+                    Click(frm, "btn_已审核_Click");
+                    ((ListView)frm.Controls.Find("lstv_已审核", true)[0]).Items[0].Selected = true;
+                    Click(frm, "btn_生成采购订单_Click");
+                }
+                using (var frm = new Stock.Frm_InOrder())
+                using (FreshDatabase.AnswerMessageBoxes())
+                {
+                    frm.Show();
+                    Click(frm, "btn_已审核_Click");
+                    var list = (ListView)frm.Controls.Find("lstv_已审核", true)[0];
+                    Assert.Equal(12m, ((o_Piao_In_Order)Assert.Single(list.Items.Cast<ListViewItem>()).Tag).订单金额);
+                }
+            }
+            finally { biz_Right.os_NowOperatorRights = rights; }
         }
 
         [Fact]

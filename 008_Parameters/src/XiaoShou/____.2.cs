@@ -51,7 +51,7 @@ namespace Parameters.XiaoShou {
                 }
 
                 oPiaoInOrder.品种数 = oPiaoOutOrder.品种数;
-                oPiaoInOrder.状态 = "未完成";
+                oPiaoInOrder.状态 = "已审核";
                 oPiaoInOrder.操作员 = oPiaoOutOrder.操作员;
                 oPiaoInOrder.录入日期 = DateTime.Now;
                 // Appends the source order number to any existing remark, with a separator only
