@@ -426,6 +426,8 @@ namespace Enterprise.Tests
                     Assert.Equal(1, dgv.Rows.Count);
                     ListView lv = (ListView)frm.Controls.Find("lstv_供应商", true)[0];
                     Assert.Equal("乙公司", lv.Items[0].Text);
+                    // The list view, as its button shows it (the last choice is kept in the registry).
+                    frm.GetType().GetMethod("btn_图形_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
 
                     lv.Items[0].Selected = true;
                     ((Button)frm.Controls.Find("btn_删除", true)[0]).PerformClick();
