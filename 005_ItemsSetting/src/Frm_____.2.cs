@@ -226,12 +226,12 @@ namespace ItemsSetting
             {
                 // This fragment starts with no space and relies on the text built before it ending
                 // in a space.
-                sql += "AND 是否特价商品 = '是'";
+                sql += "AND 是否特价商品 = 1";
             }
 
             if (this.cb_是否特价.Text.ToString() == "非特价商品")
             {
-                sql += "AND 是否特价商品 = '否'";
+                sql += "AND 是否特价商品 = 0";
             }
 
             sql += " order by 分类 ";

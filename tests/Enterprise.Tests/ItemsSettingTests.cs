@@ -269,6 +269,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void SalePrices_special_offer_filter_lists_the_goods_toggled_to_special_offer()
+        {
+            using (new FreshDatabase())
+            {
+                DataGridView dgv;
+                using (ItemsSetting.Frm_售价管理 frm = OpenSalePrices(out dgv))
+                {
+                    dgv.CurrentCell = dgv.Rows[1].Cells["品名"];
+                    ((Button)frm.Controls.Find("btn_特价方式设置", true)[0]).PerformClick();
+                    frm.Controls.Find("cb_是否特价", true)[0].Text = "特价商品";
+                    ((Button)frm.Controls.Find("btn_查询售价", true)[0]).PerformClick();
+                    Assert.Equal(new[] { "雪碧" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["品名"].Value));
+                    frm.Controls.Find("cb_是否特价", true)[0].Text = "非特价商品";
+                    ((Button)frm.Controls.Find("btn_查询售价", true)[0]).PerformClick();
+                    Assert.Equal(new[] { "可乐" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["品名"].Value));
+                }
+            }
+        }
+
+        [Fact]
         public void SendMessage_sends_an_sms_through_the_gateway()
         {
             Frame.global_Set.qydm_短信群发 = "person:shop1";
