@@ -39,19 +39,19 @@ namespace Common
         public static string create_商品条码规则(string str_日期, string str_固定文字, string str_长度, bool bool_日期文字选中, bool bool_固定文字选中)
         {
             string[] str_arr = new string[10];
-            // This produces a "{key=value&key=value..." string, with booleans written as "True" or
-            // "False". It is a different layout from the ';' and '=' format parsed by get_商品规则.
-            str_arr[0] = ("{日期=");
+            // The ';' and '=' form get_商品规则 parses, under the goods editors' keys and then those
+            // FrmSystemSet's load reads; booleans are written as "True" or "False".
+            str_arr[0] = ("date=");
             str_arr[1] = (str_日期);//日期格式
-            str_arr[2] = ("&固定文字=");
+            str_arr[2] = (";AddText=");
             str_arr[3] = (str_固定文字);//固定字符的值
-            str_arr[4] = ("&序列码长度=");
+            str_arr[4] = (";SeqLen=");
             str_arr[5] = (str_长度);//序列码长度
-            str_arr[6] = ("&是否使用日期=");
+            str_arr[6] = (";IfDate=");
             str_arr[7] = (bool_日期文字选中.ToString());
-            str_arr[8] = ("&是否使用固定文字=");
+            str_arr[8] = (";Ifstr=");
             str_arr[9] = (bool_固定文字选中.ToString());
-            return string.Concat(str_arr);
+            return string.Concat(str_arr) + ";prefix=" + str_固定文字 + ";size=" + str_长度 + ";dateprefix=" + bool_日期文字选中 + ";randomLetter=" + bool_固定文字选中;
         }
 
         /// <summary>

@@ -12,9 +12,7 @@ namespace MainSpace
         /// 保存: the window's OK, which the project lacks. After TestSettingOk it converts the goods
         /// barcodes when the multi-barcode choice changes (isConvertCode asks first), then writes
         /// every value FrmSystemSet_Load shows back to global_Set, in the form the load reads it,
-        /// and saves the server and the local settings. The barcode rule's boxes are not written:
-        /// Biz_Goods条码规则.create_商品条码规则 gives a form that get_商品规则, which this window's
-        /// load and the goods editors read, cannot parse.
+        /// and saves the server and the local settings.
         /// </summary>
         private void btn_Ok_Click(object sender, EventArgs e)
         {
@@ -84,6 +82,7 @@ namespace MainSpace
             global_Set.str_折扣规则 = cb_折扣规则.Text;
             global_Set.str_商品重复检测 = cb_重复检测.Text;
             global_Set.is_商品条码生成 = cb_商品自动生成条码.Checked;
+            global_Set.str_商品条码生成规则 = (string)CreateBarcodeRule(((System.Collections.DictionaryEntry)cb_日期.SelectedItem).Value, txt_固定文字.Text, ((System.Collections.DictionaryEntry)cb_数字位数.SelectedItem).Value, chk_日期文字.Checked, chk_固定数字或字母.Checked);
 
             if (!global_Set.SaveAll_ServerSetting())
             {

@@ -196,13 +196,38 @@ namespace Enterprise.Tests
             var f = new MainSpace.FrmSystemSet();
             var t = typeof(MainSpace.FrmSystemSet);
             var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            t.GetMethod("FrmSystemSet_Load", flags).Invoke(f, new object[] { f, EventArgs.Empty });
-            ((System.Windows.Forms.Control)t.GetField("txt_CompanyName", flags).GetValue(f)).Text = "某某商行";
+            Func<string, System.Windows.Forms.Control> box = n => (System.Windows.Forms.Control)t.GetField(n, flags).GetValue(f);
+            f.Show();
+            box("txt_CompanyName").Text = "某某商行";
+            ((System.Windows.Forms.CheckBox)box("cb_商品自动生成条码")).Checked = true;
+            ((System.Windows.Forms.CheckBox)box("chk_日期文字")).Checked = false;
+            ((System.Windows.Forms.CheckBox)box("chk_固定数字或字母")).Checked = true;
+            box("txt_固定文字").Text = "ab";
+            ((System.Windows.Forms.ComboBox)box("cb_数字位数")).SelectedIndex = 2;
             t.GetMethod("btn_Ok_Click", flags).Invoke(f, new object[] { f, EventArgs.Empty });
 
             global_Set.printCompanyName = "";
+            global_Set.str_商品条码生成规则 = "";
             Assert.True(global_Set.LoadAll_ServerSetting());
             Assert.Equal("某某商行", global_Set.printCompanyName);
+            try
+            {
+                using (f = new MainSpace.FrmSystemSet())
+                {
+                    f.Show();
+                    Assert.Equal("ab", box("txt_固定文字").Text);
+                    Assert.Equal("6", ((System.Collections.DictionaryEntry)((System.Windows.Forms.ComboBox)box("cb_数字位数")).SelectedItem).Value);
+                    Assert.True(((System.Windows.Forms.CheckBox)box("chk_固定数字或字母")).Checked);
+                }
+                using (var editor = new Common.FrmD_InputGoods { _strOperatorType = "新增" })
+                {
+                    editor.Show();
+                    ((System.Windows.Forms.Control)typeof(Common.FrmD_InputGoods).GetField("txt_品名", flags).GetValue(editor)).Text = "可乐";
+                    typeof(Common.FrmD_InputGoods).GetMethod("btn_Ok_Click", flags).Invoke(editor, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal("ab000001", biz_Goods.Query_oByCond("where 品名='可乐'").条码);
+            }
+            finally { global_Set.is_商品条码生成 = false; }
         }
 
         /// <summary>
