@@ -72,6 +72,8 @@ namespace Common
             o.单位 = cb_单位.Text.Trim();
             o.零售价 = DataType.decimal_from_obj(txt_零售价.Text);
             o.分类编号 = _GoodsTypeNumber ?? "";
+            os_GoodsType osType = biz_GoodsType.QueryAll();
+            o.分类1ID = osType == null ? 0 : osType.objs.Where(t => t.分类编号 == o.分类编号).Select(t => t.分类ID).FirstOrDefault();
             o.商品备注 = txt_商品备注.Text;
             o.是否特价商品 = chk_是否特价商品.Checked ? 1 : 0;
             o.不计算库存 = chk_不计算库存.Checked ? 1 : 0;

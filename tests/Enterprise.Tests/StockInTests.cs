@@ -105,6 +105,21 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void InLibEdit_Line_ShowsTheCategoryTheGoodsEditorSaved()
+        {
+            Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "饮料", 分类编号 = "01", 序号 = 1 }));
+            using (var editor = new Common.FrmD_InputGoods { _strOperatorType = "新增", _GoodsTypeNumber = "01", _GoodsTypeName = "饮料" })
+            {
+                editor.Show();
+                Field<Control>(editor, "txt_品名").Text = "可乐";
+                editor.GetType().GetMethod("btn_Ok_Click", Flags).Invoke(editor, new object[] { null, EventArgs.Empty });
+            }
+            int g = Parameters.biz_Goods.Query_oByCond("where 品名='可乐'").商品ID;
+            OneLine("采购入库", Supplier(), g, 1, "SavePiaoSoldalixData",
+                frm => Assert.Equal("饮料", Field<DataGridView>(frm, "dgv_Main").Rows[0].Cells["分类"].Value));
+        }
+
+        [Fact]
         public void InLibEdit_PurchaseIn_SavedBill_AuditRaisesTheStockOfItsWarehouse()
         {
             int sup = Supplier(), g = Goods();
