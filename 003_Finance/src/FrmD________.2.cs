@@ -196,7 +196,7 @@ namespace Finance
 
 			// DataSource is assigned before DisplayMember and ValueMember, so SelectedIndexChanged
 			// may fire with the list already filled.
-			this.cb_付款方式.DataSource = ds.Tables[ 0 ]  ;
+			this.cb_付款方式.DataSource = ds == null ? null : ds.Tables[ 0 ]  ;
 			this.cb_付款方式.DisplayMember = "名称" ;
 			this.cb_付款方式.ValueMember = "资产分类ID" ;
 		}

@@ -225,6 +225,56 @@ namespace Enterprise.Tests
             Assert.Equal(3m, Stock(line.商品ID));
         }
 
+        // 审核 on a new-goods receipt when no account holds money: the payment dialog lists no
+        // account, and the audit refuses the payment from none, leaving the receipt unaudited.
+        [Fact]
+        public void InLibEditNew_AuditWithNoAccountHoldingMoney_PaymentRefused_ReceiptLeftUnaudited()
+        {
+            int sup = Supplier();
+            Form pay = null;
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_InLib_EditNew())
+                using (Timer t = new Timer { Interval = 50 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                        {
+                            if (f is Finance.FrmD_公共付款对话框 && f.Visible && pay == null)
+                            {
+                                pay = f;   // OK with the amount it offers (the receipt's 6)
+                                f.BeginInvoke((Action)(() => f.GetType().GetMethod("btn_Ok_Click", Flags).Invoke(f, new object[] { null, EventArgs.Empty })));
+                                break;
+                            }
+                            if (f.Modal && f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.OK; break; }
+                        }
+                    };
+                    t.Start();
+                    frm.Execute(null, new ControlParameters { FunctionName = "新商品入库", isMdiWindow = false });
+                    var oSupplier = Parameters.biz_Supplier.Query_oByID(sup.ToString());
+                    frm.GetType().GetField("_oSupplier", Flags).SetValue(frm, oSupplier);
+                    Field<Control>(frm, "txt_供应商").Text = oSupplier.名称;
+                    Field<ComboBox>(frm, "cb_仓库").SelectedValue = 1;
+                    var dgv = Field<DataGridView>(frm, "dgv_Main");
+                    var row = dgv.Rows[dgv.Rows.Add()];
+                    row.Cells["品名"].Value = "新铅笔";
+                    row.Cells["单位"].Value = "支";
+                    row.Cells["商家编码"].Value = "XQ2";
+                    row.Cells["数量"].Value = 3m;
+                    row.Cells["进价"].Value = 2m;
+                    row.Cells["金额"].Value = 6m;
+                    frm.GetType().GetMethod("btn_审核入库_Click", Flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+            Assert.Equal(DialogResult.OK, pay.DialogResult);
+            Assert.Equal("UU", Parameters.biz_Piao_In.Query_oByCond(" where 新商品标志 = " + (int)Parameters.Enum_库存初始化方式.新商品入库).票状态);
+            Assert.Null(Parameters.biz_Goods.Query_oByCond(" where 商家编码='XQ2'"));
+        }
+
         [Fact]
         public void InLibEdit_PurchaseReturn_SaveAndAudit_LowersTheStock()
         {
