@@ -67,8 +67,11 @@ namespace Stock
                 MessageBox.Show("此票被[" + id_po.ToString() + "]占用！");
                 return;
             }
-            // Del returns an empty string on success and otherwise returns the error text to
-            // display.
+            // Delete_采购订单 deletes no audited order, so the order is put back among the drafts
+            // first, as 反审核 does. Del returns an empty string on success and otherwise returns
+            // the error text to display.
+            oPiaoOrd.状态 = "草稿";
+            if (biz_Piao_In_Order.Modify(oPiaoOrd, "状态") == false) { MessageBox.Show("反审核失败，请重新尝试！"); return; }
             string sErr = Parameters.CaiGou.采购订单.Delete_采购订单(iID.ToString());
             if (sErr != "")
             {

@@ -163,6 +163,29 @@ namespace Enterprise.Tests
             Assert.Equal(5m, biz_Soldalix_In.Query_oByCond("入库票ID=" + bill.入库票ID).数量);
         }
 
+        // 删除 on the 已审核 tab deletes the selected audited order (one with no stock-in bills).
+        [Fact]
+        public void PurchaseOrderList_DeletesTheAuditedOrderFromItsTab()
+        {
+            int id = PurchaseOrderThroughEditor(Goods("订货品"), 5);
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_InOrder())
+                using (FreshDatabase.AnswerMessageBoxes())
+                {
+                    frm.Show();
+                    Click(frm, "btn_已审核_Click");
+                    ((ListView)frm.Controls.Find("lstv_已审核", true)[0]).Items[0].Selected = true;
+                    Click(frm, "btn_删除已审核_Click");
+                }
+            }
+            finally { biz_Right.os_NowOperatorRights = rights; }
+            Assert.Null(biz_Piao_In_Order.Query_oByID(id.ToString()));
+            Assert.Null(biz_Soldalix_In_Order.Query_oByCond(" and 订单票ID=" + id));
+        }
+
         // The sales-order editor's audit writes its state as a hidden string, which none of the
         // list's tabs (草稿/已审核/已完成) shows, so the draft is stored directly and audited
         // through the list's own button.
