@@ -118,6 +118,32 @@ namespace Enterprise.Tests
                 frm.Close();
             }
         }
+        // 序列号 on the lines tab hands the current line's serials to the serial query dialog.
+        [Fact]
+        public void LossQuery_serial_button_opens_the_serial_query_with_the_line_s_serials()
+        {
+            int b = 0;
+            Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 仓库ID = 1, 入库方式 = "报损", 票状态 = "U4", 票号 = "BS1", 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            Assert.True(Parameters.biz_Soldalix_In.Add(new Parameters.o_Soldalix_In { 入库票ID = b, 数量 = -1, 序列号 = ",SN1,", 时间 = DateTime.Now }));
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            string shown = null;
+            using (Query.FrmQ_报损报溢查询 frm = new Query.FrmQ_报损报溢查询())
+            using (Timer t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Common.FrmD_QuerySerial q && q.Modal) { shown = q._str_序列号; q.DialogResult = DialogResult.Cancel; break; }
+                };
+                t.Start();
+                frm.Show();
+                DataGridView all = (DataGridView)frm.Controls.Find("dgv_全部明细", true)[0];
+                all.CurrentCell = all.Rows[0].Cells["品名_全部明细"];
+                frm.GetType().GetMethod("btn_序列号_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                frm.Close();
+            }
+            Assert.Equal(",SN1,", shown);
+        }
             [Fact]
         public void CashierReport_embeds_the_cash_report_for_today()
         {
