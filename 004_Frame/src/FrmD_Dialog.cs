@@ -5,6 +5,11 @@ namespace Frame
 {
     public partial class FrmD_Dialog : FrmBaseDialog
     {
+        public FrmD_Dialog()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Read only in Load, so it must be set before the dialog is shown.
         /// </summary>

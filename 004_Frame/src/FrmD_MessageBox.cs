@@ -6,6 +6,11 @@ namespace Frame
 {
     public partial class FrmD_MessageBox : FrmBaseDialog
     {
+        public FrmD_MessageBox()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Message text; copied into the label only once the form is shown, so setting it after
         /// Shown has no effect.

@@ -9,6 +9,11 @@ namespace Frame
     /// </summary>
     public partial class FrmD_菜单项Input : FrmBaseDialog
     {
+        public FrmD_菜单项Input()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Shown both in the caption label and the window title bar.
         /// </summary>

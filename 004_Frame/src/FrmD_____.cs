@@ -12,6 +12,11 @@ namespace Frame
     /// </summary>
     public class FrmD_打印设置 : FrmBaseDialog
     {
+        public FrmD_打印设置()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// The title defaults to empty while the header and footer text have placeholder defaults.
         /// </summary>

@@ -6,6 +6,11 @@ namespace Frame
 {
     public partial class Frm_InputDialog : FrmBaseDialog
     {
+        public Frm_InputDialog()
+        {
+            InitializeComponent();
+        }
+
         public string CaptionText;
         public string returnText;
         public string PromptText;

@@ -457,6 +457,43 @@ namespace Enterprise.Tests
                 Assert.Null(Parameters.biz_Supplier.Query_oByID(id.ToString()));
             }
         }
+        /// <summary>
+        /// 修改期初应付额: the amount typed in Frame's input dialog becomes the supplier's opening
+        /// payable, and the payable follows by the difference.
+        /// </summary>
+        [Fact]
+        public void Suppliers_opening_payable_is_changed_through_the_input_dialog()
+        {
+            using (new FreshDatabase())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "丙公司", 期初应付额 = 30m }, ref id));
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                using (ItemsSetting.Frm_Supplier frm = new ItemsSetting.Frm_Supplier())
+                using (System.Windows.Forms.Timer boxes = AnswerMessageBoxes(DialogResult.OK))
+                using (System.Windows.Forms.Timer input = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    input.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f is Frame.Frm_InputDialog)
+                            {
+                                f.Controls.Find("txt_returnText", true)[0].Text = "50";
+                                f.GetType().GetMethod("btn_Ok_Click", flags).Invoke(f, new object[] { null, EventArgs.Empty });
+                                break;
+                            }
+                    };
+                    input.Start();
+                    frm.Show();
+                    frm.GetType().GetMethod("btn_表格_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    dgv.Rows[0].Selected = true;
+                    frm.GetType().GetMethod("btn_修改期初应付额_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                }
+                Parameters.o_Supplier o = Parameters.biz_Supplier.Query_oByID(id.ToString());
+                Assert.Equal(50m, o.期初应付额);
+            }
+        }
         [Fact]
         public void Customers_list_shows_a_saved_customer_and_deletes_it()
         {

@@ -4,6 +4,11 @@ namespace Frame.Database
 {
     public partial class FrmD_修改密码 : FrmBaseDialog
     {
+        public FrmD_修改密码()
+        {
+            InitializeComponent();
+        }
+
         public string _strName1;
 
 

@@ -8,6 +8,11 @@ namespace Frame.MyControls
 {
     public partial class Frm_统计 : FrmBaseDialog
     {
+        public Frm_统计()
+        {
+            InitializeComponent();
+        }
+
 
 
         /// <summary>
