@@ -241,8 +241,9 @@ namespace Stock
                 MessageBox.Show("此调库单正在被编辑,无法删除");
                 return;
             }
-            if (!Parameters.biz_Piao_To.Delete(id))
-                MessageBox.Show("删除失败");
+            string msg = Parameters.KuCun.调库管理.DelToLib_PiaoSoldalix(id);
+            if (msg != "")
+                MessageBox.Show(msg);
         }
 
         private void Open_调库票(Type_票状态 type, string id, o_Lib oLibFrom, o_Lib oLibTo)

@@ -269,6 +269,26 @@ namespace Enterprise.Tests
             }
         }
 
+        [Fact]
+        public void ToLib_Delete_RemovesTheDraftWithItsLines()
+        {
+            int g = GoodsWithStock(10), lib2 = 0, b = 0;
+            Assert.True(Parameters.biz_Lib.Add(new Parameters.o_Lib { 仓库名称 = "二号仓" }, ref lib2));
+            Assert.True(Parameters.biz_Piao_To.Add(new Parameters.o_Piao_To { 从仓库ID = 1, 到仓库ID = lib2, 票号 = "DK1", 票状态 = "未审核",
+                日期 = DateTime.Now, 时间 = DateTime.Now }, ref b));
+            Assert.True(Parameters.biz_Soldalix_To.Add(new Parameters.o_Soldalix_To { 调库票ID = b, 序号 = 1, 商品ID = g, 数量 = 4, 进价 = 2, 金额 = 8, 时间 = DateTime.Now }));
+            using (var frm = new Stock.Frm_ToLib())
+            using (AnswerMessageBoxes())
+            {
+                frm.Execute(null, new ControlParameters { isMdiWindow = false });
+                Field(frm, "lstv_草稿").Items[0].Selected = true;
+                frm.GetType().GetMethod("btn_删除_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Empty(Field(frm, "lstv_草稿").Items);
+            }
+            Assert.Null(Parameters.biz_Piao_To.Query_oByID(b.ToString()));
+            Assert.Null(Parameters.biz_Soldalix_To.Query_osByCond(Parameters.biz_Piao_To.SQL_帐查询 + " where t.调库票ID=" + b));
+        }
+
         // Frm_ToLib's designer names no list, so they are reached through their fields.
         static ListView Field(Form frm, string name)
         {
