@@ -339,9 +339,9 @@ namespace Stock
             {
                 // The current row's goods ID is used as the picker's starting name; it stays empty
                 // when no row or value is present.
-                if (dgv_Main.CurrentRow.Cells["ID_o_Goods"].Value != null)
+                if (dgv_Main.CurrentRow.Cells["商品ID"].Value != null)
                 {
-                    str_品名 = dgv_Main.CurrentRow.Cells["ID_o_Goods"].Value.ToString();
+                    str_品名 = dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString();
                 }
             }
             SelectGoods(str_品名);

@@ -94,6 +94,69 @@ namespace Enterprise.Tests
             }
         }
 
+        // 选择商品 on a sales-out line: the goods picked in the picker become the line.
+        [Fact]
+        public void OutLibEdit_GoodsPickedInThePicker_AddsTheLine()
+        {
+            int g = 0, c = 0, stockId = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支", 零售价 = 5 }, ref g));
+            Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "零售顾客", 是否默认顾客 = 1 }, ref c));
+            Assert.True(Parameters.biz_NowLib.Add(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 进价 = 2, 数量 = 10, 入库日期 = DateTime.Today,
+                销完日期 = DateTime.Today, 有效期 = DateTime.Today }, ref stockId));
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_OutLib_Edit())
+                using (FreshDatabase.AnswerMessageBoxes())
+                using (var t = new Timer { Interval = 50 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f is Common.FrmD_SelectGoodsX && f.Visible && f.Tag == null)
+                            {
+                                Form d = f;
+                                d.Tag = "pick";
+                                d.BeginInvoke((Action)(() =>
+                                {
+                                    try
+                                    {
+                                        var goods = new System.Data.DataTable();
+                                        goods.Columns.Add("商品ID", typeof(int));
+                                        goods.Rows.Add(g);
+                                        var stock = new System.Data.DataTable();
+                                        stock.Columns.Add("库存ID", typeof(int));
+                                        stock.Columns.Add("进价", typeof(decimal));
+                                        stock.Rows.Add(stockId, 2m);
+                                        var dgvGoods = (DataGridView)Field(d, "dgv_Goods");
+                                        var dgvStock = (DataGridView)Field(d, "dgv_NowLib");
+                                        dgvGoods.DataSource = goods;
+                                        dgvStock.DataSource = stock;
+                                        dgvGoods.CurrentCell = dgvGoods.Rows[0].Cells["商品ID"];
+                                        dgvStock.CurrentCell = dgvStock.Rows[0].Cells["库存ID"];
+                                        d.GetType().GetMethod("btn_Ok_Click", flags).Invoke(d, new object[] { null, EventArgs.Empty });
+                                    }
+                                    finally { if (d.Visible) d.Close(); }
+                                }));
+                                break;
+                            }
+                    };
+                    t.Start();
+                    frm.Show();
+                    frm.Hide();   // as above: the row header's paint throws under Mono
+                    frm.GetType().GetField("_oCustomer", flags).SetValue(frm, Parameters.biz_Customer.Query_oByID(c.ToString()));
+                    var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                    frm.GetType().GetMethod("btn_选择商品_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    Assert.Equal("铅笔", dgv.Rows[0].Cells["品名"].Value);
+                    Assert.Equal(g.ToString(), Convert.ToString(dgv.Rows[0].Cells["商品ID"].Value));
+                }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+        }
+
         static object Field(object o, string name)
         {
             return o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
