@@ -10,11 +10,11 @@ namespace Stock
         private void Read_Soldalix_To_Dgv(int inPiaoID)
         {
             DataSet ds = new db_Soldalix_In().SelectByCond(Parameters.My_System.global_Sql.SqlCond_入库票ID(inPiaoID) + " order by 序号");
-            // An empty result leaves the grid untouched instead of clearing it.
+            // The grid is cleared first, so a new bill (no lines yet) starts with none.
+            dgv_Main.Rows.Clear();
             if (ds == null || ds.Tables[0].Rows.Count < 1)
                 return;
 
-            dgv_Main.Rows.Clear();
 
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Frame;
@@ -132,6 +133,20 @@ namespace Enterprise.Tests
             var pay = new Parameters.stru_付款参数集 { 顾客或供应商ID = sup, 日期 = DateTime.Today, 付款方式 = "现金" };
             Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(bill.入库票ID.ToString(), pay, Parameters.Enum_库存初始化方式.普通入库).strMsg);
             Assert.Equal(5m, Stock(g));
+        }
+
+        // 新单 after a saved bill starts the next one with no lines (the saved bill keeps its own).
+        [Fact]
+        public void InLibEdit_NewBillAfterASavedOne_StartsWithNoLines()
+        {
+            int g = Goods();
+            OneLine("采购入库", Supplier(), g, 5, "set_刷新合计", frm =>
+            {
+                frm.GetType().GetMethod("SavePiaoSoldalixData", Flags).Invoke(frm, null);
+                frm.GetType().GetMethod("btn_新单_Click", Flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.DoesNotContain(Field<DataGridView>(frm, "dgv_Main").Rows.Cast<DataGridViewRow>(), r => r.Cells["商品ID"].Value != null);
+            });
+            Assert.Equal(5m, Parameters.biz_Soldalix_In.Query_osByCond("商品ID=" + g).objs.Sum(l => l.数量));
         }
 
         // 序列号 on a purchase-in line opens the serial entry dialog; the serials typed there are
