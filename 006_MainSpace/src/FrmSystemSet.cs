@@ -228,10 +228,9 @@ namespace MainSpace
             chk_使用商品属性.Checked = global_Set.Is_使用商品属性;
             chk_强制刷卡选顾客.Checked = global_Set.Is_强制刷卡选顾客;
 
-            // Only the root of the stored backup path is shown, so "D:\Backup\Shop" appears as
-            // "D:\". No path or a path with no root gives an empty box, which leaves the
-            // backup-path box unchecked.
-            txt_备份路径.Text = global_Set.DB_备份路径 == "" ? "" : Path.GetPathRoot(global_Set.DB_备份路径);
+            // The stored backup folder is shown as the folder picker writes it; no path gives an
+            // empty box, which leaves the backup-path box unchecked.
+            txt_备份路径.Text = global_Set.DB_备份路径;
             chk_数据库备份路径.Checked = txt_备份路径.Text != string.Empty;
 
             txt_CompanyName.Text = global_Set.printCompanyName;

@@ -231,6 +231,34 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The system settings keep the backup folder: the window shows it and its OK saves it back,
+        /// so the daily backup goes on writing there.
+        /// </summary>
+        [Fact]
+        public void SystemSettings_Ok_KeepsTheBackupFolder()
+        {
+            string bak = Path.Combine(dir, "bak") + Path.DirectorySeparatorChar, old = global_Set.DB_备份路径;
+            Directory.CreateDirectory(bak);
+            global_Set.DB_备份路径 = bak;
+            Assert.True(global_Set.SaveAll_LocalSetting());
+            Assert.True(global_Set.LoadAll_ServerSetting());
+            var t = typeof(MainSpace.FrmSystemSet);
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            try
+            {
+                using (var f = new MainSpace.FrmSystemSet())
+                {
+                    f.Show();
+                    t.GetMethod("btn_Ok_Click", flags).Invoke(f, new object[] { f, EventArgs.Empty });
+                }
+                global_Set.DB_备份路径 = "";
+                Assert.Equal("", global_Set.LoadAll_LocalSetting());
+                Assert.Equal(bak, global_Set.DB_备份路径);
+            }
+            finally { global_Set.DB_备份路径 = old; }
+        }
+
+        /// <summary>
         /// The registration dialog's check never accepts a made-up registration code.
         /// </summary>
         [Fact]
