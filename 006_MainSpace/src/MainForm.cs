@@ -126,7 +126,7 @@ namespace MainSpace
                 DevComponents.DotNetBar.TabItem tabDef = new DevComponents.DotNetBar.TabItem();
                 tabDef.Name = "Def";
                 tabDef.Tag = 0;
-                tabDef.Text = "桌面";
+                tabDef.Text = "首页";
                 tabDef.Image = (Image)Properties.Resources.ResourceManager.GetObject("Def");
                 tabDef.CloseButtonVisible = false;
                 tabDef.Tooltip = "桌面";

@@ -170,6 +170,46 @@ namespace Enterprise.Tests
             finally { Environment.CurrentDirectory = cwd; File.Delete(Path.Combine(bin, set + ".mdb")); }
         }
 
+        /// <summary>
+        /// Back on the desktop after a window was opened from the menu, MainForm selects the
+        /// desktop's tab (the one Reload_整个界面 adds).
+        /// </summary>
+        [Fact]
+        public void Desktop_Activated_SelectsTheDesktopTab()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory, cwd = Environment.CurrentDirectory, set = "t" + Guid.NewGuid().ToString("N");
+            Directory.CreateDirectory(Path.Combine(dir, "设定信息"));
+            foreach (string n in new[] { "菜单定义.xsd", "Rights.xml" })
+                File.Copy(Path.Combine(bin, "设定信息", n), Path.Combine(dir, "设定信息", n), true);
+            global_Set.xml_RightFile = Path.Combine(dir, "设定信息", "Rights.xml");
+            new db_Right().ReadRight_重新读文件();
+            Assert.Equal("", MainSpace.FrmLogin.Check_登录("admin", ""));
+            File.Copy(Path.Combine(dir, "Database.mdb"), Path.Combine(bin, set + ".mdb"));
+            global_Set.sIniDataBase = set;
+            global_Set.AppStartPath = bin;
+            Environment.CurrentDirectory = bin;
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var t = typeof(MainSpace.MainForm);
+            try
+            {
+                using (var f = new MainSpace.MainForm { FrmReg = new MainSpace.Frm_UseReg() })
+                {
+                    f.Show();
+                    var menu = (System.Windows.Forms.MenuStrip)t.GetField("m_MainMenu", flags).GetValue(f);
+                    var mi = menu.Items.Cast<System.Windows.Forms.ToolStripMenuItem>().SelectMany(i => i.DropDownItems.OfType<System.Windows.Forms.ToolStripMenuItem>())
+                        .First(i => i.Tag is int && biz_Right.Query_oByID(i.Tag.ToString()).是否MDI窗口 == 1);
+                    t.GetMethod("menuItem_Click", flags).Invoke(f, new object[] { mi, EventArgs.Empty });
+                    var tabs = (DevComponents.DotNetBar.TabStrip)t.GetField("tabStrip_Nav", flags).GetValue(f);
+                    Assert.NotEqual("Def", tabs.SelectedTab.Name);
+
+                    ((System.Windows.Forms.Form)t.GetField("FrmButtons", flags).GetValue(f)).Activate();
+                    t.GetMethod("MainForm_MdiChildActivate", flags).Invoke(f, new object[] { f, EventArgs.Empty });
+                    Assert.Equal("Def", tabs.SelectedTab.Name);
+                }
+            }
+            finally { Environment.CurrentDirectory = cwd; File.Delete(Path.Combine(bin, set + ".mdb")); }
+        }
+
         [Fact]
         public void GetCommand_OnRightsEntry_CreatesTheWindowItNames()
         {
