@@ -999,5 +999,84 @@ namespace Enterprise.Tests
                     Assert.True(0 == Frame.Database.base_db.dbFunction.GetIntValue("select count(*) from " + table), table);
             }
         }
+        [Fact]
+        public void Customers_copy_add_saves_a_copy_of_the_selected_customer()
+        {
+            using (new FreshDatabase())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三", 联系电话 = "5550102" }, ref id));
+                Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+                using (ItemsSetting.Frm_Customer frm = new ItemsSetting.Frm_Customer())
+                using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f is Common.FrmD_InputCustomer && f.Modal)
+                            {
+                                f.Controls.Find("txt_顾客名称", true)[0].Text = "张三二";
+                                f.GetType().GetMethod("btn_Ok_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                                break;
+                            }
+                    };
+                    t.Start();
+                    frm.Show();
+                    // The customer selected in either view (the view chosen last is kept in the registry).
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    dgv.CurrentCell = dgv.Rows[0].Cells["顾客名称"];
+                    dgv.Rows[0].Selected = true;
+                    ((ListView)frm.Controls.Find("lstv_顾客", true)[0]).Items[0].Selected = true;
+                    ((Button)frm.Controls.Find("btn_复制新增", true)[0]).PerformClick();
+                }
+                Assert.Equal("5550102", Parameters.biz_Customer.Query_oByCond("顾客名称='张三二'").联系电话);
+            }
+        }
+        // The lists' grid tool, 隐藏不需要的列 then 取消当前表格布局状态 (which deletes the layout it saved).
+        [Fact]
+        public void Lists_grid_tool_hides_the_ticked_column_of_the_list()
+        {
+            using (new FreshDatabase())
+            {
+                Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "饮料", 分类编号 = "01", 序号 = 1 }));
+                Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐", 零售价 = 10m, 商品折扣 = 1m, 分类编号 = "01" }));
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三" }));
+                Frame.global_Set.IsHave_表格工具使用权 = true;
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                foreach (Func<Form> open in new Func<Form>[] { () => new ItemsSetting.Frm_Goods(), () => new ItemsSetting.Frm_Customer(), () => new ItemsSetting.Frm_售价管理() })
+                using (Form frm = open())
+                using (System.Windows.Forms.Timer boxes = AnswerMessageBoxes(DialogResult.OK))
+                using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    string column = null;
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f is Frame.MyControls.Frm_dgvHideCol h && h.Modal && column == null)
+                            {
+                                column = h.clst_columns.Items[0].ToString();
+                                h.clst_columns.SetItemChecked(0, true);
+                                h.DialogResult = DialogResult.OK;
+                                break;
+                            }
+                    };
+                    t.Start();
+                    frm.Show();
+                    Frame.MyControls.dgvToolButton tool = (Frame.MyControls.dgvToolButton)frm.GetType().GetField(frm is ItemsSetting.Frm_售价管理 ? "dgvToolButton3" : "dgvToolButton1", flags).GetValue(frm);
+                    MethodInfo click = tool.GetType().GetMethod("MenuMain_ItemClicked", flags);
+                    try
+                    {
+                        click.Invoke(tool, new object[] { tool, new ToolStripItemClickedEventArgs(tool.MenuItem_HideCol) });
+                        Assert.NotNull(column);
+                        Assert.False(tool.dgv_Using.Columns[column].Visible);
+                    }
+                    finally
+                    {
+                        ToolStripItem cancel = (ToolStripItem)tool.GetType().GetField("MenuItem_Cancel", flags).GetValue(tool);
+                        click.Invoke(tool, new object[] { tool, new ToolStripItemClickedEventArgs(cancel) });
+                    }
+                }
+            }
+        }
 }
 }

@@ -120,6 +120,7 @@ namespace ItemsSetting
             this.btn_复制新增.Text = "复制新增";
             this.panel_Main.Controls.Add(this.btn_复制新增);
             this.dgvToolButton1.Name = "dgvToolButton1";
+            this.dgvToolButton1.dgv_Using = this.dgv_Main;
             this.panel_Main.Controls.Add(this.dgvToolButton1);
             this.label1.Name = "label1";
             this.label1.Text = "label1";

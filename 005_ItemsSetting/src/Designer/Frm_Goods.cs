@@ -92,6 +92,7 @@ namespace ItemsSetting
             this.GoodsTypeTree.Name = "GoodsTypeTree";
             this.panel_Main.Controls.Add(this.GoodsTypeTree);
             this.dgvToolButton1.Name = "dgvToolButton1";
+            this.dgvToolButton1.dgv_Using = this.dgv_Main;
             this.panel_Main.Controls.Add(this.dgvToolButton1);
             this.Query_商品.Name = "Query_商品";
             this.panel_Main.Controls.Add(this.Query_商品);

@@ -62,6 +62,7 @@ namespace ItemsSetting
             this.lb_剂型.Text = "剂型";
             this.panel_Main.Controls.Add(this.lb_剂型);
             this.dgvToolButton3.Name = "dgvToolButton3";
+            this.dgvToolButton3.dgv_Using = this.dgv_售价;
             this.panel_Main.Controls.Add(this.dgvToolButton3);
             this.txt_合计售价.Name = "txt_合计售价";
             this.panel_Main.Controls.Add(this.txt_合计售价);
