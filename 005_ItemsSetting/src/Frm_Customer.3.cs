@@ -172,7 +172,8 @@ namespace ItemsSetting
                 oCustomer.累计消费金额 = 0;
 
                 frm._CustomerTreeNumber = oCustomer.分类编号;
-                frm._CustomerTreeText = dgv_Main.CurrentRow.Cells["分类"].Value.ToString();
+                Parameters.o_CustomerTree _customerTree = Parameters.biz_CustomerTree.Query_oByCond(" where 分类编号 = '" + (oCustomer.分类编号 ?? "").Replace("'", "''") + "'");
+                frm._CustomerTreeText = _customerTree == null ? "" : _customerTree.名称;
                 frm._strOperatorType = "Copy";
             }
 
