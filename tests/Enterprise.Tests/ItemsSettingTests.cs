@@ -1041,9 +1041,11 @@ namespace Enterprise.Tests
                 Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "饮料", 分类编号 = "01", 序号 = 1 }));
                 Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐", 零售价 = 10m, 商品折扣 = 1m, 分类编号 = "01" }));
                 Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三" }));
+                int sid = 0;
+                Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "乙公司" }, ref sid));
                 Frame.global_Set.IsHave_表格工具使用权 = true;
                 BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-                foreach (Func<Form> open in new Func<Form>[] { () => new ItemsSetting.Frm_Goods(), () => new ItemsSetting.Frm_Customer(), () => new ItemsSetting.Frm_售价管理() })
+                foreach (Func<Form> open in new Func<Form>[] { () => new ItemsSetting.Frm_Goods(), () => new ItemsSetting.Frm_Customer(), () => new ItemsSetting.Frm_Supplier(), () => new ItemsSetting.Frm_售价管理() })
                 using (Form frm = open())
                 using (System.Windows.Forms.Timer boxes = AnswerMessageBoxes(DialogResult.OK))
                 using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })

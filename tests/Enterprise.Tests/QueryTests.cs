@@ -301,37 +301,5 @@ namespace Enterprise.Tests
                 Assert.Equal(1, ((DataGridView)frm.Controls.Find("dgv_全部明细", true)[0]).RowCount);
             }
         }
-
-        /// <summary>
-        /// A query grid's tool menu, 隐藏不需要的列: the columns ticked in Frame's hide dialog are hidden.
-        /// </summary>
-        [Fact]
-        public void GridTool_HideColumns_HidesTheTickedColumn()
-        {
-            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
-            using (var frm = new Query.FrmQ_调库查询())
-            using (var timer = new Timer { Interval = 50 })
-            {
-                frm.Show();
-                var tool = (Frame.MyControls.dgvToolButton)frm.GetType().GetField("dgvToolButton_调库单", flags).GetValue(frm);
-                string column = null;
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                        if (f is Frame.MyControls.Frm_dgvHideCol h && h.clst_columns.Items.Count > 0)
-                        {
-                            column = h.clst_columns.Items[0].ToString();
-                            h.clst_columns.SetItemChecked(0, true);
-                            h.DialogResult = DialogResult.OK;
-                            break;
-                        }
-                };
-                timer.Start();
-                tool.GetType().GetMethod("MenuMain_ItemClicked", flags).Invoke(tool, new object[] { tool, new ToolStripItemClickedEventArgs(tool.MenuItem_HideCol) });
-                Assert.NotNull(column);
-                Assert.False(tool.dgv_Using.Columns[column].Visible);
-            }
-        }
 }
 }

@@ -97,6 +97,7 @@ namespace ItemsSetting
             this.btn_查询.Text = "查询";
             this.panel_Main.Controls.Add(this.btn_查询);
             this.dgvToolButton1.Name = "dgvToolButton1";
+            this.dgvToolButton1.dgv_Using = this.dgv_Main;
             this.panel_Main.Controls.Add(this.dgvToolButton1);
             this.btn_复制新增.Name = "btn_复制新增";
             this.btn_复制新增.Text = "复制新增";
