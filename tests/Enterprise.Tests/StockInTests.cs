@@ -91,6 +91,27 @@ namespace Enterprise.Tests
             finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
         }
 
+        // The new-goods receipt as its rights entry 新商品入库 opens it, for the supplier, in warehouse 1,
+        // with one line of a new goods item: 3 at 2.
+        static Stock.Frm_InLib_EditNew NewGoodsReceipt(int supplier, string code)
+        {
+            var frm = new Stock.Frm_InLib_EditNew();
+            frm.Execute(null, new ControlParameters { FunctionName = "新商品入库", isMdiWindow = false });
+            var oSupplier = Parameters.biz_Supplier.Query_oByID(supplier.ToString());
+            frm.GetType().GetField("_oSupplier", Flags).SetValue(frm, oSupplier);
+            Field<Control>(frm, "txt_供应商").Text = oSupplier.名称;
+            Field<ComboBox>(frm, "cb_仓库").SelectedValue = 1;
+            var dgv = Field<DataGridView>(frm, "dgv_Main");
+            var row = dgv.Rows[dgv.Rows.Add()];
+            row.Cells["品名"].Value = "新铅笔";
+            row.Cells["单位"].Value = "支";
+            row.Cells["商家编码"].Value = code;
+            row.Cells["数量"].Value = 3m;
+            row.Cells["进价"].Value = 2m;
+            row.Cells["金额"].Value = 6m;
+            return frm;
+        }
+
         static int Supplier()
         {
             int sup = 0;
@@ -224,27 +245,12 @@ namespace Enterprise.Tests
             Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
             try
             {
-                using (var frm = new Stock.Frm_InLib_EditNew())
+                // Opened as its rights entry 新商品入库. Its audit asks a payment from an account with
+                // money, and paying posts through hidden SQL, so the saved receipt is audited with
+                // nothing paid, as Parameters does.
                 using (AnswerDialogs())
-                {
-                    // Opened as its rights entry 新商品入库. Its audit asks a payment from an account with
-                    // money, and paying posts through hidden SQL, so the saved receipt is audited with
-                    // nothing paid, as Parameters does.
-                    frm.Execute(null, new ControlParameters { FunctionName = "新商品入库", isMdiWindow = false });
-                    var oSupplier = Parameters.biz_Supplier.Query_oByID(sup.ToString());
-                    frm.GetType().GetField("_oSupplier", Flags).SetValue(frm, oSupplier);
-                    Field<Control>(frm, "txt_供应商").Text = oSupplier.名称;
-                    Field<ComboBox>(frm, "cb_仓库").SelectedValue = 1;
-                    var dgv = Field<DataGridView>(frm, "dgv_Main");
-                    var row = dgv.Rows[dgv.Rows.Add()];
-                    row.Cells["品名"].Value = "新铅笔";
-                    row.Cells["单位"].Value = "支";
-                    row.Cells["商家编码"].Value = "XQ1";
-                    row.Cells["数量"].Value = 3m;
-                    row.Cells["进价"].Value = 2m;
-                    row.Cells["金额"].Value = 6m;
+                using (var frm = NewGoodsReceipt(sup, "XQ1"))
                     Assert.Equal("", frm.GetType().GetMethod("SavePiaoSoldalixData", Flags).Invoke(frm, null));
-                }
             }
             finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
             var bill = Parameters.biz_Piao_In.Query_oByCond(" where 新商品标志 = " + (int)Parameters.Enum_库存初始化方式.新商品入库);
@@ -266,7 +272,6 @@ namespace Enterprise.Tests
             Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
             try
             {
-                using (var frm = new Stock.Frm_InLib_EditNew())
                 using (Timer t = new Timer { Interval = 50 })
                 {
                     t.Tick += (s, e) =>
@@ -283,20 +288,8 @@ namespace Enterprise.Tests
                         }
                     };
                     t.Start();
-                    frm.Execute(null, new ControlParameters { FunctionName = "新商品入库", isMdiWindow = false });
-                    var oSupplier = Parameters.biz_Supplier.Query_oByID(sup.ToString());
-                    frm.GetType().GetField("_oSupplier", Flags).SetValue(frm, oSupplier);
-                    Field<Control>(frm, "txt_供应商").Text = oSupplier.名称;
-                    Field<ComboBox>(frm, "cb_仓库").SelectedValue = 1;
-                    var dgv = Field<DataGridView>(frm, "dgv_Main");
-                    var row = dgv.Rows[dgv.Rows.Add()];
-                    row.Cells["品名"].Value = "新铅笔";
-                    row.Cells["单位"].Value = "支";
-                    row.Cells["商家编码"].Value = "XQ2";
-                    row.Cells["数量"].Value = 3m;
-                    row.Cells["进价"].Value = 2m;
-                    row.Cells["金额"].Value = 6m;
-                    frm.GetType().GetMethod("btn_审核入库_Click", Flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    using (var frm = NewGoodsReceipt(sup, "XQ2"))
+                        frm.GetType().GetMethod("btn_审核入库_Click", Flags).Invoke(frm, new object[] { null, EventArgs.Empty });
                 }
             }
             finally { Parameters.biz_Right.os_NowOperatorRights = rights; }

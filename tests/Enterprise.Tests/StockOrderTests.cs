@@ -25,6 +25,15 @@ namespace Enterprise.Tests
             frm.GetType().GetMethod(handler, Flags).Invoke(frm, new object[] { null, EventArgs.Empty });
         }
 
+        // An order list shown, its 已审核 tab opened, the first order there selected and the handler run.
+        static void OnFirstAudited(Form frm, string handler)
+        {
+            frm.Show();
+            Click(frm, "btn_已审核_Click");
+            ((ListView)frm.Controls.Find("lstv_已审核", true)[0]).Items[0].Selected = true;
+            Click(frm, handler);
+        }
+
         static int Goods(string name)
         {
             int g = 0;
@@ -174,12 +183,7 @@ namespace Enterprise.Tests
             {
                 using (var frm = new Stock.Frm_InOrder())
                 using (FreshDatabase.AnswerMessageBoxes())
-                {
-                    frm.Show();
-                    Click(frm, "btn_已审核_Click");
-                    ((ListView)frm.Controls.Find("lstv_已审核", true)[0]).Items[0].Selected = true;
-                    Click(frm, "btn_删除已审核_Click");
-                }
+                    OnFirstAudited(frm, "btn_删除已审核_Click");
             }
             finally { biz_Right.os_NowOperatorRights = rights; }
             Assert.Null(biz_Piao_In_Order.Query_oByID(id.ToString()));
@@ -231,12 +235,7 @@ namespace Enterprise.Tests
             {
                 using (var frm = new Stock.Frm_OutOrder())
                 using (FreshDatabase.AnswerMessageBoxes())
-                {
-                    frm.Show();
-                    Click(frm, "btn_已审核_Click");
-                    ((ListView)frm.Controls.Find("lstv_已审核", true)[0]).Items[0].Selected = true;
-                    Click(frm, "btn_生成采购订单_Click");
-                }
+                    OnFirstAudited(frm, "btn_生成采购订单_Click");
                 using (var frm = new Stock.Frm_InOrder())
                 using (FreshDatabase.AnswerMessageBoxes())
                 {

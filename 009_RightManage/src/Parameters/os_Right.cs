@@ -107,11 +107,7 @@ namespace Parameters
                     {
                         return true;
                     }
-                    if (strType == "业务操作" && o.业务权限名称 == strName)
-                    {
-                        return true;
-                    }
-                    if (strType == "权限设置" && o.业务权限名称 == strName)
+                    if ((strType == "业务操作" || strType == "权限设置") && o.业务权限名称 == strName)
                     {
                         return true;
                     }
@@ -150,14 +146,7 @@ namespace Parameters
                             return o;
                         }
                     }
-                    if (strType == "业务操作")
-                    {
-                        if (o.业务权限名称 == strName)
-                        {
-                            return o;
-                        }
-                    }
-                    if (strType == "权限设置")
+                    if (strType == "业务操作" || strType == "权限设置")
                     {
                         if (o.业务权限名称 == strName)
                         {
