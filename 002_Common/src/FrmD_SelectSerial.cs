@@ -292,18 +292,13 @@ namespace Common
             this.dgv_Main.DataSource = null;
 
             string func;
-            // The query condition is "#商品ID#仓库ID#sort order", and the grid keeps that order.
-            func = "#"
-                + _int_商品ID.ToString()
-                + "#"
-                + _int_仓库ID.ToString()
-                + "#"
-                + "商品单据ID当前数量 ASC,商品单据ID";
+            // The condition follows "where 1=1" in db_NowLib_serial.SelectByCond: the serials of
+            // this goods item held in this warehouse.
+            func = " and 商品ID = " + _int_商品ID.ToString() + " and 仓库ID = " + _int_仓库ID.ToString();
 
-            // Under first-in-first-out costing, the sort order also gets the purchase price
-            // appended after the serial column name.
+            // Under 个别计价法 costing, only the serials received at this purchase price.
             if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
-                func += ",序列号" + _deci_进价.ToString();
+                func += " and 进价 = " + _deci_进价.ToString();
 
             Parameters.os_NowLib_serial Outos = Parameters.biz_NowLib_serial.Query_osByCond(func);
 

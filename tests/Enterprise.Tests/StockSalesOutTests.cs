@@ -94,6 +94,71 @@ namespace Enterprise.Tests
             }
         }
 
+        // 序列号 on a sales-out line: the picker lists the serials an audited purchase-in received,
+        // and a serial typed in its batch tab becomes the line's.
+        [Fact]
+        public void OutLibEdit_SerialMenu_ListsTheReceivedSerialsAndTakesATypedOne()
+        {
+            int g = 0, sup = 0, b = 0, c = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "手机", 单位 = "台", 启用序列号 = 1 }, ref g));
+            Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "四号供应商" }, ref sup));
+            Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "零售顾客", 是否默认顾客 = 1 }, ref c));
+            Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 供应商ID = sup, 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "UU", 票号 = "CG9",
+                品种数 = 1, 入库金额 = 200, 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            // The serials as FrmD_InputSerial writes them on a stock-in line.
+            Assert.True(Parameters.biz_Soldalix_In.Add(new Parameters.o_Soldalix_In { 入库票ID = b, 序号 = 1, 商品ID = g, 数量 = 2, 进价 = 100, 金额 = 200,
+                序列号 = ",SN1,SN2,", 帐供应商ID = sup, 时间 = DateTime.Now }));
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(b.ToString(), new Parameters.stru_付款参数集 { 顾客或供应商ID = sup,
+                日期 = DateTime.Today, 付款方式 = "现金" }, Parameters.Enum_库存初始化方式.普通入库).strMsg);
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            string[] listed = null;
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_OutLib_Edit())
+                using (FreshDatabase.AnswerMessageBoxes())
+                using (var t = new Timer { Interval = 50 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f is Common.FrmD_SelectSerial && f.Visible && f.Tag == null)
+                            {
+                                Form d = f;
+                                d.Tag = "pick";
+                                d.BeginInvoke((Action)(() =>
+                                {
+                                    try
+                                    {
+                                        listed = ((DataGridView)Field(d, "dgv_Main")).Rows.Cast<DataGridViewRow>()
+                                            .Select(r => Convert.ToString(r.Cells["序列号"].Value)).ToArray();
+                                        ((DevComponents.DotNetBar.TabControl)Field(d, "tabControl1")).SelectedTab =
+                                            (DevComponents.DotNetBar.TabItem)Field(d, "tabItem_批量选择序列号");
+                                        ((Control)Field(d, "txt_批量选择序列号")).Text = "SN1";
+                                        ((Button)typeof(FrmBaseDialog).GetField("btn_Ok", flags).GetValue(d)).PerformClick();
+                                    }
+                                    finally { if (d.Visible) d.Close(); }
+                                }));
+                                break;
+                            }
+                    };
+                    t.Start();
+                    frm.Show();
+                    frm.Hide();   // as above: the row header's paint throws under Mono
+                    frm.GetType().GetField("_oCustomer", flags).SetValue(frm, Parameters.biz_Customer.Query_oByID(c.ToString()));
+                    var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                    frm.Add_一行商品_用商品选择窗口(Parameters.biz_Goods.Query_oByID(g.ToString()),
+                        Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }));
+                    frm.GetType().GetMethod("ToolStripMenuItem_序列号_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(new[] { "SN1", "SN2" }, listed);
+                    Assert.Equal(",SN1,", dgv.Rows[0].Cells["序列号"].Value);
+                }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+        }
+
         // 选择商品 on a sales-out line: the goods picked in the picker become the line.
         [Fact]
         public void OutLibEdit_GoodsPickedInThePicker_AddsTheLine()
