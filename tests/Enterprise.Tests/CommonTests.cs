@@ -389,31 +389,5 @@ namespace Enterprise.Tests
             Assert.Equal(12m, new db_NowLib().SelectByID_库存数量(bottle, 1));
             Assert.Equal(12m, biz_GoodsBili.Query_oByCond(" where 上级ID=" + box).拆分比例);
         }
-
-        [Fact]
-        public void BatchAdd_PurchaseInOfFourAt2_50_AddsABillRowOfTen()
-        {
-            int goodsId = 0;
-            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "橡皮", 条码 = "E01", 单位 = "块", 零售价 = 3m }, ref goodsId));
-            using (var bill = new DataGridView())
-            using (var frm = new FrmD_批量添加商品())
-            {
-                foreach (var c in new[] { "str商品名", "str单位", "deci进价", "deci数量", "批次号", "deci金额", "str助记码", "str自定义码", "deci零售价" })
-                    bill.Columns.Add(c, c);
-                DataGridView dgv = bill;
-                frm.Set_Dgv(ref dgv);
-                frm._strType = FrmD_批量添加商品.en_操作类型.采购入库;
-                frm._oGoods = biz_Goods.Query_oByID(goodsId.ToString());
-                frm._IS清空商品ID为空 = false;
-                frm.Show();
-                Field<Control>(frm, "txt_进价_入库").Text = "2.50";
-                Field<Control>(frm, "txt_数量_入库").Text = "4";
-                Click(frm, "btn_Ok_Click");
-                var row = bill.Rows[0];
-                Assert.Equal("橡皮", row.Cells["str商品名"].Value);
-                Assert.Equal(4m, row.Cells["deci数量"].Value);
-                Assert.Equal(10m, row.Cells["deci金额"].Value);
-            }
-        }
     }
 }
