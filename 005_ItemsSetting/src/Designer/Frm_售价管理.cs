@@ -78,6 +78,7 @@ namespace ItemsSetting
             this.btn_查询售价.Text = "查询售价";
             this.panel_Main.Controls.Add(this.btn_查询售价);
             this.cb_是否特价.Name = "cb_是否特价";
+            this.cb_是否特价.Items.AddRange(new object[] { "全部商品", "特价商品", "非特价商品" });
             this.panel_Main.Controls.Add(this.cb_是否特价);
             this.label1.Name = "label1";
             this.label1.Text = "label1";
