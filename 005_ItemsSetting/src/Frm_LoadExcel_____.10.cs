@@ -194,6 +194,12 @@ namespace ItemsSetting
                 // becomes one data row.
                 if (int_组 != Convert.ToInt32(str_行组号) || j == dataTable.Rows.Count - 1)
                 {
+                    // The last cell still belongs to the current group, so it is added before the
+                    // group is closed.
+                    if (int_组 == Convert.ToInt32(str_行组号))
+                    {
+                        arrayList.Add(str_单元值);
+                    }
                     if (int_组 != 0)
                     {
                         dt_结果.Rows.Add(arrayList.ToArray());

@@ -79,6 +79,12 @@ namespace ItemsSetting
                     Rows.Add(value);
                     continue;
                 }
+                // The last cell still belongs to the current row, so it is added before the row
+                // is closed.
+                if (rowIndex == int.Parse(rowNo))
+                {
+                    Rows.Add(value);
+                }
                 // Row numbers are read from column 1 and cell values from column 3. With row
                 // numbers 0,0,1,1 and values A,B,x,y, A and B become the column names and x,y
                 // becomes the first data row.

@@ -521,37 +521,45 @@ namespace Enterprise.Tests
                 Assert.Null(Parameters.biz_Customer.Query_oByID(id.ToString()));
             }
         }
+        static readonly string[] CustomerSheetColumns = { "顾客姓名", "客户类型", "手机号码", "课程余额", "顾客编号", "教师介绍人", "顾客生日", "学生录入日", "客户类别", "是否启用", "会员卡号" };
+        // The customer import, shown, given the sheet read from a file holding fileText, then
+        // 下一步 and 导入数据.
+        private static void ImportCustomers(string fileText, Func<ItemsSetting.Frm_LoadExcel_顾客资料, string, DataTable> read)
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, fileText);
+            try
+            {
+                using (ItemsSetting.Frm_LoadExcel_顾客资料 frm = new ItemsSetting.Frm_LoadExcel_顾客资料())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    typeof(ItemsSetting.Frm_LoadExcel_顾客资料).GetField("_dt_XmlDataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, read(frm, file));
+                    frm.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
+                    ComboBox cb = (ComboBox)frm.Controls.Find("cb_ExcelWorkSheet", true)[0];
+                    cb.Items.Add(" ");
+                    cb.SelectedIndex = 0;
+                    ((Button)frm.Controls.Find("btn_下一步", true)[0]).PerformClick();
+                    ((Button)frm.Controls.Find("btn_导入数据", true)[0]).PerformClick();
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
         [Fact]
         public void ImportCustomers_saves_the_rows_of_the_read_sheet_with_a_new_type_and_an_empty_balance()
         {
             using (new FreshDatabase())
             {
                 DataTable sheet = new DataTable();
-                foreach (string c in new[] { "顾客姓名", "客户类型", "手机号码", "课程余额", "顾客编号", "教师介绍人", "顾客生日", "学生录入日", "客户类别", "是否启用", "会员卡号" })
+                foreach (string c in CustomerSheetColumns)
                     sheet.Columns.Add(c);
                 sheet.Rows.Add("李四", "批发", "13800000000", "50", "", "", "", "", "", "是", "");
                 sheet.Rows.Add("王五", "", "", "", "", "", "", "", "", "是", "");
-                string file = Path.GetTempFileName();
-                try
-                {
-                    using (ItemsSetting.Frm_LoadExcel_顾客资料 frm = new ItemsSetting.Frm_LoadExcel_顾客资料())
-                    using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
-                    {
-                        frm.Show();
-                        // The sheet's OleDb read is not available here; the read table is handed over.
-                        typeof(ItemsSetting.Frm_LoadExcel_顾客资料).GetField("_dt_XmlDataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, sheet);
-                        frm.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
-                        ComboBox cb = (ComboBox)frm.Controls.Find("cb_ExcelWorkSheet", true)[0];
-                        cb.Items.Add(" ");
-                        cb.SelectedIndex = 0;
-                        ((Button)frm.Controls.Find("btn_下一步", true)[0]).PerformClick();
-                        ((Button)frm.Controls.Find("btn_导入数据", true)[0]).PerformClick();
-                    }
-                }
-                finally
-                {
-                    File.Delete(file);
-                }
+                // The sheet's OleDb read is not available here; the read table is handed over.
+                ImportCustomers("", (frm, file) => sheet);
 
                 Parameters.o_Customer c1 = Parameters.biz_Customer.Query_oByCond("顾客名称='李四'");
                 Assert.NotNull(c1);
@@ -561,6 +569,27 @@ namespace Enterprise.Tests
                 Assert.Equal("批发", Parameters.biz_CustomerType.Query_oByID(c1.顾客类型ID.ToString()).类型名称);
                 // An empty balance cell is a balance of 0.
                 Assert.Equal(0m, Parameters.biz_Customer.Query_oByCond("顾客名称='王五'").预收款);
+            }
+        }
+        [Fact]
+        public void ImportCustomers_reads_an_xml_sheet_file_up_to_the_last_cell_of_its_last_row()
+        {
+            using (new FreshDatabase())
+            {
+                // The XML sheet the window reads: one Item for each cell (its Index the sheet row, 0
+                // the header) and the Value of the same ID holding its text.
+                string[][] cells = { CustomerSheetColumns, new[] { "李四", "", "", "", "", "", "", "", "", "是", "VIP001" }, new[] { "王五", "", "", "", "", "", "", "", "", "是", "VIP002" } };
+                StringBuilder xml = new StringBuilder("<Workbook>");
+                int id = 0;
+                for (int r = 0; r < cells.Length; r++)
+                    for (int c = 0; c < cells[r].Length; c++, id++)
+                        xml.Append("<Item><ID>" + id + "</ID><Index>" + r + "</Index></Item><Value><Name>" + c + "</Name><Text>" + cells[r][c] + "</Text><ID>" + id + "</ID></Value>");
+                // The file chooser tries OleDb first, which Mono lacks; its fallback, the window's
+                // XML reader, reads the file.
+                ImportCustomers(xml.Append("</Workbook>").ToString(), (frm, file) => (DataTable)typeof(ItemsSetting.Frm_LoadExcel_顾客资料).GetMethod("ReadXml_顾客资料", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { file }));
+
+                Assert.Equal("VIP001", Parameters.biz_Customer.Query_oByCond("顾客名称='李四'").条码);
+                Assert.Equal("VIP002", Parameters.biz_Customer.Query_oByCond("顾客名称='王五'").条码);
             }
         }
         [Fact]
