@@ -79,6 +79,9 @@ namespace ItemsSetting
                 _o_顾客资料.Email = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_11"].Value);
                 _o_顾客资料.证件号码 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_13"].Value);
                 _o_顾客资料.条码 = Convert.ToString(dgv_Main.Rows[i].Cells["colCM_str_19"].Value);
+                // The category tree code AutoSet_顾客分类 resolved for the row (empty when none
+                // matched).
+                _o_顾客资料.分类编号 = Convert.ToString(dgv_Main.Rows[i].Cells["客户类别"].Value);
 
                 if (dgv_Main.Rows[i].Cells["colCM_str_5"].Value != null && dgv_Main.Rows[i].Cells["colCM_str_5"].Value.ToString().Trim() != "")
                 {

@@ -572,6 +572,21 @@ namespace Enterprise.Tests
             }
         }
         [Fact]
+        public void ImportCustomers_saves_the_category_the_sheet_names_by_its_code()
+        {
+            using (new FreshDatabase())
+            {
+                Assert.True(Parameters.biz_CustomerTree.Add(new Parameters.o_CustomerTree { 名称 = "华东", 分类编号 = "01" }));
+                DataTable sheet = new DataTable();
+                foreach (string c in CustomerSheetColumns)
+                    sheet.Columns.Add(c);
+                sheet.Rows.Add("李四", "", "", "", "", "", "", "", "01", "是", "");
+                ImportCustomers("", (frm, file) => sheet);
+
+                Assert.Equal("01", Parameters.biz_Customer.Query_oByCond("顾客名称='李四'").分类编号);
+            }
+        }
+        [Fact]
         public void ImportCustomers_reads_an_xml_sheet_file_up_to_the_last_cell_of_its_last_row()
         {
             using (new FreshDatabase())
