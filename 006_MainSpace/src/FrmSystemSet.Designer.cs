@@ -242,6 +242,7 @@ namespace MainSpace
             this.chk_日期文字.Text = "日期文字";
             this.chk_日期文字.AutoSize = true;
             this.chk_日期文字.Name = "chk_日期文字";
+            this.cb_日期.DisplayMember = "Key";
             this.cb_日期.Name = "cb_日期";
             this.chk_固定数字或字母.Text = "固定数字或字母";
             this.chk_固定数字或字母.AutoSize = true;
@@ -251,6 +252,7 @@ namespace MainSpace
             this.label22.Text = "label22";
             this.label22.AutoSize = true;
             this.label22.Name = "label22";
+            this.cb_数字位数.DisplayMember = "Key";
             this.cb_数字位数.Name = "cb_数字位数";
             this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
             this.btn_Ok.Name = "btn_Ok";
