@@ -197,7 +197,7 @@ namespace MainSpace
             // 
             this.txt_Old.Border.Class = "TextBoxBorder";
             this.txt_Old.FocusHighlightEnabled = true;
-            this.txt_Old.Location = new System.Drawing.Point(154, 61);
+            this.txt_Old.Location = new System.Drawing.Point(154, 34);
             this.txt_Old.MaxLength = 32;
             this.txt_Old.Name = "txt_Old";
             this.txt_Old.PasswordChar = '*';
@@ -208,7 +208,7 @@ namespace MainSpace
             // 
             this.txt_New1.Border.Class = "TextBoxBorder";
             this.txt_New1.FocusHighlightEnabled = true;
-            this.txt_New1.Location = new System.Drawing.Point(154, 88);
+            this.txt_New1.Location = new System.Drawing.Point(154, 61);
             this.txt_New1.MaxLength = 32;
             this.txt_New1.Name = "txt_New1";
             this.txt_New1.PasswordChar = '*';
@@ -219,7 +219,7 @@ namespace MainSpace
             // 
             this.txt_New2.Border.Class = "TextBoxBorder";
             this.txt_New2.FocusHighlightEnabled = true;
-            this.txt_New2.Location = new System.Drawing.Point(154, 115);
+            this.txt_New2.Location = new System.Drawing.Point(154, 88);
             this.txt_New2.MaxLength = 32;
             this.txt_New2.Name = "txt_New2";
             this.txt_New2.PasswordChar = '*';
@@ -267,7 +267,7 @@ namespace MainSpace
             this.txt_Operator.BackColor = SystemColors.Window;
             this.txt_Operator.Border.Class = "TextBoxBorder";
             this.txt_Operator.FocusHighlightEnabled = true;
-            this.txt_Operator.Location = new System.Drawing.Point(154, 34);
+            this.txt_Operator.Location = new System.Drawing.Point(154, 115);
             this.txt_Operator.Name = "txt_Operator";
             this.txt_Operator.ReadOnly = true;
             this.txt_Operator.Size = new System.Drawing.Size(139, 23);

@@ -111,6 +111,32 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The change-password window as a user fills it: each box beside its label (旧密码, 新密码,
+        /// 确定密码), then OK; the login then takes the new password.
+        /// </summary>
+        [Fact]
+        public void ChangePassword_BoxesBesideTheirLabels_ChangeThePassword()
+        {
+            Assert.Equal("", MainSpace.FrmLogin.Check_登录("admin", ""));
+            using (var f = new MainSpace.Frm_ChangePassword())
+            {
+                f.Show();
+                var controls = f.Controls.Find("panel_Main", true)[0].Controls.Cast<System.Windows.Forms.Control>().ToList();
+                Func<string, System.Windows.Forms.Control> beside = text =>
+                {
+                    var label = controls.Single(c => c is System.Windows.Forms.Label && c.Text == text);
+                    return controls.Single(c => c is System.Windows.Forms.TextBox && Math.Abs(c.Top - label.Top) < 10);
+                };
+                Assert.Equal("admin", beside("操作员名称").Text);
+                beside("旧密码").Text = "";
+                beside("新密码").Text = beside("确定密码").Text = "abc";
+                using (FreshDatabase.AnswerMessageBoxes())
+                    typeof(MainSpace.Frm_ChangePassword).GetMethod("btn_Ok_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+            }
+            Assert.Equal("", MainSpace.FrmLogin.Check_登录("admin", "abc"));
+        }
+
+        /// <summary>
         /// Program.Main's steps behind the licence checks on the shipped rights file: local
         /// settings (written first when the file is missing), the database connection, the server
         /// settings, the login window (the schema's operator picked from its list, empty password,
