@@ -31,19 +31,19 @@ namespace Finance
             decimal deci_进预收款 = 0;
             if (this.txt_进预收款.Visible)
             {
-                deci_进预收款 = Convert.ToDecimal(this.txt_进预收款.Text);
+                deci_进预收款 = DataType.strToDecimal(this.txt_进预收款.Text);
             }
 
             //找零
             decimal deci_找零 = 0;
             if (this.lb_找零.Text == _str_找零文本)
             {
-                deci_找零 = Convert.ToDecimal(this.txt_找零.Text);
+                deci_找零 = DataType.strToDecimal(this.txt_找零.Text);
                 // With is_找零自动变成预收款 set, the advance-payment box is added on top of the change
                 // amount, so the recorded change includes it.
                 if (Frame.global_Set.is_找零自动变成预收款)
                 {
-                    deci_找零 += Convert.ToDecimal(this.txt_进预收款.Text);
+                    deci_找零 += DataType.strToDecimal(this.txt_进预收款.Text);
                 }
             }
 
@@ -286,7 +286,7 @@ namespace Finance
             {
                 // When the balance label shows the debt text, the shortfall in txt_找零 is the debt
                 // and the per-method debt checks below are skipped.
-                return Convert.ToDecimal(txt_找零.Text);
+                return DataType.strToDecimal(txt_找零.Text);
             }
 
             // Index -1 counts as a debt row. Each later visible row overwrites rather than adds,

@@ -283,6 +283,37 @@ namespace Enterprise.Tests
             }
         }
 
+        // The sale payment dialog shown as the sales-out audit and the POS checkout show it, with
+        // change turned into prepayment (system settings' 找零自动变成预收款).
+        static void WithChangeToPrepayment(Action<FrmD_销售_Pay> pay)
+        {
+            bool old = Frame.global_Set.is_找零自动变成预收款;
+            Frame.global_Set.is_找零自动变成预收款 = true;
+            try
+            {
+                using (new FreshDatabase())
+                using (FrmD_销售_Pay frm = new FrmD_销售_Pay { _oCustomer = new Parameters.o_Customer { 顾客ID = 1, 顾客名称 = "王五", 默认资产分类ID = 1 }, _PiaoType = "销售出库", _YingShouFuJinE = 12.35m })
+                using (Timer boxes = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    pay(frm);
+                }
+            }
+            finally { Frame.global_Set.is_找零自动变成预收款 = old; }
+        }
+
+        [Fact]
+        public void Sale_payment_taken_at_once_with_change_to_prepayment_returns_the_amount_due_and_no_prepayment()
+        {
+            WithChangeToPrepayment(frm =>
+            {
+                Handler(frm, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(12.35m, frm.stru_销售收款.deci_收款额);
+                Assert.Equal(0m, frm.stru_销售收款.deci_进预收款);
+            });
+        }
+
         [Fact]
         public void Two_value_dialog_refuses_an_amount_above_its_limit_and_returns_the_typed_values()
         {
