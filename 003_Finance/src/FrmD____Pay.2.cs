@@ -48,9 +48,9 @@ namespace Finance {
             if (lb_找零.Text == this._str_找零文本) {
                 zhaoling = DataType.strToDecimal(txt_找零.Text);  // 找零 减去
                 if (global_Set.is_找零自动变成预收款) {  //为真 找零自动变成预收款
-                    // When the whole part of the change was moved to prepayment, the change box
-                    // holds only the fraction, so it is added back. For 50 paid on 12.35 due: 0.65
-                    // plus 37.00 gives 37.65, which is taken off the paid row.
+                    // When the odd cents of the change were moved to prepayment, the change box
+                    // holds only the whole part, so they are added back. For 50 paid on 12.35 due:
+                    // 37.00 plus 0.65 gives 37.65, which is taken off the paid row.
                     zhaoling += DataType.strToDecimal(txt_进预收款.Text);//多了预收款的部分从再次销售里剪掉
                 }
             }
@@ -314,11 +314,11 @@ namespace Finance {
 
             decimal deci_找零 = DataType.strToDecimal(txt_找零.Text);
             decimal deci_预收 = 0;
-            // Remainder by 1 keeps only the fraction, despite the name. For change 37.65 it gives
-            // 0.65, so 37.00 goes to prepayment and 0.65 stays as change.
-            decimal deci_整数 = Decimal.Remainder(deci_找零, 1);
-            // This holds only when the change has a whole-yuan part. Change under 1 (for example
-            // 0.65) stays as change and the prepayment box is cleared.
+            // The whole part of the change: for change 37.65 it is 37, so 0.65 goes to
+            // prepayment and 37.00 stays as change.
+            decimal deci_整数 = Decimal.Truncate(deci_找零);
+            // This holds only when the change has odd cents. Whole change (for example 37.00)
+            // stays as change and the prepayment box is cleared.
             if (deci_找零 > deci_整数) {
                 deci_预收 = deci_找零 - deci_整数;
                 txt_进预收款.Text = deci_预收.ToString("0.00");

@@ -303,6 +303,17 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Sale_payment_turns_the_odd_cents_of_the_change_into_prepayment()
+        {
+            WithChangeToPrepayment(frm =>
+            {
+                Field<Control>(frm, "txt_收款1").Text = "50";
+                Assert.Equal("37.00", Field<Control>(frm, "txt_找零").Text);
+                Assert.Equal("0.65", Field<Control>(frm, "txt_进预收款").Text);
+            });
+        }
+
+        [Fact]
         public void Sale_payment_taken_at_once_with_change_to_prepayment_returns_the_amount_due_and_no_prepayment()
         {
             WithChangeToPrepayment(frm =>
