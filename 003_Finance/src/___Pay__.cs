@@ -94,10 +94,9 @@ namespace Finance
         /// </summary>
         private void Change_付款方式()
         {
-            // Only the first group whose amount box or method list is visible advances its method,
-            // wrapping from the last item back to index 0. The order of these checks decides which
-            // group changes.
-            if (txt_收款1.Visible || cb_收款方式1.Visible)
+            // The group whose amount box or method list has the focus advances its method,
+            // wrapping from the last item back to index 0.
+            if (txt_收款1.Focused || cb_收款方式1.Focused)
             {
                 if (cb_收款方式1.SelectedIndex == cb_收款方式1.Items.Count - 1)
                 {
@@ -110,7 +109,7 @@ namespace Finance
                 return;
             }
 
-            if (txt_收款2.Visible || cb_收款方式2.Visible)
+            if (txt_收款2.Focused || cb_收款方式2.Focused)
             {
                 if (cb_收款方式2.SelectedIndex == cb_收款方式2.Items.Count - 1)
                 {
@@ -123,7 +122,7 @@ namespace Finance
                 return;
             }
 
-            if (txt_收款3.Visible || cb_收款方式3.Visible)
+            if (txt_收款3.Focused || cb_收款方式3.Focused)
             {
                 if (cb_收款方式3.SelectedIndex == cb_收款方式3.Items.Count - 1)
                 {
@@ -136,7 +135,7 @@ namespace Finance
                 return;
             }
 
-            // When none of the groups is visible, focus moves to the first amount box and its
+            // When none of the groups has the focus, focus moves to the first amount box and its
             // method advances.
             txt_收款1.Focus();
             if (cb_收款方式1.SelectedIndex == cb_收款方式1.Items.Count - 1)

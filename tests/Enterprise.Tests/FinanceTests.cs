@@ -326,6 +326,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Sale_payment_F4_changes_the_method_of_the_payment_line_being_typed()
+        {
+            using (new FreshDatabase())
+            using (FrmD_销售_Pay frm = new FrmD_销售_Pay { _oCustomer = new Parameters.o_Customer { 顾客名称 = "赵六", 默认资产分类ID = 1 }, _PiaoType = "销售出库", _YingShouFuJinE = 100m })
+            {
+                int card = 0;
+                Assert.True(Parameters.biz_Finance_ZiChan.Add(new Parameters.o_Finance_ZiChan { 名称 = "银联卡", 资产类别 = "资产" }, ref card));
+                Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL("update 资产信息 set 使用范围 = '销售结算' where 资产分类ID = " + card));
+                frm.Show();
+                frm.Activate();
+                Handler(frm, "btn_增加付款方式_Click");
+                // Enter in the first amount moves on to the second line, whose method F4 then changes.
+                typeof(FrmD_销售_Pay).GetMethod("txt_收款1_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                typeof(FrmD_销售_Pay).GetMethod("FrmD_销售_Pay_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, new KeyEventArgs(Keys.F4) });
+                Assert.Equal("现金", Field<ComboBox>(frm, "cb_收款方式1").Text);
+                Assert.Equal("银联卡", Field<ComboBox>(frm, "cb_收款方式2").Text);
+            }
+        }
+
+        [Fact]
         public void Two_value_dialog_refuses_an_amount_above_its_limit_and_returns_the_typed_values()
         {
             using (FrmD_两个值输入 frm = new FrmD_两个值输入 { _Lb_Title = "预收", _Lb_名称 = "预收", _Lb_信息 = "备注", _int_名称_小数位数 = 2, _deci_最大金额 = 100m, Value_名称 = "20" })
