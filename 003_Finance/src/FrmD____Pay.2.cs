@@ -19,18 +19,17 @@ namespace Finance {
         decimal return_用顾客预收款() {
             decimal deci = 0;
 
-            // The method text must equal exactly "预" here. Row building uses Contains("预"), which
-            // also matches longer names.
-            if (cb_收款方式1.Text == "预") {
+            // A method whose text contains "预" pays from prepayment, as the payment rows mark it.
+            if (cb_收款方式1.Text.Contains("预")) {
                 deci += DataType.strToDecimal(txt_收款1.Text);
             }
             if (pl_2种付款.Visible) {
-                if (cb_收款方式2.Text == "预") {
+                if (cb_收款方式2.Text.Contains("预")) {
                     deci += DataType.strToDecimal(txt_收款2.Text);
                 }
             }
             if (pl_3种付款.Visible) {
-                if (cb_收款方式3.Text == "预") {
+                if (cb_收款方式3.Text.Contains("预")) {
                     deci += DataType.strToDecimal(txt_收款3.Text);
                 }
             }

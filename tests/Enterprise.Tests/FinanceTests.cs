@@ -346,6 +346,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Sale_payment_from_prepayment_is_refused_beyond_the_customers_prepaid_balance()
+        {
+            using (new FreshDatabase())
+            using (Timer boxes = AnswerMessageBoxes(DialogResult.OK))
+            {
+                int pre = 0;
+                Assert.True(Parameters.biz_Finance_ZiChan.Add(new Parameters.o_Finance_ZiChan { 名称 = "预收款", 资产类别 = "资产" }, ref pre));
+                Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL("update 资产信息 set 使用范围 = '销售结算' where 资产分类ID = " + pre));
+                using (FrmD_销售_Pay frm = new FrmD_销售_Pay { _oCustomer = new Parameters.o_Customer { 顾客ID = 2, 顾客名称 = "钱七", 预收款 = 10m, 默认资产分类ID = pre }, _PiaoType = "销售出库", _YingShouFuJinE = 100m })
+                {
+                    Handler(frm, "FrmD_POS_Pay_Load");
+                    Assert.Equal("预收款", Field<ComboBox>(frm, "cb_收款方式1").Text);
+                    Handler(frm, "btn_Ok_Click");
+                    Assert.Equal(DialogResult.None, frm.DialogResult);
+                    Assert.Null(frm.stru_销售收款);
+                }
+            }
+        }
+
+        [Fact]
         public void Two_value_dialog_refuses_an_amount_above_its_limit_and_returns_the_typed_values()
         {
             using (FrmD_两个值输入 frm = new FrmD_两个值输入 { _Lb_Title = "预收", _Lb_名称 = "预收", _Lb_信息 = "备注", _int_名称_小数位数 = 2, _deci_最大金额 = 100m, Value_名称 = "20" })
