@@ -283,6 +283,88 @@ namespace Enterprise.Tests
             }
         }
 
+        // The sale payment dialog shown as the sales-out audit and the POS checkout show it, with
+        // change turned into prepayment (system settings' 找零自动变成预收款).
+        static void WithChangeToPrepayment(Action<FrmD_销售_Pay> pay)
+        {
+            bool old = Frame.global_Set.is_找零自动变成预收款;
+            Frame.global_Set.is_找零自动变成预收款 = true;
+            try
+            {
+                using (new FreshDatabase())
+                using (FrmD_销售_Pay frm = new FrmD_销售_Pay { _oCustomer = new Parameters.o_Customer { 顾客ID = 1, 顾客名称 = "王五", 默认资产分类ID = 1 }, _PiaoType = "销售出库", _YingShouFuJinE = 12.35m })
+                using (Timer boxes = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    pay(frm);
+                }
+            }
+            finally { Frame.global_Set.is_找零自动变成预收款 = old; }
+        }
+
+        [Fact]
+        public void Sale_payment_turns_the_odd_cents_of_the_change_into_prepayment()
+        {
+            WithChangeToPrepayment(frm =>
+            {
+                Field<Control>(frm, "txt_收款1").Text = "50";
+                Assert.Equal("37.00", Field<Control>(frm, "txt_找零").Text);
+                Assert.Equal("0.65", Field<Control>(frm, "txt_进预收款").Text);
+            });
+        }
+
+        [Fact]
+        public void Sale_payment_taken_at_once_with_change_to_prepayment_returns_the_amount_due_and_no_prepayment()
+        {
+            WithChangeToPrepayment(frm =>
+            {
+                Handler(frm, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(12.35m, frm.stru_销售收款.deci_收款额);
+                Assert.Equal(0m, frm.stru_销售收款.deci_进预收款);
+            });
+        }
+
+        [Fact]
+        public void Sale_payment_F4_changes_the_method_of_the_payment_line_being_typed()
+        {
+            using (new FreshDatabase())
+            using (FrmD_销售_Pay frm = new FrmD_销售_Pay { _oCustomer = new Parameters.o_Customer { 顾客名称 = "赵六", 默认资产分类ID = 1 }, _PiaoType = "销售出库", _YingShouFuJinE = 100m })
+            {
+                int card = 0;
+                Assert.True(Parameters.biz_Finance_ZiChan.Add(new Parameters.o_Finance_ZiChan { 名称 = "银联卡", 资产类别 = "资产" }, ref card));
+                Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL("update 资产信息 set 使用范围 = '销售结算' where 资产分类ID = " + card));
+                frm.Show();
+                frm.Activate();
+                Handler(frm, "btn_增加付款方式_Click");
+                // Enter in the first amount moves on to the second line, whose method F4 then changes.
+                typeof(FrmD_销售_Pay).GetMethod("txt_收款1_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                typeof(FrmD_销售_Pay).GetMethod("FrmD_销售_Pay_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, new KeyEventArgs(Keys.F4) });
+                Assert.Equal("现金", Field<ComboBox>(frm, "cb_收款方式1").Text);
+                Assert.Equal("银联卡", Field<ComboBox>(frm, "cb_收款方式2").Text);
+            }
+        }
+
+        [Fact]
+        public void Sale_payment_from_prepayment_is_refused_beyond_the_customers_prepaid_balance()
+        {
+            using (new FreshDatabase())
+            using (Timer boxes = AnswerMessageBoxes(DialogResult.OK))
+            {
+                int pre = 0;
+                Assert.True(Parameters.biz_Finance_ZiChan.Add(new Parameters.o_Finance_ZiChan { 名称 = "预收款", 资产类别 = "资产" }, ref pre));
+                Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL("update 资产信息 set 使用范围 = '销售结算' where 资产分类ID = " + pre));
+                using (FrmD_销售_Pay frm = new FrmD_销售_Pay { _oCustomer = new Parameters.o_Customer { 顾客ID = 2, 顾客名称 = "钱七", 预收款 = 10m, 默认资产分类ID = pre }, _PiaoType = "销售出库", _YingShouFuJinE = 100m })
+                {
+                    Handler(frm, "FrmD_POS_Pay_Load");
+                    Assert.Equal("预收款", Field<ComboBox>(frm, "cb_收款方式1").Text);
+                    Handler(frm, "btn_Ok_Click");
+                    Assert.Equal(DialogResult.None, frm.DialogResult);
+                    Assert.Null(frm.stru_销售收款);
+                }
+            }
+        }
+
         [Fact]
         public void Two_value_dialog_refuses_an_amount_above_its_limit_and_returns_the_typed_values()
         {
