@@ -191,6 +191,11 @@ namespace ItemsSetting
 
         #region --- 修改_设置期初欠款_事件
 
+        private void 修改期初应收额ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            set期初应收();
+        }
+
         private void set期初应收()
         {
             Parameters.o_Customer _o = null;

@@ -457,6 +457,23 @@ namespace Enterprise.Tests
                 Assert.Null(Parameters.biz_Supplier.Query_oByID(id.ToString()));
             }
         }
+        // Answers Frame's input dialog with the given text and OK, on each tick until the timer is disposed.
+        private static System.Windows.Forms.Timer AnswerInputDialog(string text)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is Frame.Frm_InputDialog)
+                    {
+                        f.Controls.Find("txt_returnText", true)[0].Text = text;
+                        f.GetType().GetMethod("btn_Ok_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                        break;
+                    }
+            };
+            t.Start();
+            return t;
+        }
         /// <summary>
         /// 修改期初应付额: the amount typed in Frame's input dialog becomes the supplier's opening
         /// payable, and the payable follows by the difference.
@@ -471,19 +488,8 @@ namespace Enterprise.Tests
                 var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
                 using (ItemsSetting.Frm_Supplier frm = new ItemsSetting.Frm_Supplier())
                 using (System.Windows.Forms.Timer boxes = AnswerMessageBoxes(DialogResult.OK))
-                using (System.Windows.Forms.Timer input = new System.Windows.Forms.Timer { Interval = 50 })
+                using (System.Windows.Forms.Timer input = AnswerInputDialog("50"))
                 {
-                    input.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms)
-                            if (f is Frame.Frm_InputDialog)
-                            {
-                                f.Controls.Find("txt_returnText", true)[0].Text = "50";
-                                f.GetType().GetMethod("btn_Ok_Click", flags).Invoke(f, new object[] { null, EventArgs.Empty });
-                                break;
-                            }
-                    };
-                    input.Start();
                     frm.Show();
                     frm.GetType().GetMethod("btn_表格_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
                     DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
@@ -681,6 +687,36 @@ namespace Enterprise.Tests
                     t.Dispose();
                 }
                 Assert.Equal("01", Parameters.biz_Customer.Query_oByID(id.ToString()).分类编号);
+            }
+        }
+        /// <summary>
+        /// The customer list's menu item 修改期初应收额: the amount typed in Frame's input dialog becomes
+        /// the selected customer's opening receivable, its opening debt and receivable follow by the
+        /// difference, and the list shows it.
+        /// </summary>
+        [Fact]
+        public void Customers_menu_changes_the_opening_receivable_through_the_input_dialog()
+        {
+            using (new FreshDatabase())
+            {
+                int id = 0;
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三", 期初应收额 = 20m, 期初欠款额 = 20m, 应收额 = 50m }, ref id));
+                using (ItemsSetting.Frm_Customer frm = new ItemsSetting.Frm_Customer())
+                using (System.Windows.Forms.Timer boxes = AnswerMessageBoxes(DialogResult.OK))
+                using (System.Windows.Forms.Timer input = AnswerInputDialog("100"))
+                {
+                    // As its rights entry opens it (FunctionName ""); the customer selected in either view.
+                    frm.Execute(null, new Frame.ControlParameters { FunctionName = "", isMdiWindow = false });
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    dgv.Rows[0].Selected = true;
+                    ((ListView)frm.Controls.Find("lstv_顾客", true)[0]).Items[0].Selected = true;
+                    ((ToolStripMenuItem)typeof(ItemsSetting.Frm_Customer).GetField("修改期初应收额ToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).PerformClick();
+                    Assert.Equal(100m, Convert.ToDecimal(dgv.Rows[0].Cells["期初应收额"].Value));
+                }
+                Parameters.o_Customer o = Parameters.biz_Customer.Query_oByID(id.ToString());
+                Assert.Equal(100m, o.期初应收额);
+                Assert.Equal(100m, o.期初欠款额);
+                Assert.Equal(130m, o.应收额);
             }
         }
         [Fact]

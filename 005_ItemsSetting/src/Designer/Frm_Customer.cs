@@ -376,6 +376,7 @@ namespace ItemsSetting
             this.txt_顾客名称.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_顾客名称_KeyPress);
             this.txt_电话拼音码条码.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_电话拼音码条码_KeyPress);
             this.修改期初预收额ToolStripMenuItem.Click += new System.EventHandler(this.修改期初预收额ToolStripMenuItem_Click);
+            this.修改期初应收额ToolStripMenuItem.Click += new System.EventHandler(this.修改期初应收额ToolStripMenuItem_Click);
             this.btn_导入数据.Click += new System.EventHandler(this.btn_导入数据_Click);
             this.Query_销售单.MagicQuery查询事件 += new global::Common.MagicQuery.NewCondQueryHanlder(this.Query_销售单_MagicQuery查询事件);
             this.Name = "Frm_Customer";
