@@ -220,7 +220,68 @@ namespace Enterprise.Tests
                 entry.Checked = true;
                 Click(f, "btn_SaveMenu_Click");
             }
-            Assert.True(biz_Right.QueryAllByOperator(id.ToString()).HaveRight("菜单项", "商品资料"));
+            Assert.True(biz_Right.QueryAllByOperator_强制读取(id.ToString()).HaveRight("菜单项", "商品资料"));
+        }
+
+        /// <summary>
+        /// Frm_OperatorRight (its shipped entry): a menu right given and saved is ticked when the
+        /// operator is chosen again, so saving a second one keeps the first.
+        /// </summary>
+        [Fact]
+        public void OperatorRights_ReopenedTreeShowsWhatWasGiven_SecondSaveKeepsIt()
+        {
+            UseShippedRights();
+            int id = NewOperator("丁");
+            foreach (string given in new[] { "64", "65" })
+            {
+                using (AnswerModals())
+                using (Form f = OpenEntry(65))
+                {
+                    foreach (ListViewItem item in Field<ListView>(f, "lstv_operator").Items)
+                        item.Selected = item.Tag.ToString() == id.ToString();
+                    Click(f, "lstv_operator_Click");
+                    TreeNode[] nodes = Field<TreeView>(f, "tree_Menu").Nodes.Find(given, true);
+                    nodes[0].Checked = true;
+                    Click(f, "btn_SaveMenu_Click");
+                }
+            }
+            os_Right rights = biz_Right.QueryAllByOperator_强制读取(id.ToString());
+            Assert.True(rights.HaveRight("菜单项", "Operator") && rights.HaveRight("菜单项", "OperatorRight"));
+        }
+
+        // The shipped rights file in place of the empty one, its entries registered as at the
+        // start, and the schema's admin (who holds them all) as the current operator.
+        private void UseShippedRights()
+        {
+            global_Set.xml_RightFile = Path.Combine(_dir, "Rights.xml");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "设定信息", "Rights.xml"), global_Set.xml_RightFile);
+            new db_Right().ReadRight_重新读文件();
+            Assert.Equal("", new db_Right().Compare());
+            global_Set.sNowOperatorID = "1";
+        }
+
+        // Answers every modal window (the rights dialogs' FrmD_Dialog) with OK, until disposed.
+        private static Timer AnswerModals()
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms)
+                    if (m.Modal) { m.DialogResult = DialogResult.OK; break; }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        // The window of a shipped rights entry, created from its DLL as MainForm does and shown.
+        private Form OpenEntry(int rightID)
+        {
+            o_Right entry = biz_Right.Query_oByID(rightID.ToString());
+            global_Set.AppStartPath = AppDomain.CurrentDomain.BaseDirectory;
+            ICommand ic = global_Set.GetCommand(entry.DLL名称, entry.程序访问名称);
+            global_Set.AppStartPath = _dir;
+            ic.Execute(null, new ControlParameters { Caption = entry.菜单标题, isMdiWindow = false });
+            return (Form)ic;
         }
 
         private static DialogResult SaveInEditor(string type, o_Operator o, string name, bool stop)

@@ -229,7 +229,7 @@ namespace RightManage
                     int iID = or.objs[i].权限ID;
                     arr.Add(iID);
                 }
-                FindNodeExt_New(tree_Menu.Nodes[0], ref arr, "菜单权限");
+                FindNodeExt_New(tree_Menu.Nodes[0], ref arr, "Enable");
             }
             AddTreeRoleRight(iOperatorID);
             Selected_控件按钮(iOperatorID);
