@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Frame;
@@ -247,6 +248,31 @@ namespace Enterprise.Tests
             }
             os_Right rights = biz_Right.QueryAllByOperator_强制读取(id.ToString());
             Assert.True(rights.HaveRight("菜单项", "Operator") && rights.HaveRight("菜单项", "OperatorRight"));
+        }
+
+        /// <summary>
+        /// Frm_Right (its shipped entry): a business right opened by double-click in the
+        /// right-definition dialog and saved keeps its 业务操作 category, so it is still granted.
+        /// </summary>
+        [Fact]
+        public void RightDefinitions_BusinessRightEditedAndSaved_KeepsItsCategory()
+        {
+            UseShippedRights();
+            using (Form f = OpenEntry(66))
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form m in Application.OpenForms)
+                        if (m is RightManage.Frm_RightManage && m.Visible) { Click(m, "btn_保存_Click"); break; }
+                };
+                timer.Start();
+                DataGridView grid = Field<DataGridView>(f, "dgv_业务");
+                int row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["业务权限名称"].Value.ToString() == "单据审核权").Index;
+                f.GetType().GetMethod("dgv_业务_CellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(f, new object[] { grid, new DataGridViewCellMouseEventArgs(0, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+            }
+            Assert.True(biz_Right.QueryAllByOperator_强制读取("1").HaveRight("业务操作", "单据审核权"));
         }
 
         // The shipped rights file in place of the empty one, its entries registered as at the

@@ -133,7 +133,7 @@ namespace RightManage
             // 
             // cb_权限类别
             // 
-            this.cb_权限类别.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cb_权限类别.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
             this.cb_权限类别.FormattingEnabled = true;
             this.cb_权限类别.Items.AddRange(new object[] {
             "系统权限",
