@@ -42,25 +42,25 @@ namespace Query
             txt_合计.Text = "";
             this.dgv_Main.DataSource = null;
 
-            // "0=0" lets every optional filter below be appended with a leading "and", whatever is
-            // empty.
-            string sql = " from QT_序列号 where 0=0 ";
+            // query_序列号管理's "where 1=1" lets every optional filter below be appended with a
+            // leading "and", whatever is empty.
+            string sql = "";
 
             if (!this.txt_规格.Text.Trim().Equals(""))
             {
                 // Quotes are doubled so the text stays inside the SQL literal; the trailing %
                 // makes it a prefix match.
-                sql += " and str_规格型号 like '" + this.txt_规格.Text.Trim().Replace("'", "''") + "%'";
+                sql += " and 商品.规格 like '" + this.txt_规格.Text.Trim().Replace("'", "''") + "%'";
             }
             if (!this.txt_品名.Text.Trim().Equals(""))
             {
-                sql += " and str_商品名称 like '" + this.txt_品名.Text.Trim().Replace("'", "''") + "%' ";
+                sql += " and 商品.品名 like '" + this.txt_品名.Text.Trim().Replace("'", "''") + "%' ";
             }
             // This check does not trim, so whitespace-only brand text still adds a filter, which
             // trims to a plain "%" match.
             if (!this.txt_品牌.Text.Equals(""))
             {
-                sql += " and str_品牌 like '" + this.txt_品牌.Text.Trim().Replace("'", "''") + "%' ";
+                sql += " and 商品.品牌 like '" + this.txt_品牌.Text.Trim().Replace("'", "''") + "%' ";
             }
 
             // The root node (level 0) and untagged nodes add no category filter.
@@ -70,13 +70,13 @@ namespace Query
 
                 if (goodsType.分类ID > 0)
                 {
-                    sql += " and il_类别='" + goodsType.分类编号 + "' ";
+                    sql += " and 商品.分类编号='" + goodsType.分类编号 + "' ";
                 }
             }
 
             if (this.Query_采购单.getWhere() != "")
             {
-                sql += " and long_ID='" + ("" + this.Query_采购单.getWhere()).Replace("'", "''") + "' ";
+                sql += " and " + this.Query_采购单.getWhere();
             }
 
             string str_Top = "";
@@ -84,11 +84,11 @@ namespace Query
             // str_Top stays empty and the query has no row limit.
             if ((object)this.cb_数量显示类型.SelectedItem == this.ci_前100名)
             {
-                str_Top = "select   top 100 * ";
+                str_Top = "top 100";
             }
             if ((object)this.cb_数量显示类型.SelectedItem == this.ci_前1000名)
             {
-                str_Top = "select   top 1000 * ";
+                str_Top = "top 1000";
             }
 
             DataSet ds = new Parameters.db_NowLib_serial().query_序列号管理(str_Top, sql);

@@ -30,7 +30,7 @@ namespace Parameters
                 // The product ID is parsed to an integer before going into the condition text, so
                 // only a number reaches the query; a non-numeric ID becomes whatever strToInt
                 // returns.
-                string cond = ("where 商品ID=" + DataType.strToInt(str_商品ID).ToString() + " order by 序列号");
+                string cond = (" and 商品ID=" + DataType.strToInt(str_商品ID).ToString() + " order by 序列号");
                 os_NowLib_serial os1 = Query_osByCond(cond);
                 if (os1 == null)
                 {
