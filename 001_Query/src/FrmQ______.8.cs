@@ -16,8 +16,8 @@ namespace Query
 
         private void FrmQ_序列号管理_Load(object sender, EventArgs e)
         {
-            // Both grids start hidden; nothing in this form makes them visible again.
-            this.dgv_Main.Visible = this.dgv_序列号流通.Visible = false;
+            // Both grids show only their designer columns, bound by DataPropertyName.
+            this.dgv_Main.AutoGenerateColumns = this.dgv_序列号流通.AutoGenerateColumns = false;
 
             this.cb_数量显示类型.SelectedIndex = 0;
 

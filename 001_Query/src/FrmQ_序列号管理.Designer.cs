@@ -74,6 +74,9 @@ namespace Query
             this.品牌 = NewColumn(new DataGridViewTextBoxColumn(), "品牌");
             this.售价 = NewColumn(new DataGridViewTextBoxColumn(), "售价");
             this.仓库 = NewColumn(new DataGridViewTextBoxColumn(), "仓库");
+            // 售价 and 仓库 read the names query_序列号管理 gives them.
+            this.售价.DataPropertyName = "报价";
+            this.仓库.DataPropertyName = "仓库名称";
             this.进价 = NewColumn(new DataGridViewTextBoxColumn(), "进价");
             this.备注 = NewColumn(new DataGridViewTextBoxColumn(), "备注");
             this.日期 = NewColumn(new DataGridViewTextBoxColumn(), "日期");

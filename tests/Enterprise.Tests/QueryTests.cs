@@ -276,20 +276,44 @@ namespace Enterprise.Tests
                 frm.Close();
             }
         }
-        // 强制停用序列号 on a listed serial turns serials off for its goods and deletes the goods' serials.
-        [Fact]
-        public void SerialManagement_force_stop_turns_off_the_goods_serials_and_deletes_them()
+        // Goods 手机 (retail price 150) with serials SN1 and SN2 in stock: an audited purchase-in
+        // whose line holds them as FrmD_InputSerial writes them.
+        private static int ReceiveSerials()
         {
             int g = 0, sup = 0, b = 0;
-            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "手机", 单位 = "台", 启用序列号 = 1 }, ref g));
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "手机", 单位 = "台", 零售价 = 150, 启用序列号 = 1 }, ref g));
             Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "四号供应商" }, ref sup));
             Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 供应商ID = sup, 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "UU", 票号 = "CG9",
                 品种数 = 1, 入库金额 = 200, 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
-            // The serials as FrmD_InputSerial writes them on a stock-in line; the audit puts them in stock.
             Assert.True(Parameters.biz_Soldalix_In.Add(new Parameters.o_Soldalix_In { 入库票ID = b, 序号 = 1, 商品ID = g, 数量 = 2, 进价 = 100, 金额 = 200,
                 序列号 = ",SN1,SN2,", 帐供应商ID = sup, 时间 = DateTime.Now }));
             Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(b.ToString(), new Parameters.stru_付款参数集 { 顾客或供应商ID = sup,
                 日期 = DateTime.Today, 付款方式 = "现金" }, Parameters.Enum_库存初始化方式.普通入库).strMsg);
+            return g;
+        }
+        // The list shows the serials in its own columns, the price and warehouse among them.
+        [Fact]
+        public void SerialManagement_lists_the_serials_with_their_price_and_warehouse()
+        {
+            ReceiveSerials();
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_序列号管理 frm = new Query.FrmQ_序列号管理())
+            {
+                frm.Show();
+                DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                Assert.True(dgv.Visible);
+                Assert.False(dgv.Columns.Contains("报价"));
+                Assert.Equal("SN1", dgv.Rows[0].Cells["序列号"].Value);
+                Assert.Equal(150m, Convert.ToDecimal(dgv.Rows[0].Cells["售价"].Value));
+                Assert.Equal("总仓库", dgv.Rows[0].Cells["仓库"].Value);
+                frm.Close();
+            }
+        }
+        // 强制停用序列号 on a listed serial turns serials off for its goods and deletes the goods' serials.
+        [Fact]
+        public void SerialManagement_force_stop_turns_off_the_goods_serials_and_deletes_them()
+        {
+            int g = ReceiveSerials();
             Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
             using (Query.FrmQ_序列号管理 frm = new Query.FrmQ_序列号管理())
             using (FreshDatabase.AnswerMessageBoxes())
