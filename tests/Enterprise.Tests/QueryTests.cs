@@ -55,6 +55,30 @@ namespace Enterprise.Tests
             }
         }
 
+        // The sales query's range ends today 23:59:59, after now, so its 日期区间 dialog gets no dates
+        // and opens on its calendar's own selection (today), which OK hands back.
+        [Fact]
+        public void SalesQuery_date_range_dialog_opens_on_a_range_ending_today_and_hands_back_its_days()
+        {
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_销售查询 frm = new Query.FrmQ_销售查询())
+            using (Timer t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Common.FrmD_ChooseDays d && d.Modal) { d.GetType().GetMethod("btn_Ok_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(d, new object[] { null, EventArgs.Empty }); break; }
+                };
+                frm.Execute(null, new Frame.ControlParameters { Caption = "", FunctionName = "" });
+                Common.DateInterval range = (Common.DateInterval)frm.Controls.Find("dtp_日期1", true)[0];
+                t.Start();
+                range.GetType().GetMethod("btn_日期区间_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(range, new object[] { null, EventArgs.Empty });
+                Assert.Equal(DateTime.Today, range._BeginDate.Date);
+                Assert.Equal(DateTime.Today, range._EndDate.Date);
+                frm.Close();
+            }
+        }
+
         [Fact]
         public void TransferQuery_lists_the_transfer_bills_with_their_warehouses()
         {

@@ -193,5 +193,9 @@ namespace DevComponents.Editors.DateTimeAdv
         public DateTime[] AnnuallyMarkedDates { get { return AnnuallyBoldedDates; } set { AnnuallyBoldedDates = value; } }
         public DateTime[] MonthlyMarkedDates { get { return MonthlyBoldedDates; } set { MonthlyBoldedDates = value; } }
         public event DayPaintEventHandler PaintLabel;
+        // A date outside the calendar's range (callers hand DateTime.MinValue for "no date")
+        // leaves the selection as it is, where MonthCalendar would throw.
+        public new DateTime SelectionStart { get { return base.SelectionStart; } set { if (value >= MinDate && value <= MaxDate) base.SelectionStart = value; } }
+        public new DateTime SelectionEnd { get { return base.SelectionEnd; } set { if (value >= MinDate && value <= MaxDate) base.SelectionEnd = value; } }
     }
 }
