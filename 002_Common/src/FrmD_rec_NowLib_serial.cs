@@ -54,7 +54,7 @@ namespace Common
             model.序列号 = this.txt_序列号.Text;
             model.备注 = this.txt_备注.Text;
 
-            if (!biz_NowLib_serial.Modify(model, "New"))
+            if (!biz_NowLib_serial.Modify(model, "备注"))
             {
                 MessageBox.Show("增加失败");
                 // Keeps the dialog open after a failed save, even if the OK button itself carries

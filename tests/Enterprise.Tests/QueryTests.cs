@@ -315,6 +315,36 @@ namespace Enterprise.Tests
                 日期 = DateTime.Today, 付款方式 = "现金" }, Parameters.Enum_库存初始化方式.普通入库).strMsg);
             return g;
         }
+        // 修改序列号 on a listed serial saves the note typed in its dialog.
+        [Fact]
+        public void SerialManagement_edit_saves_the_serial_s_note()
+        {
+            ReceiveSerials();
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_序列号管理 frm = new Query.FrmQ_序列号管理())
+            using (FreshDatabase.AnswerMessageBoxes())
+            using (Timer t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Common.FrmD_rec_NowLib_serial d && d.Modal)
+                        {
+                            t.Stop();
+                            d.Controls.Find("txt_备注", true)[0].Text = "返修";
+                            d.GetType().GetMethod("btn_Ok_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(d, new object[] { null, EventArgs.Empty });
+                            if (d.DialogResult == DialogResult.None) d.DialogResult = DialogResult.Cancel;
+                            break;
+                        }
+                };
+                frm.Show();
+                t.Start();
+                frm.GetType().GetMethod("btn_修改序列号_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                frm.Close();
+            }
+            Assert.Equal("返修", Frame.Database.base_db.dbFunction.GetDataSet("select 备注 from d_NowLib_serial where 序列号='SN1'").Tables[0].Rows[0][0]);
+        }
+
         // The list shows the serials in its own columns, the price and warehouse among them.
         [Fact]
         public void SerialManagement_lists_the_serials_with_their_price_and_warehouse()
