@@ -59,7 +59,8 @@ namespace Stock
             // panel.
             _FrmOutOrderEdit.TopLevel = false;
 
-            _FrmOutOrderEdit._WindowState = state_窗口票状态.ToString();
+            // The editor knows its states as 新建, 编辑 and 查看.
+            _FrmOutOrderEdit._WindowState = state_窗口票状态 == State_窗口票状态.修改 ? "编辑" : state_窗口票状态 == State_窗口票状态.只读 ? "查看" : "新建";
             // A new order has no object, so the editor gets an empty ID string.
             _FrmOutOrderEdit._PiaoOutID = oPiaoOutOrder != null ? oPiaoOutOrder.订单票ID.ToString() : "";
             _FrmOutOrderEdit.Show();

@@ -384,5 +384,38 @@ namespace Enterprise.Tests
                     Convert.ToDecimal(row.Cells["数量"].Value), Convert.ToDecimal(row.Cells["售价"].Value), Convert.ToDecimal(row.Cells["金额"].Value) });
             }
         }
+
+        static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Flags).GetValue(o); }
+
+        // Runs the step with the operator holding no rights entry, as the editors' Loads ask them.
+        static void NoRights(Action step)
+        {
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try { step(); }
+            finally { biz_Right.os_NowOperatorRights = rights; }
+        }
+
+        // 打开 on the sales-order list's draft opens that order in the editor (not a blank new one).
+        [Fact]
+        public void SalesOrderList_OpenDraft_ShowsTheOrderInTheEditor()
+        {
+            int id = 0;
+            Assert.True(biz_Piao_Out_Order.Add(new o_Piao_Out_Order { 顾客ID = Customer(), 票号 = "XD2", 状态 = "草稿", 品种数 = 1,
+                订单金额 = 20m, 录入日期 = DateTime.Now }, ref id));
+            NoRights(() =>
+            {
+                using (var frm = new Stock.Frm_OutOrder())
+                using (FreshDatabase.AnswerMessageBoxes())
+                {
+                    frm.Show();
+                    ((ListView)frm.Controls.Find("lstv_草稿", true)[0]).Items[0].Selected = true;
+                    Click(frm, "btn_打开草稿_Click");
+                    var edit = Field<Stock.Frm_OutOrder_Edit>(frm, "_FrmOutOrderEdit");
+                    Assert.Equal(id, edit._oPiaoOutOrderA.订单票ID);
+                    Assert.Equal("XD2", edit.Controls.Find("txt_票号", true)[0].Text);
+                }
+            });
+        }
     }
 }
