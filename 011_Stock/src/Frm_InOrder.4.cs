@@ -114,6 +114,8 @@ namespace Stock
             _FrmInLibEdit = null;
             _FrmInOrderEdit = new Frm_InOrder_Edit();
             _FrmInOrderEdit.TopLevel = false;
+            // The editor hides the container when it closes; that refreshes the lists.
+            _FrmInOrderEdit.FormClosed += delegate { panel_编辑窗口容器.Visible = false; };
             _FrmInOrderEdit._WindowState = state_窗口票状态.ToString();
             _FrmInOrderEdit._PiaoInOrderID = (oPiaoInOrder != null ? oPiaoInOrder.订单票ID.ToString() : "");
             _FrmInOrderEdit.Show();
@@ -213,6 +215,7 @@ namespace Stock
             _FrmInOrderEdit = null;
             _FrmInLibEdit = new Frm_InLib_Edit();
             _FrmInLibEdit.TopLevel = false;
+            _FrmInLibEdit.FormClosed += delegate { panel_编辑窗口容器.Visible = false; };
             // The receipt editor is told the bill type explicitly, because it serves more than one
             // type.
             _FrmInLibEdit._PiaoType = "采购入库";

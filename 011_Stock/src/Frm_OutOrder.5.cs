@@ -58,6 +58,8 @@ namespace Stock
             // A Form must have TopLevel false before it can be added as a child control of the
             // panel.
             _FrmOutOrderEdit.TopLevel = false;
+            // The editor hides the container when it closes; that refreshes the lists.
+            _FrmOutOrderEdit.FormClosed += delegate { panel_编辑窗口容器.Visible = false; };
 
             // The editor knows its states as 新建, 编辑 and 查看.
             _FrmOutOrderEdit._WindowState = state_窗口票状态 == State_窗口票状态.修改 ? "编辑" : state_窗口票状态 == State_窗口票状态.只读 ? "查看" : "新建";
@@ -186,6 +188,7 @@ namespace Stock
             }
 
             _FrmOutLibEdit.TopLevel = false;
+            _FrmOutLibEdit.FormClosed += delegate { panel_编辑窗口容器.Visible = false; };
             _FrmOutLibEdit._strOutLibType = Enum_OutLibType.销售出库;
             _FrmOutLibEdit.Show();
             panel_编辑窗口容器.Controls.Add(_FrmOutLibEdit);

@@ -417,5 +417,37 @@ namespace Enterprise.Tests
                 }
             });
         }
+
+        // An editor opened inside an order list and closed gives the list back: the purchase-order
+        // list then shows the stock-in bill 生成入库单 made, the sales-order list its draft.
+        [Fact]
+        public void OrderLists_EditorClosed_TheListIsBackAndRefreshed()
+        {
+            int order = PurchaseOrderThroughEditor(Goods("订货品"), 5), draft = 0;
+            Assert.True(biz_Piao_Out_Order.Add(new o_Piao_Out_Order { 顾客ID = Customer(), 票号 = "XD2", 状态 = "草稿", 品种数 = 1,
+                录入日期 = DateTime.Now }, ref draft));
+            NoRights(() =>
+            {
+                using (var frm = new Stock.Frm_InOrder())
+                using (FreshDatabase.AnswerMessageBoxes())
+                {
+                    OnFirstAudited(frm, "btn_新入库票_Click");
+                    Field<Form>(frm, "_FrmInLibEdit").Close();
+                    Assert.False(Field<Panel>(frm, "panel_编辑窗口容器").Visible);
+                    Assert.Equal(biz_Piao_In.Query_oByCond(" where 订单票ID=" + order).入库票ID,
+                        ((o_Piao_In)Assert.Single(Field<ListView>(frm, "lstv_入库单_审核订单").Items.Cast<ListViewItem>()).Tag).入库票ID);
+                }
+                using (var frm = new Stock.Frm_OutOrder())
+                using (FreshDatabase.AnswerMessageBoxes())
+                {
+                    frm.Show();
+                    ((ListView)frm.Controls.Find("lstv_草稿", true)[0]).Items[0].Selected = true;
+                    Click(frm, "btn_打开草稿_Click");
+                    Field<Form>(frm, "_FrmOutOrderEdit").Close();
+                    Assert.False(Field<Panel>(frm, "panel_编辑窗口容器").Visible);
+                    Assert.Equal(draft, Convert.ToInt32(Assert.Single(Field<ListView>(frm, "lstv_草稿").Items.Cast<ListViewItem>()).Tag));
+                }
+            });
+        }
     }
 }
