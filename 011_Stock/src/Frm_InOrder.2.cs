@@ -114,7 +114,7 @@ namespace Stock
                 return;
             }
             // Only receipts still in draft may be deleted.
-            if (oPiaoIn.票状态 != "草稿")
+            if (oPiaoIn.票状态 != "UU")
             {
                 MessageBox.Show("该单当前状态为：" + oPiaoIn.票状态);
                 ReFresh_list审核订单对应入库单();
@@ -258,7 +258,7 @@ namespace Stock
             }
             // The lock check runs before the editable/read-only choice, so a receipt locked
             // elsewhere is never opened in either mode.
-            if (oPiaoIn.票状态 == "草稿")
+            if (oPiaoIn.票状态 == "UU")
             {
                 Open_入库单(State_窗口票状态.修改, oPiaoIn);
                 Refresh_list完成订单对应入库单();

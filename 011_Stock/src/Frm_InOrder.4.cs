@@ -197,7 +197,7 @@ namespace Stock
                 }
                 // The lock is taken only for draft receipts opened in modify mode. Other receipts
                 // open without locking.
-                if (_oPiaoIn.票状态 == "草稿" && state_窗口票状态 == State_窗口票状态.修改)//如果是修改则
+                if (_oPiaoIn.票状态 == "UU" && state_窗口票状态 == State_窗口票状态.修改)//如果是修改则
                 {
                     if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.采购入库, _oPiaoIn.入库票ID))
                     {

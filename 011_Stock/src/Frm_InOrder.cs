@@ -201,7 +201,7 @@ namespace Stock
             // numbering follows the server clock rather than the local one.
             oPiaoIn.票号 = Biz_Common.SelectMaxNum("入库票表", global_Set.database_now);
 
-            oPiaoIn.票状态 = "草稿";
+            oPiaoIn.票状态 = "UU";
 
             oPiaoIn.备注 = o订单.备注;
 
@@ -334,7 +334,7 @@ namespace Stock
             {
                 // Only drafts open for editing, and the list is refreshed after an edit; notes in
                 // any other state open read-only.
-                if (o.票状态 == "草稿")
+                if (o.票状态 == "UU")
                 {
                     this.Open_入库单(State_窗口票状态.修改, o);
 

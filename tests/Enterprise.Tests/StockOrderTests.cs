@@ -449,5 +449,24 @@ namespace Enterprise.Tests
                 }
             });
         }
+
+        // The stock-in bill 生成入库单 makes from an order is a draft of the purchase-in list (票状态 UU).
+        [Fact]
+        public void PurchaseOrderList_StockInBillMadeFromTheOrder_IsAPurchaseInDraft()
+        {
+            int order = PurchaseOrderThroughEditor(Goods("订货品"), 5);
+            NoRights(() =>
+            {
+                using (var frm = new Stock.Frm_InOrder())
+                using (FreshDatabase.AnswerMessageBoxes())
+                    OnFirstAudited(frm, "btn_新入库票_Click");
+            });
+            using (var list = new Stock.Frm_InLib())
+            {
+                list.Execute(null, new Frame.ControlParameters { FunctionName = "采购入库", isMdiWindow = false });
+                Assert.Equal(biz_Piao_In.Query_oByCond(" where 订单票ID=" + order).入库票ID,
+                    ((o_Piao_In)Assert.Single(Field<ListView>(list, "lstv_草稿").Items.Cast<ListViewItem>()).Tag).入库票ID);
+            }
+        }
     }
 }
