@@ -219,7 +219,8 @@ namespace Stock
             // The receipt editor is told the bill type explicitly, because it serves more than one
             // type.
             _FrmInLibEdit._PiaoType = "采购入库";
-            _FrmInLibEdit._WindowState = state_窗口票状态.ToString();
+            // The editor knows 修改 and, to view a bill, 查看.
+            _FrmInLibEdit._WindowState = state_窗口票状态 == State_窗口票状态.只读 ? "查看" : state_窗口票状态.ToString();
             _FrmInLibEdit._PiaoInID = (_oPiaoIn != null ? _oPiaoIn.入库票ID.ToString() : "");
             _FrmInLibEdit.Show();
             panel_编辑窗口容器.Controls.Add(_FrmInLibEdit);

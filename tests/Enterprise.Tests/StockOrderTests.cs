@@ -468,5 +468,36 @@ namespace Enterprise.Tests
                     ((o_Piao_In)Assert.Single(Field<ListView>(list, "lstv_草稿").Items.Cast<ListViewItem>()).Tag).入库票ID);
             }
         }
+
+        // 打开入库单 on an audited stock-in bill of an order shows that bill in the editor, to view.
+        [Fact]
+        public void PurchaseOrderList_OpenAuditedStockInBill_ShowsItToView()
+        {
+            int order = PurchaseOrderThroughEditor(Goods("订货品"), 5);
+            NoRights(() =>
+            {
+                // Saved in the editor 生成入库单 opens; its audit asks a payment, which posts through
+                // hidden SQL, so the bill is audited with nothing paid, as Parameters does.
+                using (var frm = new Stock.Frm_InOrder())
+                using (FreshDatabase.AnswerMessageBoxes())
+                {
+                    OnFirstAudited(frm, "btn_新入库票_Click");
+                    var edit = Field<Stock.Frm_InLib_Edit>(frm, "_FrmInLibEdit");
+                    Assert.Equal("", edit.GetType().GetMethod("SavePiaoSoldalixData", Flags).Invoke(edit, null));
+                }
+                o_Piao_In bill = biz_Piao_In.Query_oByCond(" where 订单票ID=" + order);
+                Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(bill.入库票ID.ToString(), new stru_付款参数集 {
+                    顾客或供应商ID = bill.供应商ID, 日期 = DateTime.Today, 付款方式 = "现金" }, Enum_库存初始化方式.普通入库).strMsg);
+                using (var frm = new Stock.Frm_InOrder())
+                using (FreshDatabase.AnswerMessageBoxes())
+                {
+                    OnFirstAudited(frm, "lstv_已审核_SelectedIndexChanged");
+                    Field<ListView>(frm, "lstv_入库单_审核订单").Items[0].Selected = true;
+                    Click(frm, "btn_打开入库单_Click");
+                    var edit = Field<Stock.Frm_InLib_Edit>(frm, "_FrmInLibEdit");
+                    Assert.Equal(bill.票号, edit.Controls.Find("txt_票号", true)[0].Text);
+                }
+            });
+        }
     }
 }
