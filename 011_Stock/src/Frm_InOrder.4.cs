@@ -114,6 +114,8 @@ namespace Stock
             _FrmInLibEdit = null;
             _FrmInOrderEdit = new Frm_InOrder_Edit();
             _FrmInOrderEdit.TopLevel = false;
+            // The editor hides the container when it closes; that refreshes the lists.
+            _FrmInOrderEdit.FormClosed += delegate { panel_编辑窗口容器.Visible = false; };
             _FrmInOrderEdit._WindowState = state_窗口票状态.ToString();
             _FrmInOrderEdit._PiaoInOrderID = (oPiaoInOrder != null ? oPiaoInOrder.订单票ID.ToString() : "");
             _FrmInOrderEdit.Show();
@@ -195,7 +197,7 @@ namespace Stock
                 }
                 // The lock is taken only for draft receipts opened in modify mode. Other receipts
                 // open without locking.
-                if (_oPiaoIn.票状态 == "草稿" && state_窗口票状态 == State_窗口票状态.修改)//如果是修改则
+                if (_oPiaoIn.票状态 == "UU" && state_窗口票状态 == State_窗口票状态.修改)//如果是修改则
                 {
                     if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.采购入库, _oPiaoIn.入库票ID))
                     {
@@ -213,10 +215,12 @@ namespace Stock
             _FrmInOrderEdit = null;
             _FrmInLibEdit = new Frm_InLib_Edit();
             _FrmInLibEdit.TopLevel = false;
+            _FrmInLibEdit.FormClosed += delegate { panel_编辑窗口容器.Visible = false; };
             // The receipt editor is told the bill type explicitly, because it serves more than one
             // type.
             _FrmInLibEdit._PiaoType = "采购入库";
-            _FrmInLibEdit._WindowState = state_窗口票状态.ToString();
+            // The editor knows 修改 and, to view a bill, 查看.
+            _FrmInLibEdit._WindowState = state_窗口票状态 == State_窗口票状态.只读 ? "查看" : state_窗口票状态.ToString();
             _FrmInLibEdit._PiaoInID = (_oPiaoIn != null ? _oPiaoIn.入库票ID.ToString() : "");
             _FrmInLibEdit.Show();
             panel_编辑窗口容器.Controls.Add(_FrmInLibEdit);

@@ -384,5 +384,120 @@ namespace Enterprise.Tests
                     Convert.ToDecimal(row.Cells["数量"].Value), Convert.ToDecimal(row.Cells["售价"].Value), Convert.ToDecimal(row.Cells["金额"].Value) });
             }
         }
+
+        static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Flags).GetValue(o); }
+
+        // Runs the step with the operator holding no rights entry, as the editors' Loads ask them.
+        static void NoRights(Action step)
+        {
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try { step(); }
+            finally { biz_Right.os_NowOperatorRights = rights; }
+        }
+
+        // 打开 on the sales-order list's draft opens that order in the editor (not a blank new one).
+        [Fact]
+        public void SalesOrderList_OpenDraft_ShowsTheOrderInTheEditor()
+        {
+            int id = 0;
+            Assert.True(biz_Piao_Out_Order.Add(new o_Piao_Out_Order { 顾客ID = Customer(), 票号 = "XD2", 状态 = "草稿", 品种数 = 1,
+                订单金额 = 20m, 录入日期 = DateTime.Now }, ref id));
+            NoRights(() =>
+            {
+                using (var frm = new Stock.Frm_OutOrder())
+                using (FreshDatabase.AnswerMessageBoxes())
+                {
+                    frm.Show();
+                    ((ListView)frm.Controls.Find("lstv_草稿", true)[0]).Items[0].Selected = true;
+                    Click(frm, "btn_打开草稿_Click");
+                    var edit = Field<Stock.Frm_OutOrder_Edit>(frm, "_FrmOutOrderEdit");
+                    Assert.Equal(id, edit._oPiaoOutOrderA.订单票ID);
+                    Assert.Equal("XD2", edit.Controls.Find("txt_票号", true)[0].Text);
+                }
+            });
+        }
+
+        // An editor opened inside an order list and closed gives the list back: the purchase-order
+        // list then shows the stock-in bill 生成入库单 made, the sales-order list its draft.
+        [Fact]
+        public void OrderLists_EditorClosed_TheListIsBackAndRefreshed()
+        {
+            int order = PurchaseOrderThroughEditor(Goods("订货品"), 5), draft = 0;
+            Assert.True(biz_Piao_Out_Order.Add(new o_Piao_Out_Order { 顾客ID = Customer(), 票号 = "XD2", 状态 = "草稿", 品种数 = 1,
+                录入日期 = DateTime.Now }, ref draft));
+            NoRights(() =>
+            {
+                using (var frm = new Stock.Frm_InOrder())
+                using (FreshDatabase.AnswerMessageBoxes())
+                {
+                    OnFirstAudited(frm, "btn_新入库票_Click");
+                    Field<Form>(frm, "_FrmInLibEdit").Close();
+                    Assert.False(Field<Panel>(frm, "panel_编辑窗口容器").Visible);
+                    Assert.Equal(biz_Piao_In.Query_oByCond(" where 订单票ID=" + order).入库票ID,
+                        ((o_Piao_In)Assert.Single(Field<ListView>(frm, "lstv_入库单_审核订单").Items.Cast<ListViewItem>()).Tag).入库票ID);
+                }
+                using (var frm = new Stock.Frm_OutOrder())
+                using (FreshDatabase.AnswerMessageBoxes())
+                {
+                    frm.Show();
+                    ((ListView)frm.Controls.Find("lstv_草稿", true)[0]).Items[0].Selected = true;
+                    Click(frm, "btn_打开草稿_Click");
+                    Field<Form>(frm, "_FrmOutOrderEdit").Close();
+                    Assert.False(Field<Panel>(frm, "panel_编辑窗口容器").Visible);
+                    Assert.Equal(draft, Convert.ToInt32(Assert.Single(Field<ListView>(frm, "lstv_草稿").Items.Cast<ListViewItem>()).Tag));
+                }
+            });
+        }
+
+        // The stock-in bill 生成入库单 makes from an order is a draft of the purchase-in list (票状态 UU).
+        [Fact]
+        public void PurchaseOrderList_StockInBillMadeFromTheOrder_IsAPurchaseInDraft()
+        {
+            int order = PurchaseOrderThroughEditor(Goods("订货品"), 5);
+            NoRights(() =>
+            {
+                using (var frm = new Stock.Frm_InOrder())
+                using (FreshDatabase.AnswerMessageBoxes())
+                    OnFirstAudited(frm, "btn_新入库票_Click");
+            });
+            using (var list = new Stock.Frm_InLib())
+            {
+                list.Execute(null, new Frame.ControlParameters { FunctionName = "采购入库", isMdiWindow = false });
+                Assert.Equal(biz_Piao_In.Query_oByCond(" where 订单票ID=" + order).入库票ID,
+                    ((o_Piao_In)Assert.Single(Field<ListView>(list, "lstv_草稿").Items.Cast<ListViewItem>()).Tag).入库票ID);
+            }
+        }
+
+        // 打开入库单 on an audited stock-in bill of an order shows that bill in the editor, to view.
+        [Fact]
+        public void PurchaseOrderList_OpenAuditedStockInBill_ShowsItToView()
+        {
+            int order = PurchaseOrderThroughEditor(Goods("订货品"), 5);
+            NoRights(() =>
+            {
+                // Saved in the editor 生成入库单 opens; its audit asks a payment, which posts through
+                // hidden SQL, so the bill is audited with nothing paid, as Parameters does.
+                using (var frm = new Stock.Frm_InOrder())
+                using (FreshDatabase.AnswerMessageBoxes())
+                {
+                    OnFirstAudited(frm, "btn_新入库票_Click");
+                    var edit = Field<Stock.Frm_InLib_Edit>(frm, "_FrmInLibEdit");
+                    Assert.Equal("", edit.GetType().GetMethod("SavePiaoSoldalixData", Flags).Invoke(edit, null));
+                }
+                o_Piao_In bill = biz_Piao_In.Query_oByCond(" where 订单票ID=" + order);
+                Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(bill.入库票ID.ToString(), new stru_付款参数集 {
+                    顾客或供应商ID = bill.供应商ID, 日期 = DateTime.Today, 付款方式 = "现金" }, Enum_库存初始化方式.普通入库).strMsg);
+                using (var frm = new Stock.Frm_InOrder())
+                using (FreshDatabase.AnswerMessageBoxes())
+                {
+                    OnFirstAudited(frm, "lstv_已审核_SelectedIndexChanged");
+                    Field<ListView>(frm, "lstv_入库单_审核订单").Items[0].Selected = true;
+                    Click(frm, "btn_打开入库单_Click");
+                    var edit = Field<Stock.Frm_InLib_Edit>(frm, "_FrmInLibEdit");
+                    Assert.Equal(bill.票号, edit.Controls.Find("txt_票号", true)[0].Text);
+                }
+            });
+        }
     }
 }
