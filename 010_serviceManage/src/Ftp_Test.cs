@@ -35,8 +35,8 @@ namespace service_Manage
         {
             string ftp目录;
             string 本地文件全路径 =  this.txt_上传_本地文件全路径.Text;
-            // With no backslash, LastIndexOf gives -1 and the name becomes the whole text; the
-            // Substring on line 51 would then throw, which the catch shows as a message.
+            // With no backslash, LastIndexOf gives -1, so the name is the whole text and the
+            // folder cut below, which keeps its closing backslash, is empty.
             string 本地文件名 = 本地文件全路径.Substring(本地文件全路径.LastIndexOf("\\") + 1);
             try
             {
@@ -48,7 +48,7 @@ namespace service_Manage
                     return;
                 }
                 this.ftpManage = new FtpManage(this.txt_服务器IP.Text.Trim(), this.txt_user.Text, this.txt_password.Text);
-                ftp目录 = 本地文件全路径.Substring(0, 本地文件全路径.LastIndexOf("\\"));
+                ftp目录 = 本地文件全路径.Substring(0, 本地文件全路径.LastIndexOf("\\") + 1);
                 // The worker is passed by ref so FtpManage can drive it; its progress and
                 // completion events land in the handlers below on the UI thread.
                 ftpManage.Do_上传(ftp目录, 本地文件名, this.txt_ftpPath.Text, 本地文件名, ref backgroundWorker_上传);

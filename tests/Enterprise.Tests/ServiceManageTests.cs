@@ -161,32 +161,43 @@ namespace Enterprise.Tests
             Directory.Delete(dir, true);
         }
 
-        [Fact]
-        public void FtpUpload_PutsTheBackupFileOnTheServer()
+        /// <summary>
+        /// Starts an FTP server (Debian's vsftpd) on 127.0.0.1 serving dir/root, open to anonymous
+        /// uploads below pub/ (vsftpd refuses a writable root for anonymous logins).
+        /// </summary>
+        static Process StartFtpServer(string dir, out string root, out int port)
         {
             const string vsftpd = "/usr/sbin/vsftpd";
-            Assert.True(File.Exists(vsftpd), "the FTP upload test needs Debian's vsftpd (apt-get install vsftpd)");
-            string dir = NewDir();
-            string root = Path.Combine(dir, "root");
-            // vsftpd refuses a writable root for anonymous logins: uploads go below pub/.
+            Assert.True(File.Exists(vsftpd), "the FTP upload tests need Debian's vsftpd (apt-get install vsftpd)");
+            root = Path.Combine(dir, "root");
             Directory.CreateDirectory(Path.Combine(root, "pub"));
             Process.Start("chmod", "755 " + dir + " " + root).WaitForExit();
             Process.Start("chmod", "777 " + Path.Combine(root, "pub")).WaitForExit();
-            int port = FreePort();
+            port = FreePort();
             string conf = Path.Combine(dir, "vsftpd.conf");
             File.WriteAllText(conf, "listen=YES\nlisten_address=127.0.0.1\nlisten_port=" + port
                 + "\nbackground=NO\nanonymous_enable=YES\nno_anon_password=YES\nanon_root=" + root
                 + "\nwrite_enable=YES\nanon_upload_enable=YES\nanon_mkdir_write_enable=YES\nlocal_enable=NO"
                 + "\npasv_enable=YES\npasv_address=127.0.0.1\nseccomp_sandbox=NO\nxferlog_enable=NO\n");
+            var server = Process.Start(new ProcessStartInfo(vsftpd, conf) { UseShellExecute = false });
+            for (int i = 0; i < 50; i++)
+            {
+                try { new TcpClient("127.0.0.1", port).Close(); break; } catch { Thread.Sleep(100); }
+            }
+            return server;
+        }
+
+        [Fact]
+        public void FtpUpload_PutsTheBackupFileOnTheServer()
+        {
+            string dir = NewDir();
+            string root;
+            int port;
             string local = Path.Combine(dir, "A.rar");
             File.WriteAllText(local, "backup");
-            var server = Process.Start(new ProcessStartInfo(vsftpd, conf) { UseShellExecute = false });
+            var server = StartFtpServer(dir, out root, out port);
             try
             {
-                for (int i = 0; i < 50; i++)
-                {
-                    try { new TcpClient("127.0.0.1", port).Close(); break; } catch { Thread.Sleep(100); }
-                }
                 Assert.Equal("True", RunWithSettings(FtpUploadJob, "127.0.0.1:" + port, local));
                 Assert.Equal("backup", File.ReadAllText(Path.Combine(root, "pub", "10001", "A.2026-01-02.rar")));
             }
@@ -196,6 +207,64 @@ namespace Enterprise.Tests
                 server.WaitForExit();
                 Directory.Delete(dir, true);
             }
+        }
+
+        [Fact]
+        public void CloudBackupManager_UploadButton_PutsTheChosenFileOnTheServer()
+        {
+            string dir = NewDir();
+            string root;
+            int port;
+            // The window cuts the file name off at the last backslash, as Windows paths are written;
+            // on Linux a backslash is part of a file name, so this path names the file it splits into.
+            string local = Path.Combine(dir, @"bak\A.rar");
+            File.WriteAllText(local, "backup");
+            var server = StartFtpServer(dir, out root, out port);
+            bool clicked = false;
+            using (var frm = new SM.Frm_Server())
+            using (FreshDatabase.AnswerMessageBoxes())
+            using (var user = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                // What the user does in the window the button opens: enter the server, account,
+                // folder and file, click 上传, and close the window once the upload has ended.
+                user.Tick += (s, e) =>
+                {
+                    Form ftp = null;
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.Modal && f.GetType().Name == "MessageBoxForm") return;
+                        if (f is SM.Ftp_Test) ftp = f;
+                    }
+                    if (ftp == null) return;
+                    Func<string, object> field = n => typeof(SM.Ftp_Test).GetField(n, Any).GetValue(ftp);
+                    if (!clicked)
+                    {
+                        ((TextBox)field("txt_服务器IP")).Text = "127.0.0.1:" + port;
+                        ((TextBox)field("txt_user")).Text = "anonymous";
+                        ((TextBox)field("txt_password")).Text = "x";
+                        ((TextBox)field("txt_ftpPath")).Text = "pub/";
+                        ((TextBox)field("txt_上传_本地文件全路径")).Text = local;
+                        clicked = true;
+                        typeof(SM.Ftp_Test).GetMethod("btn_上传_Click", Any).Invoke(ftp, new object[] { null, EventArgs.Empty });
+                    }
+                    else if (!((System.ComponentModel.BackgroundWorker)field("backgroundWorker_上传")).IsBusy)
+                    {
+                        ftp.Close();
+                    }
+                };
+                user.Start();
+                try
+                {
+                    typeof(SM.Frm_Server).GetMethod("btn_云备份管理_Click", Any).Invoke(frm, new object[] { null, EventArgs.Empty });
+                }
+                finally
+                {
+                    server.Kill();
+                    server.WaitForExit();
+                }
+            }
+            Assert.Equal("backup", File.ReadAllText(Path.Combine(root, "pub", "A.rar")));
+            Directory.Delete(dir, true);
         }
 
         static void FtpUploadJob()
