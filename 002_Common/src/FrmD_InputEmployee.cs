@@ -253,7 +253,7 @@ namespace Common
                 if (piaoNameMethod != "不修改")
                 {
                     string[] cond = new string[5];
-                    cond[0] = "update o_piao_out set 业务员='";
+                    cond[0] = "update Piao_Out set 业务员='";
                     cond[1] = _oEmployee.姓名.Replace("'", "''");
                     cond[2] = "' where 业务员='";
                     cond[3] = _o.姓名.Replace("'", "''");

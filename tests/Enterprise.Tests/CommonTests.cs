@@ -389,5 +389,57 @@ namespace Enterprise.Tests
             Assert.Equal(12m, new db_NowLib().SelectByID_库存数量(bottle, 1));
             Assert.Equal(12m, biz_GoodsBili.Query_oByCond(" where 上级ID=" + box).拆分比例);
         }
+
+        // Answers each modal window the program opens, once, on the UI loop after the tick (so a
+        // window it opens in turn is answered too); a window left open is cancelled, a message box
+        // gets OK.
+        static Timer AnswerWindows(Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!f.Modal || f.Tag != null) continue;
+                    if (f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.OK; break; }
+                    f.Tag = "answered";
+                    f.BeginInvoke((Action)(() => { answer(f); if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel; }));
+                    break;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// The employee list's 修改 on a salesman named on a sales bill: renamed in the editor and
+        /// the name dialog confirmed, the employee and the bill's 业务员 carry the new name.
+        /// </summary>
+        [Fact]
+        public void EmployeeEditor_RenamingASalesmanOfABill_RenamesTheBillsSalesmanToo()
+        {
+            Assert.True(biz_Employee.Add(new o_Employee { 姓名 = "李四", 销售管理权 = 1, 出生日期 = new DateTime(1990, 1, 1) }));
+            Assert.True(biz_Piao_Out.Add(new o_Piao_Out { 业务员 = "李四", 日期 = DateTime.Today, 时间 = DateTime.Now, 票号 = "S1" }));
+            using (var frm = new ItemsSetting.FrmI_员工管理())
+            using (AnswerWindows(f =>
+            {
+                if (f is FrmD_InputEmployee)
+                {
+                    Field<Control>(f, "txt_姓名").Text = "李五";
+                    Click(f, "btn_Ok_Click");
+                }
+                else Click(f, "btn_Ok_Click");
+            }))
+            {
+                frm.Show();
+                ((Button)frm.Controls.Find("btn_表格", true)[0]).PerformClick();
+                ((DataGridView)frm.Controls.Find("dgv_Main", true)[0]).Rows[0].Selected = true;
+                Application.DoEvents(); // messages left queued by earlier windows would end the dialog at once
+                ((Button)frm.Controls.Find("bt_修改", true)[0]).PerformClick();
+            }
+            Assert.NotNull(biz_Employee.Query_osByCond(" where 姓名='李五'"));
+            Assert.Equal("李五", biz_Piao_Out.Query_oByCond(" where 票号='S1'").业务员);
+        }
+
     }
 }
