@@ -222,7 +222,9 @@ namespace Common
                 {
                     if (quote != "")
                         value = value.Replace("'", "''");
-                    sql_where = sql_where + column_name + " " + tmp取值条件.cb_符号.Text + " " + quote + value + quote;
+                    // The box shows the operator as a word (等于, 大于...); the SQL takes its sign.
+                    int k = Array.IndexOf(new[] { "等于", "不等于", "大于", "大于等于", "小于", "小于等于", "相似" }, tmp取值条件.cb_符号.Text);
+                    sql_where = sql_where + column_name + " " + (k < 0 ? tmp取值条件.cb_符号.Text : new[] { "=", "<>", ">", ">=", "<", "<=", "like" }[k]) + " " + quote + value + quote;
                 }
             }//-----------for------
             if (sql_where.EndsWith(" or "))

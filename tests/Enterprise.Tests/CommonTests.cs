@@ -441,5 +441,40 @@ namespace Enterprise.Tests
             Assert.Equal("李五", biz_Piao_Out.Query_oByCond(" where 票号='S1'").业务员);
         }
 
+        /// <summary>
+        /// The transfer query's 添加条件 menu: a condition 票号 等于 D1 from the condition dialog
+        /// lists that bill only.
+        /// </summary>
+        [Fact]
+        public void ConditionQuery_EqualsConditionFromTheDialog_ListsTheMatchingBill()
+        {
+            foreach (string no in new[] { "D1", "D2" })
+                Assert.True(biz_Piao_To.Add(new o_Piao_To { 从仓库ID = 1, 到仓库ID = 1, 日期 = DateTime.Today, 时间 = DateTime.Now, 票号 = no }));
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = new Query.FrmQ_调库查询())
+                using (AnswerWindows(f =>
+                {
+                    var dialog = (Frm_添加条件)f;
+                    dialog.cb_符号.SelectedItem = dialog.cb_符号.Items.Cast<object>().Single(i => i.ToString() == "等于");
+                    dialog.txt_条件值.Text = "D1";
+                    Click(f, "btn_Ok_Click");
+                }))
+                {
+                    frm.Show();
+                    var dgv = (DataGridView)frm.Controls.Find("dgv_票", true)[0];
+                    Assert.Equal(2, dgv.RowCount);
+                    var menu = Field<ContextMenuStrip>(Field<MagicQuery>(frm, "Query_调库单"), "menu_增加条件");
+                    Application.DoEvents(); // messages left queued by earlier windows would end the dialog at once
+                    menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "添加条件 票号").PerformClick();
+                    Assert.Equal(1, dgv.RowCount);
+                    Assert.Equal("D1", dgv.Rows[0].Cells["票号_票"].Value);
+                }
+            }
+            finally { biz_Right.os_NowOperatorRights = rights; }
+        }
+
     }
 }
