@@ -53,6 +53,9 @@ namespace Common
             txt_所属区域.Text = _oCustomer.所属区域;
             txt_联系电话.Text = _oCustomer.联系电话;
             txt_顾客地址.Text = _oCustomer.顾客地址;
+            // A date never stored (DateTime.MinValue) leaves its picker at today.
+            if (_oCustomer.生日 > DateTime.MinValue) dtp_生日.Value = _oCustomer.生日;
+            if (_oCustomer.开户日期 > DateTime.MinValue) dtp_开户日期.Value = _oCustomer.开户日期;
             txt_期初应收额.Text = _oCustomer.期初应收额.ToString();
             txt_期初预收额.Text = _oCustomer.期初预收额.ToString();
             txt_应收额.Text = _oCustomer.应收额.ToString();

@@ -476,5 +476,43 @@ namespace Enterprise.Tests
             finally { biz_Right.os_NowOperatorRights = rights; }
         }
 
+        // The customer list opened and shown, the customer of the given name selected in it.
+        static ItemsSetting.Frm_Customer OpenCustomerList(string name)
+        {
+            var frm = new ItemsSetting.Frm_Customer();
+            frm.Show();
+            foreach (ListViewItem i in ((ListView)frm.Controls.Find("lstv_顾客", true)[0]).Items) i.Selected = i.Text == name;
+            Application.DoEvents(); // messages left queued by earlier windows would end the dialog at once
+            return frm;
+        }
+
+        /// <summary>
+        /// The customer list's 修改: a customer's phone changed and saved in the editor keeps its
+        /// birthday and account-opening date.
+        /// </summary>
+        [Fact]
+        public void CustomerEditor_EditingACustomer_KeepsItsBirthdayAndOpeningDate()
+        {
+            int id = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "张三", 生日 = new DateTime(1990, 5, 6), 开户日期 = new DateTime(2020, 1, 2) }, ref id));
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = OpenCustomerList("张三"))
+                using (AnswerWindows(f =>
+                {
+                    Field<Control>(f, "txt_联系电话").Text = "5550103";
+                    Click(f, "btn_Ok_Click");
+                }))
+                    ((Button)frm.Controls.Find("btn_修改", true)[0]).PerformClick();
+            }
+            finally { biz_Right.os_NowOperatorRights = rights; }
+            o_Customer saved = biz_Customer.Query_oByID(id.ToString());
+            Assert.Equal("5550103", saved.联系电话);
+            Assert.Equal(new DateTime(1990, 5, 6), saved.生日.Date);
+            Assert.Equal(new DateTime(2020, 1, 2), saved.开户日期.Date);
+        }
+
     }
 }
