@@ -44,7 +44,8 @@ namespace Common
                 txt_期初应收额.Text = txt_期初预收额.Text = txt_预收款.Text = txt_欠款限额.Text = "0";
                 return;
             }
-            _str顾客ID = _oCustomer.顾客ID.ToString();
+            // A copy (Copy) is a new customer: its additional information waits in ListCustomerAppend.
+            if (_strOperatorType != "Copy") _str顾客ID = _oCustomer.顾客ID.ToString();
             txt_顾客名称.Text = _oCustomer.顾客名称;
             txt_拼音码.Text = _oCustomer.拼音码;
             txt_条码.Text = _oCustomer.条码;

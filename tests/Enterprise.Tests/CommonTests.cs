@@ -514,5 +514,42 @@ namespace Enterprise.Tests
             Assert.Equal(new DateTime(2020, 1, 2), saved.开户日期.Date);
         }
 
+        /// <summary>
+        /// The customer list's 复制新增: information added in the copy's 附加信息 tab is saved with
+        /// the new customer, and the copied customer keeps only its own.
+        /// </summary>
+        [Fact]
+        public void CustomerEditor_CopyWithAddedInformation_SavesItWithTheNewCustomer()
+        {
+            int id = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "张三", 生日 = new DateTime(1990, 5, 6), 开户日期 = new DateTime(2020, 1, 2) }, ref id));
+            Assert.True(biz_CustomerAppend.Add(new o_CustomerAppend { 顾客ID = id, 名称 = "爱好", 信息 = "书" }));
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = OpenCustomerList("张三"))
+                using (AnswerWindows(f =>
+                {
+                    if (f is FrmD_InputCustomer)
+                    {
+                        Field<Control>(f, "txt_顾客名称").Text = "李四";
+                        Click(f, "btn_新增_Click");
+                        Click(f, "btn_Ok_Click");
+                    }
+                    else
+                    {
+                        Field<Control>(f, "txt_名称").Text = "电话";
+                        Field<Control>(f, "txt_信息").Text = "5550104";
+                        Click(f, "btn_Ok_Click");
+                    }
+                }))
+                    ((Button)frm.Controls.Find("btn_复制新增", true)[0]).PerformClick();
+            }
+            finally { biz_Right.os_NowOperatorRights = rights; }
+            int copy = biz_Customer.Query_oByCond("顾客名称='李四'").顾客ID;
+            Assert.Equal("5550104", biz_CustomerAppend.Query_osByCond("顾客ID=" + copy).objs.Single().信息);
+            Assert.Equal("爱好", biz_CustomerAppend.Query_osByCond("顾客ID=" + id).objs.Single().名称);
+        }
     }
 }
