@@ -389,5 +389,167 @@ namespace Enterprise.Tests
             Assert.Equal(12m, new db_NowLib().SelectByID_库存数量(bottle, 1));
             Assert.Equal(12m, biz_GoodsBili.Query_oByCond(" where 上级ID=" + box).拆分比例);
         }
+
+        // Answers each modal window the program opens, once, on the UI loop after the tick (so a
+        // window it opens in turn is answered too); a window left open is cancelled, a message box
+        // gets OK.
+        static Timer AnswerWindows(Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!f.Modal || f.Tag != null) continue;
+                    if (f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.OK; break; }
+                    f.Tag = "answered";
+                    f.BeginInvoke((Action)(() => { answer(f); if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel; }));
+                    break;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// The employee list's 修改 on a salesman named on a sales bill: renamed in the editor and
+        /// the name dialog confirmed, the employee and the bill's 业务员 carry the new name.
+        /// </summary>
+        [Fact]
+        public void EmployeeEditor_RenamingASalesmanOfABill_RenamesTheBillsSalesmanToo()
+        {
+            Assert.True(biz_Employee.Add(new o_Employee { 姓名 = "李四", 销售管理权 = 1, 出生日期 = new DateTime(1990, 1, 1) }));
+            Assert.True(biz_Piao_Out.Add(new o_Piao_Out { 业务员 = "李四", 日期 = DateTime.Today, 时间 = DateTime.Now, 票号 = "S1" }));
+            using (var frm = new ItemsSetting.FrmI_员工管理())
+            using (AnswerWindows(f =>
+            {
+                if (f is FrmD_InputEmployee)
+                {
+                    Field<Control>(f, "txt_姓名").Text = "李五";
+                    Click(f, "btn_Ok_Click");
+                }
+                else Click(f, "btn_Ok_Click");
+            }))
+            {
+                frm.Show();
+                ((Button)frm.Controls.Find("btn_表格", true)[0]).PerformClick();
+                ((DataGridView)frm.Controls.Find("dgv_Main", true)[0]).Rows[0].Selected = true;
+                Application.DoEvents(); // messages left queued by earlier windows would end the dialog at once
+                ((Button)frm.Controls.Find("bt_修改", true)[0]).PerformClick();
+            }
+            Assert.NotNull(biz_Employee.Query_osByCond(" where 姓名='李五'"));
+            Assert.Equal("李五", biz_Piao_Out.Query_oByCond(" where 票号='S1'").业务员);
+        }
+
+        /// <summary>
+        /// The transfer query's 添加条件 menu: a condition 票号 等于 D1 from the condition dialog
+        /// lists that bill only.
+        /// </summary>
+        [Fact]
+        public void ConditionQuery_EqualsConditionFromTheDialog_ListsTheMatchingBill()
+        {
+            foreach (string no in new[] { "D1", "D2" })
+                Assert.True(biz_Piao_To.Add(new o_Piao_To { 从仓库ID = 1, 到仓库ID = 1, 日期 = DateTime.Today, 时间 = DateTime.Now, 票号 = no }));
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = new Query.FrmQ_调库查询())
+                using (AnswerWindows(f =>
+                {
+                    var dialog = (Frm_添加条件)f;
+                    dialog.cb_符号.SelectedItem = dialog.cb_符号.Items.Cast<object>().Single(i => i.ToString() == "等于");
+                    dialog.txt_条件值.Text = "D1";
+                    Click(f, "btn_Ok_Click");
+                }))
+                {
+                    frm.Show();
+                    var dgv = (DataGridView)frm.Controls.Find("dgv_票", true)[0];
+                    Assert.Equal(2, dgv.RowCount);
+                    var menu = Field<ContextMenuStrip>(Field<MagicQuery>(frm, "Query_调库单"), "menu_增加条件");
+                    Application.DoEvents(); // messages left queued by earlier windows would end the dialog at once
+                    menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "添加条件 票号").PerformClick();
+                    Assert.Equal(1, dgv.RowCount);
+                    Assert.Equal("D1", dgv.Rows[0].Cells["票号_票"].Value);
+                }
+            }
+            finally { biz_Right.os_NowOperatorRights = rights; }
+        }
+
+        // The customer list opened and shown, the customer of the given name selected in it.
+        static ItemsSetting.Frm_Customer OpenCustomerList(string name)
+        {
+            var frm = new ItemsSetting.Frm_Customer();
+            frm.Show();
+            foreach (ListViewItem i in ((ListView)frm.Controls.Find("lstv_顾客", true)[0]).Items) i.Selected = i.Text == name;
+            Application.DoEvents(); // messages left queued by earlier windows would end the dialog at once
+            return frm;
+        }
+
+        /// <summary>
+        /// The customer list's 修改: a customer's phone changed and saved in the editor keeps its
+        /// birthday and account-opening date.
+        /// </summary>
+        [Fact]
+        public void CustomerEditor_EditingACustomer_KeepsItsBirthdayAndOpeningDate()
+        {
+            int id = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "张三", 生日 = new DateTime(1990, 5, 6), 开户日期 = new DateTime(2020, 1, 2) }, ref id));
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = OpenCustomerList("张三"))
+                using (AnswerWindows(f =>
+                {
+                    Field<Control>(f, "txt_联系电话").Text = "5550103";
+                    Click(f, "btn_Ok_Click");
+                }))
+                    ((Button)frm.Controls.Find("btn_修改", true)[0]).PerformClick();
+            }
+            finally { biz_Right.os_NowOperatorRights = rights; }
+            o_Customer saved = biz_Customer.Query_oByID(id.ToString());
+            Assert.Equal("5550103", saved.联系电话);
+            Assert.Equal(new DateTime(1990, 5, 6), saved.生日.Date);
+            Assert.Equal(new DateTime(2020, 1, 2), saved.开户日期.Date);
+        }
+
+        /// <summary>
+        /// The customer list's 复制新增: information added in the copy's 附加信息 tab is saved with
+        /// the new customer, and the copied customer keeps only its own.
+        /// </summary>
+        [Fact]
+        public void CustomerEditor_CopyWithAddedInformation_SavesItWithTheNewCustomer()
+        {
+            int id = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "张三", 生日 = new DateTime(1990, 5, 6), 开户日期 = new DateTime(2020, 1, 2) }, ref id));
+            Assert.True(biz_CustomerAppend.Add(new o_CustomerAppend { 顾客ID = id, 名称 = "爱好", 信息 = "书" }));
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = OpenCustomerList("张三"))
+                using (AnswerWindows(f =>
+                {
+                    if (f is FrmD_InputCustomer)
+                    {
+                        Field<Control>(f, "txt_顾客名称").Text = "李四";
+                        Click(f, "btn_新增_Click");
+                        Click(f, "btn_Ok_Click");
+                    }
+                    else
+                    {
+                        Field<Control>(f, "txt_名称").Text = "电话";
+                        Field<Control>(f, "txt_信息").Text = "5550104";
+                        Click(f, "btn_Ok_Click");
+                    }
+                }))
+                    ((Button)frm.Controls.Find("btn_复制新增", true)[0]).PerformClick();
+            }
+            finally { biz_Right.os_NowOperatorRights = rights; }
+            int copy = biz_Customer.Query_oByCond("顾客名称='李四'").顾客ID;
+            Assert.Equal("5550104", biz_CustomerAppend.Query_osByCond("顾客ID=" + copy).objs.Single().信息);
+            Assert.Equal("爱好", biz_CustomerAppend.Query_osByCond("顾客ID=" + id).objs.Single().名称);
+        }
     }
 }
