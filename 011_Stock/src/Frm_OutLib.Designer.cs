@@ -372,6 +372,7 @@ namespace Stock
             this.dgvToolButton_草稿单.IsCheckLay = true;
             this.dgvToolButton_草稿单.Location = new System.Drawing.Point(357, 19);
             this.dgvToolButton_草稿单.Name = "dgvToolButton_草稿单";
+            this.dgvToolButton_草稿单.dgv_Using = this.dgv_草稿;
             this.dgvToolButton_草稿单.Size = new System.Drawing.Size(10, 10);
             this.dgvToolButton_草稿单.TabIndex = 49;
             this.dgvToolButton_草稿单.Text = "dgvToolButton1";
@@ -900,6 +901,7 @@ namespace Stock
             this.dgvToolButton_审核.IsCheckLay = true;
             this.dgvToolButton_审核.Location = new System.Drawing.Point(352, 17);
             this.dgvToolButton_审核.Name = "dgvToolButton_审核";
+            this.dgvToolButton_审核.dgv_Using = this.dgv_审核;
             this.dgvToolButton_审核.Size = new System.Drawing.Size(10, 10);
             this.dgvToolButton_审核.TabIndex = 50;
             this.dgvToolButton_审核.Text = "dgvToolButton1";

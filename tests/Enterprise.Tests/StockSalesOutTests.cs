@@ -250,6 +250,41 @@ namespace Enterprise.Tests
             }
         }
 
+        // 显示模式's 草稿/审核 → 保存布局 keeps each list's column widths; the list opened again shows them.
+        [Fact]
+        public void OutLib_SaveLayoutMenus_KeepEachListsColumnWidths()
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var lists = new[] { new[] { "草稿保存布局ToolStripMenuItem_Click", "dgv_草稿", "dgvToolButton_草稿单" },
+                new[] { "审核保存布局ToolStripMenuItem1_Click", "dgv_审核", "dgvToolButton_审核" } };
+            Func<Stock.Frm_OutLib> open = () =>
+            {
+                var f = new Stock.Frm_OutLib();
+                f.Execute(null, new ControlParameters { FunctionName = "销售出库", isMdiWindow = false });
+                return f;
+            };
+            using (FreshDatabase.AnswerMessageBoxes())
+            {
+                using (var frm = open())
+                    foreach (var list in lists)
+                    {
+                        ((DataGridView)Field(frm, list[1])).Columns[0].Width = 123;
+                        frm.GetType().GetMethod(list[0], flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    }
+                using (var frm = open())
+                    foreach (var list in lists)
+                    {
+                        var tool = (Frame.MyControls.dgvToolButton)Field(frm, list[2]);
+                        try { Assert.Equal(123, ((DataGridView)Field(frm, list[1])).Columns[0].Width); }
+                        finally   // 取消当前表格布局状态 removes the saved layout
+                        {
+                            tool.GetType().GetMethod("MenuMain_ItemClicked", flags).Invoke(tool, new object[] { tool,
+                                new ToolStripItemClickedEventArgs((ToolStripItem)Field(tool, "MenuItem_Cancel")) });
+                        }
+                    }
+            }
+        }
+
         [Fact]
         public void OutLibEdit_SavesTheBillAndItsAuditLowersTheStock()
         {
