@@ -99,9 +99,10 @@ namespace Stock
 			}
 			DataGridViewRow dataGridViewRow = (DataGridViewRow)toolStripMenuItem.Tag;
 			this.dgv_Main.Rows.Add(dataGridViewRow);
-			// The restored row's ID is blanked so it is handled as a new line rather than matched
-			// to its earlier record.
+			// The restored row's ID and state are blanked so it is saved as a new line rather than
+			// matched to its earlier record, which the save deletes.
 			dataGridViewRow.Cells["入库帐ID"].Value = 0;
+			dataGridViewRow.Cells["要保存吗"].Value = "";
 			this.set_刷新合计();
 			this.lst_回收项.Remove(dataGridViewRow);
 			// The button goes back to black and its plain caption only once the last item has been

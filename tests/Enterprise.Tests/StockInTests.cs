@@ -170,6 +170,27 @@ namespace Enterprise.Tests
             Assert.Equal(5m, Parameters.biz_Soldalix_In.Query_osByCond("商品ID=" + g).objs.Sum(l => l.数量));
         }
 
+        // A saved line deleted (its 删除 cell) and put back through 回收站 before the next save is
+        // still the bill's line after that save.
+        [Fact]
+        public void InLibEdit_SavedLineDeletedAndRestoredFromTheRecycleBin_IsSavedAgain()
+        {
+            int g = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支", 商家编码 = "QB01" }, ref g));
+            OneLine("采购入库", Supplier(), g, 5, "SavePiaoSoldalixData", frm =>
+            {
+                frm.GetType().GetMethod("SavePiaoSoldalixData", Flags).Invoke(frm, null);
+                var dgv = Field<DataGridView>(frm, "dgv_Main");
+                frm.GetType().GetMethod("dgv_Main_CellMouseUp", Flags).Invoke(frm, new object[] { dgv, new DataGridViewCellMouseEventArgs(
+                    dgv.Columns["btn_删除行"].Index, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                frm.GetType().GetMethod("btn_回收站_Click", Flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Field<ContextMenuStrip>(frm, "contextMenuStrip_回收站").Items[0].PerformClick();
+            });
+            var lines = Parameters.biz_Soldalix_In.Query_osByCond("商品ID=" + g);
+            Assert.NotNull(lines);
+            Assert.Equal(new[] { 5m }, lines.objs.Select(l => l.数量));
+        }
+
         // 序列号 on a purchase-in line opens the serial entry dialog; the serials typed there are
         // saved with the line and its audit puts them in stock.
         [Fact]
