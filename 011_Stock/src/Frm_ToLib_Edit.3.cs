@@ -72,19 +72,19 @@ namespace Stock
             }
 
             // In chain mode with a limited store, approval runs in two passes: a new or unsaved
-            // bill is planned first, and a bill in the "检查" state is then carried out for real.
-            // Bills in any other state get no action.
+            // bill (未审核) is planned first, and a bill its planning pass left 调仓待审 is then
+            // carried out for real. Bills in any other state get no action.
             if (Frame.global_Set.is_连锁模式 && Frame.global_Set.LimitLibID > 0)
             {
                 if (_oPiaoTo == null)
                 {
                     CheckPiaoTo("计划调库");
                 }
-                else if (_oPiaoTo.票状态 == "新增")
+                else if (_oPiaoTo.票状态 == "未审核")
                 {
                     CheckPiaoTo("计划调库");
                 }
-                else if (_oPiaoTo.票状态 == "检查")
+                else if (_oPiaoTo.票状态 == "调仓待审")
                 {
                     CheckPiaoTo("真实调库");
                 }

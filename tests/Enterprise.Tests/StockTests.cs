@@ -215,6 +215,43 @@ namespace Enterprise.Tests
             Assert.Equal(6m, Stock(g, 1));
             Assert.Equal(4m, Stock(g, lib2));
         }
+        // In chain mode a store's clerk (a warehouse limit) audits a new transfer in its planning
+        // pass: it is saved and its quantity leaves the source, waiting for the target's pass.
+        [Fact]
+        public void ToLibEdit_ChainMode_AuditOfANewTransfer_TakesTheQuantityOutOfTheSource()
+        {
+            int g = GoodsWithStock(10);
+            int lib2 = 0;
+            Assert.True(Parameters.biz_Lib.Add(new Parameters.o_Lib { 仓库名称 = "二号仓" }, ref lib2));
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            global_Set.is_连锁模式 = true;
+            global_Set.LimitLibID = 1;
+            try
+            {
+                using (var frm = new global::Stock.Frm_ToLib_Edit { _WindowState = global::Stock.en_WindowState.状态_添加,
+                    _oLibFrom = Parameters.biz_Lib.Query_oByID("1"), _oLibTo = Parameters.biz_Lib.Query_oByID(lib2.ToString()) })
+                using (AnswerMessageBoxes())
+                {
+                    frm.Show();
+                    var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                    frm.Add_一行商品(Parameters.biz_Goods.Query_oByID(g.ToString()),
+                        Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }));
+                    dgv.Rows[0].Cells["数量"].Value = 4;
+                    frm.GetType().GetMethod("btn_审核_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(frm, new object[] { null, EventArgs.Empty });
+                }
+            }
+            finally
+            {
+                Parameters.biz_Right.os_NowOperatorRights = rights;
+                global_Set.is_连锁模式 = false;
+                global_Set.LimitLibID = 0;
+            }
+            Assert.Equal(new object[] { 6m, 0m, "调仓待审" }, new object[] { Stock(g, 1), Stock(g, lib2),
+                Parameters.biz_Piao_To.Query_osByCond(" where 1=1").objs[0].票状态 });
+        }
         [Fact]
         public void Stocktake_SaveAndAudit_WritesTheSurplusIntoStock()
         {
