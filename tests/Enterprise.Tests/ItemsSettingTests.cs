@@ -1023,6 +1023,69 @@ namespace Enterprise.Tests
                 Frame.global_Set.is_商品条码生成 = oldOn;
             }
         }
+        // The list's condition query: its 添加条件 menu on the column, 等于 the value in the condition dialog.
+        private static void AddEqualsCondition(Form frm, string query, string column, string value)
+        {
+            using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Common.Frm_添加条件 d && d.Modal && d.Tag == null)
+                        {
+                            d.Tag = "answered";
+                            d.cb_符号.SelectedItem = d.cb_符号.Items.Cast<object>().Single(i => i.ToString() == "等于");
+                            d.txt_条件值.Text = value;
+                            d.BeginInvoke((Action)(() => d.GetType().GetMethod("btn_Ok_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { null, EventArgs.Empty })));
+                            break;
+                        }
+                };
+                t.Start();
+                Common.MagicQuery q = (Common.MagicQuery)frm.Controls.Find(query, true)[0];
+                ContextMenuStrip menu = (ContextMenuStrip)q.GetType().GetField("menu_增加条件", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(q);
+                Application.DoEvents(); // messages left queued by earlier windows would end the dialog at once
+                menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "添加条件 " + column).PerformClick();
+            }
+        }
+        // The goods list as its rights entry opens it (FunctionName ""): 品名 等于 可乐.
+        [Fact]
+        public void Goods_list_condition_query_lists_the_matching_goods_only()
+        {
+            using (new FreshDatabase())
+            {
+                Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "饮料", 分类编号 = "01", 序号 = 1 }));
+                Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "可乐", 分类编号 = "01" }));
+                Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "雪碧", 分类编号 = "01" }));
+                using (ItemsSetting.Frm_Goods frm = new ItemsSetting.Frm_Goods())
+                {
+                    frm.Execute(null, new Frame.ControlParameters { FunctionName = "", isMdiWindow = false });
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    Assert.Equal(2, dgv.Rows.Count);
+                    AddEqualsCondition(frm, "Query_商品", "品名", "可乐");
+                    Assert.Equal(1, dgv.Rows.Count);
+                    Assert.Equal("可乐", dgv.Rows[0].Cells["品名"].Value);
+                }
+            }
+        }
+        // The customer list's own query (a select on customer, both views refreshed): 顾客名称 等于 张三.
+        [Fact]
+        public void Customers_condition_query_lists_the_matching_customers_only()
+        {
+            using (new FreshDatabase())
+            {
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三" }));
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "李四" }));
+                using (ItemsSetting.Frm_Customer frm = new ItemsSetting.Frm_Customer())
+                {
+                    frm.Execute(null, new Frame.ControlParameters { FunctionName = "", isMdiWindow = false });
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    Assert.Equal(2, dgv.Rows.Count);
+                    AddEqualsCondition(frm, "Query_销售单", "顾客名称", "张三");
+                    Assert.Equal("张三", dgv.Rows.Cast<DataGridViewRow>().Single().Cells["顾客名称"].Value);
+                    Assert.Equal("张三", ((ListView)frm.Controls.Find("lstv_顾客", true)[0]).Items.Cast<ListViewItem>().Single().Text);
+                }
+            }
+        }
         [Fact]
         public void TestConsole_runs_a_query_into_its_grid_and_executes_a_statement()
         {

@@ -205,6 +205,7 @@ namespace ItemsSetting
             this.默认业务员ToolStripMenuItem.Text = "默认业务员";
             this.cms_右击菜单.Items.Add(this.默认业务员ToolStripMenuItem);
             this.Query_销售单.Name = "Query_销售单";
+            this.Query_销售单.dgv_Using = this.dgv_Main;
             this.panel_Main.Controls.Add(this.Query_销售单);
             this.顾客ID.Name = "顾客ID";
             this.顾客ID.DataPropertyName = "顾客ID";

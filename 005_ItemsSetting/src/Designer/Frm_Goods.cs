@@ -95,6 +95,7 @@ namespace ItemsSetting
             this.dgvToolButton1.dgv_Using = this.dgv_Main;
             this.panel_Main.Controls.Add(this.dgvToolButton1);
             this.Query_商品.Name = "Query_商品";
+            this.Query_商品.dgv_Using = this.dgv_Main;
             this.panel_Main.Controls.Add(this.Query_商品);
             this.txt_品名.Name = "txt_品名";
             this.panel_Main.Controls.Add(this.txt_品名);
