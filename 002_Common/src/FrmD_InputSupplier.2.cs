@@ -151,7 +151,8 @@ namespace Common
                 return;
             }
 
-            this.ID_供应商 = _oSupplier.供应商ID.ToString();
+            // A copy (Input) is a new supplier: its additional information waits in ListSupplierAppend.
+            if (_strOperatorType != "Input") this.ID_供应商 = _oSupplier.供应商ID.ToString();
             // On Input the pinyin code starts empty even when a supplier object is supplied.
             if (_strOperatorType == "Input")
             {

@@ -551,5 +551,43 @@ namespace Enterprise.Tests
             Assert.Equal("5550104", biz_CustomerAppend.Query_osByCond("顾客ID=" + copy).objs.Single().信息);
             Assert.Equal("爱好", biz_CustomerAppend.Query_osByCond("顾客ID=" + id).objs.Single().名称);
         }
+
+        /// <summary>
+        /// The supplier list's 复制新增: information added in the copy's 附加信息 tab is saved with
+        /// the new supplier, and the copied supplier keeps only its own.
+        /// </summary>
+        [Fact]
+        public void SupplierEditor_CopyWithAddedInformation_SavesItWithTheNewSupplier()
+        {
+            int id = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "华光文具厂" }, ref id));
+            Assert.True(biz_SupplierAppend.Add(new o_SupplierAppend { 供应商ID = id, 名称 = "网址", 信息 = "hg.example" }));
+            using (var frm = new ItemsSetting.Frm_Supplier())
+            using (AnswerWindows(f =>
+            {
+                if (f is FrmD_InputSupplier)
+                {
+                    Field<Control>(f, "txt_名称").Text = "华明文具厂";
+                    Click(f, "btn_新增_Click");
+                    Click(f, "btn_Ok_Click");
+                }
+                else
+                {
+                    Field<Control>(f, "txt_名称").Text = "电话";
+                    Field<Control>(f, "txt_信息").Text = "5550105";
+                    Click(f, "btn_Ok_Click");
+                }
+            }))
+            {
+                frm.Show();
+                Click(frm, "btn_图形_Click");
+                ((ListView)frm.Controls.Find("lstv_供应商", true)[0]).Items[0].Selected = true;
+                Application.DoEvents(); // messages left queued by earlier windows would end the dialog at once
+                ((Button)frm.Controls.Find("btn_复制新增", true)[0]).PerformClick();
+            }
+            int copy = biz_Supplier.Query_osByCond(" where 名称='华明文具厂'").objs.Single().供应商ID;
+            Assert.Equal("5550105", biz_SupplierAppend.Query_osByCond("供应商ID=" + copy).objs.Single().信息);
+            Assert.Equal("网址", biz_SupplierAppend.Query_osByCond("供应商ID=" + id).objs.Single().名称);
+        }
     }
 }
