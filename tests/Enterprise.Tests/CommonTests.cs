@@ -589,5 +589,29 @@ namespace Enterprise.Tests
             Assert.Equal("5550105", biz_SupplierAppend.Query_osByCond("供应商ID=" + copy).objs.Single().信息);
             Assert.Equal("网址", biz_SupplierAppend.Query_osByCond("供应商ID=" + id).objs.Single().名称);
         }
+
+        /// <summary>
+        /// The goods editor's barcode button: a code typed in the barcode dialog and Enter pressed
+        /// in its box is added to its codes and handed back by the dialog's OK.
+        /// </summary>
+        [Fact]
+        public void GoodsEditor_BarcodeTypedAndEnterInTheBarcodeDialog_IsAdded()
+        {
+            using (var frm = new FrmD_InputGoods())
+            using (AnswerWindows(f =>
+            {
+                var box = Field<Control>(f, "txt_条码");
+                box.Text = "6909";
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyPressEventArgs('\r') });
+                Field<Button>(f, "btn_Ok").PerformClick();
+            }))
+            {
+                frm._strOperatorType = "新增";
+                frm.Show();
+                Application.DoEvents(); // messages left queued by earlier windows would end the dialog at once
+                Click(frm, "btn_多条码_Click");
+                Assert.Equal(",6909,", Field<Control>(frm, "txt_条码").Text);
+            }
+        }
     }
 }
