@@ -302,7 +302,7 @@ namespace Enterprise.Tests
         }
         // Goods 手机 (retail price 150) with serials SN1 and SN2 in stock: an audited purchase-in
         // whose line holds them as FrmD_InputSerial writes them.
-        private static int ReceiveSerials()
+        internal static int ReceiveSerials()
         {
             int g = 0, sup = 0, b = 0;
             Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "手机", 单位 = "台", 零售价 = 150, 启用序列号 = 1 }, ref g));

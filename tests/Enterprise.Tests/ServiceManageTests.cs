@@ -221,6 +221,7 @@ namespace Enterprise.Tests
             File.WriteAllText(local, "backup");
             var server = StartFtpServer(dir, out root, out port);
             bool clicked = false;
+            var clock = Stopwatch.StartNew();
             using (var frm = new SM.Frm_Server())
             using (FreshDatabase.AnswerMessageBoxes())
             using (var user = new System.Windows.Forms.Timer { Interval = 50 })
@@ -247,7 +248,8 @@ namespace Enterprise.Tests
                         clicked = true;
                         typeof(SM.Ftp_Test).GetMethod("btn_上传_Click", Any).Invoke(ftp, new object[] { null, EventArgs.Empty });
                     }
-                    else if (!((System.ComponentModel.BackgroundWorker)field("backgroundWorker_上传")).IsBusy)
+                    // An upload that has not ended in 30 s is given up, so the test fails rather than hangs.
+                    else if (!((System.ComponentModel.BackgroundWorker)field("backgroundWorker_上传")).IsBusy || clock.Elapsed.TotalSeconds > 30)
                     {
                         ftp.Close();
                     }

@@ -56,32 +56,16 @@ namespace Enterprise.Tests
             Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
             using (var frm = new Stock.Frm_OutLib_Edit())
             using (FreshDatabase.AnswerMessageBoxes())
-            using (var t = new Timer { Interval = 50 })
+            using (OnDialog<Stock.FrmD_用序列号选商品>(d =>
             {
-                t.Tick += (s, e) =>
+                for (int i = 0; i < 2; i++)
                 {
-                    foreach (Form f in Application.OpenForms)
-                        if (f is Stock.FrmD_用序列号选商品 && f.Visible && f.Tag == null)
-                        {
-                            Form d = f;
-                            d.Tag = "scan";
-                            d.BeginInvoke((Action)(() =>
-                            {
-                                try
-                                {
-                                    for (int i = 0; i < 2; i++)
-                                    {
-                                        d.Controls.Find("txt_序列号", true)[0].Text = "SN7";
-                                        ((Button)d.Controls.Find("btn_查询", true)[0]).PerformClick();
-                                        ((Button)typeof(FrmBaseDialog).GetField("btn_Ok", flags).GetValue(d)).PerformClick();
-                                    }
-                                }
-                                finally { d.Close(); }
-                            }));
-                            break;
-                        }
-                };
-                t.Start();
+                    d.Controls.Find("txt_序列号", true)[0].Text = "SN7";
+                    ((Button)d.Controls.Find("btn_查询", true)[0]).PerformClick();
+                    ((Button)typeof(FrmBaseDialog).GetField("btn_Ok", flags).GetValue(d)).PerformClick();
+                }
+            }))
+            {
                 frm.Show();
                 // Hidden while the dialog runs: under Mono a line's row header painted by Frame's
                 // CommFun.dgv_RowPostPaint_行号 throws (its row style has no font) and ends the run.
@@ -99,17 +83,8 @@ namespace Enterprise.Tests
         [Fact]
         public void OutLibEdit_SerialMenu_ListsTheReceivedSerialsAndTakesATypedOne()
         {
-            int g = 0, sup = 0, b = 0, c = 0;
-            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "手机", 单位 = "台", 启用序列号 = 1 }, ref g));
-            Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "四号供应商" }, ref sup));
+            int c = 0, g = QueryTests.ReceiveSerials();
             Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "零售顾客", 是否默认顾客 = 1 }, ref c));
-            Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 供应商ID = sup, 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "UU", 票号 = "CG9",
-                品种数 = 1, 入库金额 = 200, 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
-            // The serials as FrmD_InputSerial writes them on a stock-in line.
-            Assert.True(Parameters.biz_Soldalix_In.Add(new Parameters.o_Soldalix_In { 入库票ID = b, 序号 = 1, 商品ID = g, 数量 = 2, 进价 = 100, 金额 = 200,
-                序列号 = ",SN1,SN2,", 帐供应商ID = sup, 时间 = DateTime.Now }));
-            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(b.ToString(), new Parameters.stru_付款参数集 { 顾客或供应商ID = sup,
-                日期 = DateTime.Today, 付款方式 = "现金" }, Parameters.Enum_库存初始化方式.普通入库).strMsg);
             var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
             string[] listed = null;
             var rights = Parameters.biz_Right.os_NowOperatorRights;
@@ -118,32 +93,16 @@ namespace Enterprise.Tests
             {
                 using (var frm = new Stock.Frm_OutLib_Edit())
                 using (FreshDatabase.AnswerMessageBoxes())
-                using (var t = new Timer { Interval = 50 })
+                using (OnDialog<Common.FrmD_SelectSerial>(d =>
                 {
-                    t.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms)
-                            if (f is Common.FrmD_SelectSerial && f.Visible && f.Tag == null)
-                            {
-                                Form d = f;
-                                d.Tag = "pick";
-                                d.BeginInvoke((Action)(() =>
-                                {
-                                    try
-                                    {
-                                        listed = ((DataGridView)Field(d, "dgv_Main")).Rows.Cast<DataGridViewRow>()
-                                            .Select(r => Convert.ToString(r.Cells["序列号"].Value)).ToArray();
-                                        ((DevComponents.DotNetBar.TabControl)Field(d, "tabControl1")).SelectedTab =
-                                            (DevComponents.DotNetBar.TabItem)Field(d, "tabItem_批量选择序列号");
-                                        ((Control)Field(d, "txt_批量选择序列号")).Text = "SN1";
-                                        ((Button)typeof(FrmBaseDialog).GetField("btn_Ok", flags).GetValue(d)).PerformClick();
-                                    }
-                                    finally { if (d.Visible) d.Close(); }
-                                }));
-                                break;
-                            }
-                    };
-                    t.Start();
+                    listed = ((DataGridView)Field(d, "dgv_Main")).Rows.Cast<DataGridViewRow>()
+                        .Select(r => Convert.ToString(r.Cells["序列号"].Value)).ToArray();
+                    ((DevComponents.DotNetBar.TabControl)Field(d, "tabControl1")).SelectedTab =
+                        (DevComponents.DotNetBar.TabItem)Field(d, "tabItem_批量选择序列号");
+                    ((Control)Field(d, "txt_批量选择序列号")).Text = "SN1";
+                    ((Button)typeof(FrmBaseDialog).GetField("btn_Ok", flags).GetValue(d)).PerformClick();
+                }))
+                {
                     frm.Show();
                     frm.Hide();   // as above: the row header's paint throws under Mono
                     frm.GetType().GetField("_oCustomer", flags).SetValue(frm, Parameters.biz_Customer.Query_oByID(c.ToString()));
@@ -175,40 +134,24 @@ namespace Enterprise.Tests
             {
                 using (var frm = new Stock.Frm_OutLib_Edit())
                 using (FreshDatabase.AnswerMessageBoxes())
-                using (var t = new Timer { Interval = 50 })
+                using (OnDialog<Common.FrmD_SelectGoodsX>(d =>
                 {
-                    t.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms)
-                            if (f is Common.FrmD_SelectGoodsX && f.Visible && f.Tag == null)
-                            {
-                                Form d = f;
-                                d.Tag = "pick";
-                                d.BeginInvoke((Action)(() =>
-                                {
-                                    try
-                                    {
-                                        var goods = new System.Data.DataTable();
-                                        goods.Columns.Add("商品ID", typeof(int));
-                                        goods.Rows.Add(g);
-                                        var stock = new System.Data.DataTable();
-                                        stock.Columns.Add("库存ID", typeof(int));
-                                        stock.Columns.Add("进价", typeof(decimal));
-                                        stock.Rows.Add(stockId, 2m);
-                                        var dgvGoods = (DataGridView)Field(d, "dgv_Goods");
-                                        var dgvStock = (DataGridView)Field(d, "dgv_NowLib");
-                                        dgvGoods.DataSource = goods;
-                                        dgvStock.DataSource = stock;
-                                        dgvGoods.CurrentCell = dgvGoods.Rows[0].Cells["商品ID"];
-                                        dgvStock.CurrentCell = dgvStock.Rows[0].Cells["库存ID"];
-                                        d.GetType().GetMethod("btn_Ok_Click", flags).Invoke(d, new object[] { null, EventArgs.Empty });
-                                    }
-                                    finally { if (d.Visible) d.Close(); }
-                                }));
-                                break;
-                            }
-                    };
-                    t.Start();
+                    var goods = new System.Data.DataTable();
+                    goods.Columns.Add("商品ID", typeof(int));
+                    goods.Rows.Add(g);
+                    var stock = new System.Data.DataTable();
+                    stock.Columns.Add("库存ID", typeof(int));
+                    stock.Columns.Add("进价", typeof(decimal));
+                    stock.Rows.Add(stockId, 2m);
+                    var dgvGoods = (DataGridView)Field(d, "dgv_Goods");
+                    var dgvStock = (DataGridView)Field(d, "dgv_NowLib");
+                    dgvGoods.DataSource = goods;
+                    dgvStock.DataSource = stock;
+                    dgvGoods.CurrentCell = dgvGoods.Rows[0].Cells["商品ID"];
+                    dgvStock.CurrentCell = dgvStock.Rows[0].Cells["库存ID"];
+                    d.GetType().GetMethod("btn_Ok_Click", flags).Invoke(d, new object[] { null, EventArgs.Empty });
+                }))
+                {
                     frm.Show();
                     frm.Hide();   // as above: the row header's paint throws under Mono
                     frm.GetType().GetField("_oCustomer", flags).SetValue(frm, Parameters.biz_Customer.Query_oByID(c.ToString()));
@@ -220,6 +163,25 @@ namespace Enterprise.Tests
                 }
             }
             finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+        }
+
+        // Acts once, through BeginInvoke, on the first shown T the timer finds (a modal dialog the
+        // code under test opens), then closes it.
+        static Timer OnDialog<T>(Action<Form> act) where T : Form
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is T && f.Visible && f.Tag == null)
+                    {
+                        f.Tag = "acted";
+                        f.BeginInvoke((Action)(() => { try { act(f); } finally { if (f.Visible) f.Close(); } }));
+                        break;
+                    }
+            };
+            t.Start();
+            return t;
         }
 
         static object Field(object o, string name)
