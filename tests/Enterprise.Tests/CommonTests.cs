@@ -514,6 +514,26 @@ namespace Enterprise.Tests
             Assert.Equal(new DateTime(2020, 1, 2), saved.开户日期.Date);
         }
 
+        // Answers a 复制新增 editor (the copy renamed through nameBox, its 附加信息 tab's 新增 clicked,
+        // then OK) and the information dialog that 新增 opens (电话, the given number).
+        static Action<Form> CopyWithPhone<TEditor>(string nameBox, string name, string phone)
+        {
+            return f =>
+            {
+                if (f is TEditor)
+                {
+                    Field<Control>(f, nameBox).Text = name;
+                    Click(f, "btn_新增_Click");
+                }
+                else
+                {
+                    Field<Control>(f, "txt_名称").Text = "电话";
+                    Field<Control>(f, "txt_信息").Text = phone;
+                }
+                Click(f, "btn_Ok_Click");
+            };
+        }
+
         /// <summary>
         /// The customer list's 复制新增: information added in the copy's 附加信息 tab is saved with
         /// the new customer, and the copied customer keeps only its own.
@@ -529,21 +549,7 @@ namespace Enterprise.Tests
             try
             {
                 using (var frm = OpenCustomerList("张三"))
-                using (AnswerWindows(f =>
-                {
-                    if (f is FrmD_InputCustomer)
-                    {
-                        Field<Control>(f, "txt_顾客名称").Text = "李四";
-                        Click(f, "btn_新增_Click");
-                        Click(f, "btn_Ok_Click");
-                    }
-                    else
-                    {
-                        Field<Control>(f, "txt_名称").Text = "电话";
-                        Field<Control>(f, "txt_信息").Text = "5550104";
-                        Click(f, "btn_Ok_Click");
-                    }
-                }))
+                using (AnswerWindows(CopyWithPhone<FrmD_InputCustomer>("txt_顾客名称", "李四", "5550104")))
                     ((Button)frm.Controls.Find("btn_复制新增", true)[0]).PerformClick();
             }
             finally { biz_Right.os_NowOperatorRights = rights; }
@@ -563,21 +569,7 @@ namespace Enterprise.Tests
             Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "华光文具厂" }, ref id));
             Assert.True(biz_SupplierAppend.Add(new o_SupplierAppend { 供应商ID = id, 名称 = "网址", 信息 = "hg.example" }));
             using (var frm = new ItemsSetting.Frm_Supplier())
-            using (AnswerWindows(f =>
-            {
-                if (f is FrmD_InputSupplier)
-                {
-                    Field<Control>(f, "txt_名称").Text = "华明文具厂";
-                    Click(f, "btn_新增_Click");
-                    Click(f, "btn_Ok_Click");
-                }
-                else
-                {
-                    Field<Control>(f, "txt_名称").Text = "电话";
-                    Field<Control>(f, "txt_信息").Text = "5550105";
-                    Click(f, "btn_Ok_Click");
-                }
-            }))
+            using (AnswerWindows(CopyWithPhone<FrmD_InputSupplier>("txt_名称", "华明文具厂", "5550105")))
             {
                 frm.Show();
                 Click(frm, "btn_图形_Click");

@@ -184,38 +184,41 @@ namespace Enterprise.Tests
             return t;
         }
 
-        [Fact]
-        public void SalePrices_batch_price_raises_the_ticked_rows_by_the_given_share()
+        // Ticks the first row of the sale-price window, clicks the batch button and answers its
+        // dialog T with the value; check reads the grid after.
+        private static void BatchOnTheFirstRow<T>(string button, string value, Action<DataGridView> check)
         {
             using (new FreshDatabase())
             {
                 DataGridView dgv;
                 using (ItemsSetting.Frm_售价管理 frm = OpenSalePrices(out dgv))
-                using (AnswerBatchDialog<ItemsSetting.FrmD_批量设置价格>("10"))
+                using (AnswerBatchDialog<T>(value))
                 {
                     dgv.Rows[0].Cells["选择"].Value = true;
-                    ((Button)frm.Controls.Find("btn_批量调整价格", true)[0]).PerformClick();
-                    Assert.Equal(11m, Convert.ToDecimal(dgv.Rows[0].Cells["售价"].Value));
-                    Assert.Equal(20m, Convert.ToDecimal(dgv.Rows[1].Cells["售价"].Value));
+                    ((Button)frm.Controls.Find(button, true)[0]).PerformClick();
+                    check(dgv);
                 }
             }
         }
 
         [Fact]
+        public void SalePrices_batch_price_raises_the_ticked_rows_by_the_given_share()
+        {
+            BatchOnTheFirstRow<ItemsSetting.FrmD_批量设置价格>("btn_批量调整价格", "10", dgv =>
+            {
+                Assert.Equal(11m, Convert.ToDecimal(dgv.Rows[0].Cells["售价"].Value));
+                Assert.Equal(20m, Convert.ToDecimal(dgv.Rows[1].Cells["售价"].Value));
+            });
+        }
+
+        [Fact]
         public void SalePrices_batch_discount_sets_the_discount_of_the_ticked_rows()
         {
-            using (new FreshDatabase())
+            BatchOnTheFirstRow<ItemsSetting.FrmD_批量设置折扣>("btn_批量调整折扣", "0.85", dgv =>
             {
-                DataGridView dgv;
-                using (ItemsSetting.Frm_售价管理 frm = OpenSalePrices(out dgv))
-                using (AnswerBatchDialog<ItemsSetting.FrmD_批量设置折扣>("0.85"))
-                {
-                    dgv.Rows[0].Cells["选择"].Value = true;
-                    ((Button)frm.Controls.Find("btn_批量调整折扣", true)[0]).PerformClick();
-                    Assert.Equal(0.85m, Convert.ToDecimal(dgv.Rows[0].Cells["折扣"].Value));
-                    Assert.Equal(1m, Convert.ToDecimal(dgv.Rows[1].Cells["折扣"].Value));
-                }
-            }
+                Assert.Equal(0.85m, Convert.ToDecimal(dgv.Rows[0].Cells["折扣"].Value));
+                Assert.Equal(1m, Convert.ToDecimal(dgv.Rows[1].Cells["折扣"].Value));
+            });
         }
 
         [Fact]

@@ -359,20 +359,12 @@ namespace Enterprise.Tests
         [Fact]
         public void SerialPicker_ListsTheStockRowOfAReceivedSerial()
         {
-            int g = 0, sup = 0, b = 0;
-            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "手机", 单位 = "台" }, ref g));
-            Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "四号供应商" }, ref sup));
-            Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 供应商ID = sup, 仓库ID = 1, 入库方式 = "采购入库", 票状态 = "UU", 票号 = "CG9",
-                品种数 = 1, 入库金额 = 100, 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
-            Assert.True(Parameters.biz_Soldalix_In.Add(new Parameters.o_Soldalix_In { 入库票ID = b, 序号 = 1, 商品ID = g, 数量 = 1, 进价 = 100, 金额 = 100,
-                序列号 = "SN9", 帐供应商ID = sup, 时间 = DateTime.Now }));
-            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(b.ToString(), new Parameters.stru_付款参数集 { 顾客或供应商ID = sup,
-                日期 = DateTime.Today, 付款方式 = "现金" }, Parameters.Enum_库存初始化方式.普通入库).strMsg);
+            int g = QueryTests.ReceiveSerials();
             using (var frm = new Stock.FrmD_用序列号选商品())
             using (FreshDatabase.AnswerMessageBoxes())
             {
                 frm.Show();
-                frm.Controls.Find("txt_序列号", true)[0].Text = "SN9";
+                frm.Controls.Find("txt_序列号", true)[0].Text = "SN1";
                 ((Button)frm.Controls.Find("btn_查询", true)[0]).PerformClick();
                 DataGridViewRow row = Assert.Single(((DataGridView)frm.Controls.Find("dgv_库存信息", true)[0]).Rows.Cast<DataGridViewRow>());
                 Assert.Equal(Frame.Database.base_db.dbFunction.GetIntValue("select 库存ID from o_NowLib where 商品ID=" + g), Convert.ToInt32(row.Cells["库存ID"].Value));

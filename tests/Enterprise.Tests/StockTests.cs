@@ -187,46 +187,15 @@ namespace Enterprise.Tests
             Assert.Equal(6m, Stock(g, 1));
             Assert.Equal(4m, Stock(g, lib2));
         }
-        [Fact]
-        public void ToLibEdit_Audit_SavesTheTransferAndMovesTheQuantity()
+        // A new transfer of 4 of the 10 held in warehouse 1 to a second warehouse, audited in its
+        // editor (as the transfer list's 新单 opens it); gives the goods and the second warehouse.
+        static int AuditNewTransferOfFour(out int lib2)
         {
             int g = GoodsWithStock(10);
-            int lib2 = 0;
+            lib2 = 0;
             Assert.True(Parameters.biz_Lib.Add(new Parameters.o_Lib { 仓库名称 = "二号仓" }, ref lib2));
             var rights = Parameters.biz_Right.os_NowOperatorRights;
             Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
-            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            try
-            {
-                using (var frm = new global::Stock.Frm_ToLib_Edit { _WindowState = global::Stock.en_WindowState.状态_添加,
-                    _oLibFrom = Parameters.biz_Lib.Query_oByID("1"), _oLibTo = Parameters.biz_Lib.Query_oByID(lib2.ToString()) })
-                using (AnswerMessageBoxes())
-                {
-                    frm.Show();
-                    var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
-                    dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
-                    frm.Add_一行商品(Parameters.biz_Goods.Query_oByID(g.ToString()),
-                        Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }));
-                    dgv.Rows[0].Cells["数量"].Value = 4;
-                    frm.GetType().GetMethod("btn_审核_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
-                }
-            }
-            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
-            Assert.Equal(6m, Stock(g, 1));
-            Assert.Equal(4m, Stock(g, lib2));
-        }
-        // In chain mode a store's clerk (a warehouse limit) audits a new transfer in its planning
-        // pass: it is saved and its quantity leaves the source, waiting for the target's pass.
-        [Fact]
-        public void ToLibEdit_ChainMode_AuditOfANewTransfer_TakesTheQuantityOutOfTheSource()
-        {
-            int g = GoodsWithStock(10);
-            int lib2 = 0;
-            Assert.True(Parameters.biz_Lib.Add(new Parameters.o_Lib { 仓库名称 = "二号仓" }, ref lib2));
-            var rights = Parameters.biz_Right.os_NowOperatorRights;
-            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
-            global_Set.is_连锁模式 = true;
-            global_Set.LimitLibID = 1;
             try
             {
                 using (var frm = new global::Stock.Frm_ToLib_Edit { _WindowState = global::Stock.en_WindowState.状态_添加,
@@ -243,9 +212,31 @@ namespace Enterprise.Tests
                         .Invoke(frm, new object[] { null, EventArgs.Empty });
                 }
             }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+            return g;
+        }
+
+        [Fact]
+        public void ToLibEdit_Audit_SavesTheTransferAndMovesTheQuantity()
+        {
+            int lib2, g = AuditNewTransferOfFour(out lib2);
+            Assert.Equal(6m, Stock(g, 1));
+            Assert.Equal(4m, Stock(g, lib2));
+        }
+        // In chain mode a store's clerk (a warehouse limit) audits a new transfer in its planning
+        // pass: it is saved and its quantity leaves the source, waiting for the target's pass.
+        [Fact]
+        public void ToLibEdit_ChainMode_AuditOfANewTransfer_TakesTheQuantityOutOfTheSource()
+        {
+            int lib2, g;
+            global_Set.is_连锁模式 = true;
+            global_Set.LimitLibID = 1;
+            try
+            {
+                g = AuditNewTransferOfFour(out lib2);
+            }
             finally
             {
-                Parameters.biz_Right.os_NowOperatorRights = rights;
                 global_Set.is_连锁模式 = false;
                 global_Set.LimitLibID = 0;
             }
