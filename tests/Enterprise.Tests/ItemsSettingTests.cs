@@ -617,6 +617,27 @@ namespace Enterprise.Tests
             }
         }
         [Fact]
+        public void ImportCustomers_adds_nothing_from_a_sheet_refused_at_the_next_step()
+        {
+            using (new FreshDatabase())
+            {
+                DataTable sheet = new DataTable();
+                foreach (string c in CustomerSheetColumns)
+                    sheet.Columns.Add(c);
+                sheet.Rows.Add("李四", "", "abc", "", "", "", "", "", "", "是", "");
+                // 下一步 refuses the bad phone number in the program's own message window, which the
+                // helper's answering leaves; 导入数据, pressed after it, is still off.
+                using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f is Frame.FrmD_MessageBox && f.Visible) { f.DialogResult = DialogResult.OK; break; } };
+                    t.Start();
+                    ImportCustomers("", (frm, file) => sheet);
+                }
+
+                Assert.Null(Parameters.biz_Customer.Query_oByCond("顾客名称='李四'"));
+            }
+        }
+        [Fact]
         public void DefaultPurchasePrices_saves_the_edited_price()
         {
             using (new FreshDatabase())

@@ -61,6 +61,7 @@ namespace ItemsSetting
             this.panel_Main.Controls.Add(this.btn_选择Excel文件位置);
             this.btn_导入数据.Name = "btn_导入数据";
             this.btn_导入数据.Text = "导入数据";
+            this.btn_导入数据.Enabled = false;
             this.panel_Main.Controls.Add(this.btn_导入数据);
             this.cb_ExcelWorkSheet.Name = "cb_ExcelWorkSheet";
             this.panel_Main.Controls.Add(this.cb_ExcelWorkSheet);
@@ -74,6 +75,7 @@ namespace ItemsSetting
             this.panel_Main.Controls.Add(this.label4);
             this.btn_上一步.Name = "btn_上一步";
             this.btn_上一步.Text = "上一步";
+            this.btn_上一步.Enabled = false;
             this.panel_Main.Controls.Add(this.btn_上一步);
             this.btn_下一步.Name = "btn_下一步";
             this.btn_下一步.Text = "下一步";
@@ -94,9 +96,11 @@ namespace ItemsSetting
             this.labelX4.Text = "labelX4";
             this.panel_Main.Controls.Add(this.labelX4);
             this.txt_合计.Name = "txt_合计";
+            this.txt_合计.Visible = false;
             this.panel_Main.Controls.Add(this.txt_合计);
             this.lb_合计.Name = "lb_合计";
             this.lb_合计.Text = "合计";
+            this.lb_合计.Visible = false;
             this.panel_Main.Controls.Add(this.lb_合计);
             this.dgv_Main.Name = "dgv_Main";
             this.dgv_Main.AllowUserToAddRows = false;
