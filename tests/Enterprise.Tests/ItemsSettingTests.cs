@@ -71,28 +71,9 @@ namespace Enterprise.Tests
                     sheet.Columns.Add(c);
                 sheet.Rows.Add("", "甲公司", "", "北京", "王", "010-1", "100", "", "否", "", "", "", "");
                 sheet.Rows.Add("", "乙公司", "YGS", "上海", "李", "021-2", "", "20", "是", "", "", "", "");
-                string file = Path.GetTempFileName();
-                try
-                {
-                    using (ItemsSetting.Frm_LoadExcel_供应商资料 frm = new ItemsSetting.Frm_LoadExcel_供应商资料())
-                    using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
-                    {
-                        frm.Show();
-                        // The sheet itself is read through OleDb's Jet/ACE provider, which this
-                        // machine lacks; the table it reads is handed to the window instead.
-                        typeof(ItemsSetting.Frm_LoadExcel_供应商资料).GetField("_dt_XmlDataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, sheet);
-                        frm.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
-                        ComboBox cb = (ComboBox)frm.Controls.Find("cb_ExcelWorkSheet", true)[0];
-                        cb.Items.Add(" ");
-                        cb.SelectedIndex = 0;
-                        ((Button)frm.Controls.Find("btn_下一步", true)[0]).PerformClick();
-                        ((Button)frm.Controls.Find("btn_导入数据", true)[0]).PerformClick();
-                    }
-                }
-                finally
-                {
-                    File.Delete(file);
-                }
+                // The sheet itself is read through OleDb's Jet/ACE provider, which this machine lacks;
+                // the table it reads is handed to the window instead.
+                Import<ItemsSetting.Frm_LoadExcel_供应商资料>("", (frm, file) => sheet);
 
                 Parameters.o_Supplier b = Parameters.biz_Supplier.Query_oByCond(" where 名称='乙公司'");
                 Assert.NotNull(b);
@@ -531,19 +512,20 @@ namespace Enterprise.Tests
             }
         }
         static readonly string[] CustomerSheetColumns = { "顾客姓名", "客户类型", "手机号码", "课程余额", "顾客编号", "教师介绍人", "顾客生日", "学生录入日", "客户类别", "是否启用", "会员卡号" };
-        // The customer import, shown, given the sheet read from a file holding fileText, then
-        // 下一步 and 导入数据.
-        private static void ImportCustomers(string fileText, Func<ItemsSetting.Frm_LoadExcel_顾客资料, string, DataTable> read)
+        // An import window, shown, given the sheet read from a file holding fileText, then 下一步
+        // and 导入数据; its refusals, in a message box or the program's message window, answered OK.
+        private static void Import<T>(string fileText, Func<T, string, DataTable> read) where T : Form, new()
         {
             string file = Path.GetTempFileName();
             File.WriteAllText(file, fileText);
             try
             {
-                using (ItemsSetting.Frm_LoadExcel_顾客资料 frm = new ItemsSetting.Frm_LoadExcel_顾客资料())
+                using (T frm = new T())
                 using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
                 {
+                    t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f is Frame.FrmD_MessageBox && f.Visible) { f.DialogResult = DialogResult.OK; break; } };
                     frm.Show();
-                    typeof(ItemsSetting.Frm_LoadExcel_顾客资料).GetField("_dt_XmlDataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, read(frm, file));
+                    typeof(T).GetField("_dt_XmlDataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, read(frm, file));
                     frm.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
                     ComboBox cb = (ComboBox)frm.Controls.Find("cb_ExcelWorkSheet", true)[0];
                     cb.Items.Add(" ");
@@ -568,7 +550,7 @@ namespace Enterprise.Tests
                 sheet.Rows.Add("李四", "批发", "13800000000", "50", "", "", "", "", "", "是", "");
                 sheet.Rows.Add("王五", "", "", "", "", "", "", "", "", "是", "");
                 // The sheet's OleDb read is not available here; the read table is handed over.
-                ImportCustomers("", (frm, file) => sheet);
+                Import<ItemsSetting.Frm_LoadExcel_顾客资料>("", (frm, file) => sheet);
 
                 Parameters.o_Customer c1 = Parameters.biz_Customer.Query_oByCond("顾客名称='李四'");
                 Assert.NotNull(c1);
@@ -590,7 +572,7 @@ namespace Enterprise.Tests
                 foreach (string c in CustomerSheetColumns)
                     sheet.Columns.Add(c);
                 sheet.Rows.Add("李四", "", "", "", "", "", "", "", "01", "是", "");
-                ImportCustomers("", (frm, file) => sheet);
+                Import<ItemsSetting.Frm_LoadExcel_顾客资料>("", (frm, file) => sheet);
 
                 Assert.Equal("01", Parameters.biz_Customer.Query_oByCond("顾客名称='李四'").分类编号);
             }
@@ -610,7 +592,7 @@ namespace Enterprise.Tests
                         xml.Append("<Item><ID>" + id + "</ID><Index>" + r + "</Index></Item><Value><Name>" + c + "</Name><Text>" + cells[r][c] + "</Text><ID>" + id + "</ID></Value>");
                 // The file chooser tries OleDb first, which Mono lacks; its fallback, the window's
                 // XML reader, reads the file.
-                ImportCustomers(xml.Append("</Workbook>").ToString(), (frm, file) => (DataTable)typeof(ItemsSetting.Frm_LoadExcel_顾客资料).GetMethod("ReadXml_顾客资料", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { file }));
+                Import<ItemsSetting.Frm_LoadExcel_顾客资料>(xml.Append("</Workbook>").ToString(), (frm, file) => (DataTable)typeof(ItemsSetting.Frm_LoadExcel_顾客资料).GetMethod("ReadXml_顾客资料", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { file }));
 
                 Assert.Equal("VIP001", Parameters.biz_Customer.Query_oByCond("顾客名称='李四'").条码);
                 Assert.Equal("VIP002", Parameters.biz_Customer.Query_oByCond("顾客名称='王五'").条码);
@@ -625,14 +607,8 @@ namespace Enterprise.Tests
                 foreach (string c in CustomerSheetColumns)
                     sheet.Columns.Add(c);
                 sheet.Rows.Add("李四", "", "abc", "", "", "", "", "", "", "是", "");
-                // 下一步 refuses the bad phone number in the program's own message window, which the
-                // helper's answering leaves; 导入数据, pressed after it, is still off.
-                using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })
-                {
-                    t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f is Frame.FrmD_MessageBox && f.Visible) { f.DialogResult = DialogResult.OK; break; } };
-                    t.Start();
-                    ImportCustomers("", (frm, file) => sheet);
-                }
+                // 下一步 refuses the bad phone number, so the 导入数据 pressed after it is still off.
+                Import<ItemsSetting.Frm_LoadExcel_顾客资料>("", (frm, file) => sheet);
 
                 Assert.Null(Parameters.biz_Customer.Query_oByCond("顾客名称='李四'"));
             }
