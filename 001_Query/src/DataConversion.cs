@@ -51,14 +51,14 @@ select name from sysobjects where xtype='U' order by name asc";
             // reads from it whatever the connection's default database is.
             string sql = @"
 use lemon
-    SELECT syscolumns.name as name,syscolumns.colid as indicate,case when exists(select * from sysobjects where xtype='PK' and syscolumns.colid=sysindexkeys.indid and syscolumns.id=sysindexkeys.id  and sysobjects.parent_obj=sysindexkeys.id) then 1 else 0 end as majorkey
+    SELECT syscolumns.name as name,syscolumns.colid as indicate,case when exists(select * from sysobjects pk inner join sysindexes si on si.id=pk.parent_obj and si.name=pk.name inner join sysindexkeys sk on sk.id=si.id and sk.indid=si.indid where pk.xtype='PK' and sk.id=syscolumns.id and sk.colid=syscolumns.colid) then 1 else 0 end as majorkey
             , systypes.name as typename,syscolumns.length,syscolumns.prec,syscolumns.scale,cdefault, syscolumns.isnullable
             , syscomments.text as introduction ";
 
         // The table name is placed inside a quoted literal, so each single quote is doubled
         // (O'Brien becomes O''Brien), and a null name becomes an empty literal. Rows are ordered
         // by colid so the columns keep their table order.
-        sql += string.Format("FROM dbo.sysobjects INNER JOIN dbo.syscolumns ON dbo.sysobjects.id = dbo.syscolumns.ID inner join dbo.systypes on dbo.systypes.xtype=dbo.syscolumns.xtype AND systypes.length=syscolumns.length and systypes.prec=syscolumns.prec and systypes.scale=syscolumns.scale and systypes.name<>'sysnamesystypes'  left outer join dbo.syscomments on dbo.syscolumns.cdefault=dbo.syscomments.id  WHERE (dbo.sysobjects.name = '"+(TableName ?? "").Replace("'", "''")+"') order by colid");
+        sql += string.Format("FROM dbo.sysobjects INNER JOIN dbo.syscolumns ON dbo.sysobjects.id = dbo.syscolumns.ID inner join dbo.systypes on dbo.systypes.xtype=dbo.syscolumns.xtype AND systypes.xusertype=systypes.xtype and systypes.name<>'sysnamesystypes'  left outer join dbo.syscomments on dbo.syscolumns.cdefault=dbo.syscomments.id  WHERE (dbo.sysobjects.name = '"+(TableName ?? "").Replace("'", "''")+"') order by colid");
         return (System.Data.DataSet)dbSqlserver.GetDataSet(sql);
         }
 
