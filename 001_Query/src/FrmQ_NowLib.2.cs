@@ -67,9 +67,9 @@ namespace Query
             dgv_分组统计.Columns[0].HeaderCell.Value = cb_分组.SelectedItem.ToString();
 
             string str = "select 商品表.str_商品名称 as 商品名称,库存表.dec_库存数 as 库存数,库存表.dec_库存成本价 as 库存成本均价" +
-                " from 库存表 inner join 商品表 on 库存表.物品ID=商品表.ID";
+                " from 库存表 inner join 商品表 on 库存表.int_商品ID=商品表.ID";
             string str供应商 = "select 供应商表.str_供应商名称 as 供应商名称,库存表.dec_库存数 as 库存数,库存表.dec_库存成本价 as 库存成本均价" +
-                " from 库存表 inner join 商品表 on 库存表.物品ID=商品表.ID" +
+                " from 库存表 inner join 商品表 on 库存表.int_商品ID=商品表.ID" +
                 " left outer join 商品批发表 on 商品表.ID=商品批发表.int_MainID" +
                 " left outer join 供应商表 on 商品批发表.int_供应商ID=供应商表.ID";
 
