@@ -137,7 +137,7 @@ namespace Query
                 tabS_Libs.Tabs.Add(tabItem);
             }
 
-            if (str_libids != "")
+            if (str_libids != " order by id")
             {
                 cb_仓库.SelectedValue = global_Set.LimitLibID;
                 cb_仓库.Visible = false;
