@@ -96,10 +96,9 @@ namespace Query
 
             cond[2] = "' AND 单据日期 < '";
 
-            // Only the date part of the end time is used, and the comparison is "<". A slip dated
-            // on the end day itself falls outside the range unless the stored value sorts before
-            // that date string.
-            cond[3] = dtp_日期1.EndTime.ToString("yyyy-MM-dd");
+            // The day after the end time is used, by its date part only, and the comparison is
+            // "<". A slip dated on the end day itself falls inside the range.
+            cond[3] = dtp_日期1.EndTime.AddDays(1).ToString("yyyy-MM-dd");
 
             cond[4] = "' ";
 
@@ -172,7 +171,7 @@ namespace Query
 
             cond[2] = "' AND 进销存.单据日期 < '";
 
-            cond[3] = dtp_日期_采购明细.EndTime.ToString("yyyy-MM-dd");
+            cond[3] = dtp_日期_采购明细.EndTime.AddDays(1).ToString("yyyy-MM-dd");
 
             cond[4] = "' ";
 
