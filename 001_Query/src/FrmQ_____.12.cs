@@ -54,9 +54,8 @@ namespace Query
             // transfer-bill tab.
             string strHaving = (string) GetString(8490) + this.dtp_日期_调库明细._BeginDate.ToString((string) GetString(382)) + (string) GetString(8498) + this.dtp_日期_调库明细._EndDate.ToString((string) GetString(382));
             this.dgvToolButton_调库明细.TheHeaderText = strHaving;
-            // The end text is copied from the bill tab's total box, not from the detail summary
-            // just built above.
-            this.dgvToolButton_调库明细.TheEndText = this.txt_票合计.Text;
+            // The end text is copied from the detail summary just built above.
+            this.dgvToolButton_调库明细.TheEndText = this.txt_明细合计.Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
