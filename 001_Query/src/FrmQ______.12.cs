@@ -159,8 +159,8 @@ namespace Query
         private string getCond_曲线图()
         {
             string cond = "select ";
-            string zclbField = "ZCLB as ZCLB ,";
-            string monthField = "datename(month,GLRQ) as month , ";
+            string zclbField = "ZCLB as ZCLB";
+            string monthField = ", datename(month,GLRQ) as month";
             // substring(OBJECT_ID, 0, 7) is SQL Server's SUBSTRING with a start of 0, so it
             // returns the first 6 characters. That prefix is what the chosen category codes are
             // compared against.
@@ -184,13 +184,13 @@ namespace Query
             if (iscolumnsName("ZCLB", _ColumnNames_曲线图))
                 cond = cond + " ," + zclbField;
             else
-                cond = cond + " ," + "";
+                cond = cond + " " + "";
             if (iscolumnsName("CID", _ColumnNames_曲线图))
                 cond = cond + " " + monthField;
             else
                 cond = cond + " " + "";
             cond = cond + " FROM V_DataQuery_ZjsyfzView where 1=1 and yhrq >= '" + dtp_曲线图.StartDate.ToString("yyyy-MM-dd");
-            cond = cond + "' and yhrq <= '" + dtp_曲线图.EndDate.ToString("yyyy-MM-dd");
+            cond = cond + "' and yhrq <= '" + dtp_曲线图.EndDate.ToString("yyyy-MM-dd") + "'";
 
             return cond;
         }
