@@ -101,7 +101,7 @@ namespace Query
         {
             string _Sql = biz_Piao.ps_PiType + "=" + parameters.str_PiType_XSChuKu
                 + " and " + biz_Piao.ps_Date + ">='" + this.dtp_日期1.BeginDate.ToString(Parameters.parameters.str_Time_有效期) + "'"
-                + " and " + biz_Piao.ps_Date + "<='" + this.dtp_日期1.EndDate.ToString(Parameters.parameters.str_Time_有效期) + "'"
+                + " and " + biz_Piao.ps_Date + "<'" + this.dtp_日期1.EndDate.AddDays(1).ToString(Parameters.parameters.str_Time_有效期) + "'"
                 + " and " + biz_Piao.ps_DisplayState + "<>" + (int)ShareClass.Enum_业务单状态.Enum_未复核
                 + " and " + ShareClass.p_Sql_隐藏单据条件;
             // This narrows the earlier "not unreviewed" condition, so only slips in the reviewed
