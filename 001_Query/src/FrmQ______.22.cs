@@ -23,7 +23,7 @@ namespace Query
 
             if (this.cb_数据.SelectedIndex == 0)
             {
-                gReport.ControlByName("chart1").AsChart.YAxisLabel = "万元";
+                gReport.ControlByName("chart1").AsChart.YAxisLabel = this.cb_单位.SelectedIndex == 1 ? "万元" : "元";
             }
             else
             {
@@ -90,9 +90,9 @@ namespace Query
             }
 
             double dbUnit = 1;
-            // Division by ten thousand applies only to amounts, only when values are shown and
-            // only when the second unit is picked; otherwise dbUnit stays 1.
-            bool b_万元 = !Option.Equals("数量") && chk_显示数值.Checked && this.cb_单位.SelectedIndex == 1;
+            // Division by ten thousand applies only to amounts and only when the second unit is
+            // picked; otherwise dbUnit stays 1.
+            bool b_万元 = !Option.Equals("数量") && this.cb_单位.SelectedIndex == 1;
             if (b_万元)
             {
                 dbUnit = 10000;
