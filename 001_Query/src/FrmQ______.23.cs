@@ -55,7 +55,7 @@ namespace Query
                             // value must parse as a double in the current culture.
                             countTotle = countTotle + Convert.ToDouble(dt.Rows[j][1].ToString());
                         }
-                        if (j >= dt.Rows.Count - 1)
+                        if (j >= dt.Rows.Count - 1 && dtTemp.Columns.Count > 1)
                         {
                             dr[1] = Convert.ToString(countTotle);
                         }
@@ -102,7 +102,7 @@ namespace Query
             if (obj.Length > 0)
             {
                 this.fmID = obj[0] != null ? obj[0].ToString() : "";
-                this.functionID = obj[1] != null ? obj[1].ToString() : "";
+                this.functionID = obj.Length > 1 && obj[1] != null ? obj[1].ToString() : "";
             }
             this.InitializeComponent();
         }
@@ -113,6 +113,7 @@ namespace Query
             #region 逻辑控件：防止重复增加同一个选项
             // Earlier results are removed so that repeated queries do not stack rows in the grid.
             dgv_销售排行榜.Rows.Clear();
+            dgv_销售排行榜.Columns.Clear();
             #endregion
 
             // The range covers whole days, from 00:00:00 on the start date to 23:59:59 on the end
@@ -156,7 +157,7 @@ namespace Query
                     dt_dgvData = ds_rank.Tables[0];
                     #region 将DataTable添加到datagridview中
                     /*添加列*/
-                    DataGridViewColumn[] lv_col = new DataGridViewColumn[dt_dgvData.Columns.Count + 3];
+                    DataGridViewColumn[] lv_col = new DataGridViewColumn[dt_dgvData.Columns.Count * 3];
                     for (int i = 0; i < dt_dgvData.Columns.Count; i++)
                     {
                         DataGridViewColumn c_col = new DataGridViewColumn();
@@ -190,7 +191,10 @@ namespace Query
                         // visible column and slot i*3+1 holds the hidden remark column.
                         lv_col[i * 3] = c_col;
                         lv_col[i * 3 + 1] = c_col2;
+                        lv_col[i * 3 + 2] = new DataGridViewColumn { Visible = false };
                     }
+                    /*将Columns添加到DataGridView中*/
+                    this.dgv_销售排行榜.Columns.AddRange(lv_col);
                     /*添加行*/
                     for (int i = 0; i < dt_dgvData.Rows.Count; i++)
                     {
@@ -208,8 +212,6 @@ namespace Query
                             dgv_销售排行榜.Rows[i].Cells[j].Value = dt_dgvData.Rows[i].ItemArray[j / 3].ToString();
                         }
                     }                 
-                    /*将Columns添加到DataGridView中*/
-                    this.dgv_销售排行榜.Columns.AddRange(lv_col);
                     #endregion
 
                 }
@@ -226,6 +228,7 @@ namespace Query
         {
             #region 逻辑控件：防止重复增加同一个选项
             dgv_销售排行榜.Rows.Clear();
+            dgv_销售排行榜.Columns.Clear();
             #endregion
 
             string startDate = Convert.ToDateTime(this.txt_时段.BdatePara.Year + "-" + this.txt_时段.BdatePara.Month + "-" + this.txt_时段.BdatePara.Day + " 00:00:00'").ToString("yyyy-MM-dd HH:mm:ss");
@@ -264,7 +267,7 @@ namespace Query
                     dt_dgvData = ds_rank.Tables[0];
                     #region 将DataTable添加到datagridview中
                     /*添加列*/
-                    DataGridViewColumn[] lv_col = new DataGridViewColumn[dt_dgvData.Columns.Count + 3];
+                    DataGridViewColumn[] lv_col = new DataGridViewColumn[dt_dgvData.Columns.Count * 3];
                     for (int i = 0; i < dt_dgvData.Columns.Count; i++)
                     {
                         DataGridViewColumn c_col = new DataGridViewColumn();
@@ -294,7 +297,10 @@ namespace Query
                         c_col2.DefaultCellStyle.Format = "0.00";
                         lv_col[i * 3] = c_col;
                         lv_col[i * 3 + 1] = c_col2;
+                        lv_col[i * 3 + 2] = new DataGridViewColumn { Visible = false };
                     }
+                    /*将Columns添加到DataGridView中*/
+                    this.dgv_销售排行榜.Columns.AddRange(lv_col);
                     /*添加行*/
                     for (int i = 0; i < dt_dgvData.Rows.Count; i++)
                     {
@@ -321,8 +327,6 @@ namespace Query
                             dgv_销售排行榜.Rows[i].Cells[1].Value = dgv_销售排行榜.Rows[dgv_销售排行榜.Rows.Count - 2].Cells[1].Value;
                         }
                     }
-                    /*将Columns添加到DataGridView中*/
-                    this.dgv_销售排行榜.Columns.AddRange(lv_col);
                     #endregion
 
                 }
