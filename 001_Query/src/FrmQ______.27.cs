@@ -191,7 +191,7 @@ namespace Query
             }
 
             divisor = 1;
-            if (dt.Rows.Count <= 0)
+            if (dt == null || dt.Rows.Count <= 0)
             {
                 return;
             }
