@@ -166,7 +166,7 @@ namespace Query
 
             string 仓库ID = "";
             // The combined option passes an empty warehouse ID instead of a selected value.
-            if (cb_仓库.Text != "合并样例公司")
+            if (cb_仓库.Text != "合并样例公司" && cb_仓库.SelectedValue != null)
             {
                 仓库ID = cb_仓库.SelectedValue.ToString();
             }
