@@ -197,7 +197,7 @@ namespace Query
             s2[1] = dtp_日期1.Value.ToString("yyyy-MM-dd");
             s2[2] = "','";
             s2[3] = dtp_日期1.Value2.ToString("yyyy-MM-dd");
-            s2[4] = "'";
+            s2[4] = "','";
             s2[5] = dtp_日期1.Value.ToString("yyyy-MM-dd");
             s2[6] = "'费用单如何处理,'";
             s2[7] = dtp_日期1.Value2.ToString("yyyy-MM-dd");
