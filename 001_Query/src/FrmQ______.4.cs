@@ -18,10 +18,17 @@ namespace Query
         /// <summary>
         /// Shows the tabs and sales-grid columns that belong to the chosen commission method, hides
         /// the others, and then reruns the query. A selection that matches none of the listed
-        /// methods changes no visibility and still queries.
+        /// methods only resets the receipt-related columns and still queries.
         /// </summary>
         private void cb_提成计算方式_SelectedValueChanged(object sender, EventArgs e)
         {
+            this.dgv_销售提成.Columns["实际收款"].Visible = false;
+            this.dgv_销售提成.Columns["单据收款"].Visible = false;
+            this.dgv_销售提成.Columns["总收款"].Visible = false;
+            this.dgv_销售提成.Columns["未提成"].Visible = true;
+            this.dgv_销售提成.Columns["是否包含未提成"].Visible = true;
+            this.dgv_销售提成.Columns["总金额"].Visible = true;
+            this.dgv_销售提成.Columns["普通限价利润"].Visible = true;
             if (this.cb_提成计算方式.SelectedItem == this.ci_按单品提成)
             {
                 this.tabControl_业务员.SelectedTab = this.tab_单品提成;
@@ -78,9 +85,9 @@ namespace Query
             }
             else if (this.cb_提成计算方式.SelectedItem == this.ci_按收款后单据的利润)
             {
-                // This branch sets many column visibilities explicitly, because the earlier
-                // branches never restore columns such as total amount or not-yet-commissioned once
-                // this branch has hidden them.
+                // This branch sets many column visibilities explicitly. Columns such as total
+                // amount or not-yet-commissioned are restored before the branches whenever
+                // another method is selected.
                 this.dgv_销售提成.Columns["实际收款"].Visible = true;
                 this.dgv_销售提成.Columns["单据收款"].Visible = true;
                 this.dgv_销售提成.Columns["按类别提成"].Visible = true;
