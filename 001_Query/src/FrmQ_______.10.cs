@@ -132,6 +132,10 @@ namespace Query
         private void btnOrder_Click(object sender, EventArgs e)
         {
             // Sorts ascending on the column of the current cell, so a current cell must exist.
+            if (dgvMasterData.CurrentCell == null)
+            {
+                return;
+            }
             dgvMasterData.Sort(dgvMasterData.CurrentCell.OwningColumn, System.ComponentModel.ListSortDirection.Ascending);
         }
         //单元格值改变，显示行数和积分合计
@@ -183,7 +187,7 @@ namespace Query
             {
                 return;
             }
-            if (dgvMasterData.CurrentRow.Cells["P_ID"].Value.ToString() != "")
+            if (Convert.ToString(dgvMasterData.CurrentRow.Cells["P_ID"].Value) != "")
             {
                 show_parent(this, System.EventArgs.Empty, dgvMasterData.CurrentRow.Cells["P_ID"].Value.ToString());
             }
@@ -286,6 +290,10 @@ namespace Query
         {
             // The selected cell is saved before rights are applied so the same row can be
             // reselected afterwards. This needs at least one selected cell.
+            if (this.dgvMasterData.SelectedCells.Count == 0)
+            {
+                return;
+            }
             int[] searchKey = new int[]{ 
                 this.dgvMasterData.SelectedCells[0].RowIndex, 
                 this.dgvMasterData.SelectedCells[0].ColumnIndex 
