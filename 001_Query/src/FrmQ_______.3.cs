@@ -13,7 +13,13 @@ namespace Query
         {
             // Assigning Text here raises TextChanged again, but the second pass finds nothing to
             // trim, so it stops.
-            txt_品名_明细.Text = txt_品名_明细.Text.Trim();
+            string trimmed = txt_品名_明细.Text.TrimStart();
+            if (trimmed != txt_品名_明细.Text)
+            {
+                int caret = Math.Max(0, txt_品名_明细.SelectionStart - (txt_品名_明细.Text.Length - trimmed.Length));
+                txt_品名_明细.Text = trimmed;
+                txt_品名_明细.SelectionStart = caret;
+            }
         }
 
         private void txt_输入码_明细_TextChanged(object sender, EventArgs e)
