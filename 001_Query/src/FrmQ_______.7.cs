@@ -177,7 +177,7 @@ namespace Query
             {
                 if (dgv.Rows[row].Cells[sKind + "废除"].Value == null)
                 {
-                    dgv.Rows[row].Cells["废除"].Value = 0;
+                    dgv.Rows[row].Cells[sKind + "废除"].Value = 0;
                 }
 
                 if (dgv.Rows[row].Cells[sKind + "废除"].Value.ToString() == "0")
