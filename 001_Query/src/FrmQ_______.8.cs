@@ -943,6 +943,7 @@ private void InitializeComponent()
             this.tabControlPanel单据 = new DevComponents.DotNetBar.TabControlPanel();
             this.MagicQuery = new Common.MagicQuery();
             this.dgvToolButton1 = new Frame.MyControls.dgvToolButton();
+            this.components = new System.ComponentModel.Container();
             this.tabItem1 = new DevComponents.DotNetBar.TabItem(this.components);
             tabItem2 = new DevComponents.DotNetBar.TabItem(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer2)).BeginInit();
@@ -1021,6 +1022,8 @@ private void InitializeComponent()
             // tabControl数据
             // 
             resources.ApplyResources(this.tabControl数据, "tabControl数据");
+            this.tabControl数据.Controls.Add(this.tabControlPanel统计);
+            this.tabControl数据.Controls.Add(this.tabControlPanel单据);
             // 
             // 
             // 
