@@ -98,7 +98,9 @@ namespace Query
         private void txt_拼音码_销售明细_TextChanged(object sender, EventArgs e)
         {
             // Uppercases the pinyin box on every edit.
+            int pos = txt_拼音码_销售明细.SelectionStart;
             txt_拼音码_销售明细.Text = txt_拼音码_销售明细.Text.ToUpper();
+            txt_拼音码_销售明细.SelectionStart = pos;
         }
         private void btn_顾客_采购明细_Click(object sender, EventArgs e)
         {
@@ -110,7 +112,9 @@ namespace Query
         }
         private void txt_拼音码_TextChanged(object sender, EventArgs e)
         {
+            int pos = txt_拼音码.SelectionStart;
             txt_拼音码.Text = txt_拼音码.Text.ToUpper();
+            txt_拼音码.SelectionStart = pos;
         }
         private void Query_销售单_MagicQuery查询事件()
         {
