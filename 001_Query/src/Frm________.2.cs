@@ -201,11 +201,15 @@ namespace Query
             ClassCommonMethod.saveToIni("顾客欠款预警", "预警设置", "近效期提醒", this.chk_近效期提醒.Checked == true ? 1 : 0);
             ClassCommonMethod.saveToIni("顾客欠款预警", "预警设置", "到期订单", this.chk_到期订单.Checked == true ? 1 : 0);
             ClassCommonMethod.saveToIni("顾客欠款预警", "预警设置", "顾客生日", this.chk_顾客生日.Checked == true ? 1 : 0);
-            // int.Parse throws on empty or non-numeric text, which would stop the form closing;
-            // the same holds for the next int.Parse below.
-            ClassCommonMethod.saveToIni("顾客欠款预警", "预警设置", "几个月之内", int.Parse(this.int_几个月之内.Text));
+            // Empty or non-numeric text is not saved, so the stored value stays as it was;
+            // the same holds for the next number below.
+            int 几个月之内;
+            if (int.TryParse(this.int_几个月之内.Text, out 几个月之内))
+                ClassCommonMethod.saveToIni("顾客欠款预警", "预警设置", "几个月之内", 几个月之内);
             ClassCommonMethod.saveToIni("顾客欠款预警", "预警设置", "提醒顾客进货时间", this.chk_提醒顾客进货时间.Checked == true ? 1 : 0);
-            ClassCommonMethod.saveToIni("顾客欠款预警", "预警设置", "多少天内没有进货", int.Parse(this.txt_多少天内没有进货.Text));
+            int 多少天内没有进货;
+            if (int.TryParse(this.txt_多少天内没有进货.Text, out 多少天内没有进货))
+                ClassCommonMethod.saveToIni("顾客欠款预警", "预警设置", "多少天内没有进货", 多少天内没有进货);
             ClassCommonMethod.saveToIni("顾客欠款预警", "预警设置", "欠款金额大于", this.txt_欠款金额大于.Text);
         }
 
