@@ -91,7 +91,7 @@ where
             }
             for (int iRow = 0; iRow <= this.dgv_顾客上次进货时间查询.RowCount - 1; iRow++)
             {
-                最后一次销售时间 = (DateTime)this.dgv_顾客上次进货时间查询.Rows[iRow].Cells["最后一次 销售时间"].Value;
+                最后一次销售时间 = Convert.ToDateTime(this.dgv_顾客上次进货时间查询.Rows[iRow].Cells["最后一次 销售时间"].Value, System.Globalization.CultureInfo.InvariantCulture);
 
                 System.TimeSpan ts = DateTime.Now.Date - 最后一次销售时间.Date;
                 this.dgv_顾客上次进货时间查询.Rows[iRow].Cells["至今未发生交易天数"].Value = ts.Days;
