@@ -217,14 +217,14 @@ namespace Query
             Query_到期订单();
             chk_提醒顾客欠款.Checked = Frame.INI类.读取INI(Frame.INI类.File_Config, Frame.INI类.Section_日常提醒, "提醒顾客欠款", 0) == 1;
             string str_欠款预警日期 = Frame.INI类.读取INI(Frame.INI类.File_Config, Frame.INI类.Section_日常提醒, "欠款预警日期", "");
-            // The saved warning date text is applied first, but SelectedIndex is set to 0 before
-            // the debt query, so that query always runs with the first item.
+            // The saved warning date text is applied first; the first item is used only when that
+            // text matches no item.
             cb_欠款预警日期.Text = str_欠款预警日期;
             // The saved threshold is converted to a number and shown with two decimals, so an
             // empty or missing setting appears as 0.00.
             txt_欠款金额大于.Text = Lib.ToDecimal(Frame.INI类.读取INI(Frame.INI类.File_Config, Frame.INI类.Section_日常提醒, "欠款金额大于", "")).ToString("0.00");
             dgvC.Initial(dgv_顾客欠款, false);
-            cb_欠款预警日期.SelectedIndex = 0;
+            if (cb_欠款预警日期.SelectedIndex < 0) cb_欠款预警日期.SelectedIndex = 0;
             Query_顾客欠款();
             chk_提醒顾客进货时间.Checked = Frame.INI类.读取INI(Frame.INI类.File_Config, Frame.INI类.Section_日常提醒, "提醒顾客进货时间", 0) == 1;
             // When the setting is absent the default is 30 days.
@@ -247,7 +247,8 @@ namespace Query
             {
                 //刷新提醒数据
                 till_day = Frame.INI类.读取INI(Frame.INI类.File_Config, Frame.INI类.Section_日常提醒, "提醒天数", 1);
-                int_几个月之内.Text = till_day.ToString();
+                int_几个月之内.Text = "0";
+                int_几天之内.Text = till_day.ToString();
                 refresh_近效期_Data();
             }
             else
