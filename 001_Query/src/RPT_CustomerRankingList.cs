@@ -206,7 +206,8 @@ namespace Query
 			{
 				decimal numer = 0;
 
-				numer = Convert.ToDecimal(dgv_顾客排行_Row.Cells[Parameters.db_Customer_Row.cl_毛利率].Value.ToString());
+				object value = dgv_顾客排行_Row.Cells[Parameters.db_Customer_Row.cl_毛利率].Value;
+				numer = (value == null || value == DBNull.Value || value.ToString() == "") ? 0 : Convert.ToDecimal(value.ToString());
 				// Negative growth is highlighted; zero or positive growth uses the skin mask
 				// color.
 				if (numer < 0)
