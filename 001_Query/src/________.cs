@@ -210,9 +210,10 @@ namespace Query
 
             ds = new Parameters.db_Goods().GetDataSet_进销明细(cond);
 
-            // Grid stays empty when the product has no movements in the range; _dt then keeps its
-            // previous table.
+            // Grid stays empty when the product has no movements in the range; _dt is then
+            // cleared as well.
             dgv_Main.DataSource = null;
+            _dt = null;
             if (ds != null)
             {
                 if (ds.Tables[0].Rows.Count > 0)
