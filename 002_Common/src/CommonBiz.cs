@@ -73,12 +73,12 @@ namespace Common
             DataSet dataset_同名商品 = new Parameters.db_Goods().Query_商品及分类(" where 品名='" + (str_商品品名 ?? "").Replace("'", "''") + "'");
             // Exactly one match returns only the "新商品" entry, even when that match is a different
             // product.
-            if (dataset_同名商品 != null && dataset_同名商品.Tables[0].Rows.Count != 1)
+            if (dataset_同名商品 != null && dataset_同名商品.Tables[0].Rows.Count > 1)
             {
                 DataTable DataTable_同名商品 = dataset_同名商品.Tables[0];
-                // The array has one slot per row. Skipping the current product leaves the last
-                // slot free, and that slot is then filled with "新商品".
-                ArrayList_同名商品 = new Parameters.o_Goods[DataTable_同名商品.Rows.Count];
+                // The array has one slot per row plus one. The namesakes fill it in order,
+                // "新商品" follows them, and any unused slot is trimmed off.
+                ArrayList_同名商品 = new Parameters.o_Goods[DataTable_同名商品.Rows.Count + 1];
                 int m = 0;
                 int int_gooodsid = 0;
                 for (int i = 0; i < DataTable_同名商品.Rows.Count; i++)
@@ -97,9 +97,10 @@ namespace Common
                     ArrayList_同名商品[m].品名 = str_品名;
                     m++;
                 }
-                ArrayList_同名商品[DataTable_同名商品.Rows.Count - 1] = new Parameters.o_Goods();
-                ArrayList_同名商品[DataTable_同名商品.Rows.Count - 1].商品ID = 0;
-                ArrayList_同名商品[DataTable_同名商品.Rows.Count - 1].品名 = "新商品";
+                ArrayList_同名商品[m] = new Parameters.o_Goods();
+                ArrayList_同名商品[m].商品ID = 0;
+                ArrayList_同名商品[m].品名 = "新商品";
+                Array.Resize(ref ArrayList_同名商品, m + 1);
             }
             else
             {
