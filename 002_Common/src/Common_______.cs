@@ -171,24 +171,27 @@ namespace Common
 
             foreach (System.Windows.Forms.DataGridViewRow dr in dgv.Rows)
             {
-                if (Frame.DataType.strToInt(dr.Cells["GoodsID"].Value.ToString()) != int_商品ID)
+                if (dr.IsNewRow)
+                    continue;
+
+                if (Frame.DataType.strToInt(Convert.ToString(dr.Cells["GoodsID"].Value)) != int_商品ID)
                     continue;
 
                 if (Frame.DataType.int_from_obj(dr.Cells["Lib"].Value) != int_仓库ID)
                     continue;
 
-                if (dr.Cells["批号"].Value.ToString().Trim() != str_批号)
+                if (Convert.ToString(dr.Cells["批号"].Value).Trim() != str_批号)
                     continue;
 
                 if (global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
                 {
-                    if (Frame.DataType.strToDecimal(dr.Cells["LastIn_PriceIn"].Value.ToString()) != deci_进价)
+                    if (Frame.DataType.strToDecimal(Convert.ToString(dr.Cells["LastIn_PriceIn"].Value)) != deci_进价)
                         continue;
                 }
 
                 if (global_Set.Is_启用库存区分供应商)
                 {
-                    if (Frame.DataType.strToInt(dr.Cells["供应商ID"].Value.ToString()) != int_供应商ID)
+                    if (Frame.DataType.strToInt(Convert.ToString(dr.Cells["供应商ID"].Value)) != int_供应商ID)
                         continue;
                 }
 
