@@ -64,9 +64,9 @@ namespace Common
                 }
                 strCond = strCond + ")";
             }
-            // The date range applies only while the non-draft panel is visible, so draft searches
-            // ignore dates; the end bound adds 23:59:59 so the whole last day is included.
-            if (panel_已收款.Visible)
+            // The date range applies only outside draft mode, where the non-draft panel is shown, so
+            // draft searches ignore dates; the end bound adds 23:59:59 so the whole last day is included.
+            if (_strPiaoState != "未审核")
             {
                 strCond = strCond + " and 日期>='" + dtp_日期._BeginDate.ToString("yyyy-MM-dd") + "' and 日期<='" + dtp_日期._EndDate.ToString("yyyy-MM-dd") + " 23:59:59'";
             }
