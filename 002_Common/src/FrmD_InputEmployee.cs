@@ -195,18 +195,19 @@ namespace Common
                 return false;
             }
 
-            Save_本机使用的业务员();
-
             bool b = false;
 
             if (this._strOperatorType == strOperateType.add)
             {
-                b = biz_Employee.Add(this._oEmployee);
+                int int_员工ID = 0;
+                b = biz_Employee.Add(this._oEmployee, ref int_员工ID);
                 if (!b)
                 {
                     MessageBox.Show(Frame.strMsg.saveFail);
                     return false;
                 }
+                this._oEmployee.员工ID = int_员工ID;
+                Save_本机使用的业务员();
             }
 
             // Add ends here; only edit goes on to the invoice rename and Modify.
@@ -285,6 +286,9 @@ namespace Common
                 dbConnect.RollBack(ex);
                 b = false;
             }
+
+            if (b)
+                Save_本机使用的业务员();
 
             return b;
         }
@@ -414,7 +418,7 @@ namespace Common
             }
 
             // A failed save of the local settings only shows a message; the method still returns
-            // true and the employee save goes on.
+            // true, as the employee is already saved.
             if (!global_Set.SaveAll_LocalSetting())
             {
                 MessageBox.Show("设置 本机业务员 失败!");
