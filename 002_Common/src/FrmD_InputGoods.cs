@@ -144,7 +144,7 @@ namespace Common
 
             // Bmp returns early with its own stream; every other type sets a format and falls
             // through to the shared save below.
-            if (_sPicType == "Bmp")
+            if (string.Equals(_sPicType, "Bmp", StringComparison.OrdinalIgnoreCase))
             {
                 format = System.Drawing.Imaging.ImageFormat.Bmp;
                 ms = new MemoryStream();
@@ -152,27 +152,27 @@ namespace Common
                 arrImg = ms.ToArray();
                 return arrImg.Length;
             }
-            else if (_sPicType == "Gif")
+            else if (string.Equals(_sPicType, "Gif", StringComparison.OrdinalIgnoreCase))
             {
                 format = System.Drawing.Imaging.ImageFormat.Gif;
             }
-            else if (_sPicType == "Icon")
+            else if (string.Equals(_sPicType, "Icon", StringComparison.OrdinalIgnoreCase))
             {
                 format = System.Drawing.Imaging.ImageFormat.Icon;
             }
-            else if (_sPicType == "Jpeg")
+            else if (string.Equals(_sPicType, "Jpeg", StringComparison.OrdinalIgnoreCase))
             {
                 format = System.Drawing.Imaging.ImageFormat.Jpeg;
             }
-            else if (_sPicType == "Png")
+            else if (string.Equals(_sPicType, "Png", StringComparison.OrdinalIgnoreCase))
             {
                 format = System.Drawing.Imaging.ImageFormat.Png;
             }
-            else if (_sPicType == "Tiff")
+            else if (string.Equals(_sPicType, "Tiff", StringComparison.OrdinalIgnoreCase))
             {
                 format = System.Drawing.Imaging.ImageFormat.Tiff;
             }
-            else if ( _sPicType == "Wmf")
+            else if (string.Equals(_sPicType, "Wmf", StringComparison.OrdinalIgnoreCase))
             {
                 format = System.Drawing.Imaging.ImageFormat.Wmf;
             }
