@@ -182,11 +182,11 @@ namespace Common
             this.txt_帐号.Text = _oSupplier.账号;
 
             // A stored discount of 0 is treated as 1 before scaling, so the shown value is never
-            // 0.0. Example: stored 95 gives 0.95, shown as "1.0" by the "#0.0" format; stored 0
-            // gives 0.01, shown as "0.0".
+            // 0.0. Example: stored 95 gives 0.95, shown as "0.95" by the "#0.00" format; stored 0
+            // gives 0.01, shown as "0.01".
             decimal num2 = (_oSupplier.采购折扣 == 0M) ? 1M : _oSupplier.采购折扣;
             share = num2 / 100M;
-            this.txt_采购折扣.Text = share.ToString("#0.0");
+            this.txt_采购折扣.Text = share.ToString("#0.00");
         }
     }
 }
