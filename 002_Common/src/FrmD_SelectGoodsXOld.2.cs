@@ -90,10 +90,11 @@ namespace Common
         /// </summary>
         private void Do_日期发生变化(object sender)
         {
-            // sender must be a LabelItem holding a DateTime, or the cast fails.
+            // sender must be a LabelItem holding a date, as a DateTime or as the short date text
+            // written back below.
             LabelItem item = sender as LabelItem;
             System.Diagnostics.Trace.WriteLine("单据日期菜单_EditValueChanged:" + item.EditValue.ToString() + ":" + DateTime.Now.ToString());
-            DateTime time = (DateTime)(item.EditValue);
+            DateTime time = Convert.ToDateTime(item.EditValue);
             // Written back as a short date string. The stock queries read it back with ToString().
             this.单据日期菜单.EditValue = Frame.SysSet.Class.SysOperate.ConvertStringToDate(time).ToShortDateString();
             if (this.treeView类别.SelectedNode != null)
@@ -105,11 +106,14 @@ namespace Common
         private void 单据日期菜单_MouseUp(object sender, MouseEventArgs e)
         {
             LabelItem item = sender as LabelItem;
-            DateTime time = (DateTime)(item.EditValue);
+            DateTime time = Convert.ToDateTime(item.EditValue);
             this.单据日期菜单.EditValue = Frame.SysSet.Class.SysOperate.ConvertStringToDate(time).ToShortDateString();
-            // Mouse-up reloads without checking for a selected node, and the next step reads
+            // Mouse-up reloads only when a node is selected, as the next step reads
             // SelectedNode.Level.
-            this.Do_后续日期发生变化动作();
+            if (this.treeView类别.SelectedNode != null)
+            {
+                this.Do_后续日期发生变化动作();
+            }
         }
         /// <summary>
         /// 日期变化 ---- > 实效跟随变化. 单据日期.日期发生变化的时候实效数据也应该发生变化                                       
@@ -126,6 +130,7 @@ namespace Common
                 string s分类编号;
                 int sum = 0;
                 AdvTreeNodeCollection tree = this.treeView类别.Nodes;
+                tree.Clear();
                 foreach (DataRow dr in biz_GoodsType.Query_当前商品分类().Tables[0].Rows)
                 {
                     int_商品数量这个节点对应子节点最大商品数量 = new System.Collections.Generic.Dictionary<int, int>();
@@ -265,8 +270,8 @@ namespace Common
         private void 指定菜单_Click(object sender, EventArgs e)
         {
             DataGridViewRow current_行 = this.dgv商品列表.CurrentRow;
-            // CurrentRow must exist. Only a row with a goods code is passed to the rule.
-            if (current_行.Cells["商品编码"].Value != DBNull.Value)
+            // Only an existing row with a goods code is passed to the rule.
+            if (current_行 != null && current_行.Cells["商品编码"].Value != DBNull.Value)
             {
                 this.BnOjbect.Set_提示(Rule.GetRowDescription(current_行, true));
 
