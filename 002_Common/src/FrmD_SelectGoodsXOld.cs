@@ -453,9 +453,14 @@ namespace Common
             AdvTreeNodeCollection tree = this.treeView类别.Nodes;
 
             this.treeView类别.BeginUpdate();
-            // Every row from Query_当前商品分类 becomes a root candidate, whatever its code length.
-            foreach (DataRow dr in biz_GoodsType.Query_当前商品分类().Tables[0].Rows)
+            // Only rows from Query_当前商品分类 whose code has no prefix code in the list become root candidates.
+            DataTable 分类表 = biz_GoodsType.Query_当前商品分类().Tables[0];
+            foreach (DataRow dr in 分类表.Rows)
             {
+                if (Is_有上级分类(分类表, dr["分类编号"].ToString()))
+                {
+                    continue;
+                }
                 // Rebuilt for each root. It maps a child's index in node.Nodes to that child's
                 // in-stock count.
                 int_商品数量这个节点对应子节点最大商品数量 = new System.Collections.Generic.Dictionary<int, int>();
@@ -557,6 +562,22 @@ namespace Common
         }
 
         /// <summary>
+        /// True when another code in the table is a proper prefix of the given code.
+        /// </summary>
+        private bool Is_有上级分类(DataTable table, string code)
+        {
+            foreach (DataRow row in table.Rows)
+            {
+                string p = row["分类编号"].ToString();
+                if (p.Length > 0 && p.Length < code.Length && code.StartsWith(p, StringComparison.Ordinal))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
         /// Counts goods rows with stock above zero under the node's category code for the document
         /// date. No rows returns 0. Example: stocks 4, 0, -1 and 2 give 2.
         /// </summary>
@@ -644,8 +665,8 @@ namespace Common
             for (i = 0; i <= dgv商品列表.Rows.Count - 1; i++)
             {
                 // The row's sub-barcode must be contained in k. An empty or DBNull sub-barcode is
-                // contained in every k.
-                if (dgv商品列表.Rows[i].Cells["子条码"].Value != null && k.Contains(this.dgv商品列表.Rows[i].Cells["子条码"].Value.ToString()))
+                // skipped.
+                if (dgv商品列表.Rows[i].Cells["子条码"].Value != null && dgv商品列表.Rows[i].Cells["子条码"].Value.ToString().Length > 0 && k.Contains(this.dgv商品列表.Rows[i].Cells["子条码"].Value.ToString()))
                 {
                     if (first_zitiaoma == null)
                     {
@@ -675,7 +696,6 @@ namespace Common
                         this.指定数量菜单.Focus();
                         foreach (DataGridViewBand item in dgv商品列表.Rows)
                         {
-                            item.Visible = false;
                             item.Selected = false;
                         }
                         this.dgv商品列表.Focus();
