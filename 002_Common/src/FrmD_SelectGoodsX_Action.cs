@@ -303,11 +303,11 @@ namespace Common
         {
             detail.Threshold = 0;
 
-            // Selects the grid row at the same index as the first ShowGoods row whose sub-code,
-            // from CommonBiz.To_取子编码, equals the input.
-            for (int i = 0; i < this.ShowGoods.Tables[0].Rows.Count; i++)
+            // Selects the grid row at the same index as the first row of the ShowGoods view the
+            // grid is bound to whose sub-code, from CommonBiz.To_取子编码, equals the input.
+            for (int i = 0; i < this.ShowGoods.Tables[0].DefaultView.Count; i++)
             {
-                if (CommonBiz.To_取子编码(this.ShowGoods.Tables[0].Rows[i]["编码"].ToString()) == qidian)
+                if (CommonBiz.To_取子编码(this.ShowGoods.Tables[0].DefaultView[i]["编码"].ToString()) == qidian)
                 {
                     this.dgv商品列表.CurrentCell = this.dgv商品列表.Rows[i].Cells["商品编码"];
                     break;
@@ -529,8 +529,8 @@ namespace Common
             {
                 // The row's sub-barcode must be contained in k, not the other way round. Example:
                 // k = "0203" matches sub-barcodes "0203" and "02". An empty sub-barcode, including
-                // a DBNull cell, is contained in every k.
-                if (dgv商品列表.Rows[i].Cells["子条码"].Value != null && k.Contains(this.dgv商品列表.Rows[i].Cells["子条码"].Value.ToString()))
+                // a DBNull cell, never matches.
+                if (dgv商品列表.Rows[i].Cells["子条码"].Value != null && !string.IsNullOrEmpty(this.dgv商品列表.Rows[i].Cells["子条码"].Value.ToString()) && k.Contains(this.dgv商品列表.Rows[i].Cells["子条码"].Value.ToString()))
                 {
                     if (first_zitiaoma == null)
                     {
@@ -560,7 +560,6 @@ namespace Common
                         this.指定数量菜单.Focus();
                         foreach (DataGridViewBand item in dgv商品列表.Rows)
                         {
-                            item.Visible = false;
                             item.Selected = false;
                         }
                         this.dgv商品列表.Focus();
