@@ -89,13 +89,15 @@ namespace Common
         /// </summary>
         private void Do_日期发生变化(object sender)
         {
-            // sender must be a LabelItem whose EditValue is a DateTime, or the cast fails.
+            // sender must be a LabelItem whose EditValue is a date, as a DateTime or as the short
+            // date text written back below.
             LabelItem item = sender as LabelItem;
             System.Diagnostics.Trace.WriteLine("单据日期菜单_EditValueChanged:" + item.EditValue.ToString() + ":" + DateTime.Now.ToString());
-            DateTime time = (DateTime)(item.EditValue);
+            DateTime time = Convert.ToDateTime(item.EditValue);
             // The value is written back as a short date string. After this EditValue holds text,
             // and the queries read it with ToString().
-            this.单据日期菜单.EditValue = Frame.SysSet.Class.SysOperate.ConvertStringToDate(time).ToShortDateString();
+            string text = Frame.SysSet.Class.SysOperate.ConvertStringToDate(time).ToShortDateString();
+            if (!text.Equals(item.EditValue)) this.单据日期菜单.EditValue = text;
             if (this.treeView类别.SelectedNode != null)
             {
                 this.Do_后续日期发生变化动作();
@@ -105,7 +107,7 @@ namespace Common
         private void 单据日期菜单_MouseUp(object sender, MouseEventArgs e)
         {
             LabelItem item = sender as LabelItem;
-            DateTime time = (DateTime)(item.EditValue);
+            DateTime time = Convert.ToDateTime(item.EditValue);
             this.单据日期菜单.EditValue = Frame.SysSet.Class.SysOperate.ConvertStringToDate(time).ToShortDateString();
             // Unlike EditValueChanged, mouse-up reloads even when no node is selected.
             this.Do_后续日期发生变化动作();
@@ -201,7 +203,8 @@ namespace Common
         private void 指定菜单_Click(object sender, EventArgs e)
         {
             DataGridViewRow current_行 = this.dgv商品列表.CurrentRow;
-            // CurrentRow must exist. Only a row with a goods code is passed to the rule.
+            if (current_行 == null) return;
+            // Only a row with a goods code is passed to the rule.
             if (current_行.Cells["商品编码"].Value != DBNull.Value)
             {
                 this.BnOjbect.Set_提示(Rule.GetRowDescription(current_行, true));
