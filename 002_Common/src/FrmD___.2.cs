@@ -15,11 +15,13 @@ namespace Common
         /// </summary>
         private string check_转换条件()
         {
-            // These three conversions run before any emptiness check, so an empty or non-numeric
-            // quantity box throws FormatException here, not the friendly messages below.
+            // An empty or non-numeric quantity box reads as 0 here, so it meets the friendly
+            // messages below.
             int 当前仓库ID = Convert.ToInt32(cb_仓库_当前商品.chose_id);
-            decimal 当前库存数量 = Convert.ToDecimal(txt_数量_当前商品.Text);
-            decimal 数量_拆分 = Convert.ToDecimal(txt_拆分数量.Text);
+            decimal 当前库存数量;
+            decimal.TryParse(txt_数量_当前商品.Text, out 当前库存数量);
+            decimal 数量_拆分;
+            decimal.TryParse(txt_拆分数量.Text, out 数量_拆分);
             if (当前仓库ID < 1)
             {
                 return "必须指定转换的仓库！";
@@ -40,7 +42,7 @@ namespace Common
                 txt_拆分数量.Focus();
                 return "拆分数量必须大于0";
             }
-            if (Convert.ToDecimal(txt_拆分数量.Text) <= 0)
+            if (数量_拆分 <= 0)
             {
                 txt_拆分数量.SelectAll();
                 txt_拆分数量.Focus();
@@ -243,7 +245,8 @@ namespace Common
         private void btn_Ok_Click(object sender, EventArgs e)
         {
             int 当前仓库ID = Convert.ToInt32(cb_仓库_当前商品.chose_id);
-            decimal 转换数量 = Convert.ToDecimal(txt_拆分数量.Text);
+            decimal 转换数量;
+            decimal.TryParse(txt_拆分数量.Text, out 转换数量);
             string str;
             string str1;
             string str2;
