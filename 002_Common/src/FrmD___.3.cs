@@ -241,7 +241,7 @@ namespace Common
                      " and " + " F_下级商品ID = " + _o_GoodsBili.下级ID).拆分比例 > 0)
                 {
                     if (false == biz_GoodsBili.Add(_o_GoodsBili))
-                    { }
+                    { return false; }
                 }
                 else
                 {
