@@ -155,7 +155,7 @@ namespace Common
             }
 
             decimal v保留小数 = 0;
-            if (v拆分比例 != 0)
+            if (v拆分比例 != 0 && txt_合并数量.Text.Trim() != "")
             {
                 decimal v合并数量 = Convert.ToDecimal(txt_合并数量.Text.Trim());
                 v保留小数 = v合并数量 / v拆分比例;
