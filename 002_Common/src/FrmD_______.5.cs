@@ -27,14 +27,14 @@ namespace Common
                 case en_操作类型.采购退货:
                 case en_操作类型.报溢:
                 case en_操作类型.报损:
-                    num = decimal.Parse(txt_数量_入库.Text);
+                    decimal.TryParse(txt_数量_入库.Text, out num);
                     break;
                 case en_操作类型.销售出库:
                 case en_操作类型.销售退货:
-                    num = decimal.Parse(txt_数量_出库.Text);
+                    decimal.TryParse(txt_数量_出库.Text, out num);
                     break;
                 case en_操作类型.调库:
-                    num = decimal.Parse(txt_数量_调库.Text);
+                    decimal.TryParse(txt_数量_调库.Text, out num);
                     break;
             }
 
