@@ -154,8 +154,11 @@ namespace Common
                     tmpPicture.ClickEvent += new MyImage.ClickEventHander(tmpPicture_ClickEvent);
                     panel_图片容器.Controls.Add(tmpPicture);
                     //生成图片
-                    tmpPicture.Width = tmpPicture.image.Width + 3;
-                    tmpPicture.Height = tmpPicture.image.Height + 3;
+                    if (tmpPicture.image != null)
+                    {
+                        tmpPicture.Width = tmpPicture.image.Width + 3;
+                        tmpPicture.Height = tmpPicture.image.Height + 3;
+                    }
                 }
             }
             // A 1x1 button is added after the pictures as a focus target, so focus stays inside
