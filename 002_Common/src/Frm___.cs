@@ -106,17 +106,19 @@ namespace Common
             // The column's DataPropertyName is source_name, so this reads that field of the listed
             // row.
             string databasename = dgv_账套.CurrentRow.Cells["帐套名称"].Value.ToString();
+            string previousDatabase = Frame.global_Set.sIniDataBase;
             Frame.global_Set.sIniDataBase = databasename;
-
-            Frame.global_Set.SaveAll_LocalSetting();
 
             _conMsg.sIniDataBase = databasename;
 
             if (!Check_Connect() || !Frame.global_Set.LoadAll_ServerSetting())
             {
+                Frame.global_Set.sIniDataBase = previousDatabase;
                 this.DialogResult = DialogResult.Cancel;
                 return;
             }
+
+            Frame.global_Set.SaveAll_LocalSetting();
         }
 
         //双击账户
