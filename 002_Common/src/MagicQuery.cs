@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -15,6 +16,8 @@ namespace Common
         string _NoShowColumns = "";//需要避免查询的固定列
         bool _is显示鼠标右键菜单 = true;
         System.Collections.ArrayList _ColumnValChange = new System.Collections.ArrayList();//列值转换表
+        int _宽度增长量 = 0;//添加条件时控件增加的宽度
+        int _高度增长量 = 0;//添加条件时控件增加的高度
 
         /// <summary>
         /// 是否显示查询按钮
@@ -210,6 +213,8 @@ namespace Common
                 if (!sql_where.EndsWith(" or "))
                     sql_where = sql_where + " and ";
                 value = fun_检查值转换表(column_name, tmp取值条件.txt_条件值.Text);
+                if (myCol.data_Type == typeof(DateTime) && (myCol.format == "D" || myCol.format == "yyyy年MM月dd日" || myCol.format == "{0:yyyy年MM月dd日}"))
+                    value = DateTime.ParseExact(value, "yyyy年M月d日", CultureInfo.InvariantCulture).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
                 if (tmp取值条件.cb_符号.Text == "包含")
                 {
                     sql_where = sql_where + column_name + " like '%" + value.Replace("'", "''") + "%'";
@@ -425,14 +430,18 @@ namespace Common
             {
                 if ((myValBox.Left + myValBox.Width) > this.Panel_Conds.Width)
                 {
+                    int oldWidth = this.Width;
                     this.Width = myValBox.Left + myValBox.Width + this.panel_Right.Width + 4;
+                    _宽度增长量 += this.Width - oldWidth;
                 }
             }
             else
             {
                 if ((myValBox.Top + myValBox.Height) > this.Panel_Conds.Height)
                 {
+                    int oldHeight = this.Height;
                     this.Height = myValBox.Top + myValBox.Height + this.panel_Bottom.Height + 4;
+                    _高度增长量 += this.Height - oldHeight;
                 }
             }
         }
@@ -504,7 +513,7 @@ namespace Common
 
             string tmp = cellValue.ToString();
             if (_Frm_新条件.DataType == typeof(decimal) && _Frm_新条件.format != "")
-                tmp = Frame.DataType.decimal_from_obj(tmp).ToString(_Frm_新条件.format);
+                tmp = Frame.DataType.decimal_from_obj(tmp).ToString(_Frm_新条件.format).Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator, "");
             _Frm_新条件.txt_条件值.Text = tmp;
 
             //是否是时间类型
@@ -563,14 +572,18 @@ namespace Common
             {
                 if ((myValBox.Left + myValBox.Width) > this.Panel_Conds.Width)
                 {
+                    int oldWidth = this.Width;
                     this.Width = myValBox.Left + myValBox.Width + this.panel_Right.Width + 4; ;
+                    _宽度增长量 += this.Width - oldWidth;
                 }
             }
             else
             {
                 if ((myValBox.Top + myValBox.Height) > this.Panel_Conds.Height)
                 {
+                    int oldHeight = this.Height;
                     this.Height = myValBox.Top + myValBox.Height + this.panel_Bottom.Height + 4;
+                    _高度增长量 += this.Height - oldHeight;
                 }
             }
             NewCondQuery_Active();
@@ -580,11 +593,15 @@ namespace Common
         {
             if (_is横向)
             {
-                this.Width = this.Width - ((Control)e.Control).Width;
+                int shrink = Math.Min(((Control)e.Control).Width, _宽度增长量);
+                this.Width = this.Width - shrink;
+                _宽度增长量 -= shrink;
             }
             else
             {
-                this.Height = this.Height - ((Control)e.Control).Height;
+                int shrink = Math.Min(((Control)e.Control).Height, _高度增长量);
+                this.Height = this.Height - shrink;
+                _高度增长量 -= shrink;
             }
             NewCondQuery_Active();
         }
