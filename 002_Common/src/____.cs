@@ -187,11 +187,12 @@ namespace Common
                 {
                     //日期格式的字符串
                     string str_当前日期条码日期 = dictonary["date"];
-                    //字符串替换（把年月替换成'_',这样就可以精确匹配出年份月份，防止有的都匹配出去了）
+                    //字符串替换（把年月日替换成'_',这样就可以精确匹配出年份月份，防止有的都匹配出去了）
                     //例：20121010 会把2012全部匹配出去
                     str_当前日期条码日期 = str_当前日期条码日期.Replace("y", "_");
                     str_当前日期条码日期 = str_当前日期条码日期.Replace("Y", "_");
                     str_当前日期条码日期 = str_当前日期条码日期.Replace("M", "_");
+                    str_当前日期条码日期 = str_当前日期条码日期.Replace("d", "_");
                     //条码中日期替换完毕
                     str_需要添加的条码 = str_当前日期条码日期;
                 }
@@ -215,7 +216,7 @@ namespace Common
             }
             #endregion
             // In SQL LIKE, each '_' matches exactly one character. The pattern is the date format
-            // with y, Y and M turned into '_', then the fixed text, then SeqLen '_' characters.
+            // with y, Y, M and d turned into '_', then the fixed text, then SeqLen '_' characters.
             // Single quotes are doubled so the text stays inside the string literal.
             return " and 条码 like '" + str_需要添加的条码.Replace("'", "''") + "'";
         }
