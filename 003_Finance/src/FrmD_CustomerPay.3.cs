@@ -69,7 +69,7 @@ namespace Finance
 
         private void set_自动填充金额()
         {
-            if (dgv_票 == null && dgv_票.Rows.Count > 0)
+            if (dgv_票 == null || dgv_票.Rows.Count == 0 || dgv_票.DataSource == null)
                 return;
 
             DataTable dt =(DataTable) dgv_票.DataSource;
