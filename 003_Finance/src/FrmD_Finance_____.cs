@@ -708,13 +708,13 @@ namespace Finance
 
             //收入为正数，支出为负数
             decimal i = Frame.DataType.strToDecimal(this.txt_金额.Text);
-            // Flips a wrongly signed amount: for income "-12.5" becomes "12.50", and for expense
-            // "30" becomes "-30.00". Setting Text raises this handler again, but the sign is then
+            // Flips a wrongly signed amount: for income "-12.5" becomes "12.5", and for expense
+            // "30" becomes "-30". Setting Text raises this handler again, but the sign is then
             // correct, so the second pass changes nothing.
             if ((this._oJingYing.收入或支出 == "收入" && i < 0) || (this._oJingYing.收入或支出 == "支出" && i > 0))
             {
                 i = -i;
-                this.txt_金额.Text = i.ToString("F2");
+                this.txt_金额.Text = i.ToString();
                 // Assigning Text moves the caret, so it is put back at the end to let typing
                 // continue.
                 this.txt_金额.Select(this.txt_金额.Text.Length, 0);
