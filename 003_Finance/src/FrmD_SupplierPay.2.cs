@@ -58,7 +58,7 @@ namespace Finance
                         throw new Exception("退款时间不能等于大于0！请检查！");
                     if (ss > 0)
                         throw new Exception("退款时，优惠额不能大于0！请检查！");
-                    if ((sjkx + ss) > jine)
+                    if ((sjkx + ss) < jine)
                         throw new Exception("已退款项必须大于"+jine.ToString()+"（销货额）！请检查！");
                 }
 
