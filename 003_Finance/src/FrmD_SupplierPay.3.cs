@@ -79,8 +79,9 @@ namespace Finance
             {
                 return;
             }
-            // Convert.ToDecimal throws if the amount box is empty or not numeric.
-            if (frmD_自动填金额._payMoney > Convert.ToDecimal(txt_金额.Text))
+            // An empty or non-numeric amount box is treated as too small for the requested amount.
+            decimal 付款金额;
+            if (!decimal.TryParse(txt_金额.Text, out 付款金额) || frmD_自动填金额._payMoney > 付款金额)
             {
                 ShowMessage("自动填充的金额不能大于付款金额");
                 return;
