@@ -213,7 +213,7 @@ namespace Finance
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(76, 29);
             this.label2.TabIndex = 101;
-            this.label2.Text = "备注：";
+            this.label2.Text = "支付1：";
             this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // txt_收款1
@@ -314,7 +314,7 @@ namespace Finance
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(76, 29);
             this.label5.TabIndex = 97;
-            this.label5.Text = "支付1：";
+            this.label5.Text = "支付3：";
             this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // txt_收款3
@@ -378,7 +378,7 @@ namespace Finance
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(76, 29);
             this.label3.TabIndex = 97;
-            this.label3.Text = "支付3：";
+            this.label3.Text = "支付2：";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // txt_收款2
@@ -604,7 +604,7 @@ namespace Finance
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(76, 29);
             this.label1.TabIndex = 0;
-            this.label1.Text = "支付2：";
+            this.label1.Text = "备注：";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // txt_优惠
