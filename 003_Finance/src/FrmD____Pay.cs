@@ -217,7 +217,7 @@ namespace Finance
                 return;
 
             lb_优惠.Visible = txt_优惠.Visible = true;
-            txt_优惠.Text = rt.Value_名称;
+            txt_优惠.Text = string.IsNullOrWhiteSpace(rt.Value_名称) ? "0.00" : rt.Value_名称;
 
             // The first payment is only recalculated when a single payment method is shown. With
             // two or three methods the cashier splits the amount by hand.
