@@ -125,14 +125,14 @@ namespace Finance
         private void txt实收付款_TextChanged(object sender, EventArgs e)
         {
             // The "0" prefix lets an empty box count as zero ("" becomes "0", "12.5" becomes
-            // "012.5"). The discount and other-amount handlers repeat this sum, so change all
-            // three together.
-            txt本次应收.Text = Convert.ToString(Convert.ToDecimal("0" + txt实收付款.Text) + Convert.ToDecimal("0" + txt本次优惠.Text) + Convert.ToDecimal("0" + txt其他付款.Text));
+            // "012.5"); a leading minus sign is parsed as is. The discount and other-amount
+            // handlers repeat this sum, so change all three together.
+            txt本次应收.Text = Convert.ToString(ToAmount(txt实收付款.Text) + ToAmount(txt本次优惠.Text) + ToAmount(txt其他付款.Text));
         }
 
         private void Txt本次优惠_TextChanged(object sender, EventArgs e)
         {
-            txt本次应收.Text = Convert.ToString(Convert.ToDecimal("0" + txt实收付款.Text) + Convert.ToDecimal("0" + txt本次优惠.Text) + Convert.ToDecimal("0" + txt其他付款.Text));
+            txt本次应收.Text = Convert.ToString(ToAmount(txt实收付款.Text) + ToAmount(txt本次优惠.Text) + ToAmount(txt其他付款.Text));
         }
 
         private void 存取款对像_ItemClick(object sender, EventArgs e)
@@ -167,6 +167,7 @@ namespace Finance
                     cmb往来对方.DataSource = null;
                     cmb往来对方.DisplayMember = null;
                     cmb往来对方.ValueMember = null;
+                    cmb往来对方.Items.Clear();
                     foreach (o_Supplier os in os_ComVar.Com_Suppliers)
                     {
                         // Only usable suppliers with a nonzero payable are offered.
@@ -191,6 +192,7 @@ namespace Finance
                     cmb往来对方.DataSource = null;
                     cmb往来对方.DisplayMember = null;
                     cmb往来对方.ValueMember = null;
+                    cmb往来对方.Items.Clear();
                     foreach (o_Customer os in os_ComVar.Com_Customers)
                     {
                         // Any usable party not typed as a supplier counts as a customer if its
@@ -214,6 +216,7 @@ namespace Finance
                     cmb往来对方.DataSource = null;
                     cmb往来对方.DisplayMember = null;
                     cmb往来对方.ValueMember = null;
+                    cmb往来对方.Items.Clear();
                     foreach (db_Finance_ZiChan dri in os_ComVar.finance_AssetTable.Rows)
                     {
                         // Only asset rows with an employee number are listed.
@@ -236,7 +239,12 @@ namespace Finance
 
         private void Txt其他应收_TextChanged(object sender, EventArgs e)
         {
-            txt本次应收.Text = Convert.ToString(Convert.ToDecimal("0" + txt实收付款.Text) + Convert.ToDecimal("0" + txt本次优惠.Text) + Convert.ToDecimal("0" + txt其他付款.Text));
+            txt本次应收.Text = Convert.ToString(ToAmount(txt实收付款.Text) + ToAmount(txt本次优惠.Text) + ToAmount(txt其他付款.Text));
+        }
+
+        private static decimal ToAmount(string text)
+        {
+            return text.StartsWith("-") ? Convert.ToDecimal(text) : Convert.ToDecimal("0" + text);
         }
     }
 }
