@@ -214,7 +214,7 @@ namespace Finance
             // added.
             if (cb_条件.Text.Contains("付款") || cb_条件.Text.Contains("收款"))
             {
-                selectSQL = selectSQL + " And 是赊欠单=0";
+                selectSQL = selectSQL.Contains(" And 是赊欠单=1") ? selectSQL.Replace(" And 是赊欠单=1", " And 是赊欠单=0") : selectSQL + " And 是赊欠单=0";
             }
             // The credit options "应收" and "应付" keep only credit rows. In the two single modes the
             // credit flag is already fixed to 1 above, so this clause repeats it rather than
