@@ -40,7 +40,7 @@ namespace Finance
         private DataGridViewTextBoxColumn 期初预付额;
         private DataGridViewTextBoxColumn 统计预付款;
         /// <summary>
-        /// Index of the last supplier row processed, so that 继续检查 picks the loop up from there.
+        /// Index of the next supplier row to process, so that 继续检查 picks the loop up from there.
         /// </summary>
         private int _当前数组下标;
         private DataTable _dt_供应商预付;
@@ -74,7 +74,7 @@ namespace Finance
             {
                 this.Star_搜素异常应付();
                 // The check only starts running while rows remain to be checked.
-                if (this.progressBar.Value != this.progressBar.Maximum)
+                if ((this._dt_供应商预付 != null) && (this.progressBar.Value != this.progressBar.Maximum))
                 {
                     this._bl_执行 = true;
                     this.btn_控制进度条.Text = "暂停检查";
@@ -125,6 +125,7 @@ namespace Finance
                 {
                     if (Frame.DataType.int_from_obj(this._dt_供应商预付.Rows[i]["供应商ID"]) < num5)
                     {
+                        this.progressBar.Value = i + 1;
                         continue;
                     }
                     this.progressBar.Value = i;
@@ -138,7 +139,7 @@ namespace Finance
                     this.Add_异常应付(i, num2);
                 }
                 this.progressBar.Value = i + 1;
-                this._当前数组下标 = i;
+                this._当前数组下标 = i + 1;
             }
             // A run counts as finished only when the bar reaches its maximum. A pause leaves it
             // short, so the text stays 继续检查.
