@@ -18,9 +18,11 @@ namespace Finance
             // Check_应付与统计应付2.
             if (this.txt_供应商ID2.Text.Trim() != "")
             {
-                if (Convert.ToInt32(this.txt_供应商ID2.Text.Trim()) <= 0)
+                int int_起始;
+                if (!int.TryParse(this.txt_供应商ID2.Text.Trim(), out int_起始) || int_起始 <= 0)
                 {
                     MessageBox.Show("输入的ID必须大于0。");
+                    this.progressBar2.Maximum = 0;
                     return;
                 }
             }
@@ -89,8 +91,12 @@ namespace Finance
                     this.Add_异常应付2(i, deci_统计应付额);
                 }
                 this.progressBar2.Value = i + 1;
-                this._当前数组下标2 = i;
+                this._当前数组下标2 = i + 1;
                 i += 1;
+            }
+            if (i >= this._dt_供应商应付2.Rows.Count)
+            {
+                this.progressBar2.Value = this.progressBar2.Maximum;
             }
             // A pause leaves the loop early with the bar below Maximum, so the caption stays as it
             // is and the run can be resumed. Only a complete pass switches the caption to 结束.
