@@ -123,7 +123,7 @@ namespace Finance
 					// A supplier is listed when recorded payables less table 1 differ from
 					// purchases less table 4 plus table 5. E.g. 1000 - 200 = 800 against 900 - 150
 					// + 50 = 800 matches and is skipped.
-					if ((dec2 - dec3) != (dec4 - dec5 + dec6))
+					if ((dec1 - dec2) != (dec4 - dec5 + dec6))
 					{
 
 						DataRow dtrow;
@@ -131,7 +131,7 @@ namespace Finance
 						dtrow["供应商编号"] = Frame.DataType.string_from_obj(dr["供应商编号"]);
 						dtrow["供应商名称"] = Frame.DataType.string_from_obj(dr["供应商名称"]);
 						// Positive means the recorded side exceeds the expected side.
-						dtrow["金额"] = (dec2 - dec3) - (dec4 - dec5 + dec6);
+						dtrow["金额"] = (dec1 - dec2) - (dec4 - dec5 + dec6);
 						dtrow["进度"] = "";
 						dt.Rows.Add(dtrow);
 
