@@ -499,9 +499,8 @@ namespace Finance
             if (_dt_顾客预收 == null)
                 return;
 
-            // The loop resumes at _当前数组下标, which holds the index of the last row already checked,
-            // so a resumed run checks that row again and can add it to the difference table a
-            // second time.
+            // The loop resumes at _当前数组下标, which holds the index of the next row to check,
+            // so a resumed run does not check a row twice.
             for (int i = _当前数组下标; i < _dt_顾客预收.Rows.Count; i++) {
                 // DoEvents lets the pause button's click run inside this loop; without it _bl_执行
                 // could never turn false before the loop ends.
@@ -515,7 +514,10 @@ namespace Finance
                 if (int_顾客ID > 0 && _当前数组下标 < 1)
                 {
                     if (Frame.DataType.int_from_obj(_dt_顾客预收.Rows[i]["顾客ID"]) < int_顾客ID)
+                    {
+                        progressBar.Value = i + 1;
                         continue;
+                    }
                     progressBar.Value = i;
                 }
                 lb_检索位置.Text = "检索位置:" + _dt_顾客预收.Rows[i]["顾客ID"].ToString();
@@ -527,7 +529,7 @@ namespace Finance
                     Add_异常应付(i, deci_统计应付额);
                 }
                 progressBar.Value = i + 1;
-                _当前数组下标 = i;
+                _当前数组下标 = i + 1;
             }
 
             // The finish state is reached only when the bar hits Maximum. A paused run leaves the
@@ -559,7 +561,7 @@ namespace Finance
                 Star_搜素异常应付();
                 // An empty customer table gives Maximum 0 and Value 0, so the scan is skipped and
                 // the button keeps "检测预收".
-                if (progressBar.Value != progressBar.Maximum)
+                if (_dt_顾客预收 != null && progressBar.Value != progressBar.Maximum)
                 {
                     _bl_执行 = true;
                     btn_控制进度条.Text = "暂停检测";
