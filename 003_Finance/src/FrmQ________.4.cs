@@ -73,7 +73,8 @@ namespace Finance
             // sums to 1000, not 3000.
             for (int i = 0; i < dgv_往来.Rows.Count; i++)
             {
-                int i_票ID = Convert.ToInt32(Convert.ToString(dgv_往来.Rows[i].Cells["销售票ID_票"].Value));
+                int i_票ID;
+                int.TryParse(Convert.ToString(dgv_往来.Rows[i].Cells["销售票ID_票"].Value), out i_票ID);
                 // Rows with ID 0 carry no ticket and are left alone.
                 if (i_票ID == 0)
                 {
@@ -81,7 +82,8 @@ namespace Finance
                 }
                 for (int j = i; j < dgv_往来.Rows.Count; j++)
                 {
-                    int i_比较票ID = Convert.ToInt32(Convert.ToString(dgv_往来.Rows[j].Cells["销售票ID_票"].Value));
+                    int i_比较票ID;
+                    int.TryParse(Convert.ToString(dgv_往来.Rows[j].Cells["销售票ID_票"].Value), out i_比较票ID);
                     if (i_比较票ID == 0 || j == i || i_票ID != i_比较票ID)
                     {
                         continue;
