@@ -167,14 +167,14 @@ namespace Finance
         #region 设置已红冲的记录颜色
 
         /// <summary>
-        /// Paints in red every row whose column text equals true.ToString(). Selected rows stay red
+        /// Paints in red every row whose column text equals "1". Selected rows stay red
         /// too. On an empty grid it does nothing.
         /// </summary>
         private void SetInvalidateRecordColor(DataGridView dgv, string strColumnName)
         {
             foreach (DataGridViewRow dr in dgv.Rows)
             {
-                if (dr.Cells[strColumnName].Value.ToString() == true.ToString())
+                if (dr.Cells[strColumnName].Value.ToString() == "1")
                 {
                     dr.DefaultCellStyle.ForeColor = Color.Red;
                     dr.DefaultCellStyle.SelectionForeColor = Color.Red;
