@@ -264,7 +264,7 @@ namespace Finance
         {
             if (this.Owner != null)
             {
-                this.Owner.Enabled = false;
+                this.Owner.Enabled = true;
             }
         }
     }
