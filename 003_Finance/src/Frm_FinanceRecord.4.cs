@@ -89,10 +89,10 @@ namespace Finance
             {
                 if (dgv.Rows[i].Cells[sKind + "Visible"].Value == null)
                 {
-                    dgv.Rows[i].Cells["Visible"].Value = 0;
+                    dgv.Rows[i].Cells[sKind + "Visible"].Value = 0;
                 }
-                // When the cell is null, the assignment above writes to the "Visible" column, not
-                // to the kind-prefixed one, so this ToString call still meets a null value.
+                // When the cell is null, the assignment above writes a default to the kind-prefixed
+                // column, so this ToString call meets a value.
                 if (dgv.Rows[i].Cells[sKind + "Visible"].Value.ToString() == "18978")
                 {
                     // The selection colour is set too, so flagged rows keep their highlight while
