@@ -194,7 +194,7 @@ namespace Finance
         {
             if (this.Owner != null)
             {
-                this.Owner.Enabled = false;
+                this.Owner.Enabled = true;
             }
         }
         /// <summary>
