@@ -17,7 +17,8 @@ namespace Finance
         /// </summary>
         private void Check_应付与统计应付2()
         {
-            int customerID = int.Parse(txt_顾客ID2.Text.Trim());
+            int customerID;
+            int.TryParse(txt_顾客ID2.Text.Trim(), out customerID);
             decimal deci_统计应付额 = 0;//用于记录差异出错的统计应付额
             if (_dt_顾客应收2 == null)
             {
