@@ -347,6 +347,12 @@ namespace Finance
             // permits an unpaid balance.
             decimal deci_欠款 = return_欠款金额();
 
+            if (deci_欠款 != 0 && _oCustomer == null)
+            {
+                global_Set.FrmShowBox_Ok("没有客户信息，不能用预收款或欠款，请选择客户。", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
             if (deci_欠款 != 0 && _oCustomer.是否允许欠款 != 1)
             {
                 global_Set.FrmShowBox_Ok(_oCustomer.顾客名称 + " 不允许欠款。", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
