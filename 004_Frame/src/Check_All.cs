@@ -35,7 +35,15 @@ namespace Frame
                 // Centres the box over the column. The scroll offset is subtracted so the box
                 // moves with the grid. For a column 60 wide and a box 20 wide, it sits 20 pixels
                 // in from the column's left edge.
-                this.Left = _dgv_Using.Left + _dgv_Using.RowHeadersWidth +(_dgv_Using.Columns[_ColumnName].Width - this.Width) / 2 - _dgv_Using.HorizontalScrollingOffset;
+                int precedingWidth = 0;
+                foreach (DataGridViewColumn col in _dgv_Using.Columns)
+                {
+                    if (col.Visible && col.DisplayIndex < _dgv_Using.Columns[_ColumnName].DisplayIndex)
+                    {
+                        precedingWidth += col.Width;
+                    }
+                }
+                this.Left = _dgv_Using.Left + _dgv_Using.RowHeadersWidth + precedingWidth +(_dgv_Using.Columns[_ColumnName].Width - this.Width) / 2 - _dgv_Using.HorizontalScrollingOffset;
             }
         }
         private void checkBox1_Click(object sender, EventArgs e)
