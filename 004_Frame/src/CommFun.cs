@@ -140,7 +140,7 @@ namespace Frame
             {
                 for (int i = 0; i < dgv_Main.Rows.Count; i++)
                 {
-                    if (dgv_Main.Rows[i].Cells[FindColumn].Value.ToString() != FindValue)
+                    if (Convert.ToString(dgv_Main.Rows[i].Cells[FindColumn].Value) != FindValue)
                     {
                         continue;
                     }
@@ -641,7 +641,7 @@ namespace Frame
 
             string str = value.ToString("f2");
 
-            if (!str.Contains("."))
+            if (value == Math.Truncate(value))
             {
                 return value;
             }
