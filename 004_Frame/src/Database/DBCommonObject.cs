@@ -325,7 +325,7 @@ namespace Frame.Database
 			text = text + DateTime.Now.Hour.ToString();
 			text = text + DateTime.Now.Minute.ToString();
 			text = text + DateTime.Now.Second.ToString() + GetString(4342);
-			text = DBPath.Substring(0, DBPath.LastIndexOf(GetString(162122)) + 1) + global_Set.AppStartPath + text;
+			text = DBPath.Substring(0, DBPath.LastIndexOf(GetString(162122)) + 1) + text;
 			string text2 = GetString(155470) + '@' + GetString(155476);
 			text2 = text2 + GetString(155482);
 			string tempConnect = GetString(9908) + text + GetString(155548) + text2;
