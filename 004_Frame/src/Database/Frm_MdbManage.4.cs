@@ -53,11 +53,14 @@ namespace Frame.Database
                         // 获取U盘信息
                         string[] strArr = WX.IOHelper.GetUDiskInfo();
                         // Only the last drive in the list is recorded, on the assumption that the
-                        // drive just plugged in comes last. An empty list would throw here.
-                        strFile = strArr[strArr.Length - 1];
-                        // 添加U盘列表
-                        if (!_list_U盘列表.Contains(strFile))
-                            _list_U盘列表.Add(strFile);
+                        // drive just plugged in comes last. An empty list records nothing.
+                        if (strArr.Length > 0)
+                        {
+                            strFile = strArr[strArr.Length - 1];
+                            // 添加U盘列表
+                            if (!_list_U盘列表.Contains(strFile))
+                                _list_U盘列表.Add(strFile);
+                        }
                         // Arrival and removal both refresh the list through the button's handler,
                         // so the drive list logic lives in one place.
                         btn_刷新U盘列表.PerformClick();
@@ -239,7 +242,7 @@ namespace Frame.Database
             Frm = null;
 
             // 解压
-            RunCmd(global_Def.g_常量_RAR解压命令 + str_压缩文件路径);
+            RunCmd(global_Def.g_常量_RAR解压命令 + "\"" + str_压缩文件路径 + "\"");
 
             if (File.Exists(str_解压文件路径) == false)
             {
