@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Frame.Database
 {
@@ -114,11 +115,11 @@ namespace Frame.Database
                         if (iValuDecimal == Decimal.MinValue)
                             strValue = "null";
                         else
-                            strValue = iValuDecimal.ToString("F");
+                            strValue = iValuDecimal.ToString(CultureInfo.InvariantCulture);
                         break;
                     case "Double":
                         iValuDouble = Convert.ToDouble(value1);
-                        strValue = iValuDouble.ToString();
+                        strValue = iValuDouble.ToString("R", CultureInfo.InvariantCulture);
                         break;
                     case "Int32":
                         iValuInt = Convert.ToInt32(value1);
