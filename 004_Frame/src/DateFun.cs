@@ -168,9 +168,15 @@ return (string)ToDateString(doubleDate, GetString(2408));
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 public static int getAge(System.DateTime birthday)
 {
-// Whole days divided by 365 ignores leap days, so the result can run one year high just before a
-// birthday. A future birthday gives a negative or zero age.
-return Subtract(GetNow(), birthday).Days / 365;
+// Counts calendar years, one less while this year's birthday is still ahead. A future birthday
+// gives a negative or zero age.
+System.DateTime now = GetNow();
+int age = now.Year - birthday.Year;
+if (now.Date < birthday.Date.AddYears(age))
+{
+age--;
+}
+return age;
 }
 /// <summary>
 /// 如果所选日期不是当前日期，就给出提示，让其继续还是取消
