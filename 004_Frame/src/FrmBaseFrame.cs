@@ -411,8 +411,8 @@ namespace Frame
             native.callBack = new finishCallBack(this.finishCallBack);
             native.start((string)NativeConfig.getKey((Control)NativeConfig.getCurrentForm(btn_Close)), 
                 toolStrip.Text , (Control)NativeConfig.getCurrentForm(btn_Close));
-            // The button text is set to "◀", the same value btn_导航_Click treats as idle.
-            this.btn_导航.Text ="◀";
+            // The button text is set to "■", which btn_导航_Click treats as an active run.
+            this.btn_导航.Text ="■";
                 
         }
 
