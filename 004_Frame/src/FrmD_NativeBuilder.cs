@@ -211,7 +211,10 @@ namespace Frame
         {
             // SelectedItem can be null when Items is cleared during a refresh, and ToString would
             // then throw.
-            NativeConfig.str_当前菜单名称 = cb_menu.SelectedItem.ToString();
+            if (cb_menu.SelectedItem != null)
+            {
+                NativeConfig.str_当前菜单名称 = cb_menu.SelectedItem.ToString();
+            }
             refresh_step();
         }
 
