@@ -25,6 +25,7 @@ namespace Frame
                     object_To = new T();
 
                 Type t = typeof(T);
+                object boxed = object_To;
 
                 FieldInfo[] fi = t.GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
                 for (int j = 0, Length = fi.Length; j < Length; j++)
@@ -34,13 +35,13 @@ namespace Frame
                     object s1 = Convert.ChangeType(oj, fi[j].FieldType);
                     // Field "_colName" maps to property "colName"; Trim strips underscores at both
                     // ends, so a field named "a_" would target "a" too.
-                    if (!CommonX.SetControlProperty(object_To, fn.Trim('_'), s1))
+                    if (!CommonX.SetControlProperty(boxed, fn.Trim('_'), s1))
                     {
                         MessageBox.Show("错误：没有找到构造函数 " + fn + "。");
                         return default(T);
                     }
                 }
-                return object_To;
+                return (T)boxed;
             }
             catch (Exception ex)
             {
@@ -66,6 +67,7 @@ namespace Frame
             try
             {
                 Type t = object_From.GetType();
+                object boxed = object_To;
                 FieldInfo[] fi = t.GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
                 for (int j = 0, Length = fi.Length; j < Length; j++)
                 {
@@ -74,12 +76,13 @@ namespace Frame
                     // Converting to the field's own type returns the same value; a null field
                     // value passes through as null.
                     object s1 = Convert.ChangeType(oj, fi[j].FieldType);
-                    if (!CommonX.SetControlProperty(object_To, fn.Trim('_'), s1))
+                    if (!CommonX.SetControlProperty(boxed, fn.Trim('_'), s1))
                     {
                         string s = "失败：没有名称是 " + fn + " 的构造函数。";
                         return s;
                     }
                 }
+                object_To = (T2)boxed;
                 return "";
             }
             catch (Exception e)
