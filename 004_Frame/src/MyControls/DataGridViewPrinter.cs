@@ -346,7 +346,7 @@ namespace Frame.MyControls
         private DataTable get_合并表头信息()
         {
             // One row per distinct Tag of a visible column. colIndex is the position of its first
-            // column, counted among visible columns only, in Columns collection order. colCount
+            // column, counted among visible columns only, in display order. colCount
             // counts every visible column with the same Tag, whether adjacent or not.
             DataTable table = new DataTable();
             table.Columns.Add("colValue", typeof(string));
@@ -356,12 +356,12 @@ namespace Frame.MyControls
             int colIndex = 0;
             for (int index = 0; index < TheDataGridView.Columns.Count; index++)
             {
-                if (!TheDataGridView.Columns[index].Visible)
+                if (!TheDataGridView.Columns[orderColumnsName[index]].Visible)
                     continue;
 
-                if (TheDataGridView.Columns[index].Tag != null)
+                if (TheDataGridView.Columns[orderColumnsName[index]].Tag != null)
                 {
-                    string values = TheDataGridView.Columns[index].Tag.ToString();
+                    string values = TheDataGridView.Columns[orderColumnsName[index]].Tag.ToString();
                     bool isAdded = false;
                     foreach (DataRow dr in table.Rows)//先判断是否已经添加该列
                     {
@@ -383,6 +383,17 @@ namespace Frame.MyControls
                 colIndex++;
             }
             return table;
+        }
+
+        private int GetVisiblePosition(int displayPosition)
+        {
+            int count = 0;
+            for (int j = 0; j < displayPosition; j++)
+            {
+                if (TheDataGridView.Columns[orderColumnsName[j]].Visible)
+                    count++;
+            }
+            return count;
         }
 
         private void DrawEnd(Graphics g)
@@ -575,9 +586,9 @@ namespace Frame.MyControls
                 HeaderTextFormat.Trimming = StringTrimming.Word;
                 HeaderTextFormat.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.LineLimit | StringFormatFlags.NoClip;
                 HeaderTextFormat.Alignment = StringAlignment.Near;
-                RectangleF TheHeaderRect = new RectangleF(LeftMargin + 10, CurrentY, (float)PageWidth - (float)RightMargin - LeftMargin, g.MeasureString(TheTitleText, TheTitleFont).Height);
+                RectangleF TheHeaderRect = new RectangleF(LeftMargin + 10, CurrentY, (float)PageWidth - (float)RightMargin - LeftMargin, g.MeasureString(TheHeaderText, TheTitleFont).Height);
                 g.DrawString(TheHeaderText, TheTitleFont, new SolidBrush(TheTitleColor), TheHeaderRect, HeaderTextFormat);
-                CurrentY += g.MeasureString(TheTitleText, TheTitleFont).Height;
+                CurrentY += g.MeasureString(TheHeaderText, TheTitleFont).Height;
             }
 
             float TheX = LeftMargin;
@@ -638,14 +649,15 @@ namespace Frame.MyControls
                     bool isInGroup = false;
                     bool isGroupEnd = false;
                     string groupText = "";
+                    int visIndex = GetVisiblePosition(index);
                     foreach (DataRow row in tableHeaderInfomation.Rows)
                     {
                         int colIndex = DataType.int_from_obj(row["colIndex"]);
                         int colCount = DataType.int_from_obj(row["colCount"]);
                         groupText = DataType.string_from_obj(row["colValue"]);
-                        if (index < colIndex)
+                        if (visIndex < colIndex)
                             continue;
-                        if (index >= colIndex + colCount)
+                        if (visIndex >= colIndex + colCount)
                             continue;
 
                         isInGroup = true;
@@ -653,9 +665,9 @@ namespace Frame.MyControls
                         // group text is drawn once, across all of them, when its last column is
                         // reached, and then the sum restarts.
                         groupWidth += TheWidth;
-                        if (index == colIndex + colCount - 1)
+                        if (visIndex == colIndex + colCount - 1)
                             isGroupEnd = true;
-                        if (index == colIndex)
+                        if (visIndex == colIndex)
                             groupLeft = TheX;
                         break;
                     }
