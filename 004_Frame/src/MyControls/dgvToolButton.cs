@@ -165,8 +165,8 @@ namespace Frame.MyControls
         public void RefreshSort_dgv()
         {
             if (this.dgv_Using == null) { return; }
-            // This group name has no tag appended, unlike the name SaveSetting builds.
-            string functionName = this.FindForm().GetType().FullName + "." + dgv_Using.Name;
+            // This group name has the tag appended, matching the name SaveSetting builds.
+            string functionName = this.FindForm().GetType().FullName + "." + dgv_Using.Name + GetTag();
             string[] columnsNames = new string[dgv_Using.Columns.Count];
             for (int i = 0; i < dgv_Using.Columns.Count; i++)//得到所有列名
             {
