@@ -34,6 +34,7 @@ namespace Frame
                 // The page answers by redirecting, so only the final path after any redirects is
                 // checked, never the body. Any path other than these two pages counts as online.
                 uriStr = uriResponse.ResponseUri.PathAndQuery;
+                uriResponse.Close();
                 if (uriStr.EndsWith("/online.asp"))
                 {
                     return false;
