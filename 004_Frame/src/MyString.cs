@@ -214,7 +214,7 @@ namespace Frame
         {
             // Must start with a drive like "C:\" or with "\\". After that, segments without the
             // Windows-reserved chars follow, each with an optional backslash after it.
-            String str_Expression = @"^([a-zA-Z]\:\\|\\\\)(([^\\/\:\*\?""\<\>\|])+\\?)*$";
+            String str_Expression = @"^([a-zA-Z]\:\\|\\\\)((?>[^\\/\:\*\?""\<\>\|]+)\\?)*$";
             bool IsOk = Regex.IsMatch(str_Value, str_Expression);
             return IsOk;
         }
