@@ -107,7 +107,7 @@ namespace Frame
         {
             // The dictionary is not cleared here, so controls from each opened form are added next
             // to the ones already loaded. Their keys differ by the type_title prefix.
-            if (control_dictionary.Count > 0)
+            if (control_dictionary.Count > 0 && stepIndex < stepCount)
             {
                 NativeVo nativeVo = nativeVoList[stepIndex];
 
@@ -156,6 +156,8 @@ namespace Frame
             stepCount = nativeVoList.Count;
 
             stepIndex = 0;
+
+            isStop = false;
 
             timer.Start();
         }
@@ -255,6 +257,8 @@ namespace Frame
             }
             catch (Exception e)
             {
+                isStop = true;
+
                 MessageBox.Show(e.Message);
             }
         }
@@ -275,7 +279,10 @@ namespace Frame
                 return;
             }
 
-            showtoFrame(nativeVoList[stepIndex]);
+            if (stepIndex < stepCount)
+            {
+                showtoFrame(nativeVoList[stepIndex]);
+            }
 
             if (stepIndex >= stepCount)
             {
