@@ -333,7 +333,7 @@ namespace Frame
             string sTemp = "";
             int i = 0;
             // The history is read newest first.
-            for (int ii = listTime.Count - 1; ii > 0; ii--)
+            for (int ii = listTime.Count - 1; ii >= 0; ii--)
             {
                 sTemp = sTemp + "\r\n";
                 sTemp = sTemp + ((DateTime)listTime[ii]).ToString("yyyy-MM-dd HH:mm:ss");
