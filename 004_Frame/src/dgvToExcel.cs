@@ -138,13 +138,13 @@ namespace Frame
                     i可见列序号++;
                 }
                 foreach (DataRow dr行 in dt表头.Rows)
-                    str表头行 = str表头行 + @"<td x:index=""" + (DataType.strToInt(dr行["start"].ToString()) + 1) + @""" x:mergeacross=""" + (DataType.strToInt(dr行["count"].ToString()) - 1) + @""">" + dr行["name"].ToString() + "</td>";
+                    str表头行 = str表头行 + @"<td x:index=""" + (DataType.strToInt(dr行["start"].ToString()) + 1) + @""" x:mergeacross=""" + (DataType.strToInt(dr行["count"].ToString()) - 1) + @""">" + EscapeText(dr行["name"].ToString()) + "</td>";
                 str表头行 += "</tr>";
                 strExcel += str表头行;
             }
             if (caption != null && caption.Trim() != "") //包含标题信息 
             {
-                strExcel += @"<tr><td height=""30"" style=""font-family:微软雅黑; font-size:16px; font-weight:800; font-style:normal; color:Black; background-color:White; border:windowframeWhite;"">" + caption + "</td></tr>";
+                strExcel += @"<tr><td height=""30"" style=""font-family:微软雅黑; font-size:16px; font-weight:800; font-style:normal; color:Black; background-color:White; border:windowframeWhite;"">" + EscapeText(caption) + "</td></tr>";
             }
             // Each block is written as soon as it is built, so only one row's markup is held in
             // memory at a time. On failure the method returns at once and the writer is left open.
@@ -155,7 +155,7 @@ namespace Frame
             foreach (DataGridViewColumn dgv列 in lst列)
             {
                 if (dgv列.Visible)
-                    strExcel +=  "<td>" + dgv列.HeaderText + "</td>";
+                    strExcel +=  "<td>" + EscapeText(dgv列.HeaderText) + "</td>";
             }
             strExcel +="</tr>";
             if (!WriteIntoFile(strExcel, false))
@@ -204,7 +204,7 @@ namespace Frame
                         // output.
                         strValue = strValue.Replace("\r", "");
                         strValue = strValue.Replace("\n", "");
-                        strInClum += strValue;
+                        strInClum += EscapeText(strValue);
                     }
                     //
                     strInClum += "</td>";
@@ -282,6 +282,12 @@ namespace Frame
             strHtml=((string)strHtml).Replace("<td>", "<td x:str>");
             strHtml=((string)strHtml).Replace("</td>", "</td>");
             return (string)strHtml;
+        }
+        private static string EscapeText(string s)
+        {
+            if (s == null)
+                return s;
+            return s.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
         private static string ExcelHeader()
         {
