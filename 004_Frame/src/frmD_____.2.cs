@@ -93,16 +93,24 @@ namespace Frame
                 this.dgv_Time.Rows[row].DefaultCellStyle.SelectionForeColor = Color.Blue;
                 i_start = sql.IndexOf(" ", sql.IndexOf("into ")) + 1;
                 j = sql.IndexOf("values");
+                if (j < 0)
+                    j = sql.IndexOf(" ", i_start);
+                if (j < 0)
+                    j = sql.Length;
                 this.dgv_Time.Rows[row].Cells["表名称"].Value = sql.Substring(i_start, j - i_start);
             }
             if (head.Contains("delete"))
             {
                 this.dgv_Time.Rows[row].DefaultCellStyle.ForeColor = Color.Green;
                 this.dgv_Time.Rows[row].DefaultCellStyle.SelectionForeColor = Color.Green;
-                // This assumes the text starts exactly with "delete from ", e.g. "delete from t
-                // where x=1" gives start 12, next space 13, so "t".
-                i_start = "delete from ".Length;
+                // The table name is the word after "delete" or "delete from ", up to the next space
+                // or the end, e.g. "delete from t where x=1" gives "t".
+                i_start = sql.IndexOf(" ", sql.IndexOf("delete")) + 1;
+                if (sql.Substring(i_start).StartsWith("from "))
+                    i_start += "from ".Length;
                 j = sql.IndexOf(" ", i_start);
+                if (j < 0)
+                    j = sql.Length;
                 this.dgv_Time.Rows[row].Cells["表名称"].Value = sql.Substring(i_start, j - i_start);
             }
 
@@ -140,6 +148,8 @@ namespace Frame
         {
             // Duplicates are searched only from the newest row down to the selected one; clearing
             // 重复组 first stops find重复 from skipping rows marked by an earlier pass.
+            if (dgv_Time.CurrentRow == null)
+                return;
             int stop_index = dgv_Time.CurrentRow.Index + 1;
 
             for ( int i = 0; i < dgv_Time.Rows.Count; i++ )
