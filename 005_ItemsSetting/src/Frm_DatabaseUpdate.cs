@@ -197,10 +197,10 @@ namespace ItemsSetting
             {
                 sql = COmConn_db.CST_DB_SQL_UPDATE17_18;
                 db_Finance_JingYing objs = new db_Finance_JingYing();
-                // SelectByCond returning null is treated as "no matching rows". If no row has a
-                // null 百分比, an update that changes nothing is appended. If no row has a non-null
+                // SelectByCond returning null is treated as "no matching rows". If some row has a
+                // null 百分比, those rows are set to 1. If no row has a non-null
                 // value, every row is set to 1.
-                if (objs.SelectByCond(" 百分比 is null ") == null)
+                if (objs.SelectByCond(" 百分比 is null ") != null)
                     sql = sql + "update [db_finance_jingying] set  百分比=1  where 百分比 is null  ";
                 if (objs.SelectByCond(" 百分比 is not null ") == null)
                     sql = sql + "update [db_finance_jingying] set  百分比=1  ";
