@@ -216,6 +216,11 @@ namespace ItemsSetting
             _selectionIdx = dgv_Main.SelectedCells[0].RowIndex;
             //刷新列表
             RefreshData();
+            if (dgv_Main.Rows.Count == 0)
+            {
+                return;
+            }
+            _selectionIdx = Math.Min(_selectionIdx, dgv_Main.Rows.Count - 1);
             dgv_Main.Rows[_selectionIdx].Selected = true;
             dgv_Main.CurrentCell = dgv_Main.Rows[_selectionIdx].Cells[@"品名"];
         }
