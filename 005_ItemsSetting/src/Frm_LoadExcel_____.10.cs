@@ -192,14 +192,8 @@ namespace ItemsSetting
                 // A group closes when its Index differs from the running counter, which starts at
                 // 0 and steps by one. Group 0 supplies the column names, and every later group
                 // becomes one data row.
-                if (int_组 != Convert.ToInt32(str_行组号) || j == dataTable.Rows.Count - 1)
+                if (int_组 != Convert.ToInt32(str_行组号))
                 {
-                    // The last cell still belongs to the current group, so it is added before the
-                    // group is closed.
-                    if (int_组 == Convert.ToInt32(str_行组号))
-                    {
-                        arrayList.Add(str_单元值);
-                    }
                     if (int_组 != 0)
                     {
                         dt_结果.Rows.Add(arrayList.ToArray());
@@ -215,6 +209,20 @@ namespace ItemsSetting
                     int_组++;
                 }
                 arrayList.Add(str_单元值);
+            }
+            if (arrayList.Count > 0)
+            {
+                if (int_组 != 0)
+                {
+                    dt_结果.Rows.Add(arrayList.ToArray());
+                }
+                else
+                {
+                    for (int k = 0; k < arrayList.Count; k++)
+                    {
+                        dt_结果.Columns.Add(arrayList[k].ToString());
+                    }
+                }
             }
             return dt_结果;
         }
