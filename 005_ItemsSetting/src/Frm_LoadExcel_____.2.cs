@@ -28,11 +28,13 @@ namespace ItemsSetting
             DataTable table = this.ReadGoodsInfo();
             table = this.DeleteNullRecord(table);
             this.dgv_Main.DataSource = table;
-            // DeleteNullRecord passes null through, but the later table.Copy() call still expects
-            // a non-null table.
+            // DeleteNullRecord passes null through, so a null table is reported here before the
+            // later table.Copy() call.
             if (table == null)
             {
                 this.txt_合计.Text = "";
+                MessageBox.Show("读取Excel数据失败!");
+                return false;
             }
             else
             {
