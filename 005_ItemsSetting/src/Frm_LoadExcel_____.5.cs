@@ -83,7 +83,7 @@ namespace ItemsSetting
             dataTable.Columns.Add("列数");
             dataTable.Columns.Add("内容");
 
-            // Flattens the Row/Cell relation into one record per sheet row; column 1 of the parent
+            // Flattens the Row/Cell relation into one record per cell; column 1 of the parent
             // row is read as that row's sheet row number.
             foreach (DataRow drRow in ds.Relations["Row_Cell"].ParentTable.Rows)
             {
@@ -92,19 +92,18 @@ namespace ItemsSetting
                 string str3 = "";
                 string str4 = "";
                 DataRow[] drCells = drRow.GetChildRows("Row_Cell");
-                // Only the last child cell survives this loop, so each record keeps one cell's
-                // position and content.
+                // Each child cell becomes one record holding its position and content.
                 for (int i = 0; i < drCells.Length; i++)
                 {
                     str3 = drCells[i][0].ToString();
                     str4 = drCells[i][1].ToString();
+                    object[] obj = new object[4];
+                    obj[0] = str1;
+                    obj[1] = str2;
+                    obj[2] = str3;
+                    obj[3] = str4;
+                    dataTable.Rows.Add(obj);
                 }
-                object[] obj = new object[4];
-                obj[0] = str1;
-                obj[1] = str2;
-                obj[2] = str3;
-                obj[3] = str4;
-                dataTable.Rows.Add(obj);
             }
 
             ArrayList arrayList = new ArrayList();
@@ -153,6 +152,11 @@ namespace ItemsSetting
                 // The record that ended the previous row starts the next one, which assumes row
                 // numbers rise by exactly one from 0.
                 arrayList.Add(str_Value);
+                // A last record that starts a new row forms that row on its own.
+                if (bl_Last && int_RowIndex == int_Row)
+                {
+                    dtResult.Rows.Add(arrayList.ToArray());
+                }
             }
 
             return dtResult;
