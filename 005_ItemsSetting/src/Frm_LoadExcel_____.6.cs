@@ -130,9 +130,11 @@ namespace ItemsSetting
                 _ds = CommFun.GetExcelSheetContent("select * from [" + cb_ExcelWorkSheet.Text + "$]",
                     txt_Excel文件路径.Text, para);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 _ds = null;
+
+                MessageBox.Show("读取Excel工作表内容出错! " + ex.Message);
             }
 
             // Returns null when the query throws, so callers must handle a null table.
