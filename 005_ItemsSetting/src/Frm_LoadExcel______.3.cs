@@ -74,16 +74,10 @@ namespace ItemsSetting
                 // Cells are grouped while their row number matches rowIndex. Rows must arrive
                 // sorted, start at 0 and rise by one per group. int.Parse throws if the row number
                 // is not an integer.
-                if (rowIndex == int.Parse(rowNo) && i != dt.Rows.Count - 1)
-                {
-                    Rows.Add(value);
-                    continue;
-                }
-                // The last cell still belongs to the current row, so it is added before the row
-                // is closed.
                 if (rowIndex == int.Parse(rowNo))
                 {
                     Rows.Add(value);
+                    continue;
                 }
                 // Row numbers are read from column 1 and cell values from column 3. With row
                 // numbers 0,0,1,1 and values A,B,x,y, A and B become the column names and x,y
@@ -105,6 +99,20 @@ namespace ItemsSetting
                 // The cell that ended the previous group starts the next one, so it is carried
                 // over rather than dropped.
                 Rows.Add(value);
+            }
+            if (Rows.Count > 0)
+            {
+                if (rowIndex == 0)//第一行为表头
+                {
+                    for (int j = 0; j < Rows.Count; j++)
+                    {
+                        dtResult.Columns.Add(Rows[j].ToString());
+                    }
+                }
+                else
+                {
+                    dtResult.Rows.Add(Rows.ToArray());//添加行
+                }
             }
 
             return dtResult;
