@@ -70,6 +70,7 @@ namespace ItemsSetting
                 try
                 {
                     this.cb_ExcelWorkSheet.DataSource = LoadExcelTableName();
+                    this._dt_XmlDataTable = null;
                 }
                 catch (Exception)
                 {
