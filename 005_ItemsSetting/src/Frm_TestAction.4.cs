@@ -24,13 +24,18 @@ namespace ItemsSetting
 			int ii = 0;
 			{
 				int count = 0;
+				if (Regex.IsMatch(qq[0].Trim(), str))
+				{
+					search += qq[0] + "\r\n";
+					ii += 1;
+				}
 				// Loops once per line break, so for text with 3 breaks and 4 lines, lines 2 to 4
-				// are tested and line 1 is skipped.
+				// are tested here; line 1 is tested before the loop.
 				while ( count < mc.Count)
 				{
 					frm_进度条.AddValue(mc.Count, count);
 					// Match i is the line break ending line i, so qq[count + 1] is the line after
-					// it; the first line has no break before it and is never tested.
+					// it; the first line has no break before it and is tested before the loop.
 					string line = mc[count].Value + qq[count + 1];
 					// The pattern is tested against the trimmed line, but the untrimmed line, with
 					// its leading break, is the one collected.
