@@ -188,7 +188,7 @@ namespace ItemsSetting
                 {
                     str_Result = Send_短信(str, str_发送内容);
 
-                    if (str_Result != "")
+                    if (str_Result != "成功发送条数")
                     {
                         _dic失败.Add(str, str_Result);
                     }
@@ -290,7 +290,20 @@ namespace ItemsSetting
 
             try
             {
-                str_Return = Wss.updatePassword(Frame.global_Set.qydm_短信群发, Frame.global_Set.sn_短信群发, Frame.global_Set.pw_短信群发, str_新密码);
+                string str_qydm = Frame.global_Set.qydm_短信群发;
+                string str_Name = Frame.global_Set.sn_短信群发;
+
+                if (str_qydm.StartsWith("person:"))
+                {
+                    str_qydm = str_qydm.Substring("person:".Length);
+                }
+
+                if (str_Name.StartsWith("person:"))
+                {
+                    str_Name = str_Name.Substring("person:".Length);
+                }
+
+                str_Return = Wss.updatePassword(str_qydm, str_Name, Frame.global_Set.pw_短信群发, str_新密码);
 
                 if (int.Parse(str_Return) >= 0)
                 {
