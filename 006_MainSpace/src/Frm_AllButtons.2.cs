@@ -126,9 +126,11 @@ namespace MainSpace
                 string ss期间 = Frame.CommonX.LoadReg("InitControl", "", "", "");
                 decimal ld金额 = 0;
                 string ss金额 = Frame.CommonX.LoadReg("InitControl", "", "", "");
-                // Convert.ToDecimal throws on text that is not a number, so a bad stored amount
-                // stops the whole alert count at this point.
-                ld金额 = Convert.ToDecimal(ss金额);
+                // A stored amount that is empty or not a number is read as zero.
+                if (!decimal.TryParse(ss金额, out ld金额))
+                {
+                    ld金额 = 0;
+                }
                 DateTime dt开始 = DateTime.Now.Date;
                 if (ss期间 == "")
                 {
@@ -192,7 +194,7 @@ namespace MainSpace
         }
         private void btn_计算器_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(@"E:\Windows7_BAK\System32\calc.exe");
+            System.Diagnostics.Process.Start("calc.exe");
         }
         /// <summary>
         /// Rewrites each panel button whose text contains "(" as its label, then "(", then a fresh
