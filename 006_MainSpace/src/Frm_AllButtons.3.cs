@@ -218,8 +218,11 @@ namespace MainSpace
             {
                 return;
             }
-            // A new lookup form is created on each call.
-            _FrmQ查询商品信息 = new FrmQ_查询商品信息();
+            // The lookup form is created once and reused while it has not been disposed.
+            if (_FrmQ查询商品信息 == null || _FrmQ查询商品信息.IsDisposed)
+            {
+                _FrmQ查询商品信息 = new FrmQ_查询商品信息();
+            }
             _FrmQ查询商品信息.txt_编码.Text = this.txt_查询商品信息.Text;
             if (!_FrmQ查询商品信息.Visible)
             {
