@@ -586,6 +586,7 @@ namespace MainSpace
         {
             // Closing before the run finished still reports whatever errors were found so far; a
             // finished run has already reported in Begin_检测异常数据.
+            _bl_执行 = false;
             if (_str_执行 != "完 成")
             {
                 Send_Error();
