@@ -80,12 +80,18 @@ namespace MainSpace
             if (dgv_账套.CurrentRow == null) return;
 
             string strDatabase = dgv_账套.CurrentRow.Cells["帐套名称"].Value.ToString();
+            string strPrevDatabase = global_Set.sIniDataBase;
             global_Set.sIniDataBase = strDatabase; 
             _conMsg.sIniDataBase = strDatabase;
-            // The choice is saved before the connection test, so a database that fails to connect
-            // stays saved.
+            // The choice is saved before the connection test; a database that fails to connect
+            // is replaced by the previous one again, in memory and in the saved settings.
             global_Set.SaveAll_LocalSetting();
-            if (!Check_Connect()) DialogResult = DialogResult.Cancel;
+            if (!Check_Connect())
+            {
+                global_Set.sIniDataBase = strPrevDatabase;
+                global_Set.SaveAll_LocalSetting();
+                DialogResult = DialogResult.Cancel;
+            }
         }
 
         private void dgv_账套_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
