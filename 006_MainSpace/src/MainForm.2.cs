@@ -33,7 +33,7 @@ namespace MainSpace
                 ToolStripMenuItem items = null;
                 // Exact type comparison, so classes derived from ToolStripMenuItem are left as
                 // null here and are neither pruned nor recursed into.
-                if (menus.DropDownItems[i].GetType() == Type.GetType("System.Windows.Forms.ToolStripMenuItem"))
+                if (menus.DropDownItems[i].GetType() == typeof(ToolStripMenuItem))
                 {
                     items = (ToolStripMenuItem)menus.DropDownItems[i];
                 }
@@ -43,7 +43,7 @@ namespace MainSpace
                     int separatorCount = 0;
                     for (int j = 0; j < items.DropDownItems.Count; j++)
                     {
-                        if (items.DropDownItems[j].GetType() == Type.GetType("System.Windows.Forms.ToolStripSeparator"))
+                        if (items.DropDownItems[j].GetType() == typeof(ToolStripSeparator))
                         {
                             separatorCount++;
                         }
@@ -62,15 +62,15 @@ namespace MainSpace
                 {
                     // A separator at the end of the list is removed; with i = -1 the scan runs
                     // again over the shortened list.
-                    if (menus.DropDownItems[i].GetType() == Type.GetType("System.Windows.Forms.ToolStripSeparator"))
+                    if (menus.DropDownItems[i].GetType() == typeof(ToolStripSeparator))
                     {
                         menus.DropDownItems.RemoveAt(i);
                         i = -1;
                         continue;
                     }
                 }
-                else if (menus.DropDownItems[i].GetType() == Type.GetType("System.Windows.Forms.ToolStripSeparator")
-                    && menus.DropDownItems[i + 1].GetType() == Type.GetType("System.Windows.Forms.ToolStripSeparator"))
+                else if (menus.DropDownItems[i].GetType() == typeof(ToolStripSeparator)
+                    && menus.DropDownItems[i + 1].GetType() == typeof(ToolStripSeparator))
                 {
                     menus.DropDownItems.RemoveAt(i);
                     i = -1;
@@ -78,7 +78,7 @@ namespace MainSpace
                 }
 
                 if (items != null && items.DropDownItems.Count > 0
-                    && menus.DropDownItems[i].GetType() == Type.GetType("System.Windows.Forms.ToolStripMenuItem"))
+                    && menus.DropDownItems[i].GetType() == typeof(ToolStripMenuItem))
                 {
                     FormatMenu((ToolStripMenuItem)menus.DropDownItems[i]);
                 }
