@@ -281,8 +281,16 @@ namespace MainSpace
             }
 
             // Image.FromFile throws on a missing or unreadable file rather than returning null, so
-            // the null check below never catches a bad path.
-            Image img = Image.FromFile(imgpath);
+            // a bad path is caught here and leaves img null, giving the tab no icon.
+            Image img = null;
+            try
+            {
+                img = Image.FromFile(imgpath);
+            }
+            catch (Exception)
+            {
+                img = null;
+            }
             if (img != null)
             {
                 // Icons are scaled to 48 by 48 for the tab strip.
