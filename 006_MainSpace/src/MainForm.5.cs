@@ -296,8 +296,8 @@ namespace MainSpace
                     return;
                 }
             }
-            // For a non-Access database, a non-empty domain name ends the handler after logging,
-            // so the exit procedure is not run.
+            // For a non-Access database, a non-empty domain name ends the handler after logging
+            // and running the exit procedure.
             if (Frame.global_Set.isAccessDatabase == false)
             {
                 string logWinMessage = "系统于 " + global_Set.ComputerNum.ToString();
@@ -305,6 +305,7 @@ namespace MainSpace
                 string caption = System.Environment.UserDomainName;
                 if (!string.IsNullOrEmpty(caption))
                 {
+                    ExecuteProcedure("dbo.SP_BBZ_BBZZLXX", "退出", "", "1", "", Frame.global_Set.DatabaseAssembly, "N");
                     return;
                 }
             }
