@@ -272,7 +272,7 @@ namespace MainSpace
             TimeSpan ts;
             // The difference is taken against the time seen on the previous tick.
             ts = CommonBiz.sysTime.Subtract(varTime);
-            if (ts.Seconds == 60)
+            if (ts.TotalSeconds >= 60)
             {
                 TimeHasChanged = true;
             }
