@@ -90,7 +90,7 @@ namespace MainSpace
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(91, 14);
             this.label9.TabIndex = 14;
-            this.label9.Text = "微信扫一扫或者条码枪扫条形码";
+            this.label9.Text = "付款金额";
             this.txt_商户订单号.Location = new System.Drawing.Point(166, 81);
             this.txt_商户订单号.Name = "txt_商户订单号";
             this.txt_商户订单号.Size = new System.Drawing.Size(319, 23);
@@ -111,7 +111,7 @@ namespace MainSpace
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(91, 14);
             this.label8.TabIndex = 12;
-            this.label8.Text = "付款金额";
+            this.label8.Text = "微信扫一扫或者条码枪扫条形码";
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(611, 288);
@@ -152,6 +152,7 @@ namespace MainSpace
         {
             string Msg = "";
             string result = "";
+            decimal amount;
             if (this.txt_支付码.Text.Trim() == "")
             {
                 MessageBox.Show("请填写支付码！");
@@ -159,12 +160,17 @@ namespace MainSpace
                 this.DialogResult = System.Windows.Forms.DialogResult.None;
                 this.txt_支付码.Focus();
             }
+            else if (!decimal.TryParse(this.txt_付款金额.Text, out amount))
+            {
+                MessageBox.Show("请填写付款金额！");
+                this.DialogResult = System.Windows.Forms.DialogResult.None;
+                this.txt_付款金额.Focus();
+            }
             else
             {
-                // decimal.Parse throws on an empty or non-numeric amount; only the payment code is
-                // checked above. An empty return string means success, and anything else is shown
-                // as the error text.
-                result = Frame.biz_移动支付.do_微信支付(this.txt_商户订单号.Text, decimal.Parse(this.txt_付款金额.Text), this.txt_支付码.Text, ref Msg);
+                // The payment code and the amount are checked above. An empty return string means
+                // success, and anything else is shown as the error text.
+                result = Frame.biz_移动支付.do_微信支付(this.txt_商户订单号.Text, amount, this.txt_支付码.Text, ref Msg);
 
                 if (result == "")
                 {
