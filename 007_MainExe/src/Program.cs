@@ -299,9 +299,10 @@ namespace MainExe
             string sRtn;
             global_Set.use_code = MainSpace.Safety.sUseCode("") + fenverel_Code._ErrCode;
             global_Set.sSoftSource = ((MainSpace.Frm_UseReg)FrmRegist).get_下载来源();
-            // Substring(4, 2) takes the two characters after a four-character prefix of the
-            // edition's enum name. A name shorter than six characters would throw.
-            sRtn = LookupString(3062) + global_Set.en_版本名称.ToString().Substring(4, 2);
+            // Takes up to two characters after a four-character prefix of the edition's enum
+            // name. A five-character name yields only the one character after the prefix.
+            string sName = global_Set.en_版本名称.ToString();
+            sRtn = LookupString(3062) + sName.Substring(4, Math.Min(2, sName.Length - 4));
             //用户号的初始化
             Parameters.web_InstallQuery.make_用户号();
             //远程安装的次数记录
