@@ -229,14 +229,14 @@ namespace Parameters.KuCun
                             oPanDianDetail.盘点批ID = oPanDianPi.盘点批ID;
                             if (!biz_PanDianDetail.Add(oPanDianDetail))
                             {
-                                System.Windows.Forms.MessageBox.Show("保存失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                throw new Exception("保存失败！");
                             }
                         }
                         else//修改
                         {
                             if (!biz_PanDianDetail.Modify(oPanDianDetail))
                             {
-                                System.Windows.Forms.MessageBox.Show("修改失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                throw new Exception("修改失败！");
                             }
                         }
                     }
