@@ -151,13 +151,13 @@ namespace Parameters.My_System
         /// </summary>
         static void dealWithDefaultCustomer()
         {
-            // This runs only when a buyer_custom row with CustomerID=1 is found. IDENTITY_INSERT
+            // This runs only when no buyer_custom row with CustomerID=1 is found. IDENTITY_INSERT
             // is switched on so the fixed ID 1 can be written, and then switched off again in the
             // same batch.
             int countCustomer = base_db.dbFunction.GetRecordCount("select CustomerID from buyer_custom where CustomerID=1 ");
-            if (countCustomer >= 1)
+            if (countCustomer < 1)
             {
-                string sql = "SET IDENTITY_INSERT buyer_custom ON insert into buyer_custom (CustomerID 客户代号, 顾客名, 登录密码, 预收款余额, 应收货款余额,备注,是否会员,全部欠款,是否删除 )  values( 1 ,'顾客', '123456',0,0,'+++','是',0,'否' ) SET IDENTITY_INSERT buyer_custom OFF; ";
+                string sql = "SET IDENTITY_INSERT buyer_custom ON insert into buyer_custom (CustomerID, 顾客名, 登录密码, 预收款余额, 应收货款余额,备注,是否会员,全部欠款,是否删除 )  values( 1 ,'顾客', '123456',0,0,'+++','是',0,'否' ) SET IDENTITY_INSERT buyer_custom OFF; ";
                 if (!base_db.dbFunction.ExecuteSQL(sql))
                     throw new Exception("条件不具备");
 
@@ -213,7 +213,7 @@ namespace Parameters.My_System
         {
             int countNum = 0;
             countNum = base_db.dbFunction.GetRecordCount("select  * from  sys_felder where 表名='基本'  and 字段名='基本全名' ");
-            if (countNum >= 1)
+            if (countNum < 1)
             {
                 string sql = "insert into sys_felder (表名,字段名,值)values( '基本','基本全名','示例商贸有限公司')";
                 if (!base_db.dbFunction.ExecuteSQL(sql))
@@ -227,7 +227,7 @@ namespace Parameters.My_System
         static void dealWithBankSet()
         {
             int countNum = base_db.dbFunction.GetRecordCount("select * from bank where 纪录ID=1");
-            if (countNum >= 1)
+            if (countNum < 1)
             {
                 // IDENTITY_INSERT lets the fixed 纪录ID 1 be written, and it is switched back off in
                 // the same batch.
