@@ -117,7 +117,7 @@ namespace Parameters.ShangPin
                 if (is_禁止重复导入商品资料)
                 {
                     string str_filter = "";
-                    string str_and = "and";
+                    string str_and = " and ";
                     foreach (string s_s in f_setValues)
                     {
                         String s_GetValue = Frame.CommonX.GetModelValue(s_s, m);
@@ -128,9 +128,9 @@ namespace Parameters.ShangPin
                         string s_PropertsType = t.ToString().ToLower();
                         if (s_PropertsType.Contains("string"))
                         {
-                            // String properties are quoted for the DataView filter; the value is
-                            // inserted as read, so a quote inside it ends the literal early.
-                            str_filter = str_filter + str_and + s_s + "='" + s_GetValue + "'";
+                            // String properties are quoted for the DataView filter; single quotes in
+                            // the value are doubled so it stays inside the literal.
+                            str_filter = str_filter + str_and + s_s + "='" + (s_GetValue ?? "").Replace("'", "''") + "'";
                         }
                         else
                         {
@@ -158,9 +158,11 @@ namespace Parameters.ShangPin
                     }
                 }
 
-                // The return value of Add is ignored, so every item that gets here is counted as a
-                // success.
-                biz_Goods.Add(m);
+                // A failed Add returns a message so the whole import rolls back.
+                if (biz_Goods.Add(m) == false)
+                {
+                    return "导入商品失败";
+                }
                 succ_count++;
             }
 
