@@ -46,12 +46,20 @@ public static class  售价
         {
           return num_折扣;
         }
+        if(return_num!=0)
+        {
+          return return_num;
+        }
       }
       else if(str_折扣规则=="2")
       {
         if(return_num!=0)
         {
           return return_num;
+        }
+        if(num_折扣!=0)
+        {
+          return num_折扣;
         }
       }
       else if(str_折扣规则=="0")
