@@ -104,9 +104,8 @@ namespace Parameters
             {
                 obj_ComputerLogin.是否上线 = 0;
                 obj_ComputerLogin.退出时间= DateTime.Now;
-                // Only the fields 退出时间 and 机器编号 are written. 是否上线 is set to 0 on the object but is
-                // not in the field list, so this update does not change it.
-                return Modify(obj_ComputerLogin, "退出时间,机器编号");
+                // Only the fields 是否上线, 退出时间 and 机器编号 are written.
+                return Modify(obj_ComputerLogin, "是否上线,退出时间,机器编号");
             }
 
             // An unknown serial at logout still gets a row, written as offline with no login time.
@@ -127,10 +126,10 @@ namespace Parameters
         public static bool Check_非本机的登录()
         {
             os_ComputerLogin os_ComputerLogin = null;
-            // The stored 机器编号 holds the serial, but this filter compares it with
-            // global_Set.ComputerNum. ComputerNum is not passed through EscapeSql.
+            // This filter compares the stored 本机号 with global_Set.ComputerNum. ComputerNum is not
+            // passed through EscapeSql.
             os_ComputerLogin = (os_ComputerLogin) Query_osByCond(o_ComputerLogin.DefaultWhere +
-                                                                 string.Format("and 机器编号 !='{0}' ",
+                                                                 string.Format("and 本机号 !={0} ",
                                                                                global_Set.ComputerNum) +
                                                                  string.Format(" and 是否上线 =1"));
             // A failed mapping and an empty result both return true, so true covers both "no other
