@@ -79,7 +79,7 @@ namespace Parameters
         public static decimal  QueryLib_ShuLiang(string str_LibID)
         {  
             db_NowLib obj1 = new db_NowLib() ; 
-            return obj1.QueryLib_ShuLiang("nl.L_ID = '" + (str_LibID ?? "").Replace("'", "''")); 
+            return obj1.QueryLib_ShuLiang("nl.L_ID = '" + (str_LibID ?? "").Replace("'", "''") + "'"); 
         } 
         public static decimal  QueryShuLiang_ByCond(string strCond)
         {   
