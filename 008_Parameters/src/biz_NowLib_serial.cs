@@ -53,9 +53,9 @@ namespace Parameters
                 if (!db.Update(og, "启用序列号")) throw new System.Exception("商品启用列号状态未改变！");
 
 
-                // The delete result is ignored, so a false return here still commits the tracking
+                // A false delete result rolls back the tracking
                 // change.
-                if (db1.DeleteBy商品ID(str_商品ID)) { }
+                if (!db1.DeleteBy商品ID(str_商品ID)) throw new System.Exception("商品列号删除失败！");
 
 
                 obj0.Commit();
