@@ -29,7 +29,7 @@ namespace Parameters
         public static string GetAllPiaoIDByCond(string GoodNameOrShuRuMa, string Type)
         {
             DataSet ds;
-            string strAllPiaoID = "(";
+            string strAllPiaoID = "";
             ds = new db_Soldalix_In().GetPiaoIDs(GoodNameOrShuRuMa, Type);
             if (ds != null)
             {
