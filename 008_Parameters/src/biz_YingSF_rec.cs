@@ -15,7 +15,7 @@ namespace Parameters
         {
             db_YingSF_rec db_YingSF = new db_YingSF_rec();
 
-            DataSet ds = db_YingSF.Select_应收应付记录("票taskId='" + (str_票Id ?? "").Replace("'", "''"));
+            DataSet ds = db_YingSF.Select_应收应付记录("票taskId='" + (str_票Id ?? "").Replace("'", "''") + "'");
 
             if (ds == null || ds.Tables == null || ds.Tables[0].Rows.Count <= 0) return false;
 
@@ -26,7 +26,7 @@ namespace Parameters
         {
             db_YingSF_rec db_YingSF = new db_YingSF_rec();
 
-            DataSet ds = db_YingSF.Select_应收应付记录("票taskId='" + (str_票Id ?? "").Replace("'", "''"));
+            DataSet ds = db_YingSF.Select_应收应付记录("票taskId='" + (str_票Id ?? "").Replace("'", "''") + "'");
 
             if (ds == null || ds.Tables == null || ds.Tables[0].Rows.Count <= 0) return false;
 
