@@ -394,13 +394,13 @@ namespace Parameters
         {
             string sql = "";
 
-            sql = "select {0} {1} c.*,vip.会员卡号,Sales.销售日期 as 最近销售日期,Sales.销售票号,sales.单据总金额 from customer c left join vip on vip.顾客ID = c.顾客ID left join ({2}) as Sales on c.顾客ID = sales.顾客ID where ";
+            sql = "select {0} {1} c.*,vip.会员卡号,Sales.销售日期 as 最近销售日期,Sales.销售票号,sales.单据总金额 from customer c left join vip on vip.顾客ID = c.顾客ID left join ({2}) as Sales on c.顾客ID = sales.顾客ID ";
+            if (sql.Contains("{2}") == true)
+                sql = sql.Replace("{2}", "select * from (select *,row_number() over(partition by 顾客ID order by 单据日期 desc) as rn from sale) as s where s.rn = 1");
             sql = sql.Replace("{0}", cond);
             if (is_只显示前N条记录 == true)
             {
                 sql = sql.Replace("{1}", global_Set.i顾客供应商显示数量 == 0 ? "" : "top " + global_Set.i顾客供应商显示数量.ToString());
-                if (sql.Contains("{2}") == true)
-                    sql = sql + " select top 1 * from sale where 顾客ID=customer.顾客ID order by 单据日期 desc ";
             }
             else
                 sql = sql.Replace("{1}", "");
