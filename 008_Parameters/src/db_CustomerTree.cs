@@ -211,7 +211,7 @@ namespace Parameters
                 sql1 = "select 分类编号 from CustomerTree where 上级ID='" + parentType.分类编号.Replace("'", "''") + "' order by 分类编号 desc";
                 lastCode = dbFunction.GetStringValue(sql1);
 
-                if (lastCode == parentType.分类编号) return parentType.分类编号 + "001";
+                if (lastCode == "" || lastCode == parentType.分类编号) return parentType.分类编号 + "001";
 
                 string lastSubCode;
                 lastSubCode = lastCode.Substring(parentType.分类编号.Length, 3);
