@@ -710,7 +710,7 @@ GROUP BY 商品ID,品名,规格,单位) AS 进销存 {条件}";
                 {
                     string sql =   @"UPDATE Goods SET 分类编号='" + (goods.分类编号 ?? "").Replace("'", "''")
                                                    + "' where 商品ID=" + goods.商品ID.ToString();
-                    dbFunction.ExecuteSQL(sql);
+                    if (!dbFunction.ExecuteSQL(sql)) throw new Exception("更新分类编号失败");
                 }
                 dbFunction.Commit();//提交
                 return true;
@@ -736,7 +736,7 @@ GROUP BY 商品ID,品名,规格,单位) AS 进销存 {条件}";
                 {
                     string sql = @"UPDATE Goods SET 预警下限=" + goods.预警下限 +
                                                    " where 商品ID=" + goods.商品ID.ToString();
-                    dbFunction.ExecuteSQL(sql);
+                    if (!dbFunction.ExecuteSQL(sql)) throw new Exception("更新预警下限失败");
                 }
                 dbFunction.Commit();//提交
                 return true;
@@ -780,7 +780,7 @@ GROUP BY 商品ID,品名,规格,单位) AS 进销存 {条件}";
                     goods = _goods;
                     string sql = "UPDATE Goods SET 条码='" + (goods.条码 ?? "").Replace("'", "''") +
                                                    "' where 商品ID=" + goods.商品ID.ToString();
-                    dbFunction.ExecuteSQL(sql);
+                    if (!dbFunction.ExecuteSQL(sql)) throw new Exception("更新条码失败");
                 }
                 dbFunction.Commit();
                 return true;
