@@ -143,14 +143,14 @@ namespace Parameters
 			}
 			
 			int id_上级编号;
-			int.TryParse(parentType.分类编号, out id_上级编号);
-			strSql = "select 分类编号 from tbl_GoodsType_4 where 分类ID=" + id_上级编号.ToString() + " order by 分类编号 desc ";
+			int.TryParse(parentType.分类ID.ToString(), out id_上级编号);
+			strSql = "select 分类编号 from tbl_GoodsType_4 where 上级ID=" + id_上级编号.ToString() + " or 分类ID=" + id_上级编号.ToString() + " order by 分类编号 desc ";
 			strCount = base_db.dbFunction.GetStringValue(strSql);
 			if(strCount==parentType.分类编号)
 			{
 				return parentType.分类编号+"01";
 			}
-			str新编号 = strCount.Substring(parentType.分类编号.Length, 3);
+			str新编号 = strCount.Substring(parentType.分类编号.Length, 2);
 			num = DataType.strToInt(str新编号) +1;
 			return parentType.分类编号 +num.ToString("00");
         }
