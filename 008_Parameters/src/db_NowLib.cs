@@ -245,11 +245,11 @@ namespace Parameters
             string strSql = " select 0 as keyid, * from  ";
             strSql += " (SELECT dbo.c_Goods.药品ID as 商品ID, dbo.c_Goods.批准文号, dbo.c_Goods.级次,  ";
             strSql += " dbo.c_Goods.分类名称 as 本级名称, dbo.c_Goods.药品名称 as 商品名称,  ";
-            strSql += " dbo.c_Goods.条码, dbo.c_Goods.条码2, {数量列} as 库存数量 {附加1}{附加2}";
+            strSql += " dbo.c_Goods.条码, dbo.c_Goods.条码2, sum({数量列}) as 库存数量 {附加1}{附加2}";
             strSql += " FROM  dbo.o_NowLib INNER JOIN dbo.c_Goods ON dbo.o_NowLib.商品ID = dbo.c_Goods.药品ID ";
             strSql += " Where 1=1 {库存条件} {库存属性条件}";
             strSql += " group by dbo.c_Goods.药品ID , dbo.c_Goods.批准文号, dbo.c_Goods.级次, dbo.c_Goods.分类名称,  ";
-            strSql += " dbo.c_Goods.药品名称, dbo.c_Goods.条码, dbo.c_Goods.条码2,dbo.o_NowLib.库存数量) t_table_1";
+            strSql += " dbo.c_Goods.药品名称, dbo.c_Goods.条码, dbo.c_Goods.条码2) t_table_1";
             string str_产地 = ", max(dbo.c_Goods.产地) 产地";
             string str_库存下限 = ", max(dbo.c_Goods.库存下限) 库存下限";
 
@@ -257,7 +257,7 @@ namespace Parameters
             {
                 if (type_虚拟库存显示方式 == Frame.global_Data.虚拟库存显示方式_按零显示)
                 {
-                    strSql = strSql.Replace("{数量列}", "case when max(dbo.c_Goods.药品编码)='虚拟库存' then 0 else dbo.o_NowLib.库存数量 end");
+                    strSql = strSql.Replace("{数量列}", "case when dbo.c_Goods.药品编码='虚拟库存' then 0 else dbo.o_NowLib.库存数量 end");
                     strSql = strSql.Replace("{附加1}", "");
                     strSql = strSql.Replace("{附加2}", str_库存下限);
                 }
@@ -269,7 +269,7 @@ namespace Parameters
                 }
                 else if (type_虚拟库存显示方式 == Frame.global_Data.虚拟库存显示方式_按照100件库存显示)
                 {
-                    strSql = strSql.Replace("{数量列}", "case when max(dbo.c_Goods.药品编码)='虚拟库存' then 0 else dbo.o_NowLib.库存数量 end");
+                    strSql = strSql.Replace("{数量列}", "case when dbo.c_Goods.药品编码='虚拟库存' then 100 else dbo.o_NowLib.库存数量 end");
                     strSql = strSql.Replace("{附加1}", str_产地);
                     strSql = strSql.Replace("{附加2}", str_库存下限);
                 }
@@ -626,7 +626,7 @@ namespace Parameters
             string strSql = @" select v_销售单明细表.商品ID,v_销售单明细表.单位组数量,min(c_Goods.注册商标 )计量单位,min(c_Goods.条码)条码,min(库存数量) 库存数量 ";
             strSql = strSql + " ,min(c_Goods.库存上限)库存上限 ,min(c_Goods.库存下限)库存下限, min(c_goods.进货负数)进货负数 ";
             strSql = strSql + " ,sum(数量) N_数量,sum(case when finisheddate >= '{Date_7}' then 数量 else 0 end) 七天数量,sum(可销数)可销天数 ,min(c_Goods.最后供应商) 供应商 ";
-            strSql = strSql + "  from v_销售单明细表 ,o_NowLib,c_Goods";
+            strSql = strSql + "  from v_销售单明细表 ,(select 商品ID, sum(库存数量) 库存数量 from o_NowLib group by 商品ID) o_NowLib,c_Goods";
             strSql = strSql + "  where o_NowLib.商品ID=v_销售单明细表.商品ID and  c_Goods.药品ID=v_销售单明细表.商品ID and (单据状态='0' or 单据状态='2') ";
             strSql = strSql + "and   (finisheddate between '{Date_30}' and '{Date_End}')";
             strSql = strSql + "  group by v_销售单明细表.商品ID,v_销售单明细表.单位组数量";
@@ -838,7 +838,7 @@ namespace Parameters
             string strSql = "";
             if (Frame.global_Set.isAccessDatabase)
             {//access版数据库        
-                strSql = "update o_NowLib set o_NowLib.进价=(select (isnull(进价) or (进价=0)) or (进价<>平均进价) from c_Goods where c_Goods.药品ID=o_NowLib.商品ID)";
+                strSql = "update o_NowLib set o_NowLib.进价=(select 平均进价 from c_Goods where c_Goods.药品ID=o_NowLib.商品ID)";
             }
             else
             {
