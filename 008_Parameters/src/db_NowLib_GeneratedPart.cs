@@ -147,9 +147,14 @@ namespace Parameters
         /// <returns>删除成功返回 True </returns>
         public bool  Delete(string str_库存ID)
         {                       
+            long lng_库存ID;
+            if (!long.TryParse(str_库存ID, out lng_库存ID))
+            {
+                return false;
+            }
             string strSql = "delete ";
             strSql = strSql + "from o_NowLib";
-            strSql = strSql + " where 库存ID=" + str_库存ID;
+            strSql = strSql + " where 库存ID=" + lng_库存ID.ToString();
             return dbFunction.ExecuteSQL(strSql);
         }
 
@@ -173,8 +178,13 @@ namespace Parameters
         /// <returns></returns>
         public DataSet  SelectByID(string str_库存ID)
         {
+            long lng_库存ID;
+            if (!long.TryParse(str_库存ID, out lng_库存ID))
+            {
+                return null;
+            }
             string Sql = "select * from o_NowLib ";
-            Sql = Sql +  " where 库存ID="+str_库存ID;
+            Sql = Sql +  " where 库存ID="+lng_库存ID.ToString();
 
 			return dbFunction.GetDataSet( Sql );
         }
