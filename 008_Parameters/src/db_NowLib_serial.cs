@@ -128,8 +128,8 @@ where 1=1
             string strSelect = @"update d_NowLib_serial
 set d_NowLib_serial.进价 =  库存.成本
 from d_NowLib_serial,库存
-where d_NowLib_serial.商品ID=库存.商品ID = 库存.商品ID
-and 库存.商品ID IN ( d_NowLib_serial ) ";
+where d_NowLib_serial.商品ID=库存.商品ID
+and 库存.商品ID IN ( select 商品ID from d_NowLib_serial ) ";
             
 
             return dbFunction.ExecuteSQL(strSelect);
