@@ -14,7 +14,7 @@ namespace Parameters
         public decimal Query_差异数量(string cond)
         {
             string sql =
- 	        @"select sum(差异数量) from t_panDian  ";
+ 	        @"select sum(差异数量) from t_panDian @cond ";
 
             sql = sql.Replace("@cond", cond);
 
@@ -29,7 +29,7 @@ namespace Parameters
             {
                 sql =
 "              SELECT p.盘点ID,p.开始日期, p.完成日期,i.项目编码, i.项目名称, p.盘点结束,p.差异数量,p.差异金额,p.区分供应商,p.备注  " +
-"               FROM t_panDian as p LEFT JOIN t_contractorItem as i ON p.承包商ID=i.项目ID  ";
+"               FROM t_panDian as p LEFT JOIN t_contractorItem as i ON p.承包商ID=i.项目ID @cond ";
 
                 sql = sql.Replace("@cond", cond);
             }
@@ -37,7 +37,7 @@ namespace Parameters
             {
                 sql =
 "              SELECT p.盘点ID,CONVERT(varchar(16), p.开始日期, 120), CONVERT(varchar(16),p.完成日期, 120),i.项目编码, i.项目名称, p.盘点结束,p.差异数量,p.差异金额,p.区分供应商,p.备注  " +
-"               FROM t_panDian as p LEFT JOIN t_contractorItem as i ON p.承包商ID=i.项目ID  ";
+"               FROM t_panDian as p LEFT JOIN t_contractorItem as i ON p.承包商ID=i.项目ID @cond ";
 
                 sql = sql.Replace("@cond", cond);
             }
