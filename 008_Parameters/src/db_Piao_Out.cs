@@ -20,7 +20,7 @@ namespace Parameters
     public DataSet Select_首次付款(string cond_日期)
     {
       string strSql = @"
-exec select_销售帐( @cond,0 ) ";
+exec select_销售帐 @cond,0 ";
       strSql = strSql.Replace("@cond", cond_日期.Replace("日期", "piao_out.日期"));
       return dbFunction.GetDataSet(strSql);
     }
@@ -880,7 +880,7 @@ end
       if (is_大分类)
       {
         strSql = @"
-select 商品类别.名称,商品类别.编号,sum(商品PKGroup.数量) 数量 ,sum(商品PKGroup.销售额) 销售额
+select 商品大类.名称,商品大类.编号,sum(商品PKGroup.数量) 数量 ,sum(商品PKGroup.销售额) 销售额
 from (
 select 商品ID,sum(Piao_out_detail.数量) as 数量,sum(Piao_Out_Detail.金额) as 销售额
 from dbo.Piao_out_detail 
@@ -893,7 +893,8 @@ inner join Piao_out on Piao_out_detail.piaoID=Piao_out.id
 @cond group by 商品ID) as 商品PKGroup
         inner join 商品 on 商品PKGroup.商品ID = 商品.ID
         inner join 商品类别 on 商品.商品类别ID=商品类别.ID
- group by 商品类别.大类ID,商品类别.名称,商品类别.编号";
+        inner join 商品类别 商品大类 on 商品类别.大类ID=商品大类.ID
+ group by 商品类别.大类ID,商品大类.名称,商品大类.编号";
       }
       else
       {
@@ -1354,7 +1355,7 @@ select
 		(
 		select distinct * 
 			from view_select_全部客户各票信息 
-	where 销售票ID=2301439  --		where   time -'456sdfsdf' >= convert(datetime , 2014 - 1102444441 / 1000000000.00)
+	where 1=1  --		where   time -'456sdfsdf' >= convert(datetime , 2014 - 1102444441 / 1000000000.00)
 -- 		 TTT>5
   --回退                      1222222    12910024401.99 07 16  
     --                         1928166    12910092222.99 06 23  
@@ -1400,8 +1401,8 @@ LEFT OUTER JOIN
 			) AS piao_待接收_收款研判
  ON nn.piaoID = piao_待接收_收款研判.PiaoID
 where 1=1
-order by 票查询类别 
 @cond1
+order by 票查询类别 
 ";
       strCond = cond.Replace("日期", "t1.日期");
       strSql = strSql.Replace("@cond1", strCond);
