@@ -16,8 +16,9 @@ namespace Parameters
 		}
         public DataSet SelectPiaoInfoByCond商品ID(int 商品ID, string str_经办人)
         {
-            string sql = "select RyPiao.* from(SELECT dbo.Piao_Out_Order.*,dbo.Huo_Product.*,dbo.Sys_产品账.批次号, dbo.Sys_产品账.入厂日期 FROM dbo.Piao_Out_Order INNER JOIN dbo.Huo_Product ON dbo.Piao_Out_Order.货物ID = dbo.Huo_Product.货物ID left join dbo.Sys_产品账 on Huo_Product.货物ID=Sys_产品账.商品ID) as RyPiao where RyPiao.商品ID = " + 商品ID.ToString() + str_经办人;
+            string sql = "select RyPiao.* from(SELECT dbo.Piao_Out_Order.*,dbo.Huo_Product.*,dbo.Sys_产品账.批次号, dbo.Sys_产品账.入厂日期 FROM dbo.Piao_Out_Order INNER JOIN dbo.Huo_Product ON dbo.Piao_Out_Order.货物ID = dbo.Huo_Product.货物ID left join dbo.Sys_产品账 on Huo_Product.货物ID=Sys_产品账.商品ID) as RyPiao ";
             sql += "INNER JOIN Huo_ProductLevelPolicy ON RyPiao.等级号 = Huo_ProductLevelPolicy.等级号";
+            sql += " where RyPiao.商品ID = " + 商品ID.ToString() + str_经办人;
             return dbFunction.GetDataSet(sql);
         }
         public DataSet selectPiaoSoldalixByCond(string cond)
@@ -128,9 +129,12 @@ namespace Parameters
 		//根据ID删除指定单条记录
 		public bool Delete(string str_订单票ID)
 		{
+			int id;
+			if (!int.TryParse(str_订单票ID, out id))
+				return false;
 			string sql = "delete from ";
 			sql = sql + "Piao_Out_Order";
-			sql = sql + " where 订单票ID = " + str_订单票ID;
+			sql = sql + " where 订单票ID = " + id;
 			return dbFunction.ExecuteSQL(sql);
 		}
 
@@ -146,8 +150,11 @@ namespace Parameters
 		public DataSet SelectByID(string str_订单票ID)
 		{
 
+			int id;
+			if (!int.TryParse(str_订单票ID, out id))
+				return null;
 			string sql = "SELECT * FROM Piao_Out_Order";
-			sql = sql + " where 订单票ID = " + str_订单票ID;
+			sql = sql + " where 订单票ID = " + id;
 			return dbFunction.GetDataSet(sql);
 		}
 
