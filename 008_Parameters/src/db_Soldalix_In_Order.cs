@@ -28,11 +28,11 @@ namespace Parameters
             string[] all_sql = new string[6];
             all_sql[0] = "select [订单帐].*,码托.码托号,Soldalix_In_Order.ZhiZaoRiQi   from  Soldalix_In_Order Soldalix_In_Order join piao_in_order on piao_in_order.piaoid=";
 
-            all_sql[1] = InPiaoID;
+            all_sql[1] = long.Parse(InPiaoID).ToString();
 
-            all_sql[2] = " left join 订单帐 on Soldalix_In_Order.订单帐ID=[订单帐].订单帐ID [left join] 码托 on 订单帐.码托ID=码托.码托ID  where 订单票ID=";
+            all_sql[2] = " left join 订单帐 on Soldalix_In_Order.订单帐ID=[订单帐].订单帐ID left join 码托 on 订单帐.码托ID=码托.码托ID  where 订单票ID=";
 
-            all_sql[3] = InPiaoID;
+            all_sql[3] = long.Parse(InPiaoID).ToString();
 
             all_sql[4] = cond;
 
@@ -60,7 +60,7 @@ namespace Parameters
 
             all_sql[1] = InPiaoID;
 
-            all_sql[2] = " left join 订单帐 on Soldalix_In_Order.订单帐ID=[订单帐].订单帐ID [left join] 码托 on 订单帐.码托ID=码托.码托ID  where 订单票ID=";
+            all_sql[2] = " left join 订单帐 on Soldalix_In_Order.订单帐ID=[订单帐].订单帐ID left join 码托 on 订单帐.码托ID=码托.码托ID  where 订单票ID=";
 
             all_sql[3] = InPiaoID;
 
@@ -77,7 +77,7 @@ namespace Parameters
         {
             string str_sql = "SELECT * FROM V_入库单帐入库信息 where 订单票ID=$$Name$$";
 
-            str_sql = str_sql.Replace("$$Name$$", p);
+            str_sql = str_sql.Replace("$$Name$$", long.Parse(p).ToString());
 
             return dbFunction.GetDataSet(str_sql);
         }
@@ -87,13 +87,13 @@ namespace Parameters
         public DataSet GetPiaoIDs(string Name, string Type)
         {
             string str_sql = "select * from (" +
-            "select 传票号,订单票ID from  " +
-            "    (select distinct       传票号   as 传票号,   订单票ID  AS 订单票ID   from  Soldalix_In_Order where 传票号 <> '' and 传票号 = $$Name$$ " +
+            "select 传票号,订单票ID,kind from  " +
+            "    (select distinct       传票号   as 传票号,   订单票ID  AS 订单票ID, '传票' as kind   from  Soldalix_In_Order where 传票号 <> '' and 传票号 = $$Name$$ " +
  
             "union all " +
-            "select distinct   国检单号 as 传票号,  订单票ID  AS 订单票ID   from  Soldalix_In_Order where 国检单号 <> '' and 国检单号 = $$Name$$" +
+            "select distinct   国检单号 as 传票号,  订单票ID  AS 订单票ID, '国检' as kind   from  Soldalix_In_Order where 国检单号 <> '' and 国检单号 = $$Name$$" +
             "  union all  " +
-            "select distinct    商检单号 as 传票号,  订单票ID  AS 订单票ID   from  Soldalix_In_Order where 商检单号 <> '' and 商检单号 = $$Name$$  " +
+            "select distinct    商检单号 as 传票号,  订单票ID  AS 订单票ID, '商检' as kind   from  Soldalix_In_Order where 商检单号 <> '' and 商检单号 = $$Name$$  " +
             ") as aa " +
             ") as pp where 1=1 ";
 
@@ -267,7 +267,7 @@ namespace Parameters
             string str_sql; 
             str_sql = "delete from  Soldalix_In_Order"; 
 
-            str_sql = str_sql + " where 订单帐ID=" + str_订单帐ID; 
+            str_sql = str_sql + " where 订单帐ID=" + long.Parse(str_订单帐ID).ToString(); 
 
             return dbFunction.ExecuteSQL(str_sql); 
 
@@ -315,7 +315,7 @@ namespace Parameters
 		public DataSet SelectByID(string str_订单帐ID)  
 		{ 
             string used_sql = "select  * from  Soldalix_In_Order"; 
-			used_sql = used_sql +  " where 订单帐ID=" + str_订单帐ID;  
+			used_sql = used_sql +  " where 订单帐ID=" + long.Parse(str_订单帐ID).ToString();  
 
 			return dbFunction.GetDataSet(used_sql);
 
