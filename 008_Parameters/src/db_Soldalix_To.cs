@@ -133,7 +133,7 @@ namespace Parameters
             String strSql_Select = null;
             {
                 strSql_Select += " select 调库.[调库帐ID],调库.[商品ID],调库.[序号],调库.[时间],调库.[数量],调库.[进价],调库.[金额],调库.[批号],调库.[副数量],调库.[序列号],调库.[帐供应商ID],调库.[调库票ID],调库票.[库房ID],";
-                strSql_Select += " '0' as Ch parent";
+                strSql_Select += " '0' as [Ch parent]";
                 strSql_Select += "  from [调库],[调库票] where [调库].[调库票ID]=[调库票].[调库票ID] ";
             }
             
