@@ -34,11 +34,19 @@ namespace Parameters
                 return null;
             }
 
+            DateTime now = DateTime.Now;
+            ds.Tables[0].Columns.Add("排序签订日期_", typeof(DateTime));
+            foreach (DataRow r in ds.Tables[0].Rows)
+            {
+                r["排序签订日期_"] = r["签订日期"] == DBNull.Value ? now : Convert.ToDateTime(r["签订日期"]);
+            }
+
             DataView dv = new DataView(ds.Tables[0]);
 
-            dv.Sort = "供应商id asc, isnull(签订日期,getdate()) desc";
+            dv.Sort = "供应商id asc, 排序签订日期_ desc";
 
             DataTable dt = dv.ToTable();
+            dt.Columns.Remove("排序签订日期_");
             DataSet rtn = new DataSet();
 
             rtn.Tables.Add(dt);
