@@ -79,7 +79,7 @@ namespace Parameters
 
             selectSQL = selectSQL + AppDB.GetTableName(AppDB.Table.SupplierAppend) + " ";
 
-            selectSQL = selectSQL + " where 1='0' ";    //如果没任何条件
+            selectSQL = selectSQL + " where 1=1 ";    //如果没任何条件
 
             return dbFunction.GetDataSet(selectSQL);
         }
