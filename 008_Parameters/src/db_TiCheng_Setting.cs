@@ -34,8 +34,8 @@ namespace Parameters
        + " and 单品提成_关联商品条码 = 1 AND biz_YingS_rec_detail.ID NOT IN ("
        + " SELECT B.副单ID FROM BIZ_小票 A INNER JOIN BIZ_小票副单明细 B ON A.小票ID=B.小票ID WHERE 销售ID= biz_YingS_rec_detail.销售ID AND A.小票作废标记=0 AND B.副单作废标记=0"
        + " AND B.商品ID=biz_YingS_rec_detail.商品ID AND B.主单明细ID=biz_YingS_rec_detail.ID AND B.数量=biz_YingS_rec_detail.数量 AND CASE WHEN B.条码方式=1 THEN CASE WHEN ISNULL(B.原价格,0)=0 THEN biz_YingS_rec_detail.原价格 ELSE B.原价格 END ELSE biz_YingS_rec_detail.原价格 END=B.价格  AND B.条码方式=biz_YingS_rec_detail.条码方式 "
-       + " )) union "
-       + " select 数量 as zhxs,总价 as jshj from [BIZ_小票副单明细] WHERE 副单作废标记=0 "
+       + " )) union all "
+       + " select B.数量 as zhxs,B.总价 as jshj from BIZ_小票 A INNER JOIN [BIZ_小票副单明细] B ON A.小票ID=B.小票ID WHERE B.副单作废标记=0 " + strcond
     + " UNION ALL SELECT SUM(CASE WHEN TC.单品提成_关联商品条码=0 THEN B.数量 ELSE A.数量 END) AS ZHXS, SUM(CASE WHEN TC.单品提成_关联商品条码=0 THEN A.数量*A.实际价格 ELSE B.总价 END) AS JSHJ "
     + " FROM BIZ_小票 A INNER JOIN BIZ_小票副单明细 B ON A.小票ID=B.小票ID "
     + " INNER JOIN Comp_TiCheng_Setting TC ON B.商品ID=TC.商品ID COLLATE Chinese_PRC_CI_AS WHERE 销售ID>0 AND A.小票作废标记=0 AND B.副单作废标记=0 "
