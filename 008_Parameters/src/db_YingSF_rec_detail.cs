@@ -103,7 +103,7 @@ public class db_YingSF_rec_detail : base_db
 
 	public DataSet SelectByCond(string cond)
     {
-        string sql = "select * from 应收收付款明细" + cond;
+        string sql = "select * from 应收收付款明细 where " + cond;
 
         return dbFunction.GetDataSet(sql);
     }
