@@ -138,7 +138,7 @@ namespace Parameters
 		/// <value>System.Decimal</value>
 		public System.Decimal? 金额
 		{
-			get {return (System.Decimal?)drTmp["JE"];}
+			get {return drTmp["JE"] == DBNull.Value ? (System.Decimal?)null : (System.Decimal?)drTmp["JE"];}
 		}		 
 		/// <summary>
 		/// 品名(数据库表字段英文名是： PM)
