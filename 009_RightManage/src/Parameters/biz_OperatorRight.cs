@@ -122,7 +122,7 @@ namespace Parameters
                 }
                 else
                 {
-                    if (!bExist)
+                    if (!bExist && (dsAllRight == null || !obj2.TestExist(obj1)))
                     {
                         ret = false;
                     }
