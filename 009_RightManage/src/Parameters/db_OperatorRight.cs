@@ -54,6 +54,7 @@ namespace Parameters
 			sb.AddField("权限ID",obj1.权限ID);
 			sb.AddField("权限值",obj1.权限值);
 			sb.SetUpdateWhere("权限ID",obj1.权限ID);
+			sb.SetUpdateWhere("操作员ID",obj1.操作员ID);
 			
 			strSql=sb.GetSql_Update();
 			return dbFunction.ExecuteSQL(strSql);
