@@ -40,9 +40,10 @@ namespace Parameters
             builder.AddField("角色ID", obj1.角色ID);
             builder.AddField("权限值", obj1.权限值);
 
-            // The WHERE clause filters on 角色ID alone, so one call rewrites every link row of that
-            // role, whatever operator each row holds.
+            // The WHERE clause filters on both 角色ID and 操作员ID, so one call rewrites only the
+            // link row of this operator and role.
             builder.SetUpdateWhere("角色ID", obj1.角色ID);
+            builder.SetUpdateWhere("操作员ID", obj1.操作员ID);
             SQLtext1 = builder.GetSql_Update();
             return dbFunction.ExecuteSQL(SQLtext1);
         }
