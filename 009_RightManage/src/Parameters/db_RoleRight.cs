@@ -39,9 +39,10 @@ namespace Parameters
             oSB.AddField("角色ID", obj1.角色ID);
             oSB.AddField("权限ID", obj1.权限ID);
             oSB.AddField("权限值", obj1.权限值);
-            // The WHERE uses only 权限ID, so every row holding that right is rewritten, across all
-            // roles, not just the row of obj1.角色ID.
+            // The WHERE uses 权限ID and 角色ID, so only the row of obj1.角色ID for that right is
+            // rewritten.
             oSB.SetUpdateWhere("权限ID", obj1.权限ID);
+            oSB.SetUpdateWhere("角色ID", obj1.角色ID);
             sql = oSB.GetSql_Update();
             return dbFunction.ExecuteSQL(sql);
         }
