@@ -181,10 +181,11 @@ namespace RightManage
             // leaves A then B give "B,A,".
             CheckChild(tree_Menu.Nodes[0], ref ids);
 
-            // With nothing checked, the dialog closes without OK and ids keeps the value it was
-            // given.
+            // With nothing checked, the dialog closes with OK and ids becomes an empty string.
             if (ids.Length == 0)
             {
+                this.ids = ids;
+                this.DialogResult = DialogResult.OK;
                 this.Close();
                 return;
             }
