@@ -48,9 +48,9 @@ namespace RightManage
         /// </summary>
         private void btn_操作员信息_Click(object sender, EventArgs e)
         {
-            // AutoGenerateColumns doubles as a loaded flag. Once it is true, every later call
-            // returns here, including the calls from refresh and delete.
-            if (this.dataG操作员信息.AutoGenerateColumns == true) { return; }
+            // AutoGenerateColumns doubles as a loaded flag. Once it is true, later button clicks
+            // return here; the calls from refresh and delete (sender null) always reload.
+            if (sender != null && this.dataG操作员信息.AutoGenerateColumns == true) { return; }
             this.dataG操作员信息.AutoGenerateColumns = true;
             ds_采购员 = Frame.CommonX.LoadReg(@".\Parameters.biz_Operator", "o_Operator", "", "");
             // An empty table leaves the grid's old source in place, but the flag above is already
@@ -136,6 +136,7 @@ namespace RightManage
                     this.listView1.Groups.Add(group1);
                     strArray1[6] = strArray2[1];
                     if (strArray1[6] == "1") { this.AddItem(group1, "企业信息", 12); this.AddItem(group1, "操作员信息", 13); }
+                    if (strArray1.Length < 10) { Array.Resize(ref strArray1, 10); }
                     strArray1[7] = strArray2[2];
                     if (strArray1[7] == "1") { this.AddItem(group1, "权限设置", 14); }
                     strArray1[8] = strArray2[3];
