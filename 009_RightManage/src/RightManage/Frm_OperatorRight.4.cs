@@ -40,15 +40,14 @@ namespace RightManage
                 foreach (o_Operator o_zd in lt_中队)
                 {
                     // A 中队 node is attached when its 上级部门 equals the 大队 operator's 单位部门.
-                    if (o_dd.单位部门 == o_zd.上级部门) treeOperators.Nodes[index].Nodes.Add("", o_zd.姓名);//生成中队树结点
+                    if (o_dd.单位部门 == o_zd.上级部门) treeOperators.Nodes[index].Nodes.Add(o_zd.单位部门, o_zd.姓名);//生成中队树结点
                 }
                 int index_dd=index;
                 foreach (TreeNode n_zd in treeOperators.Nodes[index_dd].Nodes)
                 {
-                    // A 小队 is matched against the 中队 node's display text, which is the operator
-                    // name, not a department, so 小队 operators appear only when their 上级部门 equals
-                    // that name.
-                    string str_ZD =n_zd.Text ;
+                    // A 小队 is matched against the 中队 node's key, which holds that 中队 operator's
+                    // 单位部门.
+                    string str_ZD =n_zd.Name ;
                     foreach (o_Operator o_xd in lt_小队)
                     {
                         if (str_ZD == o_xd.上级部门) n_zd.Nodes.Add("", o_xd.姓名);//生成小队树结点
@@ -94,6 +93,17 @@ namespace RightManage
             this.button可见.Text = (this.dataGridView_changeVisionSet.Visible ? "不可见" : "可见");
         }
         private bool bAllEidit = false;
+        private DataGridView FindTabGrid(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                Frame.Check_All ca = c as Frame.Check_All;
+                if (ca != null) return ca.dgv_Using;
+                DataGridView g = FindTabGrid(c);
+                if (g != null) return g;
+            }
+            return null;
+        }
         private void mbtnDetail_Click(object sender, EventArgs e)
         {
             bAllEidit = !bAllEidit;
@@ -102,9 +112,8 @@ namespace RightManage
             {
                 tabControl类别设置.SelectedTab = tabControl类别设置.Tabs[j];
                 // The grid is reached through the selected panel, which is why each tab is
-                // selected in turn above; the cast yields null if a tab's attached control is not
-                // a DataGridView.
-                DataGridView dgv = (tabControl类别设置.SelectedTabControlPanel as TabControlPanel).TabItem.AttachedControl as DataGridView;
+                // selected in turn above; it is null if the panel holds no grid.
+                DataGridView dgv = FindTabGrid(tabControl类别设置.SelectedTabControlPanel);
                 // The detail toggle flips these columns on every tab at once, and the flag is also
                 // read when a table is rebuilt so new grids follow the current mode.
                 dgv.Columns[dgvr_编辑权].Visible = bAllEidit;
@@ -120,7 +129,7 @@ namespace RightManage
         #region
         private void 全选权限_Click(object sender, EventArgs e)
         {
-            DataGridView dgv_Using = (tabControl类别设置.SelectedTabControlPanel as TabControlPanel).TabItem.AttachedControl as DataGridView;
+            DataGridView dgv_Using = FindTabGrid(tabControl类别设置.SelectedTabControlPanel);
 
             // CheckAll runs once per selected cell, so a row with several selected cells is
             // processed several times.
@@ -300,7 +309,7 @@ namespace RightManage
             CA.dgv_Using.Columns["删除"].Visible = bAllEidit;
 
             // A comma-separated setting of column names to drop; an empty value skips the loop,
-            // and any name not present makes Columns[name] null and the removal throws.
+            // and any name not present in this grid is skipped.
             string s2 = Library.AppSetting.GetValue("静默隐藏列表");
             if (!s2.Equals(""))
             {
@@ -309,7 +318,7 @@ namespace RightManage
                 {
                     try
                     {
-                        CA.dgv_Using.Columns.Remove(CA.dgv_Using.Columns[ss2[j]]);
+                        if (CA.dgv_Using.Columns.Contains(ss2[j])) CA.dgv_Using.Columns.Remove(ss2[j]);
                     }
                     catch (Exception)
                     { throw; }
