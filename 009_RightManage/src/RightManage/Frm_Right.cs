@@ -316,6 +316,7 @@ namespace RightManage
 
             // The tree is rebuilt whether or not Modify succeeded so the display matches the
             // stored data.
+            Load_AllData(iNowPoint_base);
             ShowAll_菜单权限();
         }
 
@@ -491,6 +492,8 @@ namespace RightManage
 
             if (frm_RightManage.DialogResult == DialogResult.OK)
                 Refresh_Data(!(oRight == null || oRight.权限类别 == DataType_CE.权限类别_菜单权限));
+            else if (str_Operate == "insert")
+                Load_AllData(iNowPoint_base);
         }
       
         //菜单权限修改
@@ -600,7 +603,8 @@ namespace RightManage
                 if (e.RowIndex >= 0)
                 {
                     dgv_业务.Rows[e.RowIndex].Selected = true;
-                    dgv_业务.CurrentCell = dgv_业务.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    if (e.ColumnIndex >= 0)
+                        dgv_业务.CurrentCell = dgv_业务.Rows[e.RowIndex].Cells[e.ColumnIndex];
                     dgv_业务.Focus();
 
                     right_id = Frame.DataType.int_from_obj(dgv_业务.Rows[e.RowIndex].Cells["权限ID"].Value);
@@ -623,7 +627,8 @@ namespace RightManage
             if (e.RowIndex >= 0)
             {
                 dgv_业务.Rows[e.RowIndex].Selected = true;
-                dgv_业务.CurrentCell = dgv_业务.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                if (e.ColumnIndex >= 0)
+                    dgv_业务.CurrentCell = dgv_业务.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 dgv_业务.Focus();
 
                 right_id = Frame.DataType.int_from_obj(dgv_业务.Rows[e.RowIndex].Cells["权限ID"].Value);
