@@ -261,15 +261,15 @@ namespace RightManage {
             if (str_Operate == "Edit") {
                 try {
                     Parameters.biz_Right.Modify(o_权限);
-                } catch (Exception ex) {
-                    MessageBox.Show(ex.Message);
+                } catch (Exception) {
+                    throw;
                 }
                 return;
             }
             try {
                 Parameters.biz_Right.Add(o_权限);
-            } catch (Exception ex) {
-                MessageBox.Show(ex.Message);
+            } catch (Exception) {
+                throw;
             }
         }
 
