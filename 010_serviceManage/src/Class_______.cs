@@ -71,7 +71,7 @@ namespace service_Manage
                     // name, in that order.
                     List<string> list_文件属性 = CommonX.return_ftp文件明细(str_文件);
 
-                    if (list_文件属性.Count >= 3)
+                    if (list_文件属性.Count >= 4)
                     {
                         DataRow NewRow = dt_result.NewRow();
                         NewRow["ServerID"] = int_FtpId;
@@ -157,9 +157,9 @@ namespace service_Manage
 
                 FtpManage ftpclass = new FtpManage(FtpInfo.备份服务器IP, FtpInfo.FTP账号, FtpInfo.密码);
                 string str_返回编号 = ftpclass.Do_删除服务器指定文件(global_Set._ftpPath + str_卡号 + "/", str_ftp文件名称);
-                // The loop stops at the first matching server whose delete returns an empty
-                // string.
-                if (str_返回编号 == "")
+                // The loop stops at the first matching server whose delete returns an error,
+                // and that error is returned.
+                if (str_返回编号 != "")
                 {
                     return str_返回编号; //找到后...跳出..
                 }
@@ -187,7 +187,8 @@ namespace service_Manage
         {
             try
             {
-                string path = global_Set.DB_备份目录 + "\\过渡\\";
+                Directory.CreateDirectory(global_Set.DB_备份目录 + "\\过渡");
+                string path = global_Set.DB_备份目录 + "\\过渡/" + str_ftp文件名称;
                 string path_还原文件 = global_Set.DB_备份目录 + "\\还原.bak";
                 // Leftover files from an earlier run are removed first.
                 if (File.Exists(path))
