@@ -32,9 +32,10 @@ namespace service_Manage
                 int i = 0;
                 // The loop starts at index 1 because the comma lists are treated as beginning with
                 // a separator, so element 0 is skipped; a password list shorter than the card list
-                // throws IndexOutOfRangeException.
+                // is reported as an error.
                 while (i < str_卡号.Length - 1)
                 {
+                    if (i + 1 >= str_密码.Length) { return ("数据库服务器的密码，不可以为空！"); }
                     error = Check_卡号填写(str_卡号[i + 1],str_密码[i + 1]);
                     if (error != "")
                     {
@@ -67,7 +68,7 @@ namespace service_Manage
         /// </summary>
         private static string Check_卡号填写(object str_卡号, object str_密码)
         {
-            // In rental mode every pair passes, so the loop above can only fail on index errors,
+            // In rental mode every pair passes, so the loop above can only fail on missing passwords,
             // not on empty values.
             if (global_Set.is_租用服务器模式)
             { return "";   }
