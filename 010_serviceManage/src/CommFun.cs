@@ -189,7 +189,7 @@ namespace service_Manage
             // works on the result of the previous.
             if(DisplayZero) return result;
             result=result.Replace("零零","零");
-            result=result.Replace("拾零","零");
+            result=result.Replace("零拾","零");
             result=result.Replace("零佰","零");
             result=result.Replace("零仟","零");
             result=result.Replace("零万","万");
@@ -247,7 +247,7 @@ namespace service_Manage
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static decimal To_四舍五入(decimal value, string mode)
         {
-            int i = int.Parse(value.ToString("0"));
+            decimal i = decimal.Parse(value.ToString("0"));
 
             // Whole numbers are returned unchanged in every mode.
             if (((decimal)i) == value)
