@@ -133,7 +133,7 @@ namespace service_Manage
             {
                 return str3;
             }
-            return "";
+            return str3;
         }
     }
 }
