@@ -55,7 +55,7 @@ namespace service_Manage
                 ArrPWD = global_Set.str_新海密码.Split(',');
                 for (int j = 0; j < ArrAccount.Length - 1; j++)
                 {
-                    IsError = Check_新海账号填写(ArrAccount[j + 1], ArrPWD[j + 1]);
+                    IsError = Check_新海账号填写(ArrAccount[j + 1], j + 1 < ArrPWD.Length ? ArrPWD[j + 1] : "");
                     if (IsError != "")
                     {
                         lb_说明_新海账号.ForeColor = Color.Red;
@@ -289,7 +289,7 @@ namespace service_Manage
                     // failing pair stops the loop with its message.
                     for (int i = 0; i < ArrAccount.Length - 1; i++)
                     {
-                        IsError = Check_新海账号填写(ArrAccount[i + 1], ArrPWD[i + 1]);
+                        IsError = Check_新海账号填写(ArrAccount[i + 1], i + 1 < ArrPWD.Length ? ArrPWD[i + 1] : "");
                         if (IsError != "")
                         {
                             break;
@@ -367,7 +367,7 @@ namespace service_Manage
                     ArrPWD = global_Set.Cloud_密码.Split(',');
                     for (int x = 0; x < ArrAccount.Length - 1; x++)
                     {
-                        IsError = Check_新海账号填写(ArrAccount[x + 1], ArrPWD[x + 1]);
+                        IsError = Check_新海账号填写(ArrAccount[x + 1], x + 1 < ArrPWD.Length ? ArrPWD[x + 1] : "");
                         if (IsError != "")
                         {
                             break;
