@@ -275,6 +275,44 @@ namespace Enterprise.Tests
             Assert.True(biz_Right.QueryAllByOperator_强制读取("1").HaveRight("业务操作", "单据审核权"));
         }
 
+        /// <summary>
+        /// Frm_Right (its shipped entry): a menu entry dragged under another top menu, then edited
+        /// and saved, stays under its new top menu.
+        /// </summary>
+        [Fact]
+        public void RightDefinitions_MenuDraggedUnderAnotherTopThenEdited_StaysThere()
+        {
+            UseShippedRights();
+            string moved, target;
+            using (Form f = OpenEntry(66))
+            {
+                TreeView tree = Field<TreeView>(f, "tree_菜单");
+                TreeNode src = tree.Nodes[0].Nodes[0].Nodes[0], dest = tree.Nodes[0].Nodes[1];
+                moved = (string)src.Tag;
+                target = (string)dest.Tag;
+                dest.EnsureVisible();
+                System.Drawing.Point p = tree.PointToScreen(new System.Drawing.Point(dest.Bounds.X + 2, dest.Bounds.Y + 2));
+                using (FreshDatabase.AnswerMessageBoxes())
+                    f.GetType().GetMethod("tree_菜单_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { tree,
+                        new DragEventArgs(new DataObject(src), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move) });
+                Assert.Equal(target, biz_Right.Query_oByID(moved).上级菜单ID.ToString());
+
+                using (var timer = new Timer { Interval = 50 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form m in Application.OpenForms)
+                            if (m is RightManage.Frm_RightManage && m.Visible) { Click(m, "btn_保存_Click"); break; }
+                    };
+                    timer.Start();
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(t => t.Nodes.Cast<TreeNode>()).First(n => (string)n.Tag == moved);
+                    Click(f, "tree_菜单_Enter");
+                    Click(f, "MenuItem_菜单修改_Click");
+                }
+            }
+            Assert.Equal(target, biz_Right.Query_oByID(moved).上级菜单ID.ToString());
+        }
+
         // The shipped rights file in place of the empty one, its entries registered as at the
         // start, and the schema's admin (who holds them all) as the current operator.
         private void UseShippedRights()
