@@ -294,6 +294,23 @@ namespace Enterprise.Tests
             Result(ip + "|" + err + "|" + SM.Common.SetIP_SendIP("acct", "pw", "192.0.2.8"));
         }
 
+        /// <summary>
+        /// The dynamic IP send through a vendor service that cannot be reached reports the failure,
+        /// which the service's log takes for success when it gets an empty text.
+        /// </summary>
+        [Fact]
+        public void DynamicIp_SendThroughAnUnreachableService_ReportsTheFailure()
+        {
+            Assert.Contains("执行失败", RunWithSettings(DynamicIpUnreachableJob));
+        }
+
+        static void DynamicIpUnreachableJob()
+        {
+            var service = (SM.com.norvovan.www.Service1)typeof(SM.Common).GetField("myService", Any).GetValue(null);
+            service.Url = "http://127.0.0.1:" + FreePort() + "/service/";
+            Result(SM.Common.SetIP_SendIP("acct", "pw", "192.0.2.8"));
+        }
+
         [Fact]
         public void CloudBackup_FindsItsFtpServersAndReportsThroughTheVendorServices()
         {
