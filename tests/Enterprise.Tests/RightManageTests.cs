@@ -276,6 +276,31 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Frm_Right (its shipped entry): a business right double-clicked on its row header opens
+        /// in the right-definition dialog, as from any of its cells.
+        /// </summary>
+        [Fact]
+        public void RightDefinitions_BusinessRightDoubleClickedOnItsRowHeader_OpensForEditing()
+        {
+            UseShippedRights();
+            bool saved = false;
+            using (Form f = OpenEntry(66))
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form m in Application.OpenForms)
+                        if (m is RightManage.Frm_RightManage && m.Visible) { Click(m, "btn_保存_Click"); saved = true; break; }
+                };
+                timer.Start();
+                DataGridView grid = Field<DataGridView>(f, "dgv_业务");
+                f.GetType().GetMethod("dgv_业务_CellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(f, new object[] { grid, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+            }
+            Assert.True(saved);
+        }
+
+        /// <summary>
         /// Frm_Right (its shipped entry): a menu entry dragged under another top menu, then edited
         /// and saved, stays under its new top menu.
         /// </summary>
