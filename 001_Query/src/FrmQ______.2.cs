@@ -126,7 +126,7 @@ namespace Query
             }
             string _Sql = biz_Piao.ps_PiType + "=" + parameters.str_PiType_XSChuKu
                 + " and " + biz_Piao.ps_Date + ">='" + this.dtp_日期1.BeginDate.ToString(Parameters.parameters.str_Time_有效期) + "'"
-                + " and " + biz_Piao.ps_Date + "<='" + this.dtp_日期1.EndDate.ToString(Parameters.parameters.str_Time_有效期) + "'"
+                + " and " + biz_Piao.ps_Date + "<'" + this.dtp_日期1.EndDate.AddDays(1).ToString(Parameters.parameters.str_Time_有效期) + "'"
                 + " and " + biz_Piao.ps_DisplayState + "<>" + (int)ShareClass.Enum_业务单状态.Enum_未复核
                 + " and " + ShareClass.p_Sql_隐藏单据条件;
             DataSet ds = (DataSet)NewBizTable.DbPiao_Out.GetRows(new Parameters.db_Piao_Out(), _Sql);
@@ -154,7 +154,7 @@ namespace Query
             }
             string _Sql = biz_Piao.ps_PiType + "=" + parameters.str_PiType_XSChuKu
                 + " and " + biz_Piao.ps_Date + ">='" + this.dtp_日期1.BeginDate.ToString(Parameters.parameters.str_Time_有效期) + "'"
-                + " and " + biz_Piao.ps_Date + "<='" + this.dtp_日期1.EndDate.ToString(Parameters.parameters.str_Time_有效期) + "'"
+                + " and " + biz_Piao.ps_Date + "<'" + this.dtp_日期1.EndDate.AddDays(1).ToString(Parameters.parameters.str_Time_有效期) + "'"
                 + " and " + biz_Piao.ps_DisplayState + "<>" + (int)ShareClass.Enum_业务单状态.Enum_未复核
                 + " and " + ShareClass.p_Sql_隐藏单据条件;
             DataSet ds = (DataSet)NewBizTable.DbPiao_Out.GetRows(new Parameters.db_Piao_Out(), _Sql);
@@ -177,7 +177,7 @@ namespace Query
             }
             string _Sql = biz_Piao.ps_PiType + "=" + parameters.str_PiType_XSChuKu
                 + " and " + biz_Piao.ps_Date + ">='" + this.dtp_日期1.BeginDate.ToString(Parameters.parameters.str_Time_有效期) + "'"
-                + " and " + biz_Piao.ps_Date + "<='" + this.dtp_日期1.EndDate.ToString(Parameters.parameters.str_Time_有效期) + "'"
+                + " and " + biz_Piao.ps_Date + "<'" + this.dtp_日期1.EndDate.AddDays(1).ToString(Parameters.parameters.str_Time_有效期) + "'"
                 + " and " + biz_Piao.ps_DisplayState + "<>" + (int)ShareClass.Enum_业务单状态.Enum_未复核
                 + " and " + ShareClass.p_Sql_隐藏单据条件;
             DataSet ds = (DataSet)NewBizTable.DbPiao_Out.GetRows(new Parameters.db_Piao_Out(), _Sql);
@@ -202,12 +202,12 @@ namespace Query
             }
             string _Sql = biz_Piao.ps_PiType + "=" + parameters.str_PiType_XSChuKu
                 + " and  " + biz_Piao.ps_Date + ">='" + this.dtp_日期1.BeginDate.ToString(Parameters.parameters.str_Time_有效期) + "'"
-                + " and  " + biz_Piao.ps_Date + "<='" + this.dtp_日期1.EndDate.ToString(Parameters.parameters.str_Time_有效期) + "'"
+                + " and  " + biz_Piao.ps_Date + "<'" + this.dtp_日期1.EndDate.AddDays(1).ToString(Parameters.parameters.str_Time_有效期) + "'"
                 + " and  (" + consts_Check.SQL_Condition_Collection_Count() + ")>=1"
                 + " and  " + consts_Check.SQL_Condition_Collection_All()
                 + " and  " + ShareClass.p_Sql_隐藏单据条件
                 + " and  " + biz_Piao.ps_Date + ">='" + this.dtp_日期1.BeginDate.ToString(Parameters.parameters.str_Time_有效期) + "'"
-                + " and  " + biz_Piao.ps_Date + "<='" + this.dtp_日期1.EndDate.ToString(Parameters.parameters.str_Time_有效期) + "'"
+                + " and  " + biz_Piao.ps_Date + "<'" + this.dtp_日期1.EndDate.AddDays(1).ToString(Parameters.parameters.str_Time_有效期) + "'"
                 + " and  " + biz_Piao.ps_CollectionSituation + "=" + (int)ShareClass.CardStyle.已收款;
             DataSet ds = (DataSet)NewBizTable.DbPiao_Out.GetRows(new Parameters.db_Piao_Out(), _Sql);
             if (ds == null)
