@@ -223,12 +223,16 @@ namespace Query
         {
             // Setting Text inside its own TextChanged fires the event again; the second pass makes
             // no change, so it stops there.
+            int pos = txt_拼音码.SelectionStart;
             txt_拼音码.Text = txt_拼音码.Text.ToUpper();
+            txt_拼音码.SelectionStart = pos;
         }
 
                private void txt_拼音码_明细_TextChanged(object sender, EventArgs e)
                {
+                   int pos = txt_拼音码明细.SelectionStart;
                    txt_拼音码明细.Text = txt_拼音码明细.Text.ToUpper();
+                   txt_拼音码明细.SelectionStart = pos;
                }
 
                //增加查询条件
