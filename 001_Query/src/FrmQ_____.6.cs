@@ -243,12 +243,16 @@ namespace Query
         {
             // Setting Text here raises TextChanged again, but the second pass changes nothing, so
             // the recursion stops.
+            int pos = this.txt_拼音码.SelectionStart;
             this.txt_拼音码.Text = this.txt_拼音码.Text.ToUpper();
+            this.txt_拼音码.SelectionStart = pos;
         }
 
         private void txt_拼音码_销售明细_TextChanged(object sender, EventArgs e)
         {
+            int pos = this.txt_拼音码_销售明细.SelectionStart;
             this.txt_拼音码_销售明细.Text = this.txt_拼音码_销售明细.Text.ToUpper();
+            this.txt_拼音码_销售明细.SelectionStart = pos;
         }
 
         /// <summary>
