@@ -531,7 +531,9 @@ namespace Query
             // Uppercasing the pinyin code keeps the input consistent with the form in which codes
             // are matched. Setting Text here raises TextChanged again, but the second pass finds
             // the text already uppercase.
+            int pos = this.txt_拼音码_明细.SelectionStart;
             this.txt_拼音码_明细.Text = this.txt_拼音码_明细.Text.ToUpper();
+            this.txt_拼音码_明细.SelectionStart = pos;
         }
 
         private void Query_调库明细_MagicQuery查询事件()
