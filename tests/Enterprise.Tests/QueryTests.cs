@@ -79,8 +79,28 @@ namespace Enterprise.Tests
             }
         }
 
+        // Types text as the keyboard does: each character goes in at the caret.
+        private static void Type(TextBox box, string text)
+        {
+            foreach (char c in text) box.SelectedText = c.ToString();
+        }
+
         [Fact]
-        public void TransferQuery_lists_the_transfer_bills_with_their_warehouses()
+        public void SalesQuery_pinyin_box_uppercases_the_code_in_the_order_typed()
+        {
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_销售查询 frm = new Query.FrmQ_销售查询())
+            {
+                frm.Execute(null, new Frame.ControlParameters { Caption = "", FunctionName = "" });
+                TextBox box = (TextBox)frm.Controls.Find("txt_拼音码", true)[0];
+                Type(box, "kl");
+                Assert.Equal("KL", box.Text);
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void TransferQuery_lists_the_transfer_bills_with_their_warehouses_and_prints_the_detail_total_under_the_details()
         {
             Assert.True(Parameters.biz_Piao_To.Add(new Parameters.o_Piao_To { 从仓库ID = 1, 到仓库ID = 1, 日期 = DateTime.Today, 时间 = DateTime.Now, 票号 = "D1", 调库金额 = 12.5m }));
             Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
@@ -91,6 +111,8 @@ namespace Enterprise.Tests
                 Assert.Equal(1, dgv.RowCount);
                 Assert.Equal("D1", dgv.Rows[0].Cells["票号_票"].Value);
                 Assert.Equal("总仓库", dgv.Rows[0].Cells["出库_票"].Value);
+                Frame.MyControls.dgvToolButton print = (Frame.MyControls.dgvToolButton)frm.Controls.Find("dgvToolButton_调库明细", true)[0];
+                Assert.Equal(frm.Controls.Find("txt_明细合计", true)[0].Text, print.TheEndText);
                 frm.Close();
             }
         }
@@ -139,6 +161,27 @@ namespace Enterprise.Tests
                 DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_票", true)[0];
                 Assert.Equal(1, dgv.RowCount);
                 Assert.Equal("BS1", dgv.Rows[0].Cells["票号"].Value);
+                frm.Close();
+            }
+        }
+        [Fact]
+        public void LossQuery_lines_filter_takes_a_name_of_two_words()
+        {
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "红 花", 零售价 = 10m, 商品折扣 = 1m }));
+            int g = Frame.Database.base_db.dbFunction.GetIntValue("select max(商品ID) from Goods");
+            int b = 0;
+            Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 仓库ID = 1, 入库方式 = "报损", 票状态 = "U4", 票号 = "BS1", 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            Assert.True(Parameters.biz_Soldalix_In.Add(new Parameters.o_Soldalix_In { 入库票ID = b, 商品ID = g, 数量 = -1, 时间 = DateTime.Now }));
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            using (Query.FrmQ_报损报溢查询 frm = new Query.FrmQ_报损报溢查询())
+            {
+                frm.Show();
+                TextBox name = (TextBox)frm.Controls.Find("txt_品名_明细", true)[0];
+                Type(name, "红 花");
+                Assert.Equal("红 花", name.Text);
+                frm.GetType().GetMethod("Query_全部明细_MagicQuery查询事件", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, null);
+                DataGridView all = (DataGridView)frm.Controls.Find("dgv_全部明细", true)[0];
+                Assert.Equal(1, all.RowCount);
                 frm.Close();
             }
         }
