@@ -133,6 +133,10 @@ namespace Common
                 tree.Clear();
                 foreach (DataRow dr in biz_GoodsType.Query_当前商品分类().Tables[0].Rows)
                 {
+                    if (Is_有上级分类(dr.Table, dr["分类编号"].ToString()))
+                    {
+                        continue;
+                    }
                     int_商品数量这个节点对应子节点最大商品数量 = new System.Collections.Generic.Dictionary<int, int>();
                     k = 0;
                     sum = 0;
