@@ -108,6 +108,41 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// The grid's right-click query on an amount over a thousand shown with grouping (N2): 等于
+        /// chosen in the condition's dialog and confirmed, the WHERE takes the amount as a plain
+        /// number.
+        /// </summary>
+        [Fact]
+        public void ConditionQuery_RightClickEqualsOnAGroupedAmount_BuildsAPlainNumber()
+        {
+            using (var form = new Form())
+            using (var dgv = new DataGridView())
+            using (var mq = new MagicQuery())
+            using (AnswerWindows(f =>
+            {
+                var dialog = (Frm_添加条件)f;
+                dialog.cb_符号.SelectedItem = dialog.cb_符号.Items.Cast<object>().Single(i => i.ToString() == "等于");
+                Click(f, "btn_Ok_Click");
+            }))
+            {
+                var col = new DataGridViewTextBoxColumn { DataPropertyName = "金额", HeaderText = "金额", ValueType = typeof(decimal) };
+                col.DefaultCellStyle.Format = "N2";
+                dgv.Columns.Add(col);
+                dgv.Rows.Add(1234.5m);
+                form.Controls.Add(dgv);
+                form.Controls.Add(mq);
+                mq.dgv_Using = dgv;
+                form.Show();
+                dgv.CurrentCell = dgv.Rows[0].Cells[0];
+                mq.GetType().GetMethod("dgv_CellMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(mq, new object[] { dgv, new DataGridViewCellMouseEventArgs(0, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)) });
+                Application.DoEvents(); // messages left queued by earlier windows would end the dialog at once
+                Field<ToolStripMenuItem>(mq, "本列查询等于").PerformClick();
+                Assert.Equal(" 1=1 and 金额 = 1234.50 ", mq.getWhere());
+            }
+        }
+
         [Fact]
         public void DateRange_LastMonthFromItsMenu_RunsFromTheFirstToTheLastDayOfThatMonth()
         {
@@ -237,6 +272,38 @@ namespace Enterprise.Tests
             }
             var os = biz_Employee.Query_osByCond(" where 姓名='王五'");
             Assert.Single(os.objs);
+        }
+
+        /// <summary>
+        /// In chain mode, a new employee added with 本地使用 ticked joins this machine's
+        /// salesmen under its new ID.
+        /// </summary>
+        [Fact]
+        public void EmployeeEditor_AddingAnEmployeeForLocalUseInChainMode_ListsItsNewID()
+        {
+            Assert.True(biz_Employee.Add(new o_Employee { 姓名 = "李四", 出生日期 = new DateTime(1990, 1, 1) }));
+            bool oldChain = global_Set.is_连锁模式;
+            string oldLocal = global_Set.str_本机业务员ID;
+            global_Set.is_连锁模式 = true;
+            global_Set.str_本机业务员ID = "";
+            try
+            {
+                using (var frm = new FrmD_InputEmployee())
+                {
+                    frm._strOperatorType = strOperateType.add;
+                    frm.Show();
+                    Field<Control>(frm, "txt_姓名").Text = "王五";
+                    Field<CheckBox>(frm, "chk_本地使用").Checked = true;
+                    Click(frm, "btn_Ok_Click");
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+                Assert.Equal(biz_Employee.Query_osByCond(" where 姓名='王五'").objs.Single().员工ID.ToString(), global_Set.str_本机业务员ID);
+            }
+            finally
+            {
+                global_Set.is_连锁模式 = oldChain;
+                global_Set.str_本机业务员ID = oldLocal;
+            }
         }
 
         [Fact]
@@ -388,6 +455,31 @@ namespace Enterprise.Tests
             Assert.Equal(4m, new db_NowLib().SelectByID_库存数量(box, 1));
             Assert.Equal(12m, new db_NowLib().SelectByID_库存数量(bottle, 1));
             Assert.Equal(12m, biz_GoodsBili.Query_oByCond(" where 上级ID=" + box).拆分比例);
+        }
+
+        /// <summary>
+        /// The merge dialog: a ratio typed before any merge quantity leaves the merged quantity
+        /// blank; the quantity typed then shows it.
+        /// </summary>
+        [Fact]
+        public void Merge_RatioTypedBeforeTheQuantity_ShowsTheMergedQuantityOnceTheQuantityIsTyped()
+        {
+            int bottle = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "可乐", 单位 = "瓶", 零售价 = 3m }, ref bottle));
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = new FrmD_合并 { _oGoods_当前商品 = biz_Goods.Query_oByID(bottle.ToString()) })
+                {
+                    frm.Show();
+                    Field<Control>(frm, "txt_拆分比例").Text = "12";
+                    Assert.Equal("", Field<Control>(frm, "txt_合并后数量").Text);
+                    Field<Control>(frm, "txt_合并数量").Text = "24";
+                    Assert.Equal(2m, decimal.Parse(Field<Control>(frm, "txt_合并后数量").Text));
+                }
+            }
+            finally { biz_Right.os_NowOperatorRights = rights; }
         }
 
         // Answers each modal window the program opens, once, on the UI loop after the tick (so a
@@ -580,6 +672,33 @@ namespace Enterprise.Tests
             int copy = biz_Supplier.Query_osByCond(" where 名称='华明文具厂'").objs.Single().供应商ID;
             Assert.Equal("5550105", biz_SupplierAppend.Query_osByCond("供应商ID=" + copy).objs.Single().信息);
             Assert.Equal("网址", biz_SupplierAppend.Query_osByCond("供应商ID=" + id).objs.Single().名称);
+        }
+
+        /// <summary>
+        /// The supplier list's 修改 on a supplier with a purchase discount of 95: the editor shows
+        /// 0.95 and its OK keeps the discount at 95.
+        /// </summary>
+        [Fact]
+        public void SupplierEditor_EditingASupplier_KeepsItsPurchaseDiscount()
+        {
+            int id = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "华光文具厂", 采购折扣 = 95m }, ref id));
+            string shown = null;
+            using (var frm = new ItemsSetting.Frm_Supplier())
+            using (AnswerWindows(f =>
+            {
+                shown = Field<Control>(f, "txt_采购折扣").Text;
+                Click(f, "btn_Ok_Click");
+            }))
+            {
+                frm.Show();
+                Click(frm, "btn_图形_Click");
+                ((ListView)frm.Controls.Find("lstv_供应商", true)[0]).Items[0].Selected = true;
+                Application.DoEvents(); // messages left queued by earlier windows would end the dialog at once
+                ((Button)frm.Controls.Find("btn_修改", true)[0]).PerformClick();
+            }
+            Assert.Equal("0.95", shown);
+            Assert.Equal(95m, biz_Supplier.Query_oByID(id.ToString()).采购折扣);
         }
 
         /// <summary>
