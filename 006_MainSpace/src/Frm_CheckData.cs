@@ -429,9 +429,10 @@ namespace MainSpace
                 data.顾客错误数 = Frame.DataType.int_from_obj(this.lb_顾客.Tag);
                 data.商品错误数 = Frame.DataType.int_from_obj(this.lb_库存.Tag);
                 data.用户编号 = Frame.global_Set.Used_用户号;
-                // Takes two characters starting at index 4 of the version name text; this throws
-                // if the text is shorter than 6 characters and the catch below logs it.
-                data.软件名称 = "Erpv" + global_Set.en_版本名称.ToString().Substring(4, 2);
+                // Takes up to two characters starting at index 4 of the version name text; a
+                // five-character name yields only the one character after the prefix.
+                string sName = global_Set.en_版本名称.ToString();
+                data.软件名称 = "Erpv" + sName.Substring(4, Math.Min(2, sName.Length - 4));
                 data.软件版本 = Frame.global_Set.sSoftVersion;
                 data.票帐错误 = Get_票帐错误描述();
                 if (this.lb_序列号.Text != "")
