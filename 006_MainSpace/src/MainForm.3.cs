@@ -86,9 +86,16 @@ namespace MainSpace
                     {
                         path = GetResourceText(4524);
                     }
-                    // The image is loaded from disk with no fallback, so a missing file throws
-                    // here and stops the rest of this level from loading.
-                    btnTmp.Image = Image.FromFile(path);
+                    // A missing or unreadable file is caught here and leaves the button with no
+                    // image.
+                    try
+                    {
+                        btnTmp.Image = Image.FromFile(path);
+                    }
+                    catch (Exception)
+                    {
+                        btnTmp.Image = null;
+                    }
 
                     if (ar.按钮样式 == GetResourceText(4534))
                     {
