@@ -149,9 +149,16 @@ namespace MainSpace
                    tempLbl.ForeColor = Color.White;
                    tempLbl.Font = new Font("宋体", 12f);
                    tempLbl.Cursor = Cursors.Hand;
-                   // Image.FromFile throws if the file is missing under Images, which stops
-                   // loading the remaining entries.
-                   tempLbl.Image = Image.FromFile("Images\\" + item.按钮图片);
+                   // A file missing under Images is caught here and leaves the entry with no
+                   // image.
+                   try
+                   {
+                       tempLbl.Image = Image.FromFile("Images\\" + item.按钮图片);
+                   }
+                   catch (Exception)
+                   {
+                       tempLbl.Image = null;
+                   }
                    // Buttons start at y = 55 and step 55 pixels, e.g. the third shown button sits
                    // at y = 165; navIndex counts only buttons actually created.
                    tempLbl.Location = new System.Drawing.Point(7, (55 * navIndex));
