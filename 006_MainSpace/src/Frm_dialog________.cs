@@ -196,9 +196,16 @@ namespace MainSpace
                 this.txt_手机支付授权码.Focus();
                 return;
             }
+            decimal amount;
+            if (!decimal.TryParse(this.txt_付款金额.Text, out amount))
+            {
+                MessageBox.Show("请填写付款金额！");
+                this.DialogResult = DialogResult.None;
+                this.txt_付款金额.Focus();
+                return;
+            }
             string 唯一编码 = "";
-            // decimal.Parse uses the current culture and throws on empty or non-numeric amounts.
-            string sResult = Frame.biz_移动支付.do_支付宝支付(this.txt_订单唯一编号.Text, decimal.Parse(this.txt_付款金额.Text), this.txt_手机支付授权码.Text, ref 唯一编码);
+            string sResult = Frame.biz_移动支付.do_支付宝支付(this.txt_订单唯一编号.Text, amount, this.txt_手机支付授权码.Text, ref 唯一编码);
             // An empty result string means success; any other text is the message to show.
             if (sResult == "")
             {
