@@ -38,6 +38,34 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The desktop's goods search box as a user types into it: one lookup window, reused for
+        /// each keystroke, lists the goods found.
+        /// </summary>
+        [Fact]
+        public void QuickGoodsSearch_TypingInTheBox_KeepsOneLookupWindow()
+        {
+            int id = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "红色铅笔", 单位 = "支", 零售价 = 1.5m, 条码 = "690001" }, ref id));
+            try
+            {
+                using (var f = new MainSpace.Frm_AllButtons())
+                {
+                    f.Show();
+                    var box = f.Controls.Find("txt_查询商品信息", true)[0];
+                    box.Text = "铅";
+                    box.Text = "铅笔";
+                    var lookup = Assert.Single(System.Windows.Forms.Application.OpenForms.OfType<MainSpace.FrmQ_查询商品信息>());
+                    Assert.Equal(1, ((System.Windows.Forms.DataGridView)lookup.Controls.Find("dgv_Main", true)[0]).Rows.Count);
+                }
+            }
+            finally
+            {
+                foreach (var o in System.Windows.Forms.Application.OpenForms.OfType<MainSpace.FrmQ_查询商品信息>().ToList())
+                    o.Dispose();
+            }
+        }
+
+        /// <summary>
         /// The start's daily step (Program.do_自动备份数据库) copies the database file into the backup
         /// folder under a dated name, once a day.
         /// </summary>
@@ -529,6 +557,30 @@ namespace Enterprise.Tests
                 settings["Frame_MibeRix_Service_Service1_Web1_Service1"] = url;
                 global_Set.payment = pay; global_Set.str_用户卡号 = card; global_Set.str_用户密码 = password;
             }
+        }
+
+        /// <summary>
+        /// The mobile-payment settings' two test payment dialogs as a user fills them: the amount
+        /// box beside its label (付款金额), the payment code given, the amount left empty; OK asks
+        /// for the amount and keeps the dialog open.
+        /// </summary>
+        [Fact]
+        public void PayTestDialogs_EmptyAmount_AskForTheAmount()
+        {
+            foreach (Frame.FrmBaseDialog f in new Frame.FrmBaseDialog[] { new MainSpace.FrmD_测试微信支付(), new MainSpace.FrmD_测试支付宝支付() })
+                using (f)
+                {
+                    f.Show();
+                    var controls = f.Controls.Find("panel_Main", true)[0].Controls.Cast<System.Windows.Forms.Control>().ToList();
+                    var amount = f.Controls.Find("txt_付款金额", true)[0];
+                    Assert.StartsWith("付款金额", controls.Single(c => c is System.Windows.Forms.Label && Math.Abs(c.Top - amount.Top) < 10).Text);
+                    amount.Text = "";
+                    foreach (var code in f.Controls.Find("txt_支付码", true).Concat(f.Controls.Find("txt_手机支付授权码", true)))
+                        code.Text = "134567890123456789";
+                    using (FreshDatabase.AnswerMessageBoxes())
+                        ((DevComponents.DotNetBar.ButtonX)typeof(Frame.FrmBaseDialog).GetField("btn_Ok", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).PerformClick();
+                    Assert.Equal(System.Windows.Forms.DialogResult.None, f.DialogResult);
+                }
         }
     }
 }
