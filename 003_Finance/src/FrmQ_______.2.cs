@@ -47,7 +47,7 @@ namespace Finance
         private void Star_搜素异常应付()
         {
             //检查ID条件
-            if (txt_顾客ID.Text.Trim() != "" && int.Parse(txt_顾客ID.Text.Trim()) <= 0)
+            if (txt_顾客ID.Text.Trim() != "" && Frame.DataType.strToInt(txt_顾客ID.Text.Trim()) <= 0)
             {
                 MessageBox.Show(FindIetm.顾客ID无效);
                 return;
@@ -102,7 +102,7 @@ namespace Finance
                 // does not filter again.
                 if (int_顾客ID > 0 && _当前数组下标 < 1)
                 {
-                    if (Convert.ToInt32(_dt_顾客应收.Rows[int_循环][Log_Type.顾客ID]) < int_顾客ID) continue;
+                    if (Convert.ToInt32(_dt_顾客应收.Rows[int_循环][Log_Type.顾客ID]) < int_顾客ID) { progressBar.Value = int_循环 + 1; continue; }
                     //进度条
                     progressBar.Value = int_循环;
                 }
@@ -125,10 +125,8 @@ namespace Finance
 
                 //进度条
                 progressBar.Value = int_循环 + 1;
-                // This stores the index of the row just finished, not the next one, so resuming
-                // starts the loop on that same row again and checks it a second time, which can
-                // add the same customer to the difference list twice.
-                _当前数组下标 = int_循环;
+                // This stores the index of the next row, so resuming does not check a row twice.
+                _当前数组下标 = int_循环 + 1;
             }
             #endregion
             // The button returns to the reset state only when the bar has reached the row count,
@@ -186,9 +184,8 @@ namespace Finance
             {
                 Star_搜素异常应付();
                 // An empty result sets Maximum to 0, which already equals Value, so nothing starts
-                // and the button keeps its label. A null result from the load leaves the bar as it
-                // was, so this test then depends on whatever values the bar still holds.
-                if (progressBar.Value == progressBar.Maximum) return;
+                // and the button keeps its label; so does a start that loaded nothing.
+                if (_dt_顾客应收 == null || progressBar.Value == progressBar.Maximum) return;
                 _bl_执行 = true;
                 btn_控制进度条.Text = Const_Sys_Control.停止;
                 Check_应付与统计应付();
@@ -283,7 +280,7 @@ namespace Finance
         private void Star_搜素异常应付2()
         {
             //检查ID条件
-            if (txt_顾客ID2.Text.Trim() != "" && int.Parse(txt_顾客ID2.Text.Trim()) <= 0)
+            if (txt_顾客ID2.Text.Trim() != "" && Frame.DataType.strToInt(txt_顾客ID2.Text.Trim()) <= 0)
             {
                 MessageBox.Show(FindIetm.顾客ID无效);
                 return;
