@@ -25,8 +25,7 @@ namespace Finance
                 return;
             }
 
-            // The scan resumes from _当前数组下标2, so after a stop the loop restarts at the last
-            // processed row and checks it a second time, which can add a duplicate difference row.
+            // The scan resumes from _当前数组下标2, the next row to check, so no row is checked twice.
             for (int j = _当前数组下标2; j < _dt_顾客应收2.Rows.Count; j++)
             {
                 // DoEvents lets the stop button's click run inside this loop; without it the flag
@@ -39,7 +38,7 @@ namespace Finance
                 // column reaches that ID; this assumes the rows are sorted by that column.
                 if (customerID > 0 && _当前数组下标2 < 1)
                 {
-                    if (Convert.ToInt32(_dt_顾客应收2.Rows[j][2918]) < customerID) continue;
+                    if (Convert.ToInt32(_dt_顾客应收2.Rows[j][2918]) < customerID) { this.progressBar2.Value = j + 1; continue; }
                     this.progressBar2.Value = j;
                 }
                 lb_检索位置2.Text = "当前检索到:货贷编号 = " + _dt_顾客应收2.Rows[j][2918].ToString();
@@ -52,7 +51,7 @@ namespace Finance
                 // Value is j + 1, so it reaches Maximum only after the last row; the completion
                 // test below depends on this, given Maximum equals the row count.
                 this.progressBar2.Value = j + 1;
-                _当前数组下标2 = j;
+                _当前数组下标2 = j + 1;
             }
 
             #region 停止按钮
@@ -93,7 +92,7 @@ namespace Finance
                 Star_搜素异常应付2();
                 // The scan runs only when not already finished, for example when a fresh load
                 // returns rows.
-                if (progressBar2.Value != progressBar2.Maximum)
+                if (_dt_顾客应收2 != null && progressBar2.Value != progressBar2.Maximum)
                 {
                     _bl_执行2 = true;
                     btn_控制进度条2.Text = "停止检索";
