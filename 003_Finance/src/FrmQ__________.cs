@@ -88,9 +88,9 @@ namespace Finance
             //搜索到异常对象后  直接添加到清单中 就服务;
             if ("" != this.txt_供应商ID.Text.Trim())
             {
-                // A non-numeric entry makes Convert.ToInt32 throw a FormatException. An empty box
-                // means scan all suppliers.
-                if (Convert.ToInt32(this.txt_供应商ID.Text.Trim()) <= 0)
+                // A non-numeric entry counts as 0 and is refused. An empty box means scan all
+                // suppliers.
+                if (Frame.DataType.strToInt(this.txt_供应商ID.Text.Trim()) <= 0)
                 {
                     MessageBox.Show("供应商ID必须大于0！");
                     return;
@@ -132,8 +132,8 @@ namespace Finance
 
             if (this._dt_供应商应付 == null) { return; }
 
-            // Resumes from the saved index. It holds the last row processed, so a resumed scan
-            // checks that row a second time. A mismatch found there is appended to the list again.
+            // Resumes from the saved index. It holds the next row to check, so a resumed scan
+            // checks no row twice.
             for (int i = this._当前数组下标; i < this._dt_供应商应付.Rows.Count; i++)
             {
                 // Pumps the message loop so a click on the pause button can set _bl_执行 to false
@@ -149,6 +149,7 @@ namespace Finance
                 {
                     if (Convert.ToInt32(this._dt_供应商应付.Rows[i]["供应商ID"]) < k)
                     {
+                        this.progressBar.Value = i + 1;
                         continue;
                     }
 
@@ -168,7 +169,7 @@ namespace Finance
                 // Sets Value to i+1, so after the last row Value equals Maximum (the row count).
                 // That equality is the completion test below.
                 this.progressBar.Value = i+1;
-                this._当前数组下标 = i;
+                this._当前数组下标 = i + 1;
             }
 
             //如果执行循坏结束……..
@@ -205,7 +206,7 @@ namespace Finance
 
                 // Stops when the scan is already complete. An empty supplier table also gives
                 // Maximum = Value = 0, so the loop never starts.
-                if (progressBar.Maximum == progressBar.Value)
+                if (this._dt_供应商应付 == null || progressBar.Maximum == progressBar.Value)
                 {
                     return;
                 }
