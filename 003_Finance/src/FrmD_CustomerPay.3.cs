@@ -54,8 +54,10 @@ namespace Finance
             frmD_tjje._payMoney = new decimal(0);
             frmD_tjje._payType = _payType;
             frmD_tjje.ShowDialog();
-            // Nothing is filled when the entered amount is not below the value in txt_金额.
-            if (frmD_tjje._payMoney >= Convert.ToDecimal(txt_金额.Text))
+            // Nothing is filled when the entered amount is not below the value in txt_金额, or
+            // when txt_金额 holds no number.
+            decimal 收款金额;
+            if (!decimal.TryParse(txt_金额.Text, out 收款金额) || frmD_tjje._payMoney >= 收款金额)
             {
                 ShowMessage("没有需要填写的金额信息");
                 return;
