@@ -418,7 +418,10 @@ namespace Enterprise.Tests
                     Assert.Equal("房租", Field<Control>(frm, "txt_经营分类").Text);
                     Assert.Equal("现金", Field<Control>(frm, "cb_资产分类").Text);
                     frm.txt_金额.Text = "30";
-                    Assert.Equal("-30.00", frm.txt_金额.Text);
+                    Assert.Equal("-30", frm.txt_金额.Text);
+                    // A digit typed after the flipped amount still lands in the whole part.
+                    frm.txt_金额.Text += "5";
+                    Assert.Equal("-305", frm.txt_金额.Text);
                 }
                 using (FrmD_Finance_流转 frm = new FrmD_Finance_流转())
                 using (Timer t = AnswerMessageBoxes(DialogResult.OK))
