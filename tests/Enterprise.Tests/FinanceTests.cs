@@ -143,6 +143,42 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Balance_checks_started_above_every_ID_skip_all_rows_and_finish()
+        {
+            using (new FreshDatabase())
+            {
+                int c = 0;
+                Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "差额顾客", 应收额 = 80m, 预收款 = 40m }, ref c));
+                Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "差额供应商", 应付额 = 500m, 预付款 = 60m }));
+                // Each check is started from 999, above every ID: it lists nothing and its button shows the finished state.
+                using (FrmQ_查询异常应付 frm = new FrmQ_查询异常应付())
+                {
+                    Field<Control>(frm, "txt_供应商ID").Text = "999";
+                    Assert.Empty(Mismatches(frm, "FrmQ_查询异常应付_Load", "dgv_应付差异"));
+                    Assert.Equal("终止执行", Field<Control>(frm, "btn_控制进度条").Text);
+                }
+                using (FrmQ_查询异常应收 frm = new FrmQ_查询异常应收())
+                {
+                    Field<Control>(frm, "txt_顾客ID").Text = "999";
+                    Assert.Empty(Mismatches(frm, "FrmQ_查询异常应收_Load", "dgv_应收差异"));
+                    Assert.Equal("终止执行", Field<Control>(frm, "btn_控制进度条").Text);
+                }
+                using (FrmQ_查询异常预收 frm = new FrmQ_查询异常预收())
+                {
+                    Field<Control>(frm, "txt_顾客ID").Text = "999";
+                    Assert.Empty(Mismatches(frm, "FrmQ_查询异常预收_Load", "dgv_预收差异"));
+                    Assert.Equal("开始检测", Field<Control>(frm, "btn_控制进度条").Text);
+                }
+                using (FrmQ_查询异常预付 frm = new FrmQ_查询异常预付())
+                {
+                    Field<Control>(frm, "txt_顾客ID").Text = "999";
+                    Assert.Empty(Mismatches(frm, "FrmQ_查询异常预付_Load", "dgv_预付差异"));
+                    Assert.Equal("检查完毕", Field<Control>(frm, "btn_控制进度条").Text);
+                }
+            }
+        }
+
+        [Fact]
         public void Opening_receipt_dialog_returns_the_customer_and_the_amount_received()
         {
             using (new FreshDatabase())
@@ -366,6 +402,21 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Sale_payment_leaving_a_balance_without_a_customer_is_refused()
+        {
+            using (new FreshDatabase())
+            using (Timer boxes = AnswerMessageBoxes(DialogResult.OK))
+            using (FrmD_销售_Pay frm = new FrmD_销售_Pay { _PiaoType = "销售出库", _YingShouFuJinE = 100m })
+            {
+                Handler(frm, "FrmD_POS_Pay_Load");
+                Field<Control>(frm, "txt_收款1").Text = "60";
+                Handler(frm, "btn_Ok_Click");
+                Assert.Equal(DialogResult.None, frm.DialogResult);
+                Assert.Null(frm.stru_销售收款);
+            }
+        }
+
+        [Fact]
         public void Two_value_dialog_refuses_an_amount_above_its_limit_and_returns_the_typed_values()
         {
             using (FrmD_两个值输入 frm = new FrmD_两个值输入 { _Lb_Title = "预收", _Lb_名称 = "预收", _Lb_信息 = "备注", _int_名称_小数位数 = 2, _deci_最大金额 = 100m, Value_名称 = "20" })
@@ -477,6 +528,30 @@ namespace Enterprise.Tests
                 Assert.Equal("18.45", Field<Control>(frm, "txt_优惠").Text);
                 Assert.Equal("0.00", Field<Control>(frm, "txt_找零").Text);
                 Assert.True((bool)typeof(FrmD_销售_Pay).GetMethod("CheckInput", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null));
+            }
+        }
+
+        [Fact]
+        public void Sale_payment_discount_cleared_in_its_dialog_counts_as_no_discount()
+        {
+            using (new FreshDatabase())
+            using (FrmD_销售_Pay frm = new FrmD_销售_Pay { _oCustomer = new Parameters.o_Customer { 顾客名称 = "王五", 默认资产分类ID = 1 }, _PiaoType = "销售出库", _YingShouFuJinE = 100m })
+            using (Timer t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        if (f is FrmD_两个值输入)
+                        {
+                            Field<Control>(f, "txt_名称").Text = "";
+                            Field<Button>(f, "btn_Ok").PerformClick();
+                        }
+                };
+                t.Start();
+                Handler(frm, "FrmD_POS_Pay_Load");
+                Handler(frm, "btn_优惠_Click");
+                Assert.Equal("0.00", Field<Control>(frm, "txt_优惠").Text);
+                Assert.Equal("100.00", Field<Control>(frm, "txt_收款1").Text);
             }
         }
 
