@@ -58,11 +58,11 @@ namespace Parameters
             string[] all_sql = new string[5];
             all_sql[0] = "select [订单帐].*,码托.码托号,Soldalix_In_Order.ZhiZaoRiQi   from  Soldalix_In_Order Soldalix_In_Order join piao_in_order on piao_in_order.piaoid=";
 
-            all_sql[1] = InPiaoID;
+            all_sql[1] = long.Parse(InPiaoID).ToString();
 
             all_sql[2] = " left join 订单帐 on Soldalix_In_Order.订单帐ID=[订单帐].订单帐ID left join 码托 on 订单帐.码托ID=码托.码托ID  where 订单票ID=";
 
-            all_sql[3] = InPiaoID;
+            all_sql[3] = long.Parse(InPiaoID).ToString();
 
             all_sql[4] = cond;
              
