@@ -522,5 +522,33 @@ namespace Enterprise.Tests
             Assert.Equal(20m, base_db.dbFunction.GetDecimalValue("select 进价 from o_NowLib where 商品ID=" + box));
             Assert.StartsWith("484", Parameters.KuCun.拆分合并加工.Do_商品合并(1, piece, 6, 0));
         }
+        [Fact]
+        public void GoodsCategory_SecondSubCategoryGetsTheNextCode()
+        {
+            int parent = 0;
+            Assert.True(biz_GoodsType.Add(new o_GoodsType { 名称 = "饮料", 分类编号 = "01", 上级ID = 0, 序号 = 1 }, ref parent));
+            Assert.True(biz_GoodsType.Add(new o_GoodsType { 名称 = "果汁", 分类编号 = "0101", 上级ID = parent, 序号 = 2 }));
+            using (var frm = new Common.FrmD_GoodType())
+            {
+                frm._isNew = true;
+                frm._ParentType = biz_GoodsType.Query_oByID(parent.ToString());
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                ((System.Windows.Forms.Control)typeof(Common.FrmD_GoodType).GetField("txt_名称", flags).GetValue(frm)).Text = "茶";
+                typeof(Common.FrmD_GoodType).GetMethod("btn_Ok_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal("0102", frm._oGoodsType.分类编号);
+            }
+        }
+        [Fact]
+        public void GoodsImport_TwoDuplicateFields_BlocksOnlyTheGoodsSameInBoth()
+        {
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "可乐", 规格 = "330ml", 单位 = "瓶" }));
+            var list = new System.Collections.Generic.List<o_Goods> {
+                new o_Goods { 品名 = "可乐", 规格 = "330ml", 单位 = "瓶" }, new o_Goods { 品名 = "可乐", 规格 = "500ml", 单位 = "瓶" } };
+            Frame.Frm_进度条 bar = null;
+            string result;
+            Assert.Equal("", Parameters.ShangPin.资料.Load_商品信息(list, "品名,规格", out result, ref bar, true));
+            Assert.Equal(2, base_db.dbFunction.GetIntValue("select count(*) from Goods where 品名='可乐'"));
+            Assert.Equal(1, base_db.dbFunction.GetIntValue("select count(*) from Goods where 规格='500ml'"));
+        }
     }
 }
