@@ -48,6 +48,18 @@ namespace Enterprise.Tests
             Assert.Equal("UPDATE 商品表 SET 名称='O''Neil',数量=2 WHERE ID=5", b.GetSql_Update());
         }
 
+        /// <summary>
+        /// A decimal of four places (a purchase price) goes into the SQL whole.
+        /// </summary>
+        [Fact]
+        public void SqlBuilder_KeepsEveryDecimalPlace()
+        {
+            var b = new SqlBuilder();
+            b.SetTableName("商品表");
+            b.AddField("进价", 1.2345m);
+            Assert.Equal("INSERT INTO 商品表 (进价) VALUES  (1.2345)", b.GetSql_Insert());
+        }
+
         [Fact]
         public void SqlConvert_RewritesTopAndIsnullForSQLite()
         {
@@ -164,6 +176,29 @@ namespace Enterprise.Tests
             }
             global_Set.DB_备份路径 = oldBak;
             Assert.False(File.Exists(Path.Combine(fresh.Dir, "分店.mdb")));
+        }
+
+        /// <summary>
+        /// The debug window (a right double click in a frame's caption corner) lists the SQL run
+        /// so far with its table, an insert from a select and a delete of a whole table among them.
+        /// </summary>
+        [Fact]
+        public void DebugWindow_ListsAnInsertFromASelectAndADeleteOfAWholeTable()
+        {
+            var db = Connect();
+            Assert.True(db.ExecuteSQL("insert into Lib (仓库名称) select '新仓'"));
+            Assert.True(db.ExecuteSQL("delete from Lib"));
+            using (var frame = new FrmBaseFrame())
+            {
+                frame.GetType().GetMethod("lb_Caption_MouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(frame, new object[] { null, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Right, 2, 1, 1, 0) });
+                using (var f = System.Windows.Forms.Application.OpenForms.OfType<Frm_调试信息>().Single())
+                {
+                    var tables = Field<System.Windows.Forms.DataGridView>(f, "dgv_Time").Rows.Cast<System.Windows.Forms.DataGridViewRow>()
+                        .Take(2).Select(r => r.Cells["表名称"].Value).ToArray();
+                    Assert.Equal(new object[] { "lib", "lib" }, tables);
+                }
+            }
         }
 
         [Fact]
