@@ -194,7 +194,7 @@ namespace Frame
             {
                 for (int i = 0; i < dgv.Rows.Count; i++)
                 {
-                    if (dgv.Rows[i].Cells[PrimaryName].Value.ToString() == PrimaryID)
+                    if (Convert.ToString(dgv.Rows[i].Cells[PrimaryName].Value) == PrimaryID)
                     {
                         dgv.Rows[i].Selected = true;
                         if (dgv.Rows[i].Selected)
