@@ -53,6 +53,7 @@ namespace ItemsSetting
                     // Any failure to list worksheets is treated as "not a 2007+ workbook", and the
                     // file is then retried as an Excel 2003 XML file.
                     cb_ExcelWorkSheet.DataSource = LoadExcelTableName(); // 加载Excel表名
+                    _dt_XmlDataTable = null;
                 }
                 catch (Exception)
                 {
