@@ -133,9 +133,10 @@ namespace ItemsSetting
                     (string)this.txt_Excel文件路径.Text, colCount);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 _ds = null;
+                MessageBox.Show("读取Excel工作表内容出错! " + ex.Message);
             }
 
             if (_ds == null)
