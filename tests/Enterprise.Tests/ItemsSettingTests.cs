@@ -599,6 +599,24 @@ namespace Enterprise.Tests
             }
         }
         [Fact]
+        public void ImportCustomers_reads_an_xml_sheet_file_whose_last_row_holds_one_cell()
+        {
+            using (new FreshDatabase())
+            {
+                // The last sheet row holds only its name cell.
+                string[][] cells = { CustomerSheetColumns, new[] { "李四", "", "", "", "", "", "", "", "", "是", "VIP001" }, new[] { "王五" } };
+                StringBuilder xml = new StringBuilder("<Workbook>");
+                int id = 0;
+                for (int r = 0; r < cells.Length; r++)
+                    for (int c = 0; c < cells[r].Length; c++, id++)
+                        xml.Append("<Item><ID>" + id + "</ID><Index>" + r + "</Index></Item><Value><Name>" + c + "</Name><Text>" + cells[r][c] + "</Text><ID>" + id + "</ID></Value>");
+                Import<ItemsSetting.Frm_LoadExcel_顾客资料>(xml.Append("</Workbook>").ToString(), (frm, file) => (DataTable)typeof(ItemsSetting.Frm_LoadExcel_顾客资料).GetMethod("ReadXml_顾客资料", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { file }));
+
+                Assert.NotNull(Parameters.biz_Customer.Query_oByCond("顾客名称='李四'"));
+                Assert.NotNull(Parameters.biz_Customer.Query_oByCond("顾客名称='王五'"));
+            }
+        }
+        [Fact]
         public void ImportCustomers_adds_nothing_from_a_sheet_refused_at_the_next_step()
         {
             using (new FreshDatabase())
@@ -781,6 +799,43 @@ namespace Enterprise.Tests
                 Assert.Equal(type, Parameters.biz_Goods.Query_oByCond("where 品名='薯片'").分类1ID);
             }
         }
+        // Imports an XML sheet file of this text through the goods import window: 下一步, then
+        // 导入数据 with the duplicate-field dialog answered.
+        static void ImportGoodsXml(string text)
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, text);
+            System.Windows.Forms.Timer fields = new System.Windows.Forms.Timer { Interval = 50 };
+            fields.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is ItemsSetting.FrmD_LoadExcel_防重复字段 && f.Visible) { f.DialogResult = DialogResult.OK; break; }
+            };
+            try
+            {
+                using (ItemsSetting.Frm_LoadExcel_商品资料 frm = new ItemsSetting.Frm_LoadExcel_商品资料())
+                using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                {
+                    frm.Show();
+                    // The file chooser tries OleDb first, which Mono lacks (the half-built connection's
+                    // finalizer would end the run); its fallback, the window's XML reader, reads the file.
+                    DataTable sheet = (DataTable)typeof(ItemsSetting.Frm_LoadExcel_商品资料).GetMethod("ReadXml_商品资料", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { file });
+                    typeof(ItemsSetting.Frm_LoadExcel_商品资料).GetField("_dt_XmlDataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, sheet);
+                    frm.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
+                    ComboBox cb = (ComboBox)frm.Controls.Find("cb_ExcelWorkSheet", true)[0];
+                    cb.Items.Add("Item");
+                    cb.SelectedIndex = 0;
+                    ((Button)frm.Controls.Find("btn_下一步", true)[0]).PerformClick();
+                    fields.Start();
+                    ((Button)frm.Controls.Find("btn_导入数据", true)[0]).PerformClick();
+                }
+            }
+            finally
+            {
+                fields.Dispose();
+                File.Delete(file);
+            }
+        }
         [Fact]
         public void ImportGoods_reads_an_xml_sheet_file_and_saves_its_rows()
         {
@@ -794,38 +849,7 @@ namespace Enterprise.Tests
                 for (int r = 0; r < cells.Length; r++)
                     for (int c = 0; c < cells[r].Length; c++)
                         xml.Append("<Row Index=\"" + r + "\"><Cell Index=\"" + c + "\">" + cells[r][c] + "</Cell></Row>");
-                string file = Path.GetTempFileName();
-                File.WriteAllText(file, xml.Append("</Workbook>").ToString());
-                System.Windows.Forms.Timer fields = new System.Windows.Forms.Timer { Interval = 50 };
-                fields.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                        if (f is ItemsSetting.FrmD_LoadExcel_防重复字段 && f.Visible) { f.DialogResult = DialogResult.OK; break; }
-                };
-                try
-                {
-                    using (ItemsSetting.Frm_LoadExcel_商品资料 frm = new ItemsSetting.Frm_LoadExcel_商品资料())
-                    using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
-                    {
-                        frm.Show();
-                        // The file chooser tries OleDb first, which Mono lacks (the half-built connection's
-                        // finalizer would end the run); its fallback, the window's XML reader, reads the file.
-                        DataTable sheet = (DataTable)typeof(ItemsSetting.Frm_LoadExcel_商品资料).GetMethod("ReadXml_商品资料", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { file });
-                        typeof(ItemsSetting.Frm_LoadExcel_商品资料).GetField("_dt_XmlDataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, sheet);
-                        frm.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
-                        ComboBox cb = (ComboBox)frm.Controls.Find("cb_ExcelWorkSheet", true)[0];
-                        cb.Items.Add("Item");
-                        cb.SelectedIndex = 0;
-                        ((Button)frm.Controls.Find("btn_下一步", true)[0]).PerformClick();
-                        fields.Start();
-                        ((Button)frm.Controls.Find("btn_导入数据", true)[0]).PerformClick();
-                    }
-                }
-                finally
-                {
-                    fields.Dispose();
-                    File.Delete(file);
-                }
+                ImportGoodsXml(xml.Append("</Workbook>").ToString());
 
                 Parameters.o_Goods g = Parameters.biz_Goods.Query_oByCond("where 品名='可乐'");
                 Assert.NotNull(g);
@@ -833,6 +857,63 @@ namespace Enterprise.Tests
                 Assert.Equal("瓶", g.单位);
                 Assert.Equal(3.5m, g.零售价);
                 Assert.Equal("690001", g.条码);
+            }
+        }
+        [Fact]
+        public void ImportGoods_reads_an_xml_sheet_file_whose_rows_hold_all_their_cells()
+        {
+            using (new FreshDatabase())
+            {
+                int type = 0;
+                Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "饮料", 分类编号 = "01" }, ref type));
+                // The XML sheet as a spreadsheet writes it: one Row for each sheet row holding all of its Cells.
+                string[][] cells = { new[] { "商品分类", "品名", "单位", "售价", "默认进价", "条码" }, new[] { "饮料", "可乐", "瓶", "3.5", "2", "690001" }, new[] { "饮料", "雪碧", "听", "3", "2", "690002" } };
+                StringBuilder xml = new StringBuilder("<Workbook>");
+                for (int r = 0; r < cells.Length; r++)
+                {
+                    xml.Append("<Row Index=\"" + r + "\">");
+                    for (int c = 0; c < cells[r].Length; c++)
+                        xml.Append("<Cell Index=\"" + c + "\">" + cells[r][c] + "</Cell>");
+                    xml.Append("</Row>");
+                }
+                ImportGoodsXml(xml.Append("</Workbook>").ToString());
+
+                Assert.Equal("690001", Parameters.biz_Goods.Query_oByCond("where 品名='可乐'").条码);
+                Parameters.o_Goods g = Parameters.biz_Goods.Query_oByCond("where 品名='雪碧'");
+                Assert.NotNull(g);
+                Assert.Equal("听", g.单位);
+                Assert.Equal(3m, g.零售价);
+            }
+        }
+        [Fact]
+        public void ImportGoods_next_step_stays_on_step_one_with_a_sheet_it_cannot_read()
+        {
+            using (new FreshDatabase())
+            {
+                int type = 0;
+                Assert.True(Parameters.biz_GoodsType.Add(new Parameters.o_GoodsType { 名称 = "饮料", 分类编号 = "01" }, ref type));
+                string file = Path.GetTempFileName();
+                try
+                {
+                    using (ItemsSetting.Frm_LoadExcel_商品资料 frm = new ItemsSetting.Frm_LoadExcel_商品资料())
+                    using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
+                    {
+                        frm.Show();
+                        // A chosen sheet with no XML table: the window's own read of the sheet fails
+                        // here and gives no table, which 下一步 refuses with a message.
+                        frm.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
+                        ComboBox cb = (ComboBox)frm.Controls.Find("cb_ExcelWorkSheet", true)[0];
+                        cb.Items.Add("Sheet1");
+                        cb.SelectedIndex = 0;
+                        ((Button)frm.Controls.Find("btn_下一步", true)[0]).PerformClick();
+
+                        Assert.False(frm.Controls.Find("btn_上一步", true)[0].Enabled);
+                    }
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
             }
         }
         [Fact]
