@@ -54,9 +54,8 @@ namespace Query
             // transfer-bill tab.
             string strHaving = (string) GetString(8490) + this.dtp_日期_调库明细._BeginDate.ToString((string) GetString(382)) + (string) GetString(8498) + this.dtp_日期_调库明细._EndDate.ToString((string) GetString(382));
             this.dgvToolButton_调库明细.TheHeaderText = strHaving;
-            // The end text is copied from the bill tab's total box, not from the detail summary
-            // just built above.
-            this.dgvToolButton_调库明细.TheEndText = this.txt_票合计.Text;
+            // The end text is copied from the detail summary just built above.
+            this.dgvToolButton_调库明细.TheEndText = this.txt_明细合计.Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -532,7 +531,9 @@ namespace Query
             // Uppercasing the pinyin code keeps the input consistent with the form in which codes
             // are matched. Setting Text here raises TextChanged again, but the second pass finds
             // the text already uppercase.
+            int pos = this.txt_拼音码_明细.SelectionStart;
             this.txt_拼音码_明细.Text = this.txt_拼音码_明细.Text.ToUpper();
+            this.txt_拼音码_明细.SelectionStart = pos;
         }
 
         private void Query_调库明细_MagicQuery查询事件()

@@ -140,7 +140,7 @@ namespace Frame
             {
                 for (int i = 0; i < dgv_Main.Rows.Count; i++)
                 {
-                    if (dgv_Main.Rows[i].Cells[FindColumn].Value.ToString() != FindValue)
+                    if (Convert.ToString(dgv_Main.Rows[i].Cells[FindColumn].Value) != FindValue)
                     {
                         continue;
                     }
@@ -194,7 +194,7 @@ namespace Frame
             {
                 for (int i = 0; i < dgv.Rows.Count; i++)
                 {
-                    if (dgv.Rows[i].Cells[PrimaryName].Value.ToString() == PrimaryID)
+                    if (Convert.ToString(dgv.Rows[i].Cells[PrimaryName].Value) == PrimaryID)
                     {
                         dgv.Rows[i].Selected = true;
                         if (dgv.Rows[i].Selected)
@@ -641,7 +641,7 @@ namespace Frame
 
             string str = value.ToString("f2");
 
-            if (!str.Contains("."))
+            if (value == Math.Truncate(value))
             {
                 return value;
             }

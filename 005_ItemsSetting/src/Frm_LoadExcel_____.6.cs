@@ -53,6 +53,7 @@ namespace ItemsSetting
                     // Any failure to list worksheets is treated as "not a 2007+ workbook", and the
                     // file is then retried as an Excel 2003 XML file.
                     cb_ExcelWorkSheet.DataSource = LoadExcelTableName(); // 加载Excel表名
+                    _dt_XmlDataTable = null;
                 }
                 catch (Exception)
                 {
@@ -130,9 +131,11 @@ namespace ItemsSetting
                 _ds = CommFun.GetExcelSheetContent("select * from [" + cb_ExcelWorkSheet.Text + "$]",
                     txt_Excel文件路径.Text, para);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 _ds = null;
+
+                MessageBox.Show("读取Excel工作表内容出错! " + ex.Message);
             }
 
             // Returns null when the query throws, so callers must handle a null table.

@@ -70,6 +70,7 @@ namespace ItemsSetting
                 try
                 {
                     this.cb_ExcelWorkSheet.DataSource = LoadExcelTableName();
+                    this._dt_XmlDataTable = null;
                 }
                 catch (Exception)
                 {
@@ -132,9 +133,10 @@ namespace ItemsSetting
                     (string)this.txt_Excel文件路径.Text, colCount);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 _ds = null;
+                MessageBox.Show("读取Excel工作表内容出错! " + ex.Message);
             }
 
             if (_ds == null)
