@@ -639,8 +639,6 @@ namespace Frame
         public static decimal To_四舍五入(decimal value, string mode)
         {
 
-            string str = value.ToString("f2");
-
             if (value == Math.Truncate(value))
             {
                 return value;
