@@ -977,12 +977,12 @@ namespace service_Manage
 			connectionParts[4] = "; Server=";
 			connectionParts[5] = sServerName;
 			connectionParts[6] = "; Database=";
-			connectionParts[7] = DBName;
+			connectionParts[7] = "master";
 			connectionParts[8] = ";";
 			string connectionString = string.Concat(connectionParts);
 
-			// The connection string names DBName as its Database, and SQL Server will not restore
-			// a database that has open sessions, including this one. Callers need connections
+			// The connection string names master as its Database, so this session does not hold
+			// DBName; SQL Server will not restore a database that has open sessions. Callers need connections
 			// ended first (see Do_终止所有的数据库连接) and a login whose default database allows the
 			// connection.
 			string restoreSql = "RESTORE DATABASE [@DBName] FROM DISK=N'@FullBackFileName' WITH NOREWIND, NOUNLOAD, STATS = 10";
@@ -992,9 +992,9 @@ namespace service_Manage
 			// "@DBName" would also be rewritten by this second replacement.
 			restoreSql = restoreSql.Replace("@DBName", (DBName ?? "").Replace("]", "]]"));
 
-			// Uses the 30-second default timeout, while backup is given 100 seconds; a large
-			// restore can time out here even though the server keeps working.
-			string msg = ExecuteNonQuery(restoreSql, connectionString);
+			// Uses no command timeout (0), since a large restore can run long while the server
+			// keeps working.
+			string msg = ExecuteNonQuery(restoreSql, connectionString, 0);
 			if (msg != "")
 			{
 				return msg;
