@@ -282,15 +282,15 @@ namespace service_Manage
             // just for test type  
             string c_type_name = obj1.GetType().Name;
 
-            if (c_type_name == "System.TextBox")
+            if (c_type_name == "TextBox")
             {
                 return strToDouble(((TextBox)obj1).Text.Trim());
             }
-            else if (c_type_name == "System.DateTimePicker")
+            else if (c_type_name == "DateTimePicker")
             {
                 return strToDouble(((DateTimePicker)obj1).Value.ToString(dateFormat));
             }
-            else if (c_type_name == "System.ComboBox" || c_type_name == "UNREADABLE_TYPE_NAME")
+            else if (c_type_name == "ComboBox" || c_type_name == "UNREADABLE_TYPE_NAME")
             {
                 double icb1;
                 try
@@ -342,15 +342,15 @@ namespace service_Manage
             // just for test type  
             string c_type_name = obj1.GetType().Name;
 
-            if (c_type_name == "System.TextBox")
+            if (c_type_name == "TextBox")
             {
                 return strToInt(((TextBox)obj1).Text.Trim());
             }
-            else if (c_type_name == "System.DateTimePicker")
+            else if (c_type_name == "DateTimePicker")
             {
                 return strToInt(((DateTimePicker)obj1).Value.ToString(dateFormat));
             }
-            else if (c_type_name == "System.ComboBox" || c_type_name == "UNREADABLE_TYPE_NAME")
+            else if (c_type_name == "ComboBox" || c_type_name == "UNREADABLE_TYPE_NAME")
             {
                 int icb1;
                 try
