@@ -77,7 +77,7 @@ namespace service_Manage.Database
                 return;
             }
 
-            if (!global_Set.isAccessDatabase)
+            if (this.dbConnectBase == null)
             {
                 return;
             }
@@ -216,6 +216,12 @@ namespace service_Manage.Database
                 if (! getAutoID)
                 {
                     num = this.dbCommandBase.ExecuteNonQuery();
+                }
+                else if (global_Set.isAccessDatabase)
+                {
+                    num = this.dbCommandBase.ExecuteNonQuery();
+                    this.dbCommandBase.CommandText = "SELECT @@IDENTITY";
+                    AutoID = System.Convert.ToInt32(this.dbCommandBase.ExecuteScalar());
                 }
                 else
                 {
@@ -818,18 +824,18 @@ namespace service_Manage.Database
                 " SET " + columnName + "=@" + columnName +
                 " WHERE " + whereSQL;
 
-            SqlCommand cmd = new SqlCommand(update, (SqlConnection)(this.DbConnect1));
-
-            SqlParameter parameter = new SqlParameter("@" + columnName, columnName);
-            parameter.Value = content;
-
-            cmd.Parameters.Add(parameter);
-
-            SqlDataAdapter da = new SqlDataAdapter();
-            da.UpdateCommand = cmd;
-            
             try
             {
+                SqlCommand cmd = new SqlCommand(update, (SqlConnection)(this.DbConnect1));
+
+                SqlParameter parameter = new SqlParameter("@" + columnName, columnName);
+                parameter.Value = content;
+
+                cmd.Parameters.Add(parameter);
+
+                SqlDataAdapter da = new SqlDataAdapter();
+                da.UpdateCommand = cmd;
+
                 return da.UpdateCommand.ExecuteNonQuery() == 1;
             }
             catch (Exception ex)
