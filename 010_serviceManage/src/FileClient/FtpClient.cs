@@ -419,7 +419,10 @@ namespace FileClient
                 reqFTP.Credentials = new NetworkCredential(ftpUser, ftpPassword);
                 reqFTP.Method = WebRequestMethods.Ftp.GetFileSize;
                 // ContentLength of the SIZE response carries the file size.
-                return_文件大小 = reqFTP.GetResponse().ContentLength; //得到文件大小
+                using (WebResponse sizeResponse = reqFTP.GetResponse())
+                {
+                    return_文件大小 = sizeResponse.ContentLength; //得到文件大小
+                }
 
                 return "";
             } 
@@ -514,18 +517,17 @@ namespace FileClient
                 {
                     string buf = downloadFiles[i];
                     List<string> returnFileList = service_Manage.CommonX.return_ftp文件明细(buf);//返回文件明细
-                    // Any 'd' anywhere in the listing line counts as a folder, not only the
-                    // leading type flag, so a file whose line contains that letter is treated as a
-                    // folder.
-                    if (buf.Contains("d"))
+                    // Only a leading 'd' type flag in the listing line marks a folder.
+                    if (buf.StartsWith("d"))
                     {//如果包含d，表明是文件夹
                         // The folder name is taken from index 3 of the split detail line and
-                        // appended directly to ftpPath, so ftpPath must end with a separator for
-                        // the nested path to resolve.
+                        // appended to ftpPath with a trailing separator, so the starting ftpPath
+                        // must end with a separator (or be empty) for the nested path to resolve.
                         string sFileName = returnFileList[3];
+                        if (sFileName == "." || sFileName == "..") continue;
                         // The recursive call's error text is discarded; a failed subfolder adds
                         // nothing and the walk goes on.
-                        GetDirectorySize(ftpPath + sFileName, ref retrun_文件夹大小);
+                        GetDirectorySize(ftpPath + sFileName + "/", ref retrun_文件夹大小);
                         continue;
                     }
 
