@@ -113,7 +113,8 @@ namespace service_Manage
             }
 
             // Defaults to the registered address. Modes 2 to 4 replace it with their own lookup,
-            // even when that lookup failed IsIP. Mode 1 logs the registered address.
+            // and end the run without sending when that lookup failed IsIP. Mode 1 logs the
+            // registered address.
             string str_发送IP = str_当前IP;
             if (global_Set.sIP获取方式 == 2)
                 str_发送IP = str_IP2;
@@ -121,6 +122,11 @@ namespace service_Manage
                 str_发送IP = str_IP3;
             if (global_Set.sIP获取方式 == 4)
                 str_发送IP = str_IP4;
+            if (global_Set.sIP获取方式 >= 2 && global_Set.sIP获取方式 <= 4 && !CommonX.IsIP(str_发送IP))
+            {
+                AddLog(txt_日志_动态IP, "");
+                return;
+            }
 
             AddLog(txt_日志_动态IP, str_账号前缀 + "" + str_发送IP + "");
 
