@@ -88,9 +88,8 @@ namespace service_Manage
             _backgroundWorker_上传.WorkerReportsProgress = true;
             _backgroundWorker_上传.WorkerSupportsCancellation = true;
 
-            // The handler is attached on every call and never detached, so reusing one
-            // BackgroundWorker runs the upload once more for each earlier call. The same applies
-            // to downloads.
+            // The handler detaches itself when it runs, so reusing one BackgroundWorker, also
+            // with a new FtpManage, runs the upload once per call. The same applies to downloads.
             _backgroundWorker_上传.DoWork += new DoWorkEventHandler(_backgroundWorker_上传_DoWork);
 
             _localPath = localPath;
@@ -99,24 +98,26 @@ namespace service_Manage
             _ftpFileName = ftpFileName;
             // Returns right after starting. The result lands in _return_Err only when DoWork
             // finishes, so read it from the worker's completion, not from this return value.
-            backgroundWorker_上传.RunWorkerAsync();
+            backgroundWorker_上传.RunWorkerAsync(new string[] { localPath, localFileName, ftpPath, ftpFileName });
 
 
             return "";
         }
 
         /// <summary>
-        /// Runs on a pool thread and reads fields set before RunWorkerAsync. A second call on
-        /// another worker overwrites those same fields.
+        /// Runs on a pool thread and reads the paths passed to RunWorkerAsync, so a second call on
+        /// another worker does not change them.
         /// </summary>
         private void _backgroundWorker_上传_DoWork(object sender, DoWorkEventArgs e)
         {
+            _backgroundWorker_上传.DoWork -= new DoWorkEventHandler(_backgroundWorker_上传_DoWork);
             client_上传 = new FileClient.FtpClient(_ftpIP, _ftpUser, _ftpPassWord);
 
             //进度条
             client_上传.Set_BackgroundWorker(_backgroundWorker_上传);
 
-            _return_Err = client_上传.fileUpload(_localPath + _localFileName, _ftpPath, _ftpFileName);
+            string[] args = (string[])e.Argument;
+            _return_Err = client_上传.fileUpload(args[0] + args[1], args[2], args[3]);
         }
 
 
@@ -177,6 +178,7 @@ namespace service_Manage
 
         private void _backgroundWorker_下载_DoWork(object sender, DoWorkEventArgs e)
         {
+            _backgroundWorker_下载.DoWork -= new DoWorkEventHandler(_backgroundWorker_下载_DoWork);
             client_下载 = new FileClient.FtpClient(_ftpIP, _ftpUser, _ftpPassWord);
 
             //进度条
