@@ -24,11 +24,9 @@ namespace service_Manage
                 myValues.objs = new o_Enum[count];
                 for (int i = 0; i < enumValues.Length; i++)
                 {
-                    // Each item's number is its position in GetValues order, not the underlying
-                    // enum value, so it only matches the enum's integer when values run 0,1,2
-                    // without gaps.
+                    // Each item's number is the underlying enum value of that member.
                     string enumName = enumValues.GetValue(i).ToString();
-                    myValues.objs[i] = new o_Enum(i, enumName);
+                    myValues.objs[i] = new o_Enum(Convert.ToInt32(enumValues.GetValue(i)), enumName);
                 }
             }
             return myValues;
