@@ -75,12 +75,12 @@ namespace service_Manage
                     {
                         string[] temp = new string[5];
                         temp[0] = " a  ";   //压缩命令
-                        temp[1] = rarName;  //rar文件名
+                        temp[1] = formatargs(rarName);  //rar文件名
                         temp[2] = " -o+ ";
                         temp[3] = sourceFileOrPath;//打包文件名  
                         temp[4] = " -r ";   //压缩子文件夹目录
-                        // rarName goes in unquoted and is resolved against the working directory
-                        // set below, so a name with spaces splits into several arguments.
+                        // rarName goes in quoted and is resolved against the working directory
+                        // set below, so a name with spaces stays a single argument.
                         string commandargs = string.Concat(temp);
 
                         //设置压缩密码
@@ -162,8 +162,8 @@ namespace service_Manage
 
                     p.StartInfo.FileName = rarExePath;
                     p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                    // This receives the quoted form of the folder, not the bare path.
-                    p.StartInfo.WorkingDirectory = unRarFiles_Path;
+                    // This receives the bare path of the folder, without the quotes.
+                    p.StartInfo.WorkingDirectory = unRarFiles_Path.Replace("\"", "");
                     p.StartInfo.Arguments = arg;
 
                     p.Start();
