@@ -22,7 +22,13 @@ namespace Stock
             if (this.cb_启用电子秤.Checked)
             {
                 // The scale range checks run only when the scale is enabled. Non-numeric text in
-                // these boxes makes Convert.ToInt32 throw here.
+                // these boxes is reported before any of them is parsed.
+                if (!this.isInt(this.txt_条码_开始.Text) || !this.isInt(this.txt_条码_结束.Text) || !this.isInt(this.txt_金额_开始.Text) || !this.isInt(this.txt_金额_结束.Text) || !this.isInt(this.txt_金额_小数位.Text) || (((this.txt_单价_开始.Text != "") || (this.txt_单价_结束.Text != "")) && (!this.isInt(this.txt_单价_开始.Text) || !this.isInt(this.txt_单价_结束.Text) || !this.isInt(this.txt_单价_小数位.Text))))
+                {
+                    MessageBox.Show("电子秤范围必须填写整数");
+                    base.DialogResult = DialogResult.None;
+                    return;
+                }
                 if (Convert.ToInt32(this.txt_条码_开始.Text) >= Convert.ToInt32(this.txt_条码_结束.Text))
                 {
                     MessageBox.Show("条码开始位必须小于结束位");
@@ -142,6 +148,12 @@ namespace Stock
             }
             base.DialogResult = DialogResult.OK;
             this.Close();
+        }
+
+        private bool isInt(string text)
+        {
+            int value;
+            return int.TryParse(text, out value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
