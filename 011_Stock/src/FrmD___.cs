@@ -305,7 +305,7 @@ namespace Stock
                 row_new.Cells["过期警告"].Value = (object)dr["过期警告"].ToString();
                 // This is a running total across every batch row of every material. Each row's
                 // price × quantity is rounded to four places before it is added.
-                txt_原料金额.Text = (Frame.DataType.strToDecimal(txt_原料金额.Text) + Frame.CommFun.To_四舍五入(v.进价 * v.数量, 4)).ToString("元");
+                txt_原料金额.Text = (Frame.DataType.strToDecimal(txt_原料金额.Text) + Frame.CommFun.To_四舍五入(v.进价 * v.数量, 4)).ToString();
             }
         }
 
