@@ -142,6 +142,7 @@ namespace Stock
         private void txt_序列号_TextChanged(object sender, EventArgs e)
         {
             this._is可以添加 = false;
+            this.dgv_库存信息.DataSource = null;
         }
 
 
