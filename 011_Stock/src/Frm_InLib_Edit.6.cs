@@ -137,7 +137,8 @@ namespace Stock
                 if (dgv_Main.CurrentCell.OwningColumn.Name == "条码")
                 {
                     Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.编码.ToString();
-                    this.SelectGoods(dgv_Main.CurrentCell.Value.ToString());
+                    dgv_Main.EndEdit();
+                    this.SelectGoods(System.Convert.ToString(dgv_Main.CurrentCell.Value));
                     return true;
                 }
 
