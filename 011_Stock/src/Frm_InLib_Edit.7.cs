@@ -224,7 +224,11 @@ namespace Stock
 			}
 			// Unit price = amount / quantity, e.g. an amount of 150 over 4 units gives 37.5; the
 			// entered amount is also stored in 金额.
-			decimal num2 = Convert.ToDecimal(frm_InputDialog.returnText);
+			decimal num2;
+			if (!decimal.TryParse(frm_InputDialog.returnText, out num2))
+			{
+				return;
+			}
 			// A zero amount is rejected here as well.
 			if (num2 == 0m)
 			{
