@@ -31,12 +31,12 @@ namespace Stock
 
             // A new row is added before the current-row writes, so the item never goes into the
             // placeholder row; a second blank row would not be left behind.
-            if (this.dgv_Main.CurrentRow.IsNewRow)
+            if (this.dgv_Main.CurrentRow == null || !this.dgv_Main.AllowUserToAddRows || this.dgv_Main.CurrentRow.IsNewRow)
             {
-                this.dgv_Main.Rows.Add();
-                // RowCount - 2 selects the row just added, one above the new-row placeholder; with
-                // 1 real row plus the placeholder, RowCount is 2 and index 0 is chosen.
-                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.RowCount - 2].Cells[GetString(8410)];
+                int int_新行 = this.dgv_Main.Rows.Add();
+                // The index returned by Rows.Add selects the row just added, whether or not a
+                // new-row placeholder follows it.
+                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[int_新行].Cells[GetString(8410)];
             }
 
             this.dgv_Main.CurrentRow.Cells[GetString(2906)].Value = oGoods.商品ID;
