@@ -240,19 +240,19 @@ namespace Stock
             }
             if (keyData != Keys.Return)
             {
-                return false;
+                return base.ProcessCmdKey(ref msg, keyData);
             }
             if (dgv_Main.CurrentCell == null)
             {
-                return false;
+                return base.ProcessCmdKey(ref msg, keyData);
             }
             if (!dgv_Main.IsCurrentCellInEditMode && !dgv_Main.Focused)
             {
-                return false;
+                return base.ProcessCmdKey(ref msg, keyData);
             }
             // Enter on the goods-code column opens the chooser with the typed code. Anywhere else
             // in the grid, Enter moves forward like Right does.
-            if (dgv_Main.CurrentCell.OwningColumn.Name == "商品编码")
+            if (dgv_Main.CurrentCell.OwningColumn.Name == "编码")
             {
                 SelectGoods(Convert.ToString(dgv_Main.CurrentCell.Value).Trim());
                 return true;
