@@ -162,9 +162,8 @@ namespace Stock
             this._oPiaoOut.操作员 = Frame.global_Set.sNowOperatorName;
             this._oPiaoOut.顾客ID = ((this._oCustomer == null) ? 0 : this._oCustomer.顾客ID);
             this._oPiaoOut.订单票ID = GetOrderID();
-            // The total quantity field gets the count of valid rows, not the sum of the fShuLiang
-            // values.
-            this._oPiaoOut.ft总数量 = count;
+            // The total quantity field gets the sum of the fShuLiang values, as shown on the form.
+            this._oPiaoOut.ft总数量 = Convert.ToDecimal(getColumnSum(dgv_Main, "fShuLiang", ""));
             this._oPiaoOut.销售金额 = sumOutJinE;
             // The tax total adds up the fShuiLv cells, matching how ReCompute takes them off the
             // net amount.
