@@ -216,7 +216,7 @@ namespace Stock
             //判断设置表达式是否有效
             if (Frame.global_Set.str_电子秤_商品条码.Split(',').Length != 2
                 || Frame.global_Set.str_电子秤_金额.Split(',').Length != 2
-                || Frame.global_Set.str_电子秤_单价.Split(',').Length != 2)
+                || (Frame.global_Set.str_电子秤_单价 != "0" && Frame.global_Set.str_电子秤_单价.Split(',').Length != 2))
             {
                 err = "电子称：没有启用或没有指定有效的电子称参数";
                 return "";
