@@ -154,10 +154,10 @@ namespace Stock
                 }
                 else
                 {
-                    // This path reads _oCustomer without a null check, unlike the price lookup
+                    // With no customer, an empty customer type is passed, as in the price lookup
                     // above.
-                    int _id_客户类型 = this._oCustomer.Get_ID_客户类型();
-                    _deci_单价 = Math.Round(CustomerTypeBus.W_计算商品销售价(_id_客户类型.ToString(), int_商品ID.ToString()), 2);
+                    string _id_客户类型 = this._oCustomer != null ? this._oCustomer.Get_ID_客户类型().ToString() : "";
+                    _deci_单价 = Math.Round(CustomerTypeBus.W_计算商品销售价(_id_客户类型, int_商品ID.ToString()), 2);
                 }
 
                 // Checked before dividing, since quantity is total amount divided by unit price.
