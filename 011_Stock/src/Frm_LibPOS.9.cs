@@ -220,8 +220,12 @@ namespace Stock
                 cb_仓库.SelectedIndexChanged += new EventHandler(cb_仓库_SelectedIndexChanged);
                 return;
             }
-            // The result of SavePiaoSoldalix is not checked here, unlike in Pay.
-            SavePiaoSoldalix();
+            // As in Pay, a failed save returns and leaves the sale on screen.
+            if (SavePiaoSoldalix() == false)
+            {
+                cb_仓库.SelectedIndexChanged += new EventHandler(cb_仓库_SelectedIndexChanged);
+                return;
+            }
 
             // The screen is reset and totals refreshed only when the busy state can be set.
             if (Parameters.My_System.Set_BusyState(Parameters.My_System.BusyState_功能.结算))
