@@ -113,10 +113,10 @@ namespace Stock
             dic_ColumnName_And_Type.Add("序号", typeof(System.Int32));
             #endregion
 
-            // The sheet name is wrapped as "[name$]" because the listed names lose their trailing
+            // The sheet name is wrapped as "[name]" because the listed names already keep their trailing
             // '$' here; only the columns in the dictionary get a fixed type, and 序号 is the only
             // one read as Int32.
-            return CommFun.GetExcelSheetContent("[" + this.cb_ExcelWorkSheet.Text + "$]", this.txt_Excel文件路径.Text, dic_ColumnName_And_Type);
+            return CommFun.GetExcelSheetContent("[" + this.cb_ExcelWorkSheet.Text + "]", this.txt_Excel文件路径.Text, dic_ColumnName_And_Type);
         }
         #endregion
 
