@@ -262,7 +262,9 @@ namespace Stock
                 // HDR=YES makes the sheet's first row the column names. The grid columns bind by
                 // DataPropertyName, so the template's header cells must match those names exactly
                 // (e.g. the header "期初数量" feeds the column shown as "数量").
-                var connStr = string.Format("provider=Microsoft.Jet.OLEDB.4.0;Data Source='{0}';Extended Properties='Excel 8.0;HDR=YES'", TextBox_Excel文件.Text);
+                var connStr = string.Equals(Path.GetExtension(TextBox_Excel文件.Text), ".xls", StringComparison.OrdinalIgnoreCase)
+                    ? string.Format("provider=Microsoft.Jet.OLEDB.4.0;Data Source='{0}';Extended Properties='Excel 8.0;HDR=YES'", TextBox_Excel文件.Text)
+                    : string.Format("provider=Microsoft.ACE.OLEDB.12.0;Data Source='{0}';Extended Properties='Excel 12.0 Xml;HDR=YES'", TextBox_Excel文件.Text);
 
                 var connection = new System.Data.OleDb.OleDbConnection(connStr);
 
