@@ -21,6 +21,7 @@ namespace Stock
                 _Frm_进度条 = new Frame.Frm_进度条();
                 _Frm_进度条.Show();
                 _Frm_进度条.Refresh();
+                var _int_无匹配数0 = _int_无匹配数; var _int_匹配数0 = _int_匹配数; var _int_无库存数0 = _int_无库存数; var _int_多匹配数0 = _int_多匹配数;
                 try
                 {
                     for (int i = 0; i < _dt.Rows.Count; i++)
@@ -140,11 +141,13 @@ namespace Stock
                 }
                 catch (Exception e)
                 {
-                    // On any failure the grid is cleared, but the counters keep whatever values
-                    // they had already reached.
+                    // On any failure the grid is cleared and the counters return to the values
+                    // they had before this import.
                     dgv_Main.Rows.Clear();
+                    _int_无匹配数 = _int_无匹配数0; _int_匹配数 = _int_匹配数0; _int_无库存数 = _int_无库存数0; _int_多匹配数 = _int_多匹配数0;
                     // The progress form is closed here and closed again in finally.
                     _Frm_进度条.Close();
+                    MessageBox.Show(e.Message);
                 }
                 finally
                 {
