@@ -35,7 +35,7 @@ namespace Stock
                 dv.RowFilter = "[数量] <= 0";
             if (_PiaoType == "采购退货" && dt_new.Columns.Contains("数量"))
                 dv.RowFilter = "[数量] <= 0";
-            DataTable dt_错误 = dv.ToTable();
+            DataTable dt_错误 = string.IsNullOrEmpty(dv.RowFilter) ? null : dv.ToTable();
             if (dt_错误 != null && dt_错误.Rows.Count > 0)
             {
                 MessageBox.Show("有" + dt_错误.Rows.Count + "条数据的数量不正确，请修改后再导入！");
