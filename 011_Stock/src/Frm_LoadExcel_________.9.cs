@@ -60,7 +60,7 @@ namespace Stock
                         Parameters.os_Goods os_goods = Query_Goods.GetParametersByStringWhere(string_匹配条件);
                         this.dgv_Main.Rows.Add();
                         DataGridViewRow row = this.dgv_Main.Rows[this.dgv_Main.NewRowIndex - 1];
-                        if (os_goods == null || os_goods.objs == null || os_goods.objs.Length < 0)
+                        if (os_goods == null || os_goods.objs == null || os_goods.objs.Length == 0)
                         {
                             row.Cells["div_action"].Value = "新增";
                             _int_无匹配数++;
