@@ -210,6 +210,11 @@ namespace Stock
             {
                 IsHave原顾客 = true;
             }
+            o_Customer oCustomer原 = _oCustomer;
+            o_CustomerType oCustomerType原 = _oCustomerType;
+            string str顾客原 = txt_顾客.Text;
+            string str顾客IME原 = txt_顾客IME.Text;
+            int int业务员原 = cb_业务员.SelectedIndex;
             _oCustomer = frmD.oCustomer;
             #endregion
 
@@ -229,14 +234,19 @@ namespace Stock
             #endregion
 
             // The warning only appears when rows exist beyond the grid's new row and a customer
-            // was already held; by this point the new customer is already stored and the customer
-            // box updated, so Cancel leaves them changed while the rows keep their old prices.
+            // was already held; on Cancel the previous customer, type, customer box and salesman
+            // are restored so they match the rows' old prices.
             if (dgv_Main.Rows.Count > 1 && IsHave原顾客 &&
                 MessageBox.Show("您已经选择了商品？所有当前数源将丢失，如果结束销售？",
                     "顾客确认！",
                     MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Information) == DialogResult.Cancel)
             {
+                _oCustomer = oCustomer原;
+                _oCustomerType = oCustomerType原;
+                txt_顾客.Text = str顾客原;
+                txt_顾客IME.Text = str顾客IME原;
+                cb_业务员.SelectedIndex = int业务员原;
                 dgv_Main.Focus();
                 return;
             }
