@@ -93,6 +93,11 @@ namespace Stock
 
         private void btn_查看订单未采购商品_Click(object sender, EventArgs e)
         {
+            if (_oPiaoOut == null)
+            {
+                MessageBox.Show("未保存!", "友情提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             FrmD_销售订单无批次的单品 frm = new FrmD_销售订单无批次的单品();
             frm._str_订单票ID = _oPiaoOut.订单票ID.ToString();
             frm.Show();
