@@ -143,7 +143,13 @@ namespace Stock
             {
                 return;
             }
-            decimal priceSell = Convert.ToDecimal(e.FormattedValue);
+            decimal priceSell;
+            if (!decimal.TryParse(Convert.ToString(e.FormattedValue), out priceSell))
+            {
+                MessageBox.Show("当前输入指限定格式！");
+                e.Cancel = true;
+                return;
+            }
             //取本行的 进价 限价 标志
             decimal price_JinJia = Convert.ToDecimal(this.dgv_Main.Rows[e.RowIndex].Cells[COLUMN_SMALLINPRICE].Value);
             decimal price_Limit = Convert.ToDecimal(this.dgv_Main.Rows[e.RowIndex].Cells[COLUMN_LIMITPRICE].Value);
@@ -195,12 +201,13 @@ namespace Stock
                 return;
             }
             // The first check takes the user's rights for selling below the limit price and below
-            // cost. A message here is a hard failure, but it only informs: e.Cancel stays false,
-            // the value is kept, and the second check is skipped.
+            // cost. A message here is a hard failure: the edit is cancelled and the second check
+            // is skipped.
             string messageOut = Parameters.ShangPin.售价.check_商品低价销售检查_固定结论(price_JinJia, priceSell, price_Limit, price_Min, isGift, "", isSpecialPrice, _IsHave_低于普通限价销售权, _IsHave_低于进价销售权);
             if (messageOut != "")
             {
                 MessageBox.Show(messageOut);
+                e.Cancel = true;
                 return;
             }
             // The second check leaves out the user's rights. A price that passes only because of a
