@@ -111,7 +111,7 @@ namespace Stock
             this.dgvToolButton_表格设置.SaveSetting_用户自定义列宽度();
             if (this.Owner != null)
             {
-                this.Owner.Enabled = false;
+                this.Owner.Enabled = true;
             }
         }
 
