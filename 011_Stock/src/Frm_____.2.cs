@@ -69,7 +69,7 @@ namespace Stock
         public static bool IsNumber(String strNumber)
         {
             Regex NumberRegex = new Regex(@"^([1-9][\d]*|0)(\.[\d]+)?$");
-            Regex NumberRegex1 = new Regex(@"^(-([1-9][\d]*|0)(\.[\d]+)?)|(([1-9][\d]*|0)(\.[\d]+)?)$");
+            Regex NumberRegex1 = new Regex(@"^((-([1-9][\d]*|0)(\.[\d]+)?)|(([1-9][\d]*|0)(\.[\d]+)?))$");
             Regex NumberRegex2 = new Regex(@"^(-([1-9][\d]*|0))|(([1-9][\d]*|0))$");
             Regex NumberRegex3 = new Regex(@"^(([1-9][\d]*|0)(\.[\d]+)?\%)$");
             Regex NumberRegex4 = new Regex(@"^([1-9][\d]*|0)(\.[\d]+)?([a-z|A-Z]|[\x4e00-\x9fa5])+$");
@@ -82,7 +82,7 @@ namespace Stock
             strs[4] = @"(^[1-9][\d]*(\.[\d]+)?[a-z|A-Z|中文]*$)";
             err = String.Join("|", strs);
             Regex MyRegex100 = new Regex(err);
-            if (MyRegex100.IsMatch(strNumber)) return false;
+            if (!MyRegex100.IsMatch(strNumber)) return false;
 
             if (NumberRegex.IsMatch(strNumber))          //匹配正浮点数
                 return true;
