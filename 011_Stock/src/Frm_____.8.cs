@@ -225,7 +225,7 @@ namespace Stock
             String _strSql = "1=1";
             if (Frame.global_Set.is_连锁模式)
             {
-                _strSql = String.Format(_strSql, " and LibID=", Frame.global_Set.LimitLibID.ToString());
+                _strSql += " and LibID=" + Frame.global_Set.LimitLibID.ToString();
             }
             // Warehouse tabs appear in LibID order, ahead of the summary and all-detail tabs.
             _strSql += " order by LibID";
@@ -243,6 +243,7 @@ namespace Stock
                     curItem = new TabItem();
                     curItem.Name = "tabItem_" + T.LibName;
                     curItem.Text = T.LibName;
+                    curItem.Tag = T;
 
                     // A warehouse with no matching image resource gets a tab without an icon.
                     imgOfAllow = (Image)global_Res.GetObject(T.ImgName);
@@ -288,7 +289,7 @@ namespace Stock
             secItem.PredefinedColor = eTabItemColor.Apple;
             tab_Libs.Tabs.Add(secItem);
 
-            _oLib = (o_Lib)biz_Lib.GetObject(String.Format("1=1 and LibID={0}", tab_Libs.SelectedTab.Text, "tabItem_"));
+            _oLib = tab_Libs.SelectedTab.Tag as o_Lib;
             Refresh_库存明细();
         }
 
@@ -348,7 +349,7 @@ namespace Stock
             }
             else
             {
-                _oLib = (o_Lib)biz_Lib.GetObject(String.Format("1=1 and LibID={0}", tab_Libs.SelectedTab.Text, "tabItem_"));
+                _oLib = tab_Libs.SelectedTab.Tag as o_Lib;
 
 
                 tabC_Main.SelectedTab = tabItem_仓库;
