@@ -20,8 +20,9 @@ namespace Stock
 
         private void btn_新建批盘点_Click(object sender, EventArgs e)
         {
-            // A fresh object is assigned before the dialog, so after a cancel _oPanDianPi is an
-            // empty batch, not the one shown before.
+            // A fresh object is assigned before the dialog; after a cancel the batch shown before
+            // is put back.
+            Parameters.o_PanDianPi _oPrevPanDianPi = _oPanDianPi;
             _oPanDianPi = new Parameters.o_PanDianPi();
             string _sSQL = "";
             string _sWindowType = Parameters.o_PanDianPi.PanDianType;
@@ -32,7 +33,10 @@ namespace Stock
             frmDetail._oPanDian = _oPanDian;
 
             if (frmDetail.ShowDialog() != DialogResult.OK)
+            {
+                _oPanDianPi = _oPrevPanDianPi;
                 return;
+            }
 
             _oPanDianPi = frmDetail._oPanDianPi;
             _sSQL = frmDetail._sSQL;
