@@ -100,7 +100,7 @@ namespace Stock
             string 供应商ID;
             供应商ID = "";
 
-            if (this.dgv_Main.CurrentRow == null)
+            if (this.dgv_Main.CurrentRow == null || this.dgv_Main.CurrentRow.Cells["供应商ID"].Value == null)
                 return;
             供应商ID = this.dgv_Main.CurrentRow.Cells["供应商ID"].Value.ToString();
 
