@@ -148,7 +148,7 @@ namespace Stock
                         continue;
                     }
                     decimal 销售价 = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["销售价"].Value);
-                    价格差 = 销售价 - 拟采购价;
+                    价格差 = 拟采购价 - 销售价;
 
                     this.dgv_Main.Rows[i].Cells["拟采购价"].Value = 拟采购价;
                     this.dgv_Main.Rows[i].Cells["价格差"].Value = 价格差;
