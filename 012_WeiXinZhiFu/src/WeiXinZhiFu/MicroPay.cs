@@ -159,17 +159,16 @@ namespace WeiXinZhiFu
 
         public static string isKeFuKuan(string str_piaoHao)
         {
-            // The query's status code is not used here; only the error code field decides the
-            // answer.
+            // Only a query status of paid lets the check pass.
             int num = 0;
             WxPayData wxPayData = Query(str_piaoHao, out num);
             if (wxPayData == null)
             {
                 return (string)LookupString(6832);
             }
-            if ((HasField(wxPayData, (LookupString(5194)))))
+            if (num == 1)
             {
-                if ((StringEquals(GetField(wxPayData, (LookupString(5194))).ToString(), LookupString(6852))))
+                if (!HasField(wxPayData, (LookupString(5194))) || StringNotEquals(GetField(wxPayData, (LookupString(5194))).ToString(), LookupString(6852)))
                 {
                     // An empty return means the check passed; anything else is a message naming
                     // the ticket number.
@@ -233,11 +232,10 @@ namespace WeiXinZhiFu
 
         public static bool refund(string str_微信订单号, string str_商户订单号, string str_商户退款单号, int dec_订单金额, int dec_申请退款金额, ref string msg)
         {
-            // Must start false, because refundquery only ever sets it to true.
             bool result = false;
             // If a refund under this refund number has already succeeded, this returns true
             // without sending a second refund request.
-            refundquery(str_商户退款单号, ref result);
+            result = IsRefundDone(str_商户退款单号);
             if (result)
             {
                 return true;
@@ -315,6 +313,17 @@ namespace WeiXinZhiFu
             }
             str_错误原因 = (HasField(wxPayData2, (LookupString(5214))) ? (GetField(wxPayData2, (LookupString(5214))).ToString()) : "");
             return false;
+        }
+        private static bool IsRefundDone(string out_refund_no)
+        {
+            WxPayData wxPayData = new WxPayData();
+            SetField(wxPayData, (LookupString(2822)), (out_refund_no));
+            WxPayData wxPayData2 = WxPayApi.RefundQuery(wxPayData, 6);
+            if (!HasField(wxPayData2, (LookupString(1196))) || StringNotEquals(GetField(wxPayData2, (LookupString(1196))).ToString(), (LookupString(1222))))
+            {
+                return false;
+            }
+            return VerifySign(wxPayData2) && HasField(wxPayData2, (LookupString(5084))) && StringEquals(GetField(wxPayData2, (LookupString(5084))).ToString(), (LookupString(1222)));
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsGreaterThan(decimal P_0, decimal P_1)
