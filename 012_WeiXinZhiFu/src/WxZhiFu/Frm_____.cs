@@ -49,7 +49,7 @@ namespace WxZhiFu
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(65, 12);
             this.label1.TabIndex = 0;
-            this.label1.Text = "微信订单号";
+            this.label1.Text = "商户订单号";
             // 
             // label9
             // 
@@ -75,7 +75,7 @@ namespace WxZhiFu
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(65, 12);
             this.label10.TabIndex = 0;
-            this.label10.Text = "商户订单号";
+            this.label10.Text = "微信订单号";
             // 
             // txt_微信订单号
             // 
