@@ -367,7 +367,7 @@ namespace service_Manage
                     ArrPWD = global_Set.Cloud_密码.Split(',');
                     for (int x = 0; x < ArrAccount.Length - 1; x++)
                     {
-                        IsError = Check_新海账号填写(ArrAccount[x + 1], x + 1 < ArrPWD.Length ? ArrPWD[x + 1] : "");
+                        IsError = Check_卡号填写(ArrAccount[x + 1], x + 1 < ArrPWD.Length ? ArrPWD[x + 1] : "");
                         if (IsError != "")
                         {
                             break;
