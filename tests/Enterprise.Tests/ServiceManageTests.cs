@@ -269,6 +269,71 @@ namespace Enterprise.Tests
             Directory.Delete(dir, true);
         }
 
+        /// <summary>
+        /// Two uploads from the same window, the second to another server: each file goes once, to
+        /// the server it was sent to; the first server gets nothing more.
+        /// </summary>
+        [Fact]
+        public void CloudBackupManager_SecondUpload_GoesOnceToItsOwnServer()
+        {
+            string dir1 = NewDir(), dir2 = NewDir(), root1, root2;
+            int port1, port2;
+            string a = Path.Combine(dir1, @"bak\A.rar"), b = Path.Combine(dir2, @"bak\B.rar");
+            File.WriteAllText(a, "one");
+            File.WriteAllText(b, "two");
+            var server1 = StartFtpServer(dir1, out root1, out port1);
+            var server2 = StartFtpServer(dir2, out root2, out port2);
+            int step = 0;
+            bool firstArrived = false;
+            var clock = Stopwatch.StartNew();
+            using (var frm = new SM.Frm_Server())
+            using (FreshDatabase.AnswerMessageBoxes())
+            using (var user = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                // The user uploads A to the first server, then, once it has ended, B to the second.
+                user.Tick += (s, e) =>
+                {
+                    Form ftp = null;
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.Modal && f.GetType().Name == "MessageBoxForm") return;
+                        if (f is SM.Ftp_Test) ftp = f;
+                    }
+                    if (ftp == null) return;
+                    Func<string, object> field = n => typeof(SM.Ftp_Test).GetField(n, Any).GetValue(ftp);
+                    if (((System.ComponentModel.BackgroundWorker)field("backgroundWorker_上传")).IsBusy && clock.Elapsed.TotalSeconds < 60) return;
+                    if (step == 2) { ftp.Close(); return; }
+                    if (step == 1)
+                    {
+                        // The first file is taken off its server, so a second copy would show.
+                        firstArrived = File.Exists(Path.Combine(root1, "pub", "A.rar"));
+                        File.Delete(Path.Combine(root1, "pub", "A.rar"));
+                    }
+                    ((TextBox)field("txt_服务器IP")).Text = "127.0.0.1:" + (step == 0 ? port1 : port2);
+                    ((TextBox)field("txt_user")).Text = "anonymous";
+                    ((TextBox)field("txt_password")).Text = "x";
+                    ((TextBox)field("txt_ftpPath")).Text = "pub/";
+                    ((TextBox)field("txt_上传_本地文件全路径")).Text = step == 0 ? a : b;
+                    step++;
+                    typeof(SM.Ftp_Test).GetMethod("btn_上传_Click", Any).Invoke(ftp, new object[] { null, EventArgs.Empty });
+                };
+                user.Start();
+                try
+                {
+                    typeof(SM.Frm_Server).GetMethod("btn_云备份管理_Click", Any).Invoke(frm, new object[] { null, EventArgs.Empty });
+                }
+                finally
+                {
+                    foreach (var server in new[] { server1, server2 }) { server.Kill(); server.WaitForExit(); }
+                }
+            }
+            Assert.True(firstArrived);
+            Assert.Equal("two", File.ReadAllText(Path.Combine(root2, "pub", "B.rar")));
+            Assert.Empty(Directory.GetFiles(Path.Combine(root1, "pub")));
+            Directory.Delete(dir1, true);
+            Directory.Delete(dir2, true);
+        }
+
         static void FtpUploadJob()
         {
             // The FTP folder setting points below pub/, the one writable folder.
