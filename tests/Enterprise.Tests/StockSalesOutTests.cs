@@ -42,6 +42,26 @@ namespace Enterprise.Tests
             Assert.Equal("SN7", gotSerial.序列号);
             Assert.Equal(stockId, gotStock.库存ID);
         }
+
+        // A serial typed over a queried one is not handed on with the stock row listed for the first.
+        [Fact]
+        public void SerialPicker_SerialRetypedAfterTheQuery_IsNotPairedWithTheListedStock()
+        {
+            Sql("insert into d_NowLib_serial (序列号, 商品ID, 仓库ID, 进价) values ('SN7', 5, 1, 3), ('SN8', 6, 1, 3)");
+            Sql("insert into o_NowLib (商品ID, 仓库ID, 数量, 进价) values (5, 1, 2, 3), (6, 1, 2, 3)");
+            int calls = 0;
+            using (var frm = new Stock.FrmD_用序列号选商品())
+            using (FreshDatabase.AnswerMessageBoxes())
+            {
+                frm.add_一行商品_通过序列号 = (s, n) => { calls++; return ""; };
+                frm.Show();
+                frm.Controls.Find("txt_序列号", true)[0].Text = "SN7";
+                ((Button)frm.Controls.Find("btn_查询", true)[0]).PerformClick();
+                frm.Controls.Find("txt_序列号", true)[0].Text = "SN8";
+                ((Button)typeof(FrmBaseDialog).GetField("btn_Ok", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm)).PerformClick();
+            }
+            Assert.Equal(0, calls);
+        }
     
         // 用序列号选商品 on a sales-out bill: the same serial scanned twice in the dialog gives one line.
         [Fact]
