@@ -144,6 +144,25 @@ namespace Enterprise.Tests
             }
             Assert.Equal("", global_Set.PosKey);
         }
+
+        // Scale on with only the start of the unit price range typed: OK answers with a message.
+        [Fact]
+        public void PosSettings_ScaleWithHalfAPriceRange_IsRefusedWithAMessage()
+        {
+            bool scale = global_Set.is_启用电子秤;
+            using (Form frm = new Stock.FrmD_SetPos())
+            using (Timer t = AnswerMessageBoxes())
+            {
+                frm.Show();
+                ((CheckBox)frm.Controls.Find("cb_启用电子秤", true)[0]).Checked = true;
+                Type(frm, "txt_条码_开始", "1"); Type(frm, "txt_条码_结束", "7");
+                Type(frm, "txt_金额_开始", "8"); Type(frm, "txt_金额_结束", "12"); Type(frm, "txt_金额_小数位", "2");
+                Type(frm, "txt_单价_开始", "13"); Type(frm, "txt_单价_结束", "");
+                Ok(frm);
+                Assert.True(frm.Visible);
+            }
+            Assert.Equal(scale, global_Set.is_启用电子秤);
+        }
 }
 
     /// <summary>
