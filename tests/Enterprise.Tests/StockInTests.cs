@@ -388,6 +388,52 @@ namespace Enterprise.Tests
             finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
         }
 
+        // On a 调拨入库 bill, which has no quantity check of its own, the matched sheet row is imported.
+        [Fact]
+        public void InLibEdit_TransferInExcelImport_AddsTheMatchedRow()
+        {
+            int g = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支", 条码 = "XL01" }, ref g));
+            var sheet = new System.Data.DataTable();
+            foreach (string c in new[] { "条码", "商品名称", "商品品牌", "商品条码", "数量", "进价" }) sheet.Columns.Add(c);
+            sheet.Rows.Add("XL01", "铅笔", "", "XL01", "4", "2.5");
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_InLib_Edit())
+                using (AnswerDialogs())
+                using (var t = new Timer { Interval = 50 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        Form imp = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Stock.Frm_LoadExcel_采购入库商品导入 && f.Visible && f.Tag == null);
+                        if (imp == null) return;
+                        imp.Tag = "ok";
+                        imp.BeginInvoke((Action)(() =>
+                        {
+                            try
+                            {
+                                imp.GetType().GetField("_dt", Flags).SetValue(imp, sheet);
+                                Field<Control>(imp, "txt_匹配方式").Text = "条码";
+                                imp.GetType().GetMethod("btn_开始匹配_Click", Flags).Invoke(imp, new object[] { null, EventArgs.Empty });
+                                imp.GetType().GetMethod("btn_导入数据_Click", Flags).Invoke(imp, new object[] { null, EventArgs.Empty });
+                            }
+                            finally { if (imp.Visible) imp.Close(); }
+                        }));
+                    };
+                    t.Start();
+                    frm.Execute(null, new ControlParameters { FunctionName = "调拨入库", isMdiWindow = false });
+                    Field<ComboBox>(frm, "cb_仓库").SelectedValue = 1;
+                    var dgv = Field<DataGridView>(frm, "dgv_Main");
+                    dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                    frm.GetType().GetMethod("btn_从Excel导入_Click", Flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(g.ToString(), Convert.ToString(dgv.Rows[0].Cells["商品ID"].Value));
+                }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+        }
+
         // 调拨入库, 盘点入库, 领用出库 and the list's 出入库类型1/5, each from its list as Frm_InLib is opened
         // with that FunctionName: the draft opens in the editor, gets one line there and is audited;
         // only the stock of the bill's warehouse moves (issue lines carry negative quantities, as a
