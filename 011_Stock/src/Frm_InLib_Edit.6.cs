@@ -129,10 +129,10 @@ namespace Stock
             if (keyData == Keys.Enter)
             {
                 if (dgv_Main.CurrentCell == null)
-                    return false;
+                    return base.ProcessCmdKey(ref msg, keyData);
 
                 if (!dgv_Main.Focused && !dgv_Main.IsCurrentCellInEditMode)
-                    return false;
+                    return base.ProcessCmdKey(ref msg, keyData);
 
                 if (dgv_Main.CurrentCell.OwningColumn.Name == "条码")
                 {
@@ -146,7 +146,7 @@ namespace Stock
                 return true;
             }
 
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion
     }
