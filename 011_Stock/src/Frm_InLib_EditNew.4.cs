@@ -271,12 +271,12 @@ namespace Stock
 
             if (keyData != Keys.Enter)
             {
-                return false;
+                return base.ProcessCmdKey(ref msg, keyData);
             }
 
             if (dgv_Main.CurrentCell == null)
             {
-                return false;
+                return base.ProcessCmdKey(ref msg, keyData);
             }
 
             if (!dgv_Main.IsCurrentCellInEditMode && !dgv_Main.Focused)
