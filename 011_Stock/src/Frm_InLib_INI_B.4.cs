@@ -227,7 +227,7 @@ namespace Stock
                 // With no current cell, Enter is not handled here.
                 if (dgv_Main.CurrentCell == null)
                 {
-                    return false;
+                    return base.ProcessCmdKey(ref msg, keyData);
                 }
                 if (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode)
                 {
@@ -237,7 +237,7 @@ namespace Stock
                     return true;
                 }
             }
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }
