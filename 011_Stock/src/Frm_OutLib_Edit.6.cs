@@ -149,11 +149,11 @@ namespace Stock
             {
                 if (dgv_Main.CurrentCell == null)
                 {
-                    return false;
+                    return base.ProcessCmdKey(ref msg, keyData);
                 }
                 if (!dgv_Main.IsCurrentCellInEditMode && !dgv_Main.Focused)
                 {
-                    return false;
+                    return base.ProcessCmdKey(ref msg, keyData);
                 }
                 // Enter on this column looks up goods from the text typed so far instead of moving
                 // on.
@@ -167,7 +167,7 @@ namespace Stock
                 MoveCurrentCell(dgv_Main, 1, true);
                 return true;
             }
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void dgv_Main_CellValidated(object sender, DataGridViewCellEventArgs e)
