@@ -39,15 +39,15 @@ namespace Stock
             }
             if (keyData != Keys.Return)
             {
-                return false;
+                return base.ProcessCmdKey(ref msg, keyData);
             }
             if (dgv_Main.CurrentCell == null)
             {
-                return false;
+                return base.ProcessCmdKey(ref msg, keyData);
             }
             if (!dgv_Main.IsCurrentCellInEditMode && !dgv_Main.Focused)
             {
-                return false;
+                return base.ProcessCmdKey(ref msg, keyData);
             }
             // Enter in the item column opens goods selection with the cell text; in any other
             // column it moves to the next cell.
