@@ -235,13 +235,13 @@ namespace Stock
                 return true;
 
             if (keyData != Keys.Return)
-                return false;
+                return base.ProcessCmdKey(ref msg, keyData);
 
             if (dgv_Main.CurrentCell == null)
-                return false;
+                return base.ProcessCmdKey(ref msg, keyData);
 
             if (!dgv_Main.Focused && !dgv_Main.IsCurrentCellInEditMode)
-                return false;
+                return base.ProcessCmdKey(ref msg, keyData);
 
             //进选择商品
             if (dgv_Main.CurrentCell.OwningColumn.Name == "条码")
