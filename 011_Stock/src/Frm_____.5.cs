@@ -95,9 +95,8 @@ namespace Stock
 
 
         /// <summary>
-        /// F5 and F6 return true so the key is not handled again. Every other key returns false
-        /// without calling the base method, so the base form's command-key handling is never
-        /// reached.
+        /// F5 and F6 return true so the key is not handled again. Every other key goes on to the
+        /// base method, so the base form's command-key handling still runs.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
@@ -109,7 +108,7 @@ namespace Stock
             {
                 this.btn_合并.PerformClick(); return true;
             }
-            else return false;
+            else return base.ProcessCmdKey(ref msg, keyData);
         }
 
         #endregion
