@@ -254,6 +254,7 @@ namespace Stock
             // in the grid, Enter moves forward like Right does.
             if (dgv_Main.CurrentCell.OwningColumn.Name == "编码")
             {
+                dgv_Main.EndEdit();
                 SelectGoods(Convert.ToString(dgv_Main.CurrentCell.Value).Trim());
                 return true;
             }
