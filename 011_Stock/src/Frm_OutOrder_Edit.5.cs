@@ -53,6 +53,7 @@ namespace Stock
             // column it moves to the next cell.
             if (dgv_Main.CurrentCell.OwningColumn.Name == GetString(8420))
             {
+                dgv_Main.EndEdit();
                 SelectGoods((string)dgv_Main.CurrentCell.Value);
                 return true;
             }
