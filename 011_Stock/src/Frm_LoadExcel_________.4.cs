@@ -217,12 +217,14 @@ namespace Stock
                     if (frm != null) { frm.AddValue(this._dt.Rows.Count, i); }
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception e)
             {
-                // One bad row clears the whole grid. The match counters keep the values reached so
-                // far, so the labels and the import check can still show non-zero counts.
+                // One bad row clears the whole grid, and the match counters go back to the zero
+                // this match run started from.
                 this.dgv_Main.Rows.Clear();
+                _int_多匹配数 = _int_匹配数 = _int_无匹配数 = 0;
                 frm.Close();
+                MessageBox.Show(e.Message);
             }            
             finally
             {
