@@ -59,6 +59,7 @@ namespace Stock
             catch (Exception ex)
             {
                 dgv_Main.Rows.Clear();
+                _int_多匹配数 = _int_匹配数 = _int_无匹配数 = 0;
                 MessageBox.Show(ex.Message);
             }
             finally
