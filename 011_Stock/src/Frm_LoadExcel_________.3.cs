@@ -132,9 +132,9 @@ namespace Stock
             dic.Add("数量", typeof(decimal));
             dic.Add("单价", typeof(decimal));
 
-            // The sheet name is wrapped as [name$] in the query, and the three listed columns are
-            // requested as decimal.
-            return Frame.CommFun.GetExcelSheetContent("select * from [" + cb_ExcelWorkSheet.Text + "$]", txt_Excel文件路径.Text, dic);
+            // The sheet name, which as listed already ends with $, is wrapped as [name] in the query,
+            // and the three listed columns are requested as decimal.
+            return Frame.CommFun.GetExcelSheetContent("select * from [" + cb_ExcelWorkSheet.Text + "]", txt_Excel文件路径.Text, dic);
         }
         
         #endregion
