@@ -86,9 +86,9 @@ namespace Stock
             col_TypeDic.Add("进价", typeof(decimal));
 
 
-            // The "$" suffix addresses the whole worksheet by name, so the chosen sheet name must
-            // not itself contain ']'.
-            return CommFun.GetExcelSheetContent("select * from [" + cb_ExcelWorkSheet.Text + "$]", txt_Excel文件路径.Text, col_TypeDic);
+            // The listed sheet name already ends with the "$" that addresses the whole worksheet,
+            // so the chosen sheet name must not itself contain ']'.
+            return CommFun.GetExcelSheetContent("select * from [" + cb_ExcelWorkSheet.Text + "]", txt_Excel文件路径.Text, col_TypeDic);
 
         }
 
