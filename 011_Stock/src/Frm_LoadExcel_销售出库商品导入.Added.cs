@@ -53,7 +53,7 @@ namespace Stock
             Dictionary<string, Type> dic = new Dictionary<string, Type>();
             dic.Add("数量", typeof(decimal));
             dic.Add("单价", typeof(decimal));
-            return Frame.CommFun.GetExcelSheetContent("select * from [" + cb_ExcelWorkSheet.Text + "$]", txt_Excel文件路径.Text, dic);
+            return Frame.CommFun.GetExcelSheetContent("select * from [" + cb_ExcelWorkSheet.Text + "]", txt_Excel文件路径.Text, dic);
         }
 
         /// <summary>检查Excel文件中是否包括匹配字段和数量、单价，返回缺少的字段</summary>
