@@ -21,6 +21,7 @@ namespace Stock
             // Taken before any reselection so a change of price plan can be detected afterwards.
             // With no current customer this is 0.
             int int_原售价方案 = this._oCustomer == null ? 0 : this._oCustomer.int_售价方案;
+            Parameters.o_Customer oCustomer原 = this._oCustomer;
 
             if (IsReChooseCustomer || this._oCustomer == null)
             {
@@ -54,10 +55,12 @@ namespace Stock
                 return true;
             }
 
-            // Cancelling still returns true. The new customer is kept and the entered lines keep
-            // their old prices.
+            // Cancelling still returns true. The previous customer is put back, so it matches the
+            // entered lines' old prices.
             if (MessageBox.Show("存在商品未保存，切换客户将自动清空当前商品，是否确定?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK)
             {
+                this._oCustomer = oCustomer原;
+                ShowCustomerInf();
                 return true;
             }
 
