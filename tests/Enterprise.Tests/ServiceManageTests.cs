@@ -222,48 +222,28 @@ namespace Enterprise.Tests
             var server = StartFtpServer(dir, out root, out port);
             bool clicked = false;
             var clock = Stopwatch.StartNew();
-            using (var frm = new SM.Frm_Server())
-            using (FreshDatabase.AnswerMessageBoxes())
-            using (var user = new System.Windows.Forms.Timer { Interval = 50 })
+            try
             {
                 // What the user does in the window the button opens: enter the server, account,
                 // folder and file, click 上传, and close the window once the upload has ended.
-                user.Tick += (s, e) =>
+                InCloudBackupManager(ftp =>
                 {
-                    Form ftp = null;
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f.Modal && f.GetType().Name == "MessageBoxForm") return;
-                        if (f is SM.Ftp_Test) ftp = f;
-                    }
-                    if (ftp == null) return;
-                    Func<string, object> field = n => typeof(SM.Ftp_Test).GetField(n, Any).GetValue(ftp);
                     if (!clicked)
                     {
-                        ((TextBox)field("txt_服务器IP")).Text = "127.0.0.1:" + port;
-                        ((TextBox)field("txt_user")).Text = "anonymous";
-                        ((TextBox)field("txt_password")).Text = "x";
-                        ((TextBox)field("txt_ftpPath")).Text = "pub/";
-                        ((TextBox)field("txt_上传_本地文件全路径")).Text = local;
                         clicked = true;
-                        typeof(SM.Ftp_Test).GetMethod("btn_上传_Click", Any).Invoke(ftp, new object[] { null, EventArgs.Empty });
+                        Upload(ftp, port, local);
                     }
                     // An upload that has not ended in 30 s is given up, so the test fails rather than hangs.
-                    else if (!((System.ComponentModel.BackgroundWorker)field("backgroundWorker_上传")).IsBusy || clock.Elapsed.TotalSeconds > 30)
+                    else if (!Uploading(ftp) || clock.Elapsed.TotalSeconds > 30)
                     {
                         ftp.Close();
                     }
-                };
-                user.Start();
-                try
-                {
-                    typeof(SM.Frm_Server).GetMethod("btn_云备份管理_Click", Any).Invoke(frm, new object[] { null, EventArgs.Empty });
-                }
-                finally
-                {
-                    server.Kill();
-                    server.WaitForExit();
-                }
+                });
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit();
             }
             Assert.Equal("backup", File.ReadAllText(Path.Combine(root, "pub", "A.rar")));
             Directory.Delete(dir, true);
@@ -286,22 +266,12 @@ namespace Enterprise.Tests
             int step = 0;
             bool firstArrived = false;
             var clock = Stopwatch.StartNew();
-            using (var frm = new SM.Frm_Server())
-            using (FreshDatabase.AnswerMessageBoxes())
-            using (var user = new System.Windows.Forms.Timer { Interval = 50 })
+            try
             {
                 // The user uploads A to the first server, then, once it has ended, B to the second.
-                user.Tick += (s, e) =>
+                InCloudBackupManager(ftp =>
                 {
-                    Form ftp = null;
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f.Modal && f.GetType().Name == "MessageBoxForm") return;
-                        if (f is SM.Ftp_Test) ftp = f;
-                    }
-                    if (ftp == null) return;
-                    Func<string, object> field = n => typeof(SM.Ftp_Test).GetField(n, Any).GetValue(ftp);
-                    if (((System.ComponentModel.BackgroundWorker)field("backgroundWorker_上传")).IsBusy && clock.Elapsed.TotalSeconds < 60) return;
+                    if (Uploading(ftp) && clock.Elapsed.TotalSeconds < 60) return;
                     if (step == 2) { ftp.Close(); return; }
                     if (step == 1)
                     {
@@ -309,29 +279,59 @@ namespace Enterprise.Tests
                         firstArrived = File.Exists(Path.Combine(root1, "pub", "A.rar"));
                         File.Delete(Path.Combine(root1, "pub", "A.rar"));
                     }
-                    ((TextBox)field("txt_服务器IP")).Text = "127.0.0.1:" + (step == 0 ? port1 : port2);
-                    ((TextBox)field("txt_user")).Text = "anonymous";
-                    ((TextBox)field("txt_password")).Text = "x";
-                    ((TextBox)field("txt_ftpPath")).Text = "pub/";
-                    ((TextBox)field("txt_上传_本地文件全路径")).Text = step == 0 ? a : b;
                     step++;
-                    typeof(SM.Ftp_Test).GetMethod("btn_上传_Click", Any).Invoke(ftp, new object[] { null, EventArgs.Empty });
-                };
-                user.Start();
-                try
-                {
-                    typeof(SM.Frm_Server).GetMethod("btn_云备份管理_Click", Any).Invoke(frm, new object[] { null, EventArgs.Empty });
-                }
-                finally
-                {
-                    foreach (var server in new[] { server1, server2 }) { server.Kill(); server.WaitForExit(); }
-                }
+                    Upload(ftp, step == 1 ? port1 : port2, step == 1 ? a : b);
+                });
+            }
+            finally
+            {
+                foreach (var server in new[] { server1, server2 }) { server.Kill(); server.WaitForExit(); }
             }
             Assert.True(firstArrived);
             Assert.Equal("two", File.ReadAllText(Path.Combine(root2, "pub", "B.rar")));
             Assert.Empty(Directory.GetFiles(Path.Combine(root1, "pub")));
             Directory.Delete(dir1, true);
             Directory.Delete(dir2, true);
+        }
+
+        // Opens the 云备份管理 window through the tray window's button; while it is open, each tick
+        // with no message box up hands it to user for the user's next step.
+        static void InCloudBackupManager(Action<Form> user)
+        {
+            using (var frm = new SM.Frm_Server())
+            using (FreshDatabase.AnswerMessageBoxes())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form ftp = null;
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.Modal && f.GetType().Name == "MessageBoxForm") return;
+                        if (f is SM.Ftp_Test) ftp = f;
+                    }
+                    if (ftp != null) user(ftp);
+                };
+                timer.Start();
+                typeof(SM.Frm_Server).GetMethod("btn_云备份管理_Click", Any).Invoke(frm, new object[] { null, EventArgs.Empty });
+            }
+        }
+
+        // Enters the server, account, folder and file in the 云备份管理 window and clicks 上传.
+        static void Upload(Form ftp, int port, string local)
+        {
+            Func<string, object> field = n => typeof(SM.Ftp_Test).GetField(n, Any).GetValue(ftp);
+            ((TextBox)field("txt_服务器IP")).Text = "127.0.0.1:" + port;
+            ((TextBox)field("txt_user")).Text = "anonymous";
+            ((TextBox)field("txt_password")).Text = "x";
+            ((TextBox)field("txt_ftpPath")).Text = "pub/";
+            ((TextBox)field("txt_上传_本地文件全路径")).Text = local;
+            typeof(SM.Ftp_Test).GetMethod("btn_上传_Click", Any).Invoke(ftp, new object[] { null, EventArgs.Empty });
+        }
+
+        static bool Uploading(Form ftp)
+        {
+            return ((System.ComponentModel.BackgroundWorker)typeof(SM.Ftp_Test).GetField("backgroundWorker_上传", Any).GetValue(ftp)).IsBusy;
         }
 
         static void FtpUploadJob()

@@ -344,48 +344,13 @@ namespace Enterprise.Tests
             sheet.Columns.Add("进价", typeof(decimal));
             sheet.Rows.Add("XL01", "铅笔", "", "XL01", "4", 2.5m);
             sheet.Rows.Add("NONE", "橡皮", "", "NONE", "1", 1m);
-            var rights = Parameters.biz_Right.os_NowOperatorRights;
-            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
-            try
+            ImportSheet("采购入库", sheet, dgv =>
             {
-                using (var frm = new Stock.Frm_InLib_Edit())
-                using (AnswerDialogs())
-                using (var t = new Timer { Interval = 50 })
-                {
-                    t.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms)
-                            if (f is Stock.Frm_LoadExcel_采购入库商品导入 && f.Visible && f.Tag == null)
-                            {
-                                Form imp = f;
-                                imp.Tag = "ok";
-                                imp.BeginInvoke((Action)(() =>
-                                {
-                                    try
-                                    {
-                                        imp.GetType().GetField("_dt", Flags).SetValue(imp, sheet);
-                                        Field<Control>(imp, "txt_匹配方式").Text = "条码";
-                                        imp.GetType().GetMethod("btn_开始匹配_Click", Flags).Invoke(imp, new object[] { null, EventArgs.Empty });
-                                        imp.GetType().GetMethod("btn_导入数据_Click", Flags).Invoke(imp, new object[] { null, EventArgs.Empty });
-                                    }
-                                    finally { if (imp.Visible) imp.Close(); }   // a failed import must not hang the run
-                                }));
-                                break;
-                            }
-                    };
-                    t.Start();
-                    frm.Execute(null, new ControlParameters { FunctionName = "采购入库", isMdiWindow = false });
-                    Field<ComboBox>(frm, "cb_仓库").SelectedValue = 1;
-                    var dgv = Field<DataGridView>(frm, "dgv_Main");
-                    dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
-                    frm.GetType().GetMethod("btn_从Excel导入_Click", Flags).Invoke(frm, new object[] { null, EventArgs.Empty });
-                    DataGridViewRow row = dgv.Rows[0];
-                    Assert.Equal(new object[] { "铅笔", 4m, 2.5m, 10m }, new object[] { row.Cells["品名"].Value,
-                        Convert.ToDecimal(row.Cells["数量"].Value), Convert.ToDecimal(row.Cells["进价"].Value), Convert.ToDecimal(row.Cells["金额"].Value) });
-                    Assert.True(dgv.Rows.Count == 1 || dgv.Rows[1].IsNewRow);
-                }
-            }
-            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+                DataGridViewRow row = dgv.Rows[0];
+                Assert.Equal(new object[] { "铅笔", 4m, 2.5m, 10m }, new object[] { row.Cells["品名"].Value,
+                    Convert.ToDecimal(row.Cells["数量"].Value), Convert.ToDecimal(row.Cells["进价"].Value), Convert.ToDecimal(row.Cells["金额"].Value) });
+                Assert.True(dgv.Rows.Count == 1 || dgv.Rows[1].IsNewRow);
+            });
         }
 
         // On a 调拨入库 bill, which has no quantity check of its own, the matched sheet row is imported.
@@ -397,6 +362,13 @@ namespace Enterprise.Tests
             var sheet = new System.Data.DataTable();
             foreach (string c in new[] { "条码", "商品名称", "商品品牌", "商品条码", "数量", "进价" }) sheet.Columns.Add(c);
             sheet.Rows.Add("XL01", "铅笔", "", "XL01", "4", "2.5");
+            ImportSheet("调拨入库", sheet, dgv => Assert.Equal(g.ToString(), Convert.ToString(dgv.Rows[0].Cells["商品ID"].Value)));
+        }
+
+        // A bill of the given type opened in the editor as Frm_InLib opens it; 从Excel导入 is clicked and
+        // its window, given the sheet, matches by 条码 and imports; check reads the editor's grid.
+        static void ImportSheet(string functionName, System.Data.DataTable sheet, Action<DataGridView> check)
+        {
             var rights = Parameters.biz_Right.os_NowOperatorRights;
             Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
             try
@@ -419,16 +391,16 @@ namespace Enterprise.Tests
                                 imp.GetType().GetMethod("btn_开始匹配_Click", Flags).Invoke(imp, new object[] { null, EventArgs.Empty });
                                 imp.GetType().GetMethod("btn_导入数据_Click", Flags).Invoke(imp, new object[] { null, EventArgs.Empty });
                             }
-                            finally { if (imp.Visible) imp.Close(); }
+                            finally { if (imp.Visible) imp.Close(); }   // a failed import must not hang the run
                         }));
                     };
                     t.Start();
-                    frm.Execute(null, new ControlParameters { FunctionName = "调拨入库", isMdiWindow = false });
+                    frm.Execute(null, new ControlParameters { FunctionName = functionName, isMdiWindow = false });
                     Field<ComboBox>(frm, "cb_仓库").SelectedValue = 1;
                     var dgv = Field<DataGridView>(frm, "dgv_Main");
                     dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
                     frm.GetType().GetMethod("btn_从Excel导入_Click", Flags).Invoke(frm, new object[] { null, EventArgs.Empty });
-                    Assert.Equal(g.ToString(), Convert.ToString(dgv.Rows[0].Cells["商品ID"].Value));
+                    check(dgv);
                 }
             }
             finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
