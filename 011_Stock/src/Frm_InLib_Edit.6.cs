@@ -129,15 +129,16 @@ namespace Stock
             if (keyData == Keys.Enter)
             {
                 if (dgv_Main.CurrentCell == null)
-                    return false;
+                    return base.ProcessCmdKey(ref msg, keyData);
 
                 if (!dgv_Main.Focused && !dgv_Main.IsCurrentCellInEditMode)
-                    return false;
+                    return base.ProcessCmdKey(ref msg, keyData);
 
                 if (dgv_Main.CurrentCell.OwningColumn.Name == "条码")
                 {
                     Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.编码.ToString();
-                    this.SelectGoods(dgv_Main.CurrentCell.Value.ToString());
+                    dgv_Main.EndEdit();
+                    this.SelectGoods(System.Convert.ToString(dgv_Main.CurrentCell.Value));
                     return true;
                 }
 
@@ -145,7 +146,7 @@ namespace Stock
                 return true;
             }
 
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion
     }

@@ -93,6 +93,11 @@ namespace Stock
 
         private void btn_查看订单未采购商品_Click(object sender, EventArgs e)
         {
+            if (_oPiaoOut == null)
+            {
+                MessageBox.Show("未保存!", "友情提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             FrmD_销售订单无批次的单品 frm = new FrmD_销售订单无批次的单品();
             frm._str_订单票ID = _oPiaoOut.订单票ID.ToString();
             frm.Show();
@@ -144,11 +149,11 @@ namespace Stock
             {
                 if (dgv_Main.CurrentCell == null)
                 {
-                    return false;
+                    return base.ProcessCmdKey(ref msg, keyData);
                 }
                 if (!dgv_Main.IsCurrentCellInEditMode && !dgv_Main.Focused)
                 {
-                    return false;
+                    return base.ProcessCmdKey(ref msg, keyData);
                 }
                 // Enter on this column looks up goods from the text typed so far instead of moving
                 // on.
@@ -162,7 +167,7 @@ namespace Stock
                 MoveCurrentCell(dgv_Main, 1, true);
                 return true;
             }
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void dgv_Main_CellValidated(object sender, DataGridViewCellEventArgs e)

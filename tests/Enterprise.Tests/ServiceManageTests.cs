@@ -222,13 +222,87 @@ namespace Enterprise.Tests
             var server = StartFtpServer(dir, out root, out port);
             bool clicked = false;
             var clock = Stopwatch.StartNew();
-            using (var frm = new SM.Frm_Server())
-            using (FreshDatabase.AnswerMessageBoxes())
-            using (var user = new System.Windows.Forms.Timer { Interval = 50 })
+            try
             {
                 // What the user does in the window the button opens: enter the server, account,
                 // folder and file, click 上传, and close the window once the upload has ended.
-                user.Tick += (s, e) =>
+                InCloudBackupManager(ftp =>
+                {
+                    if (!clicked)
+                    {
+                        clicked = true;
+                        Upload(ftp, port, local);
+                    }
+                    // An upload that has not ended in 30 s is given up, so the test fails rather than hangs.
+                    else if (!Uploading(ftp) || clock.Elapsed.TotalSeconds > 30)
+                    {
+                        ftp.Close();
+                    }
+                });
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit();
+            }
+            Assert.Equal("backup", File.ReadAllText(Path.Combine(root, "pub", "A.rar")));
+            Directory.Delete(dir, true);
+        }
+
+        /// <summary>
+        /// Two uploads from the same window, the second to another server: each file goes once, to
+        /// the server it was sent to; the first server gets nothing more.
+        /// </summary>
+        [Fact]
+        public void CloudBackupManager_SecondUpload_GoesOnceToItsOwnServer()
+        {
+            string dir1 = NewDir(), dir2 = NewDir(), root1, root2;
+            int port1, port2;
+            string a = Path.Combine(dir1, @"bak\A.rar"), b = Path.Combine(dir2, @"bak\B.rar");
+            File.WriteAllText(a, "one");
+            File.WriteAllText(b, "two");
+            var server1 = StartFtpServer(dir1, out root1, out port1);
+            var server2 = StartFtpServer(dir2, out root2, out port2);
+            int step = 0;
+            bool firstArrived = false;
+            var clock = Stopwatch.StartNew();
+            try
+            {
+                // The user uploads A to the first server, then, once it has ended, B to the second.
+                InCloudBackupManager(ftp =>
+                {
+                    if (Uploading(ftp) && clock.Elapsed.TotalSeconds < 60) return;
+                    if (step == 2) { ftp.Close(); return; }
+                    if (step == 1)
+                    {
+                        // The first file is taken off its server, so a second copy would show.
+                        firstArrived = File.Exists(Path.Combine(root1, "pub", "A.rar"));
+                        File.Delete(Path.Combine(root1, "pub", "A.rar"));
+                    }
+                    step++;
+                    Upload(ftp, step == 1 ? port1 : port2, step == 1 ? a : b);
+                });
+            }
+            finally
+            {
+                foreach (var server in new[] { server1, server2 }) { server.Kill(); server.WaitForExit(); }
+            }
+            Assert.True(firstArrived);
+            Assert.Equal("two", File.ReadAllText(Path.Combine(root2, "pub", "B.rar")));
+            Assert.Empty(Directory.GetFiles(Path.Combine(root1, "pub")));
+            Directory.Delete(dir1, true);
+            Directory.Delete(dir2, true);
+        }
+
+        // Opens the 云备份管理 window through the tray window's button; while it is open, each tick
+        // with no message box up hands it to user for the user's next step.
+        static void InCloudBackupManager(Action<Form> user)
+        {
+            using (var frm = new SM.Frm_Server())
+            using (FreshDatabase.AnswerMessageBoxes())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
                 {
                     Form ftp = null;
                     foreach (Form f in Application.OpenForms)
@@ -236,37 +310,28 @@ namespace Enterprise.Tests
                         if (f.Modal && f.GetType().Name == "MessageBoxForm") return;
                         if (f is SM.Ftp_Test) ftp = f;
                     }
-                    if (ftp == null) return;
-                    Func<string, object> field = n => typeof(SM.Ftp_Test).GetField(n, Any).GetValue(ftp);
-                    if (!clicked)
-                    {
-                        ((TextBox)field("txt_服务器IP")).Text = "127.0.0.1:" + port;
-                        ((TextBox)field("txt_user")).Text = "anonymous";
-                        ((TextBox)field("txt_password")).Text = "x";
-                        ((TextBox)field("txt_ftpPath")).Text = "pub/";
-                        ((TextBox)field("txt_上传_本地文件全路径")).Text = local;
-                        clicked = true;
-                        typeof(SM.Ftp_Test).GetMethod("btn_上传_Click", Any).Invoke(ftp, new object[] { null, EventArgs.Empty });
-                    }
-                    // An upload that has not ended in 30 s is given up, so the test fails rather than hangs.
-                    else if (!((System.ComponentModel.BackgroundWorker)field("backgroundWorker_上传")).IsBusy || clock.Elapsed.TotalSeconds > 30)
-                    {
-                        ftp.Close();
-                    }
+                    if (ftp != null) user(ftp);
                 };
-                user.Start();
-                try
-                {
-                    typeof(SM.Frm_Server).GetMethod("btn_云备份管理_Click", Any).Invoke(frm, new object[] { null, EventArgs.Empty });
-                }
-                finally
-                {
-                    server.Kill();
-                    server.WaitForExit();
-                }
+                timer.Start();
+                typeof(SM.Frm_Server).GetMethod("btn_云备份管理_Click", Any).Invoke(frm, new object[] { null, EventArgs.Empty });
             }
-            Assert.Equal("backup", File.ReadAllText(Path.Combine(root, "pub", "A.rar")));
-            Directory.Delete(dir, true);
+        }
+
+        // Enters the server, account, folder and file in the 云备份管理 window and clicks 上传.
+        static void Upload(Form ftp, int port, string local)
+        {
+            Func<string, object> field = n => typeof(SM.Ftp_Test).GetField(n, Any).GetValue(ftp);
+            ((TextBox)field("txt_服务器IP")).Text = "127.0.0.1:" + port;
+            ((TextBox)field("txt_user")).Text = "anonymous";
+            ((TextBox)field("txt_password")).Text = "x";
+            ((TextBox)field("txt_ftpPath")).Text = "pub/";
+            ((TextBox)field("txt_上传_本地文件全路径")).Text = local;
+            typeof(SM.Ftp_Test).GetMethod("btn_上传_Click", Any).Invoke(ftp, new object[] { null, EventArgs.Empty });
+        }
+
+        static bool Uploading(Form ftp)
+        {
+            return ((System.ComponentModel.BackgroundWorker)typeof(SM.Ftp_Test).GetField("backgroundWorker_上传", Any).GetValue(ftp)).IsBusy;
         }
 
         static void FtpUploadJob()
