@@ -749,44 +749,19 @@ namespace Enterprise.Tests
                     sheet.Columns.Add(c);
                 sheet.Rows.Add("饮料", "", "可乐", "330ml", "瓶", "3.5", "2", "690001", "是");
                 sheet.Rows.Add("", "", "薯片", "", "袋", "5", "3", "690002", "");
-                string file = Path.GetTempFileName();
-                System.Windows.Forms.Timer fields = new System.Windows.Forms.Timer { Interval = 50 };
-                fields.Tick += (s, e) =>
+                // The sheet's OleDb read is not available here; the read table is handed over.
+                ImportGoods(Path.GetTempFileName(), " ", frm => sheet, frm =>
                 {
-                    foreach (Form f in Application.OpenForms)
-                        if (f is ItemsSetting.FrmD_LoadExcel_防重复字段 && f.Visible) { f.DialogResult = DialogResult.OK; break; }
-                };
-                try
-                {
-                    using (ItemsSetting.Frm_LoadExcel_商品资料 frm = new ItemsSetting.Frm_LoadExcel_商品资料())
-                    using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
-                    {
-                        frm.Show();
-                        // The sheet's OleDb read is not available here; the read table is handed over.
-                        typeof(ItemsSetting.Frm_LoadExcel_商品资料).GetField("_dt_XmlDataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, sheet);
-                        frm.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
-                        ComboBox cb = (ComboBox)frm.Controls.Find("cb_ExcelWorkSheet", true)[0];
-                        cb.Items.Add(" ");
-                        cb.SelectedIndex = 0;
-                        ((Button)frm.Controls.Find("btn_下一步", true)[0]).PerformClick();
-                        // The second row matches no category: it is given one in the category tree.
-                        DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
-                        dgv.ClearSelection();
-                        dgv.Rows[1].Selected = true;
-                        ((Button)frm.Controls.Find("btn_选择分类", true)[0]).PerformClick();
-                        Common.FrmD_SelectGoodsType picker = (Common.FrmD_SelectGoodsType)typeof(ItemsSetting.Frm_LoadExcel_商品资料).GetField("_FrmD_SelectType", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-                        foreach (TreeNode n in picker.tree_Menu.Nodes[0].Nodes)
-                            if (n.Tag is Parameters.o_GoodsType && ((Parameters.o_GoodsType)n.Tag).分类ID == type) picker.tree_Menu.SelectedNode = n;
-                        typeof(Common.FrmD_SelectGoodsType).GetMethod("btn_Ok_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, new object[] { null, EventArgs.Empty });
-                        fields.Start();
-                        ((Button)frm.Controls.Find("btn_导入数据", true)[0]).PerformClick();
-                    }
-                }
-                finally
-                {
-                    fields.Dispose();
-                    File.Delete(file);
-                }
+                    // The second row matches no category: it is given one in the category tree.
+                    DataGridView dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    dgv.ClearSelection();
+                    dgv.Rows[1].Selected = true;
+                    ((Button)frm.Controls.Find("btn_选择分类", true)[0]).PerformClick();
+                    Common.FrmD_SelectGoodsType picker = (Common.FrmD_SelectGoodsType)typeof(ItemsSetting.Frm_LoadExcel_商品资料).GetField("_FrmD_SelectType", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                    foreach (TreeNode n in picker.tree_Menu.Nodes[0].Nodes)
+                        if (n.Tag is Parameters.o_GoodsType && ((Parameters.o_GoodsType)n.Tag).分类ID == type) picker.tree_Menu.SelectedNode = n;
+                    typeof(Common.FrmD_SelectGoodsType).GetMethod("btn_Ok_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, new object[] { null, EventArgs.Empty });
+                });
 
                 Parameters.o_Goods g = Parameters.biz_Goods.Query_oByCond("where 品名='可乐'");
                 Assert.NotNull(g);
@@ -799,12 +774,20 @@ namespace Enterprise.Tests
                 Assert.Equal(type, Parameters.biz_Goods.Query_oByCond("where 品名='薯片'").分类1ID);
             }
         }
-        // Imports an XML sheet file of this text through the goods import window: 下一步, then
-        // 导入数据 with the duplicate-field dialog answered.
+        // Imports an XML sheet file of this text through the goods import window.
         static void ImportGoodsXml(string text)
         {
             string file = Path.GetTempFileName();
             File.WriteAllText(file, text);
+            // The file chooser tries OleDb first, which Mono lacks (the half-built connection's
+            // finalizer would end the run); its fallback, the window's XML reader, reads the file.
+            ImportGoods(file, "Item", frm => (DataTable)typeof(ItemsSetting.Frm_LoadExcel_商品资料).GetMethod("ReadXml_商品资料", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { file }), null);
+        }
+        // The goods import window shown and given the sheet that read gives: the file and sheet chosen,
+        // 下一步, then picked (if any), then 导入数据 with the duplicate-field dialog answered; the
+        // file is deleted at the end.
+        static void ImportGoods(string file, string sheetName, Func<ItemsSetting.Frm_LoadExcel_商品资料, DataTable> read, Action<ItemsSetting.Frm_LoadExcel_商品资料> picked)
+        {
             System.Windows.Forms.Timer fields = new System.Windows.Forms.Timer { Interval = 50 };
             fields.Tick += (s, e) =>
             {
@@ -817,15 +800,13 @@ namespace Enterprise.Tests
                 using (System.Windows.Forms.Timer t = AnswerMessageBoxes(DialogResult.OK))
                 {
                     frm.Show();
-                    // The file chooser tries OleDb first, which Mono lacks (the half-built connection's
-                    // finalizer would end the run); its fallback, the window's XML reader, reads the file.
-                    DataTable sheet = (DataTable)typeof(ItemsSetting.Frm_LoadExcel_商品资料).GetMethod("ReadXml_商品资料", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { file });
-                    typeof(ItemsSetting.Frm_LoadExcel_商品资料).GetField("_dt_XmlDataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, sheet);
+                    typeof(ItemsSetting.Frm_LoadExcel_商品资料).GetField("_dt_XmlDataTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, read(frm));
                     frm.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
                     ComboBox cb = (ComboBox)frm.Controls.Find("cb_ExcelWorkSheet", true)[0];
-                    cb.Items.Add("Item");
+                    cb.Items.Add(sheetName);
                     cb.SelectedIndex = 0;
                     ((Button)frm.Controls.Find("btn_下一步", true)[0]).PerformClick();
+                    if (picked != null) picked(frm);
                     fields.Start();
                     ((Button)frm.Controls.Find("btn_导入数据", true)[0]).PerformClick();
                 }
