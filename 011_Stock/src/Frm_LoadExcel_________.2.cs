@@ -21,7 +21,6 @@ namespace Stock
                 _Frm_进度条 = new Frame.Frm_进度条();
                 _Frm_进度条.Show();
                 _Frm_进度条.Refresh();
-                var _int_无匹配数0 = _int_无匹配数; var _int_匹配数0 = _int_匹配数; var _int_无库存数0 = _int_无库存数; var _int_多匹配数0 = _int_多匹配数;
                 try
                 {
                     for (int i = 0; i < _dt.Rows.Count; i++)
@@ -141,10 +140,10 @@ namespace Stock
                 }
                 catch (Exception e)
                 {
-                    // On any failure the grid is cleared and the counters return to the values
-                    // they had before this import.
+                    // On any failure the grid is cleared and the counters go back to the zero this
+                    // match run started from.
                     dgv_Main.Rows.Clear();
-                    _int_无匹配数 = _int_无匹配数0; _int_匹配数 = _int_匹配数0; _int_无库存数 = _int_无库存数0; _int_多匹配数 = _int_多匹配数0;
+                    _int_多匹配数 = _int_匹配数 = _int_无库存数 = _int_无匹配数 = 0;
                     // The progress form is closed here and closed again in finally.
                     _Frm_进度条.Close();
                     MessageBox.Show(e.Message);
