@@ -178,8 +178,7 @@ use lemon
         /// <returns></returns>
         private string GetSql_CreateAccessTable(List<SqlServerTableStruct> sqlServerTableStruct)
         {
-            string sql = "";
-            return sql;
+            return "";
         }
 
         private bool CreateLemon()

@@ -23,8 +23,7 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool AlwaysFalse()
 		{
-			bool result = false;
-			return result;
+			return false;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -40,8 +39,7 @@ namespace Query
 		{
 			// Type.GetTypeFromHandle returns null rather than throwing when the handle holds no
 			// type.
-			Type typeFromHandle = Type.GetTypeFromHandle(e);
-			return typeFromHandle;
+			return Type.GetTypeFromHandle(e);
 		}
 
 		/// <summary>
@@ -86,8 +84,7 @@ namespace Query
 			// The style comes back as object. SetStyleAlignment, SetStyleGradientAngle,
 			// SetStyleBorder and the other style members cast it back to ItemStyle, so they act on
 			// whatever this panel returns.
-			object result = ((PanelEx)e).Style;
-			return result;
+			return ((PanelEx)e).Style;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -101,15 +98,13 @@ namespace Query
 		{
 			// The result is meant for SetColorExColor or SetColorSchemePart, which cast it to
 			// ColorEx. Any other type makes that cast throw InvalidCastException.
-			object result = ((ItemStyle)e).BackColor1;
-			return result;
+			return ((ItemStyle)e).BackColor1;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Color GetWhiteColor()
 		{
-			Color white = Color.White;
-			return white;
+			return Color.White;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -121,8 +116,7 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetStyleBackColor2(object e)
 		{
-			object result = ((ItemStyle)e).BackColor2;
-			return result;
+			return ((ItemStyle)e).BackColor2;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -130,15 +124,13 @@ namespace Query
 		{
 			// Each component must be 0 to 255 or FromArgb throws ArgumentException. Alpha is
 			// always 255, so ColorFromRgb(255, 0, 0) gives opaque red.
-			Color result = Color.FromArgb(e, i, o);
-			return result;
+			return Color.FromArgb(e, i, o);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetStyleBorderColor(object e)
 		{
-			object result = ((ItemStyle)e).BorderColor;
-			return result;
+			return ((ItemStyle)e).BorderColor;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -150,8 +142,7 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetStyleForeColor(object e)
 		{
-			object result = ((ItemStyle)e).ForeColor;
-			return result;
+			return ((ItemStyle)e).ForeColor;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -173,8 +164,7 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object DecodeString(int e)
 		{
-			object result = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(e);
-			return result;
+			return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -186,8 +176,7 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetControls(object e)
 		{
-			object result = ((Control)e).Controls;
-			return result;
+			return ((Control)e).Controls;
 		}
 
 		/// <summary>
@@ -227,8 +216,7 @@ namespace Query
 		internal static object GetResourceObject(object e, object i)
 		{
 			// ResourceManager.GetObject returns null when the name is not among the resources.
-			object result = ((ResourceManager)e).GetObject((string)i);
-			return result;
+			return ((ResourceManager)e).GetObject((string)i);
 		}
 
 		/// <summary>
@@ -278,8 +266,7 @@ namespace Query
 		{
 			// Assigning Transparent as BackColor throws ArgumentException on a control that does
 			// not support transparent back colors.
-			Color transparent = Color.Transparent;
-			return transparent;
+			return Color.Transparent;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -385,8 +372,7 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetComboItems(object e)
 		{
-			object result = ((ComboBoxEx)e).Items;
-			return result;
+			return ((ComboBoxEx)e).Items;
 		}
 
 		/// <summary>
@@ -452,16 +438,14 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetTabs(object e)
 		{
-			object result = ((TabControl)e).Tabs;
-			return result;
+			return ((TabControl)e).Tabs;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int AddTab(object e, object i)
 		{
 			// This is the index the new tab took in the collection.
-			int result = ((TabsCollection)e).Add((TabItem)i);
-			return result;
+			return ((TabsCollection)e).Add((TabItem)i);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -570,8 +554,7 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Color GetControlColor()
 		{
-			Color control = SystemColors.Control;
-			return control;
+			return SystemColors.Control;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -583,8 +566,7 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Color GetWindowTextColor()
 		{
-			Color windowText = SystemColors.WindowText;
-			return windowText;
+			return SystemColors.WindowText;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -596,8 +578,7 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Color GetHighlightColor()
 		{
-			Color highlight = SystemColors.Highlight;
-			return highlight;
+			return SystemColors.Highlight;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -609,8 +590,7 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Color GetHighlightTextColor()
 		{
-			Color highlightText = SystemColors.HighlightText;
-			return highlightText;
+			return SystemColors.HighlightText;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -640,8 +620,7 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetGridColumns(object e)
 		{
-			object result = ((DataGridView)e).Columns;
-			return result;
+			return ((DataGridView)e).Columns;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -653,15 +632,13 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Color GetWindowColor()
 		{
-			Color window = SystemColors.Window;
-			return window;
+			return SystemColors.Window;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Color GetControlTextColor()
 		{
-			Color controlText = SystemColors.ControlText;
-			return controlText;
+			return SystemColors.ControlText;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -704,8 +681,7 @@ namespace Query
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetRowTemplate(object e)
 		{
-			object result = ((DataGridView)e).RowTemplate;
-			return result;
+			return ((DataGridView)e).RowTemplate;
 		}
 
 		/// <summary>

@@ -167,9 +167,7 @@ namespace Query
 
         private string getPiaoCond_日期()
         {
-            string text = " and basBillDate>='" + this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd HH:mm:ss") + "' and basBillDate<='" + this.dtp_日期1._EndDate.ToString("yyyy-MM-dd HH:mm:ss") + "'";
-
-            return text;
+            return " and basBillDate>='" + this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd HH:mm:ss") + "' and basBillDate<='" + this.dtp_日期1._EndDate.ToString("yyyy-MM-dd HH:mm:ss") + "'";
         }
 
         #endregion
