@@ -50,17 +50,17 @@ namespace Query
 
 		private void myInit()
 		{
-			string access = null;
+			string functionName = null;
 			cb_仓库.Text = cb_仓库_明细.Text = "<全部>";
 			if (!_ISHave_全仓库查询权 && global_Set.is_连锁模式 && global_Set.LimitLibID != 0)
 			{
 				cb_仓库.Enabled = cb_仓库_明细.Enabled = false;
 				cb_仓库.SelectedValue = cb_仓库_明细.SelectedValue = global_Set.LimitLibID;
 			}
-			access = FunctionName.Trim();
-			if (access != "")
+			functionName = FunctionName.Trim();
+			if (functionName != "")
 			{
-				_flowType = Convert.ToInt32(access);
+				_flowType = Convert.ToInt32(functionName);
 			}
 			Show_分组查询(_flowType);
 			dgv_票.AutoGenerateColumns = false;
@@ -116,33 +116,33 @@ namespace Query
 
 		private string getPiaoCond()
 		{
-			string access;
+			string cond;
 			string[] array = new string[5];
 			array[0] = "Text_12678";
 			array[1] = dtp_日期_采购单._BeginDate.ToString("yyyy-MM-dd");
 			array[2] = " 23:59:59";
 			array[3] = dtp_日期_采购单._EndDate.ToString("yyyy-MM-dd");
 			array[4] = "'";
-			access = string.Concat(array);
+			cond = string.Concat(array);
 			if (chk_供应商.Checked && txt_供应商.Text.Trim() != "")
 			{
-				access = access + " and RefID=" + _oSupplier_采购单.供应商ID.ToString();
+				cond = cond + " and RefID=" + _oSupplier_采购单.供应商ID.ToString();
 			}
 			if (txt_拼音码.Text.Trim() != "")
 			{
-				access = access + " and " + "Text_8724" + " like '" + txt_拼音码.Text.Replace("'", "''") + "%'";
+				cond = cond + " and " + "Text_8724" + " like '" + txt_拼音码.Text.Replace("'", "''") + "%'";
 			}
 			if (cb_仓库.Text.Trim() != "<全部>")
 			{
-				access = access + " and 库房ID=" + Convert.ToString(cb_仓库.SelectedValue);
+				cond = cond + " and 库房ID=" + Convert.ToString(cb_仓库.SelectedValue);
 			}
-			access = access + AddCond();
-			access = access + " and 单据状态=" + Query_采购单.getWhere();
+			cond = cond + AddCond();
+			cond = cond + " and 单据状态=" + Query_采购单.getWhere();
 			if (cb_票状态.SelectedItem != null && cb_票状态.SelectedItem.ToString() != "全部")
 			{
-				access = access + " and 单据日期 between '" + cb_票状态.SelectedItem.ToString() + "' and '";
+				cond = cond + " and 单据日期 between '" + cb_票状态.SelectedItem.ToString() + "' and '";
 			}
-			return access;
+			return cond;
 		}
 	}
 }
