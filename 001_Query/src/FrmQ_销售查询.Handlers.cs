@@ -103,7 +103,7 @@ namespace Query
             if (dataSet != null)
             {
                 this.dgv_全部明细.DataSource = dataSet.Tables[0];
-                this.txt_明细合计.Text = string.Concat("行数:", (object)this.dgv_全部明细.RowCount, "  ");
+                this.txt_明细合计.Text = string.Concat("行数:", this.dgv_全部明细.RowCount, "  ");
                 if (this.dgv_全部明细.Columns["数量"].Visible)
                 {
                     this.txt_明细合计.Text = this.txt_明细合计.Text + "  数量:" + CommFun.GetSumFrom_Dgv(this.dgv_全部明细, "数量", "").ToString("f2");
