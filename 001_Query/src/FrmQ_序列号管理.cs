@@ -82,11 +82,11 @@ namespace Query
             string str_Top = "";
             // Reference comparison against the combo items; if neither top item is selected,
             // str_Top stays empty and the query has no row limit.
-            if ((object)this.cb_数量显示类型.SelectedItem == this.ci_前100名)
+            if (this.cb_数量显示类型.SelectedItem == this.ci_前100名)
             {
                 str_Top = "top 100";
             }
-            if ((object)this.cb_数量显示类型.SelectedItem == this.ci_前1000名)
+            if (this.cb_数量显示类型.SelectedItem == this.ci_前1000名)
             {
                 str_Top = "top 1000";
             }
