@@ -15,7 +15,7 @@ namespace Parameters
         public static o_Customer GetDefaultCustomer()
         {
             db_Customer dbc = new db_Customer();
-            o_Customer Cust = (o_Customer)biz_Customer.Query_oByCond((string)("是否默认顾客 = 1"));
+            o_Customer Cust = (o_Customer)biz_Customer.Query_oByCond("是否默认顾客 = 1");
             return Cust;
         }
         public static bool QueryCustomer_Used(string sCustomerID)
@@ -73,7 +73,7 @@ namespace Parameters
             }
             catch (Exception ex)
             {
-                return (string)ex.Message;
+                return ex.Message;
             }
 
         }

@@ -65,7 +65,7 @@ namespace Parameters
             var_sb.AddField("默认资产分类ID", obj1.默认资产分类ID);
             var_sb.AddField("默认业务员ID", obj1.默认业务员ID);
             var_sb.AddField("期初预收额", obj1.期初预收额);
-            string sql = (string)(var_sb.GetSql_Insert());
+            string sql = var_sb.GetSql_Insert();
             return dbFunction.ExecuteSQL(sql);
         }
         /// <summary>
@@ -116,7 +116,7 @@ namespace Parameters
             var_sb.AddField("默认资产分类ID", obj1.默认资产分类ID);
             var_sb.AddField("默认业务员ID", obj1.默认业务员ID);
             var_sb.AddField("期初预收额", obj1.期初预收额);
-            string sql = (string)(var_sb.GetSql_Insert());
+            string sql = var_sb.GetSql_Insert();
             return dbFunction.ExecuteSQL(sql, ref autoID);
         }
         /// <summary>
@@ -167,7 +167,7 @@ namespace Parameters
             var_sb.AddField("默认业务员ID", obj1.默认业务员ID);
             var_sb.AddField("期初预收额", obj1.期初预收额);
             var_sb.SetUpdateWhere("顾客ID", obj1.顾客ID);
-            string sql = (string)(var_sb.GetSql_Update());
+            string sql = var_sb.GetSql_Update();
             return dbFunction.ExecuteSQL(sql);
         }
 
@@ -287,7 +287,7 @@ namespace Parameters
                     return false;
             }
            var_sb.SetUpdateWhere("顾客ID", obj1.顾客ID);
-            string sql = (string)(var_sb.GetSql_Update());
+            string sql = var_sb.GetSql_Update();
             return dbFunction.ExecuteSQL(sql);
         }
         /// <summary>

@@ -38,20 +38,20 @@ namespace Parameters
 		{
 			SqlBuilder sb = new SqlBuilder();
 			sb.SetTableName(tableName);
-			sb.AddField(NAME_资产分类ID, (int)obj1.资产分类ID);
-			sb.AddField(NAME_收入或支出, (string)obj1.收入或支出);
-			sb.AddField(NAME_日期, (DateTime)obj1.日期);
-			sb.AddField(NAME_金额, (decimal)obj1.金额);
-			sb.AddField(NAME_余额, (decimal)obj1.余额);
-			sb.AddField(NAME_经营分类ID, (int)obj1.经营分类ID);
-			sb.AddField(NAME_经办人, (string)obj1.经办人);
-			sb.AddField(NAME_操作员, (string)obj1.操作员);
-			sb.AddField(NAME_已作废, (int)obj1.已作废);
-			sb.AddField(NAME_备注, (string)obj1.备注);
-			sb.AddField(NAME_自动记录, (int)obj1.自动记录);
-			sb.AddField(NAME_付款记录ID, (int)obj1.付款记录ID);
-			sb.AddField(NAME_移动支付交易号, (string)obj1.移动支付交易号);
-			sb.AddField(NAME_移动支付商户订单号, (string)obj1.移动支付商户订单号);
+			sb.AddField(NAME_资产分类ID, obj1.资产分类ID);
+			sb.AddField(NAME_收入或支出, obj1.收入或支出);
+			sb.AddField(NAME_日期, obj1.日期);
+			sb.AddField(NAME_金额, obj1.金额);
+			sb.AddField(NAME_余额, obj1.余额);
+			sb.AddField(NAME_经营分类ID, obj1.经营分类ID);
+			sb.AddField(NAME_经办人, obj1.经办人);
+			sb.AddField(NAME_操作员, obj1.操作员);
+			sb.AddField(NAME_已作废, obj1.已作废);
+			sb.AddField(NAME_备注, obj1.备注);
+			sb.AddField(NAME_自动记录, obj1.自动记录);
+			sb.AddField(NAME_付款记录ID, obj1.付款记录ID);
+			sb.AddField(NAME_移动支付交易号, obj1.移动支付交易号);
+			sb.AddField(NAME_移动支付商户订单号, obj1.移动支付商户订单号);
 			string sql = sb.GetSql_Insert();
 			return dbFunction.ExecuteSQL(sql);
 		}
@@ -64,20 +64,20 @@ namespace Parameters
 		{
 			SqlBuilder sb = new SqlBuilder();
 			sb.SetTableName(tableName);
-			sb.AddField(NAME_资产分类ID, (int)obj1.资产分类ID);
-			sb.AddField(NAME_收入或支出, (string)obj1.收入或支出);
-			sb.AddField(NAME_日期, (DateTime)obj1.日期);
-			sb.AddField(NAME_金额, (decimal)obj1.金额);
-			sb.AddField(NAME_余额, (decimal)obj1.余额);
-			sb.AddField(NAME_经营分类ID, (int)obj1.经营分类ID);
-			sb.AddField(NAME_经办人, (string)obj1.经办人);
-			sb.AddField(NAME_操作员, (string)obj1.操作员);
-			sb.AddField(NAME_已作废, (int)obj1.已作废);
-			sb.AddField(NAME_备注, (string)obj1.备注);
-			sb.AddField(NAME_自动记录, (int)obj1.自动记录);
-			sb.AddField(NAME_付款记录ID, (int)obj1.付款记录ID);
-			sb.AddField(NAME_移动支付交易号, (string)obj1.移动支付交易号);
-			sb.AddField(NAME_移动支付商户订单号, (string)obj1.移动支付商户订单号);
+			sb.AddField(NAME_资产分类ID, obj1.资产分类ID);
+			sb.AddField(NAME_收入或支出, obj1.收入或支出);
+			sb.AddField(NAME_日期, obj1.日期);
+			sb.AddField(NAME_金额, obj1.金额);
+			sb.AddField(NAME_余额, obj1.余额);
+			sb.AddField(NAME_经营分类ID, obj1.经营分类ID);
+			sb.AddField(NAME_经办人, obj1.经办人);
+			sb.AddField(NAME_操作员, obj1.操作员);
+			sb.AddField(NAME_已作废, obj1.已作废);
+			sb.AddField(NAME_备注, obj1.备注);
+			sb.AddField(NAME_自动记录, obj1.自动记录);
+			sb.AddField(NAME_付款记录ID, obj1.付款记录ID);
+			sb.AddField(NAME_移动支付交易号, obj1.移动支付交易号);
+			sb.AddField(NAME_移动支付商户订单号, obj1.移动支付商户订单号);
 			string sql = sb.GetSql_Insert();
 			return sql;
 		}
@@ -91,20 +91,20 @@ namespace Parameters
 		{
 			SqlBuilder sb = new SqlBuilder();
 			sb.SetTableName(tableName);
-			sb.AddField(NAME_资产分类ID, (int)obj1.资产分类ID);
-			sb.AddField(NAME_收入或支出, (string)obj1.收入或支出);
-			sb.AddField(NAME_日期, (DateTime)obj1.日期);
-			sb.AddField(NAME_金额, (decimal)obj1.金额);
-			sb.AddField(NAME_余额, (decimal)obj1.余额);
-			sb.AddField(NAME_经营分类ID, (int)obj1.经营分类ID);
-			sb.AddField(NAME_经办人, (string)obj1.经办人);
-			sb.AddField(NAME_操作员, (string)obj1.操作员);
-			sb.AddField(NAME_已作废, (int)obj1.已作废);
-			sb.AddField(NAME_备注, (string)obj1.备注);
-			sb.AddField(NAME_自动记录, (int)obj1.自动记录);
-			sb.AddField(NAME_付款记录ID, (int)obj1.付款记录ID);
-			sb.AddField(NAME_移动支付交易号, (string)obj1.移动支付交易号);
-			sb.AddField(NAME_移动支付商户订单号, (string)obj1.移动支付商户订单号);
+			sb.AddField(NAME_资产分类ID, obj1.资产分类ID);
+			sb.AddField(NAME_收入或支出, obj1.收入或支出);
+			sb.AddField(NAME_日期, obj1.日期);
+			sb.AddField(NAME_金额, obj1.金额);
+			sb.AddField(NAME_余额, obj1.余额);
+			sb.AddField(NAME_经营分类ID, obj1.经营分类ID);
+			sb.AddField(NAME_经办人, obj1.经办人);
+			sb.AddField(NAME_操作员, obj1.操作员);
+			sb.AddField(NAME_已作废, obj1.已作废);
+			sb.AddField(NAME_备注, obj1.备注);
+			sb.AddField(NAME_自动记录, obj1.自动记录);
+			sb.AddField(NAME_付款记录ID, obj1.付款记录ID);
+			sb.AddField(NAME_移动支付交易号, obj1.移动支付交易号);
+			sb.AddField(NAME_移动支付商户订单号, obj1.移动支付商户订单号);
 			string sql = sb.GetSql_Insert();
 			return dbFunction.ExecuteSQL(sql, ref autoID);
 		}
@@ -116,21 +116,21 @@ namespace Parameters
 		{
 			SqlBuilder sb = new SqlBuilder();
 			sb.SetTableName(tableName);
-			sb.AddField(NAME_资产分类ID, (int)obj1.资产分类ID);
-			sb.AddField(NAME_收入或支出, (string)obj1.收入或支出);
-			sb.AddField(NAME_日期, (DateTime)obj1.日期);
-			sb.AddField(NAME_金额, (decimal)obj1.金额);
-			sb.AddField(NAME_余额, (decimal)obj1.余额);
-			sb.AddField(NAME_经营分类ID, (int)obj1.经营分类ID);
-			sb.AddField(NAME_经办人, (string)obj1.经办人);
-			sb.AddField(NAME_操作员, (string)obj1.操作员);
-			sb.AddField(NAME_已作废, (int)obj1.已作废);
-			sb.AddField(NAME_备注, (string)obj1.备注);
-			sb.AddField(NAME_自动记录, (int)obj1.自动记录);
-			sb.AddField(NAME_付款记录ID, (int)obj1.付款记录ID);
-			sb.AddField(NAME_移动支付交易号, (string)obj1.移动支付交易号);
-			sb.AddField(NAME_移动支付商户订单号, (string)obj1.移动支付商户订单号);
-			sb.SetUpdateWhere(NAME_费用记录ID, (int)obj1.费用记录ID);
+			sb.AddField(NAME_资产分类ID, obj1.资产分类ID);
+			sb.AddField(NAME_收入或支出, obj1.收入或支出);
+			sb.AddField(NAME_日期, obj1.日期);
+			sb.AddField(NAME_金额, obj1.金额);
+			sb.AddField(NAME_余额, obj1.余额);
+			sb.AddField(NAME_经营分类ID, obj1.经营分类ID);
+			sb.AddField(NAME_经办人, obj1.经办人);
+			sb.AddField(NAME_操作员, obj1.操作员);
+			sb.AddField(NAME_已作废, obj1.已作废);
+			sb.AddField(NAME_备注, obj1.备注);
+			sb.AddField(NAME_自动记录, obj1.自动记录);
+			sb.AddField(NAME_付款记录ID, obj1.付款记录ID);
+			sb.AddField(NAME_移动支付交易号, obj1.移动支付交易号);
+			sb.AddField(NAME_移动支付商户订单号, obj1.移动支付商户订单号);
+			sb.SetUpdateWhere(NAME_费用记录ID, obj1.费用记录ID);
 			string sql = sb.GetSql_Update();
 			return dbFunction.ExecuteSQL(sql);
 		}
@@ -142,21 +142,21 @@ namespace Parameters
 		{
 			SqlBuilder sb = new SqlBuilder();
 			sb.SetTableName(tableName);
-			sb.AddField(NAME_资产分类ID, (int)obj1.资产分类ID);
-			sb.AddField(NAME_收入或支出, (string)obj1.收入或支出);
-			sb.AddField(NAME_日期, (DateTime)obj1.日期);
-			sb.AddField(NAME_金额, (decimal)obj1.金额);
-			sb.AddField(NAME_余额, (decimal)obj1.余额);
-			sb.AddField(NAME_经营分类ID, (int)obj1.经营分类ID);
-			sb.AddField(NAME_经办人, (string)obj1.经办人);
-			sb.AddField(NAME_操作员, (string)obj1.操作员);
-			sb.AddField(NAME_已作废, (int)obj1.已作废);
-			sb.AddField(NAME_备注, (string)obj1.备注);
-			sb.AddField(NAME_自动记录, (int)obj1.自动记录);
-			sb.AddField(NAME_付款记录ID, (int)obj1.付款记录ID);
-			sb.AddField(NAME_移动支付交易号, (string)obj1.移动支付交易号);
-			sb.AddField(NAME_移动支付商户订单号, (string)obj1.移动支付商户订单号);
-			sb.SetUpdateWhere(NAME_费用记录ID, (int)obj1.费用记录ID);
+			sb.AddField(NAME_资产分类ID, obj1.资产分类ID);
+			sb.AddField(NAME_收入或支出, obj1.收入或支出);
+			sb.AddField(NAME_日期, obj1.日期);
+			sb.AddField(NAME_金额, obj1.金额);
+			sb.AddField(NAME_余额, obj1.余额);
+			sb.AddField(NAME_经营分类ID, obj1.经营分类ID);
+			sb.AddField(NAME_经办人, obj1.经办人);
+			sb.AddField(NAME_操作员, obj1.操作员);
+			sb.AddField(NAME_已作废, obj1.已作废);
+			sb.AddField(NAME_备注, obj1.备注);
+			sb.AddField(NAME_自动记录, obj1.自动记录);
+			sb.AddField(NAME_付款记录ID, obj1.付款记录ID);
+			sb.AddField(NAME_移动支付交易号, obj1.移动支付交易号);
+			sb.AddField(NAME_移动支付商户订单号, obj1.移动支付商户订单号);
+			sb.SetUpdateWhere(NAME_费用记录ID, obj1.费用记录ID);
 			string sql = sb.GetSql_Update();
 			return sql;
 		}
@@ -175,7 +175,7 @@ namespace Parameters
 				if (!sb.AddField(props[i].Trim(), CommonX.ReturnPropertyResult(obj1, props[i].Trim())))
 					return false;
 			}
-			sb.SetUpdateWhere(NAME_费用记录ID, (int)obj1.费用记录ID);
+			sb.SetUpdateWhere(NAME_费用记录ID, obj1.费用记录ID);
 			string sql = sb.GetSql_Update();
 			return dbFunction.ExecuteSQL(sql);
 		}

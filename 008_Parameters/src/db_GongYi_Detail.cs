@@ -26,7 +26,7 @@ namespace Parameters
             mySql.AddField (  "仓库ID", obj1.仓库ID );  
             
             
-            sql_str = (string)mySql.GetSql_Insert();
+            sql_str = mySql.GetSql_Insert();
             
             return dbFunction.ExecuteSQL (sql_str);
             
@@ -46,7 +46,7 @@ namespace Parameters
             mySql.AddField (  "仓库ID", obj1.仓库ID );  
             
             
-            return (string)mySql.GetSql_Insert();
+            return mySql.GetSql_Insert();
         }
     
         //插入数据(op1),返回自动编号
@@ -64,7 +64,7 @@ namespace Parameters
             mySql.AddField (  "仓库ID", obj1.仓库ID );  
             
             
-            sql_str = (string)mySql.GetSql_Insert();
+            sql_str = mySql.GetSql_Insert();
         
             return dbFunction.ExecuteSQL (sql_str, ref autoID);
         
@@ -87,7 +87,7 @@ namespace Parameters
         
             mySql.SetUpdateWhere ( "工艺明细ID", obj1.工艺明细ID );
             
-            sql_str = (string)mySql.GetSql_Update();
+            sql_str = mySql.GetSql_Update();
 
             return dbFunction.ExecuteSQL (sql_str);
         }
@@ -107,7 +107,7 @@ namespace Parameters
         
             mySql.SetUpdateWhere ( "工艺明细ID", obj1.工艺明细ID );
             
-            return (string)mySql.GetSql_Update();
+            return mySql.GetSql_Update();
         }
     
         //更新指定字段的值(op1)
@@ -135,7 +135,7 @@ namespace Parameters
             mySql.SetUpdateWhere ( "工艺明细ID", obj1.工艺明细ID );
             
             
-            sql_str = (string)mySql.GetSql_Update();
+            sql_str = mySql.GetSql_Update();
             return dbFunction.ExecuteSQL (sql_str);
         
         }

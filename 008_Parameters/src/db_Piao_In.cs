@@ -38,7 +38,7 @@ namespace Parameters
             sql.AddField("订单票ID", obj1.订单票ID);
             sql.AddField("新商品标志", obj1.新商品标志);
 
-            string strins = (string)sql.GetSql_Insert();
+            string strins = sql.GetSql_Insert();
 
             return dbFunction.ExecuteSQL(strins);
 		}
@@ -71,7 +71,7 @@ namespace Parameters
             sql.AddField("订单票ID", obj1.订单票ID);
             sql.AddField("新商品标志", obj1.新商品标志);
 
-            return (string)sql.GetSql_Insert();
+            return sql.GetSql_Insert();
         }
 
 
@@ -103,7 +103,7 @@ namespace Parameters
             sql.AddField("订单票ID", obj1.订单票ID);
             sql.AddField("新商品标志", obj1.新商品标志);
 
-            string strins = (string)sql.GetSql_Insert();
+            string strins = sql.GetSql_Insert();
 
             return dbFunction.ExecuteSQL(strins, ref autoID);
         }
@@ -139,7 +139,7 @@ namespace Parameters
 
             sql.SetUpdateWhere("入库票ID", obj1.入库票ID);
 
-            string strins = (string)sql.GetSql_Update();
+            string strins = sql.GetSql_Update();
 
 
             return dbFunction.ExecuteSQL(strins);
@@ -174,7 +174,7 @@ namespace Parameters
 
             sql.SetUpdateWhere("入库票ID",obj1.入库票ID);
 
-            string strSql = (string)sql.GetSql_Update();
+            string strSql = sql.GetSql_Update();
 
 			return strSql;
 	    }
@@ -204,7 +204,7 @@ namespace Parameters
 
             sql.SetUpdateWhere("入库票ID", obj1.入库票ID);
 
-            string strins = (string)sql.GetSql_Update();
+            string strins = sql.GetSql_Update();
 
 			return dbFunction.ExecuteSQL(strins);
 		}

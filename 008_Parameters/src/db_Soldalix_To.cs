@@ -34,7 +34,7 @@ namespace Parameters
             sqlHelper.AddField("序列号", obj1.序列号);
             sqlHelper.AddField("帐供应商ID", obj1.帐供应商ID);
 
-            String strSql_Insert = (String)sqlHelper.GetSql_Insert();
+            String strSql_Insert = sqlHelper.GetSql_Insert();
 
             return base_db.dbFunction.ExecuteSQL(strSql_Insert);
         }
@@ -58,7 +58,7 @@ namespace Parameters
             sqlHelper.AddField("序列号", obj1.序列号);
             sqlHelper.AddField("帐供应商ID", obj1.帐供应商ID);
 
-            String strSql_Insert = (String)sqlHelper.GetSql_Insert();
+            String strSql_Insert = sqlHelper.GetSql_Insert();
 
             return base_db.dbFunction.ExecuteSQL(strSql_Insert, ref autoID);
         }
@@ -84,7 +84,7 @@ namespace Parameters
 
             sqlHelper.SetUpdateWhere("调库帐ID", obj1.调库帐ID);
 
-            String strSql_Update = (String)sqlHelper.GetSql_Update();
+            String strSql_Update = sqlHelper.GetSql_Update();
 
             return Frame.Database.base_db.dbFunction.ExecuteSQL(strSql_Update);
         }
@@ -110,7 +110,7 @@ namespace Parameters
 
             sqlHelper.SetUpdateWhere("调库帐ID", obj1.调库帐ID);
 
-            String strSql_Update = (String)sqlHelper.GetSql_Update();
+            String strSql_Update = sqlHelper.GetSql_Update();
 
             return Frame.Database.base_db.dbFunction.ExecuteSQL(strSql_Update);
         }

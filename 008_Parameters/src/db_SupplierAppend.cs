@@ -25,7 +25,7 @@ namespace Parameters
             sql.AddField(AppDB.GetFieldName(AppDB.Field.SupplierAppend.名称), (obj1.名称)); //添加插入字段和字段数据
             sql.AddField(AppDB.GetFieldName(AppDB.Field.SupplierAppend.信息), (obj1.信息)); //添加插入字段和字段数据
         
-            string insertSQL = (string)sql.GetSql_Insert();
+            string insertSQL = sql.GetSql_Insert();
 
             return dbFunction.ExecuteSQL(insertSQL);
         }
@@ -44,7 +44,7 @@ namespace Parameters
             sql.AddField(AppDB.GetFieldName(AppDB.Field.SupplierAppend.信息), (obj1.信息)); //添加插入字段和字段数据
             sql.SetUpdateWhere(AppDB.GetFieldName(AppDB.Field.SupplierAppend.信息ID), (obj1.信息ID));  //设置修改条件
         
-            string updateSQL = (string)sql.GetSql_Update();
+            string updateSQL = sql.GetSql_Update();
 
             return dbFunction.ExecuteSQL(updateSQL);
         }

@@ -73,13 +73,13 @@ namespace Parameters
         /// </summary>
         public o_Soldalix_Out_Order()
         {
-            this._订单帐ID = (int)0;
-            this._订单票ID = (int)0;
-            this._商品ID = (int)0;
-            this._数量 = (decimal)0;
-            this._售价 = (decimal)0;
+            this._订单帐ID = 0;
+            this._订单票ID = 0;
+            this._商品ID = 0;
+            this._数量 = 0;
+            this._售价 = 0;
             this._帐备注 = "";
-            this._折扣 = (decimal)0;
+            this._折扣 = 0;
         }
        
         #endregion

@@ -77,8 +77,8 @@ namespace Parameters
             this._明细ID = 0;
             this._付款记录ID = 0;
             this._关联票ID = 0;
-            this._修改金额 = (decimal)0;
-            this._修改优惠额 = (decimal)0;
+            this._修改金额 = 0;
+            this._修改优惠额 = 0;
         }
 
         public void Mapping(DataRow dr)

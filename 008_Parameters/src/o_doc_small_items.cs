@@ -40,10 +40,10 @@ namespace Parameters
         {
             // Defaults are 0 and empty strings, so a row with DBNull columns leaves these values
             // in place instead of null.
-            _MainID = (int)0;
+            _MainID = 0;
             _类别 = "";
             _名称 = "";
-            _序号 = (int)0;
+            _序号 = 0;
             _备注 = "";
         }
         // 接受外部传递过来的结果集，完成数据类的赋值

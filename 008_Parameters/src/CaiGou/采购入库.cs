@@ -122,7 +122,7 @@ namespace Parameters.CaiGou
                     { throw new System.Exception(str_msg); }
 
                     //增减序列号-----------
-                    if ((int)enum_库存初始化方式 == 0)
+                    if (enum_库存初始化方式 == Enum_库存初始化方式.普通入库)
                     {
                         str_msg = Parameters.ShangPin.序列号.SoldalixIn_增减序列号(doc_items_Inx, p.仓库ID,
                             p.入库方式 == Enum入库方式.采购退货.ToString() ? "删除" : 定义和常量.新增序列号);
@@ -141,7 +141,7 @@ namespace Parameters.CaiGou
                 }
 
                 /////收款
-                if ((int)enum_库存初始化方式 == 0 || enum_库存初始化方式 == Enum_库存初始化方式.新商品入库)
+                if (enum_库存初始化方式 == Enum_库存初始化方式.普通入库 || enum_库存初始化方式 == Enum_库存初始化方式.新商品入库)
                 {
                     struRet = Save_供应商_对采购票收款(Struct_付款, p);
                     if (struRet.strMsg != "")

@@ -165,7 +165,7 @@ namespace Parameters.ShangPin
             {
                 Parameters.ShangPin.stru_多序列号检查 temp_ = new Parameters.ShangPin.stru_多序列号检查();
                 temp_.Int_商品ID = x.商品ID;
-                temp_.str_多序列号 = (string)x.序列号;
+                temp_.str_多序列号 = x.序列号;
                 temp_.deci_数量 = x.数量;
                 lst_多序列号检查.Add(temp_);
             }
@@ -209,7 +209,7 @@ namespace Parameters.ShangPin
             //多串序列号用逗号分隔
             if (str_增加或删除 == "增加")
             {
-                x = ((string)oSoldalixIn.序列号).Trim(',').Split(',');
+                x = oSoldalixIn.序列号.Trim(',').Split(',');
                 foreach (string o in x)
                 {
                     if (o == "")
@@ -231,7 +231,7 @@ namespace Parameters.ShangPin
             }
             if (str_增加或删除 == "删除")
             {
-                x = ((string)oSoldalixIn.序列号).Trim(',').Split(',');
+                x = oSoldalixIn.序列号.Trim(',').Split(',');
                 foreach (string o in x)
                 {
                     if (o == "")
@@ -276,7 +276,7 @@ foreach(o_Soldalix_Out x in os_out.objs){
 
 Parameters.ShangPin.stru_多序列号检查 temp_=new Parameters.ShangPin.stru_多序列号检查();
 temp_.Int_商品ID = x.商品ID;
-temp_.str_多序列号 = (string)x.序列号;
+temp_.str_多序列号 = x.序列号;
 temp_.deci_数量 = x.数量;
 lst_多序列号检查.Add(temp_);
 }
@@ -293,7 +293,7 @@ return ret;
             o_NowLib_serial o_lib = null;
             if (str_增加或删除 == "增加")
             {
-                x = ((string)oSoldalixOut.序列号).Trim(',').Split(',');
+                x = oSoldalixOut.序列号.Trim(',').Split(',');
                 foreach (string o in x)
                 {
                     if (o == "")
@@ -314,7 +314,7 @@ return ret;
             }
             if (str_增加或删除 == "删除")
             {
-                x = ((string)oSoldalixOut.序列号).Trim(',').Split(',');
+                x = oSoldalixOut.序列号.Trim(',').Split(',');
                 foreach (string o in x)
                 {
                     if (o == "")
@@ -353,7 +353,7 @@ return ret;
 
                 Parameters.ShangPin.stru_多序列号检查 temp_ = new Parameters.ShangPin.stru_多序列号检查();
                 temp_.Int_商品ID = x.商品ID;
-                temp_.str_多序列号 = (string)x.序列号;
+                temp_.str_多序列号 = x.序列号;
                 temp_.deci_数量 = x.数量;
                 lst_多序列号检查.Add(temp_);
             }
@@ -383,7 +383,7 @@ return ret;
             string[] x;
             o_NowLib_serial o_lib = null;
             o_NowLib_serial new_lib = null;
-            x = ((string)oSoldalixTo.序列号).Trim(',').Split(',');
+            x = oSoldalixTo.序列号.Trim(',').Split(',');
             // Contains lets the "(自动)" variants use the same branch.
             if (s调库方式.Contains("成品入库"))
             {
