@@ -8,160 +8,160 @@ namespace Parameters
     /// </summary>
     public class o_Piao_In_Order
     {
-        private int _\u8BA2\u5355\u7968ID;
-        private string _\u7968\u53F7;
-        private int _\u4F9B\u5E94\u5546ID;
-        private DateTime _\u4EA4\u8D27\u65E5\u671F;
-        private DateTime _\u5F55\u5165\u65E5\u671F;
-        private string _\u7ECF\u529E\u4EBA;
-        private int _\u54C1\u79CD\u6570;
-        private Decimal _\u8BA2\u5355\u91D1\u989D;
-        private int _\u4ED3\u5E93ID;
-        private string _\u64CD\u4F5C\u5458;
-        private string _\u5907\u6CE8;
-        private string _\u72B6\u6001;
-        private string _\u5355\u636E\u53F7;
-        public int \u8BA2\u5355\u7968ID
+        private int _订单票ID;
+        private string _票号;
+        private int _供应商ID;
+        private DateTime _交货日期;
+        private DateTime _录入日期;
+        private string _经办人;
+        private int _品种数;
+        private Decimal _订单金额;
+        private int _仓库ID;
+        private string _操作员;
+        private string _备注;
+        private string _状态;
+        private string _单据号;
+        public int 订单票ID
         {
             get
             {
-                return this._\u8BA2\u5355\u7968ID;
+                return this._订单票ID;
             }
             set
             {
-                this._\u8BA2\u5355\u7968ID = value;
+                this._订单票ID = value;
             }
         }
-        public string \u7968\u53F7
+        public string 票号
         {
             get
             {
-                return this._\u7968\u53F7;
+                return this._票号;
             }
             set
             {
-                this._\u7968\u53F7 = value;
+                this._票号 = value;
             }
         }
-        public int \u4F9B\u5E94\u5546ID
+        public int 供应商ID
         {
             get
             {
-                return this._\u4F9B\u5E94\u5546ID;
+                return this._供应商ID;
             }
             set
             {
-                this._\u4F9B\u5E94\u5546ID = value;
+                this._供应商ID = value;
             }
         }
-        public DateTime \u4EA4\u8D27\u65E5\u671F
+        public DateTime 交货日期
         {
             get
             {
-                return this._\u4EA4\u8D27\u65E5\u671F;
+                return this._交货日期;
             }
             set
             {
-                this._\u4EA4\u8D27\u65E5\u671F = value;
+                this._交货日期 = value;
             }
         }
-        public DateTime \u5F55\u5165\u65E5\u671F
+        public DateTime 录入日期
         {
             get
             {
-                return this._\u5F55\u5165\u65E5\u671F;
+                return this._录入日期;
             }
             set
             {
-                this._\u5F55\u5165\u65E5\u671F = value;
+                this._录入日期 = value;
             }
         }
-        public string \u7ECF\u529E\u4EBA
+        public string 经办人
         {
             get
             {
-                return this._\u7ECF\u529E\u4EBA;
+                return this._经办人;
             }
             set
             {
-                this._\u7ECF\u529E\u4EBA = value;
+                this._经办人 = value;
             }
         }
-        public int \u54C1\u79CD\u6570
+        public int 品种数
         {
             get
             {
-                return this._\u54C1\u79CD\u6570;
+                return this._品种数;
             }
             set
             {
-                this._\u54C1\u79CD\u6570 = value;
+                this._品种数 = value;
             }
         }
-        public decimal \u8BA2\u5355\u91D1\u989D
+        public decimal 订单金额
         {
             get
             {
-                return this._\u8BA2\u5355\u91D1\u989D;
+                return this._订单金额;
             }
             set
             {
-                this._\u8BA2\u5355\u91D1\u989D = value;
+                this._订单金额 = value;
             }
         }
-        public int \u4ED3\u5E93ID
+        public int 仓库ID
         {
             get
             {
-                return this._\u4ED3\u5E93ID;
+                return this._仓库ID;
             }
             set
             {
-                this._\u4ED3\u5E93ID = value;
+                this._仓库ID = value;
             }
         }
-        public string \u64CD\u4F5C\u5458
+        public string 操作员
         {
             get
             {
-                return this._\u64CD\u4F5C\u5458;
+                return this._操作员;
             }
             set
             {
-                this._\u64CD\u4F5C\u5458 = value;
+                this._操作员 = value;
             }
         }
-        public string \u5907\u6CE8
+        public string 备注
         {
             get
             {
-                return this._\u5907\u6CE8;
+                return this._备注;
             }
             set
             {
-                this._\u5907\u6CE8 = value;
+                this._备注 = value;
             }
         }
-        public string \u72B6\u6001
+        public string 状态
         {
             get
             {
-                return this._\u72B6\u6001;
+                return this._状态;
             }
             set
             {
-                this._\u72B6\u6001 = value;
+                this._状态 = value;
             }
         }
-        public string \u5355\u636E\u53F7
+        public string 单据号
         {
             get
             {
-                return this._\u5355\u636E\u53F7;
+                return this._单据号;
             }
             set
             {
-                this._\u5355\u636E\u53F7 = value;
+                this._单据号 = value;
             }
         }
         /// <summary>
@@ -174,40 +174,40 @@ namespace Parameters
         {
             // int.Parse throws OverflowException for a value beyond Int32, for example a bigint ID
             // of 3000000000.
-            if (dr["\u8BA2\u5355\u7968ID"] != DBNull.Value)
-                this._\u8BA2\u5355\u7968ID = int.Parse(dr["\u8BA2\u5355\u7968ID"].ToString());
-            if (dr["\u7968\u53F7"] != DBNull.Value)
-                this._\u7968\u53F7 = dr["\u7968\u53F7"].ToString();
-            if (dr["\u4F9B\u5E94\u5546ID"] != DBNull.Value)
-                this._\u4F9B\u5E94\u5546ID = int.Parse(dr["\u4F9B\u5E94\u5546ID"].ToString());
+            if (dr["订单票ID"] != DBNull.Value)
+                this._订单票ID = int.Parse(dr["订单票ID"].ToString());
+            if (dr["票号"] != DBNull.Value)
+                this._票号 = dr["票号"].ToString();
+            if (dr["供应商ID"] != DBNull.Value)
+                this._供应商ID = int.Parse(dr["供应商ID"].ToString());
             // The date round-trips through text in the current culture, so ToString and
             // DateTime.Parse must agree on format; fractional seconds are dropped by the default
             // string form.
-            if (dr["\u4EA4\u8D27\u65E5\u671F"] != DBNull.Value)
-                this._\u4EA4\u8D27\u65E5\u671F = DateTime.Parse(dr["\u4EA4\u8D27\u65E5\u671F"].ToString());
-            if (dr["\u5F55\u5165\u65E5\u671F"] != DBNull.Value)
-                this._\u5F55\u5165\u65E5\u671F = DateTime.Parse(dr["\u5F55\u5165\u65E5\u671F"].ToString());
-            if (dr["\u7ECF\u529E\u4EBA"] != DBNull.Value)
-                this._\u7ECF\u529E\u4EBA = dr["\u7ECF\u529E\u4EBA"].ToString();
-            if (dr["\u54C1\u79CD\u6570"] != DBNull.Value)
-                this._\u54C1\u79CD\u6570 = int.Parse(dr["\u54C1\u79CD\u6570"].ToString());
+            if (dr["交货日期"] != DBNull.Value)
+                this._交货日期 = DateTime.Parse(dr["交货日期"].ToString());
+            if (dr["录入日期"] != DBNull.Value)
+                this._录入日期 = DateTime.Parse(dr["录入日期"].ToString());
+            if (dr["经办人"] != DBNull.Value)
+                this._经办人 = dr["经办人"].ToString();
+            if (dr["品种数"] != DBNull.Value)
+                this._品种数 = int.Parse(dr["品种数"].ToString());
             // Parsing the text of the amount follows the current culture's decimal separator, so
             // the same culture must be active for ToString and Parse.
-            if (dr["\u8BA2\u5355\u91D1\u989D"] != DBNull.Value)
-                this._\u8BA2\u5355\u91D1\u989D = decimal.Parse(dr["\u8BA2\u5355\u91D1\u989D"].ToString());
-            if (dr["\u4ED3\u5E93ID"] != DBNull.Value)
-                this._\u4ED3\u5E93ID = int.Parse(dr["\u4ED3\u5E93ID"].ToString());
-            if (dr["\u64CD\u4F5C\u5458"] != DBNull.Value)
-                this._\u64CD\u4F5C\u5458 = dr["\u64CD\u4F5C\u5458"].ToString();
-            if (dr["\u5907\u6CE8"] != DBNull.Value)
-                this._\u5907\u6CE8 = dr["\u5907\u6CE8"].ToString();
-            if (dr["\u72B6\u6001"] != DBNull.Value)
-                this._\u72B6\u6001 = dr["\u72B6\u6001"].ToString();
+            if (dr["订单金额"] != DBNull.Value)
+                this._订单金额 = decimal.Parse(dr["订单金额"].ToString());
+            if (dr["仓库ID"] != DBNull.Value)
+                this._仓库ID = int.Parse(dr["仓库ID"].ToString());
+            if (dr["操作员"] != DBNull.Value)
+                this._操作员 = dr["操作员"].ToString();
+            if (dr["备注"] != DBNull.Value)
+                this._备注 = dr["备注"].ToString();
+            if (dr["状态"] != DBNull.Value)
+                this._状态 = dr["状态"].ToString();
             // Early return on a null last column, equivalent to the guarded assignments above; any
             // column added after this must go before it.
-            if (dr["\u5355\u636E\u53F7"] == DBNull.Value)
+            if (dr["单据号"] == DBNull.Value)
                 return;
-            this._\u5355\u636E\u53F7 = dr["\u5355\u636E\u53F7"].ToString();
+            this._单据号 = dr["单据号"].ToString();
         }
         /// <summary>
         /// Defaults chosen so callers never see null strings, and MinValue marks a date that was
@@ -215,19 +215,19 @@ namespace Parameters
         /// </summary>
         public o_Piao_In_Order()
         {
-            this._\u8BA2\u5355\u7968ID = 0;
-            this._\u7968\u53F7 = "";
-            this._\u4F9B\u5E94\u5546ID = 0;
-            this._\u4EA4\u8D27\u65E5\u671F = DateTime.MinValue;
-            this._\u5F55\u5165\u65E5\u671F = DateTime.MinValue;
-            this._\u7ECF\u529E\u4EBA = "";
-            this._\u54C1\u79CD\u6570 = 0;
-            this._\u8BA2\u5355\u91D1\u989D = new Decimal(0);
-            this._\u4ED3\u5E93ID = 0;
-            this._\u64CD\u4F5C\u5458 = "";
-            this._\u5907\u6CE8 = "";
-            this._\u72B6\u6001 = "";
-            this._\u5355\u636E\u53F7 = "";
+            this._订单票ID = 0;
+            this._票号 = "";
+            this._供应商ID = 0;
+            this._交货日期 = DateTime.MinValue;
+            this._录入日期 = DateTime.MinValue;
+            this._经办人 = "";
+            this._品种数 = 0;
+            this._订单金额 = new Decimal(0);
+            this._仓库ID = 0;
+            this._操作员 = "";
+            this._备注 = "";
+            this._状态 = "";
+            this._单据号 = "";
         }
 
         /// <summary>
