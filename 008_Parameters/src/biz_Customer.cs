@@ -15,8 +15,7 @@ namespace Parameters
         public static o_Customer GetDefaultCustomer()
         {
             db_Customer dbc = new db_Customer();
-            o_Customer Cust = (o_Customer)biz_Customer.Query_oByCond("是否默认顾客 = 1");
-            return Cust;
+            return biz_Customer.Query_oByCond("是否默认顾客 = 1");
         }
         public static bool QueryCustomer_Used(string sCustomerID)
         {
@@ -87,8 +86,7 @@ namespace Parameters
         public static bool Add(o_Customer obj1)
         {
             db_Customer dbIPType = new db_Customer();
-            bool ret = dbIPType.Insert(obj1);
-            return ret;
+            return dbIPType.Insert(obj1);
         }
         /// <summary>
         /// 把新添加一个客户
@@ -96,8 +94,7 @@ namespace Parameters
         public static bool Add(o_Customer obj1, ref int autoID)
         {
             db_Customer dbIPType = new db_Customer();
-            bool ret = dbIPType.Insert(obj1, ref autoID);
-            return ret;
+            return dbIPType.Insert(obj1, ref autoID);
         }
         /// <summary>
         /// 修改一个客户。
@@ -105,8 +102,7 @@ namespace Parameters
         public static bool Modify(o_Customer obj1)
         {
             db_Customer dbIPType = new db_Customer();
-            bool ret = dbIPType.Update(obj1);
-            return ret;
+            return dbIPType.Update(obj1);
         }
         /// <summary>
         /// 修改一个客户。
@@ -115,8 +111,7 @@ namespace Parameters
         public static bool Modify(o_Customer obj1, string fieldList)
         {
             db_Customer dbIPType = new db_Customer();
-            bool ret = dbIPType.Update(obj1, fieldList);
-            return ret;
+            return dbIPType.Update(obj1, fieldList);
         }
 
         /// <summary>
@@ -126,8 +121,7 @@ namespace Parameters
         public static bool Delete(string str_顾客ID)
         {
             db_Customer dbc = new db_Customer();
-            bool ret = dbc.Delete(str_顾客ID);
-            return ret;
+            return dbc.Delete(str_顾客ID);
         }
 
         /// <summary>

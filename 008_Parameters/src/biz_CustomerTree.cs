@@ -82,24 +82,21 @@ namespace Parameters
         public static bool Add(o_CustomerTree obj1)
         {
             db_CustomerTree db = new db_CustomerTree();
-            bool bl = db.Insert(obj1);
-            return bl;
+            return db.Insert(obj1);
         }
 
         // 把 autoid in out 返回
         public static bool Add(o_CustomerTree obj1, ref Int32 autoID)
         {
             db_CustomerTree db = new db_CustomerTree();
-            bool bl = db.Insert(obj1, ref autoID);
-            return bl;
+            return db.Insert(obj1, ref autoID);
         }
 
 
         public static bool Modify(o_CustomerTree obj1)
         {
             db_CustomerTree db = new db_CustomerTree();
-            bool bl = db.Update(obj1);
-            return bl;
+            return db.Update(obj1);
         }
         /// <summary>
         /// fieldList is passed straight to Update to limit which columns are written.
@@ -107,8 +104,7 @@ namespace Parameters
         public static bool Modify(o_CustomerTree obj1, string fieldList)
         {
             db_CustomerTree db = new db_CustomerTree();
-            bool bl = db.Update(obj1, fieldList);
-            return bl;
+            return db.Update(obj1, fieldList);
         }
 
         /// <summary>
@@ -118,8 +114,7 @@ namespace Parameters
         public static bool Delete(string str_分类ID)
         {
             db_CustomerTree db = new db_CustomerTree();
-            bool bl = db.Delete(str_分类ID);
-            return bl;
+            return db.Delete(str_分类ID);
         }
         #endregion // 基本增删改
 

@@ -29,8 +29,7 @@ namespace Parameters
             if (os_PanDianPi != null && os_PanDianPi.objs != null && os_PanDianPi.objs.Length >= 1)
             {
                 db_PanDianPi dbpanpi = new db_PanDianPi();
-                bool flag= dbpanpi.DeleteByCond(cond);
-                return flag;
+                return dbpanpi.DeleteByCond(cond);
             }
            
            

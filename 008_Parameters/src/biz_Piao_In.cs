@@ -58,8 +58,7 @@ namespace Parameters
 		public static bool Delete(string str_入库票ID)
 		{
 			db_Piao_In db=new db_Piao_In();
-			bool ret=db.Delete(str_入库票ID);
-			return ret;
+			return db.Delete(str_入库票ID);
 		}		
 
 		public static os_Piao_In QueryAll()

@@ -75,8 +75,7 @@ namespace Parameters
         public static bool Delete(String str_销售票ID)
         {
             db_Piao_Out o = new db_Piao_Out();
-            Boolean ret = o.Delete(str_销售票ID);
-            return ret;
+            return o.Delete(str_销售票ID);
         }
 
          [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -74,8 +74,7 @@ namespace Parameters
         public static bool Delete(String str_订单票ID)
         {
             db_Piao_Out_Order o = new db_Piao_Out_Order();
-            Boolean ret = o.Delete(str_订单票ID);
-            return ret;
+            return o.Delete(str_订单票ID);
         }
 
          [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

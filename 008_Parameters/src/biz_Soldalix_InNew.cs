@@ -19,8 +19,7 @@ namespace Parameters
             if (!Biz_Common.Check_Decimal类型值正确性(obj1)) return false;
 
             db_Soldalix_InNew inst1 = new db_Soldalix_InNew();
-            bool returnValue = inst1.Insert(obj1);
-            return returnValue;
+            return inst1.Insert(obj1);
 		}
 
 		/// <summary>
@@ -32,8 +31,7 @@ namespace Parameters
             if (!Biz_Common.Check_Decimal类型值正确性(obj1)) return false;
 
             db_Soldalix_InNew inst1 = new db_Soldalix_InNew();
-            bool returnValue = inst1.Insert(obj1, ref autoID);
-            return returnValue;
+            return inst1.Insert(obj1, ref autoID);
 		}
 
 		#endregion
@@ -47,8 +45,7 @@ namespace Parameters
             if (!Biz_Common.Check_Decimal类型值正确性(obj1)) return false;
 
             db_Soldalix_InNew inst1 = new db_Soldalix_InNew();
-            bool returnValue = inst1.Update(obj1);
-            return returnValue;
+            return inst1.Update(obj1);
 		}
 
 
@@ -61,8 +58,7 @@ namespace Parameters
             if (!Biz_Common.Check_Decimal类型值正确性(obj1)) return false;
 
             db_Soldalix_InNew inst1 = new db_Soldalix_InNew();
-            bool returnValue = inst1.Update(obj1, fieldList);
-            return returnValue;
+            return inst1.Update(obj1, fieldList);
 		}
 
 
@@ -77,8 +73,7 @@ namespace Parameters
 		public static bool DeleteByCond(string cond) 
 		{          
             db_Soldalix_InNew inst1 = new db_Soldalix_InNew();
-            bool returnValue = inst1.DeleteByCond(cond);
-            return returnValue;
+            return inst1.DeleteByCond(cond);
 		}
 
 
@@ -86,8 +81,7 @@ namespace Parameters
 		public static bool Delete(string str_入库帐ID) 
 		{           
             db_Soldalix_InNew inst1 = new db_Soldalix_InNew();
-            bool returnValue = inst1.Delete(str_入库帐ID);
-            return returnValue;
+            return inst1.Delete(str_入库帐ID);
 		}
 
 		#endregion

@@ -41,8 +41,7 @@ namespace Parameters
             if (Biz_Common.Check_Decimal类型值正确性(obj1))
             {
                 db_Soldalix_In_Order dbobj1 = new db_Soldalix_In_Order();
-                bool x = dbobj1.Insert(obj1, ref autoID);
-                return x;
+                return dbobj1.Insert(obj1, ref autoID);
             }
             else
             {
@@ -61,8 +60,7 @@ namespace Parameters
             if (Biz_Common.Check_Decimal类型值正确性(obj1))
             {
                 db_Soldalix_In_Order dbobj1 = new db_Soldalix_In_Order();
-                bool x = dbobj1.Update(obj1);
-                return x;
+                return dbobj1.Update(obj1);
             }
             else
             {
@@ -83,8 +81,7 @@ namespace Parameters
             if (Biz_Common.Check_Decimal类型值正确性(obj1))
             {
                 db_Soldalix_In_Order dbobj1 = new db_Soldalix_In_Order();
-                bool x = dbobj1.Update(obj1, fieldList);
-                return x;
+                return dbobj1.Update(obj1, fieldList);
             }
             else
             {
@@ -140,8 +137,7 @@ namespace Parameters
         {
             // Delete does no validation. The result of the data layer is returned unchanged.
             db_Soldalix_In_Order dbobj1 = new db_Soldalix_In_Order();
-            bool x = dbobj1.Delete(str_订单帐ID);           
-            return x;
+            return dbobj1.Delete(str_订单帐ID);
         }
 
         /// <summary>

@@ -21,8 +21,7 @@ namespace Parameters
         public static o_Supplier GetDefaultSupplier()
         {
             db_Supplier db = new db_Supplier();
-            o_Supplier result = Query_oByCond(" where 默认供应商=1");
-            return result;
+            return Query_oByCond(" where 默认供应商=1");
         }
 
         /// <summary>

@@ -19,24 +19,21 @@ namespace Parameters
         static public Boolean Add(o_doc_small_items obj1)
         {
             db_doc_small_items db1 = new db_doc_small_items();
-            Boolean tf = db1.Insert(obj1);
-            return tf;
+            return db1.Insert(obj1);
         }
 
         //改
         static public Boolean Modify(o_doc_small_items obj1)
         {
             db_doc_small_items db1 = new db_doc_small_items();
-            Boolean tf = db1.Update(obj1);
-            return tf;
+            return db1.Update(obj1);
         }
 
         //删
         static public Boolean Delete(string str_MainID)
         {
             db_doc_small_items db1 = new db_doc_small_items();
-            Boolean tf = db1.Delete(str_MainID);
-            return tf;
+            return db1.Delete(str_MainID);
         }
 
         //查

@@ -11,16 +11,14 @@ namespace Parameters
 		{
 			const string sql = "SELECT * FROM v_FinanceRecord  {0}";
 			string sqlString = string.Format(sql, cond);
-			DataSet result = dbFunction.GetDataSet(sqlString);
-			return result;
+			return dbFunction.GetDataSet(sqlString);
 		}
 
 		public DataSet SelectByCond_资金流动表(string cond)
 		{
 			string sql = SelectByCondSQL_资金流动表;
 			sql = sql.Replace("{0}", cond);
-			DataSet result = dbFunction.GetDataSet(sql);
-			return result;
+			return dbFunction.GetDataSet(sql);
 		}
 
 		///<summary>
@@ -78,8 +76,7 @@ namespace Parameters
 			sb.AddField(NAME_付款记录ID, obj1.付款记录ID);
 			sb.AddField(NAME_移动支付交易号, obj1.移动支付交易号);
 			sb.AddField(NAME_移动支付商户订单号, obj1.移动支付商户订单号);
-			string sql = sb.GetSql_Insert();
-			return sql;
+			return sb.GetSql_Insert();
 		}
 
 		///<summary>
@@ -157,8 +154,7 @@ namespace Parameters
 			sb.AddField(NAME_移动支付交易号, obj1.移动支付交易号);
 			sb.AddField(NAME_移动支付商户订单号, obj1.移动支付商户订单号);
 			sb.SetUpdateWhere(NAME_费用记录ID, obj1.费用记录ID);
-			string sql = sb.GetSql_Update();
-			return sql;
+			return sb.GetSql_Update();
 		}
 
 		///<summary>
@@ -225,16 +221,14 @@ namespace Parameters
 			if (!int.TryParse(str_费用记录ID, out id))
 				return null;
 			sql = sql + id;
-			DataSet result = dbFunction.GetDataSet(sql);
-			return result;
+			return dbFunction.GetDataSet(sql);
 		}
 
 		public DataSet SelectByCond(string cond)
 		{
 			string sql = SelectByCondSQL;
 			sql = sql + cond;
-			DataSet result = dbFunction.GetDataSet(sql);
-			return result;
+			return dbFunction.GetDataSet(sql);
 		}
 	}
 }

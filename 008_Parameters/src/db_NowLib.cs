@@ -757,8 +757,7 @@ namespace Parameters
         {          
 
             string strSql = "select sum(数量) from o_NowLib where 商品ID = " + str_商品Id;
-            decimal num = dbFunction.GetDecimalValue( strSql);
-            return num;
+            return dbFunction.GetDecimalValue( strSql);
         }
         public decimal SelectByID_库存数量(int int_商品ID, int int_仓库ID)
         {
@@ -766,8 +765,7 @@ namespace Parameters
             string strSql = "select 数量 from o_NowLib where 商品ID = {商品ID} and 仓库ID={仓库ID}";
             strSql = strSql.Replace("{商品ID}", int_商品ID.ToString());
             strSql = strSql.Replace("{仓库ID}", int_仓库ID.ToString());
-            decimal num = dbFunction.GetDecimalValue( strSql);
-            return num;
+            return dbFunction.GetDecimalValue( strSql);
         }
 
        /// <summary>
@@ -919,8 +917,7 @@ namespace Parameters
             {
                 strSql += " and 仓库ID=" + 仓库ID;
             }
-            decimal num = dbFunction.GetDecimalValue( strSql);
-            return num;
+            return dbFunction.GetDecimalValue( strSql);
 
         }
         #endregion

@@ -109,8 +109,7 @@ where 1=1
         /// <returns>查询语句</returns>
         public string GetSQL_Delete(string str_序列号)
         {
-            string strSelect = "delete from d_NowLib_serial where  序列号='" + SqlText(str_序列号) + "'";
-            return strSelect;
+            return "delete from d_NowLib_serial where  序列号='" + SqlText(str_序列号) + "'";
         }
 
         private static string SqlText(string value)

@@ -400,8 +400,7 @@ namespace Parameters
 				{
 					sqlstr = "";
 				}
-				DataSet ds = (DataSet)dbFunction.GetDataSet(sqlstr);
-				return ds;
+				return (DataSet)dbFunction.GetDataSet(sqlstr);
 			}
 
 			public DataSet retrun_差异数量_差异金额(int int_盘点ID)

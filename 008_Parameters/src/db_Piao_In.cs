@@ -286,8 +286,7 @@ namespace Parameters
         public int GetCountLines()
         {
             string sql = "select count(*) from Piao_In ";
-            int rowsCount = dbFunction.GetIntValue(sql);
-            return rowsCount;
+            return dbFunction.GetIntValue(sql);
 
         }
 

@@ -14,8 +14,7 @@ namespace Parameters
 		public int GetCountLines()
 		{
 			string strSql = @"select count(1) from Piao_Out WITH (NOLOCK) ";
-			int count = dbFunction.GetIntValue(strSql);
-			return count;
+			return dbFunction.GetIntValue(strSql);
 		}
     public DataSet Select_首次付款(string cond_日期)
     {

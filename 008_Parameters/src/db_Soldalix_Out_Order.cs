@@ -138,8 +138,7 @@ namespace Parameters
 
             builder.SetUpdateWhere("订单帐ID", obj1.订单帐ID);
 
-            string str_sql = builder.GetSql_Update();
-            return str_sql;
+            return builder.GetSql_Update();
         }
 
         /// <summary>

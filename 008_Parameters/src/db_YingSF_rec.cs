@@ -36,8 +36,7 @@ where 1=1
             else
                 str_sql = str_sql.Replace("{Cond_Init}", "");
 
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -70,8 +69,7 @@ where 1=1
             else
                 str_sql = str_sql.Replace("{Cond_Init}", "");
 
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -104,8 +102,7 @@ and 余额>0 ";
                     return null;
             }
 
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -136,8 +133,7 @@ and 款项性质='预付款'";
                     return null;
             }
 
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -182,8 +178,7 @@ left outer join dbo.员工 on dbo.out_进销频度统计.员工ID = dbo.员工.�
 
             str_sql = str_sql.Replace("{where}", strCond);
 
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -206,8 +201,7 @@ where (出库.日期>='"+Frame.global_Set.install_Date+"') {where} ";
             {
                 str_sql = str_sql.Replace("{where}", " and " + strCond);
             }
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -227,8 +221,7 @@ left outer join dbo.员工 on dbo.out_进销频度统计.员工ID = dbo.员工.�
 
             str_sql = str_sql.Replace("{where}", strCond.Trim() != "" ? " and " + strCond : "");
 
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -252,8 +245,7 @@ where (出库.日期>='"+Frame.global_Set.install_Date+"')";
             {
                 str_sql = str_sql.Replace("{where}", " and " + strCond);
             }
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -339,8 +331,7 @@ where {where}";
                 str_sql = str_sql.Replace("{where}", " and " + strCond);
             }
 
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -421,8 +412,7 @@ where {where}";
         {
             string str_sql = "";
             str_sql = str_sql.Replace("{顾客id}", str_供应商ID);
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -431,8 +421,7 @@ where {where}";
         {
             string str_sql = "";
             str_sql = str_sql.Replace("{顾客id}", str_供应商ID);
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -441,8 +430,7 @@ where {where}";
         {
             string str_sql = "";
             str_sql = str_sql.Replace("{顾客id}", str_顾客ID);
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -451,8 +439,7 @@ where {where}";
         {
             string str_sql = "";
             str_sql = str_sql.Replace("{顾客id}", str_顾客ID);
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -460,8 +447,7 @@ where {where}";
         public System.Data.DataSet Select_应收应付记录(string cond)
         {
             string str_sql = "" + cond;
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -511,8 +497,7 @@ where {where}";
                 str_sql = str_sql.Replace("{where}", " and " + strCond);
             }
 
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -541,8 +526,7 @@ where {where} ";
                 str_sql = str_sql.Replace("{where}", " and " + strCond);
             }
 
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -558,8 +542,7 @@ from  base_piao_sale
 where {where}";
             str_sql = str_sql.Replace("{where}", "pl_NiYinBiao.多票ID='" + EscapeSql(str_多票ID) + "' and isnull(base_piao_sale.delFlag,0)=0");
 
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -575,8 +558,7 @@ left outer join dbo.pl_NiYinBiao on base_piao_buy.采购票ID = dbo.pl_NiYinBiao
 where {where}";
             str_sql = str_sql.Replace("{where}", "pl_NiYinBiao.多票ID='" + EscapeSql(str_多票ID) + "' and isnull(base_piao_buy.delFlag,0)=0");
 
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -585,8 +567,7 @@ where {where}";
         {
             string str_sql = @"select 制单时间,用途,length(用途) 字符 from base_print where {cond} ";
             str_sql = str_sql.Replace("{cond}", cond);
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool is_移动支付销售票(int int_销售票ID)
@@ -847,8 +828,7 @@ from
 pl_付款记录  
 left outer join base_person on pl_付款记录.付款人 = base_person.员工ID ";
 
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
         //按ID查询
@@ -860,8 +840,7 @@ left outer join base_person on pl_付款记录.付款人 = base_person.员工ID 
             str_sql = str_sql + " where ";
             str_sql = str_sql + "付款记录ID='" + EscapeSql(str_付款记录ID) + "'";
 
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
         //通用按条件查询函数2
@@ -877,8 +856,7 @@ pl_付款记录
 where ";
 
             str_sql = str_sql + cond;
-            System.Data.DataSet ds = dbFunction.GetDataSet(str_sql);
-            return ds;
+            return dbFunction.GetDataSet(str_sql);
         }
 
         private static string EscapeSql(string value)

@@ -51,8 +51,7 @@ namespace Parameters.CaiWu
                     o.欠款额 = o.欠款额 + (p.修改金额 + p.修改优惠额);
                     if (true != biz_Piao_In.Modify(o, null))
                     {
-                        string message = "修改入货单";
-                        return message;
+                        return "修改入货单";
                     }
                 }
                 //修改供应商
@@ -329,8 +328,7 @@ namespace Parameters.CaiWu
                 oRecord.作废时间 = DateTime.Now;
                 if (false == biz_YingSF_rec.Modify(oRecord, null))
                 {
-                    string message = "作废往来记录";
-                    return message;
+                    return "作废往来记录";
                 }
                 string sKill = Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
                 if (!sKill.Trim().Equals(""))

@@ -311,16 +311,14 @@ namespace Parameters.My_System
             // The table name is concatenated directly into the SQL text. It must therefore be a
             // valid table name as it stands.
             sql = "SELECT Count(*) FROM " + tableName;
-            int maxNumber = base_db.dbFunction.GetRecordCount(sql);
-            return maxNumber;
+            return base_db.dbFunction.GetRecordCount(sql);
         }
 
 
         public static string UpdateData16_17()
         {
             // This step performs no database work. It only returns a fixed message string.
-            string ss = " --UpdateData16_17,预赊，金额不对，是在分解赊货，预赊》400 是 4000的问题，类型错为7.                             ";
-            return ss;
+            return " --UpdateData16_17,预赊，金额不对，是在分解赊货，预赊》400 是 4000的问题，类型错为7.                             ";
         }
 
 

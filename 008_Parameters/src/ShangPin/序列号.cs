@@ -280,8 +280,7 @@ temp_.str_多序列号 = x.序列号;
 temp_.deci_数量 = x.数量;
 lst_多序列号检查.Add(temp_);
 }
-string ret= check_序列号(lst_多序列号检查, str_增加或删除);
-return ret;
+return check_序列号(lst_多序列号检查, str_增加或删除);
 
 }
         /// <summary>
