@@ -21,49 +21,39 @@ namespace Parameters
         public static bool Add(o_Soldalix_To obj1)
         {
             db_Soldalix_To o1 = new db_Soldalix_To();
-            bool b;
-            b = o1.Insert(obj1);
-            return b;
+            return o1.Insert(obj1);
         }
 
         // 新增记录，返回刚刚新增的记录的自动编号
         public static bool Add(o_Soldalix_To obj1, ref int autoID)
         {
             db_Soldalix_To o1 = new db_Soldalix_To();
-            bool b;
             // On success autoID is overwritten by the new record's identity; its incoming value is
             // not read here.
-            b = o1.Insert(obj1, ref autoID);
-            return b;
+            return o1.Insert(obj1, ref autoID);
         }
 
         // 修改记录
         public static bool Modify(o_Soldalix_To obj1)
         {
             db_Soldalix_To o1 = new db_Soldalix_To();
-            bool b;
-            b = o1.Update(obj1);
-            return b;
+            return o1.Update(obj1);
         }
 
         // 局部修改记录
         public static bool Modify(o_Soldalix_To obj1, string fieldList)
         {
             db_Soldalix_To o1 = new db_Soldalix_To();
-            bool b;
             // Only the columns named in fieldList are written; how that list is separated and
             // parsed is decided by the data layer.
-            b = o1.Update(obj1, fieldList);
-            return b;
+            return o1.Update(obj1, fieldList);
         }
 
         // 删除记录
         public static bool Delete(string str_调库帐ID)
         {
             db_Soldalix_To o1 = new db_Soldalix_To();
-            bool b;
-            b = o1.Delete(str_调库帐ID);
-            return b;
+            return o1.Delete(str_调库帐ID);
         }
 
         // 取得所有的记录，返回１个对象集合
