@@ -42,7 +42,7 @@ namespace ItemsSetting
             }
             // A name counts as taken when the settings store already holds text under it; the
             // default is returned otherwise, so an existing entry is never overwritten.
-            string str = (string)Frame.CommonX.LoadReg("短信助手文件", "文件名", txt_文件名.Text, "");
+            string str = Frame.CommonX.LoadReg("短信助手文件", "文件名", txt_文件名.Text, "");
             if (str != "")
             {
                 MessageBox.Show(txt_文件名.Text + "文件名重复");

@@ -64,14 +64,14 @@ namespace ItemsSetting
                 return;
             }
 
-            if ((string)this.txt_短信内容.Text == "")
+            if (this.txt_短信内容.Text == "")
             {
                 MessageBox.Show("请选择短信内容！");
                 this.DialogResult = DialogResult.None;
                 return;
             }
 
-            this.str_短信内容 = (string)this.txt_短信内容.Text;
+            this.str_短信内容 = this.txt_短信内容.Text;
 
             this.DialogResult = DialogResult.OK;
             this.Close();
@@ -102,7 +102,7 @@ namespace ItemsSetting
 
             // The text is read fresh from the registry for the selected name. A missing value
             // yields "", which the OK check then rejects.
-            this.txt_短信内容.Text = (string)Frame.CommonX.LoadReg("短信助手文件", "文件名", this.dgv_Main.CurrentRow.Cells["名称"].Value.ToString(), "");
+            this.txt_短信内容.Text = Frame.CommonX.LoadReg("短信助手文件", "文件名", this.dgv_Main.CurrentRow.Cells["名称"].Value.ToString(), "");
         }
 
         private void dgv_Main_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

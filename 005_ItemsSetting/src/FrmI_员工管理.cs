@@ -77,8 +77,7 @@ namespace ItemsSetting
             db_Employee db = new db_Employee();
 
             string temp_condition = cond_条件();
-            DataSet data =db.SelectByCond(" where 1=1" + temp_condition);
-            return data;
+            return db.SelectByCond(" where 1=1" + temp_condition);
         }
 
 

@@ -79,7 +79,7 @@ namespace ItemsSetting
                         // Reached only when the sheet list cannot be read as a workbook; the same
                         // file is then tried as XML, and a non-null _dt_XmlDataTable makes
                         // ReadGoodsInfo skip the Excel query.
-                        this._dt_XmlDataTable = ReadXml_供应商资料((string)ofd.FileName);
+                        this._dt_XmlDataTable = ReadXml_供应商资料(ofd.FileName);
                         this.cb_ExcelWorkSheet.DataSource = null;
                         // Items is cleared and a single blank entry added so that SelectedIndex is
                         // 0; Check_ExcelFile rejects an index below 0, so without this entry the
@@ -129,8 +129,8 @@ namespace ItemsSetting
                 // Closing brackets are stripped from the sheet name because it sits inside [...$]
                 // in the query. Both balance columns are requested as strings so that non-numeric
                 // cells reach the grid and the check below can report them.
-                _ds = CommFun.GetExcelSheetContent((string)"select * from [" + this.cb_ExcelWorkSheet.Text.Replace("]", "") + "$]",
-                    (string)this.txt_Excel文件路径.Text, colCount);
+                _ds = CommFun.GetExcelSheetContent("select * from [" + this.cb_ExcelWorkSheet.Text.Replace("]", "") + "$]",
+                    this.txt_Excel文件路径.Text, colCount);
 
             }
             catch (Exception ex)
@@ -145,7 +145,7 @@ namespace ItemsSetting
             }
             else
             {
-                return (DataTable)_ds.Tables[0];
+                return _ds.Tables[0];
             }
         }
 

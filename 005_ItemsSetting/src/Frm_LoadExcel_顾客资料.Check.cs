@@ -88,7 +88,7 @@ namespace ItemsSetting
                     // literal of the filter.
                     Parameters.o_Employee employee = Parameters.biz_Employee.Query_oByCond("where 姓名='" + row["教师介绍人"].ToString().Replace("'", "''") + "'");
 
-                    if ((object)employee == null)
+                    if (employee == null)
                     {
                         strError = strError + "教师介绍人不存在；";
                     }

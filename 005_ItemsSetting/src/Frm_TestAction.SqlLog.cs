@@ -20,7 +20,7 @@ namespace ItemsSetting
 			}
 			string fileName = Frame.global_Set.save_log_Path+lst_显示日志列表.SelectedItem.ToString();
 
-			file_Name=(string)fileName;
+			file_Name=fileName;
 			if(!System.IO.File.Exists(file_Name))
 			{
 				return;
@@ -37,7 +37,7 @@ namespace ItemsSetting
 			}
 
 			int i_number=0;
-			var_row=(string)var_readFile1.ReadLine();
+			var_row=var_readFile1.ReadLine();
 			while(var_row!="" && var_row!=null)
 			{
 				Sql_Log.Add(symmetry_.DecryptString(var_row));
@@ -47,7 +47,7 @@ namespace ItemsSetting
 				{
 					_frm_进度条.AddValue(var_readFile1.linesCount,i_number);
 				}
-				var_row=(string)var_readFile1.ReadLine();
+				var_row=var_readFile1.ReadLine();
 			}
 			var_readFile1.Close();
 			if(_frm_进度条!=null)
@@ -69,7 +69,7 @@ namespace ItemsSetting
 				return;
 			}
 			fileName = Frame.global_Set.save_log_Path + lst_显示程序日志列表.SelectedItem.ToString();
-			file_Name=(string)fileName;
+			file_Name=fileName;
 			if(!System.IO.File.Exists(file_Name))
 			{
 				txt_显示日志.Clear();
@@ -80,11 +80,11 @@ namespace ItemsSetting
 			Frame.MyFile_Read var_readFile1;
 
 			var_readFile1 = new Frame.MyFile_Read(file_Name);
-			var_row=(string)var_readFile1.ReadLine();
+			var_row=var_readFile1.ReadLine();
 			while(var_row!="" && var_row!=null)
 			{
 				txt_显示日志.AppendText(symmetry_.DecryptString(var_row));
-				var_row=(string)var_readFile1.ReadLine();
+				var_row=var_readFile1.ReadLine();
 			}
 			var_readFile1.Close();
 		}
@@ -118,11 +118,11 @@ namespace ItemsSetting
 			string sql;
 			if(txt_SQL.SelectedText.Trim()!="")
 			{
-				sql=(string)txt_SQL.SelectedText;
+				sql=txt_SQL.SelectedText;
 			}
 			else
 			{
-				sql=(string)txt_SQL.Text;
+				sql=txt_SQL.Text;
 			}
 			try
 			{
@@ -159,11 +159,11 @@ namespace ItemsSetting
 			dgv_sql_result.DataSource=null;
 			if(txt_SQL.SelectedText.Trim()!="")
 			{
-				sql=(string)txt_SQL.SelectedText;
+				sql=txt_SQL.SelectedText;
 			}
 			else
 			{
-				sql=(string)txt_SQL.Text;
+				sql=txt_SQL.Text;
 			}
 			
 			try
@@ -194,7 +194,7 @@ namespace ItemsSetting
 			}
 			fileName = Frame.global_Set.save_log_Path + lst_显示日志列表.SelectedItem.ToString();
 
-			file_Name=(string)fileName;
+			file_Name=fileName;
 			if(!System.IO.File.Exists(file_Name))
 			{
 				return;
@@ -211,10 +211,10 @@ namespace ItemsSetting
 			}
 
 			int i_number=0;
-			var_row=(string)var_readFile1.ReadLine();
+			var_row=var_readFile1.ReadLine();
 			while(var_row!="" && var_row!=null)
 			{
-				var_tiem=(string)symmetry_.DecryptString(var_row);
+				var_tiem=symmetry_.DecryptString(var_row);
 				if(var_tiem==Frame.Comm.Label.lb_成品库存变化.Text || var_tiem.StartsWith(Frame.Comm.Label.lb_系统时间.Text) )
 				{
 					txt_显示日志.AppendText(symmetry_.DecryptString(var_row));
@@ -225,7 +225,7 @@ namespace ItemsSetting
 				{
 					_frm_进度条.AddValue(var_readFile1.linesCount,i_number);
 				}
-				var_row=(string)var_readFile1.ReadLine();
+				var_row=var_readFile1.ReadLine();
 			}
 			var_readFile1.Close();
 			if(_frm_进度条!=null)

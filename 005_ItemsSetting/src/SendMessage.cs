@@ -509,8 +509,7 @@ namespace ItemsSetting
             try
             {
                 byte[] postData = look.UploadData(Url, "POST", Encoding.GetEncoding("utf-8").GetBytes(strMessage));
-                String responseString = Encoding.GetEncoding("utf-8").GetString(postData);
-                return responseString;
+                return Encoding.GetEncoding("utf-8").GetString(postData);
             }
             catch (Exception e)
             {
