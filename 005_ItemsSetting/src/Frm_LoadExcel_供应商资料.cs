@@ -78,7 +78,7 @@ namespace ItemsSetting
                     {
                         // Reached only when the sheet list cannot be read as a workbook; the same
                         // file is then tried as XML, and a non-null _dt_XmlDataTable makes
-                        // ReadGoodsInfo skip the Excel query.
+                        // ReadSupplierInfo skip the Excel query.
                         this._dt_XmlDataTable = ReadXml_供应商资料(ofd.FileName);
                         this.cb_ExcelWorkSheet.DataSource = null;
                         // Items is cleared and a single blank entry added so that SelectedIndex is
@@ -116,7 +116,7 @@ namespace ItemsSetting
             return al;
         }
 
-        private DataTable ReadGoodsInfo()
+        private DataTable ReadSupplierInfo()
         {
             // XML data, when loaded, always takes priority over the selected sheet.
             if (this._dt_XmlDataTable != null)
@@ -170,7 +170,7 @@ namespace ItemsSetting
                     MessageBox.Show("缺少工作表名称，不允许操作");
                     return false;
                 }
-                dt = ReadGoodsInfo();
+                dt = ReadSupplierInfo();
                 // Blank rows are dropped before binding, so the total and the checks count only
                 // rows with data.
                 dt = this.DeleteNullRecord(dt);
