@@ -25,7 +25,7 @@ namespace ItemsSetting
 
         private void FrmD_LoadExcel_防重复字段_Load(object sender, EventArgs e)
         {
-            Frame.os_Enum o = (Frame.os_Enum)Frame.biz_Enum.QueryAll(typeof(enum_防重复字段));
+            Frame.os_Enum o = Frame.biz_Enum.QueryAll(typeof(enum_防重复字段));
             if (o != null)
             {
                 this.list_字段列表.DataSource = o.objs;  //数据源

@@ -122,7 +122,7 @@ namespace ItemsSetting {
 
             // A warehouse that still has rows in nowlib is treated as in use, so any non-empty
             // result blocks the delete before the stock check runs.
-            Parameters.os_NowLib _os_NowLib = (Parameters.os_NowLib)biz_NowLib.Query_osByCond(" and " + _strObjectName + "ID = " + _o_Lib.仓库ID.ToString());
+            Parameters.os_NowLib _os_NowLib = biz_NowLib.Query_osByCond(" and " + _strObjectName + "ID = " + _o_Lib.仓库ID.ToString());
             if (_os_NowLib != null && _os_NowLib.objs != null && _os_NowLib.objs.Length > 0)  {
                 MessageBox.Show("该" + _strObjectName + "正在使用，不能删除");
                 return;
@@ -130,7 +130,7 @@ namespace ItemsSetting {
 
             // Only stock records with a positive 现存量 block deletion; rows at zero or below do not.
             string _strSql = "Select  1 From Piao_To  where [库别ID] = " + _o_Lib.仓库ID + " and 现存量>0 and [库别ID] = " + _o_Lib.仓库ID;
-            Parameters.os_Piao_To _os_Piao_To = (Parameters.os_Piao_To)biz_Piao_To.Query_osByCond(_strSql);
+            Parameters.os_Piao_To _os_Piao_To = biz_Piao_To.Query_osByCond(_strSql);
             if (_os_Piao_To != null && _os_Piao_To.objs.Length > 0){
                 MessageBox.Show("存在对应库存的仓库不能删除");
                 return;
@@ -159,7 +159,7 @@ namespace ItemsSetting {
         }
 
         void RefreshData() {
-            Parameters.os_Lib _os_Lib = (Parameters.os_Lib)Parameters.biz_Lib.QueryAll();
+            Parameters.os_Lib _os_Lib = Parameters.biz_Lib.QueryAll();
             if (_os_Lib == null || _os_Lib.objs == null || _os_Lib.objs.Length <= 0)  {
                 // The grid is cleared even when nothing is returned, so stale rows never stay on
                 // screen.

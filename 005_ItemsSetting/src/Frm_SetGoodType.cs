@@ -133,7 +133,7 @@ namespace ItemsSetting
 
             // The stored records are re-read rather than using the node tags, so the swap works on
             // the current order numbers.
-            o_GoodsType t = (o_GoodsType)biz_GoodsType.Query_oByID(source___obj.分类ID.ToString());
+            o_GoodsType t = biz_GoodsType.Query_oByID(source___obj.分类ID.ToString());
 
             if (t == null)
             {
@@ -141,7 +141,7 @@ namespace ItemsSetting
                 return;
             }
 
-            o_GoodsType r = (o_GoodsType)biz_GoodsType.Query_oByID(relative_obj.分类ID.ToString());
+            o_GoodsType r = biz_GoodsType.Query_oByID(relative_obj.分类ID.ToString());
 
             if (r == null)
             {
