@@ -1,226 +1,388 @@
-using System;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
-using Parameters;
-using Common;
-
-
 namespace ItemsSetting
 {
-    public partial class Frm_Customer : Frame.FrmBaseFrame
+    // The designer half of Frm_Customer (its InitializeComponent was missing): the controls its code
+    // uses, their grid columns and menu items, and the handlers its code names.
+    partial class Frm_Customer
     {
-        private void lstv_顾客_MouseDown(object sender, MouseEventArgs e)
+        private global::DevComponents.DotNetBar.ButtonX btn_查询;
+        private void InitializeComponent()
         {
-            Point getPos;
-
-            if (e.Button == MouseButtons.Right)
-            {
-                getPos = dgv_Main.PointToClient(Control.MousePosition);
-                cms_右击菜单.Show(dgv_Main, getPos);
-            }
+            this.components = new System.ComponentModel.Container();
+            this.dgv_Main = new global::DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.panel1 = new global::System.Windows.Forms.Panel();
+            this.lb_顾客名称 = new global::System.Windows.Forms.Label();
+            this.txt_顾客名称 = new global::Frame.TextNumBox();
+            this.lb_拼音码 = new global::System.Windows.Forms.Label();
+            this.txt_电话拼音码条码 = new global::Frame.TextNumBox();
+            this.btn_删除 = new global::DevComponents.DotNetBar.ButtonX();
+            this.btn_修改 = new global::DevComponents.DotNetBar.ButtonX();
+            this.btn_新增 = new global::DevComponents.DotNetBar.ButtonX();
+            this.btn_复制新增 = new global::DevComponents.DotNetBar.ButtonX();
+            this.dgvToolButton1 = new global::Frame.MyControls.dgvToolButton();
+            this.label1 = new global::System.Windows.Forms.Label();
+            this.txt_合计 = new global::Frame.TextBoxLine();
+            this.panelEx1 = new global::DevComponents.DotNetBar.PanelEx();
+            this.tabControl1 = new global::DevComponents.DotNetBar.TabControl();
+            this.tabControlPanel1 = new global::DevComponents.DotNetBar.TabControlPanel();
+            this.tabItem_表格 = new global::DevComponents.DotNetBar.TabItem();
+            this.tabControlPanel2 = new global::DevComponents.DotNetBar.TabControlPanel();
+            this.lstv_顾客 = new global::System.Windows.Forms.ListView();
+            this.columnHeader1 = new global::System.Windows.Forms.ColumnHeader();
+            this.columnHeader2 = new global::System.Windows.Forms.ColumnHeader();
+            this.columnHeader3 = new global::System.Windows.Forms.ColumnHeader();
+            this.columnHeader4 = new global::System.Windows.Forms.ColumnHeader();
+            this.columnHeader5 = new global::System.Windows.Forms.ColumnHeader();
+            this.columnHeader6 = new global::System.Windows.Forms.ColumnHeader();
+            this.columnHeader7 = new global::System.Windows.Forms.ColumnHeader();
+            this.imageListMain = new global::System.Windows.Forms.ImageList(this.components);
+            this.tabItem_图形 = new global::DevComponents.DotNetBar.TabItem();
+            this.custTree = new global::Common.CustomerTree();
+            this.chk_显示分类树 = new global::System.Windows.Forms.CheckBox();
+            this.cms_右击菜单 = new global::System.Windows.Forms.ContextMenuStrip(this.components);
+            this.当前顾客ToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.修改期初应收额ToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.界面所有顾客ToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.设定顾客类型ToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.设定分类树分类ToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.默认顾客设置ToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.临近生日提醒ToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.btn_更多功能 = new global::DevComponents.DotNetBar.ButtonX();
+            this.cb_数量显示类型 = new global::Common.MyComboBox();
+            this.ci_前100名 = new global::DevComponents.Editors.ComboItem();
+            this.ci_前1000名 = new global::DevComponents.Editors.ComboItem();
+            this.ci_全部显示 = new global::DevComponents.Editors.ComboItem();
+            this.默认付款方式ToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.默认业务员ToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.Query_销售单 = new global::Common.MagicQuery();
+            this.顾客ID = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.分类 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.顾客名称 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.顾客类型 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.选定价格 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.是否积分 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.积分 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.应收额 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.预收款 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.期初应收额 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.期初已收额 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.期初欠款额 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.期初优惠额 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.期初预收额 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.最近销售日期 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.所属区域 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.分类编号 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.是否允许欠款 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.已停用 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.拼音码 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.条码 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.生日 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.开户日期 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.证件号码 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.默认付款方式 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.联系人 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.默认业务员 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.联系电话 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.顾客地址 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.顾客备注 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.传真 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Email = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.QQ = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.联系电话2 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.修改期初预收额ToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.btn_导入数据 = new global::DevComponents.DotNetBar.ButtonX();
+            this.btn_查询 = new global::DevComponents.DotNetBar.ButtonX();
+            this.SuspendLayout();
+            this.dgv_Main.Name = "dgv_Main";
+            this.dgv_Main.AllowUserToAddRows = false;
+            this.panel_Main.Controls.Add(this.dgv_Main);
+            this.panel1.Name = "panel1";
+            this.panel_Main.Controls.Add(this.panel1);
+            this.lb_顾客名称.Name = "lb_顾客名称";
+            this.lb_顾客名称.Text = "顾客名称";
+            this.panel_Main.Controls.Add(this.lb_顾客名称);
+            this.txt_顾客名称.Name = "txt_顾客名称";
+            this.panel_Main.Controls.Add(this.txt_顾客名称);
+            this.lb_拼音码.Name = "lb_拼音码";
+            this.lb_拼音码.Text = "拼音码";
+            this.panel_Main.Controls.Add(this.lb_拼音码);
+            this.txt_电话拼音码条码.Name = "txt_电话拼音码条码";
+            this.panel_Main.Controls.Add(this.txt_电话拼音码条码);
+            this.btn_删除.Name = "btn_删除";
+            this.btn_删除.Text = "删除";
+            this.panel_Main.Controls.Add(this.btn_删除);
+            this.btn_修改.Name = "btn_修改";
+            this.btn_修改.Text = "修改";
+            this.panel_Main.Controls.Add(this.btn_修改);
+            this.btn_新增.Name = "btn_新增";
+            this.btn_新增.Text = "新增";
+            this.panel_Main.Controls.Add(this.btn_新增);
+            this.btn_复制新增.Name = "btn_复制新增";
+            this.btn_复制新增.Text = "复制新增";
+            this.panel_Main.Controls.Add(this.btn_复制新增);
+            this.dgvToolButton1.Name = "dgvToolButton1";
+            this.dgvToolButton1.dgv_Using = this.dgv_Main;
+            this.panel_Main.Controls.Add(this.dgvToolButton1);
+            this.label1.Name = "label1";
+            this.label1.Text = "label1";
+            this.panel_Main.Controls.Add(this.label1);
+            this.txt_合计.Name = "txt_合计";
+            this.panel_Main.Controls.Add(this.txt_合计);
+            this.panelEx1.Name = "panelEx1";
+            this.panel_Main.Controls.Add(this.panelEx1);
+            this.tabControl1.Name = "tabControl1";
+            this.panel_Main.Controls.Add(this.tabControl1);
+            this.tabControlPanel1.Name = "tabControlPanel1";
+            this.tabControl1.Controls.Add(this.tabControlPanel1);
+            this.tabItem_表格.Name = "tabItem_表格";
+            this.tabControl1.Tabs.Add(this.tabItem_表格);
+            this.tabItem_表格.Text = "表格";
+            this.tabControlPanel2.Name = "tabControlPanel2";
+            this.tabControl1.Controls.Add(this.tabControlPanel2);
+            this.lstv_顾客.Name = "lstv_顾客";
+            this.panel_Main.Controls.Add(this.lstv_顾客);
+            this.columnHeader1.Name = "columnHeader1";
+            this.lstv_顾客.Columns.Add(this.columnHeader1);
+            this.columnHeader2.Name = "columnHeader2";
+            this.lstv_顾客.Columns.Add(this.columnHeader2);
+            this.columnHeader3.Name = "columnHeader3";
+            this.lstv_顾客.Columns.Add(this.columnHeader3);
+            this.columnHeader4.Name = "columnHeader4";
+            this.lstv_顾客.Columns.Add(this.columnHeader4);
+            this.columnHeader5.Name = "columnHeader5";
+            this.lstv_顾客.Columns.Add(this.columnHeader5);
+            this.columnHeader6.Name = "columnHeader6";
+            this.lstv_顾客.Columns.Add(this.columnHeader6);
+            this.columnHeader7.Name = "columnHeader7";
+            this.lstv_顾客.Columns.Add(this.columnHeader7);
+            this.tabItem_图形.Name = "tabItem_图形";
+            this.tabControl1.Tabs.Add(this.tabItem_图形);
+            this.tabItem_图形.Text = "图形";
+            this.custTree.Name = "custTree";
+            this.panel_Main.Controls.Add(this.custTree);
+            this.chk_显示分类树.Name = "chk_显示分类树";
+            this.chk_显示分类树.Text = "显示分类树";
+            this.panel_Main.Controls.Add(this.chk_显示分类树);
+            this.cms_右击菜单.Name = "cms_右击菜单";
+            this.当前顾客ToolStripMenuItem.Name = "当前顾客ToolStripMenuItem";
+            this.当前顾客ToolStripMenuItem.Text = "当前顾客";
+            this.cms_右击菜单.Items.Add(this.当前顾客ToolStripMenuItem);
+            this.修改期初应收额ToolStripMenuItem.Name = "修改期初应收额ToolStripMenuItem";
+            this.修改期初应收额ToolStripMenuItem.Text = "修改期初应收额";
+            this.cms_右击菜单.Items.Add(this.修改期初应收额ToolStripMenuItem);
+            this.界面所有顾客ToolStripMenuItem.Name = "界面所有顾客ToolStripMenuItem";
+            this.界面所有顾客ToolStripMenuItem.Text = "界面所有顾客";
+            this.cms_右击菜单.Items.Add(this.界面所有顾客ToolStripMenuItem);
+            this.设定顾客类型ToolStripMenuItem.Name = "设定顾客类型ToolStripMenuItem";
+            this.设定顾客类型ToolStripMenuItem.Text = "设定顾客类型";
+            this.cms_右击菜单.Items.Add(this.设定顾客类型ToolStripMenuItem);
+            this.设定分类树分类ToolStripMenuItem.Name = "设定分类树分类ToolStripMenuItem";
+            this.设定分类树分类ToolStripMenuItem.Text = "设定分类树分类";
+            this.cms_右击菜单.Items.Add(this.设定分类树分类ToolStripMenuItem);
+            this.默认顾客设置ToolStripMenuItem.Name = "默认顾客设置ToolStripMenuItem";
+            this.默认顾客设置ToolStripMenuItem.Text = "默认顾客设置";
+            this.cms_右击菜单.Items.Add(this.默认顾客设置ToolStripMenuItem);
+            this.临近生日提醒ToolStripMenuItem.Name = "临近生日提醒ToolStripMenuItem";
+            this.临近生日提醒ToolStripMenuItem.Text = "临近生日提醒";
+            this.cms_右击菜单.Items.Add(this.临近生日提醒ToolStripMenuItem);
+            this.btn_更多功能.Name = "btn_更多功能";
+            this.btn_更多功能.Text = "更多功能";
+            this.panel_Main.Controls.Add(this.btn_更多功能);
+            this.cb_数量显示类型.Name = "cb_数量显示类型";
+            this.panel_Main.Controls.Add(this.cb_数量显示类型);
+            this.ci_前100名.Name = "ci_前100名";
+            this.ci_前100名.Text = "前100名";
+            this.cb_数量显示类型.Items.Add(this.ci_前100名);
+            this.ci_前1000名.Name = "ci_前1000名";
+            this.ci_前1000名.Text = "前1000名";
+            this.cb_数量显示类型.Items.Add(this.ci_前1000名);
+            this.ci_全部显示.Name = "ci_全部显示";
+            this.ci_全部显示.Text = "全部显示";
+            this.cb_数量显示类型.Items.Add(this.ci_全部显示);
+            this.默认付款方式ToolStripMenuItem.Name = "默认付款方式ToolStripMenuItem";
+            this.默认付款方式ToolStripMenuItem.Text = "默认付款方式";
+            this.cms_右击菜单.Items.Add(this.默认付款方式ToolStripMenuItem);
+            this.默认业务员ToolStripMenuItem.Name = "默认业务员ToolStripMenuItem";
+            this.默认业务员ToolStripMenuItem.Text = "默认业务员";
+            this.cms_右击菜单.Items.Add(this.默认业务员ToolStripMenuItem);
+            this.Query_销售单.Name = "Query_销售单";
+            this.Query_销售单.dgv_Using = this.dgv_Main;
+            this.panel_Main.Controls.Add(this.Query_销售单);
+            this.顾客ID.Name = "顾客ID";
+            this.顾客ID.DataPropertyName = "顾客ID";
+            this.顾客ID.HeaderText = "顾客ID";
+            this.dgv_Main.Columns.Add(this.顾客ID);
+            this.分类.Name = "分类";
+            this.分类.DataPropertyName = "分类";
+            this.分类.HeaderText = "分类";
+            this.dgv_Main.Columns.Add(this.分类);
+            this.顾客名称.Name = "顾客名称";
+            this.顾客名称.DataPropertyName = "顾客名称";
+            this.顾客名称.HeaderText = "顾客名称";
+            this.dgv_Main.Columns.Add(this.顾客名称);
+            this.顾客类型.Name = "顾客类型";
+            this.顾客类型.DataPropertyName = "顾客类型";
+            this.顾客类型.HeaderText = "顾客类型";
+            this.dgv_Main.Columns.Add(this.顾客类型);
+            this.选定价格.Name = "选定价格";
+            this.选定价格.DataPropertyName = "选定价格";
+            this.选定价格.HeaderText = "选定价格";
+            this.dgv_Main.Columns.Add(this.选定价格);
+            this.是否积分.Name = "是否积分";
+            this.是否积分.DataPropertyName = "是否积分";
+            this.是否积分.HeaderText = "是否积分";
+            this.dgv_Main.Columns.Add(this.是否积分);
+            this.积分.Name = "积分";
+            this.积分.DataPropertyName = "积分";
+            this.积分.HeaderText = "积分";
+            this.dgv_Main.Columns.Add(this.积分);
+            this.应收额.Name = "应收额";
+            this.应收额.DataPropertyName = "应收额";
+            this.应收额.HeaderText = "应收额";
+            this.dgv_Main.Columns.Add(this.应收额);
+            this.预收款.Name = "预收款";
+            this.预收款.DataPropertyName = "预收款";
+            this.预收款.HeaderText = "预收款";
+            this.dgv_Main.Columns.Add(this.预收款);
+            this.期初应收额.Name = "期初应收额";
+            this.期初应收额.DataPropertyName = "期初应收额";
+            this.期初应收额.HeaderText = "期初应收额";
+            this.dgv_Main.Columns.Add(this.期初应收额);
+            this.期初已收额.Name = "期初已收额";
+            this.期初已收额.DataPropertyName = "期初已收额";
+            this.期初已收额.HeaderText = "期初已收额";
+            this.dgv_Main.Columns.Add(this.期初已收额);
+            this.期初欠款额.Name = "期初欠款额";
+            this.期初欠款额.DataPropertyName = "期初欠款额";
+            this.期初欠款额.HeaderText = "期初欠款额";
+            this.dgv_Main.Columns.Add(this.期初欠款额);
+            this.期初优惠额.Name = "期初优惠额";
+            this.期初优惠额.DataPropertyName = "期初优惠额";
+            this.期初优惠额.HeaderText = "期初优惠额";
+            this.dgv_Main.Columns.Add(this.期初优惠额);
+            this.期初预收额.Name = "期初预收额";
+            this.期初预收额.DataPropertyName = "期初预收额";
+            this.期初预收额.HeaderText = "期初预收额";
+            this.dgv_Main.Columns.Add(this.期初预收额);
+            this.最近销售日期.Name = "最近销售日期";
+            this.最近销售日期.DataPropertyName = "最近销售日期";
+            this.最近销售日期.HeaderText = "最近销售日期";
+            this.dgv_Main.Columns.Add(this.最近销售日期);
+            this.所属区域.Name = "所属区域";
+            this.所属区域.DataPropertyName = "所属区域";
+            this.所属区域.HeaderText = "所属区域";
+            this.dgv_Main.Columns.Add(this.所属区域);
+            this.分类编号.Name = "分类编号";
+            this.分类编号.DataPropertyName = "分类编号";
+            this.分类编号.HeaderText = "分类编号";
+            this.dgv_Main.Columns.Add(this.分类编号);
+            this.是否允许欠款.Name = "是否允许欠款";
+            this.是否允许欠款.DataPropertyName = "是否允许欠款";
+            this.是否允许欠款.HeaderText = "是否允许欠款";
+            this.dgv_Main.Columns.Add(this.是否允许欠款);
+            this.已停用.Name = "已停用";
+            this.已停用.DataPropertyName = "已停用";
+            this.已停用.HeaderText = "已停用";
+            this.dgv_Main.Columns.Add(this.已停用);
+            this.拼音码.Name = "拼音码";
+            this.拼音码.DataPropertyName = "拼音码";
+            this.拼音码.HeaderText = "拼音码";
+            this.dgv_Main.Columns.Add(this.拼音码);
+            this.条码.Name = "条码";
+            this.条码.DataPropertyName = "条码";
+            this.条码.HeaderText = "条码";
+            this.dgv_Main.Columns.Add(this.条码);
+            this.生日.Name = "生日";
+            this.生日.DataPropertyName = "生日";
+            this.生日.HeaderText = "生日";
+            this.dgv_Main.Columns.Add(this.生日);
+            this.开户日期.Name = "开户日期";
+            this.开户日期.DataPropertyName = "开户日期";
+            this.开户日期.HeaderText = "开户日期";
+            this.dgv_Main.Columns.Add(this.开户日期);
+            this.证件号码.Name = "证件号码";
+            this.证件号码.DataPropertyName = "证件号码";
+            this.证件号码.HeaderText = "证件号码";
+            this.dgv_Main.Columns.Add(this.证件号码);
+            this.默认付款方式.Name = "默认付款方式";
+            this.默认付款方式.DataPropertyName = "默认付款方式";
+            this.默认付款方式.HeaderText = "默认付款方式";
+            this.dgv_Main.Columns.Add(this.默认付款方式);
+            this.联系人.Name = "联系人";
+            this.联系人.DataPropertyName = "联系人";
+            this.联系人.HeaderText = "联系人";
+            this.dgv_Main.Columns.Add(this.联系人);
+            this.默认业务员.Name = "默认业务员";
+            this.默认业务员.DataPropertyName = "默认业务员";
+            this.默认业务员.HeaderText = "默认业务员";
+            this.dgv_Main.Columns.Add(this.默认业务员);
+            this.联系电话.Name = "联系电话";
+            this.联系电话.DataPropertyName = "联系电话";
+            this.联系电话.HeaderText = "联系电话";
+            this.dgv_Main.Columns.Add(this.联系电话);
+            this.顾客地址.Name = "顾客地址";
+            this.顾客地址.DataPropertyName = "顾客地址";
+            this.顾客地址.HeaderText = "顾客地址";
+            this.dgv_Main.Columns.Add(this.顾客地址);
+            this.顾客备注.Name = "顾客备注";
+            this.顾客备注.DataPropertyName = "顾客备注";
+            this.顾客备注.HeaderText = "顾客备注";
+            this.dgv_Main.Columns.Add(this.顾客备注);
+            this.传真.Name = "传真";
+            this.传真.DataPropertyName = "传真";
+            this.传真.HeaderText = "传真";
+            this.dgv_Main.Columns.Add(this.传真);
+            this.Email.Name = "Email";
+            this.Email.DataPropertyName = "Email";
+            this.Email.HeaderText = "Email";
+            this.dgv_Main.Columns.Add(this.Email);
+            this.QQ.Name = "QQ";
+            this.QQ.DataPropertyName = "QQ";
+            this.QQ.HeaderText = "QQ";
+            this.dgv_Main.Columns.Add(this.QQ);
+            this.联系电话2.Name = "联系电话2";
+            this.联系电话2.DataPropertyName = "联系电话2";
+            this.联系电话2.HeaderText = "联系电话2";
+            this.dgv_Main.Columns.Add(this.联系电话2);
+            this.修改期初预收额ToolStripMenuItem.Name = "修改期初预收额ToolStripMenuItem";
+            this.修改期初预收额ToolStripMenuItem.Text = "修改期初预收额";
+            this.cms_右击菜单.Items.Add(this.修改期初预收额ToolStripMenuItem);
+            this.btn_导入数据.Name = "btn_导入数据";
+            this.btn_导入数据.Text = "导入数据";
+            this.panel_Main.Controls.Add(this.btn_导入数据);
+            this.btn_查询.Name = "btn_查询";
+            this.btn_查询.Text = "查询";
+            this.panel_Main.Controls.Add(this.btn_查询);
+            this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "顾客积分自定义", DataPropertyName = "顾客积分自定义", HeaderText = "顾客积分自定义" });
+            this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "售价方案", DataPropertyName = "售价方案", HeaderText = "售价方案" });
+            this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "会员价", DataPropertyName = "会员价", HeaderText = "会员价" });
+            this.dgv_Main.Columns.Add(new global::System.Windows.Forms.DataGridViewTextBoxColumn { Name = "分类名称", DataPropertyName = "分类名称", HeaderText = "分类名称" });
+            this.tabControlPanel1.TabItem = this.tabItem_表格;
+            this.tabItem_表格.AttachedControl = this.tabControlPanel1;
+            this.tabControlPanel2.TabItem = this.tabItem_图形;
+            this.tabItem_图形.AttachedControl = this.tabControlPanel2;
+            this.Load += new System.EventHandler(this.FrmQ_Customer_Load);
+            this.Shown += new System.EventHandler(this.Frm_Customer_Shown);
+            this.btn_新增.Click += new System.EventHandler(this.btn_新增_Click);
+            this.btn_复制新增.Click += new System.EventHandler(this.btn_复制新增_Click);
+            this.btn_修改.Click += new System.EventHandler(this.btn_修改_Click);
+            this.btn_删除.Click += new System.EventHandler(this.btn_删除_Click);
+            this.设定顾客类型ToolStripMenuItem.Click += new System.EventHandler(this.设定顾客类型ToolStripMenuItem_Click);
+            this.设定分类树分类ToolStripMenuItem.Click += new System.EventHandler(this.设定分类树分类ToolStripMenuItem_Click);
+            this.dgv_Main.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellDoubleClick);
+            this.custTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.custTree_AfterSelect);
+            this.lstv_顾客.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lstv_顾客_MouseDown);
+            this.默认付款方式ToolStripMenuItem.Click += new System.EventHandler(this.默认付款方式ToolStripMenuItem_Click);
+            this.默认业务员ToolStripMenuItem.Click += new System.EventHandler(this.默认业务员ToolStripMenuItem_Click);
+            this.btn_查询.Click += new System.EventHandler(this.btn_查询_Click);
+            this.txt_顾客名称.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_顾客名称_KeyPress);
+            this.txt_电话拼音码条码.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_电话拼音码条码_KeyPress);
+            this.修改期初预收额ToolStripMenuItem.Click += new System.EventHandler(this.修改期初预收额ToolStripMenuItem_Click);
+            this.修改期初应收额ToolStripMenuItem.Click += new System.EventHandler(this.修改期初应收额ToolStripMenuItem_Click);
+            this.btn_导入数据.Click += new System.EventHandler(this.btn_导入数据_Click);
+            this.Query_销售单.MagicQuery查询事件 += new global::Common.MagicQuery.NewCondQueryHanlder(this.Query_销售单_MagicQuery查询事件);
+            this.Name = "Frm_Customer";
+            this.Text = "Customer";
+            this.ResumeLayout(false);
         }
-        private void 默认付款方式ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Common.FrmD_ChooseMyCombox Frm_d;
-            string getIDs;
-            DataSet getDs;
-            Frm_d = new Common.FrmD_ChooseMyCombox();
-            Frm_d.myTitle = "输入默认付款方式";
-
-            getDs = new Parameters.db_Finance_ZiChan().SelectAll();
-            Frm_d.mycombox.DataSource = getDs.Tables[0];
-            Frm_d.mycombox.DisplayMember = "name";
-            Frm_d.mycombox.ValueMember = "ID";
-
-            getIDs = GetCustomersIDs().Trim();
-
-            if (getIDs.Length < 1)
-            {
-                MessageBox.Show("没有选中行，无法设置！");
-                return;
-            }
-
-            if (Frm_d.ShowDialog() != DialogResult.OK)
-                return;
-
-            if (new Parameters.db_Customer().update_付款方式(Frm_d.mycombox.Text.ToString(), getIDs))
-            {
-                refresh_列表和头像_并合计();
-                MessageBox.Show("设置成功！");
-            }
-            else
-            {
-                MessageBox.Show("设置失败！");
-            }
-        }
-
-        private void 默认业务员ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Common.FrmD_ChooseMyCombox Frm_d;
-            string getIDs;
-
-            Frm_d = new Common.FrmD_ChooseMyCombox();
-            Frm_d.myTitle = "输入默认业务员";
-            Frm_d.mycombox.ContentType = Common.EnumContentType.业务员;
-            Frm_d.mycombox.Add_Space = false;
-            Frm_d.mycombox.refresh_data();
-            Frm_d.mycombox.Text = "输入默认业务员";
-
-            getIDs = GetCustomersIDs().Trim();
-
-            if (getIDs.Length < 1)
-            {
-                MessageBox.Show("没有选中行，无法设置！");
-                return;
-            }
-
-            if (Frm_d.ShowDialog() != DialogResult.OK)
-                return;
-
-
-            if (new Parameters.db_Customer().update_业务员(Frm_d.mycombox.Text.ToString(), getIDs))
-            {
-                refresh_列表和头像_并合计();
-                MessageBox.Show("设置成功！");
-            }
-            else
-            {
-                MessageBox.Show("设置失败！");
-            }
-        }
-        private void Query_销售单_MagicQuery查询事件()
-        {
-            refresh_列表和头像_并合计();
-        }
-        private void btn_查询_Click(object sender, EventArgs e)
-        {
-            Query_销售单_MagicQuery查询事件();
-        }
-
-        private void txt_顾客名称_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar == '\r')
-            {
-                txt_顾客名称.SelectAll();
-                Query_销售单_MagicQuery查询事件();
-            }
-        }
-
-        private void txt_电话拼音码条码_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar == '\r')
-            {
-                txt_电话拼音码条码.SelectAll();
-                Query_销售单_MagicQuery查询事件();
-            }
-        }
-
-        private void 修改期初预收额ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            set期初预收();
-        }
-
-        private void set期初预收()
-        {
-            Parameters.o_Customer oCustomer;
-            string s_value;
-            Frame.Frm_InputDialog frm_Input;
-            string s_  = null;
-            decimal n_期初预收 = 0, n_差 = 0;
-            DataSet ds_;
-
-            oCustomer = null;
-            s_value = "";
-
-            if (tabControl1.SelectedTab == tabItem_表格)
-            {
-                if (dgv_Main.Rows.Count < 1 || dgv_Main.SelectedRows.Count < 1)
-                {
-                    MessageBox.Show("没有选中行，无法设置！");
-                    return;
-                }
-                s_value = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
-            }
-            else if (tabControl1.SelectedTab == tabItem_图形)
-            {
-                if (lstv_顾客.Items.Count < 1 || lstv_顾客.SelectedItems.Count < 1)
-                {
-                    MessageBox.Show("没有选中行，无法设置！");
-                    return;
-                }
-                s_value = lstv_顾客.SelectedItems[0].Tag.ToString();
-            }
-
-            oCustomer = Parameters.biz_Customer.Query_oByID(s_value);
-
-            if (oCustomer == null)
-            {
-                MessageBox.Show("顾客资料为空！");
-                return;
-            }
-
-            frm_Input = new Frame.Frm_InputDialog();
-            frm_Input.CaptionText = "设置期初预收额";
-            frm_Input.PromptText = "输入期初预收额";
-            frm_Input.returnText = oCustomer.期初预收额.ToString();
-
-            if (frm_Input.ShowDialog() == DialogResult.Cancel)
-                return;
-
-            s_ = frm_Input.returnText;
-
-            try
-            {
-                n_期初预收 = Convert.ToDecimal(s_);
-            }
-            catch
-            {
-                MessageBox.Show("输入的期初预收额不是有效数额!");
-                return;
-            }
-
-            if (n_期初预收 == oCustomer.期初预收额)
-                return;
-
-            n_差 = oCustomer.期初预收额 - n_期初预收;
-
-            if (oCustomer.预收款 - n_差 < 0)
-            {
-                MessageBox.Show("预收余额为：" + oCustomer.预收款.ToString() + "，不能修改期初预收额!");
-                return;
-            }
-
-            oCustomer.期初预收额 = n_期初预收;
-            oCustomer.预收款 = oCustomer.预收款 - n_差;
-
-            if (!Parameters.biz_Customer.Modify(oCustomer))
-            {
-                MessageBox.Show("修改期初预收额失败!");
-                return;
-            }
-
-            ds_ = getCustomerDataSet();
-            Refresh_dgv_并计算合计(ds_);
-
-            MessageBox.Show("修改期初预收额成功!");
-        }
-
-        private void btn_导入数据_Click(object sender, EventArgs e)
-        {
-            Frm_LoadExcel_顾客资料 frm_d = null;
-
-            if (frm_d == null)
-            {
-                frm_d = new Frm_LoadExcel_顾客资料();
-            }
-
-            if (frm_d.ShowDialog() == DialogResult.OK)
-            {
-                refresh_列表和头像_并合计();
-            }
-        }
-
-
     }
 }

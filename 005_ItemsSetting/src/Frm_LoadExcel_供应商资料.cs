@@ -78,8 +78,8 @@ namespace ItemsSetting
                     {
                         // Reached only when the sheet list cannot be read as a workbook; the same
                         // file is then tried as XML, and a non-null _dt_XmlDataTable makes
-                        // ReadGoodsInfo skip the Excel query.
-                        this._dt_XmlDataTable = ReadXml_供应商资料((string)ofd.FileName);
+                        // ReadSupplierInfo skip the Excel query.
+                        this._dt_XmlDataTable = ReadXml_供应商资料(ofd.FileName);
                         this.cb_ExcelWorkSheet.DataSource = null;
                         // Items is cleared and a single blank entry added so that SelectedIndex is
                         // 0; Check_ExcelFile rejects an index below 0, so without this entry the
@@ -116,7 +116,7 @@ namespace ItemsSetting
             return al;
         }
 
-        private DataTable ReadGoodsInfo()
+        private DataTable ReadSupplierInfo()
         {
             // XML data, when loaded, always takes priority over the selected sheet.
             if (this._dt_XmlDataTable != null)
@@ -129,8 +129,8 @@ namespace ItemsSetting
                 // Closing brackets are stripped from the sheet name because it sits inside [...$]
                 // in the query. Both balance columns are requested as strings so that non-numeric
                 // cells reach the grid and the check below can report them.
-                _ds = CommFun.GetExcelSheetContent((string)"select * from [" + this.cb_ExcelWorkSheet.Text.Replace("]", "") + "$]",
-                    (string)this.txt_Excel文件路径.Text, colCount);
+                _ds = CommFun.GetExcelSheetContent("select * from [" + this.cb_ExcelWorkSheet.Text.Replace("]", "") + "$]",
+                    this.txt_Excel文件路径.Text, colCount);
 
             }
             catch (Exception ex)
@@ -145,7 +145,7 @@ namespace ItemsSetting
             }
             else
             {
-                return (DataTable)_ds.Tables[0];
+                return _ds.Tables[0];
             }
         }
 
@@ -170,7 +170,7 @@ namespace ItemsSetting
                     MessageBox.Show("缺少工作表名称，不允许操作");
                     return false;
                 }
-                dt = ReadGoodsInfo();
+                dt = ReadSupplierInfo();
                 // Blank rows are dropped before binding, so the total and the checks count only
                 // rows with data.
                 dt = this.DeleteNullRecord(dt);
