@@ -421,7 +421,7 @@ namespace Frame
         /// </summary>
         static string SqlLite_TSql函数转换(string sql)
         {
-            // ADDED (items8): T-SQL session settings (set nocount on, set xact_abort on) mean nothing
+            // T-SQL session settings (set nocount on, set xact_abort on) mean nothing
             // to SQLite; such a statement becomes one that does nothing and succeeds.
             sql = Regex.Replace(sql, @"^\s*set\s+(nocount|xact_abort)\s+(on|off)\s*;?\s*$", "select 0", RegexOptions.IgnoreCase);
 
@@ -444,7 +444,7 @@ namespace Frame
             // T-SQL lets FROM be left out of DELETE: delete Table where ... is delete from Table where ...
             sql = Regex.Replace(sql, @"(?<=^|;|\s)delete\s+(?!from\b)(?=[\w\[`""])", "delete from ", RegexOptions.IgnoreCase);
 
-            // ADDED (stockE): T-SQL's second FROM names the rows to delete by its sources:
+            // T-SQL's second FROM names the rows to delete by its sources:
             // delete from T from T ... where ... is delete from T where rowid in (select T.rowid from T ... where ...)
             sql = Regex.Replace(sql, @"(?<=^|;|\s)delete\s+from\s+([\w\[\]`""]+)\s+from\s+([^;]*)", "delete from $1 where rowid in (select $1.rowid from $2)", RegexOptions.IgnoreCase);
 

@@ -733,7 +733,7 @@ namespace Frame.MyControls
 
         #endregion
     
-        // ADDED (stockD, for Stock.Frm_工艺管理): hides the menu entry with the given text.
+        // For Stock.Frm_工艺管理: hides the menu entry with the given text.
         public void HideButton(string text)
         {
             foreach (ToolStripItem item in MenuMain.Items)
