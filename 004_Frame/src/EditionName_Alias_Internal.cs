@@ -6,6 +6,6 @@ namespace Frame
     /// </summary>
     internal static class EditionName_Alias_Internal
     {
-        internal const string LocalCsharp0521 = "ver";
+        internal const string EditionPrefix = "ver";
     }
 }

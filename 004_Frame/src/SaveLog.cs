@@ -197,8 +197,8 @@ namespace Frame
                 {
                     o_Error_Log tempModel = new o_Error_Log();
                     // The report's software name is "PC_" followed by the edition name, with the
-                    // LocalCsharp0521 alias text and all underscores removed.
-                    tempModel.软件名称 = "PC_" + (global_Set.en_版本名称).ToString().Replace(EditionName_Alias_Internal.LocalCsharp0521, "").Replace("_", "");
+                    // EditionPrefix text and all underscores removed.
+                    tempModel.软件名称 = "PC_" + (global_Set.en_版本名称).ToString().Replace(EditionName_Alias_Internal.EditionPrefix, "").Replace("_", "");
                     tempModel.软件版本 = global_Set.sSoftVersion;
                     tempModel.保存时间 = DateTime.Now;
                     tempModel.用户编号 = _UserCardNumber;
@@ -406,7 +406,7 @@ namespace Frame
         public static void do_上传需要上传的异常(string sMsg)
         {
             o_Error_Log tempModel = new o_Error_Log();
-            tempModel.软件名称 = "PC_" + (global_Set.en_版本名称).ToString().Replace(EditionName_Alias_Internal.LocalCsharp0521, "").Replace("_", "");
+            tempModel.软件名称 = "PC_" + (global_Set.en_版本名称).ToString().Replace(EditionName_Alias_Internal.EditionPrefix, "").Replace("_", "");
             tempModel.软件版本 = global_Set.sSoftVersion;
             tempModel.保存时间 = DateTime.Now;
             tempModel.用户编号 = _UserCardNumber;

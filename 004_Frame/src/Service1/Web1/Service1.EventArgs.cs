@@ -1066,13 +1066,13 @@ namespace Frame.Service1.Web1 {
     // declares.
     public partial class Service1 {
         
-        private Get_CardGameServerIPCompletedEventHandler bv;
+        private Get_CardGameServerIPCompletedEventHandler Get_CardGameServerIPCompletedEvent;
 
-        private Get_PaySetCompletedEventHandler bx;
+        private Get_PaySetCompletedEventHandler Get_PaySetCompletedEvent;
 
-        private Get_PaySetPublic_PrivateCompletedEventHandler bz;
+        private Get_PaySetPublic_PrivateCompletedEventHandler Get_PaySetPublic_PrivateCompletedEvent;
 
-        private Get_ReportsCompletedEventHandler ca;
+        private Get_ReportsCompletedEventHandler Get_ReportsCompletedEvent;
 
         public event Add_CloudServerCompletedEventHandler Add_CloudServerCompleted;
 

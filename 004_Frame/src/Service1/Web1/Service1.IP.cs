@@ -11,21 +11,21 @@ namespace Frame.Service1.Web1 {
         /// <remarks/>
         public event Get_CardGameServerIPCompletedEventHandler Get_CardGameServerIPCompleted {
             add {
-                Get_CardGameServerIPCompletedEventHandler current = this.bv;
+                Get_CardGameServerIPCompletedEventHandler current = this.Get_CardGameServerIPCompletedEvent;
                 Get_CardGameServerIPCompletedEventHandler previous;
                 do {
                     previous = current;
                     Get_CardGameServerIPCompletedEventHandler combined = ((Get_CardGameServerIPCompletedEventHandler)(System.Delegate.Combine(previous, value)));
                     // Lock-free subscribe. Delegate.Combine builds a new delegate instead of
-                    // changing the old one. CompareExchange stores it only if bv still holds the
-                    // delegate read on this pass. If another thread changed bv in between, the
+                    // changing the old one. CompareExchange stores it only if Get_CardGameServerIPCompletedEvent still holds the
+                    // delegate read on this pass. If another thread changed Get_CardGameServerIPCompletedEvent in between, the
                     // loop retries with the newer value, so no concurrent subscription is lost.
-                    // When bv is null, Combine returns value itself.
-                    current = System.Threading.Interlocked.CompareExchange<Get_CardGameServerIPCompletedEventHandler>(ref this.bv, combined, previous);
+                    // When Get_CardGameServerIPCompletedEvent is null, Combine returns value itself.
+                    current = System.Threading.Interlocked.CompareExchange<Get_CardGameServerIPCompletedEventHandler>(ref this.Get_CardGameServerIPCompletedEvent, combined, previous);
                 } while (((object)(current)) != ((object)(previous)));
             }
             remove {
-                Get_CardGameServerIPCompletedEventHandler current = this.bv;
+                Get_CardGameServerIPCompletedEventHandler current = this.Get_CardGameServerIPCompletedEvent;
                 Get_CardGameServerIPCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -33,7 +33,7 @@ namespace Frame.Service1.Web1 {
                     // Same compare-and-retry as the add accessor. Removing a handler that was
                     // never added returns the delegate unchanged, so the exchange succeeds and
                     // nothing happens.
-                    current = System.Threading.Interlocked.CompareExchange<Get_CardGameServerIPCompletedEventHandler>(ref this.bv, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange<Get_CardGameServerIPCompletedEventHandler>(ref this.Get_CardGameServerIPCompletedEvent, removed, previous);
                 } while (((object)(current)) != ((object)(previous)));
             }
         }
@@ -41,25 +41,25 @@ namespace Frame.Service1.Web1 {
         /// <remarks/>
         public event Get_PaySetCompletedEventHandler Get_PaySetCompleted {
             add {
-                Get_PaySetCompletedEventHandler current = this.bx;
+                Get_PaySetCompletedEventHandler current = this.Get_PaySetCompletedEvent;
                 Get_PaySetCompletedEventHandler previous;
                 do {
                     previous = current;
                     Get_PaySetCompletedEventHandler combined = ((Get_PaySetCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    // Retries until bx is swapped without another thread writing it between the
+                    // Retries until Get_PaySetCompletedEvent is swapped without another thread writing it between the
                     // read and the exchange.
-                    current = System.Threading.Interlocked.CompareExchange<Get_PaySetCompletedEventHandler>(ref this.bx, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange<Get_PaySetCompletedEventHandler>(ref this.Get_PaySetCompletedEvent, combined, previous);
                 } while (((object)(current)) != ((object)(previous)));
             }
             remove {
-                Get_PaySetCompletedEventHandler current = this.bx;
+                Get_PaySetCompletedEventHandler current = this.Get_PaySetCompletedEvent;
                 Get_PaySetCompletedEventHandler previous;
                 do {
                     previous = current;
                     Get_PaySetCompletedEventHandler removed = ((Get_PaySetCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    // Retries until bx is swapped atomically. If the last handler is removed,
-                    // Remove returns null and bx becomes null.
-                    current = System.Threading.Interlocked.CompareExchange<Get_PaySetCompletedEventHandler>(ref this.bx, removed, previous);
+                    // Retries until Get_PaySetCompletedEvent is swapped atomically. If the last handler is removed,
+                    // Remove returns null and Get_PaySetCompletedEvent becomes null.
+                    current = System.Threading.Interlocked.CompareExchange<Get_PaySetCompletedEventHandler>(ref this.Get_PaySetCompletedEvent, removed, previous);
                 } while (((object)(current)) != ((object)(previous)));
             }
         }
@@ -67,22 +67,22 @@ namespace Frame.Service1.Web1 {
         /// <remarks/>
         public event Get_PaySetPublic_PrivateCompletedEventHandler Get_PaySetPublic_PrivateCompleted {
             add {
-                Get_PaySetPublic_PrivateCompletedEventHandler current = this.bz;
+                Get_PaySetPublic_PrivateCompletedEventHandler current = this.Get_PaySetPublic_PrivateCompletedEvent;
                 Get_PaySetPublic_PrivateCompletedEventHandler previous;
                 do {
                     previous = current;
                     Get_PaySetPublic_PrivateCompletedEventHandler combined = ((Get_PaySetPublic_PrivateCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    // Same atomic retry as the other events, applied to bz.
-                    current = System.Threading.Interlocked.CompareExchange<Get_PaySetPublic_PrivateCompletedEventHandler>(ref this.bz, combined, previous);
+                    // Same atomic retry as the other events, applied to Get_PaySetPublic_PrivateCompletedEvent.
+                    current = System.Threading.Interlocked.CompareExchange<Get_PaySetPublic_PrivateCompletedEventHandler>(ref this.Get_PaySetPublic_PrivateCompletedEvent, combined, previous);
                 } while (((object)(current)) != ((object)(previous)));
             }
             remove {
-                Get_PaySetPublic_PrivateCompletedEventHandler current = this.bz;
+                Get_PaySetPublic_PrivateCompletedEventHandler current = this.Get_PaySetPublic_PrivateCompletedEvent;
                 Get_PaySetPublic_PrivateCompletedEventHandler previous;
                 do {
                     previous = current;
                     Get_PaySetPublic_PrivateCompletedEventHandler removed = ((Get_PaySetPublic_PrivateCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Get_PaySetPublic_PrivateCompletedEventHandler>(ref this.bz, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange<Get_PaySetPublic_PrivateCompletedEventHandler>(ref this.Get_PaySetPublic_PrivateCompletedEvent, removed, previous);
                 } while (((object)(current)) != ((object)(previous)));
             }
         }
@@ -90,23 +90,23 @@ namespace Frame.Service1.Web1 {
         /// <remarks/>
         public event Get_ReportsCompletedEventHandler Get_ReportsCompleted {
             add {
-                Get_ReportsCompletedEventHandler current = this.ca;
+                Get_ReportsCompletedEventHandler current = this.Get_ReportsCompletedEvent;
                 Get_ReportsCompletedEventHandler previous;
                 do {
                     previous = current;
                     Get_ReportsCompletedEventHandler combined = ((Get_ReportsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    // Same atomic retry as the other events, applied to ca.
-                    current = System.Threading.Interlocked.CompareExchange<Get_ReportsCompletedEventHandler>(ref this.ca, combined, previous);
+                    // Same atomic retry as the other events, applied to Get_ReportsCompletedEvent.
+                    current = System.Threading.Interlocked.CompareExchange<Get_ReportsCompletedEventHandler>(ref this.Get_ReportsCompletedEvent, combined, previous);
                 } while (((object)(current)) != ((object)(previous)));
             }
             remove {
-                Get_ReportsCompletedEventHandler current = this.ca;
+                Get_ReportsCompletedEventHandler current = this.Get_ReportsCompletedEvent;
                 Get_ReportsCompletedEventHandler previous;
                 do {
                     previous = current;
                     Get_ReportsCompletedEventHandler removed = ((Get_ReportsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    // Same atomic retry as the other events, applied to ca.
-                    current = System.Threading.Interlocked.CompareExchange<Get_ReportsCompletedEventHandler>(ref this.ca, removed, previous);
+                    // Same atomic retry as the other events, applied to Get_ReportsCompletedEvent.
+                    current = System.Threading.Interlocked.CompareExchange<Get_ReportsCompletedEventHandler>(ref this.Get_ReportsCompletedEvent, removed, previous);
                 } while (((object)(current)) != ((object)(previous)));
             }
         }
