@@ -84,17 +84,17 @@ namespace Frame
             MonayUnitData[9] = "分";
 
 
-            string string_Renamed, NumberData, _string;
+            string FormattedData, NumberData, _string;
             int PointLength, Length;
 
 
             // "F2" rounds to two decimal places using the current culture's number format, so the
             // separator searched for below depends on that culture.
-            string_Renamed = DataInput.ToString("F2");
+            FormattedData = DataInput.ToString("F2");
 
-            if (string_Renamed.IndexOf("PLACEHOLDER_1") != -1)
+            if (FormattedData.IndexOf("PLACEHOLDER_1") != -1)
             {
-                PointLength = string_Renamed.IndexOf("PLACEHOLDER_1") + 3 - string_Renamed.Length;
+                PointLength = FormattedData.IndexOf("PLACEHOLDER_1") + 3 - FormattedData.Length;
             }
             else
             {
@@ -108,7 +108,7 @@ namespace Frame
                 return "输入的数据有错";
             }
 
-            NumberData = string_Renamed.Replace("PLACEHOLDER_1", "");
+            NumberData = FormattedData.Replace("PLACEHOLDER_1", "");
             _string = "";
 
             // The minus sign is removed before the digit loop because it cannot be used as a digit
