@@ -86,8 +86,7 @@ namespace Frame
                 MemoryStream mstream = new MemoryStream(imgBytIn);
 
                 //回传Bitmap图像
-                Bitmap bitmap = new Bitmap(new Bitmap(stream));
-                return bitmap;
+                return new Bitmap(new Bitmap(stream));
             }
             catch (ArgumentNullException)
             {
@@ -193,8 +192,7 @@ namespace Frame
         public static Image Get_缩略图(Image imgSource, Size outSize)
         {
             //得到指定高度的缩略图
-            Image imgThumb = imgSource.GetThumbnailImage(outSize.Width, outSize.Height, null, IntPtr.Zero);
-            return imgThumb;
+            return imgSource.GetThumbnailImage(outSize.Width, outSize.Height, null, IntPtr.Zero);
         }
 
         /// <summary>
@@ -247,8 +245,7 @@ namespace Frame
                     // GDI+ may need the stream for the lifetime of the image, yet this stream is
                     // disposed when the using block ends. Callers that save or redraw the image
                     // depend on that staying valid.
-                    var img = Image.FromStream(stream);
-                    return img;
+                    return Image.FromStream(stream);
                 }
             }
             catch

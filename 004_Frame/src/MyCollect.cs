@@ -78,8 +78,7 @@ namespace Frame
                     object s1 = Convert.ChangeType(oj, fi[j].FieldType);
                     if (!CommonX.SetControlProperty(boxed, fn.Trim('_'), s1))
                     {
-                        string s = "失败：没有名称是 " + fn + " 的构造函数。";
-                        return s;
+                        return "失败：没有名称是 " + fn + " 的构造函数。";
                     }
                 }
                 object_To = (T2)boxed;

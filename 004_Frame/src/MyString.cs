@@ -201,8 +201,7 @@ namespace Frame
             // 1 to 50 chars of word chars or dots. \w already covers digits and underscore, and in
             // .NET it also matches non-ASCII letters.
             String str_Expression = @"^[\w\d_.]{1,50}$";
-            bool IsOk = Regex.IsMatch(str_Value, str_Expression);
-            return IsOk;
+            return Regex.IsMatch(str_Value, str_Expression);
         }
         /// <summary>
         /// 检验数据库备份路径
@@ -215,8 +214,7 @@ namespace Frame
             // Must start with a drive like "C:\" or with "\\". After that, segments without the
             // Windows-reserved chars follow, each with an optional backslash after it.
             String str_Expression = @"^([a-zA-Z]\:\\|\\\\)((?>[^\\/\:\*\?""\<\>\|]+)\\?)*$";
-            bool IsOk = Regex.IsMatch(str_Value, str_Expression);
-            return IsOk;
+            return Regex.IsMatch(str_Value, str_Expression);
         }
         #endregion
 

@@ -790,8 +790,7 @@ namespace Frame
 
             // When the event element lacks eventType, GetNamedItem returns null and reading Value
             // throws. The same holds for the two SetValue getters below.
-            string eventType = (xmlNode.SelectNodes(nativeMenu_step_event).Item(0).Attributes.GetNamedItem(setp_event_eventType)).Value;
-            return eventType;
+            return (xmlNode.SelectNodes(nativeMenu_step_event).Item(0).Attributes.GetNamedItem(setp_event_eventType)).Value;
         }
 
         public bool getIsEndEvent(XmlNode xmlNode)
@@ -817,8 +816,7 @@ namespace Frame
                 return "";
             }
 
-            string stepSetValueProperty = (xmlNode.SelectNodes(nativeMenu_step_setValue).Item(0).Attributes.GetNamedItem(step_setValue_property)).Value;
-            return stepSetValueProperty;
+            return (xmlNode.SelectNodes(nativeMenu_step_setValue).Item(0).Attributes.GetNamedItem(step_setValue_property)).Value;
         }
 
         /**
@@ -831,8 +829,7 @@ namespace Frame
                 return "";
             }
 
-            string stepSetValueValue = (xmlNode.SelectNodes(nativeMenu_step_setValue).Item(0).Attributes.GetNamedItem(step_setValue_value)).Value;
-            return stepSetValueValue;
+            return (xmlNode.SelectNodes(nativeMenu_step_setValue).Item(0).Attributes.GetNamedItem(step_setValue_value)).Value;
         }
 
         /**

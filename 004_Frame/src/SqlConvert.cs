@@ -266,9 +266,7 @@ namespace Frame
             Regex lg = new Regex(@"(?<ch>case|when|then|else|end)(?<str>.*?(?=when|then|else|end|$))");
 
             // 替换关键词，达到函数嵌套
-            string wer = lg.Replace((string)s, w.ReplaceKeyword);
-
-            return wer;
+            return lg.Replace((string)s, w.ReplaceKeyword);
         }
 
         /// <summary>

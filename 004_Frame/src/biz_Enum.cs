@@ -88,8 +88,7 @@ namespace Frame
 		/// </summary>
 		public static int GetCount(Type myType)
 		{
-			int n = System.Enum.GetValues(myType).Length;
-			return n;
+			return System.Enum.GetValues(myType).Length;
 		}
 
 		/// <summary>

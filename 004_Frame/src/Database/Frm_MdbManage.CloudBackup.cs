@@ -319,9 +319,7 @@ namespace Frame.Database
 
             // Only standard output is read, although standard error is redirected too. The caller
             // ignores the returned text and checks success by whether the unpacked file exists.
-            string str = p.StandardOutput.ReadToEnd();
-
-            return str;
+            return p.StandardOutput.ReadToEnd();
         }        
 
         private void backgroundWorker_从云还原_DoWork(object sender, DoWorkEventArgs e)

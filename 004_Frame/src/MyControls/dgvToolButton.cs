@@ -609,8 +609,7 @@ namespace Frame.MyControls
         {
             if (dgv_Using == null) { return false; }
             string strSpName = this.FindForm().GetType().FullName + "." + dgv_Using.Name + strTag;
-            bool IsSucc = CommonX.deleteRegBy节点名称(strSpName);
-            return IsSucc;
+            return CommonX.deleteRegBy节点名称(strSpName);
         }
         /// <summary>
         /// Clean up any resources being used.
