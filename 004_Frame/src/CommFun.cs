@@ -350,7 +350,7 @@ namespace Frame
             DataGridViewRow dgvRow_Sell;
             if (_dgv_商品添加行号.Rows.Count >= 1)
             {
-                dgvRow_Sell = (DataGridViewRow)_dgv_商品添加行号.Rows[e.RowIndex];
+                dgvRow_Sell = _dgv_商品添加行号.Rows[e.RowIndex];
 
                 if (dgvRow_Sell != null)
                 {
@@ -467,7 +467,7 @@ namespace Frame
             {
                 ExcelConn.Open();
                 //得到Excel里的所有工作薄名称
-                dtExcelSheetNames = (DataTable)ExcelConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
+                dtExcelSheetNames = ExcelConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
                 ExcelConn.Close();
             }
             return dtExcelSheetNames;

@@ -206,7 +206,7 @@ namespace Frame
         {
             if (NativeConfig.is_确定菜单)
             {
-                var c = (Control)NativeConfig.GetFocusedControl();
+                var c = NativeConfig.GetFocusedControl();
                 FrmD_NativeBuilder.getInsance().setFoucus(c);
             }
 
@@ -231,7 +231,7 @@ namespace Frame
                 }
                 else
                 {
-                    Control c = (Control)NativeConfig.GetFocusedControl();
+                    Control c = NativeConfig.GetFocusedControl();
                     // If no control has focus, there is no form to take the type and title from.
                     if (c == null)
                     {
@@ -240,7 +240,7 @@ namespace Frame
                     }
                     v = c.FindForm();
                     type = v.GetType().ToString();
-                    title = (string)NativeConfig.getFormTitle(v);
+                    title = NativeConfig.getFormTitle(v);
                     NativeConfig.moudle_type = type;
                     NativeConfig.moudle_formTitle = title;
                     NativeConfig.currentFormControl = v;
@@ -334,7 +334,7 @@ namespace Frame
 
             // The focused control, which may be on another form, decides which form is reported as
             // closed unexpectedly.
-            Control v = (Control)NativeConfig.GetFocusedControl();
+            Control v = NativeConfig.GetFocusedControl();
 
             if (v == null)
             { 
@@ -352,13 +352,13 @@ namespace Frame
                 return;
             }
 
-            string title = (string)NativeConfig.getFormTitle(this);
+            string title = NativeConfig.getFormTitle(this);
             // v can be null here and is still passed to startNewForm below.
-            Control v = (Control)NativeConfig.getCurrentForm(btn_Close);
+            Control v = NativeConfig.getCurrentForm(btn_Close);
 
             if (v != null)
             {
-                string type = (string)NativeConfig.getKey(v);
+                string type = NativeConfig.getKey(v);
 
                 if (NativeConfig.getInstance().isHaveMenu(type))
                 {
@@ -385,7 +385,7 @@ namespace Frame
                 }
             }
 
-            Native.getInstance().startNewForm((string)NativeConfig.getKey(v), title, v);
+            Native.getInstance().startNewForm(NativeConfig.getKey(v), title, v);
 
             if (!NativeConfig.is_确定菜单)
             {
@@ -405,12 +405,12 @@ namespace Frame
         {
             ToolStripMenuItem toolStrip = (ToolStripMenuItem)sender;
             
-            native = (Native)Native.getInstance();
+            native = Native.getInstance();
 
             // The callback resets the button to "◀" when the navigation run finishes.
             native.callBack = new finishCallBack(this.finishCallBack);
-            native.start((string)NativeConfig.getKey((Control)NativeConfig.getCurrentForm(btn_Close)), 
-                toolStrip.Text , (Control)NativeConfig.getCurrentForm(btn_Close));
+            native.start(NativeConfig.getKey(NativeConfig.getCurrentForm(btn_Close)), 
+                toolStrip.Text , NativeConfig.getCurrentForm(btn_Close));
             // The button text is set to "■", which btn_导航_Click treats as an active run.
             this.btn_导航.Text ="■";
                 

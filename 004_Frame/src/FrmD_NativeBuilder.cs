@@ -170,7 +170,7 @@ namespace Frame
         private void refresh_MenuItem()
         {
             this.cb_menu.Items.Clear();
-            List<string> items=((NativeConfig)(NativeConfig.getInstance())).getMenutItems(getKey());
+            List<string> items=NativeConfig.getInstance().getMenutItems(getKey());
             if (items == null)
             {
                 return;
@@ -236,7 +236,7 @@ namespace Frame
             // instead. This needs both Parent and Parent.Parent to be non-null.
             if (parentControl.Name == "" && parentControl.GetType() == typeof(Panel))
             {
-                parentControl = (Control)(control.Parent.Parent);
+                parentControl = control.Parent.Parent;
             }
             if (parentControl.Name == "")
             {
@@ -260,7 +260,7 @@ namespace Frame
                 return;
             }
             string str_menu = cb_menu.Text;
-            List<NativeVo> nativeVoList = ((NativeConfig)(NativeConfig.getInstance())).getNativeVoList(getKey(),str_menu);
+            List<NativeVo> nativeVoList = NativeConfig.getInstance().getNativeVoList(getKey(),str_menu);
             this.dgv_step.DataSource = new BindingList<NativeVo>(nativeVoList);
             // The grid does not allow user-added rows, so Rows.Count equals the number of steps
             // returned for the menu.
@@ -289,7 +289,7 @@ namespace Frame
             }
             // The menu name is taken from the combo box text, which matches the selected item
             // because the list is drop-down only.
-            if (((NativeConfig)NativeConfig.getInstance()).delStep(moudle_type, moudle_formTitle, (string)cb_menu.Text, nativeVo))
+            if (NativeConfig.getInstance().delStep(moudle_type, moudle_formTitle, cb_menu.Text, nativeVo))
             {
                 refresh_step();
                 MessageBox.Show("操作成功");
@@ -361,7 +361,7 @@ namespace Frame
         /// <returns></returns>
         private string getKey()
         {
-            return ((NativeConfig)NativeConfig.getInstance()).getkey(moudle_type, moudle_formTitle);
+            return NativeConfig.getInstance().getkey(moudle_type, moudle_formTitle);
         }
 
   

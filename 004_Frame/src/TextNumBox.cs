@@ -130,7 +130,7 @@ namespace Frame
             // return stops the Up check from also running.
             if ((e.KeyCode == Keys.Return && _allowEnter) || (e.KeyCode == Keys.Down && _allowDown))
             {
-                ori = (Control)this.Parent;
+                ori = this.Parent;
                 tt = ori.GetNextControl(this, true);
                 // A control is selected only if it exists and is a tab stop. Otherwise focus stays
                 // here.
@@ -144,7 +144,7 @@ namespace Frame
             if (e.KeyCode == Keys.Up)
                 if (_allowUp)
                 {
-                    ori = (Control)this.Parent; 
+                    ori = this.Parent; 
                     // Passing false searches backwards, to the previous control.
                     tt = ori.GetNextControl(this, false);
                     if (tt != null && tt.TabStop == true)

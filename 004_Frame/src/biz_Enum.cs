@@ -117,7 +117,7 @@ namespace Frame
 			string strType = obj.GetType().Name;
 			if (strType == "System.Windows.Forms.ComboBox" || strType == "ComboBoxEx")
 			{
-				os_Enum list = (os_Enum)QueryAll(myType);
+				os_Enum list = QueryAll(myType);
 				if (list != null)
 					((ComboBoxEx)obj).DataSource = list.objs;
 				else

@@ -116,7 +116,7 @@ namespace Frame
         /// </summary>
         public bool Save()
         {
-            if (!IniSetting.SaveGlobalSet(Globals.ly("36"), _saveName, (decimal)value)) return false;
+            if (!IniSetting.SaveGlobalSet(Globals.ly("36"), _saveName, value)) return false;
             return true;
         }
     }

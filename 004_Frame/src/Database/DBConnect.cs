@@ -71,7 +71,7 @@ namespace Frame.Database
 
             // Works on a copy so that writing the fetched server address into sServerName below
             // leaves the caller's ConnectMsg unchanged.
-            this.conMsg = (ConnectMsg)conMsg1.Copy(conMsg1);
+            this.conMsg = conMsg1.Copy(conMsg1);
             if (conMsg.type_IP获取方式 == Type_IP获取方式.通过新海账号)
             {
                 // The address is fetched once and cached in str_数据库服务器IP. It is fetched again only
@@ -108,7 +108,7 @@ namespace Frame.Database
             // previous one is just replaced, so callers must not hold on to DbConnect1 across
             // calls.
             this.dbConnectBase = iMakeConnect();
-            this.dbConnectBase.ConnectionString = (string)conMsg.getConnectString();
+            this.dbConnectBase.ConnectionString = conMsg.getConnectString();
             this.DbConnect1 = this.dbConnectBase;
             try
             {
@@ -118,7 +118,7 @@ namespace Frame.Database
                 sErrMsg = "";
                 // The global connection string is updated only after Open succeeds, so it always
                 // holds the last string that actually connected.
-                global_Set.ConnectString = (string)conMsg.getConnectString();
+                global_Set.ConnectString = conMsg.getConnectString();
                 // The 300-second timeout is set once on the shared command. Every later query
                 // through dbCommandBase inherits it.
                 this.dbCommandBase.CommandTimeout = 300;

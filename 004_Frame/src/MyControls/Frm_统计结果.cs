@@ -75,7 +75,7 @@ namespace Frame.MyControls
             // The grouping pass relies on rows with equal keys being adjacent, so the view is
             // sorted by every key column before it is copied into a table. The first key appears
             // twice in the sort string, which does not change the order.
-            DataView dv = (DataView)dt_源.DefaultView;
+            DataView dv = dt_源.DefaultView;
             for (int i = 0; i < str_统计条件.Length; i++)
             {
                 if (i == 0)
