@@ -88,8 +88,7 @@ namespace Frame
 		/// </summary>
 		public static int GetCount(Type myType)
 		{
-			int n = System.Enum.GetValues(myType).Length;
-			return n;
+			return System.Enum.GetValues(myType).Length;
 		}
 
 		/// <summary>
@@ -118,7 +117,7 @@ namespace Frame
 			string strType = obj.GetType().Name;
 			if (strType == "System.Windows.Forms.ComboBox" || strType == "ComboBoxEx")
 			{
-				os_Enum list = (os_Enum)QueryAll(myType);
+				os_Enum list = QueryAll(myType);
 				if (list != null)
 					((ComboBoxEx)obj).DataSource = list.objs;
 				else

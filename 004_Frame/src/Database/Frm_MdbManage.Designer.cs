@@ -1,539 +1,241 @@
 using System;
-using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
 namespace Frame.Database
 {
-	public partial class Frm_MdbManage : FrmBaseFrame
+    /// <summary>
+    /// The window's construction, which no piece of it holds: the four tabs (sets, backup and
+    /// restore, one-key U-disk backup, cloud backup) with the controls and handlers the other
+    /// pieces use, and the small message helpers they call.
+    /// </summary>
+    public partial class Frm_MdbManage
     {
-        internal static void WriteLine(object writer, object text)
-        {
-            ((TextWriter)writer).WriteLine((string)text);
-        }
-
-        internal static object GetStandardOutput(object process)
-        {
-            return ((Process)process).StandardOutput;
-        }
-
-        internal static object ReadToEnd(object reader)
-        {
-            return ((TextReader)reader).ReadToEnd();
-        }
-
-        internal static void WriteAppLog(object message, bool isSystem)
-        {
-            SaveLog.Write_App((string)message, isSystem);
-        }
-
-        internal static int StrToInt(object text)
-        {
-            return DataType.strToInt((string)text);
-        }
-
-        internal static bool IsEmail(object text)
-        {
-            return MyString.IsEmail((string)text);
-        }
-
-        internal static decimal ToDecimal(int value)
-        {
-            return (decimal)value;
-        }
-
-        internal static void DisposeObject(object target)
-        {
-            ((IDisposable)target).Dispose();
-        }
-
-        internal static void SuspendControlLayout(object control)
-        {
-            ((Control)control).SuspendLayout();
-        }
-
-        internal static void BeginInit(object target)
-        {
-            ((ISupportInitialize)target).BeginInit();
-        }
-
-        internal static void SuspendLayoutOf(object control)
-        {
-            ((Control)control).SuspendLayout();
-        }
-
-        internal static void SetSize(object control, Size size)
-        {
-            ((Control)control).Size = size;
-        }
-
-        internal static object GetPanelStyle(object panel)
-        {
-            return ((PanelEx)panel).Style;
-        }
-
-        internal static void SetStyleAlignment(object style, StringAlignment alignment)
-        {
-            ((ItemStyle)style).Alignment = alignment;
-        }
-
-        internal static object GetBackColor1(object style)
-        {
-            return ((ItemStyle)style).BackColor1;
-        }
-
-        internal static Color GetWhite()
-        {
-            return Color.White;
-        }
-
-        internal static void SetColorExColor(object colorEx, Color color)
-        {
-            ((ColorEx)colorEx).Color = color;
-        }
-
-        internal static object GetBackColor2(object style)
-        {
-            return ((ItemStyle)style).BackColor2;
-        }
-
-        internal static Color ColorFromRgb(int red, int green, int blue)
-        {
-            return Color.FromArgb(red, green, blue);
-        }
-
-        internal static object GetBorderColor(object style)
-        {
-            return ((ItemStyle)style).BorderColor;
-        }
-
-        internal static void SetColorSchemePart(object colorEx, eColorSchemePart part)
-        {
-            ((ColorEx)colorEx).ColorSchemePart = part;
-        }
-
-        internal static object GetStyleForeColor(object style)
-        {
-            return ((ItemStyle)style).ForeColor;
-        }
-
-        internal static void SetGradientAngle(object style, int angle)
-        {
-            ((ItemStyle)style).GradientAngle = angle;
-        }
-
-        internal static void SetLocation(object control, Point location)
-        {
-            ((Control)control).Location = location;
-        }
-
-        internal static object GetControls(object control)
-        {
-            return ((Control)control).Controls;
-        }
-
-        internal static void AddControl(object controls, object control)
-        {
-            ((Control.ControlCollection)controls).Add((Control)control);
-        }
-
-        internal static void SetAccessibleRole(object control, AccessibleRole role)
-        {
-            ((Control)control).AccessibleRole = role;
-        }
-
-        internal static void SetName(object control, object name)
-        {
-            ((Control)control).Name = (string)name;
-        }
-
-        internal static void SetTabIndex(object control, int tabIndex)
-        {
-            ((Control)control).TabIndex = tabIndex;
-        }
-
-        internal static void AddClick(object control, object handler)
-        {
-            ((Control)control).Click += (EventHandler)handler;
-        }
-
-        internal static void SetAnchor(object control, AnchorStyles anchor)
-        {
-            ((Control)control).Anchor = anchor;
-        }
-
-        internal static void SetAllowUserToAddRows(object grid, bool value)
-        {
-            ((DataGridView)grid).AllowUserToAddRows = value;
-        }
-
-        internal static void SetAllowUserToDeleteRows(object grid, bool value)
-        {
-            ((DataGridView)grid).AllowUserToDeleteRows = value;
-        }
-
-        internal static void SetAllowUserToResizeRows(object grid, bool value)
-        {
-            ((DataGridView)grid).AllowUserToResizeRows = value;
-        }
-
-        internal static void SetCellAlignment(object cellStyle, DataGridViewContentAlignment alignment)
-        {
-            ((DataGridViewCellStyle)cellStyle).Alignment = alignment;
-        }
-
-        internal static Color GetControlColor()
-        {
-            return SystemColors.Control;
-        }
-
-        internal static void SetCellBackColor(object cellStyle, Color color)
-        {
-            ((DataGridViewCellStyle)cellStyle).BackColor = color;
-        }
-
-        internal static void SetCellFont(object cellStyle, object font)
-        {
-            ((DataGridViewCellStyle)cellStyle).Font = (Font)font;
-        }
-
-        internal static Color GetWindowTextColor()
-        {
-            return SystemColors.WindowText;
-        }
-
-        internal static void SetCellForeColor(object cellStyle, Color color)
-        {
-            ((DataGridViewCellStyle)cellStyle).ForeColor = color;
-        }
-
-        internal static Color GetHighlightColor()
-        {
-            return SystemColors.Highlight;
-        }
-
-        internal static void SetCellSelectionBackColor(object cellStyle, Color color)
-        {
-            ((DataGridViewCellStyle)cellStyle).SelectionBackColor = color;
-        }
-
-        internal static Color GetHighlightTextColor()
-        {
-            return SystemColors.HighlightText;
-        }
-
-        internal static void SetCellSelectionForeColor(object cellStyle, Color color)
-        {
-            ((DataGridViewCellStyle)cellStyle).SelectionForeColor = color;
-        }
-
-        internal static void SetCellWrapMode(object cellStyle, DataGridViewTriState wrapMode)
-        {
-            ((DataGridViewCellStyle)cellStyle).WrapMode = wrapMode;
-        }
-
-        internal static void SetColumnHeadersDefaultCellStyle(object grid, object cellStyle)
-        {
-            ((DataGridView)grid).ColumnHeadersDefaultCellStyle = (DataGridViewCellStyle)cellStyle;
-        }
-
-        internal static void SetColumnHeadersHeightSizeMode(object grid, DataGridViewColumnHeadersHeightSizeMode mode)
-        {
-            ((DataGridView)grid).ColumnHeadersHeightSizeMode = mode;
-        }
-
-        internal static object GetGridColumns(object grid)
-        {
-            return ((DataGridView)grid).Columns;
-        }
-
-        internal static void AddColumnRange(object columns, object range)
-        {
-            ((DataGridViewColumnCollection)columns).AddRange((DataGridViewColumn[])range);
-        }
-
-        internal static Color GetWindowColor()
-        {
-            return SystemColors.Window;
-        }
-
-        internal static Color GetControlTextColor()
-        {
-            return SystemColors.ControlText;
-        }
-
-        internal static void SetGridDefaultCellStyle(object grid, object cellStyle)
-        {
-            ((DataGridView)grid).DefaultCellStyle = (DataGridViewCellStyle)cellStyle;
-        }
-
-        internal static void SetGridColor(object grid, Color color)
-        {
-            ((DataGridView)grid).GridColor = color;
-        }
-
-        internal static void SetMultiSelect(object grid, bool value)
-        {
-            ((DataGridView)grid).MultiSelect = value;
-        }
-
-        internal static void SetGridReadOnly(object grid, bool value)
-        {
-            ((DataGridView)grid).ReadOnly = value;
-        }
-
-        internal static void SetRowHeadersWidth(object grid, int width)
-        {
-            ((DataGridView)grid).RowHeadersWidth = width;
-        }
-
-        internal static object GetRowTemplate(object grid)
-        {
-            return ((DataGridView)grid).RowTemplate;
-        }
-
-        internal static void SetRowHeight(object row, int height)
-        {
-            ((DataGridViewRow)row).Height = height;
-        }
-
-        internal static void SetSelectionMode(object grid, DataGridViewSelectionMode mode)
-        {
-            ((DataGridView)grid).SelectionMode = mode;
-        }
-
-        internal static void SetDataPropertyName(object column, object name)
-        {
-            ((DataGridViewColumn)column).DataPropertyName = (string)name;
-        }
-
-        internal static void SetHeaderText(object column, object text)
-        {
-            ((DataGridViewColumn)column).HeaderText = (string)text;
-        }
-
-        internal static void SetColumnName(object column, object name)
-        {
-            ((DataGridViewColumn)column).Name = (string)name;
-        }
-
-        internal static void SetBandReadOnly(object band, bool value)
-        {
-            ((DataGridViewBand)band).ReadOnly = value;
-        }
-
-        internal static void SetColumnWidth(object column, int width)
-        {
-            ((DataGridViewColumn)column).Width = width;
-        }
-
-        internal static Color GetTransparent()
-        {
-            return Color.Transparent;
-        }
-
-        internal static void SetBackColor(object control, Color color)
-        {
-            ((Control)control).BackColor = color;
-        }
-
-        internal static void SetCanReorderTabs(object tabControl, bool value)
-        {
-            ((DevComponents.DotNetBar.TabControl)tabControl).CanReorderTabs = value;
-        }
-
-        internal static void SetDock(object control, DockStyle dock)
-        {
-            ((Control)control).Dock = dock;
-        }
-
-        internal static void SetSelectedTabFont(object tabControl, object font)
-        {
-            ((DevComponents.DotNetBar.TabControl)tabControl).SelectedTabFont = (Font)font;
-        }
-
-        internal static void SetSelectedTabIndex(object tabControl, int index)
-        {
-            ((DevComponents.DotNetBar.TabControl)tabControl).SelectedTabIndex = index;
-        }
-
-        internal static void SetTabStripStyle(object tabControl, eTabStripStyle style)
-        {
-            ((DevComponents.DotNetBar.TabControl)tabControl).Style = style;
-        }
-
-        internal static void SetTabLayoutType(object tabControl, eTabLayoutType layoutType)
-        {
-            ((DevComponents.DotNetBar.TabControl)tabControl).TabLayoutType = layoutType;
-        }
-
-        internal static object GetTabs(object tabControl)
-        {
-            return ((DevComponents.DotNetBar.TabControl)tabControl).Tabs;
-        }
-
-        internal static int AddTab(object tabs, object tabItem)
-        {
-            return ((TabsCollection)tabs).Add((TabItem)tabItem);
-        }
-
-        internal static void SetPadding(object control, Padding padding)
-        {
-            ((Control)control).Padding = padding;
-        }
-
-        internal static void SetBorder(object style, eBorderType border)
-        {
-            ((ItemStyle)style).Border = border;
-        }
-
-        internal static void SetBorderSide(object style, eBorderSide side)
-        {
-            ((ItemStyle)style).BorderSide = side;
-        }
-
-        internal static void SetPanelTabItem(object panel, object tabItem)
-        {
-            ((TabControlPanel)panel).TabItem = (TabItem)tabItem;
-        }
-
-        internal static void SetButtonColorTable(object button, eButtonColor colorTable)
-        {
-            ((ButtonX)button).ColorTable = colorTable;
-        }
-
-        internal static void SetPopupStyle(object control, eDotNetBarStyle style)
-        {
-            ((PopupItemControl)control).Style = style;
-        }
-
-        internal static object GetUsbImage()
-        {
-            return Frame.Properties.Resources.usb;
-        }
-
-        internal static void SetBackgroundImageLayout(object control, ImageLayout layout)
-        {
-            ((Control)control).BackgroundImageLayout = layout;
-        }
-
-        internal static void SetPictureTabIndex(object pictureBox, int tabIndex)
-        {
-            ((PictureBox)pictureBox).TabIndex = tabIndex;
-        }
-
-        internal static void SetPictureTabStop(object pictureBox, bool value)
-        {
-            ((PictureBox)pictureBox).TabStop = value;
-        }
-
-        internal static void SetAutoSize(object control, bool value)
-        {
-            ((Control)control).AutoSize = value;
-        }
-
-        internal static void SetDisplayMember(object listControl, object member)
-        {
-            ((ListControl)listControl).DisplayMember = (string)member;
-        }
-
-        internal static void SetDrawMode(object comboBox, DrawMode drawMode)
-        {
-            ((ComboBox)comboBox).DrawMode = drawMode;
-        }
-
-        internal static void SetDropDownStyle(object comboBox, ComboBoxStyle style)
-        {
-            ((ComboBox)comboBox).DropDownStyle = style;
-        }
-
-        internal static void SetFormattingEnabled(object listControl, bool value)
-        {
-            ((ListControl)listControl).FormattingEnabled = value;
-        }
-
-        internal static void SetItemHeight(object comboBox, int height)
-        {
-            ((ComboBox)comboBox).ItemHeight = height;
-        }
-
-        internal static void SetComboStyle(object comboBox, eDotNetBarStyle style)
-        {
-            ((ComboBoxEx)comboBox).Style = style;
-        }
-
-        internal static void SetAttachedControl(object tabItem, object control)
-        {
-            ((TabItem)tabItem).AttachedControl = (Control)control;
-        }
-
-        internal static void SetTabItemName(object tabItem, object name)
-        {
-            ((TabItem)tabItem).Name = (string)name;
-        }
-
-        internal static void SetTabItemText(object tabItem, object text)
-        {
-            ((TabItem)tabItem).Text = (string)text;
-        }
-
-        internal static Color GetRed()
-        {
-            return Color.Red;
-        }
-
-        internal static void SetForeColor(object control, Color color)
-        {
-            ((Control)control).ForeColor = color;
-        }
-
-        internal static void SetFont(object control, object font)
-        {
-            ((Control)control).Font = (Font)font;
-        }
-
-        internal static void SetTooltip(object button, object tooltip)
-        {
-            ((ButtonX)button).Tooltip = (string)tooltip;
-        }
-
-        internal static void AddSelectedIndexChanged(object comboBox, object handler)
-        {
-            ((ComboBox)comboBox).SelectedIndexChanged += (EventHandler)handler;
-        }
-
-        internal static void SetBandDefaultCellStyle(object band, object cellStyle)
-        {
-            ((DataGridViewBand)band).DefaultCellStyle = (DataGridViewCellStyle)cellStyle;
-        }
-
-        internal static void SetWorkerSupportsCancellation(object worker, bool value)
-        {
-            ((BackgroundWorker)worker).WorkerSupportsCancellation = value;
-        }
-
-        internal static void AddDoWork(object worker, object handler)
-        {
-            ((BackgroundWorker)worker).DoWork += (DoWorkEventHandler)handler;
-        }
-
-        internal static void SetAutoScaleDimensions(object container, SizeF dimensions)
-        {
-            ((ContainerControl)container).AutoScaleDimensions = dimensions;
-        }
-
-        internal static void SetAutoScaleMode(object container, AutoScaleMode mode)
-        {
-            ((ContainerControl)container).AutoScaleMode = mode;
-        }
-
-        internal static void SetClientSize(object form, Size size)
-        {
-            ((Form)form).ClientSize = size;
-        }
-	}
+        public Frm_MdbManage()
+        {
+            InitializeComponent();
+            // The file tools work in the single-machine database file's folder (ConnectMsg's
+            // dirPath) and join names to it by concatenation; the backup folder is the setting's.
+            _DBPath = global_Set.AppStartPath + "/";
+            do_设置新备份路径();
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.tab_数据库管理 = new DevComponents.DotNetBar.TabControl();
+            this.tabControlPanel2 = new TabControlPanel();
+            this.tabItem_数据库管理 = new TabItem(this.components);
+            this.tabControlPanel1 = new TabControlPanel();
+            this.tabItem_数据库备份还原 = new TabItem(this.components);
+            this.Panel_备份到U盘 = new TabControlPanel();
+            this.tabItem_U盘一键备份还原 = new TabItem(this.components);
+            this.tabControlPanel3 = new TabControlPanel();
+            this.tabItem_备份到云 = new TabItem(this.components);
+            this.dgv_帐套 = new DataGridViewX();
+            this.帐套名称 = new DataGridViewTextBoxColumn();
+            this.创建时间 = new DataGridViewTextBoxColumn();
+            this.当前帐套 = new DataGridViewTextBoxColumn();
+            this.btn_新建数据库 = new ButtonX();
+            this.btn_删除数据库 = new ButtonX();
+            this.btn_压缩数据库 = new ButtonX();
+            this.btn_设为当前帐套 = new ButtonX();
+            this.label1 = new Label();
+            this.cb_数据库_备份还原 = new ComboBoxEx();
+            this.dgv_所有备份 = new DataGridViewX();
+            this.文件名 = new DataGridViewTextBoxColumn();
+            this.日期 = new DataGridViewTextBoxColumn();
+            this.btn_备份帐套 = new ButtonX();
+            this.btn_还原帐套 = new ButtonX();
+            this.btn_删除备份 = new ButtonX();
+            this.btn_打开备份目录 = new ButtonX();
+            this.label2 = new Label();
+            this.lb_DB_BakPath = new Label();
+            this.label3 = new Label();
+            this.cb_数据库_U盘备份还原 = new ComboBoxEx();
+            this.label4 = new Label();
+            this.cb_U盘列表 = new ComboBoxEx();
+            this.btn_刷新U盘列表 = new ButtonX();
+            this.btn_一键备份 = new ButtonX();
+            this.btn_一键还原 = new ButtonX();
+            this.btn_手工还原_备份到U盘 = new ButtonX();
+            this.image_U盘 = new PictureBox();
+            this.label5 = new Label();
+            this.label6 = new Label();
+            this.label8 = new Label();
+            this.label9 = new Label();
+            this.cb_数据库_备份到云 = new ComboBoxEx();
+            this.dgv_备份到云 = new DataGridViewX();
+            this.ID = new DataGridViewTextBoxColumn();
+            this.Subject = new DataGridViewTextBoxColumn();
+            this.size = new DataGridViewTextBoxColumn();
+            this.Date = new DataGridViewTextBoxColumn();
+            this.btn_刷新 = new ButtonX();
+            this.btn_备份到云 = new ButtonX();
+            this.btn_从云还原 = new ButtonX();
+            this.btn_删除云备份 = new ButtonX();
+            this.label10 = new Label();
+            this.backgroundWorker_U盘备份 = new System.ComponentModel.BackgroundWorker();
+            this.backgroundWorker_U盘还原 = new System.ComponentModel.BackgroundWorker();
+            this.backgroundWorker_备份到云 = new System.ComponentModel.BackgroundWorker();
+            this.backgroundWorker_从云还原 = new System.ComponentModel.BackgroundWorker();
+            this.backgroundWorker_刷新云备份 = new System.ComponentModel.BackgroundWorker();
+            this.panel_Main.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tab_数据库管理
+            // 
+            this.tab_数据库管理.Dock = DockStyle.Fill;
+            this.tab_数据库管理.Controls.Add(this.tabControlPanel2);
+            this.tab_数据库管理.Controls.Add(this.tabControlPanel1);
+            this.tab_数据库管理.Controls.Add(this.Panel_备份到U盘);
+            this.tab_数据库管理.Controls.Add(this.tabControlPanel3);
+            this.tab_数据库管理.Tabs.Add(this.tabItem_数据库管理);
+            this.tab_数据库管理.Tabs.Add(this.tabItem_数据库备份还原);
+            this.tab_数据库管理.Tabs.Add(this.tabItem_U盘一键备份还原);
+            this.tab_数据库管理.Tabs.Add(this.tabItem_备份到云);
+            this.tab_数据库管理.Name = "tab_数据库管理";
+            AttachTab(this.tabControlPanel2, this.tabItem_数据库管理, "帐套管理");
+            AttachTab(this.tabControlPanel1, this.tabItem_数据库备份还原, "备份还原");
+            AttachTab(this.Panel_备份到U盘, this.tabItem_U盘一键备份还原, "U盘一键备份还原");
+            AttachTab(this.tabControlPanel3, this.tabItem_备份到云, "备份到云");
+            // 
+            // 帐套管理
+            // 
+            SetGrid(this.dgv_帐套, new Rectangle(10, 10, 460, 300), this.帐套名称, "帐套名称", this.创建时间, "创建时间", this.当前帐套, "当前帐套");
+            SetButton(this.btn_新建数据库, "新建帐套", 480, 10, this.btn_新建帐套_Click);
+            SetButton(this.btn_删除数据库, "删除帐套", 480, 45, this.btn_删除帐套_Click);
+            SetButton(this.btn_压缩数据库, "压缩帐套", 480, 80, this.btn_压缩帐套_Click);
+            SetButton(this.btn_设为当前帐套, "设为当前帐套", 480, 115, this.btn_设为当前帐套_Click);
+            this.tabControlPanel2.Controls.AddRange(new Control[] { this.dgv_帐套, this.btn_新建数据库, this.btn_删除数据库, this.btn_压缩数据库, this.btn_设为当前帐套 });
+            // 
+            // 备份还原
+            // 
+            SetLabel(this.label1, "帐套", 10, 13);
+            this.cb_数据库_备份还原.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cb_数据库_备份还原.SetBounds(70, 10, 200, 21);
+            this.cb_数据库_备份还原.SelectedIndexChanged += new EventHandler(this.cb_数据库_SelectedIndexChanged);
+            SetGrid(this.dgv_所有备份, new Rectangle(10, 40, 460, 240), this.文件名, "文件名", this.日期, "日期");
+            SetButton(this.btn_备份帐套, "备份帐套", 480, 40, this.btn_备份帐套_Click);
+            SetButton(this.btn_还原帐套, "还原帐套", 480, 75, this.btn_还原帐套_Click);
+            SetButton(this.btn_删除备份, "删除备份", 480, 110, this.btn_删除备份_Click);
+            SetButton(this.btn_打开备份目录, "打开备份目录", 480, 145, this.btn_打开备份目录_Click);
+            SetLabel(this.label2, "备份目录", 10, 290);
+            SetLabel(this.lb_DB_BakPath, "", 70, 290);
+            this.lb_DB_BakPath.Width = 400;
+            this.tabControlPanel1.Controls.AddRange(new Control[] { this.label1, this.cb_数据库_备份还原, this.dgv_所有备份, this.btn_备份帐套, this.btn_还原帐套, this.btn_删除备份, this.btn_打开备份目录, this.label2, this.lb_DB_BakPath });
+            // 
+            // U盘一键备份还原
+            // 
+            SetLabel(this.label3, "帐套", 10, 13);
+            this.cb_数据库_U盘备份还原.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cb_数据库_U盘备份还原.SetBounds(70, 10, 200, 21);
+            SetLabel(this.label4, "U盘", 10, 48);
+            this.cb_U盘列表.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cb_U盘列表.SetBounds(70, 45, 200, 21);
+            SetButton(this.btn_刷新U盘列表, "刷新U盘列表", 280, 44, this.btn_刷新U盘列表_Click);
+            SetButton(this.btn_一键备份, "一键备份", 70, 90, this.btn_一键备份_Click);
+            SetButton(this.btn_一键还原, "一键还原", 170, 90, this.btn_一键还原_Click);
+            SetButton(this.btn_手工还原_备份到U盘, "手工还原", 270, 90, this.btn_手工还原_U盘_Click);
+            this.image_U盘.SetBounds(400, 10, 48, 48);
+            this.image_U盘.SizeMode = PictureBoxSizeMode.Zoom;
+            SetLabel(this.label5, "", 10, 140);
+            SetLabel(this.label6, "", 10, 165);
+            SetLabel(this.label8, "", 10, 190);
+            this.Panel_备份到U盘.Controls.AddRange(new Control[] { this.label3, this.cb_数据库_U盘备份还原, this.label4, this.cb_U盘列表, this.btn_刷新U盘列表, this.btn_一键备份, this.btn_一键还原, this.btn_手工还原_备份到U盘, this.image_U盘, this.label5, this.label6, this.label8 });
+            // 
+            // 备份到云
+            // 
+            SetLabel(this.label9, "帐套", 10, 13);
+            this.cb_数据库_备份到云.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cb_数据库_备份到云.SetBounds(70, 10, 200, 21);
+            SetGrid(this.dgv_备份到云, new Rectangle(10, 40, 460, 240), this.ID, "ID", this.Subject, "Subject", this.size, "size", this.Date, "Date");
+            this.dgv_备份到云.AutoGenerateColumns = false;
+            SetButton(this.btn_刷新, "刷新", 480, 40, this.btn_刷新_Click);
+            SetButton(this.btn_备份到云, "备份到云", 480, 75, this.btn_备份到云_Click);
+            SetButton(this.btn_从云还原, "从云还原", 480, 110, this.btn_从云还原_Click);
+            SetButton(this.btn_删除云备份, "删除云备份", 480, 145, this.btn_删除云备份_Click);
+            SetLabel(this.label10, "", 10, 290);
+            this.tabControlPanel3.Controls.AddRange(new Control[] { this.label9, this.cb_数据库_备份到云, this.dgv_备份到云, this.btn_刷新, this.btn_备份到云, this.btn_从云还原, this.btn_删除云备份, this.label10 });
+            // 
+            // backgroundWorkers
+            // 
+            this.backgroundWorker_U盘备份.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker_备份_DoWork);
+            this.backgroundWorker_U盘还原.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker_还原_DoWork);
+            this.backgroundWorker_备份到云.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker_备份到云_DoWork);
+            this.backgroundWorker_从云还原.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker_从云还原_DoWork);
+            this.backgroundWorker_刷新云备份.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker_刷新云备份_DoWork);
+            // 
+            // Frm_MdbManage
+            // 
+            this.panel_Main.Controls.Add(this.tab_数据库管理);
+            this.tab_数据库管理.BringToFront();
+            this.ClientSize = new Size(620, 420);
+            this.Name = "Frm_MdbManage";
+            this.Text = "数据库管理";
+            this.Load += new EventHandler(this.Frm_MdbManage_Load);
+            this.Shown += new EventHandler(this.Frm_MdbManage_Shown);
+            this.panel_Main.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        private static void AttachTab(TabControlPanel panel, TabItem item, string text)
+        {
+            panel.Dock = DockStyle.Fill;
+            panel.TabItem = item;
+            item.AttachedControl = panel;
+            item.Text = text;
+        }
+
+        private static void SetGrid(DataGridView grid, Rectangle bounds, params object[] columns)
+        {
+            grid.Bounds = bounds;
+            grid.AllowUserToAddRows = false;
+            grid.AllowUserToDeleteRows = false;
+            grid.ReadOnly = true;
+            grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            grid.MultiSelect = false;
+            for (int i = 0; i + 1 < columns.Length; i += 2)
+            {
+                DataGridViewTextBoxColumn column = (DataGridViewTextBoxColumn)columns[i];
+                column.Name = (string)columns[i + 1];
+                column.HeaderText = (string)columns[i + 1];
+                column.DataPropertyName = (string)columns[i + 1];
+                column.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                grid.Columns.Add(column);
+            }
+        }
+
+        private static void SetButton(ButtonX button, string text, int x, int y, EventHandler click)
+        {
+            button.Text = text;
+            button.SetBounds(x, y, 110, 28);
+            button.Click += click;
+        }
+
+        private static void SetLabel(Label label, string text, int x, int y)
+        {
+            label.Text = text;
+            label.AutoSize = true;
+            label.Location = new Point(x, y);
+        }
+
+        private void MsgError(string text)
+        {
+            MessageBox.Show(text, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private DialogResult sMB(string caption, string text, MessageBoxButtons buttons)
+        {
+            return MessageBox.Show(text, caption, buttons, MessageBoxIcon.Question);
+        }
+
+        private void Open_Dir(string path)
+        {
+            Process.Start(path);
+        }
+    }
 }

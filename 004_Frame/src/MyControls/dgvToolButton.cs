@@ -609,8 +609,7 @@ namespace Frame.MyControls
         {
             if (dgv_Using == null) { return false; }
             string strSpName = this.FindForm().GetType().FullName + "." + dgv_Using.Name + strTag;
-            bool IsSucc = CommonX.deleteRegBy节点名称(strSpName);
-            return IsSucc;
+            return CommonX.deleteRegBy节点名称(strSpName);
         }
         /// <summary>
         /// Clean up any resources being used.
@@ -733,7 +732,7 @@ namespace Frame.MyControls
 
         #endregion
     
-        // ADDED (stockD, for Stock.Frm_工艺管理): hides the menu entry with the given text.
+        // For Stock.Frm_工艺管理: hides the menu entry with the given text.
         public void HideButton(string text)
         {
             foreach (ToolStripItem item in MenuMain.Items)
