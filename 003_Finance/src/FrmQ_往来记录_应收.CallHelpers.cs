@@ -21,9 +21,9 @@ namespace Finance
         /// null, and throws ArgumentException when the two delegate types differ.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CombineDelegates(object e, object i)
+        internal static object CombineDelegates(object source, object value)
         {
-            return Delegate.Combine((Delegate) e, (Delegate) i);
+            return Delegate.Combine((Delegate) source, (Delegate) value);
         }
 
         /// <summary>
@@ -49,9 +49,9 @@ namespace Finance
         /// returns null once the list is empty.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object RemoveDelegate(object e, object i)
+        internal static object RemoveDelegate(object source, object value)
         {
-            return Delegate.Remove((Delegate) e, (Delegate) i);
+            return Delegate.Remove((Delegate) source, (Delegate) value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -65,9 +65,9 @@ namespace Finance
         /// columns without a matching DataPropertyName stay hidden.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetAutoGenerateColumns(object e, bool i)
+        internal static void SetAutoGenerateColumns(object target, bool value)
         {
-            ((DataGridView)e).AutoGenerateColumns = i;
+            ((DataGridView)target).AutoGenerateColumns = value;
         }
 
         /// <summary>
@@ -85,30 +85,30 @@ namespace Finance
         /// both ends of the range.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBeginDate(object e, DateTime i)
+        internal static void SetBeginDate(object target, DateTime value)
         {
-            ((Common.DateInterval) e)._BeginDate = i;
+            ((Common.DateInterval) target)._BeginDate = value;
         }
 
         /// <summary>
         /// The field is written directly, with no check against _BeginDate.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetEndDate(object e, DateTime i)
+        internal static void SetEndDate(object target, DateTime value)
         {
-            ((Common.DateInterval) e)._EndDate = i;
+            ((Common.DateInterval) target)._EndDate = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object LookupString(int e)
+        internal static object LookupString(int id)
         {
-            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA((int) e);
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddGridSpanHeader(object e, int i, int o, object y)
+        internal static void AddGridSpanHeader(object grid, int columnIndex, int columnCount, object text)
         {
-            ((Frame.DataGridViewEx) e).AddSpanHeader((int) i, (int) o, (string) y);
+            ((Frame.DataGridViewEx) grid).AddSpanHeader(columnIndex, columnCount, (string) text);
         }
 
         /// <summary>
@@ -116,72 +116,72 @@ namespace Finance
         /// assignment do not carry over, so shading and cell edits have to come after binding.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDataSource(object e, object i)
+        internal static void SetDataSource(object target, object value)
         {
-            ((DataGridView) e).DataSource = i;
+            ((DataGridView) target).DataSource = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlText(object e, object i)
+        internal static void SetControlText(object target, object value)
         {
-            ((Control) e).Text = (string) i;
+            ((Control) target).Text = (string) value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object QueryCustomerById(object e)
+        internal static object QueryCustomerById(object id)
         {
-            return Parameters.biz_Customer.Query_oByID((string) e);
+            return Parameters.biz_Customer.Query_oByID((string) id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DateTime GetBeginDate(object e)
+        internal static DateTime GetBeginDate(object target)
         {
-            return ((Common.DateInterval) e)._BeginDate;
+            return ((Common.DateInterval) target)._BeginDate;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DateTime GetEndDate(object e)
+        internal static DateTime GetEndDate(object target)
         {
-            return ((Common.DateInterval) e)._EndDate;
+            return ((Common.DateInterval) target)._EndDate;
         }
 
         /// <summary>
         /// Null elements count as empty strings. A null array throws ArgumentNullException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ConcatArray(object e)
+        internal static object ConcatArray(object parts)
         {
-            return string.Concat((string[]) e);
+            return string.Concat((string[]) parts);
         }
 
         /// <summary>
         /// Any null argument is treated as an empty string, so the result is never null.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object Concat3(object e, object i, object o)
+        internal static object Concat3(object first, object second, object third)
         {
-            return string.Concat((string) e, (string) i, (string) o);
+            return string.Concat((string) first, (string) second, (string) third);
         }
 
         /// <summary>
         /// Any null argument is treated as an empty string.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object Concat2(object e, object i)
+        internal static object Concat2(object first, object second)
         {
-            return string.Concat((string) e, (string) i);
+            return string.Concat((string) first, (string) second);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object SelectLaiWangRecordOut(object e, object i)
+        internal static object SelectLaiWangRecordOut(object target, object condition)
         {
-            return ((Parameters.db_YingSF_rec) e).SelectLaiWangRecord_Out((string) i);
+            return ((Parameters.db_YingSF_rec) target).SelectLaiWangRecord_Out((string) condition);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetTables(object e)
+        internal static object GetTables(object target)
         {
-            return ((DataSet) e).Tables;
+            return ((DataSet) target).Tables;
         }
 
         /// <summary>
@@ -189,15 +189,15 @@ namespace Finance
         /// here.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetTable(object e, int i)
+        internal static object GetTable(object target, int index)
         {
-            return ((DataTableCollection) e)[i];
+            return ((DataTableCollection) target)[index];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetRows(object e)
+        internal static object GetRows(object target)
         {
-            return ((DataGridView) e).Rows;
+            return ((DataGridView) target).Rows;
         }
 
         /// <summary>
@@ -206,15 +206,15 @@ namespace Finance
         /// throws.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetRow(object e, int i)
+        internal static object GetRow(object target, int index)
         {
-            return ((DataGridViewRowCollection) e)[i];
+            return ((DataGridViewRowCollection) target)[index];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCells(object e)
+        internal static object GetCells(object target)
         {
-            return ((DataGridViewRow) e).Cells;
+            return ((DataGridViewRow) target).Cells;
         }
 
         /// <summary>
@@ -222,9 +222,9 @@ namespace Finance
         /// ColumnsContain can test the name first.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCellByName(object e, object i)
+        internal static object GetCellByName(object target, object columnName)
         {
-            return ((DataGridViewCellCollection) e)[(string) i];
+            return ((DataGridViewCellCollection) target)[(string) columnName];
         }
 
         /// <summary>
@@ -232,42 +232,42 @@ namespace Finance
         /// DataType conversions rather than cast.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCellValue(object e)
+        internal static object GetCellValue(object target)
         {
-            return ((DataGridViewCell) e).Value;
+            return ((DataGridViewCell) target).Value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object StringFromObject(object e)
+        internal static object StringFromObject(object target)
         {
-            return Frame.DataType.string_from_obj(e);
+            return Frame.DataType.string_from_obj(target);
         }
 
         /// <summary>
         /// A null string passes the cast unchanged. How it converts depends on strToInt.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int StrToInt(object e)
+        internal static int StrToInt(object target)
         {
-            return Frame.DataType.strToInt((string) e);
+            return Frame.DataType.strToInt((string) target);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetCellValue(object e, object i)
+        internal static void SetCellValue(object target, object value)
         {
-            ((DataGridViewCell) e).Value = i;
+            ((DataGridViewCell) target).Value = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetColumns(object e)
+        internal static object GetColumns(object target)
         {
-            return ((DataGridView) e).Columns;
+            return ((DataGridView) target).Columns;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool ColumnsContain(object e, object i)
+        internal static bool ColumnsContain(object target, object columnName)
         {
-            return ((DataGridViewColumnCollection) e).Contains((string) i);
+            return ((DataGridViewColumnCollection) target).Contains((string) columnName);
         }
 
         /// <summary>
@@ -275,9 +275,9 @@ namespace Finance
         /// a loop over every row would reach that placeholder too.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetRowCount(object e)
+        internal static int GetRowCount(object target)
         {
-            return ((DataGridViewRowCollection) e).Count;
+            return ((DataGridViewRowCollection) target).Count;
         }
 
         /// <summary>
@@ -285,9 +285,9 @@ namespace Finance
         /// StringFromObject first.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object TrimString(object e)
+        internal static object TrimString(object target)
         {
-            return ((string) e).Trim();
+            return ((string) target).Trim();
         }
 
         /// <summary>
@@ -295,15 +295,15 @@ namespace Finance
         /// "".
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool StringEquals(object e, object i)
+        internal static bool StringEquals(object left, object right)
         {
-            return (string) e == (string) i;
+            return (string) left == (string) right;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCellByIndex(object e, int i)
+        internal static object GetCellByIndex(object target, int index)
         {
-            return ((DataGridViewCellCollection) e)[i];
+            return ((DataGridViewCellCollection) target)[index];
         }
 
         /// <summary>
@@ -311,9 +311,9 @@ namespace Finance
         /// through it shades only that cell and leaves the column and row defaults as they were.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCellStyle(object e)
+        internal static object GetCellStyle(object target)
         {
-            return ((DataGridViewCell) e).Style;
+            return ((DataGridViewCell) target).Style;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -323,39 +323,39 @@ namespace Finance
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStyleBackColor(object e, Color i)
+        internal static void SetStyleBackColor(object target, Color value)
         {
-            ((DataGridViewCellStyle) e).BackColor = i;
+            ((DataGridViewCellStyle) target).BackColor = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int SelectDetailCount(object e, object i)
+        internal static int SelectDetailCount(object target, object recordId)
         {
-            return ((Parameters.db_YingSF_rec) e).Select_Detail数目((string) i);
+            return ((Parameters.db_YingSF_rec) target).Select_Detail数目((string) recordId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object SelectOutTicketNumbers(object e, object i)
+        internal static object SelectOutTicketNumbers(object target, object recordId)
         {
-            return ((Parameters.db_YingSF_rec) e).Select_Out票号By付款记录ID((string) i);
+            return ((Parameters.db_YingSF_rec) target).Select_Out票号By付款记录ID((string) recordId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static decimal GetSumFromGrid(object e, object i, object o)
+        internal static decimal GetSumFromGrid(object grid, object column, object condition)
         {
-            return Frame.CommFun.GetSumFrom_Dgv((DataGridView) e, (string) i, (string) o);
+            return Frame.CommFun.GetSumFrom_Dgv((DataGridView) grid, (string) column, (string) condition);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetControlText(object e)
+        internal static object GetControlText(object target)
         {
-            return ((Control) e).Text;
+            return ((Control) target).Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetSelectedRows(object e)
+        internal static object GetSelectedRows(object target)
         {
-            return ((DataGridView) e).SelectedRows;
+            return ((DataGridView) target).SelectedRows;
         }
 
         /// <summary>
@@ -363,78 +363,78 @@ namespace Finance
         /// GetSelectedRows can be counted here. Zero means nothing is selected.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetCollectionCount(object e)
+        internal static int GetCollectionCount(object target)
         {
-            return ((System.Windows.Forms.BaseCollection) e).Count;
+            return ((System.Windows.Forms.BaseCollection) target).Count;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetSelectedRow(object e, int i)
+        internal static object GetSelectedRow(object target, int index)
         {
-            return ((DataGridViewSelectedRowCollection) e)[i];
+            return ((DataGridViewSelectedRowCollection) target)[index];
         }
 
         /// <summary>
         /// A single OK button, so the result is always OK once the box closes.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DialogResult ShowMessage(object e)
+        internal static DialogResult ShowMessage(object text)
         {
-            return MessageBox.Show((string) e);
+            return MessageBox.Show((string) text);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object QueryRecordById(object e)
+        internal static object QueryRecordById(object id)
         {
-            return Parameters.biz_YingSF_rec.Query_oByID((string) e);
+            return Parameters.biz_YingSF_rec.Query_oByID((string) id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool CheckRight(object e, object i, object o)
+        internal static bool CheckRight(object rights, object item, object action)
         {
-            return ((Parameters.os_Right) e).HaveRight((string) i, (string) o);
+            return ((Parameters.os_Right) rights).HaveRight((string) item, (string) action);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetSource(object e)
+        internal static object GetSource(object target)
         {
-            return ((Parameters.o_YingSF_rec) e).来源;
+            return ((Parameters.o_YingSF_rec) target).来源;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetRedReversed(object e)
+        internal static int GetRedReversed(object target)
         {
-            return ((Parameters.o_YingSF_rec) e).已红冲;
+            return ((Parameters.o_YingSF_rec) target).已红冲;
         }
 
         /// <summary>
         /// The caller compares the result with a value that the chosen button set can produce.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DialogResult ShowMessageWithButtons(object e, object i, MessageBoxButtons o)
+        internal static DialogResult ShowMessageWithButtons(object text, object caption, MessageBoxButtons buttons)
         {
-            return MessageBox.Show((string) e, (string) i, o);
+            return MessageBox.Show((string) text, (string) caption, buttons);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object KillReceivableRecord(object e)
+        internal static object KillReceivableRecord(object record)
         {
-            return Parameters.CaiWu.付款记录.KillRecord_收款_应收应付((Parameters.o_YingSF_rec) e);
+            return Parameters.CaiWu.付款记录.KillRecord_收款_应收应付((Parameters.o_YingSF_rec) record);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object KillOpeningRecord(object e)
+        internal static object KillOpeningRecord(object record)
         {
-            return Parameters.CaiWu.付款记录.KillRecord_收款_期初((Parameters.o_YingSF_rec) e);
+            return Parameters.CaiWu.付款记录.KillRecord_收款_期初((Parameters.o_YingSF_rec) record);
         }
 
         /// <summary>
         /// This is the exact negation of StringEquals, so it has the same null and case rules.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool StringNotEquals(object e, object i)
+        internal static bool StringNotEquals(object left, object right)
         {
-            return (string) e != (string) i;
+            return (string) left != (string) right;
         }
 
         /// <summary>
@@ -442,9 +442,9 @@ namespace Finance
         /// calling.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void InvokeBoiledHandler(object e, object i)
+        internal static void InvokeBoiledHandler(object handler, object sender)
         {
-            ((FrmQ_往来记录_应付.BoiledEventHandler) e).Invoke(i);
+            ((FrmQ_往来记录_应付.BoiledEventHandler) handler).Invoke(sender);
         }
 
         /// <summary>
@@ -452,24 +452,24 @@ namespace Finance
         /// indexing rows.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetMouseRowIndex(object e)
+        internal static int GetMouseRowIndex(object target)
         {
-            return ((DataGridViewCellMouseEventArgs) e).RowIndex;
+            return ((DataGridViewCellMouseEventArgs) target).RowIndex;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DialogResult ShowDialogOf(object e)
+        internal static DialogResult ShowDialogOf(object target)
         {
-            return ((Form) e).ShowDialog();
+            return ((Form) target).ShowDialog();
         }
 
         /// <summary>
         /// RowIndex is -1 for a click on the column header.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetRowIndex(object e)
+        internal static int GetRowIndex(object target)
         {
-            return ((DataGridViewCellEventArgs) e).RowIndex;
+            return ((DataGridViewCellEventArgs) target).RowIndex;
         }
 
         /// <summary>
@@ -477,42 +477,42 @@ namespace Finance
         /// then throw.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetColumnIndex(object e)
+        internal static int GetColumnIndex(object target)
         {
-            return ((DataGridViewCellEventArgs) e).ColumnIndex;
+            return ((DataGridViewCellEventArgs) target).ColumnIndex;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetColumnByIndex(object e, int i)
+        internal static object GetColumnByIndex(object target, int index)
         {
-            return ((DataGridViewColumnCollection) e)[i];
+            return ((DataGridViewColumnCollection) target)[index];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetColumnName(object e)
+        internal static object GetColumnName(object target)
         {
-            return ((DataGridViewColumn) e).Name;
+            return ((DataGridViewColumn) target).Name;
         }
 
         /// <summary>
         /// CurrentRow is null when the grid has no current cell, for example when it is empty.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCurrentRow(object e)
+        internal static object GetCurrentRow(object target)
         {
-            return ((DataGridView) e).CurrentRow;
+            return ((DataGridView) target).CurrentRow;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object QueryRecordsByCondition(object e)
+        internal static object QueryRecordsByCondition(object condition)
         {
-            return Parameters.biz_YingSF_rec.Query_osByCond((string) e);
+            return Parameters.biz_YingSF_rec.Query_osByCond((string) condition);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetPaymentRecordId(object e)
+        internal static int GetPaymentRecordId(object target)
         {
-            return ((Parameters.o_YingSF_rec) e).付款记录ID;
+            return ((Parameters.o_YingSF_rec) target).付款记录ID;
         }
 
         /// <summary>
@@ -520,99 +520,99 @@ namespace Finance
         /// GetCurrent is read.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetEnumeratorOf(object e)
+        internal static object GetEnumeratorOf(object target)
         {
-            return ((System.Collections.IEnumerable) e).GetEnumerator();
+            return ((System.Collections.IEnumerable) target).GetEnumerator();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCurrent(object e)
+        internal static object GetCurrent(object target)
         {
-            return ((System.Collections.IEnumerator) e).Current;
+            return ((System.Collections.IEnumerator) target).Current;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int IntFromObject(object e)
+        internal static int IntFromObject(object target)
         {
-            return Frame.DataType.int_from_obj(e);
+            return Frame.DataType.int_from_obj(target);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetCurrentCell(object e, object i)
+        internal static void SetCurrentCell(object target, object value)
         {
-            ((DataGridView) e).CurrentCell = (DataGridViewCell) i;
+            ((DataGridView) target).CurrentCell = (DataGridViewCell) value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool MoveNextOf(object e)
+        internal static bool MoveNextOf(object target)
         {
-            return ((System.Collections.IEnumerator) e).MoveNext();
+            return ((System.Collections.IEnumerator) target).MoveNext();
         }
 
         /// <summary>
         /// The argument must implement IDisposable, or the cast throws InvalidCastException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DisposeObject(object e)
+        internal static void DisposeObject(object target)
         {
-            ((IDisposable) e).Dispose();
+            ((IDisposable) target).Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DisposeForm(object e, bool i)
+        internal static void DisposeForm(object target, bool value)
         {
-            ((FrmQ_往来记录_应收) e).Dispose(i);
+            ((FrmQ_往来记录_应收) target).Dispose(value);
         }
 
         /// <summary>
         /// This must be paired with ResumeLayout, or layout for the control stays suspended.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SuspendControlLayout(object e)
+        internal static void SuspendControlLayout(object target)
         {
-            ((Control) e).SuspendLayout();
+            ((Control) target).SuspendLayout();
         }
 
         /// <summary>
         /// This must be paired with EndInit once initialisation of the component is complete.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void BeginInitOf(object e)
+        internal static void BeginInitOf(object target)
         {
-            ((ISupportInitialize) e).BeginInit();
+            ((ISupportInitialize) target).BeginInit();
         }
 
         /// <summary>
         /// This must be paired with ResumeLayout.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SuspendPanelLayout(object e)
+        internal static void SuspendPanelLayout(object target)
         {
-            ((Control) e).SuspendLayout();
+            ((Control) target).SuspendLayout();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlSize(object e, Size i)
+        internal static void SetControlSize(object target, Size value)
         {
-            ((Control) e).Size = i;
+            ((Control) target).Size = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetPanelStyle(object e)
+        internal static object GetPanelStyle(object target)
         {
-            return ((PanelEx) e).Style;
+            return ((PanelEx) target).Style;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetAlignment(object e, StringAlignment i)
+        internal static void SetAlignment(object target, StringAlignment value)
         {
-            ((ItemStyle) e).Alignment = i;
+            ((ItemStyle) target).Alignment = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBackColor1(object e)
+        internal static object GetBackColor1(object target)
         {
-            return ((ItemStyle) e).BackColor1;
+            return ((ItemStyle) target).BackColor1;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -622,15 +622,15 @@ namespace Finance
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetColorExColor(object e, Color i)
+        internal static void SetColorExColor(object target, Color value)
         {
-            ((ColorEx) e).Color = i;
+            ((ColorEx) target).Color = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBackColor2(object e)
+        internal static object GetBackColor2(object target)
         {
-            return ((ItemStyle) e).BackColor2;
+            return ((ItemStyle) target).BackColor2;
         }
 
         /// <summary>
@@ -638,63 +638,63 @@ namespace Finance
         /// always 255. For example, (255, 255, 255) gives opaque white.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Color ColorFromRgb(int e, int i, int o)
+        internal static Color ColorFromRgb(int red, int green, int blue)
         {
-            return Color.FromArgb((int) e, (int) i, (int) o);
+            return Color.FromArgb(red, green, blue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBorderColor(object e)
+        internal static object GetBorderColor(object target)
         {
-            return ((ItemStyle) e).BorderColor;
+            return ((ItemStyle) target).BorderColor;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetColorSchemePart(object e, eColorSchemePart i)
+        internal static void SetColorSchemePart(object target, eColorSchemePart value)
         {
-            ((ColorEx) e).ColorSchemePart = i;
+            ((ColorEx) target).ColorSchemePart = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetStyleForeColor(object e)
+        internal static object GetStyleForeColor(object target)
         {
-            return ((ItemStyle) e).ForeColor;
+            return ((ItemStyle) target).ForeColor;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetGradientAngle(object e, int i)
+        internal static void SetGradientAngle(object target, int value)
         {
-            ((ItemStyle) e).GradientAngle = (int) i;
+            ((ItemStyle) target).GradientAngle = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlVisible(object e, bool i)
+        internal static void SetControlVisible(object target, bool value)
         {
-            ((Control) e).Visible = i;
+            ((Control) target).Visible = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlLocation(object e, Point i)
+        internal static void SetControlLocation(object target, Point value)
         {
-            ((Control) e).Location = i;
+            ((Control) target).Location = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetButtonDialogResult(object e, DialogResult i)
+        internal static void SetButtonDialogResult(object target, DialogResult value)
         {
-            ((ButtonX) e).DialogResult = i;
+            ((ButtonX) target).DialogResult = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetChildControls(object e)
+        internal static object GetChildControls(object target)
         {
-            return ((Control) e).Controls;
+            return ((Control) target).Controls;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddChildControl(object e, object i)
+        internal static void AddChildControl(object target, object value)
         {
-            ((Control.ControlCollection) e).Add((Control) i);
+            ((Control.ControlCollection) target).Add((Control) value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -708,96 +708,96 @@ namespace Finance
         /// other controls throw ArgumentException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlBackColor(object e, Color i)
+        internal static void SetControlBackColor(object target, Color value)
         {
-            ((Control) e).BackColor = i;
+            ((Control) target).BackColor = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetCanReorderTabs(object e, bool i)
+        internal static void SetCanReorderTabs(object target, bool value)
         {
-            ((DevComponents.DotNetBar.TabControl) e).CanReorderTabs = i;
+            ((DevComponents.DotNetBar.TabControl) target).CanReorderTabs = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlDock(object e, DockStyle i)
+        internal static void SetControlDock(object target, DockStyle value)
         {
-            ((Control) e).Dock = i;
+            ((Control) target).Dock = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object e, object i)
+        internal static void SetControlName(object target, object value)
         {
-            ((Control) e).Name = (string) i;
+            ((Control) target).Name = (string) value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSelectedTabFont(object e, object i)
+        internal static void SetSelectedTabFont(object target, object value)
         {
-            ((DevComponents.DotNetBar.TabControl) e).SelectedTabFont = (Font) i;
+            ((DevComponents.DotNetBar.TabControl) target).SelectedTabFont = (Font) value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSelectedTabIndex(object e, int i)
+        internal static void SetSelectedTabIndex(object target, int value)
         {
-            ((DevComponents.DotNetBar.TabControl) e).SelectedTabIndex = (int) i;
+            ((DevComponents.DotNetBar.TabControl) target).SelectedTabIndex = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetTabStripStyle(object e, eTabStripStyle i)
+        internal static void SetTabStripStyle(object target, eTabStripStyle value)
         {
-            ((DevComponents.DotNetBar.TabControl) e).Style = i;
+            ((DevComponents.DotNetBar.TabControl) target).Style = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlTabIndex(object e, int i)
+        internal static void SetControlTabIndex(object target, int value)
         {
-            ((Control) e).TabIndex = (int) i;
+            ((Control) target).TabIndex = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetTabLayoutType(object e, eTabLayoutType i)
+        internal static void SetTabLayoutType(object target, eTabLayoutType value)
         {
-            ((DevComponents.DotNetBar.TabControl) e).TabLayoutType = i;
+            ((DevComponents.DotNetBar.TabControl) target).TabLayoutType = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetTabItems(object e)
+        internal static object GetTabItems(object target)
         {
-            return ((DevComponents.DotNetBar.TabControl) e).Tabs;
+            return ((DevComponents.DotNetBar.TabControl) target).Tabs;
         }
 
         /// <summary>
         /// This returns the index the tab was added at.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int AddTabItem(object e, object i)
+        internal static int AddTabItem(object target, object value)
         {
-            return ((TabsCollection) e).Add((TabItem) i);
+            return ((TabsCollection) target).Add((TabItem) value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlPadding(object e, Padding i)
+        internal static void SetControlPadding(object target, Padding value)
         {
-            ((Control) e).Padding = i;
+            ((Control) target).Padding = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStyleBorder(object e, eBorderType i)
+        internal static void SetStyleBorder(object target, eBorderType value)
         {
-            ((ItemStyle) e).Border = i;
+            ((ItemStyle) target).Border = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStyleBorderSide(object e, eBorderSide i)
+        internal static void SetStyleBorderSide(object target, eBorderSide value)
         {
-            ((ItemStyle) e).BorderSide = i;
+            ((ItemStyle) target).BorderSide = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPanelTabItem(object e, object i)
+        internal static void SetPanelTabItem(object target, object value)
         {
-            ((TabControlPanel) e).TabItem = (TabItem) i;
+            ((TabControlPanel) target).TabItem = (TabItem) value;
         }
 
         /// <summary>
@@ -805,9 +805,9 @@ namespace Finance
         /// bound records.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetAllowUserToAddRows(object e, bool i)
+        internal static void SetAllowUserToAddRows(object target, bool value)
         {
-            ((DataGridView) e).AllowUserToAddRows = i;
+            ((DataGridView) target).AllowUserToAddRows = value;
         }
 
         /// <summary>
@@ -815,9 +815,9 @@ namespace Finance
         /// the confirmation path.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetAllowUserToDeleteRows(object e, bool i)
+        internal static void SetAllowUserToDeleteRows(object target, bool value)
         {
-            ((DataGridView) e).AllowUserToDeleteRows = i;
+            ((DataGridView) target).AllowUserToDeleteRows = value;
         }
     }
 }
