@@ -4,7 +4,7 @@ namespace Stock
 {
     /// <summary>
     /// Designer half of the new-goods receipt, written with the controls its code uses (fields in
-    /// ___new.cs.cs); the frame pictures of the other stock-in editors are left out.
+    /// Frm_InLib_EditNew.LoadSave.cs); the frame pictures of the other stock-in editors are left out.
     /// </summary>
     public partial class Frm_InLib_EditNew : Frame.FrmBaseSizeFrame
     {

@@ -8,7 +8,7 @@ namespace Stock
     public partial class Frm_InLib_EditNew : Frame.FrmBaseSizeFrame
     {
         // Set by the list window (Frm_InLib) before it shows the editor: "修改" or "查看", and the
-        // id of the bill to load. (Moved here from ___new.cs.cs, which is still out of the build.)
+        // id of the bill to load.
         public string _WindowState;
         public string _PiaoInID;
 

@@ -7,8 +7,8 @@ namespace Stock
 {
     /// <summary>
     /// The members of the purchase-in import that its other pieces call and no piece of this
-    /// program holds (Frm_LoadExcel_________.9.cs is another program's goods import), written like
-    /// the sales-out import's (Frm_LoadExcel_________.2.cs).
+    /// program holds (Frm_LoadExcel_采购入库商品导入.GoodsMasterImport.cs is another program's goods import), written like
+    /// the sales-out import's (Frm_LoadExcel_销售出库商品导入.Matching.cs).
     /// </summary>
     public partial class Frm_LoadExcel_采购入库商品导入 : Frame.FrmBaseFrame
     {

@@ -5,7 +5,7 @@ namespace Stock
 {
     /// <summary>
     /// Designer half of Frm_LoadExcel_销售订单商品导入 (missing; written with only the controls its code uses,
-    /// which Frm_LoadExcel_________.3.cs declares): step 1 picks the Excel file and sheet, step 2 matches
+    /// which Frm_LoadExcel_销售订单商品导入.cs declares): step 1 picks the Excel file and sheet, step 2 matches
     /// the rows to goods and imports them.
     /// </summary>
     public partial class Frm_LoadExcel_销售订单商品导入 : Frame.FrmBaseFrame

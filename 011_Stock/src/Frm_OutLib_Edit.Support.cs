@@ -212,7 +212,7 @@ namespace Stock
             } while (!dgv.Columns[col].Visible);
             dgv.CurrentCell = dgv.Rows[row].Cells[col];
         }
-            // The grid's columns as the line-calculation code names them (Frm_OutLib_Edit.7.cs).
+            // The grid's columns as the line-calculation code names them (Frm_OutLib_Edit.CellValidation.cs).
         private const string COLUMN_GOODSID = "商品ID";
         private const string COLUMN_GOODSNAME = "品名";
         private const string COLUMN_SMALLCOUNT = "数量";
@@ -236,7 +236,7 @@ namespace Stock
             return _oCustomer.顾客名称 + "\r\n电话：" + _oCustomer.联系电话 + "\r\n应收：" + _oCustomer.应收额.ToString("0.00");
         }
             /// <summary>
-        /// The grid's columns as the serial and picture code names them (Frm_OutLib_Edit.9.cs).
+        /// The grid's columns as the serial and picture code names them (Frm_OutLib_Edit.GoodsMenu.cs).
         /// </summary>
         private static class Pub_StockOutLib
         {
@@ -259,7 +259,7 @@ namespace Stock
             return decimal.TryParse(Convert.ToString(v), out d) ? d : 0;
         }
 
-        // Grid column indexes as the price code (Frm_OutLib_Edit.10.cs) names them.
+        // Grid column indexes as the price code (Frm_OutLib_Edit.EditState.cs) names them.
         private int _int_操作_index { get { return btn_删除行.Index; } }
         private int _int_商品序号_index { get { return 商品ID.Index; } }
         private int _int_是赠品_index { get { return 赠品标志.Index; } }
@@ -293,7 +293,7 @@ namespace Stock
             return true;
         }
             /// <summary>
-        /// The grid's columns and row states as the save code (Frm_OutLib_Edit.13.cs) names them;
+        /// The grid's columns and row states as the save code (Frm_OutLib_Edit.Save.cs) names them;
         /// the columns carry hg_Soldalix_Out's names.
         /// </summary>
         private static class GlobalNames

@@ -9,7 +9,7 @@ namespace Stock
 {
     /// <summary>
     /// Members the other parts of Frm_OutOrder call and no file held, written from their callers
-    /// (in the style of Frm_InOrder.7.cs). List rows carry the order's (or bill's) ID in Tag.
+    /// (in the style of Frm_InOrder.Load.cs). List rows carry the order's (or bill's) ID in Tag.
     /// </summary>
     public partial class Frm_OutOrder : FrmBaseFrame
     {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace Stock
 {
     // Written from the code of Frm_工艺管理 (no designer file came with it; its fields are in
-    // Frm_____.17.cs): only the controls its code uses, the template list columns as its code
+    // Frm_工艺管理.Controls.cs): only the controls its code uses, the template list columns as its code
     // names them.
     public partial class Frm_工艺管理
     {
