@@ -28,7 +28,7 @@ namespace Stock
 			this._str_订单票ID = "";
 		}
 
-		private void FrmD_销售订单无库存的单品_Load(object sender, EventArgs e)
+		private void FrmD_销售订单无批次的单品_Load(object sender, EventArgs e)
 		{
 			// Columns are bound by DataPropertyName, so column names must match the query result.
 			this.dgv_Main.AutoGenerateColumns = false;
@@ -228,7 +228,7 @@ namespace Stock
 			base.FormBorderStyle = FormBorderStyle.Sizable;
 			base.Name = "FrmD_销售订单无库存的单品";
 			this.Text = "销售开单商品明细表";
-			base.Load += new EventHandler(this.FrmD_销售订单无库存的单品_Load);
+			base.Load += new EventHandler(this.FrmD_销售订单无批次的单品_Load);
 			base.panel_Bottom.ResumeLayout(false);
 			base.panel_BottomBtn.ResumeLayout(false);
 			base.panel_Close.ResumeLayout(false);

@@ -10,9 +10,9 @@ namespace Stock
     /// </summary>
     public partial class Frm_InLib_INI_B : Frame.FrmBaseSizeFrame
     {
-        private void Frm_InLib_Edit_FormClosing(object sender, FormClosingEventArgs e) { dgv_Main.EndEdit(); }
+        private void Frm_InLib_INI_B_FormClosing(object sender, FormClosingEventArgs e) { dgv_Main.EndEdit(); }
 
-        private void Frm_InLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
+        private void Frm_InLib_INI_B_FormClosed(object sender, FormClosedEventArgs e)
         {
             Parameters.My_System.忙状态控制.CancelBusy_票(_myBusyState);
         }

@@ -1164,10 +1164,10 @@ namespace Stock
             this.Name = "Frm_InLib_INI_B";
             this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
             this.Text = "";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_InLib_Edit_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_InLib_Edit_FormClosed);
-            this.Load += new System.EventHandler(this.Frm_InLib_Edit_Load);
-            this.Shown += new System.EventHandler(this.Frm_InLib_Edit_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_InLib_INI_B_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_InLib_INI_B_FormClosed);
+            this.Load += new System.EventHandler(this.Frm_InLib_INI_B_Load);
+            this.Shown += new System.EventHandler(this.Frm_InLib_INI_B_Shown);
             this.Controls.SetChildIndex(this.panel_Top, 0);
             this.Controls.SetChildIndex(this.panel_Main, 0);
             this.panel_Top.ResumeLayout(false);

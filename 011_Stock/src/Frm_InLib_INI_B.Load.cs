@@ -41,7 +41,7 @@ namespace Stock
         }
 
         // LOAD
-        private void Frm_InLib_Edit_Load(object sender, EventArgs e)
+        private void Frm_InLib_INI_B_Load(object sender, EventArgs e)
         {
             // Opened from the main window's rights entry, the window starts a new bill; the
             // warehouse list is filled before the bill's warehouse is selected.
@@ -110,7 +110,7 @@ namespace Stock
             // form fully built.
             _Is_InitOk = true;
         }
-        private void Frm_InLib_Edit_Shown(object sender, EventArgs e)
+        private void Frm_InLib_INI_B_Shown(object sender, EventArgs e)
         {
             SetFirstFocus();
         }

@@ -1267,8 +1267,8 @@ namespace Stock
 			this.Name = "Frm_InOrder_Edit";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
 			this.Text = "";
-			this.Load += new System.EventHandler(this.Frm_InLib_Edit_Load);
-			this.Shown += new System.EventHandler(this.Frm_InLib_Edit_Shown);
+			this.Load += new System.EventHandler(this.Frm_InOrder_Edit_Load);
+			this.Shown += new System.EventHandler(this.Frm_InOrder_Edit_Shown);
 			this.Controls.SetChildIndex(this.panel_Top, 0);
 			this.Controls.SetChildIndex(this.panel_Main, 0);
 			this.panel_Top.ResumeLayout(false);

@@ -78,7 +78,7 @@ namespace Stock
         参数：
        返回：
         *************************************************/
-        private void Frm_InLib_Edit_Load(object sender, EventArgs e)
+        private void Frm_InOrder_Edit_Load(object sender, EventArgs e)
         {
 
             if (_WindowState == GetString(2724) || _WindowState == GetString(6810))
@@ -159,7 +159,7 @@ namespace Stock
         参数：
         返回：
         *************************************************/
-        private void Frm_InLib_Edit_Shown(object sender, EventArgs e)
+        private void Frm_InOrder_Edit_Shown(object sender, EventArgs e)
         {
             SetFirstFocus();//设置第一个焦点
         }

@@ -197,7 +197,7 @@ namespace Stock
             this.Controls.Add(this.panelEx1);
             this.Name = "Frm_LoadExcel_采购入库商品导入";
             this.Text = "采购入库商品导入";
-            this.Load += new System.EventHandler(this.Frm_LoadExcel_商品资料_Load);
+            this.Load += new System.EventHandler(this.Frm_LoadExcel_采购入库商品导入_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();
             this.ResumeLayout(false);
         }

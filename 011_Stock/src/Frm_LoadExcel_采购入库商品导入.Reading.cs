@@ -26,7 +26,7 @@ namespace Stock
         }
 
 
-        private void Frm_LoadExcel_商品资料_Load(object sender, EventArgs e)
+        private void Frm_LoadExcel_采购入库商品导入_Load(object sender, EventArgs e)
         {
             dgv_Main.AutoGenerateColumns = false;
             

@@ -75,7 +75,7 @@ namespace Stock
             _匹配方式 = "";
         }
         #region Form_Load
-        private void Frm_LoadExcel_商品资料_Load(object sender, EventArgs e)
+        private void Frm_LoadExcel_销售订单商品导入_Load(object sender, EventArgs e)
         {
             SetAutoGenerateColumns(dgv_Main, false);
         }

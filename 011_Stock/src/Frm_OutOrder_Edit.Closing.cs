@@ -16,7 +16,7 @@ namespace Stock
     /// </summary>
     public partial class Frm_OutOrder_Edit : Frame.FrmBaseSizeFrame
     {
-        private void Frm_OutLib_Edit_FormClosing(object sender, FormClosingEventArgs e)
+        private void Frm_OutOrder_Edit_FormClosing(object sender, FormClosingEventArgs e)
         {
             string strCheckResult = null;
             string strSaveResult = null;
@@ -106,7 +106,7 @@ namespace Stock
             }
         }
 
-        private void Frm_OutLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
+        private void Frm_OutOrder_Edit_FormClosed(object sender, FormClosedEventArgs e)
         {
             this.dgvToolButton_表格设置.SaveSetting_用户自定义列宽度();
             if (this.Owner != null)

@@ -1366,10 +1366,10 @@ namespace Stock
             this.Name = "Frm_OutOrder_Edit";
             this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
             this.Text = "Frm_OutOrder_Edit";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_OutLib_Edit_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_OutLib_Edit_FormClosed);
-            this.Load += new System.EventHandler(this.Frm_OutLib_Edit_Load);
-            this.Shown += new System.EventHandler(this.Frm_OutLib_Edit_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_OutOrder_Edit_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_OutOrder_Edit_FormClosed);
+            this.Load += new System.EventHandler(this.Frm_OutOrder_Edit_Load);
+            this.Shown += new System.EventHandler(this.Frm_OutOrder_Edit_Shown);
             this.Controls.SetChildIndex(this.panel_Top, 0);
             this.Controls.SetChildIndex(this.panel_Main, 0);
             this.panel_Top.ResumeLayout(false);

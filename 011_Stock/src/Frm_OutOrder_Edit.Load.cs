@@ -133,7 +133,7 @@ namespace Stock
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void Frm_OutLib_Edit_Load(object sender, EventArgs e)
+        private void Frm_OutOrder_Edit_Load(object sender, EventArgs e)
         {
             if (string.Equals(this._WindowState, "编辑") || string.Equals(this._WindowState, "查看"))
             {
@@ -202,7 +202,7 @@ namespace Stock
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void Frm_OutLib_Edit_Shown(object sender, EventArgs e)
+        private void Frm_OutOrder_Edit_Shown(object sender, EventArgs e)
         {
             this.dgv_Main.Select();
             if (!string.Equals(this._WindowState, "查看"))

@@ -499,7 +499,7 @@ namespace Stock
             this.Name = "Frm_ToLib";
             this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
             this.Text = "label1";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_OutLib_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_ToLib_FormClosing);
             this.Load += new System.EventHandler(this.Frm_ToLib_Load);
             this.Shown += new System.EventHandler(this.Frm_ToLib_Shown);
             this.Controls.SetChildIndex(this.panel_Top, 0);

@@ -56,7 +56,7 @@ namespace Stock
             lstv_草稿.Focus();
         }
 
-        private void Frm_OutLib_FormClosing(object sender, FormClosingEventArgs e)
+        private void Frm_ToLib_FormClosing(object sender, FormClosingEventArgs e)
         {
             // An editor still open in the panel is closed first, so its busy mark is released.
             if (_FrmToLibEdit != null)
