@@ -292,17 +292,17 @@ namespace Stock
                 row_new.Cells[str_使用批次].Value = v.库存ID;
                 // The batch object is kept in the Tag so later steps can reach the full stock
                 // record behind the row.
-                row_new.Cells[str_使用批次].Tag = (object)v;
-                row_new.Cells["商品ID"].Value = (object)v.商品ID;
-                row_new.Cells["品名"].Value = (object)dr["物品品名"].ToString();
-                row_new.Cells["品牌"].Value = (object)dr["物品品牌"].ToString();
-                row_new.Cells["规格"].Value = (object)dr["物品规格"].ToString();
-                row_new.Cells["单位"].Value = (object)dr["物品单位"].ToString();
-                row_new.Cells["进价"].Value = (object)v.进价;
-                row_new.Cells["批号"].Value = (object)v.批号;
-                row_new.Cells["数量"].Value = (object)v.数量;
-                row_new.Cells["有效期"].Value = (object)dr["有效期"].ToString();
-                row_new.Cells["过期警告"].Value = (object)dr["过期警告"].ToString();
+                row_new.Cells[str_使用批次].Tag = v;
+                row_new.Cells["商品ID"].Value = v.商品ID;
+                row_new.Cells["品名"].Value = dr["物品品名"].ToString();
+                row_new.Cells["品牌"].Value = dr["物品品牌"].ToString();
+                row_new.Cells["规格"].Value = dr["物品规格"].ToString();
+                row_new.Cells["单位"].Value = dr["物品单位"].ToString();
+                row_new.Cells["进价"].Value = v.进价;
+                row_new.Cells["批号"].Value = v.批号;
+                row_new.Cells["数量"].Value = v.数量;
+                row_new.Cells["有效期"].Value = dr["有效期"].ToString();
+                row_new.Cells["过期警告"].Value = dr["过期警告"].ToString();
                 // This is a running total across every batch row of every material. Each row's
                 // price × quantity is rounded to four places before it is added.
                 txt_原料金额.Text = (Frame.DataType.strToDecimal(txt_原料金额.Text) + Frame.CommFun.To_四舍五入(v.进价 * v.数量, 4)).ToString();

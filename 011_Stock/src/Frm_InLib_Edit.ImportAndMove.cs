@@ -68,7 +68,7 @@ namespace Stock
 
             #region load票
             o_Piao_In o票 = frm._oPiaoIn;
-            if ((object)o票 == null)
+            if (o票 == null)
             {
                 MessageBox.Show("没有选中单据。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -112,7 +112,7 @@ namespace Stock
 
         private void btn_从Excel导入_Click(object sender, EventArgs e)
         {
-            if ((object)cb_仓库.SelectedItem == null)
+            if (cb_仓库.SelectedItem == null)
             {
                 MessageBox.Show("请先选择仓库。");
                 return;
@@ -148,10 +148,10 @@ namespace Stock
                     dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["品名"];
                 }
                 row++;
-                if ((object)frmProgressBar != null)
+                if (frmProgressBar != null)
                     frmProgressBar.AddValue(frmExcel._oSoldalixIns.Length, row);
             }
-            if ((object)frmProgressBar != null)
+            if (frmProgressBar != null)
             {
                 frmProgressBar.Dispose();
                 frmProgressBar = null;

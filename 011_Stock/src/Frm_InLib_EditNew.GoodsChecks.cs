@@ -144,7 +144,7 @@ namespace Stock
                 Parameters.o_Goods _oGoods = biz_Goods.Query_oByID(str_商品GID);
 
                 // Lines whose GID does not resolve to goods are skipped without being reported.
-                if ((object)_oGoods != null)
+                if (_oGoods != null)
                 {
                     if (_oGoods.启用序列号 == 1)
                     {

@@ -130,7 +130,7 @@ namespace Stock
                 // The order is reloaded after the save so that the form works on the stored values
                 // and not on the edited ones.
                 o_Piao_Out_Order oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(_oPiaoOutOrder.订单票ID.ToString());
-                if ((object)oPiaoOutOrder == null)
+                if (oPiaoOutOrder == null)
                 {
                     MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
@@ -269,7 +269,7 @@ namespace Stock
             }
 
             oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(_oPiaoOutOrder.订单票ID.ToString());
-            if ((object)oPiaoOutOrder == null)
+            if (oPiaoOutOrder == null)
             {
                 MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;

@@ -108,9 +108,9 @@ string	Temp未出库数量 = DataRow["未出库数量"].ToString();
             // Convert.ToInt32 throws on DBNull, so 赠品标志 must never be null in the loaded data. Any
             // nonzero value counts as a gift.
             if (Convert.ToInt32(DataRow["赠品标志"]) == 0)
-                add_row.Cells["赠品标志"].Value = (bool)false;
+                add_row.Cells["赠品标志"].Value = false;
             else
-                add_row.Cells["赠品标志"].Value = (bool)true;
+                add_row.Cells["赠品标志"].Value = true;
 
             // Lines loaded from the database are marked FalseString, so save_all_soldalix skips them
             // until something changes the flag.

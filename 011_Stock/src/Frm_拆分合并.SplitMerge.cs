@@ -37,7 +37,7 @@ namespace Stock
             //首先判断全局参数中是否允许 产生负库存
             if (!global_Set.Allow产生负库存)
             {
-                if (decCurr_结存数量 <= (decimal)0.0)
+                if (decCurr_结存数量 <= 0m)
                 {
                     MessageBoxEx.Show("结存数量小于0，不让拆分，请先盘点，然后再拆分！");
                     return;
@@ -91,7 +91,7 @@ namespace Stock
                 {
                     // Zero stock is refused here as well as negative stock, unless settings allow
                     // negative stock.
-                    if (decCurr_结存数量 <= (decimal)0.0)
+                    if (decCurr_结存数量 <= 0m)
                     {
                         MessageBoxEx.Show("结存数量小于0，不让合并，请先盘点，然后再合并！");
                         return;
