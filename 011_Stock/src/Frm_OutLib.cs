@@ -79,12 +79,12 @@ namespace Stock
 
         private void btn_查询_Click(object sender, EventArgs e)
         {
-            refresh_List已入库();
+            refresh_List已收款();
         }
 
         /// <summary> 刷新已入库记录
         /// </summary>
-        private void refresh_List已入库()
+        private void refresh_List已收款()
         {
             this.lstv_已收款.Items.Clear();
             dgv_审核.DataSource = null;
@@ -236,7 +236,7 @@ namespace Stock
             rb_今天.Checked = true;
             set_样式(大图标ToolStripMenuItem.Text);
             refresh_List草稿();
-            refresh_List已入库();
+            refresh_List已收款();
         }
 
         private void Frm_OutLib_Shown(object sender, EventArgs e)
@@ -266,7 +266,7 @@ namespace Stock
             panel_编辑窗口容器.Dock = DockStyle.None;
             btn_新票.Enabled = true;
             refresh_List草稿();
-            refresh_List已入库();
+            refresh_List已收款();
         }
 
         /// <summary> 刷新草稿表
@@ -371,7 +371,7 @@ namespace Stock
         private void btn_刷新_Click(object sender, EventArgs e)
         {
             refresh_List草稿();
-            refresh_List已入库();
+            refresh_List已收款();
         }
 
         private void btn_反审核_Click(object sender, EventArgs e)
@@ -388,7 +388,7 @@ namespace Stock
                 return;
             }
             refresh_List草稿();
-            refresh_List已入库();
+            refresh_List已收款();
         }
 
         /// <summary> 整单退货、复制出库单：按选中的已审核票生成一张新票，再打开它
@@ -496,19 +496,19 @@ namespace Stock
         {
             dtp_日期.Enabled = btn_指定日期加.Enabled = btn_指定日期减.Enabled = rb_指定日期.Checked;
             if (((RadioButton)sender).Checked)
-                refresh_List已入库();
+                refresh_List已收款();
         }
 
         private void btn_指定日期加_Click(object sender, EventArgs e)
         {
             dtp_日期.Value = dtp_日期.Value.AddDays(1);
-            refresh_List已入库();
+            refresh_List已收款();
         }
 
         private void btn_指定日期减_Click(object sender, EventArgs e)
         {
             dtp_日期.Value = dtp_日期.Value.AddDays(-1);
-            refresh_List已入库();
+            refresh_List已收款();
         }
 }
 

@@ -100,7 +100,7 @@ namespace Stock
             if ((_oPiaoOutOrder == null) || (_oPiaoOutOrder.票号 == "") || (_oPiaoOutOrder.状态 == ""))
             {
                 refresh_List草稿();
-                ClearAll_入库票窗口打开操作所使用的变量();
+                ClearAll_出库单窗口打开操作所使用的变量();
                 return;
             }
 
@@ -115,19 +115,19 @@ namespace Stock
                 if (_state_窗口票状态 == State_窗口票状态.新增)
                 {
                     refresh_List已审核();
-                    ClearAll_入库票窗口打开操作所使用的变量();
+                    ClearAll_出库单窗口打开操作所使用的变量();
                     return;
                 }
                 else if (_state_窗口票状态 != State_窗口票状态.只读)
                 {
                     refresh_List草稿();
                     refresh_List已审核();
-                    ClearAll_入库票窗口打开操作所使用的变量();
+                    ClearAll_出库单窗口打开操作所使用的变量();
                     return;
                 }
             }
 
-            ClearAll_入库票窗口打开操作所使用的变量();
+            ClearAll_出库单窗口打开操作所使用的变量();
             System.Windows.Forms.Cursor.Position = _ClosePoint;
         }
 
@@ -237,16 +237,16 @@ namespace Stock
 
             if ((_oPiaoOut == null) || (_oPiaoOut.票号 == "") || (_oPiaoOut.票状态 == ""))
             {
-                ClearAll_入库票窗口打开操作所使用的变量();
+                ClearAll_出库单窗口打开操作所使用的变量();
                 return;
             }
 
-            ClearAll_入库票窗口打开操作所使用的变量();
+            ClearAll_出库单窗口打开操作所使用的变量();
             System.Windows.Forms.Cursor.Position = _ClosePoint;
         }
 
 
-        private void ClearAll_入库票窗口打开操作所使用的变量()
+        private void ClearAll_出库单窗口打开操作所使用的变量()
         {
             // Resetting both editor references keeps a later VisibleChanged from closing the same
             // editor twice.

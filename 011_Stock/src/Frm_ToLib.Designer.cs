@@ -296,7 +296,7 @@ namespace Stock
             this.lstv_已调库.TileSize = new System.Drawing.Size(225, 100);
             this.lstv_已调库.UseCompatibleStateImageBehavior = false;
             this.lstv_已调库.View = System.Windows.Forms.View.Tile;
-            this.lstv_已调库.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lstv_已入库_MouseDoubleClick);
+            this.lstv_已调库.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lstv_已调库_MouseDoubleClick);
             this.lstv_已调库.MouseUp += new System.Windows.Forms.MouseEventHandler(this.lstv_已调库_MouseUp);
             // 
             // columnHeader8

@@ -78,7 +78,7 @@ namespace Stock
             btn_打开.PerformClick();
         }
 
-        private void lstv_已入库_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void lstv_已调库_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             btn_查看.PerformClick();
         }
