@@ -5,7 +5,7 @@ namespace Stock
 {
     /// <summary>
     /// Designer half of Frm_LoadExcel_销售订单商品导入 (missing; written with only the controls its code uses,
-    /// which Frm_LoadExcel_________.3.cs declares): step 1 picks the Excel file and sheet, step 2 matches
+    /// which Frm_LoadExcel_销售订单商品导入.cs declares): step 1 picks the Excel file and sheet, step 2 matches
     /// the rows to goods and imports them.
     /// </summary>
     public partial class Frm_LoadExcel_销售订单商品导入 : Frame.FrmBaseFrame
@@ -176,7 +176,7 @@ namespace Stock
             this.Controls.Add(this.panelEx1);
             this.Name = "Frm_LoadExcel_销售订单商品导入";
             this.Text = "销售订单商品导入";
-            this.Load += new System.EventHandler(this.Frm_LoadExcel_商品资料_Load);
+            this.Load += new System.EventHandler(this.Frm_LoadExcel_销售订单商品导入_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();
             this.ResumeLayout(false);
         }

@@ -296,7 +296,7 @@ namespace Stock
             this.lstv_已调库.TileSize = new System.Drawing.Size(225, 100);
             this.lstv_已调库.UseCompatibleStateImageBehavior = false;
             this.lstv_已调库.View = System.Windows.Forms.View.Tile;
-            this.lstv_已调库.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lstv_已入库_MouseDoubleClick);
+            this.lstv_已调库.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lstv_已调库_MouseDoubleClick);
             this.lstv_已调库.MouseUp += new System.Windows.Forms.MouseEventHandler(this.lstv_已调库_MouseUp);
             // 
             // columnHeader8
@@ -499,7 +499,7 @@ namespace Stock
             this.Name = "Frm_ToLib";
             this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
             this.Text = "label1";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_OutLib_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_ToLib_FormClosing);
             this.Load += new System.EventHandler(this.Frm_ToLib_Load);
             this.Shown += new System.EventHandler(this.Frm_ToLib_Shown);
             this.Controls.SetChildIndex(this.panel_Top, 0);

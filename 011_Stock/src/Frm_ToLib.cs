@@ -56,7 +56,7 @@ namespace Stock
             lstv_草稿.Focus();
         }
 
-        private void Frm_OutLib_FormClosing(object sender, FormClosingEventArgs e)
+        private void Frm_ToLib_FormClosing(object sender, FormClosingEventArgs e)
         {
             // An editor still open in the panel is closed first, so its busy mark is released.
             if (_FrmToLibEdit != null)
@@ -78,7 +78,7 @@ namespace Stock
             btn_打开.PerformClick();
         }
 
-        private void lstv_已入库_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void lstv_已调库_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             btn_查看.PerformClick();
         }
