@@ -24,7 +24,7 @@ namespace RightManage
         /// <summary>
         /// 设计器支持所需的方法: the controls declared below, laid out in panel_Main (filter and
         /// buttons on top, the table and picture views in tabs, the count at the bottom), and the
-        /// handlers of FrmQ_Operator.2.cs and .3.cs.
+        /// handlers of FrmQ_Operator.QueryAndEdit.cs and .OperatorList.cs.
         /// </summary>
         private void InitializeComponent()
         {

@@ -1,5 +1,5 @@
 // The web-service data classes and completion arguments of Service1 that no file of the part
-// holds (Service1.8.cs, the second copy of the proxy, stays out of the build): written from their
+// holds (Service1.SecondCopy.cs, the second copy of the proxy, stays out of the build): written from their
 // callers, in the style of the generated proxy beside them, with only the members called.
 namespace service_Manage.com.norvovan.www {
     using System;
