@@ -13,14 +13,14 @@ namespace service_Manage.com.norvovan.www
         {
             // With no handler attached to aj the result is dropped, so errors from the background
             // call go unseen.
-            if (this.aj != null)
+            if (this.Get_CloudServersCompletedEvent != null)
             {
                 // The argument is always the InvokeCompletedEventArgs that InvokeAsync hands to
                 // its callback, so this cast holds.
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
                 // Results, error, cancel flag and user state are passed through unchanged; reading
                 // the typed result of a failed or cancelled call throws.
-                this.aj(this, new Get_CloudServersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Get_CloudServersCompletedEvent(this, new Get_CloudServersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -71,10 +71,10 @@ namespace service_Manage.com.norvovan.www
         private void OnEdit_CloudServerOperationCompleted(object arg)
         {
             // When no handler is attached to ak, the edit's outcome is discarded.
-            if (this.ak != null)
+            if (this.Edit_CloudServerCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.ak(this, new Edit_CloudServerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Edit_CloudServerCompletedEvent(this, new Edit_CloudServerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -117,10 +117,10 @@ namespace service_Manage.com.norvovan.www
         private void OnCheck_ClientCheckNumberOperationCompleted(object arg)
         {
             // When no handler is attached to al, the check's outcome is discarded.
-            if (this.al != null)
+            if (this.Check_ClientCheckNumberCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.al(this, new Check_ClientCheckNumberCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Check_ClientCheckNumberCompletedEvent(this, new Check_ClientCheckNumberCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -165,10 +165,10 @@ namespace service_Manage.com.norvovan.www
         private void OnCheck_ClientCheckOperationCompleted(object arg)
         {
             // When no handler is attached to am, the outcome is discarded.
-            if (this.am != null)
+            if (this.Check_ClientCheckCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.am(this, new Check_ClientCheckCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Check_ClientCheckCompletedEvent(this, new Check_ClientCheckCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -212,10 +212,10 @@ namespace service_Manage.com.norvovan.www
         private void OnAdd_ClientCheckOperationCompleted(object arg)
         {
             // When no handler is attached to an, the add's outcome is discarded.
-            if (this.an != null)
+            if (this.Add_ClientCheckCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.an(this, new Add_ClientCheckCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Add_ClientCheckCompletedEvent(this, new Add_ClientCheckCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -258,10 +258,10 @@ namespace service_Manage.com.norvovan.www
         private void OnModify_ClientCheckOperationCompleted(object arg)
         {
             // When no handler is attached to ao, the change's outcome is discarded.
-            if (this.ao != null)
+            if (this.Modify_ClientCheckCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.ao(this, new Modify_ClientCheckCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Modify_ClientCheckCompletedEvent(this, new Modify_ClientCheckCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -303,10 +303,10 @@ namespace service_Manage.com.norvovan.www
         private void OnGet_ClientCheckPWDOperationCompleted(object arg)
         {
             // When no handler is attached to ap, the fetched password is discarded.
-            if (this.ap != null)
+            if (this.Get_ClientCheckPWDCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.ap(this, new Get_ClientCheckPWDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Get_ClientCheckPWDCompletedEvent(this, new Get_ClientCheckPWDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -354,12 +354,12 @@ namespace service_Manage.com.norvovan.www
         {
             // When no handler is attached to aq, both the record and the updated err are
             // discarded.
-            if (this.aq != null)
+            if (this.GET_WEBJxcCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
                 // The typed event args read the record from index 0 and err from index 1 of these
                 // results.
-                this.aq(this, new GET_WEBJxcCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GET_WEBJxcCompletedEvent(this, new GET_WEBJxcCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

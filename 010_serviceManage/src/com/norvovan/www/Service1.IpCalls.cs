@@ -10,7 +10,7 @@ namespace service_Manage.com.norvovan.www {
 
         public event Add_SimpleServiceCompletedEventHandler Add_SimpleServiceCompleted {
             add {
-                Add_SimpleServiceCompletedEventHandler current = this.bk;
+                Add_SimpleServiceCompletedEventHandler current = this.Add_SimpleServiceCompletedEvent;
                 Add_SimpleServiceCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -19,11 +19,11 @@ namespace service_Manage.com.norvovan.www {
                     // read; if another thread added or removed a handler in between, the returned
                     // value differs and the loop retries with that fresher list, so no concurrent
                     // subscription is lost.
-                    current = System.Threading.Interlocked.CompareExchange<Add_SimpleServiceCompletedEventHandler>(ref this.bk, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange<Add_SimpleServiceCompletedEventHandler>(ref this.Add_SimpleServiceCompletedEvent, combined, previous);
                 } while (((object)(current) != (object)(previous)));
             }
             remove {
-                Add_SimpleServiceCompletedEventHandler current = this.bk;
+                Add_SimpleServiceCompletedEventHandler current = this.Add_SimpleServiceCompletedEvent;
                 Add_SimpleServiceCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -33,70 +33,70 @@ namespace service_Manage.com.norvovan.www {
                     // Removing a handler that was never added leaves the list unchanged, and the
                     // exchange still succeeds against the same reference, so the loop ends after
                     // one pass.
-                    current = System.Threading.Interlocked.CompareExchange<Add_SimpleServiceCompletedEventHandler>(ref this.bk, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange<Add_SimpleServiceCompletedEventHandler>(ref this.Add_SimpleServiceCompletedEvent, reduced, previous);
                 } while (((object)(current) != (object)(previous)));
             }
         }
 
         public event Modify_SimpleServiceCompletedEventHandler Modify_SimpleServiceCompleted {
             add {
-                Modify_SimpleServiceCompletedEventHandler current = this.bl;
+                Modify_SimpleServiceCompletedEventHandler current = this.Modify_SimpleServiceCompletedEvent;
                 Modify_SimpleServiceCompletedEventHandler previous;
                 do {
                     previous = current;
                     Modify_SimpleServiceCompletedEventHandler combined = ((Modify_SimpleServiceCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Modify_SimpleServiceCompletedEventHandler>(ref this.bl, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange<Modify_SimpleServiceCompletedEventHandler>(ref this.Modify_SimpleServiceCompletedEvent, combined, previous);
                 } while (((object)(current) != (object)(previous)));
             }
             remove {
-                Modify_SimpleServiceCompletedEventHandler current = this.bl;
+                Modify_SimpleServiceCompletedEventHandler current = this.Modify_SimpleServiceCompletedEvent;
                 Modify_SimpleServiceCompletedEventHandler previous;
                 do {
                     previous = current;
                     Modify_SimpleServiceCompletedEventHandler reduced = ((Modify_SimpleServiceCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Modify_SimpleServiceCompletedEventHandler>(ref this.bl, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange<Modify_SimpleServiceCompletedEventHandler>(ref this.Modify_SimpleServiceCompletedEvent, reduced, previous);
                 } while (((object)(current) != (object)(previous)));
             }
         }
 
         public event Check_WenXinZhiFuCompletedEventHandler Check_WenXinZhiFuCompleted {
             add {
-                Check_WenXinZhiFuCompletedEventHandler current = this.bm;
+                Check_WenXinZhiFuCompletedEventHandler current = this.Check_WenXinZhiFuCompletedEvent;
                 Check_WenXinZhiFuCompletedEventHandler previous;
                 do {
                     previous = current;
                     Check_WenXinZhiFuCompletedEventHandler combined = ((Check_WenXinZhiFuCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Check_WenXinZhiFuCompletedEventHandler>(ref this.bm, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange<Check_WenXinZhiFuCompletedEventHandler>(ref this.Check_WenXinZhiFuCompletedEvent, combined, previous);
                 } while (((object)(current) != (object)(previous)));
             }
             remove {
-                Check_WenXinZhiFuCompletedEventHandler current = this.bm;
+                Check_WenXinZhiFuCompletedEventHandler current = this.Check_WenXinZhiFuCompletedEvent;
                 Check_WenXinZhiFuCompletedEventHandler previous;
                 do {
                     previous = current;
                     Check_WenXinZhiFuCompletedEventHandler reduced = ((Check_WenXinZhiFuCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Check_WenXinZhiFuCompletedEventHandler>(ref this.bm, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange<Check_WenXinZhiFuCompletedEventHandler>(ref this.Check_WenXinZhiFuCompletedEvent, reduced, previous);
                 } while (((object)(current) != (object)(previous)));
             }
         }
 
         public event Get_CardGameServerIPCompletedEventHandler Get_CardGameServerIPCompleted {
             add {
-                Get_CardGameServerIPCompletedEventHandler current = this.bn;
+                Get_CardGameServerIPCompletedEventHandler current = this.Get_CardGameServerIPCompletedEvent;
                 Get_CardGameServerIPCompletedEventHandler previous;
                 do {
                     previous = current;
                     Get_CardGameServerIPCompletedEventHandler combined = ((Get_CardGameServerIPCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Get_CardGameServerIPCompletedEventHandler>(ref this.bn, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange<Get_CardGameServerIPCompletedEventHandler>(ref this.Get_CardGameServerIPCompletedEvent, combined, previous);
                 } while (((object)(current) != (object)(previous)));
             }
             remove {
-                Get_CardGameServerIPCompletedEventHandler current = this.bn;
+                Get_CardGameServerIPCompletedEventHandler current = this.Get_CardGameServerIPCompletedEvent;
                 Get_CardGameServerIPCompletedEventHandler previous;
                 do {
                     previous = current;
                     Get_CardGameServerIPCompletedEventHandler reduced = ((Get_CardGameServerIPCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Get_CardGameServerIPCompletedEventHandler>(ref this.bn, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange<Get_CardGameServerIPCompletedEventHandler>(ref this.Get_CardGameServerIPCompletedEvent, reduced, previous);
                 } while (((object)(current) != (object)(previous)));
             }
         }

@@ -27,11 +27,11 @@ namespace service_Manage.com.norvovan.www {
         private void OnquerySoftXuanChuanDateTimeOperationCompleted(object arg) {
             // When no handler is assigned to bi, the completion is dropped silently. Results,
             // Error and Cancelled from InvokeCompletedEventArgs are then never seen by anyone.
-            if ((this.bi != null)) {
+            if ((this.querySoftXuanChuanDateTimeCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The Error and Cancelled values are passed on unchanged from
                 // InvokeCompletedEventArgs. Handlers should check them before reading the result.
-                this.bi(this, new querySoftXuanChuanDateTimeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.querySoftXuanChuanDateTimeCompletedEvent(this, new querySoftXuanChuanDateTimeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -76,9 +76,9 @@ namespace service_Manage.com.norvovan.www {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnQuery_SimpleServiceOperationCompleted(object arg) {
             // If no handler is assigned to bj, a finished Query_SimpleService call raises nothing.
-            if ((this.bj != null)) {
+            if ((this.Query_SimpleServiceCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bj(this, new Query_SimpleServiceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Query_SimpleServiceCompletedEvent(this, new Query_SimpleServiceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -114,9 +114,9 @@ namespace service_Manage.com.norvovan.www {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnAdd_SimpleServiceOperationCompleted(object arg) {
             // If no handler is assigned to bk, a finished Add_SimpleService call raises nothing.
-            if ((this.bk != null)) {
+            if ((this.Add_SimpleServiceCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bk(this, new Add_SimpleServiceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Add_SimpleServiceCompletedEvent(this, new Add_SimpleServiceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -151,9 +151,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnModify_SimpleServiceOperationCompleted(object arg) {
             // If no handler is assigned to bl, a finished Modify_SimpleService call raises
             // nothing.
-            if ((this.bl != null)) {
+            if ((this.Modify_SimpleServiceCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bl(this, new Modify_SimpleServiceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Modify_SimpleServiceCompletedEvent(this, new Modify_SimpleServiceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -189,9 +189,9 @@ namespace service_Manage.com.norvovan.www {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnCheck_WenXinZhiFuOperationCompleted(object arg) {
             // If no handler is assigned to bm, a finished Check_WenXinZhiFu call raises nothing.
-            if ((this.bm != null)) {
+            if ((this.Check_WenXinZhiFuCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bm(this, new Check_WenXinZhiFuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Check_WenXinZhiFuCompletedEvent(this, new Check_WenXinZhiFuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -229,9 +229,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnGet_CardGameServerIPOperationCompleted(object arg) {
             // If no handler is assigned to bn, a finished Get_CardGameServerIP call raises
             // nothing.
-            if ((this.bn != null)) {
+            if ((this.Get_CardGameServerIPCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bn(this, new Get_CardGameServerIPCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Get_CardGameServerIPCompletedEvent(this, new Get_CardGameServerIPCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

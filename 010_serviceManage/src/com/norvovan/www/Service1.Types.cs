@@ -13,36 +13,36 @@ namespace service_Manage.com.norvovan.www {
 
         // The handler lists behind the completion events (the pieces add to and raise them by
         // these names).
-        private Get_CloudServersCompletedEventHandler aj;
-        private Edit_CloudServerCompletedEventHandler ak;
-        private Check_ClientCheckNumberCompletedEventHandler al;
-        private Check_ClientCheckCompletedEventHandler am;
-        private Add_ClientCheckCompletedEventHandler an;
-        private Modify_ClientCheckCompletedEventHandler ao;
-        private Get_ClientCheckPWDCompletedEventHandler ap;
-        private GET_WEBJxcCompletedEventHandler aq;
-        private AddWEJxcCompletedEventHandler ar;
-        private EditWEJxcCompletedEventHandler at;
-        private WebJxc_Client_QueryItemsCompletedEventHandler au;
-        private WebJxc_Client_RemoveItemCompletedEventHandler av;
-        private MobileServiceInformationCompletedEventHandler aw;
-        private WebJxc_Client_LoginCompletedEventHandler ax;
-        private WebJxc_ConnectInfoCompletedEventHandler ay;
-        private Get_DownLoadURLCompletedEventHandler az;
-        private Get_TestMsgCompletedEventHandler ba;
-        private Get_osWeiXinAppCompletedEventHandler bb;
-        private Add_oWeiXinAppCompletedEventHandler bc;
-        private Edit_oWeiXinAppCompletedEventHandler bd;
-        private QueryXuanChuanCompletedEventHandler be;
-        private addXuanChuanCompletedEventHandler bf;
-        private editXuanChuanCompletedEventHandler bg;
-        private querySoftXuanChuanCompletedEventHandler bh;
-        private querySoftXuanChuanDateTimeCompletedEventHandler bi;
-        private Query_SimpleServiceCompletedEventHandler bj;
-        private Add_SimpleServiceCompletedEventHandler bk;
-        private Modify_SimpleServiceCompletedEventHandler bl;
-        private Check_WenXinZhiFuCompletedEventHandler bm;
-        private Get_CardGameServerIPCompletedEventHandler bn;
+        private Get_CloudServersCompletedEventHandler Get_CloudServersCompletedEvent;
+        private Edit_CloudServerCompletedEventHandler Edit_CloudServerCompletedEvent;
+        private Check_ClientCheckNumberCompletedEventHandler Check_ClientCheckNumberCompletedEvent;
+        private Check_ClientCheckCompletedEventHandler Check_ClientCheckCompletedEvent;
+        private Add_ClientCheckCompletedEventHandler Add_ClientCheckCompletedEvent;
+        private Modify_ClientCheckCompletedEventHandler Modify_ClientCheckCompletedEvent;
+        private Get_ClientCheckPWDCompletedEventHandler Get_ClientCheckPWDCompletedEvent;
+        private GET_WEBJxcCompletedEventHandler GET_WEBJxcCompletedEvent;
+        private AddWEJxcCompletedEventHandler AddWEJxcCompletedEvent;
+        private EditWEJxcCompletedEventHandler EditWEJxcCompletedEvent;
+        private WebJxc_Client_QueryItemsCompletedEventHandler WebJxc_Client_QueryItemsCompletedEvent;
+        private WebJxc_Client_RemoveItemCompletedEventHandler WebJxc_Client_RemoveItemCompletedEvent;
+        private MobileServiceInformationCompletedEventHandler MobileServiceInformationCompletedEvent;
+        private WebJxc_Client_LoginCompletedEventHandler WebJxc_Client_LoginCompletedEvent;
+        private WebJxc_ConnectInfoCompletedEventHandler WebJxc_ConnectInfoCompletedEvent;
+        private Get_DownLoadURLCompletedEventHandler Get_DownLoadURLCompletedEvent;
+        private Get_TestMsgCompletedEventHandler Get_TestMsgCompletedEvent;
+        private Get_osWeiXinAppCompletedEventHandler Get_osWeiXinAppCompletedEvent;
+        private Add_oWeiXinAppCompletedEventHandler Add_oWeiXinAppCompletedEvent;
+        private Edit_oWeiXinAppCompletedEventHandler Edit_oWeiXinAppCompletedEvent;
+        private QueryXuanChuanCompletedEventHandler QueryXuanChuanCompletedEvent;
+        private addXuanChuanCompletedEventHandler addXuanChuanCompletedEvent;
+        private editXuanChuanCompletedEventHandler editXuanChuanCompletedEvent;
+        private querySoftXuanChuanCompletedEventHandler querySoftXuanChuanCompletedEvent;
+        private querySoftXuanChuanDateTimeCompletedEventHandler querySoftXuanChuanDateTimeCompletedEvent;
+        private Query_SimpleServiceCompletedEventHandler Query_SimpleServiceCompletedEvent;
+        private Add_SimpleServiceCompletedEventHandler Add_SimpleServiceCompletedEvent;
+        private Modify_SimpleServiceCompletedEventHandler Modify_SimpleServiceCompletedEvent;
+        private Check_WenXinZhiFuCompletedEventHandler Check_WenXinZhiFuCompletedEvent;
+        private Get_CardGameServerIPCompletedEventHandler Get_CardGameServerIPCompletedEvent;
 
         /// <remarks/>
         public void Get_TestMsgAsync(string part1, string sNumber, object userState) {
@@ -55,9 +55,9 @@ namespace service_Manage.com.norvovan.www {
         }
         
         private void OnGet_TestMsgOperationCompleted(object arg) {
-            if ((this.ba != null)) {
+            if ((this.Get_TestMsgCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ba(this, new Get_TestMsgCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Get_TestMsgCompletedEvent(this, new Get_TestMsgCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -11,11 +11,11 @@ namespace service_Manage.com.norvovan.www {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the result, and any error or cancellation with it, is
             // dropped without notice.
-            if ((this.ar != null)) {
+            if ((this.AddWEJxcCompletedEvent != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The raw results array is wrapped unchanged. Error and Cancelled are passed
                 // through rather than raised, so handlers must check them before reading results.
-                this.ar(this, new AddWEJxcCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.AddWEJxcCompletedEvent(this, new AddWEJxcCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -63,9 +63,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnEditWEJxcOperationCompleted(object arg) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the updated error text is discarded.
-            if ((this.at != null)) {
+            if ((this.EditWEJxcCompletedEvent != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.at(this, new EditWEJxcCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.EditWEJxcCompletedEvent(this, new EditWEJxcCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -105,9 +105,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnWebJxc_Client_QueryItemsOperationCompleted(object arg) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the query result is discarded.
-            if ((this.au != null)) {
+            if ((this.WebJxc_Client_QueryItemsCompletedEvent != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.au(this, new WebJxc_Client_QueryItemsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.WebJxc_Client_QueryItemsCompletedEvent(this, new WebJxc_Client_QueryItemsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -149,9 +149,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnWebJxc_Client_RemoveItemOperationCompleted(object arg) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the removal result is discarded.
-            if ((this.av != null)) {
+            if ((this.WebJxc_Client_RemoveItemCompletedEvent != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.av(this, new WebJxc_Client_RemoveItemCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.WebJxc_Client_RemoveItemCompletedEvent(this, new WebJxc_Client_RemoveItemCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -206,9 +206,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnMobileServiceInformationOperationCompleted(object arg) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the returned error, IP and port are discarded.
-            if ((this.aw != null)) {
+            if ((this.MobileServiceInformationCompletedEvent != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aw(this, new MobileServiceInformationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.MobileServiceInformationCompletedEvent(this, new MobileServiceInformationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -248,9 +248,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnWebJxc_Client_LoginOperationCompleted(object arg) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the login reply is discarded.
-            if ((this.ax != null)) {
+            if ((this.WebJxc_Client_LoginCompletedEvent != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ax(this, new WebJxc_Client_LoginCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.WebJxc_Client_LoginCompletedEvent(this, new WebJxc_Client_LoginCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -295,9 +295,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnWebJxc_ConnectInfoOperationCompleted(object arg) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the connection details are discarded.
-            if ((this.ay != null)) {
+            if ((this.WebJxc_ConnectInfoCompletedEvent != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ay(this, new WebJxc_ConnectInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.WebJxc_ConnectInfoCompletedEvent(this, new WebJxc_ConnectInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -335,9 +335,9 @@ namespace service_Manage.com.norvovan.www {
         private void OnGet_DownLoadURLOperationCompleted(object arg) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs e;
             // With no handler attached, the link is discarded.
-            if ((this.az != null)) {
+            if ((this.Get_DownLoadURLCompletedEvent != null)) {
                 e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.az(this, new Get_DownLoadURLCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.Get_DownLoadURLCompletedEvent(this, new Get_DownLoadURLCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

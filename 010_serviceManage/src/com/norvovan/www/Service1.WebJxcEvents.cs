@@ -16,7 +16,7 @@ namespace service_Manage.com.norvovan.www {
             add {
                 // Read once here. A retry works from the value CompareExchange returns, not from a
                 // fresh read.
-                Get_ClientCheckPWDCompletedEventHandler current = ap;
+                Get_ClientCheckPWDCompletedEventHandler current = Get_ClientCheckPWDCompletedEvent;
                 Get_ClientCheckPWDCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -30,12 +30,12 @@ namespace service_Manage.com.norvovan.www {
                     // compares through object to check identity: delegate equality compares
                     // invocation lists, and could treat another thread's equal-looking replacement
                     // as unchanged, losing this update.
-                    current = System.Threading.Interlocked.CompareExchange(ref ap, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref Get_ClientCheckPWDCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             // Mirrors add and keeps the same retry rule.
             remove {
-                Get_ClientCheckPWDCompletedEventHandler current = ap;
+                Get_ClientCheckPWDCompletedEventHandler current = Get_ClientCheckPWDCompletedEvent;
                 Get_ClientCheckPWDCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -43,7 +43,7 @@ namespace service_Manage.com.norvovan.www {
                     // the list comes back unchanged. Removing the only handler leaves null, so
                     // whoever raises the event must allow for no subscribers.
                     Get_ClientCheckPWDCompletedEventHandler reduced = (Get_ClientCheckPWDCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ap, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref Get_ClientCheckPWDCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -54,21 +54,21 @@ namespace service_Manage.com.norvovan.www {
         /// </summary>
         public event GET_WEBJxcCompletedEventHandler GET_WEBJxcCompleted {
             add {
-                GET_WEBJxcCompletedEventHandler current = aq;
+                GET_WEBJxcCompletedEventHandler current = GET_WEBJxcCompletedEvent;
                 GET_WEBJxcCompletedEventHandler previous;
                 do {
                     previous = current;
                     GET_WEBJxcCompletedEventHandler combined = (GET_WEBJxcCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref aq, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GET_WEBJxcCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                GET_WEBJxcCompletedEventHandler current = aq;
+                GET_WEBJxcCompletedEventHandler current = GET_WEBJxcCompletedEvent;
                 GET_WEBJxcCompletedEventHandler previous;
                 do {
                     previous = current;
                     GET_WEBJxcCompletedEventHandler reduced = (GET_WEBJxcCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref aq, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GET_WEBJxcCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -79,21 +79,21 @@ namespace service_Manage.com.norvovan.www {
         /// </summary>
         public event AddWEJxcCompletedEventHandler AddWEJxcCompleted {
             add {
-                AddWEJxcCompletedEventHandler current = ar;
+                AddWEJxcCompletedEventHandler current = AddWEJxcCompletedEvent;
                 AddWEJxcCompletedEventHandler previous;
                 do {
                     previous = current;
                     AddWEJxcCompletedEventHandler combined = (AddWEJxcCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ar, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref AddWEJxcCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                AddWEJxcCompletedEventHandler current = ar;
+                AddWEJxcCompletedEventHandler current = AddWEJxcCompletedEvent;
                 AddWEJxcCompletedEventHandler previous;
                 do {
                     previous = current;
                     AddWEJxcCompletedEventHandler reduced = (AddWEJxcCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ar, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref AddWEJxcCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -103,21 +103,21 @@ namespace service_Manage.com.norvovan.www {
         /// </summary>
         public event EditWEJxcCompletedEventHandler EditWEJxcCompleted {
             add {
-                EditWEJxcCompletedEventHandler current = at;
+                EditWEJxcCompletedEventHandler current = EditWEJxcCompletedEvent;
                 EditWEJxcCompletedEventHandler previous;
                 do {
                     previous = current;
                     EditWEJxcCompletedEventHandler combined = (EditWEJxcCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref at, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref EditWEJxcCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                EditWEJxcCompletedEventHandler current = at;
+                EditWEJxcCompletedEventHandler current = EditWEJxcCompletedEvent;
                 EditWEJxcCompletedEventHandler previous;
                 do {
                     previous = current;
                     EditWEJxcCompletedEventHandler reduced = (EditWEJxcCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref at, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref EditWEJxcCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -127,21 +127,21 @@ namespace service_Manage.com.norvovan.www {
         /// </summary>
         public event WebJxc_Client_QueryItemsCompletedEventHandler WebJxc_Client_QueryItemsCompleted {
             add {
-                WebJxc_Client_QueryItemsCompletedEventHandler current = au;
+                WebJxc_Client_QueryItemsCompletedEventHandler current = WebJxc_Client_QueryItemsCompletedEvent;
                 WebJxc_Client_QueryItemsCompletedEventHandler previous;
                 do {
                     previous = current;
                     WebJxc_Client_QueryItemsCompletedEventHandler combined = (WebJxc_Client_QueryItemsCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref au, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref WebJxc_Client_QueryItemsCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                WebJxc_Client_QueryItemsCompletedEventHandler current = au;
+                WebJxc_Client_QueryItemsCompletedEventHandler current = WebJxc_Client_QueryItemsCompletedEvent;
                 WebJxc_Client_QueryItemsCompletedEventHandler previous;
                 do {
                     previous = current;
                     WebJxc_Client_QueryItemsCompletedEventHandler reduced = (WebJxc_Client_QueryItemsCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref au, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref WebJxc_Client_QueryItemsCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -151,21 +151,21 @@ namespace service_Manage.com.norvovan.www {
         /// </summary>
         public event WebJxc_Client_RemoveItemCompletedEventHandler WebJxc_Client_RemoveItemCompleted {
             add {
-                WebJxc_Client_RemoveItemCompletedEventHandler current = av;
+                WebJxc_Client_RemoveItemCompletedEventHandler current = WebJxc_Client_RemoveItemCompletedEvent;
                 WebJxc_Client_RemoveItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     WebJxc_Client_RemoveItemCompletedEventHandler combined = (WebJxc_Client_RemoveItemCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref av, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref WebJxc_Client_RemoveItemCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                WebJxc_Client_RemoveItemCompletedEventHandler current = av;
+                WebJxc_Client_RemoveItemCompletedEventHandler current = WebJxc_Client_RemoveItemCompletedEvent;
                 WebJxc_Client_RemoveItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     WebJxc_Client_RemoveItemCompletedEventHandler reduced = (WebJxc_Client_RemoveItemCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref av, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref WebJxc_Client_RemoveItemCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -175,21 +175,21 @@ namespace service_Manage.com.norvovan.www {
         /// </summary>
         public event MobileServiceInformationCompletedEventHandler MobileServiceInformationCompleted {
             add {
-                MobileServiceInformationCompletedEventHandler current = aw;
+                MobileServiceInformationCompletedEventHandler current = MobileServiceInformationCompletedEvent;
                 MobileServiceInformationCompletedEventHandler previous;
                 do {
                     previous = current;
                     MobileServiceInformationCompletedEventHandler combined = (MobileServiceInformationCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref aw, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref MobileServiceInformationCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                MobileServiceInformationCompletedEventHandler current = aw;
+                MobileServiceInformationCompletedEventHandler current = MobileServiceInformationCompletedEvent;
                 MobileServiceInformationCompletedEventHandler previous;
                 do {
                     previous = current;
                     MobileServiceInformationCompletedEventHandler reduced = (MobileServiceInformationCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref aw, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref MobileServiceInformationCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -199,21 +199,21 @@ namespace service_Manage.com.norvovan.www {
         /// </summary>
         public event WebJxc_Client_LoginCompletedEventHandler WebJxc_Client_LoginCompleted {
             add {
-                WebJxc_Client_LoginCompletedEventHandler current = ax;
+                WebJxc_Client_LoginCompletedEventHandler current = WebJxc_Client_LoginCompletedEvent;
                 WebJxc_Client_LoginCompletedEventHandler previous;
                 do {
                     previous = current;
                     WebJxc_Client_LoginCompletedEventHandler combined = (WebJxc_Client_LoginCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ax, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref WebJxc_Client_LoginCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                WebJxc_Client_LoginCompletedEventHandler current = ax;
+                WebJxc_Client_LoginCompletedEventHandler current = WebJxc_Client_LoginCompletedEvent;
                 WebJxc_Client_LoginCompletedEventHandler previous;
                 do {
                     previous = current;
                     WebJxc_Client_LoginCompletedEventHandler reduced = (WebJxc_Client_LoginCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ax, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref WebJxc_Client_LoginCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -223,21 +223,21 @@ namespace service_Manage.com.norvovan.www {
         /// </summary>
         public event WebJxc_ConnectInfoCompletedEventHandler WebJxc_ConnectInfoCompleted {
             add {
-                WebJxc_ConnectInfoCompletedEventHandler current = ay;
+                WebJxc_ConnectInfoCompletedEventHandler current = WebJxc_ConnectInfoCompletedEvent;
                 WebJxc_ConnectInfoCompletedEventHandler previous;
                 do {
                     previous = current;
                     WebJxc_ConnectInfoCompletedEventHandler combined = (WebJxc_ConnectInfoCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ay, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref WebJxc_ConnectInfoCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                WebJxc_ConnectInfoCompletedEventHandler current = ay;
+                WebJxc_ConnectInfoCompletedEventHandler current = WebJxc_ConnectInfoCompletedEvent;
                 WebJxc_ConnectInfoCompletedEventHandler previous;
                 do {
                     previous = current;
                     WebJxc_ConnectInfoCompletedEventHandler reduced = (WebJxc_ConnectInfoCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ay, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref WebJxc_ConnectInfoCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -247,21 +247,21 @@ namespace service_Manage.com.norvovan.www {
         /// </summary>
         public event Get_DownLoadURLCompletedEventHandler Get_DownLoadURLCompleted {
             add {
-                Get_DownLoadURLCompletedEventHandler current = az;
+                Get_DownLoadURLCompletedEventHandler current = Get_DownLoadURLCompletedEvent;
                 Get_DownLoadURLCompletedEventHandler previous;
                 do {
                     previous = current;
                     Get_DownLoadURLCompletedEventHandler combined = (Get_DownLoadURLCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref az, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref Get_DownLoadURLCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                Get_DownLoadURLCompletedEventHandler current = az;
+                Get_DownLoadURLCompletedEventHandler current = Get_DownLoadURLCompletedEvent;
                 Get_DownLoadURLCompletedEventHandler previous;
                 do {
                     previous = current;
                     Get_DownLoadURLCompletedEventHandler reduced = (Get_DownLoadURLCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref az, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref Get_DownLoadURLCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }

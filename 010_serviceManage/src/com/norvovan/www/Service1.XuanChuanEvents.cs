@@ -13,22 +13,22 @@ namespace service_Manage.com.norvovan.www {
         public event Get_TestMsgCompletedEventHandler Get_TestMsgCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                Get_TestMsgCompletedEventHandler current = this.ba;
+                Get_TestMsgCompletedEventHandler current = this.Get_TestMsgCompletedEvent;
                 Get_TestMsgCompletedEventHandler original;
                 do {
                     original = current;
                     Get_TestMsgCompletedEventHandler combined = ((Get_TestMsgCompletedEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Get_TestMsgCompletedEventHandler>(ref this.ba, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange<Get_TestMsgCompletedEventHandler>(ref this.Get_TestMsgCompletedEvent, combined, original);
                 } while (((object)current != (object)original));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                Get_TestMsgCompletedEventHandler current = this.ba;
+                Get_TestMsgCompletedEventHandler current = this.Get_TestMsgCompletedEvent;
                 Get_TestMsgCompletedEventHandler original;
                 do {
                     original = current;
                     Get_TestMsgCompletedEventHandler reduced = ((Get_TestMsgCompletedEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Get_TestMsgCompletedEventHandler>(ref this.ba, reduced, original);
+                    current = System.Threading.Interlocked.CompareExchange<Get_TestMsgCompletedEventHandler>(ref this.Get_TestMsgCompletedEvent, reduced, original);
                 } while (((object)current != (object)original));
             }
         }
@@ -37,22 +37,22 @@ namespace service_Manage.com.norvovan.www {
         public event Get_osWeiXinAppCompletedEventHandler Get_osWeiXinAppCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                Get_osWeiXinAppCompletedEventHandler current = this.bb;
+                Get_osWeiXinAppCompletedEventHandler current = this.Get_osWeiXinAppCompletedEvent;
                 Get_osWeiXinAppCompletedEventHandler original;
                 do {
                     original = current;
                     Get_osWeiXinAppCompletedEventHandler combined = ((Get_osWeiXinAppCompletedEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Get_osWeiXinAppCompletedEventHandler>(ref this.bb, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange<Get_osWeiXinAppCompletedEventHandler>(ref this.Get_osWeiXinAppCompletedEvent, combined, original);
                 } while (((object)current != (object)original));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                Get_osWeiXinAppCompletedEventHandler current = this.bb;
+                Get_osWeiXinAppCompletedEventHandler current = this.Get_osWeiXinAppCompletedEvent;
                 Get_osWeiXinAppCompletedEventHandler original;
                 do {
                     original = current;
                     Get_osWeiXinAppCompletedEventHandler reduced = ((Get_osWeiXinAppCompletedEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Get_osWeiXinAppCompletedEventHandler>(ref this.bb, reduced, original);
+                    current = System.Threading.Interlocked.CompareExchange<Get_osWeiXinAppCompletedEventHandler>(ref this.Get_osWeiXinAppCompletedEvent, reduced, original);
                 } while (((object)current != (object)original));
             }
         }
@@ -61,22 +61,22 @@ namespace service_Manage.com.norvovan.www {
         public event Add_oWeiXinAppCompletedEventHandler Add_oWeiXinAppCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                Add_oWeiXinAppCompletedEventHandler current = this.bc;
+                Add_oWeiXinAppCompletedEventHandler current = this.Add_oWeiXinAppCompletedEvent;
                 Add_oWeiXinAppCompletedEventHandler original;
                 do {
                     original = current;
                     Add_oWeiXinAppCompletedEventHandler combined = ((Add_oWeiXinAppCompletedEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Add_oWeiXinAppCompletedEventHandler>(ref this.bc, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange<Add_oWeiXinAppCompletedEventHandler>(ref this.Add_oWeiXinAppCompletedEvent, combined, original);
                 } while (((object)current != (object)original));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                Add_oWeiXinAppCompletedEventHandler current = this.bc;
+                Add_oWeiXinAppCompletedEventHandler current = this.Add_oWeiXinAppCompletedEvent;
                 Add_oWeiXinAppCompletedEventHandler original;
                 do {
                     original = current;
                     Add_oWeiXinAppCompletedEventHandler reduced = ((Add_oWeiXinAppCompletedEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Add_oWeiXinAppCompletedEventHandler>(ref this.bc, reduced, original);
+                    current = System.Threading.Interlocked.CompareExchange<Add_oWeiXinAppCompletedEventHandler>(ref this.Add_oWeiXinAppCompletedEvent, reduced, original);
                 } while (((object)current != (object)original));
             }
         }
@@ -85,22 +85,22 @@ namespace service_Manage.com.norvovan.www {
         public event Edit_oWeiXinAppCompletedEventHandler Edit_oWeiXinAppCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                Edit_oWeiXinAppCompletedEventHandler current = this.bd;
+                Edit_oWeiXinAppCompletedEventHandler current = this.Edit_oWeiXinAppCompletedEvent;
                 Edit_oWeiXinAppCompletedEventHandler original;
                 do {
                     original = current;
                     Edit_oWeiXinAppCompletedEventHandler combined = ((Edit_oWeiXinAppCompletedEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Edit_oWeiXinAppCompletedEventHandler>(ref this.bd, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange<Edit_oWeiXinAppCompletedEventHandler>(ref this.Edit_oWeiXinAppCompletedEvent, combined, original);
                 } while (((object)current != (object)original));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                Edit_oWeiXinAppCompletedEventHandler current = this.bd;
+                Edit_oWeiXinAppCompletedEventHandler current = this.Edit_oWeiXinAppCompletedEvent;
                 Edit_oWeiXinAppCompletedEventHandler original;
                 do {
                     original = current;
                     Edit_oWeiXinAppCompletedEventHandler reduced = ((Edit_oWeiXinAppCompletedEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Edit_oWeiXinAppCompletedEventHandler>(ref this.bd, reduced, original);
+                    current = System.Threading.Interlocked.CompareExchange<Edit_oWeiXinAppCompletedEventHandler>(ref this.Edit_oWeiXinAppCompletedEvent, reduced, original);
                 } while (((object)current != (object)original));
             }
         }
@@ -109,22 +109,22 @@ namespace service_Manage.com.norvovan.www {
         public event QueryXuanChuanCompletedEventHandler QueryXuanChuanCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                QueryXuanChuanCompletedEventHandler current = this.be;
+                QueryXuanChuanCompletedEventHandler current = this.QueryXuanChuanCompletedEvent;
                 QueryXuanChuanCompletedEventHandler original;
                 do {
                     original = current;
                     QueryXuanChuanCompletedEventHandler combined = ((QueryXuanChuanCompletedEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<QueryXuanChuanCompletedEventHandler>(ref this.be, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange<QueryXuanChuanCompletedEventHandler>(ref this.QueryXuanChuanCompletedEvent, combined, original);
                 } while (((object)current != (object)original));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                QueryXuanChuanCompletedEventHandler current = this.be;
+                QueryXuanChuanCompletedEventHandler current = this.QueryXuanChuanCompletedEvent;
                 QueryXuanChuanCompletedEventHandler original;
                 do {
                     original = current;
                     QueryXuanChuanCompletedEventHandler reduced = ((QueryXuanChuanCompletedEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<QueryXuanChuanCompletedEventHandler>(ref this.be, reduced, original);
+                    current = System.Threading.Interlocked.CompareExchange<QueryXuanChuanCompletedEventHandler>(ref this.QueryXuanChuanCompletedEvent, reduced, original);
                 } while (((object)current != (object)original));
             }
         }
@@ -133,22 +133,22 @@ namespace service_Manage.com.norvovan.www {
         public event addXuanChuanCompletedEventHandler addXuanChuanCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                addXuanChuanCompletedEventHandler current = this.bf;
+                addXuanChuanCompletedEventHandler current = this.addXuanChuanCompletedEvent;
                 addXuanChuanCompletedEventHandler original;
                 do {
                     original = current;
                     addXuanChuanCompletedEventHandler combined = ((addXuanChuanCompletedEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<addXuanChuanCompletedEventHandler>(ref this.bf, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange<addXuanChuanCompletedEventHandler>(ref this.addXuanChuanCompletedEvent, combined, original);
                 } while (((object)current != (object)original));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                addXuanChuanCompletedEventHandler current = this.bf;
+                addXuanChuanCompletedEventHandler current = this.addXuanChuanCompletedEvent;
                 addXuanChuanCompletedEventHandler original;
                 do {
                     original = current;
                     addXuanChuanCompletedEventHandler reduced = ((addXuanChuanCompletedEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<addXuanChuanCompletedEventHandler>(ref this.bf, reduced, original);
+                    current = System.Threading.Interlocked.CompareExchange<addXuanChuanCompletedEventHandler>(ref this.addXuanChuanCompletedEvent, reduced, original);
                 } while (((object)current != (object)original));
             }
         }
@@ -157,22 +157,22 @@ namespace service_Manage.com.norvovan.www {
         public event editXuanChuanCompletedEventHandler editXuanChuanCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                editXuanChuanCompletedEventHandler current = this.bg;
+                editXuanChuanCompletedEventHandler current = this.editXuanChuanCompletedEvent;
                 editXuanChuanCompletedEventHandler original;
                 do {
                     original = current;
                     editXuanChuanCompletedEventHandler combined = ((editXuanChuanCompletedEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<editXuanChuanCompletedEventHandler>(ref this.bg, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange<editXuanChuanCompletedEventHandler>(ref this.editXuanChuanCompletedEvent, combined, original);
                 } while (((object)current != (object)original));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                editXuanChuanCompletedEventHandler current = this.bg;
+                editXuanChuanCompletedEventHandler current = this.editXuanChuanCompletedEvent;
                 editXuanChuanCompletedEventHandler original;
                 do {
                     original = current;
                     editXuanChuanCompletedEventHandler reduced = ((editXuanChuanCompletedEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<editXuanChuanCompletedEventHandler>(ref this.bg, reduced, original);
+                    current = System.Threading.Interlocked.CompareExchange<editXuanChuanCompletedEventHandler>(ref this.editXuanChuanCompletedEvent, reduced, original);
                 } while (((object)current != (object)original));
             }
         }
@@ -181,22 +181,22 @@ namespace service_Manage.com.norvovan.www {
         public event querySoftXuanChuanCompletedEventHandler querySoftXuanChuanCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                querySoftXuanChuanCompletedEventHandler current = this.bh;
+                querySoftXuanChuanCompletedEventHandler current = this.querySoftXuanChuanCompletedEvent;
                 querySoftXuanChuanCompletedEventHandler original;
                 do {
                     original = current;
                     querySoftXuanChuanCompletedEventHandler combined = ((querySoftXuanChuanCompletedEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<querySoftXuanChuanCompletedEventHandler>(ref this.bh, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange<querySoftXuanChuanCompletedEventHandler>(ref this.querySoftXuanChuanCompletedEvent, combined, original);
                 } while (((object)current != (object)original));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                querySoftXuanChuanCompletedEventHandler current = this.bh;
+                querySoftXuanChuanCompletedEventHandler current = this.querySoftXuanChuanCompletedEvent;
                 querySoftXuanChuanCompletedEventHandler original;
                 do {
                     original = current;
                     querySoftXuanChuanCompletedEventHandler reduced = ((querySoftXuanChuanCompletedEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<querySoftXuanChuanCompletedEventHandler>(ref this.bh, reduced, original);
+                    current = System.Threading.Interlocked.CompareExchange<querySoftXuanChuanCompletedEventHandler>(ref this.querySoftXuanChuanCompletedEvent, reduced, original);
                 } while (((object)current != (object)original));
             }
         }
@@ -205,22 +205,22 @@ namespace service_Manage.com.norvovan.www {
         public event querySoftXuanChuanDateTimeCompletedEventHandler querySoftXuanChuanDateTimeCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                querySoftXuanChuanDateTimeCompletedEventHandler current = this.bi;
+                querySoftXuanChuanDateTimeCompletedEventHandler current = this.querySoftXuanChuanDateTimeCompletedEvent;
                 querySoftXuanChuanDateTimeCompletedEventHandler original;
                 do {
                     original = current;
                     querySoftXuanChuanDateTimeCompletedEventHandler combined = ((querySoftXuanChuanDateTimeCompletedEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<querySoftXuanChuanDateTimeCompletedEventHandler>(ref this.bi, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange<querySoftXuanChuanDateTimeCompletedEventHandler>(ref this.querySoftXuanChuanDateTimeCompletedEvent, combined, original);
                 } while (((object)current != (object)original));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                querySoftXuanChuanDateTimeCompletedEventHandler current = this.bi;
+                querySoftXuanChuanDateTimeCompletedEventHandler current = this.querySoftXuanChuanDateTimeCompletedEvent;
                 querySoftXuanChuanDateTimeCompletedEventHandler original;
                 do {
                     original = current;
                     querySoftXuanChuanDateTimeCompletedEventHandler reduced = ((querySoftXuanChuanDateTimeCompletedEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<querySoftXuanChuanDateTimeCompletedEventHandler>(ref this.bi, reduced, original);
+                    current = System.Threading.Interlocked.CompareExchange<querySoftXuanChuanDateTimeCompletedEventHandler>(ref this.querySoftXuanChuanDateTimeCompletedEvent, reduced, original);
                 } while (((object)current != (object)original));
             }
         }
@@ -229,22 +229,22 @@ namespace service_Manage.com.norvovan.www {
         public event Query_SimpleServiceCompletedEventHandler Query_SimpleServiceCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                Query_SimpleServiceCompletedEventHandler current = this.bj;
+                Query_SimpleServiceCompletedEventHandler current = this.Query_SimpleServiceCompletedEvent;
                 Query_SimpleServiceCompletedEventHandler original;
                 do {
                     original = current;
                     Query_SimpleServiceCompletedEventHandler combined = ((Query_SimpleServiceCompletedEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Query_SimpleServiceCompletedEventHandler>(ref this.bj, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange<Query_SimpleServiceCompletedEventHandler>(ref this.Query_SimpleServiceCompletedEvent, combined, original);
                 } while (((object)current != (object)original));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                Query_SimpleServiceCompletedEventHandler current = this.bj;
+                Query_SimpleServiceCompletedEventHandler current = this.Query_SimpleServiceCompletedEvent;
                 Query_SimpleServiceCompletedEventHandler original;
                 do {
                     original = current;
                     Query_SimpleServiceCompletedEventHandler reduced = ((Query_SimpleServiceCompletedEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange<Query_SimpleServiceCompletedEventHandler>(ref this.bj, reduced, original);
+                    current = System.Threading.Interlocked.CompareExchange<Query_SimpleServiceCompletedEventHandler>(ref this.Query_SimpleServiceCompletedEvent, reduced, original);
                 } while (((object)current != (object)original));
             }
         }
