@@ -46,8 +46,7 @@ namespace MainSpace
 
         public int GetStartX()
         {
-            int i = 0;          
-            return i;
+            return 0;          
         }
         public int GetStartY()
         {

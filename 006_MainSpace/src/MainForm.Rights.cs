@@ -73,8 +73,7 @@ namespace MainSpace
         {
             // Takes the text after the last underscore; with no underscore, LastIndexOf gives -1
             // and the whole string is returned.
-            string btn1_id = btn1.Name.Substring(btn1.Name.LastIndexOf('_') + 1);
-            return btn1_id;
+            return btn1.Name.Substring(btn1.Name.LastIndexOf('_') + 1);
         }
 
         /// <summary>

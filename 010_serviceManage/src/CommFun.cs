@@ -751,8 +751,7 @@ namespace service_Manage
 
             Regex myRegex = new Regex("(?i)(?<fname>case)\\s+(?:(?<innerfun>(?!when\\b)\\S+)\\s+)?|(?<fname>when)\\s+(?<parm1>.+?)\\s+then\\s+(?<parm2>.+?)(?=\\s+(?:when|else|end)\\b)|(?<fname>else)\\s+(?<parm2>.+?)(?=\\s+end\\b)|\\b(?<fname>end)\\b");
 
-            string text1 = myRegex.Replace(s, new MatchEvaluator(myConverter.Evaluate));
-            return text1;
+            return myRegex.Replace(s, new MatchEvaluator(myConverter.Evaluate));
         }
 
         /// <summary>
@@ -852,8 +851,7 @@ namespace service_Manage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string Left_to_substr(string s)
         {
-            string value = Regex.Replace(s, "left\\([^()]+,\\s*\\d+\\)", new MatchEvaluator(Left_to_substr_once), RegexOptions.IgnoreCase | RegexOptions.Compiled);
-            return value;
+            return Regex.Replace(s, "left\\([^()]+,\\s*\\d+\\)", new MatchEvaluator(Left_to_substr_once), RegexOptions.IgnoreCase | RegexOptions.Compiled);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -876,8 +874,7 @@ namespace service_Manage
             // Only str() calls with a single argument and no nested parentheses are matched, and
             // these are replaced by their bare argument, so str(x) becomes x. A call with a comma
             // is left as it is.
-            string value = Regex.Replace(s, "\\bstr\\([^(),]+\\)", new MatchEvaluator(SqlLite_去掉str函数_Once), RegexOptions.IgnoreCase | RegexOptions.Compiled);
-            return value;
+            return Regex.Replace(s, "\\bstr\\([^(),]+\\)", new MatchEvaluator(SqlLite_去掉str函数_Once), RegexOptions.IgnoreCase | RegexOptions.Compiled);
         }
 
         /// <summary>
@@ -934,8 +931,7 @@ namespace service_Manage
 
             // This turns format(x,'0.00') into round(x). Only patterns made of zeros, a dot and
             // zeros are matched.
-            string text1 = Regex.Replace(str_Old, "format\\((.+),\\s*'0{1,8}\\.0{1,8}'\\)", new MatchEvaluator(CorrectString), RegexOptions.IgnoreCase | RegexOptions.Compiled);
-            return text1;
+            return Regex.Replace(str_Old, "format\\((.+),\\s*'0{1,8}\\.0{1,8}'\\)", new MatchEvaluator(CorrectString), RegexOptions.IgnoreCase | RegexOptions.Compiled);
         }
 
         //把top语句替换到limit标记的位置

@@ -1033,8 +1033,7 @@ namespace service_Manage
 			string strSql = "Select * From SysProcesses Where DBID=DB_ID('@DBName') ";
 			strSql = strSql.Replace("@DBName", (DBName ?? "").Replace("'", "''"));
 			string msg = "";
-			DataSet ds= GetDataSet(strSql, connectionString, ref msg);
-			return ds;
+			return GetDataSet(strSql, connectionString, ref msg);
 		}
 
 		/// <summary>

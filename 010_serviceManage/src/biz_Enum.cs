@@ -40,8 +40,7 @@ namespace service_Manage
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetCount(Type myType)
         {
-            int count = Enum.GetValues(myType).Length;
-            return count;
+            return Enum.GetValues(myType).Length;
         }
 
         /// <summary>

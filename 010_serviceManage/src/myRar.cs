@@ -27,8 +27,7 @@ namespace service_Manage
         {
             // Wraps the value in double quotes so that paths containing spaces reach rar.exe as a
             // single argument.
-            string strArgs = string.Format("\"{0}\"", arg);
-            return strArgs;
+            return string.Format("\"{0}\"", arg);
         }
 
         /// <summary>

@@ -122,8 +122,7 @@ namespace Parameters
 		public static  bool Add( o_Operator obj1 )
 		{
 			db_Operator db1=new db_Operator();
-			bool b1=db1.Insert( obj1 );
-			return b1;
+			return db1.Insert( obj1 );
 		}
 		/// <summary>
 		/// 修改
@@ -133,8 +132,7 @@ namespace Parameters
 		public  static bool Modify( o_Operator obj1 )
 		{
 			db_Operator db1=new db_Operator();
-			bool b1=db1.Update( obj1 );
-			return b1;
+			return db1.Update( obj1 );
 		}
 		/// <summary>
 		/// 删除
@@ -144,8 +142,7 @@ namespace Parameters
 		public static bool Delete( string str_操作员ID )
 		{
 			db_Operator db1=new db_Operator();
-			bool b1=db1.Delete( str_操作员ID );
-			return b1;
+			return db1.Delete( str_操作员ID );
 		}
 		/// <summary>
 		/// 得到dataSet

@@ -41,15 +41,13 @@ namespace Parameters
         public static bool Modify(o_OperatorRight obj1)
         {
             db_OperatorRight obj2 = new db_OperatorRight();
-            bool ret = obj2.Update(obj1);
-            return ret;
+            return obj2.Update(obj1);
         }
 
         public static bool Delete(string strOperatorID, string strRightID)
         {
             db_OperatorRight obj2 = new db_OperatorRight();
-            bool ret = obj2.Delete(strOperatorID, strRightID);
-            return ret;
+            return obj2.Delete(strOperatorID, strRightID);
         }
 
         public static os_OperatorRight QueryAll()

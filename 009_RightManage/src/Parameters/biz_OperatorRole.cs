@@ -67,8 +67,7 @@ namespace Parameters
         {
             db_OperatorRole strDBA = new db_OperatorRole();
 
-            bool bX = strDBA.Delete(strRoleID, strOperatorID);
-            return bX;
+            return strDBA.Delete(strRoleID, strOperatorID);
         }
 
         /// <summary>

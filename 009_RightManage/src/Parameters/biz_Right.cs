@@ -205,8 +205,7 @@ namespace Parameters
             object result = info.GetValue(e, new object[] { });
             // The unboxing cast requires the property to be exactly int. Any other type, or a null
             // value, throws here instead of returning a code.
-            int iNum = (int)result;
-            return iNum;
+            return (int)result;
         }
     }
 }

@@ -38,8 +38,7 @@ namespace Parameters
         {
             db_Role strDBA = new db_Role();
 
-            bool bX = strDBA.Delete(str_ID_Value);
-            return bX;
+            return strDBA.Delete(str_ID_Value);
         }
 
         public static os_Role QueryAll()

@@ -44,16 +44,14 @@ namespace Parameters
 		{
 			db_RoleRight db1 = new db_RoleRight();
 			
-			bool ret = db1.Update( obj1 );
-			return ret;
+			return db1.Update( obj1 );
 		}
 
 		public static bool Delete( string strRole, string strRight )
 		{
 			db_RoleRight db1 = new db_RoleRight();
 			
-			bool ret = db1.Delete( strRole , strRight );
-			return ret;
+			return db1.Delete( strRole , strRight );
 		}
 
 		public static os_RoleRight QueryAll( )

@@ -143,7 +143,7 @@ namespace Parameters
                 doc.DocumentElement.AppendChild(objParent);
                 if (WriteRight(doc))
                 {
-                    return Frame.Database.base_db.dbFunction.ExecuteSQL((string)"insert into S_SYS_OPERATOR_ALL_RIGHT(权限ID)  values('" + obj1.权限ID.ToString() + "')");
+                    return Frame.Database.base_db.dbFunction.ExecuteSQL("insert into S_SYS_OPERATOR_ALL_RIGHT(权限ID)  values('" + obj1.权限ID.ToString() + "')");
                 }
                 else
                 {
@@ -311,8 +311,7 @@ namespace Parameters
         /// <param name="strCond">条件</param>
         public System.Data.DataSet SelectByCondition(string strCond)
         {
-            System.Data.DataSet dsOutput = this.AllMenuInXML(strCond);
-            return dsOutput;
+            return this.AllMenuInXML(strCond);
         }
         #endregion
 
@@ -324,8 +323,7 @@ namespace Parameters
         public System.Data.DataSet Select_oByID(string str_权限ID)
         {
 
-            System.Data.DataSet dsOutput = this.AllMenuInXML((string)"[权限ID]=" + str_权限ID);
-            return dsOutput;
+            return this.AllMenuInXML("[权限ID]=" + str_权限ID);
         }
         #endregion
 
@@ -340,8 +338,7 @@ namespace Parameters
             if (strRoleID == null || strRoleID == "")
             {
                 string strCond = "[权限类别]='" + strType + "'";
-                System.Data.DataSet dsOutput = this.AllMenuInXML(strCond);
-                return dsOutput;
+                return this.AllMenuInXML(strCond);
             }
             else
             {
@@ -359,8 +356,7 @@ namespace Parameters
         public System.Data.DataSet SelectByType(string strType)
         {
             string strCond = "[权限类别]='" + strType + "'";
-            System.Data.DataSet dsOutput = this.AllMenuInXML(strCond);
-            return dsOutput;
+            return this.AllMenuInXML(strCond);
 
         }
         #endregion
@@ -372,8 +368,7 @@ namespace Parameters
         /// <param name="strcond">条件</param>
         public System.Data.DataSet SelectByTypeName(string strcond)
         {
-            System.Data.DataSet dsOutput = this.AllMenuInXML(strcond);
-            return dsOutput;
+            return this.AllMenuInXML(strcond);
         }
 
         /// <summary>
@@ -385,8 +380,7 @@ namespace Parameters
             if (strOperatorID == null || strOperatorID == "")
             {
                 string strCond = "[权限类别]='" + strType + "'";
-                System.Data.DataSet dsOutput = this.AllMenuInXML(strCond);
-                return dsOutput;
+                return this.AllMenuInXML(strCond);
             }
             else
             {
@@ -406,7 +400,7 @@ namespace Parameters
         /// </summary>
         public System.Data.DataSet AllMenuInXML()
         {
-            return this.AllMenuInXML((string)null);
+            return this.AllMenuInXML(null);
         }
         /// <summary>
         /// 得到所有的菜单
@@ -485,7 +479,7 @@ namespace Parameters
         {
             // "1=1" is not empty, so this always returns a new filtered copy instead of the shared
             // cache.
-            return this.SelectOperatorRightByCond(strOperatorID, (string)"1=1");
+            return this.SelectOperatorRightByCond(strOperatorID, "1=1");
         }
         #endregion
 
@@ -513,7 +507,7 @@ namespace Parameters
         /// <returns>如果成功返回MenuDom,否则返回null</returns>
         public System.Data.DataSet SelectRoleRight(string strOperatorID)
         {
-            return this.SelectOperatorRoleRightByCond(strOperatorID, (string)"1=1");
+            return this.SelectOperatorRoleRightByCond(strOperatorID, "1=1");
         }
         #endregion
 
@@ -531,9 +525,9 @@ namespace Parameters
             string[] temp = new string[5];
             temp[0] = "菜单层次=";
             temp[1] = iLevel.ToString();
-            temp[2] = (string)" and DLL名称  ='";
+            temp[2] = " and DLL名称  ='";
             temp[3] = programName;
-            temp[4] = (string)"'";
+            temp[4] = "'";
             strCond = string.Concat(temp);
             return this.SelectOperatorRightByCond(strOperatorID, strCond);
         }
@@ -549,7 +543,7 @@ namespace Parameters
         public System.Data.DataSet SelectMenuByParent(string strOperatorID, int iParentID)
         {
             // Example: iParentID 5 gives the filter 上级菜单ID=5.
-            string strCond = (string)"上级菜单ID=" + iParentID;
+            string strCond = "上级菜单ID=" + iParentID;
             return this.SelectOperatorRightByCond(strOperatorID, strCond);
         }
         #endregion
@@ -783,7 +777,7 @@ namespace Parameters
             {
                 return "";
             }
-            return dstOutput.Tables[0].Rows[0][(string)"多窗口限制"].ToString();
+            return dstOutput.Tables[0].Rows[0]["多窗口限制"].ToString();
         }
         #endregion
 
@@ -877,7 +871,7 @@ namespace Parameters
             if (ds == null || sort == null || sort == "")
                 return null;
             System.Data.DataTable dt = new System.Data.DataTable();
-            System.Data.DataRow[] drArr = ds.Tables[0].Select((string)"1=1", sort);
+            System.Data.DataRow[] drArr = ds.Tables[0].Select("1=1", sort);
             dt = ds.Tables[0].Clone();
             for (int i = 0; i < drArr.Length; i++)
             {
@@ -1012,7 +1006,7 @@ namespace Parameters
                 {
                     return "XML文件中没有写权限设定值";
                 }
-                System.Data.DataSet ds = (System.Data.DataSet)Frame.Database.base_db.dbFunction.GetDataSet((string)"select 权限ID from S_SYS_OPERATOR_ALL_RIGHT");
+                System.Data.DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet("select 权限ID from S_SYS_OPERATOR_ALL_RIGHT");
 
                 if (ds == null || ds.Tables[0].Rows.Count < 1)
                 {//没有数据
