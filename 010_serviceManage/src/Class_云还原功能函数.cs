@@ -261,8 +261,7 @@ namespace service_Manage
             }
             catch (Exception e) //失败时...返回错误原因...
             {
-                string str_下载返回信息 = e.Message;
-                return str_下载返回信息;
+                return e.Message;
             }
         }
         #region 下载方法
