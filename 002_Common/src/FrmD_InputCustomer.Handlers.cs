@@ -8,7 +8,7 @@ namespace Common
 {
     /// <summary>
     /// 顾客资料录入: the fields and event handlers of the form (their file is not in the project),
-    /// written from the designer's wiring, the helpers in FrmD_InputCustomer.4.cs and the supplier
+    /// written from the designer's wiring, the helpers in FrmD_InputCustomer.Helpers.cs and the supplier
     /// editor beside it.
     /// </summary>
     public partial class FrmD_InputCustomer

@@ -6,7 +6,7 @@ namespace Common
 {
     /// <summary>
     /// 《单个品名录入》窗体: the designer half (not in the project) rebuilt with only the controls
-    /// the form's code uses; the multi-unit controls are declared in FrmD_InputGoods.__.cs.
+    /// the form's code uses; the multi-unit controls are declared in FrmD_InputGoods.MultiUnitPage.cs.
     /// </summary>
     public partial class FrmD_InputGoods
     {
