@@ -26,7 +26,7 @@ namespace Common
         private void RefreshData_Piao()
         {
             db_Piao_Out dbPiao = new db_Piao_Out();
-            DataSet ds = (DataSet)dbPiao.SelectPiaoInfoByCond(getSelectCond());
+            DataSet ds = dbPiao.SelectPiaoInfoByCond(getSelectCond());
             if (ds == null)
             {
                 dgv_票.DataSource = null;

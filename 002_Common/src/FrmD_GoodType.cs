@@ -42,7 +42,7 @@ namespace Common
 
             lb_Caption.Text = "编辑类别";
 
-            tmpoGoodsType = (Parameters.o_GoodsType)Parameters.biz_GoodsType.Query_oByID(_EditTypeID.ToString());
+            tmpoGoodsType = Parameters.biz_GoodsType.Query_oByID(_EditTypeID.ToString());
 
             if (tmpoGoodsType != null)
             {
@@ -77,7 +77,7 @@ namespace Common
             // a category removed meanwhile is reported and the dialog stays open.
             if (_isNew == false)
             {
-                _oGoodsType = (Parameters.o_GoodsType)Parameters.biz_GoodsType.Query_oByID(_EditTypeID.ToString());
+                _oGoodsType = Parameters.biz_GoodsType.Query_oByID(_EditTypeID.ToString());
 
                 if (_oGoodsType == null)
                 {
@@ -126,7 +126,7 @@ namespace Common
             // The new sequence number comes from the row with the highest 分类ID in the whole table,
             // not from siblings under the same parent. With no rows it starts at 1; otherwise, if
             // that row has 序号 5, the new category gets 6.
-            oTmpGoodsType = (Parameters.o_GoodsType)Parameters.biz_GoodsType.Query_oByCond(" 分类ID = (SELECT max(\"分类ID\") FROM \"tbl_GoodsType_4\" ) ");
+            oTmpGoodsType = Parameters.biz_GoodsType.Query_oByCond(" 分类ID = (SELECT max(\"分类ID\") FROM \"tbl_GoodsType_4\" ) ");
 
             if (oTmpGoodsType == null)
             {

@@ -227,7 +227,7 @@ namespace Common
                 result = 1;
                 where = Biz_Goods条码规则.getTodaySqlWhere(Biz_Goods条码规则.get_商品规则());
                 db_Goods db = new db_Goods();
-                DataSet ds = (DataSet)db.SelectByCond(" where 1=1" + where + " order by 条码 desc");
+                DataSet ds = db.SelectByCond(" where 1=1" + where + " order by 条码 desc");
                 if (ds != null)
                 {
                     // The first row holds the highest barcode of the rule, as in the goods
@@ -276,7 +276,7 @@ namespace Common
                 {
                     str = "空";
                 }
-                os_Goods result = (os_Goods)biz_Goods.QueryBy条码(str);
+                os_Goods result = biz_Goods.QueryBy条码(str);
                 if (result != null)
                 {
                     objs = result.objs;

@@ -214,7 +214,7 @@ namespace Common
             if (this._strOperatorType != strOperateType.edit)
                 return b;
 
-            o_Employee _o = (o_Employee)biz_Employee.Query_oByID(_oEmployee.员工ID.ToString());
+            o_Employee _o = biz_Employee.Query_oByID(_oEmployee.员工ID.ToString());
             if (_o == null)
             {
                 MessageBox.Show(Frame.strMsg.notExsist);
@@ -228,7 +228,7 @@ namespace Common
             {
                 // The prompt is shown only when the name changed and at least one outgoing invoice
                 // still carries the old name.
-                o_Piao_Out piao = (o_Piao_Out)biz_Piao_Out.Query_oByCond(" where 业务员='" + _o.姓名.Replace("'", "''") + "'");
+                o_Piao_Out piao = biz_Piao_Out.Query_oByCond(" where 业务员='" + _o.姓名.Replace("'", "''") + "'");
                 if (piao != null)
                 {
                     FrmD_InputEmployee_名称重复 f = new FrmD_InputEmployee_名称重复();

@@ -64,7 +64,7 @@ namespace Common
                 this.chk_设置上级商品.Checked = true;
                 // The list is refreshed before SelectedValue is assigned, so the stored parent ID
                 // can be found among the items.
-                this.refresh_上级品名列表((string)oGoods.品名, oGoods.商品ID);
+                this.refresh_上级品名列表(oGoods.品名, oGoods.商品ID);
                 this.cb_选择上级商品.SelectedValue = this._oGoodsBili_上级.上级ID;
                 int i上级ID = this._oGoodsBili_上级.上级ID;
                 o_Goods o上级 = biz_Goods.Query_oByID(i上级ID.ToString());
@@ -88,7 +88,7 @@ namespace Common
             {
                 //显示下级商品单位
                 this.chk_设置下级商品.Checked = true;
-                this.refresh_下级品名列表((string)oGoods.品名, oGoods.商品ID);
+                this.refresh_下级品名列表(oGoods.品名, oGoods.商品ID);
                 this.cb_选择下级商品.SelectedValue = this._oGoodsBili_下级.下级ID;
                 int i下级ID = this._oGoodsBili_下级.下级ID;
                 o_Goods o下级 = biz_Goods.Query_oByID(i下级ID.ToString());

@@ -290,7 +290,7 @@ namespace Common
                 // built from the old name.
                 if (this.cb_选择上级商品.Items.Count < 1)
                 {
-                    refresh_上级品名列表((string)txt_品名.Text, id上级商品);
+                    refresh_上级品名列表(txt_品名.Text, id上级商品);
                 }
             }
             else
@@ -307,7 +307,7 @@ namespace Common
                 int id下级商品 = _oGoods == null ? 0 : _oGoods.商品ID;
                 if (this.cb_选择下级商品.Items.Count < 1)
                 {
-                    refresh_下级品名列表((string)txt_品名.Text, id下级商品);
+                    refresh_下级品名列表(txt_品名.Text, id下级商品);
                 }
             }
             else

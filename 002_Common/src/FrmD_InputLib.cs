@@ -106,7 +106,7 @@ namespace Common
                 str_Sql = str_Sql + " and 仓库ID <> " + n_仓库ID.ToString();
             }
 
-            os = (os_Lib)biz_Lib.Query_osByCond(str_Sql);
+            os = biz_Lib.Query_osByCond(str_Sql);
             if (os != null && os.objs != null && os.objs.Length > 0)
             {
                 MessageBox.Show("己存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -156,7 +156,7 @@ namespace Common
                 {
                     // Disabling is refused while any nowLib row still points at this Lib; this
                     // check runs only on edit, so a new Lib can be saved already disabled.
-                    osn = (os_NowLib)Parameters.biz_NowLib.Query_osByCond(" and 仓库ID = " + _oLib.仓库ID);
+                    osn = Parameters.biz_NowLib.Query_osByCond(" and 仓库ID = " + _oLib.仓库ID);
                     if (osn != null && osn.objs != null && osn.objs.Length != 0)
                     {
                         MessageBox.Show("在用量大于0，不允许禁用!");

@@ -33,7 +33,7 @@ namespace Common
         private void Refresh_cb付款方式_and_欠款()
         {
             string strW = "购销通_采购_付款方式";
-            DataSet ds欠款 = (DataSet)new Parameters.db_Finance_ZiChan().SelectByCond_公共付款对话框("", true);
+            DataSet ds欠款 = new Parameters.db_Finance_ZiChan().SelectByCond_公共付款对话框("", true);
             cb_默认付款方式.DataSource = ds欠款.Tables[0];
             cb_默认付款方式.DisplayMember = "名称";
             cb_默认付款方式.ValueMember = "名称";

@@ -83,7 +83,7 @@ namespace Common
             {
                 // With check boxes, the result is the comma-joined codes of the ticked nodes; an
                 // empty string means nothing was ticked, so the dialog stays open.
-                _CustomerTreeNums = (string)tree_Menu.GetSelectSQL("分类编号", _is优化返回值);
+                _CustomerTreeNums = tree_Menu.GetSelectSQL("分类编号", _is优化返回值);
                 if (_CustomerTreeNums == "")
                 {
                     MessageBox.Show("请选择一个分类.");

@@ -270,7 +270,7 @@ namespace Common
 			}
 			else
 			{
-				this._GoodTypeNums = (string)tree_Menu.GetSelectSQL("分类编号", _is优化返回值);
+				this._GoodTypeNums = tree_Menu.GetSelectSQL("分类编号", _is优化返回值);
 				if (this._GoodTypeNums == "")
 				{
 					MessageBox.Show("提示：请选择一分类！！！");

@@ -29,7 +29,7 @@ namespace Common
             }
             // The goods object is reloaded here and again in btn_Ok_Click; both reads use the same
             // current row.
-            _oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
+            _oGoods = Parameters.biz_Goods.Query_oByID(dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
             if (_oGoods == null)
             {
                 MessageBox.Show("请选择商品～", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -106,11 +106,11 @@ namespace Common
                 return;
             }
 
-            _oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
+            _oGoods = Parameters.biz_Goods.Query_oByID(dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
 
             if (dgv_NowLib.CurrentRow != null)
             {
-               _oNowLib = (Parameters.o_NowLib)Parameters.biz_NowLib.Query_oByID(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
+               _oNowLib = Parameters.biz_NowLib.Query_oByID(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
             }
             else
             {
@@ -191,7 +191,7 @@ namespace Common
                 return;
             }
 
-            Parameters.o_Goods oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(nIndex.ToString());
+            Parameters.o_Goods oGoods = Parameters.biz_Goods.Query_oByID(nIndex.ToString());
             if (oGoods == null)
             {
                 return;
@@ -203,7 +203,7 @@ namespace Common
                 int nStockID = Convert.ToInt32(dgv_NowLib.CurrentRow.Cells["库存ID"].Value);
                 if (nStockID > 0)
                 {
-                    oNowLib = (Parameters.o_NowLib)Parameters.biz_NowLib.Query_oByID(nStockID.ToString());
+                    oNowLib = Parameters.biz_NowLib.Query_oByID(nStockID.ToString());
                 }
             }
 

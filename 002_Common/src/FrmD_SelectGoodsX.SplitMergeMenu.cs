@@ -64,7 +64,7 @@ namespace Common
             // one, but a row whose record cannot be found aborts.
             if (dgv_NowLib.CurrentRow != null)
             {
-                o_NowLib oNowLib = (o_NowLib)biz_NowLib.Query_oByID(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
+                o_NowLib oNowLib = biz_NowLib.Query_oByID(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
                 if (oNowLib == null)
                 {
                     Frame.MyMessageBox.ShowInformation("没有找到当前库存记录.");
@@ -121,7 +121,7 @@ namespace Common
             fNew._oGoods_当前商品 = oGoods;
             if (dgv_NowLib.CurrentRow != null)
             {
-                o_NowLib oNowLib = (o_NowLib)biz_NowLib.Query_oByID(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
+                o_NowLib oNowLib = biz_NowLib.Query_oByID(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
                 if (oNowLib == null)
                 {
                     Frame.MyMessageBox.ShowInformation("没有找到当前库存记录.");

@@ -286,7 +286,7 @@ namespace Common
                 return;
             }
             // Any non-empty text from the rule's check stops loading and is shown to the operator.
-            str_检查信息 = (string)this._rule.InitRule(this._rule.int_顾客ID, this._rule.int_仓库ID);
+            str_检查信息 = this._rule.InitRule(this._rule.int_顾客ID, this._rule.int_仓库ID);
             if (str_检查信息 != "")
             {
                 MessageBox.Show("参数错误：" + str_检查信息);
@@ -307,7 +307,7 @@ namespace Common
             this.rb_按编码.Text = "编码(&B)";
             // An empty name or "编码" from the saved setting keeps the default caption. The "(&B)"
             // suffix keeps Alt+B as the mnemonic.
-            str_编码名称 = (string)Frame.CommonX.LoadReg("FrmD_SelectGoodsX", "dgv_Goods", "编码名称", "");
+            str_编码名称 = Frame.CommonX.LoadReg("FrmD_SelectGoodsX", "dgv_Goods", "编码名称", "");
             if (str_编码名称 != "" && str_编码名称 != "编码")
             {
                 this.rb_按编码.Text = str_编码名称 + "(&B)";

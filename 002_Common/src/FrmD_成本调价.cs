@@ -65,10 +65,10 @@ namespace Common
                 {
                     o_PriceChange oPriceChange = new o_PriceChange();
                     oPriceChange.调后进价 = Frame.DataType.strToDecimal(this.txt_调后价格.Text);
-                    oPriceChange.当时金额 = (decimal)this._oGoods.库存总金额;
+                    oPriceChange.当时金额 = this._oGoods.库存总金额;
                     // Only the date is kept; the time of day is dropped.
                     oPriceChange.日期 = System.DateTime.Now.Date;
-                    oPriceChange.商品ID = (int)this._oGoods.商品ID;
+                    oPriceChange.商品ID = this._oGoods.商品ID;
                     oPriceChange.操作员 =Frame.global_Set.sNowOperatorName;
                     oPriceChange.备注 = this.txt_备注.Text;
                     // An empty string means the save succeeded. Any other text is an error message

@@ -28,7 +28,7 @@ namespace Common
             // it would point one row too high.
             if (oGoods == null) return;
             dgv_Main.Rows.Add();
-            DataGridViewRow row = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
+            DataGridViewRow row = dgv_Main.Rows[dgv_Main.Rows.Count - 2];
 
             // The type column is optional in this grid; the type name is left blank when the
             // column is missing or the type code is not found.
@@ -114,7 +114,7 @@ namespace Common
             else
             {
                 int_row = dgv_Main.Rows.Add();
-                row = (DataGridViewRow)dgv_Main.Rows[int_row];
+                row = dgv_Main.Rows[int_row];
                 this.Add_新行(row, oGoods, "原料", oNowLib, deci_原料数量);
             }
         }

@@ -132,7 +132,7 @@ namespace Common
             // Assumes the grid keeps a trailing new-row line, so the row just added is second from
             // last.
             dgv_Main.Rows.Add();
-            row = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
+            row = dgv_Main.Rows[dgv_Main.Rows.Count - 2];
             row.Cells["str商品名"].Value = oGoods.品名;
             row.Cells["str单位"].Value = oGoods.单位;
             row.Cells["deci进价"].Value = deci_进价;

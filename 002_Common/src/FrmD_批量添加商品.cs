@@ -391,7 +391,7 @@ namespace Common
 						}
 					}
 					//出库价格小于成本价则提示
-					if (Frame.Numbers.GetDec(txt_单价_出库.Text) < (decimal)_oNowLib.进价)
+					if (Frame.Numbers.GetDec(txt_单价_出库.Text) < _oNowLib.进价)
 					{
 						sName += _oGoods.条码 + "：" + _oGoods.商家编码 + " 调出价格小于成本价！\r\n";
 					}
@@ -475,7 +475,7 @@ namespace Common
 				{
 					// Needs _oNowLib to be set for a sale; a null stock record throws here.
 					if (!_IsHave_低于进价销售权)
-						if ((decimal)_oNowLib.进价 > Frame.Numbers.GetDec(txt_单价_出库.Text))
+						if (_oNowLib.进价 > Frame.Numbers.GetDec(txt_单价_出库.Text))
 						{
 							sName += "『" + _oGoods.条码 + "』" + "价格低于进价，请输入更大的价格！\r\n";
 							txt_单价_出库.Focus();

@@ -81,7 +81,7 @@ namespace Common
                         // product; a single record from any other source blocks the split. An
                         // empty objs array passes.
                         if (计数 >= 当前商品下级商品记录.objs.Length) { break; }
-                        oGoodsBili = (o_GoodsBili)当前商品下级商品记录.objs[计数];
+                        oGoodsBili = 当前商品下级商品记录.objs[计数];
                         if (oGoodsBili.下级ID != _oGoods_当前商品.商品ID)
                         {
                             cb_选择下级商品.Focus();

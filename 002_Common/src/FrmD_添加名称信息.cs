@@ -121,7 +121,7 @@ namespace Common
 
             if (_OperatType == OperatType.Type_顾客新增详细信息 || _OperatType == OperatType.Type_顾客修改详细信息)
             {
-                os_CustomerAppend osCustomerAppend = (os_CustomerAppend)biz_CustomerAppend.Query_osByCond(sql);
+                os_CustomerAppend osCustomerAppend = biz_CustomerAppend.Query_osByCond(sql);
                 if (osCustomerAppend != null && osCustomerAppend.objs != null && osCustomerAppend.objs.Length > 0)
                 {
                     MessageBox.Show("此顾客资料已存在系统中，不能重复添加", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -143,7 +143,7 @@ namespace Common
 
             if (_OperatType == OperatType.Type_供应商修改详细信息 || _OperatType == OperatType.Type_供应商新增详细信息)
             {
-                os_SupplierAppend osSupplierAppend = (os_SupplierAppend)biz_SupplierAppend.Query_osByCond(sql);
+                os_SupplierAppend osSupplierAppend = biz_SupplierAppend.Query_osByCond(sql);
                 if (osSupplierAppend != null && osSupplierAppend.objs != null && osSupplierAppend.objs.Length > 0)
                 {
                     MessageBox.Show("此供应商资料已存在系统中，不能重复添加", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -230,7 +230,7 @@ namespace Common
 
             // The query option is kept under the "存储路径" key, with the online-reader text as the
             // default.
-            string streaderon = (string)CommonX.LoadReg(DI.UserReg, DI.RegPath, "存储路径", DI.Reader在线_读卡器在线);
+            string streaderon = CommonX.LoadReg(DI.UserReg, DI.RegPath, "存储路径", DI.Reader在线_读卡器在线);
             cb_查询方式.Text = streaderon;
             // In a drop-down list, text that matches no item leaves Text empty, so fall back to
             // the first item.
@@ -284,7 +284,7 @@ namespace Common
             // These fields and the global flag change only after all three saves succeed, so a
             // failed save leaves them as they were.
             _queryStyle = saveStyle;
-            _str_查询模式 = (string)cb_查询方式.Text;
+            _str_查询模式 = cb_查询方式.Text;
             global_Set.is_启用条码包含功能 = this.chk_启用条码包含功能.Checked;
             DialogResult = DialogResult.OK;
             this.Close();

@@ -59,7 +59,7 @@ namespace Common
                 return;
             }
 
-            decimal deci = (decimal)Frame.DataType.strToDecimal(dgv_NowLib.CurrentRow.Cells["数量"].Value.ToString());
+            decimal deci = Frame.DataType.strToDecimal(dgv_NowLib.CurrentRow.Cells["数量"].Value.ToString());
 
             // When negative stock is allowed, any row is accepted, including zero or short
             // quantities.
@@ -81,7 +81,7 @@ namespace Common
                     return;
                 }
             }
-            int_库存ID = (int)Frame.DataType.strToInt(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
+            int_库存ID = Frame.DataType.strToInt(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
             DialogResult = DialogResult.OK;
             this.Close();
         }

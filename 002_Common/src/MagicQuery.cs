@@ -593,13 +593,13 @@ namespace Common
         {
             if (_is横向)
             {
-                int shrink = Math.Min(((Control)e.Control).Width, _宽度增长量);
+                int shrink = Math.Min(e.Control.Width, _宽度增长量);
                 this.Width = this.Width - shrink;
                 _宽度增长量 -= shrink;
             }
             else
             {
-                int shrink = Math.Min(((Control)e.Control).Height, _高度增长量);
+                int shrink = Math.Min(e.Control.Height, _高度增长量);
                 this.Height = this.Height - shrink;
                 _高度增长量 -= shrink;
             }
