@@ -16,7 +16,7 @@ namespace Common
         public bool _IS清空商品ID为空;
         private System.Windows.Forms.DataGridView _dgv_Main;
         private Parameters.o_Customer _oCustomer;
-        private BoiledEventHandler z;
+        private BoiledEventHandler _赠品标记Handler;
 
         private System.ComponentModel.IContainer components = null;
 

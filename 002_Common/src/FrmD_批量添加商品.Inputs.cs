@@ -206,7 +206,7 @@ namespace Common
         {
             add
             {
-                BoiledEventHandler handler = z;
+                BoiledEventHandler handler = _赠品标记Handler;
                 BoiledEventHandler comparand;
                 do
                 {
@@ -215,13 +215,13 @@ namespace Common
                     // changed it in between, retry with the value it found.
                     comparand = handler;
                     BoiledEventHandler combined = (BoiledEventHandler)Delegate.Combine(comparand, value);
-                    handler = Interlocked.CompareExchange(ref z, combined, comparand);
+                    handler = Interlocked.CompareExchange(ref _赠品标记Handler, combined, comparand);
                 }
                 while (!ReferenceEquals(handler, comparand));
             }
             remove
             {
-                BoiledEventHandler handler = z;
+                BoiledEventHandler handler = _赠品标记Handler;
                 BoiledEventHandler comparand;
                 do
                 {
@@ -229,7 +229,7 @@ namespace Common
                     // between reading and writing the field.
                     comparand = handler;
                     BoiledEventHandler removed = (BoiledEventHandler)Delegate.Remove(comparand, value);
-                    handler = Interlocked.CompareExchange(ref z, removed, comparand);
+                    handler = Interlocked.CompareExchange(ref _赠品标记Handler, removed, comparand);
                 }
                 while (!ReferenceEquals(handler, comparand));
             }

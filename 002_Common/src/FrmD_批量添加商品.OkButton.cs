@@ -91,9 +91,9 @@ namespace Common
                     this.Add_NewRow_销售(ref this._dgv_Main, this._oGoods, this._oNowLib, deci_出库价, deci_出库量, this.rb_赠品销售.Checked);
 
                     // Extra callback run only for sales and sales returns, after the row is added.
-                    if (this.z != null)
+                    if (this._赠品标记Handler != null)
                     {
-                        this.z();
+                        this._赠品标记Handler();
                     }
                     break;
 

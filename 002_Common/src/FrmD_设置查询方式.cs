@@ -230,8 +230,7 @@ namespace Common
 
             // The query option is kept under the "存储路径" key, with the online-reader text as the
             // default.
-            string streaderon = CommonX.LoadReg(DI.UserReg, DI.RegPath, "存储路径", DI.Reader在线_读卡器在线);
-            cb_查询方式.Text = streaderon;
+            cb_查询方式.Text = CommonX.LoadReg(DI.UserReg, DI.RegPath, "存储路径", DI.Reader在线_读卡器在线);
             // In a drop-down list, text that matches no item leaves Text empty, so fall back to
             // the first item.
             if (cb_查询方式.Text == "")  //查询方式

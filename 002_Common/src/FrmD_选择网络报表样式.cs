@@ -197,8 +197,7 @@ namespace Common
             if (myByte == null)
                 return null;
             MemoryStream mStream = new MemoryStream(myByte);
-            Image myImage = Image.FromStream(mStream);
-            return myImage;
+            return Image.FromStream(mStream);
         }
         private void btn_Ok_Click(object sender, EventArgs e)
         {

@@ -5,7 +5,7 @@ namespace Common
 {
     public partial class FrmI_EditReport : Form
     {
-        #region ISeeYouNoFear
+        #region Constructor
         public FrmI_EditReport()
         {
             // Empty means no template is opened at load; set it before the form is shown to open
