@@ -103,29 +103,29 @@ namespace Common
             // Each later clause opens with "' and", closing the quote left open by the clause
             // before, and the last branch closes the final quote. Keep this order when adding
             // conditions, or the quoting breaks.
-            string test = "select sum(shuliang) from [now库存库存表] where GoodsID='" + To_SqlText(strGoodsID) + "' and lib='" + To_SqlText(strLibID);
+            string sql = "select sum(shuliang) from [now库存库存表] where GoodsID='" + To_SqlText(strGoodsID) + "' and lib='" + To_SqlText(strLibID);
 
             if (global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
             {
                 // The price is only part of the stock key under 下次成本 costing.
-                test = test + "' and lastin_pricein='" + decPrice.ToString();
+                sql = sql + "' and lastin_pricein='" + decPrice.ToString();
             }
 
             if (global_Set.Is_启用库存区分供应商)
             {
-                test = test + "' and gys='" + To_SqlText(str_供应商ID);
+                sql = sql + "' and gys='" + To_SqlText(str_供应商ID);
             }
 
             if (str批号 != "" && str批号 != null)
             {
-                test = test + "' and 批号='" + To_SqlText(str批号) + "'";
+                sql = sql + "' and 批号='" + To_SqlText(str批号) + "'";
             }
             else
             {
-                test = test + "'";
+                sql = sql + "'";
             }
 
-            decimal decNum = Parameters.biz_NowLib.QueryShuLiang_ByCond(test);
+            decimal decNum = Parameters.biz_NowLib.QueryShuLiang_ByCond(sql);
 
             // Stock equal to the entered quantity passes. Only a strict shortfall returns a
             // message.

@@ -139,7 +139,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(353, 150);
             this.Name = "FrmD_ChooseMyCombox";
             this.Text = "选择售价方案";
-            this.Load += new System.EventHandler(this.FrmD_SetType_Load);
+            this.Load += new System.EventHandler(this.FrmD_ChooseMyCombox_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);
@@ -162,7 +162,7 @@ namespace Common
         /// </summary>
         public string myTitle;
 
-        private void FrmD_SetType_Load(object sender, EventArgs e)
+        private void FrmD_ChooseMyCombox_Load(object sender, EventArgs e)
         {
             this.Text = myTitle;
             lb_Caption.Text = myTitle;

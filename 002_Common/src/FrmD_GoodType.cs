@@ -24,7 +24,7 @@ namespace Common
 
         #region 窗体Load事件
 
-        private void FrmI_GoodType_Load(object sender, EventArgs e)
+        private void FrmD_GoodType_Load(object sender, EventArgs e)
         {
             Parameters.o_GoodsType tmpoGoodsType = null;
 
@@ -315,7 +315,7 @@ namespace Common
             this.KeyPreview = true;
             this.Name = "FrmD_GoodType";
             this.Text = "类别";
-            this.Load += new System.EventHandler(this.FrmI_GoodType_Load);
+            this.Load += new System.EventHandler(this.FrmD_GoodType_Load);
             this.Shown += new System.EventHandler(this.FrmD_GoodType_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmD_GoodType_KeyDown);
             this.panel_Bottom.ResumeLayout(false);

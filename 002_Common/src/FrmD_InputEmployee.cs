@@ -32,7 +32,7 @@ namespace Common
         }
 
         #region 窗口事件========================================================
-        private void FrmD_InputCustomer_Load(object sender, EventArgs e)
+        private void FrmD_InputEmployee_Load(object sender, EventArgs e)
         {
             ShowTexts();
             this.txt_备注.SelectAll();

@@ -114,7 +114,7 @@ namespace Common
             this.MaximizeBox = true;
             this.Name = "FrmD_选择网络报表样式";
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmD_SelectSerial_Load);
+            this.Load += new System.EventHandler(this.FrmD_选择网络报表样式_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);

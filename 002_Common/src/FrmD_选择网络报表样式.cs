@@ -33,7 +33,7 @@ namespace Common
             InitializeComponent();
         }
 
-        private void FrmD_SelectSerial_Load(object sender, EventArgs e)
+        private void FrmD_选择网络报表样式_Load(object sender, EventArgs e)
         {
             // Nothing is listed when no reports were handed in. The array is copied into a list
             // that serves as the cache for every later filter.
