@@ -91,9 +91,9 @@ namespace Common
                     this.Add_NewRow_销售(ref this._dgv_Main, this._oGoods, this._oNowLib, deci_出库价, deci_出库量, this.rb_赠品销售.Checked);
 
                     // Extra callback run only for sales and sales returns, after the row is added.
-                    if (this.z != null)
+                    if (this._赠品标记Handler != null)
                     {
-                        this.z();
+                        this._赠品标记Handler();
                     }
                     break;
 
@@ -132,7 +132,7 @@ namespace Common
             // Assumes the grid keeps a trailing new-row line, so the row just added is second from
             // last.
             dgv_Main.Rows.Add();
-            row = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
+            row = dgv_Main.Rows[dgv_Main.Rows.Count - 2];
             row.Cells["str商品名"].Value = oGoods.品名;
             row.Cells["str单位"].Value = oGoods.单位;
             row.Cells["deci进价"].Value = deci_进价;

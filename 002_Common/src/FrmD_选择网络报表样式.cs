@@ -33,7 +33,7 @@ namespace Common
             InitializeComponent();
         }
 
-        private void FrmD_SelectSerial_Load(object sender, EventArgs e)
+        private void FrmD_选择网络报表样式_Load(object sender, EventArgs e)
         {
             // Nothing is listed when no reports were handed in. The array is copied into a list
             // that serves as the cache for every later filter.
@@ -197,8 +197,7 @@ namespace Common
             if (myByte == null)
                 return null;
             MemoryStream mStream = new MemoryStream(myByte);
-            Image myImage = Image.FromStream(mStream);
-            return myImage;
+            return Image.FromStream(mStream);
         }
         private void btn_Ok_Click(object sender, EventArgs e)
         {
