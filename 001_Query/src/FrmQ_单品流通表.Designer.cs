@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Query
 {
-    // Layout of FrmQ_单品流通表, written from the controls its code (FrmQ______.16.cs/.17.cs) uses:
+    // Layout of FrmQ_单品流通表, written from the controls its code (FrmQ_单品流通表.cs/.StockDifferences.cs) uses:
     // goods and filters on top, the item's movements in the middle, the stock-mismatch scan below.
     partial class FrmQ_单品流通表
     {

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Query
 {
-    // Layout of FrmQ_序列号管理, written from the controls its code (FrmQ______.7.cs/.8.cs) uses:
+    // Layout of FrmQ_序列号管理, written from the controls its code (FrmQ_序列号管理.Fields.cs/FrmQ_序列号管理.cs) uses:
     // a serial-number list by goods category and a serial's movement history.
     partial class FrmQ_序列号管理
     {

@@ -1,6 +1,6 @@
 // The POS window's code half, written from its designer (Frm_LibPOS.designer.cs) and from the
 // sales-out editor Frm_OutLib_Edit, because the project's pieces under this name (Frm_LibPOS.cs,
-// .2 to .10) are another program's: a goods code adds a line at the goods' 零售价, quantity and
+// .Lines to .Totals) are another program's: a goods code adds a line at the goods' 零售价, quantity and
 // price give the amount and the totals, 收款 takes the payment in Finance's FrmD_销售_Pay and on OK
 // saves the sales-out bill and audits it (销售出库.Auditing_Trans_销售审核) as Frm_OutLib_Edit.Payment does.
 using System;

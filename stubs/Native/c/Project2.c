@@ -1,4 +1,4 @@
-/* Stand-in for Project2.dll, which reads the hard-disk and CPU serial numbers (Frame.b.cs
+/* Stand-in for Project2.dll, which reads the hard-disk and CPU serial numbers (GetDiskNumber.cs
  * GetDiskNumber, used by fenverel_Code). Neither can be read here: both answer an empty string,
  * which the callers treat as "not available" and fall back on their next source.
  * The runtime frees a returned string with free(), so it is allocated with malloc(). */
