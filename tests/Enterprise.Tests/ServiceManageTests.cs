@@ -295,13 +295,22 @@ namespace Enterprise.Tests
         }
 
         // Opens the 云备份管理 window through the tray window's button; while it is open, each tick
-        // with no message box up hands it to user for the user's next step.
+        // with no message box up hands it to user for the user's next step. Mono's
+        // WindowsFormsSynchronizationContext posts to one control, made on the first thread that
+        // used it; xunit may run this test on another thread, whose loop would never get the
+        // upload's completion. So while the window is open, completions are posted to this thread.
         static void InCloudBackupManager(Action<Form> user)
         {
+            var context = SynchronizationContext.Current;
             using (var frm = new SM.Frm_Server())
             using (FreshDatabase.AnswerMessageBoxes())
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            using (var post = new Control())
+            try
             {
+                post.CreateControl();
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new PostToThisThread(post));
                 timer.Tick += (s, e) =>
                 {
                     Form ftp = null;
@@ -315,6 +324,18 @@ namespace Enterprise.Tests
                 timer.Start();
                 typeof(SM.Frm_Server).GetMethod("btn_云备份管理_Click", Any).Invoke(frm, new object[] { null, EventArgs.Empty });
             }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
+        sealed class PostToThisThread : SynchronizationContext
+        {
+            readonly Control control;
+            public PostToThisThread(Control control) { this.control = control; }
+            public override void Post(SendOrPostCallback d, object state) { control.BeginInvoke(d, state); }
         }
 
         // Enters the server, account, folder and file in the 云备份管理 window and clicks 上传.
