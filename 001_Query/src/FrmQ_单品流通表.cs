@@ -180,6 +180,7 @@ namespace Query
 
             // Recorded stock is kept in a field because the totals check and printing reuse it.
             this._count_库存数量 = new Parameters.db_NowLib().SelectByCond_库存数量(str_sql);
+            this._count_库存副数量 = new Parameters.db_NowLib().SelectByCond_库存副数量(str_sql);
 
             this.txt_库存量.Text = this._count_库存数量.ToString("#####0.###");
 
@@ -334,9 +335,9 @@ namespace Query
                 frm._SetParameter("商品品牌", this._oGoods.品牌);
 
                 frm._SetParameter("库存量", this._count_库存数量.ToString("#####0.#"));
-                // The printed secondary quantity is taken from the total text with its label
-                // stripped, so it follows the last query's display.
-                frm._SetParameter("库存副量", this.txt_合计.Text.Replace("合计数量:", ""));
+                // The printed secondary quantity is the recorded secondary stock of the last query's
+                // scope, as the stock quantity above is its recorded stock.
+                frm._SetParameter("库存副量", this._count_库存副数量.ToString("#####0.#"));
 
             }
 

@@ -303,6 +303,45 @@ namespace Enterprise.Tests
                 frm.Close();
             }
         }
+        // 打印 hands the report the stock and the secondary stock of the goods queried.
+        [Fact]
+        public void SingleItemFlow_prints_the_stock_and_its_secondary_quantity()
+        {
+            int g = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "钢笔", 单位 = "支", 副单位 = "盒" }, ref g));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 7, 副数量 = 2, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            string stock = null, secondary = null;
+            using (Query.FrmQ_单品流通表 frm = new Query.FrmQ_单品流通表())
+            using (Timer t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Common.Frm_PrintBase p && p.Modal)
+                        {
+                            stock = p._Report.ParameterByName("库存量").AsString;
+                            secondary = p._Report.ParameterByName("库存副量").AsString;
+                            p.DialogResult = DialogResult.Cancel;
+                            break;
+                        }
+                };
+                frm.Show();
+                typeof(Query.FrmQ_单品流通表).GetField("_oGoods", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .SetValue(frm, Parameters.biz_Goods.Query_oByID(g.ToString()));
+                ((DevComponents.DotNetBar.ButtonX)frm.Controls.Find("btn_查询", true)[0]).PerformClick();
+                // The movement list's SQL is a hidden string (empty here), so the table a query
+                // keeps for printing is given as an empty one.
+                typeof(Query.FrmQ_单品流通表).GetField("_dt", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .SetValue(frm, new System.Data.DataTable());
+                t.Start();
+                ((DevComponents.DotNetBar.ButtonX)frm.Controls.Find("btn_打印", true)[0]).PerformClick();
+                frm.Close();
+            }
+            Assert.Equal("7", stock);
+            Assert.Equal("2", secondary);
+        }
         [Fact]
         public void SerialTracking_finds_the_goods_and_movement_of_a_received_serial()
         {
