@@ -93,8 +93,8 @@ namespace Query
                 //小计
                 this.txt_商品排行.Text = "排行数量：" + this.dgv_商品排行.RowCount.ToString() + " 总数量：" + this.dgv_商品排行.GetSum(GlobalNames.ColumnName_数量.GetDbName(), "").ToString("0") + " 总销售额：" + this.dgv_商品排行.GetSum(GlobalNames.ColumnName_销售额.GetDbName(), "").ToString("0.00") + "元 ";
 
-                // The cost total is shown only when the current operator holds this sales
-                // statistics right; other operators see only quantity and sales amount.
+                // The cost total is shown only when the current operator holds the cost-and-profit
+                // viewing right; other operators see only quantity and sales amount.
                 if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("业务操作", "进价利润查看权"))
                 {
                     this.txt_商品排行.Text = this.txt_商品排行.Text + " 总成本：" + this.dgv_商品排行.GetSum(GlobalNames.ColumnName_成本.GetDbName(), "").ToString("0.00") + "元";
