@@ -51,7 +51,7 @@ namespace Common
                         dgv_Goods.Focus();
                     }
                     break;
-                case "Tree_Goods":
+                case "controlContainerItem1":
                     panel_Tree.Style.Border = eBorderType.SingleLine;
                     panel_Goods.Style.Border = eBorderType.None;
                     panel_NowLib.Style.Border = eBorderType.None;

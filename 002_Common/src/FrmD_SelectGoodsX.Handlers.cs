@@ -167,7 +167,7 @@ namespace Common
             {
                 dgv_NowLib.Focus();
             }
-            else if (_sNowControl == "Tree_Goods")
+            else if (_sNowControl == "controlContainerItem1")
             {
                 Tree_Goods.Focus();
             }
@@ -362,7 +362,7 @@ namespace Common
 
         private void Tree_Goods_Enter(object sender, EventArgs e)
         {
-            set_窗体焦点控件("Tree_Goods");
+            set_窗体焦点控件("controlContainerItem1");
         }
 
         private void Tree_Goods_KeyDown(object sender, KeyEventArgs e)

@@ -426,6 +426,44 @@ namespace Enterprise.Tests
             finally { biz_Right.os_NowOperatorRights = rights; }
         }
 
+        /// <summary>
+        /// The goods picker in category-tree mode: Left on the goods list moves the focus and the
+        /// frame to the category tree, and Right from there brings them back to the goods list.
+        /// </summary>
+        [Fact]
+        public void GoodsPicker_LeftFromTheGoodsListInTreeMode_FocusesTheTreeAndRightComesBack()
+        {
+            string oldMode = global_Set.type_商品选择模式;
+            global_Set.type_商品选择模式 = Type_商品选择方式.按商品树.ToString();
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = new FrmD_SelectGoodsX())
+                {
+                    frm.set_窗口功能类型(enum_选择商品类型.商品入库);
+                    frm.Show();
+                    Application.DoEvents();
+                    var keys = frm.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Func<Keys, object> press = k => keys.Invoke(frm, new object[] { new Message(), k });
+                    var goods = Field<DataGridView>(frm, "dgv_Goods");
+                    var tree = Field<Control>(frm, "Tree_Goods");
+                    goods.Focus();
+                    Assert.True(goods.Focused, "goods list focused first");
+                    Assert.Equal(true, press(Keys.Left));
+                    Assert.True(tree.Focused, "tree focused after Left");
+                    Assert.Equal(DevComponents.DotNetBar.eBorderType.SingleLine, Field<DevComponents.DotNetBar.PanelEx>(frm, "panel_Tree").Style.Border);
+                    Assert.Equal(true, press(Keys.Right));
+                    Assert.True(goods.Focused, "goods list focused after Right");
+                }
+            }
+            finally
+            {
+                biz_Right.os_NowOperatorRights = rights;
+                global_Set.type_商品选择模式 = oldMode;
+            }
+        }
+
         [Fact]
         public void Split_OneCaseIntoTwelveBottles_MovesTheStockAndKeepsTheRatio()
         {
