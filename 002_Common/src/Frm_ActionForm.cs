@@ -78,7 +78,7 @@ namespace Common
         /// <summary>
         /// 各速度档位的总步数
         /// </summary>
-        private int[] _ChangeValue;
+        private int[] _ChangeValue = { 150, 100, 50 };
         /// <summary>
         /// 是否正在播放
         /// </summary>
@@ -268,6 +268,7 @@ namespace Common
                     panel_Pic.BackgroundImage = CommonBiz.GetImageResource("库存增加");
                     break;
                 case "盘库":
+                    _Speed = 3;
                     _Opacity = true;
                     _ActionType = "震动";
                     _StartCtrl = Frame.global_Set.Ctrl_库存;

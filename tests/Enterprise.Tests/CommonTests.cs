@@ -464,6 +464,61 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// The floating hints on the stock button (CommonFunction.PlayAction, as MainForm sets the
+        /// stock button and itself as the host): 库存增加 rises from below the button up to it,
+        /// 盘库 circles on it; each runs its steps on its timer and then hides.
+        /// </summary>
+        [Theory]
+        [InlineData("库存增加")]
+        [InlineData("盘库")]
+        public void ActionHint_OnTheStockButton_RunsItsStepsAndHides(string kind)
+        {
+            IInterAction oldHost = global_Set.IInteraction;
+            Control oldStock = global_Set.Ctrl_库存;
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler onError = (s, e) => thrown = e.Exception;
+            Application.ThreadException += onError;
+            try
+            {
+                using (var main = new Form())
+                using (var stock = new Button { Left = 100, Top = 100, Width = 80, Height = 40 })
+                {
+                    main.Controls.Add(stock);
+                    main.Show();
+                    global_Set.IInteraction = new Host();
+                    global_Set.Ctrl_库存 = stock;
+                    CommonFunction.PlayAction(kind, "5");
+                    var hint = Application.OpenForms.OfType<Frm_ActionForm>().Single();
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (hint.Visible && thrown == null && DateTime.Now < until)
+                    {
+                        try { Application.DoEvents(); } catch (Exception ex) { thrown = ex; }
+                        System.Threading.Thread.Sleep(5);
+                    }
+                    Assert.Null(thrown);
+                    Assert.False(hint.Visible);
+                    hint.Close();
+                    hint.Dispose();
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+                global_Set.IInteraction = oldHost;
+                global_Set.Ctrl_库存 = oldStock;
+                foreach (var f in Application.OpenForms.OfType<Frm_ActionForm>().ToArray()) f.Dispose();
+            }
+        }
+
+        // MainForm's side of Frame.IInterAction, which PlayAction notifies first.
+        sealed class Host : IInterAction
+        {
+            public void ShowAction(string ActionType) { }
+            public object GetWindows_SelectGoods() { return null; }
+            public void RefreshTree_SelectGoods() { }
+        }
+
         [Fact]
         public void Split_OneCaseIntoTwelveBottles_MovesTheStockAndKeepsTheRatio()
         {
