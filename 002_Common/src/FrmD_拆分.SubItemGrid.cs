@@ -55,7 +55,8 @@ namespace Common
                                  Frame.My_数据转换.Field("F_商品名称"),
                                  Frame.My_数据转换.Field("F_规格"),
                                  Frame.My_数据转换.Field("F_单位"),
-                                 Frame.My_数据转换.Field("F_零售价格"));
+                                 Frame.My_数据转换.Field("F_零售价格"),
+                                 Frame.My_数据转换.Field("F_拆分数量"));
                 this.Cgrid_拆分子项.DataSource = dataTable子项;
 
             }
