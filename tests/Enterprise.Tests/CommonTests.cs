@@ -426,6 +426,99 @@ namespace Enterprise.Tests
             finally { biz_Right.os_NowOperatorRights = rights; }
         }
 
+        /// <summary>
+        /// The goods picker in category-tree mode: Left on the goods list moves the focus and the
+        /// frame to the category tree, and Right from there brings them back to the goods list.
+        /// </summary>
+        [Fact]
+        public void GoodsPicker_LeftFromTheGoodsListInTreeMode_FocusesTheTreeAndRightComesBack()
+        {
+            string oldMode = global_Set.type_商品选择模式;
+            global_Set.type_商品选择模式 = Type_商品选择方式.按商品树.ToString();
+            var rights = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            try
+            {
+                using (var frm = new FrmD_SelectGoodsX())
+                {
+                    frm.set_窗口功能类型(enum_选择商品类型.商品入库);
+                    frm.Show();
+                    Application.DoEvents();
+                    var keys = frm.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Func<Keys, object> press = k => keys.Invoke(frm, new object[] { new Message(), k });
+                    var goods = Field<DataGridView>(frm, "dgv_Goods");
+                    var tree = Field<Control>(frm, "Tree_Goods");
+                    goods.Focus();
+                    Assert.True(goods.Focused, "goods list focused first");
+                    Assert.Equal(true, press(Keys.Left));
+                    Assert.True(tree.Focused, "tree focused after Left");
+                    Assert.Equal(DevComponents.DotNetBar.eBorderType.SingleLine, Field<DevComponents.DotNetBar.PanelEx>(frm, "panel_Tree").Style.Border);
+                    Assert.Equal(true, press(Keys.Right));
+                    Assert.True(goods.Focused, "goods list focused after Right");
+                }
+            }
+            finally
+            {
+                biz_Right.os_NowOperatorRights = rights;
+                global_Set.type_商品选择模式 = oldMode;
+            }
+        }
+
+        /// <summary>
+        /// The floating hints on the stock button (CommonFunction.PlayAction, as MainForm sets the
+        /// stock button and itself as the host): 库存增加 rises from below the button up to it,
+        /// 盘库 circles on it; each runs its steps on its timer and then hides.
+        /// </summary>
+        [Theory]
+        [InlineData("库存增加")]
+        [InlineData("盘库")]
+        public void ActionHint_OnTheStockButton_RunsItsStepsAndHides(string kind)
+        {
+            IInterAction oldHost = global_Set.IInteraction;
+            Control oldStock = global_Set.Ctrl_库存;
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler onError = (s, e) => thrown = e.Exception;
+            Application.ThreadException += onError;
+            try
+            {
+                using (var main = new Form())
+                using (var stock = new Button { Left = 100, Top = 100, Width = 80, Height = 40 })
+                {
+                    main.Controls.Add(stock);
+                    main.Show();
+                    global_Set.IInteraction = new Host();
+                    global_Set.Ctrl_库存 = stock;
+                    CommonFunction.PlayAction(kind, "5");
+                    var hint = Application.OpenForms.OfType<Frm_ActionForm>().Single();
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (hint.Visible && thrown == null && DateTime.Now < until)
+                    {
+                        try { Application.DoEvents(); } catch (Exception ex) { thrown = ex; }
+                        System.Threading.Thread.Sleep(5);
+                    }
+                    Assert.Null(thrown);
+                    Assert.False(hint.Visible);
+                    hint.Close();
+                    hint.Dispose();
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+                global_Set.IInteraction = oldHost;
+                global_Set.Ctrl_库存 = oldStock;
+                foreach (var f in Application.OpenForms.OfType<Frm_ActionForm>().ToArray()) f.Dispose();
+            }
+        }
+
+        // MainForm's side of Frame.IInterAction, which PlayAction notifies first.
+        sealed class Host : IInterAction
+        {
+            public void ShowAction(string ActionType) { }
+            public object GetWindows_SelectGoods() { return null; }
+            public void RefreshTree_SelectGoods() { }
+        }
+
         [Fact]
         public void Split_OneCaseIntoTwelveBottles_MovesTheStockAndKeepsTheRatio()
         {
