@@ -143,6 +143,38 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 本机备份 with a 新海 account and password set and no cloud backup settings to read: the
+        /// window opens with its caption and no cloud backup tab.
+        /// </summary>
+        [Fact]
+        public void MdbManage_LocalBackupWithAnAccount_OpensWithoutTheCloudTab()
+        {
+            string bak = Path.Combine(Path.GetTempPath(), "bak" + Guid.NewGuid().ToString("N")) + "/", oldBak = global_Set.DB_备份路径;
+            Directory.CreateDirectory(bak);
+            global_Set.DB_备份路径 = bak;
+            global_Set.str_新海账号 = "a1001";
+            global_Set.str_新海密码 = "123";
+            try
+            {
+                using (FreshDatabase.AnswerMessageBoxes())
+                using (var f = new Frm_MdbManage())
+                {
+                    f.Execute(null, new ControlParameters { FunctionName = "本机备份", isMdiWindow = false });
+                    Assert.Equal("本机备份", f.lb_Caption.Text);
+                    Assert.False(global_Set.Cloud_Enable_云备份);
+                    Assert.False(Field<DevComponents.DotNetBar.TabItem>(f, "tabItem_备份到云").Visible);
+                }
+            }
+            finally
+            {
+                global_Set.str_新海账号 = "";
+                global_Set.str_新海密码 = "";
+                global_Set.DB_备份路径 = oldBak;
+                Directory.Delete(bak, true);
+            }
+        }
+
+        /// <summary>
         /// Account sets (FunctionName other than 本机备份): a new set, copied from the shipped
         /// 初始化数据库.mdb, shows in the window's list beside the current one.
         /// </summary>

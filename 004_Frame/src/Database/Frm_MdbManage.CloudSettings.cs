@@ -50,7 +50,7 @@ namespace Frame.Database
 				return;
 			}
 
-			global_Set.Cloud_Enable_云备份 = Convert.ToInt32(enableFlag) == 1;
+			global_Set.Cloud_Enable_云备份 = int.TryParse(enableFlag, out int enable) && enable == 1;
 			if (!global_Set.Cloud_Enable_云备份)
 			{
 				return;
