@@ -37,7 +37,7 @@ namespace Frame
                 uriResponse.Close();
                 if (uriStr.EndsWith("/online.asp"))
                 {
-                    return false;
+                    return true;
                 }
                 else
                 {

@@ -260,6 +260,55 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// The QQ status page answers by redirecting to its online page: the account is online.
+        /// The page's fixed address is reached through a proxy on 127.0.0.1 that serves it.
+        /// </summary>
+        [Fact]
+        public void IsQQOnline_RedirectToTheOnlinePage_ReportsOnline()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            var asked = new List<string>();
+            var server = new Thread(() =>
+            {
+                try
+                {
+                    for (int i = 0; i < 2; i++)
+                        using (var c = l.AcceptTcpClient())
+                        {
+                            var s = c.GetStream();
+                            var r = new StreamReader(s, Encoding.ASCII);
+                            string first = r.ReadLine(), line;
+                            while (!string.IsNullOrEmpty(line = r.ReadLine())) { }
+                            lock (asked) asked.Add(first);
+                            string reply = first.Contains("/uin.asp?uin=10001")
+                                ? "HTTP/1.1 302 Found\r\nLocation: http://www.qqstatus.example/online.asp\r\nContent-Length: 0\r\nConnection: close\r\n\r\n"
+                                : "HTTP/1.1 200 OK\r\nContent-Type: text/html\r\nContent-Length: 2\r\nConnection: close\r\n\r\nok";
+                            byte[] b = Encoding.ASCII.GetBytes(reply);
+                            s.Write(b, 0, b.Length);
+                        }
+                }
+                catch (SocketException) { }
+                catch (ObjectDisposedException) { }
+            });
+            server.Start();
+            IWebProxy oldProxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
+            try
+            {
+                Assert.True(MyNetWork.IsQQOnline("10001"));
+                lock (asked) Assert.Equal(new[] { "GET http://www.qqstatus.example/uin.asp?uin=10001 HTTP/1.1", "GET http://www.qqstatus.example/online.asp HTTP/1.1" }, asked);
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = oldProxy;
+                l.Stop();
+                server.Join(5000);
+            }
+        }
+
         static byte[] Der(byte tag, params byte[][] parts)
         {
             byte[] v = parts.SelectMany(b => b).ToArray();
