@@ -143,6 +143,38 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 本机备份 with a 新海 account and password set and no cloud backup settings to read: the
+        /// window opens with its caption and no cloud backup tab.
+        /// </summary>
+        [Fact]
+        public void MdbManage_LocalBackupWithAnAccount_OpensWithoutTheCloudTab()
+        {
+            string bak = Path.Combine(Path.GetTempPath(), "bak" + Guid.NewGuid().ToString("N")) + "/", oldBak = global_Set.DB_备份路径;
+            Directory.CreateDirectory(bak);
+            global_Set.DB_备份路径 = bak;
+            global_Set.str_新海账号 = "a1001";
+            global_Set.str_新海密码 = "123";
+            try
+            {
+                using (FreshDatabase.AnswerMessageBoxes())
+                using (var f = new Frm_MdbManage())
+                {
+                    f.Execute(null, new ControlParameters { FunctionName = "本机备份", isMdiWindow = false });
+                    Assert.Equal("本机备份", f.lb_Caption.Text);
+                    Assert.False(global_Set.Cloud_Enable_云备份);
+                    Assert.False(Field<DevComponents.DotNetBar.TabItem>(f, "tabItem_备份到云").Visible);
+                }
+            }
+            finally
+            {
+                global_Set.str_新海账号 = "";
+                global_Set.str_新海密码 = "";
+                global_Set.DB_备份路径 = oldBak;
+                Directory.Delete(bak, true);
+            }
+        }
+
+        /// <summary>
         /// Account sets (FunctionName other than 本机备份): a new set, copied from the shipped
         /// 初始化数据库.mdb, shows in the window's list beside the current one.
         /// </summary>
@@ -225,6 +257,55 @@ namespace Enterprise.Tests
                 f.Show();
                 using (var bmp = new System.Drawing.Bitmap(grid.Width, grid.Height))
                     grid.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+            }
+        }
+
+        /// <summary>
+        /// The QQ status page answers by redirecting to its online page: the account is online.
+        /// The page's fixed address is reached through a proxy on 127.0.0.1 that serves it.
+        /// </summary>
+        [Fact]
+        public void IsQQOnline_RedirectToTheOnlinePage_ReportsOnline()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            var asked = new List<string>();
+            var server = new Thread(() =>
+            {
+                try
+                {
+                    for (int i = 0; i < 2; i++)
+                        using (var c = l.AcceptTcpClient())
+                        {
+                            var s = c.GetStream();
+                            var r = new StreamReader(s, Encoding.ASCII);
+                            string first = r.ReadLine(), line;
+                            while (!string.IsNullOrEmpty(line = r.ReadLine())) { }
+                            lock (asked) asked.Add(first);
+                            string reply = first.Contains("/uin.asp?uin=10001")
+                                ? "HTTP/1.1 302 Found\r\nLocation: http://www.qqstatus.example/online.asp\r\nContent-Length: 0\r\nConnection: close\r\n\r\n"
+                                : "HTTP/1.1 200 OK\r\nContent-Type: text/html\r\nContent-Length: 2\r\nConnection: close\r\n\r\nok";
+                            byte[] b = Encoding.ASCII.GetBytes(reply);
+                            s.Write(b, 0, b.Length);
+                        }
+                }
+                catch (SocketException) { }
+                catch (ObjectDisposedException) { }
+            });
+            server.Start();
+            IWebProxy oldProxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
+            try
+            {
+                Assert.True(MyNetWork.IsQQOnline("10001"));
+                lock (asked) Assert.Equal(new[] { "GET http://www.qqstatus.example/uin.asp?uin=10001 HTTP/1.1", "GET http://www.qqstatus.example/online.asp HTTP/1.1" }, asked);
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = oldProxy;
+                l.Stop();
+                server.Join(5000);
             }
         }
 
