@@ -202,8 +202,10 @@ namespace Finance
             // 
             this.tabControlPanel2.CanvasColor = System.Drawing.Color.Silver;
             this.tabControlPanel2.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
+            this.tabControlPanel2.Controls.Add(this.dgv_往来);
             this.tabControlPanel2.Controls.Add(this.panel2);
             this.tabControlPanel2.DisabledBackColor = System.Drawing.Color.Empty;
+            this.tabControlPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControlPanel2.Location = new System.Drawing.Point(0, 29);
             this.tabControlPanel2.Name = "tabControlPanel2";
             this.tabControlPanel2.Padding = new System.Windows.Forms.Padding(1);
@@ -226,13 +228,13 @@ namespace Finance
             // panel2
             // 
             this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel2.Controls.Add(this.dgv_往来);
             this.panel2.Controls.Add(this.dgvToolButton3);
             this.panel2.Controls.Add(this.panelEx4);
             this.panel2.Controls.Add(this.btn_定位销售票付款单);
             this.panel2.Controls.Add(this.txt_往来);
             this.panel2.Controls.Add(this.label6);
             this.panel2.Controls.Add(this.btn_作废);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel2.Location = new System.Drawing.Point(3, 4);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(660, 108);
@@ -267,6 +269,7 @@ namespace Finance
             this.付款记录ID,
             this.来源,
             this.记录类型});
+            this.dgv_往来.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_往来.Location = new System.Drawing.Point(2, 2);
             this.dgv_往来.Name = "dgv_往来";
             this.dgv_往来.ReadOnly = true;

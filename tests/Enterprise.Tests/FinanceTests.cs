@@ -232,6 +232,31 @@ namespace Enterprise.Tests
             }
         }
 
+        // The visible control the user's click lands on at a point of the screen, searched from the window down.
+        static Control TopmostAt(Form frm, System.Drawing.Point screen)
+        {
+            Control c = frm;
+            for (Control k; (k = c.GetChildAtPoint(c.PointToClient(screen), GetChildAtPointSkip.Invisible)) != null; )
+                c = k;
+            return c;
+        }
+
+        [Fact]
+        public void Receivable_ledger_shows_its_date_query_void_and_totals_controls_and_its_grid_below_them()
+        {
+            using (new FreshDatabase())
+            using (FrmQ_往来记录_应收 frm = new FrmQ_往来记录_应收())
+            {
+                frm.Show();
+                foreach (string name in new[] { "panelEx4", "btn_查询", "btn_作废", "txt_往来", "dgv_往来" })
+                {
+                    Control k = Field<Control>(frm, name);
+                    Control hit = TopmostAt(frm, k.PointToScreen(new System.Drawing.Point(k.Width / 2, k.Height / 2)));
+                    Assert.True(hit == k || k.Contains(hit), name + " lies under " + hit.Name);
+                }
+            }
+        }
+
         [Fact]
         public void Customer_receipt_dialog_lists_the_chosen_sale_and_returns_the_receipt_per_bill()
         {
