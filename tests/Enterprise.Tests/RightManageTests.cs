@@ -225,6 +225,36 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Frm_OperatorRight: a signed-in operator without 系统管理 who unticks a menu entry of admin
+        /// (who holds 系统管理) and saves is refused, and admin keeps the entry.
+        /// </summary>
+        [Fact]
+        public void OperatorRights_SignedInWithout系统管理_SavingAdminsMenuRights_IsRefused()
+        {
+            Assert.True(biz_Right.Add(new o_Right { 权限类别 = "权限设置", 业务权限名称 = "系统管理", 菜单标题 = "系统管理" }));
+            Assert.True(biz_Right.Add(new o_Right { 权限类别 = "菜单项", 菜单标题 = "商品资料", 菜单层次 = 1 }));
+            string signedIn = global_Set.sNowOperatorID;
+            global_Set.sNowOperatorID = NewOperator("戊").ToString();
+            try
+            {
+                using (AnswerModals())
+                using (var f = new RightManage.Frm_OperatorRight())
+                {
+                    f.Show();
+                    foreach (ListViewItem item in Field<ListView>(f, "lstv_operator").Items)
+                        item.Selected = item.Tag.ToString() == "1";
+                    Click(f, "lstv_operator_Click");
+                    TreeNode entry = Field<TreeView>(f, "tree_Menu").Nodes[0].Nodes[0];
+                    Assert.True(entry.Checked);
+                    entry.Checked = false;
+                    Click(f, "btn_SaveMenu_Click");
+                }
+            }
+            finally { global_Set.sNowOperatorID = signedIn; }
+            Assert.True(biz_Right.QueryAllByOperator_强制读取("1").HaveRight("菜单项", "商品资料"));
+        }
+
+        /// <summary>
         /// Frm_OperatorRight (its shipped entry): a menu right given and saved is ticked when the
         /// operator is chosen again, so saving a second one keeps the first.
         /// </summary>
