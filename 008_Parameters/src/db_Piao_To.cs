@@ -201,12 +201,12 @@ namespace Parameters
 			if(deal_bill_num!=data_bill_num)
 			{
 				// 品种数不一致
-				return errString;
+				return "票帐不一致："+deal_bill_num.ToString()+" 与 "+data_bill_num.ToString()+"（品种数）";
 			}
 			else if(deal_money.ToString("###########0.00")!=data_money.ToString("###########0.00"))
 			{
 				// 调拨金额不一致
-				return errString;
+				return "票帐不一致："+deal_money.ToString("###########0.00")+" 与 "+data_money.ToString("###########0.00")+"（金额）";
 			}
 			else
 			{

@@ -200,6 +200,22 @@ namespace Enterprise.Tests
             Assert.Equal(4m, to.数量);
         }
         [Fact]
+        public void Transfer_Audit_TicketCountUnlikeItsLines_IsRefusedAndUndone()
+        {
+            int g = AddGoods("胶带");
+            int lib2 = 0;
+            Assert.True(biz_Lib.Add(new o_Lib { 仓库名称 = "分仓" }, ref lib2));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 3 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            int b = 0;
+            Assert.True(biz_Piao_To.Add(new o_Piao_To { 从仓库ID = 1, 到仓库ID = lib2, 票号 = "TD3", 品种数 = 2, 调库金额 = 12,
+                票状态 = "未审核", 日期 = DateTime.Today, 时间 = DateTime.Now }, ref b));
+            Assert.True(biz_Soldalix_To.Add(new o_Soldalix_To { 调库票ID = b, 序号 = 1, 商品ID = g, 数量 = 4, 进价 = 3, 金额 = 12, 时间 = DateTime.Now }));
+            Assert.NotEqual("", Parameters.KuCun.调库管理.AuditingPiaoTo(b.ToString(), "调仓调销后待退"));
+            Assert.Equal(10m, Stock(g));
+            Assert.Equal("未审核", biz_Piao_To.Query_oByID(b.ToString()).票状态);
+        }
+        [Fact]
         public void Stocktake_WritesOverageAndLoss()
         {
             int up = AddGoods("盘盈品"), down = AddGoods("盘亏品");
