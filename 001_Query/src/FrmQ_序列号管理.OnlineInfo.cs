@@ -236,12 +236,11 @@ FROM [alvinia].[dbo].[pl_SysFunlib]";
                 string dateTimePickerOKValue = null;
                 DateTime dTime = System.DateTime.Now;
                 // Column 4 holds a date-time and is rewritten in a fixed format, e.g. "2019/5/20
-                // 8:03" becomes "2019-05-20 08:03:00". Text that DateTime.Parse cannot read throws
-                // here.
-                if (this.dgvK14.CurrentCell.ColumnIndex == 4)
+                // 8:03" becomes "2019-05-20 08:03:00". Text that is not a date is left as typed.
+                if (this.dgvK14.CurrentCell.ColumnIndex == 4 &&
+                    DateTime.TryParse(this.dgvK14.Rows[rowIndex2].Cells[columnIndex2].Value.ToString(), out dTime))
                 {
 
-                    dTime = DateTime.Parse(this.dgvK14.Rows[rowIndex2].Cells[columnIndex2].Value.ToString());
                     dateTimePickerOKValue = dTime.ToString("yyyy-MM-dd HH:mm:ss");
                     this.dgvK14.Rows[rowIndex2].Cells[columnIndex2].Value = dateTimePickerOKValue;                 
                 }

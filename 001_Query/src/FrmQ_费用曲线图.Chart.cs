@@ -191,6 +191,11 @@ namespace Query
                 cond = cond + " " + "";
             cond = cond + " FROM V_DataQuery_ZjsyfzView where 1=1 and yhrq >= '" + dtp_曲线图.StartDate.ToString("yyyy-MM-dd");
             cond = cond + "' and yhrq <= '" + dtp_曲线图.EndDate.ToString("yyyy-MM-dd") + "'";
+            // Columns chosen beside the summed fee are grouped, and the rows come month by month,
+            // as the pivot reads them.
+            string groupList = (iscolumnsName("ZCLB", _ColumnNames_曲线图) ? ",ZCLB" : "") + (iscolumnsName("CID", _ColumnNames_曲线图) ? ",datename(month,GLRQ)" : "");
+            if (groupList != "")
+                cond = cond + " group by " + groupList.Substring(1) + (iscolumnsName("CID", _ColumnNames_曲线图) ? " order by month" : "");
 
             return cond;
         }

@@ -615,6 +615,7 @@ namespace Query
         private bool _IsHave_进价利润查看权;
         private bool _ISHave_全仓库查询权;
         private Parameters.o_Customer _oCustomer;
+        private Parameters.o_Customer _oCustomer_采购明细;
         private DevComponents.DotNetBar.ButtonX btn_打印;
         private DevComponents.DotNetBar.ButtonX btn_评价;
         private DevComponents.DotNetBar.ButtonX btn_序列号;

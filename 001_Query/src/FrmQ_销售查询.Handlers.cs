@@ -171,8 +171,7 @@ namespace Query
         }
 
         /// <summary>
-        /// Shares _oCustomer with the invoice tab, so picking a customer on either tab replaces the
-        /// one held for both.
+        /// The line-item tab keeps its own customer, apart from the invoice tab's _oCustomer.
         /// </summary>
         private void btn_顾客_采购明细_Click(object sender, EventArgs e)
         {
@@ -181,8 +180,8 @@ namespace Query
             frmD_ChooseCustomer.ShowDialog();
             if (frmD_ChooseCustomer.oCustomer != null)
             {
-                this._oCustomer = frmD_ChooseCustomer.oCustomer;
-                this.txt_顾客_采购明细.Text = this._oCustomer.顾客名称;
+                this._oCustomer_采购明细 = frmD_ChooseCustomer.oCustomer;
+                this.txt_顾客_采购明细.Text = this._oCustomer_采购明细.顾客名称;
             }
         }
         /// <summary>

@@ -183,7 +183,7 @@ namespace Query
             {
                 if (this.txt_顾客_采购明细.Text.Trim() != "")
                 {
-                    text = text + " and 顾客ID=" + this._oCustomer.顾客ID.ToString();
+                    text = text + " and 顾客ID=" + this._oCustomer_采购明细.顾客ID.ToString();
                 }
             }
             if (this.txt_拼音码_销售明细.Text.Trim() != "")

@@ -28,8 +28,8 @@ namespace Query
             // A null result leaves the previous customer filter in place.
             if (customer.oCustomer != null)
             {
-                this._oCustomer = customer.oCustomer;
-                this.txt_顾客_采购明细.Text = this._oCustomer.ToString();
+                this._oCustomer_采购明细 = customer.oCustomer;
+                this.txt_顾客_采购明细.Text = this._oCustomer_采购明细.ToString();
             }
         }
 

@@ -7,6 +7,9 @@ namespace Query
 {
     public partial class FrmQ_销售订单查询 : Frame.FrmBaseFrame
     {
+        // The detail tab's customer, apart from the order tab's _oCustomer.
+        private Parameters.o_Customer _oCustomer_采购明细;
+
         public FrmQ_销售订单查询()
         {
             InitializeComponent();
@@ -102,7 +105,7 @@ namespace Query
             if (chk_顾客_采购明细.Checked)
             {
                 if (txt_顾客_采购明细.Text.Trim() != "")
-                    sql += " and 往来单位ID=" + _oCustomer.ID.ToString();
+                    sql += " and 往来单位ID=" + _oCustomer_采购明细.ID.ToString();
             }
 
             if (txt_拼音码_销售明细.Text.Trim() != "")

@@ -79,6 +79,50 @@ namespace Enterprise.Tests
             }
         }
 
+        // Each tab keeps the customer picked on it: a customer picked on the bills tab after
+        // another was picked on the lines tab leaves the lines filtered by the lines tab's own.
+        [Fact]
+        public void SalesQuery_each_tab_filters_by_the_customer_picked_on_it()
+        {
+            int a = 0, b = 0, billA = 0, billB = 0;
+            Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "张三" }, ref a));
+            Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "李四" }, ref b));
+            Assert.True(Parameters.biz_Piao_Out.Add(new Parameters.o_Piao_Out { 顾客ID = a, 日期 = DateTime.Today.AddHours(9), 票号 = "T1" }, ref billA));
+            Assert.True(Parameters.biz_Piao_Out.Add(new Parameters.o_Piao_Out { 顾客ID = b, 日期 = DateTime.Today.AddHours(10), 票号 = "T2" }, ref billB));
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            string pick = null;
+            using (Query.FrmQ_销售查询 frm = new Query.FrmQ_销售查询())
+            using (Timer t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Common.FrmD_ChooseCustomer d && d.Modal)
+                        {
+                            d.Controls.Find("txt_查找", true)[0].Text = pick;
+                            d.GetType().GetMethod("btn_Ok_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(d, new object[] { null, EventArgs.Empty });
+                            break;
+                        }
+                };
+                frm.Execute(null, new Frame.ControlParameters { Caption = "", FunctionName = "" });
+                t.Start();
+                Func<string, Control> find = name => frm.Controls.Find(name, true)[0];
+                pick = "李四";
+                frm.GetType().GetMethod("btn_顾客_采购明细_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                pick = "张三";
+                frm.GetType().GetMethod("btn_供应商_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal("李四", find("txt_顾客_采购明细").Text);
+                Assert.Equal("张三", find("txt_顾客").Text);
+                ((CheckBox)find("chk_顾客")).Checked = true;
+                ((CheckBox)find("chk_顾客_采购明细")).Checked = true;
+                foreach (string query in new[] { "Query_销售单", "Query_销售明细" })
+                    find(query).GetType().GetMethod("btn_查询_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(find(query), new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { billA.ToString() }, System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<System.Data.DataRow>(((System.Data.DataTable)((DataGridView)find("dgv_票")).DataSource).Rows), r => r["销售票ID"].ToString()));
+                Assert.Equal(new[] { billB.ToString() }, System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<System.Data.DataRow>(((System.Data.DataTable)((DataGridView)find("dgv_全部明细")).DataSource).Rows), r => r["销售票ID"].ToString()));
+                frm.Close();
+            }
+        }
+
         // Types text as the keyboard does: each character goes in at the caret.
         private static void Type(TextBox box, string text)
         {
