@@ -86,11 +86,13 @@ namespace Stock
                     return "保存失败！";
                 }
             }
-            // The result of Alter is not checked, so an update is marked saved regardless of its
-            // outcome.
             if (editType == "修改")
             {
                 isEnd = Parameters.biz_Soldalix_In.Modify(inDeal);
+                if (!isEnd)
+                {
+                    return "保存失败！";
+                }
             }
             // Any editType other than the two handled values also reaches here and marks the row
             // saved without writing anything.

@@ -45,11 +45,13 @@ namespace Stock
                     return "保存失败。";
                 }
             }
-            // The result of Update is not checked, so an update always reports success and marks
-            // the row saved.
             if (editType.Equals("修改"))
             {
                 o = biz_Soldalix_In.Modify(e);
+                if (!o)
+                {
+                    return "保存失败。";
+                }
             }
             row.Cells["空白"].Value = "已审核";
             return "";

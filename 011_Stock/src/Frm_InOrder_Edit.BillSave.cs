@@ -129,9 +129,7 @@ namespace Stock
                     //2.按操作模式执行 保存、修改 等操作
                     if (c_count == "保存修改")
                         continue;
-                    // A "修改" row is still written when Update reports failure, because saveRow
-                    // returns true on the 修改 path whatever Update returned; only a false result
-                    // throws here.
+                    // A "修改" row whose update fails makes saveRow return false, which throws here.
                     if (c_count == "修改" && !saveRow(dgv_data_row, "修改"))
                         throw new System.Exception("保存时，存在数量为空的配件记录行");
                     // Any marker other than "" stops here, so only rows with an empty marker reach
@@ -209,6 +207,8 @@ namespace Stock
             {
                 #region 修改
                 determin = biz_Soldalix_In_Order.Modify(szhang);
+                if (!determin)
+                    return false;
                 #endregion
             }
 

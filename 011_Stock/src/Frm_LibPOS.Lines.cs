@@ -77,11 +77,14 @@ namespace Stock
             if (editType == "修改")
             {
                 vRet = biz_Soldalix_Out.Update(vMain);
+
+                if (vRet == false)
+                {
+                    return false;
+                }
             }
 
-            // The operator marker is cleared after an add succeeds or after an update is
-            // attempted. The update's own result is not used, so an update returns true either
-            // way.
+            // The operator marker is cleared after an add or an update succeeds.
             row.Cells["cln_操作员_标记"].Value = "";
 
             return true;

@@ -172,7 +172,7 @@ namespace Stock
                     DataGridViewRow row = this.dgv_Main.Rows[this.dgv_Main.Rows.Count - 1];
 
                     //匹配无数据
-                    if (om_Goods == null || om_Goods.objs == null || om_Goods.objs.Length < 0)
+                    if (om_Goods == null || om_Goods.objs == null || om_Goods.objs.Length < 1)
                     {
                         row.Cells["匹配"].Value = "匹配失败";
                         _int_无匹配数 = _int_无匹配数 + 1;

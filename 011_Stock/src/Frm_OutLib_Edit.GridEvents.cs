@@ -163,8 +163,8 @@ namespace Stock
                     return;
             }
 
-            // Only digits and a single '.' may be typed; control keys such as Backspace are
-            // blocked too.
+            // Backspace always deletes; otherwise only digits and a single '.' may be typed.
+            if (e.KeyChar == '\b') return;
             if (!Char.IsDigit(e.KeyChar) && !(e.KeyChar == '.'))
             {
                 e.Handled = true;
@@ -248,7 +248,11 @@ namespace Stock
                         _state_PiaoOut.Set_初始化为_未保存();
                 }
                 else if(errorStr != "")
+                {
+                    // A refused save keeps the ticket and its edits in the form.
                     MyMessageBox.ShowInformation(errorStr + "_@TimeLongLong = 1200");
+                    return false;
+                }
                 else
                     return false;
             }

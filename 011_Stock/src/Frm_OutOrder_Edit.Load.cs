@@ -44,9 +44,12 @@ namespace Stock
             if (string.Equals(editType, SaveMode.Update_Save))
             {
                 flag = biz_Soldalix_Out_Order.Modify(app);
+                if (!flag)
+                {
+                    return false;
+                }
             }
-            // Any editType other than a failed 新建 ends here, so the row is marked saved whatever
-            // Modify returned.
+            // Any editType other than a failed 新建 or 修改 ends here, and the row is marked saved.
             row.Cells["要保存吗"].Value = bool.FalseString;
             return true;
         }

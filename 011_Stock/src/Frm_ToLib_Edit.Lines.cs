@@ -44,6 +44,7 @@ namespace Stock
             if (editType == "修改")
             {
                 result = Parameters.biz_Soldalix_To.Modify(oZaR);
+                if (!result) return false;
             }
             // This is reached for any edit type, including one matching neither branch.
             row.Cells["要保存吗"].Value = "已保存";

@@ -131,8 +131,8 @@ namespace Stock
             //状态按钮控制
             this.btn_录入盘点数.Enabled = this.btn_录入复盘数.Enabled = this.btn_修正库存.Enabled = this.chk_显示无差异行.Enabled = this.btn_保存盘点表.Enabled = false;
 
-            // An empty state text is treated as the "new" marker further down; setting "0" here
-            // means that when batches exist the bar never falls into the new-sheet layout.
+            // An empty state text means a new sheet, marked "0", the state the new-sheet layout
+            // below is applied in.
             if (this.CountBar.StateButton != null && this.CountBar.StateButton.Text == "")
             {
                 this.CountBar.StateButton.Text = "0";
@@ -174,7 +174,7 @@ namespace Stock
             }
 
             //区分面板停滞和新建时的显示状态
-            if (this.CountBar.StateButton == null || this.CountBar.StateButton.Text != "")
+            if (this.CountBar.StateButton == null || this.CountBar.StateButton.Text != "0")
             {
                 return;
             }

@@ -305,6 +305,60 @@ namespace Enterprise.Tests
             Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay));
             Assert.Equal(6m, Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }).数量);
         }
+
+        // 新单 on a saved bill that was audited meanwhile (from the list): its save is refused, the
+        // message says so, and the editor keeps the bill and the line being edited.
+        [Fact]
+        public void OutLibEdit_NewBill_WhenSavingTheEditedBillFails_KeepsTheBillAndItsLines()
+        {
+            int g = 0, c = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支", 零售价 = 5 }, ref g));
+            Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "零售顾客", 是否默认顾客 = 1 }, ref c));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var messages = new System.Collections.Generic.List<string>();
+            var rights = Parameters.biz_Right.os_NowOperatorRights;
+            Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+            try
+            {
+                using (var frm = new Stock.Frm_OutLib_Edit())
+                using (FreshDatabase.AnswerMessageBoxes())
+                using (var t = new Timer { Interval = 50 })
+                {
+                    // 保存 in the ask-to-save dialog, then OK in the message the editor shows.
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f.Modal && f.Visible && (f is Common.FrmD_提示选择 || f is FrmD_MessageBox))
+                            {
+                                if (f is FrmD_MessageBox) messages.Add(((FrmD_MessageBox)f).str_提示信息);
+                                f.DialogResult = DialogResult.OK;
+                                break;
+                            }
+                    };
+                    t.Start();
+                    frm.Show();
+                    frm.GetType().GetField("_oCustomer", flags).SetValue(frm, Parameters.biz_Customer.Query_oByID(c.ToString()));
+                    var dgv = (DataGridView)frm.Controls.Find("dgv_Main", true)[0];
+                    dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+                    frm.Add_一行商品_用商品选择窗口(Parameters.biz_Goods.Query_oByID(g.ToString()),
+                        Parameters.KuCun.库存管理.Select_NowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1 }));
+                    dgv.Rows[0].Cells["数量"].Value = 4;
+                    Assert.Equal("", frm.GetType().GetMethod("SavePiaoSoldalixData", flags).Invoke(frm, null));
+                    int bill = frm._state_PiaoOut.PiaoID;
+                    Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(new Parameters.XiaoShou.stru_销售收款参数集 { Int_票ID = bill,
+                        顾客ID = c, 日期 = DateTime.Today, S收款人 = "admin", deci_收款额 = 20, stru_收款方式 = new Parameters.XiaoShou.stru_销售一种收款信息[0] }));
+                    dgv.Rows[0].Cells["数量"].Value = 5;
+                    frm.Hide();   // as above: the row header's paint throws under Mono
+                    frm.GetType().GetMethod("btn_新单_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    Assert.Contains(messages, m => m.StartsWith("单据状态为：已审核"));
+                    Assert.Equal(bill, frm._state_PiaoOut.PiaoID);
+                    Assert.Equal("5", Convert.ToString(dgv.Rows[0].Cells["数量"].Value));
+                }
+            }
+            finally { Parameters.biz_Right.os_NowOperatorRights = rights; }
+        }
     
         [Fact]
         public void OutLib_WholeBillReturn_MakesAReturnBillWhoseAuditPutsTheStockBack()
