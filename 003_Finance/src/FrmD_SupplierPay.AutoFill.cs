@@ -128,13 +128,13 @@ namespace Finance
                 row_应付 = Convert.ToDecimal(row["欠款额"].ToString()) - row_已付;
                 if (row_应付 < 0)
                 {
-                    // Here row_应付 is negative, so subtracting it raises _payMoney. With 100 to pay
-                    // and a row of -30, the row gets -30 and _payMoney becomes 130. sum_应付 is not
-                    // advanced for such rows.
-                    if (_payMoney - sum_应付 > row_应付 && _payMoney - sum_应付 > 0)
+                    // Only a negative amount is filled into such rows, up to what is left of it.
+                    // With -50 to pay and rows of -30 and -40, they get -30 and -20; with a
+                    // positive amount they get 0.
+                    if (_payMoney < 0)
                     {
-                        row["付款额"] = row_应付;
-                        _payMoney = _payMoney - row_应付;
+                        row["付款额"] = Math.Max(row_应付, _payMoney - sum_应付);
+                        sum_应付 = Math.Max(sum_应付 + row_应付, _payMoney);
                     }
                     else
                     {

@@ -638,5 +638,44 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        [Theory]
+        [InlineData(new[] { -30, -40 }, "-70", new[] { -30, -40 })]
+        [InlineData(new[] { 100, -30, -40 }, "-50", new[] { 100, -30, -20 })]
+        [InlineData(new[] { 100, -30, -40 }, "20", new[] { 100, 0, 0 })]
+        public void Supplier_payment_autofill_for_credit_bills_fills_them_only_up_to_a_negative_amount(int[] owed, string amount, int[] paid)
+        {
+            using (new FreshDatabase())
+            {
+                int s = 0;
+                Assert.True(Parameters.biz_Supplier.Add(new Parameters.o_Supplier { 名称 = "退款供应商" }, ref s));
+                int[] ids = new int[owed.Length];
+                for (int i = 0; i < owed.Length; i++)
+                    Assert.True(Parameters.biz_Piao_In.Add(new Parameters.o_Piao_In { 供应商ID = s, 票号 = "JH" + (i + 1), 日期 = DateTime.Today, 入库金额 = owed[i], 欠款额 = owed[i] }, ref ids[i]));
+                using (FrmD_SupplierPay frm = new FrmD_SupplierPay())
+                using (Timer t = new Timer { Interval = 50 })
+                {
+                    frm._oSupplier = Parameters.biz_Supplier.Query_oByID(s.ToString());
+                    frm._strPiaoIDs = string.Join(",", ids);
+                    frm._JinE_总应付金额 = owed.Sum();
+                    Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right { objs = new Parameters.o_Right[0] };
+                    Handler(frm, "FrmD_SupplierPay_Load");
+                    t.Tick += (o, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                            if (f is FrmD_自动填金额)
+                            {
+                                Field<RadioButton>(f, "rb_优先付新票据").Checked = true;
+                                Field<Control>(f, "txt_付款金额").Text = amount;
+                                Handler(f, "btn_Ok_Click");
+                            }
+                    };
+                    t.Start();
+                    Handler(frm, "btn_自动填金额_Click");
+                    DataGridView dgv = Field<DataGridView>(frm, "dgv_Main");
+                    Assert.Equal(paid.Select(p => (decimal)p).ToArray(), dgv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["付款额"].Value)).ToArray());
+                }
+            }
+        }
     }
 }
