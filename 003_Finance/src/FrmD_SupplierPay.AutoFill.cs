@@ -128,13 +128,20 @@ namespace Finance
                 row_应付 = Convert.ToDecimal(row["欠款额"].ToString()) - row_已付;
                 if (row_应付 < 0)
                 {
-                    // Only a negative amount is filled into such rows, up to what is left of it.
-                    // With -50 to pay and rows of -30 and -40, they get -30 and -20; with a
-                    // positive amount they get 0.
-                    if (_payMoney < 0)
+                    // Among credit bills alone a negative amount is filled up to what is left of it:
+                    // with -50 to pay and rows of -30 and -40, they get -30 and -20.
+                    if (_payType != 0 && _payMoney < 0)
                     {
                         row["付款额"] = Math.Max(row_应付, _payMoney - sum_应付);
                         sum_应付 = Math.Max(sum_应付 + row_应付, _payMoney);
+                    }
+                    // Among owed bills a positive amount takes the credit in full and subtracting it
+                    // raises _payMoney, so later rows absorb it: with 100 to pay and a row of -30,
+                    // the row gets -30 and _payMoney becomes 130. Credit bills alone get 0.
+                    else if (_payType == 0 && _payMoney - sum_应付 > row_应付 && _payMoney - sum_应付 > 0)
+                    {
+                        row["付款额"] = row_应付;
+                        _payMoney = _payMoney - row_应付;
                     }
                     else
                     {
