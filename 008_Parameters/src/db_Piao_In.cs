@@ -466,7 +466,7 @@ namespace Parameters
                 + "     ,AVG(未销售天数) as 呆滞天数    ,AVG(今天日期) as 今天日期 "
                 + "			from [v199_本期进销存_商品分类缓存_join_商品编号字段_有小计(' ',' ')_join_分类站点权限(111,4)]                    "
                 + "			where  and_条件_and"
-                + "			group by 全路径                    "
+                + "			group by " + (is_大分类 ? "全路径" : "商品分类") + "                    "
                 + "			";
 
             sql = sql.Replace("and_分类编号_and", str_分类编号);

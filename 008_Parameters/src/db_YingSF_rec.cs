@@ -20,10 +20,10 @@ select dbo.pl_YingSF_detail.*,base_company2.简称 as 供应商简称
 from dbo.pl_YingSF_detail 
 	left outer join base_company as base_company1 on dbo.pl_YingSF_detail.单位ID = base_company1.单位ID 
 	left outer join base_company as base_company2 on dbo.pl_YingSF_detail.供方单位 = base_company2.单位ID 
-where 1=1 
+where 1=1 and dbo.pl_YingSF_detail.单位ID = {str_SupplierID} {where} {Cond_Piao} {Cond_Init} 
 ";
             str_sql = str_sql.Replace("{where}", strCond);
-            str_sql = str_sql.Replace("{str_SupplierID}", str_SupplierID);
+            str_sql = str_sql.Replace("{str_SupplierID}", "@单位ID");
 
 
             if (!IsShowAllPiao)
@@ -36,7 +36,7 @@ where 1=1
             else
                 str_sql = str_sql.Replace("{Cond_Init}", "");
 
-            return dbFunction.GetDataSet(str_sql);
+            return SelectBy单位ID(str_sql, str_SupplierID);
         }
 
 
@@ -55,10 +55,10 @@ select dbo.pl_YingSF_detail.*,base_company2.简称 as 供应商简称
 from dbo.pl_YingSF_detail 
 	left outer join base_company as base_company1 on dbo.pl_YingSF_detail.单位ID = base_company1.单位ID 
 	left outer join base_company as base_company2 on dbo.pl_YingSF_detail.供方单位 = base_company2.单位ID 
-where 1=1 
+where 1=1 and dbo.pl_YingSF_detail.单位ID = {str_CustomerID} {where} {Cond_Piao} {Cond_Init} 
 ";
             str_sql = str_sql.Replace("{where}", strCond);
-            str_sql = str_sql.Replace("{str_CustomerID}", str_CustomerID);
+            str_sql = str_sql.Replace("{str_CustomerID}", "@单位ID");
             if (!IsShowAllPiao)
                 str_sql = str_sql.Replace("{Cond_Piao}", " and dbo.pl_YingSF_detail.余额 > 0 ");
             else
@@ -69,7 +69,7 @@ where 1=1
             else
                 str_sql = str_sql.Replace("{Cond_Init}", "");
 
-            return dbFunction.GetDataSet(str_sql);
+            return SelectBy单位ID(str_sql, str_CustomerID);
         }
 
 
@@ -857,6 +857,39 @@ where ";
 
             str_sql = str_sql + cond;
             return dbFunction.GetDataSet(str_sql);
+        }
+
+        // Runs str_sql, converted as GetDataSet converts it, with the unit ID as the parameter
+        // @单位ID. Like GetDataSet it gives null when nothing is found or the query fails.
+        private static System.Data.DataSet SelectBy单位ID(string str_sql, string str_单位ID)
+        {
+            if (!dbFunction.IniConnect(dbFunction.conMsg))
+                return null;
+            System.Data.IDbCommand cmd = dbFunction.iMakeCommand();
+            cmd.Connection = dbFunction.DbConnect1;
+            cmd.CommandText = Frame.SqlConvert.AutoConvertSql(str_sql);
+            if (!Frame.global_Set.isAccessDatabase)
+                cmd.CommandText = Frame.SqlConvert.AutoConvert_多国语言(cmd.CommandText);
+            System.Data.IDbDataParameter par = cmd.CreateParameter();
+            par.ParameterName = "@单位ID";
+            par.Value = str_单位ID;
+            cmd.Parameters.Add(par);
+            System.Data.IDbDataAdapter adapter = dbFunction.iMakeAdapter();
+            adapter.SelectCommand = cmd;
+            System.Data.DataSet ds = new System.Data.DataSet();
+            try
+            {
+                adapter.Fill(ds);
+            }
+            catch
+            {
+                return null;
+            }
+            finally
+            {
+                dbFunction.CloseConnect();
+            }
+            return ds.Tables.Count < 1 || ds.Tables[0].Rows.Count < 1 ? null : ds;
         }
 
         private static string EscapeSql(string value)
