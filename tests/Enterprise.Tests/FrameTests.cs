@@ -60,6 +60,20 @@ namespace Enterprise.Tests
             Assert.Equal("INSERT INTO 商品表 (进价) VALUES  (1.2345)", b.GetSql_Insert());
         }
 
+        /// <summary>
+        /// A soft-delete flag column (a name holding "delete") is written like any other column.
+        /// </summary>
+        [Fact]
+        public void SqlBuilder_WritesASoftDeleteFlagColumn()
+        {
+            var b = new SqlBuilder();
+            b.SetTableName("商品表");
+            b.AddField("is_deleted", 1);
+            b.SetUpdateWhere("ID", 5);
+            Assert.Equal("INSERT INTO 商品表 (is_deleted) VALUES  (1)", b.GetSql_Insert());
+            Assert.Equal("UPDATE 商品表 SET is_deleted=1 WHERE ID=5", b.GetSql_Update());
+        }
+
         [Fact]
         public void SqlConvert_RewritesTopAndIsnullForSQLite()
         {

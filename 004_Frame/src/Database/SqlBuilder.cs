@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Text.RegularExpressions;
 
 namespace Frame.Database
 {
@@ -337,7 +338,7 @@ namespace Frame.Database
         {
             if (testStr.StartsWith("'") && testStr.EndsWith("'"))
                 return true;
-            if (testStr.IndexOf("delete") >= 0)
+            if (Regex.IsMatch(testStr, @"\bdelete\b"))
                 return false;
             return true;
         }
