@@ -73,7 +73,8 @@ namespace Common
                 return;
             }
             // The ratio is saved before the merge, so a failed merge still leaves the new ratio
-            // stored.
+            // stored; the dialog is then loaded again so that it shows that ratio (and a new parent
+            // made for it) locked, and pressing OK again merges with it.
             strMsg = this.save_合并比例();
             if (strMsg != "")
             {
@@ -84,6 +85,7 @@ namespace Common
             if (strMsg != "")
             {
                 MessageBox.Show(strMsg);
+                FrmD_合并数量_Load(this, EventArgs.Empty);
                 return;
             }
             this.DialogResult = System.Windows.Forms.DialogResult.OK;

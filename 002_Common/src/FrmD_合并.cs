@@ -199,17 +199,19 @@ namespace Common
             }
 
             os_GoodsBili temp_Bilis = biz_GoodsBili.Query_osByCond(GetString(44500) + _oGoods_当前商品.商品ID.ToString());
-            // Any existing ratio row for this item whose GYS_ID differs from its QLSL_ID stops the
-            // save before a new row is added.
+            // An existing ratio row for this item with another parent or ratio stops the save
+            // before a new row is added; one with the chosen parent and ratio (the one Load shows
+            // locked, or one a failed merge left) is kept as it is.
             if (temp_Bilis != null)
             {
                 foreach (o_GoodsBili item in temp_Bilis.objs)
                 {
-                    if (!string.Equals(item.上级ID.ToString(), item.下级ID.ToString()))
+                    if (item.上级ID != temp_Goods.商品ID || item.拆分比例 != Convert.ToDecimal(txt_拆分比例.Text))
                     {
                         return GetString(44446);
                     }
                 }
+                return "";
             }
 
             o_GoodsBili temp_objGoodsBili = new o_GoodsBili();

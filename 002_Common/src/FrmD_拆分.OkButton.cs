@@ -295,11 +295,12 @@ namespace Common
                 return;
             }
             // The ratio is saved before the split runs. If the split then fails, the saved ratio
-            // stays and the dialog stays open.
+            // stays and the dialog stays open, loaded again so that it shows that ratio (and a new
+            // sub-product made for it) locked, and pressing OK again splits on it.
             str = save_拆分比例();
             if (str != "") { MessageBoxEx.Show(str); return; }
             str = Parameters.KuCun.拆分合并加工.Do_商品拆分(当前仓库ID, _oGoods_当前商品.商品ID, 转换数量, 当前库存Id);
-            if (str != "") { MessageBoxEx.Show(str); return; }
+            if (str != "") { MessageBoxEx.Show(str); FrmD_拆分数量_Load(this, EventArgs.Empty); return; }
             DialogResult = DialogResult.OK;
             this.Close();
         }

@@ -136,7 +136,7 @@ namespace Common
         private void btn_编辑下级商品_Click(object sender, EventArgs e)
         {
             // Unlocks the sub-product choice and ratio for editing; the button turns off until the
-            // form is reopened.
+            // form is loaded again.
             lb_说明_选择下级商品.Enabled = cb_选择下级商品.Enabled = txt_拆分比例.Enabled = true;
             btn_编辑下级商品.Enabled = false;
         }
@@ -266,13 +266,15 @@ namespace Common
             {
                 foreach (o_GoodsBili obj in oGoodsBili原来.objs)
                 {
-                    // This compares each record's GoodsID with its own GoodsBiliID, not with the
-                    // chosen sub-product.
-                    if (obj.上级ID.ToString() == obj.下级ID.ToString())
+                    // A stored ratio with another sub-product or ratio stops the save; one with
+                    // the chosen sub-product and ratio (the one Load shows locked, or one a failed
+                    // split left) is kept as it is, so no second record is added.
+                    if (obj.下级ID != ogoods拆下商品.商品ID || obj.拆分比例 != Frame.DataType.strToDecimal(txt_拆分比例.Text))
                     {
                         return "拆分比例已存在，请检查拆下的商品";
                     }
                 }
+                return "";
             }
 
             #region 修改商品比例

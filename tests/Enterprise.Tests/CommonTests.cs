@@ -551,6 +551,48 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The split dialog into a new item, pressed once with more than the stock (negative stock
+        /// allowed, so the split itself refuses after the ratio is stored) and again with a
+        /// quantity in stock: the second press splits on the stored ratio and new item.
+        /// </summary>
+        [Fact]
+        public void Split_PressedAgainAfterAFailedSplitIntoANewItem_SplitsOnTheStoredRatio()
+        {
+            int box = 0, stockId = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "可乐", 单位 = "箱", 零售价 = 30m }, ref box));
+            Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = box, 仓库ID = 1, 进价 = 24m, 数量 = 5m, 入库日期 = DateTime.Today, 销完日期 = DateTime.Today, 有效期 = DateTime.Today }, ref stockId));
+            var rights = biz_Right.os_NowOperatorRights;
+            bool negative = global_Set.Allow产生负库存;
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
+            global_Set.Allow产生负库存 = true;
+            EventHandler answer = (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal && f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.OK; break; } };
+            Application.Idle += answer;
+            try
+            {
+                using (var frm = new FrmD_拆分 { _oGoods_当前商品 = biz_Goods.Query_oByID(box.ToString()) })
+                {
+                    frm.Show();
+                    Field<MyComboBox>(frm, "cb_仓库_当前商品").SelectedValue = 1;
+                    Field<Control>(frm, "cb_单位_下级商品").Text = "瓶";
+                    Field<Control>(frm, "txt_售价_下级商品").Text = "3";
+                    Field<Control>(frm, "txt_拆分比例").Text = "12";
+                    Field<Control>(frm, "txt_拆分数量").Text = "6";
+                    Application.DoEvents(); // messages left queued by earlier windows would end the confirmation box at once
+                    Click(frm, "btn_Ok_Click");
+                    Assert.Equal(5m, new db_NowLib().SelectByID_库存数量(box, 1));
+                    Field<Control>(frm, "txt_拆分数量").Text = "1";
+                    Click(frm, "btn_Ok_Click");
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+            }
+            finally { Application.Idle -= answer; biz_Right.os_NowOperatorRights = rights; global_Set.Allow产生负库存 = negative; }
+            o_GoodsBili ratio = biz_GoodsBili.Query_osByCond(" where 上级ID=" + box).objs.Single();
+            Assert.Equal(2, biz_Goods.Query_osByCond("").objs.Length);
+            Assert.Equal(4m, new db_NowLib().SelectByID_库存数量(box, 1));
+            Assert.Equal(12m, new db_NowLib().SelectByID_库存数量(ratio.下级ID, 1));
+        }
+
+        /// <summary>
         /// The merge dialog: a ratio typed before any merge quantity leaves the merged quantity
         /// blank; the quantity typed then shows it.
         /// </summary>
