@@ -193,6 +193,93 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The operator editor adding a new operator who is stopped: ticking 停用 checks that
+        /// another operator (admin) keeps 系统管理, and the operator is saved as stopped.
+        /// </summary>
+        [Fact]
+        public void OperatorEditor_NewOperatorTickedStopped_IsSavedStopped()
+        {
+            Assert.True(biz_Right.Add(new o_Right { 权限类别 = "权限设置", 业务权限名称 = "系统管理", 菜单标题 = "系统管理" }));
+            global_Set.sNowOperatorID = "1";
+            using (FreshDatabase.AnswerMessageBoxes())
+                Assert.Equal(DialogResult.OK, SaveInEditor("新增", null, "己", true));
+            Assert.Equal("是", biz_Operator.Query_oByCond("姓名='己'").是否停用);
+        }
+
+        /// <summary>
+        /// FrmQ_Operator opens in the view stored by its view buttons (the table when none is
+        /// stored), the button of the other view showing.
+        /// </summary>
+        [Theory]
+        [InlineData(null, "tabItem_表格", "btn_图形")]
+        [InlineData("TableView", "tabItem_表格", "btn_图形")]
+        [InlineData("GraphicalView", "tabItem_图形", "btn_表格")]
+        public void OperatorList_OpensInTheStoredView(string stored, string tab, string button)
+        {
+            using (StoredOperatorView(stored))
+            using (var f = new RightManage.FrmQ_Operator())
+            {
+                f.Show();
+                Assert.Same(Field<object>(f, tab), Field<DevComponents.DotNetBar.TabControl>(f, "tabControl1").SelectedTab);
+                Assert.True(Field<Control>(f, button).Visible);
+            }
+        }
+
+        /// <summary>
+        /// FrmQ_Operator's view buttons: 图形 shows the graphic tab and offers 表格, 表格 shows the
+        /// table and offers 图形 again, and the window opens next time in the view chosen last.
+        /// </summary>
+        [Fact]
+        public void OperatorList_ViewButtons_SwitchBothWaysAndAreKept()
+        {
+            using (StoredOperatorView(null))
+            {
+                using (var f = new RightManage.FrmQ_Operator())
+                {
+                    f.Show();
+                    var tabs = Field<DevComponents.DotNetBar.TabControl>(f, "tabControl1");
+                    Button graph = Field<Button>(f, "btn_图形"), table = Field<Button>(f, "btn_表格");
+                    graph.PerformClick();
+                    Assert.Same(Field<object>(f, "tabItem_图形"), tabs.SelectedTab);
+                    Assert.True(table.Visible && !graph.Visible);
+                    table.PerformClick();
+                    Assert.Same(Field<object>(f, "tabItem_表格"), tabs.SelectedTab);
+                    Assert.True(graph.Visible && !table.Visible);
+                }
+                using (var f = new RightManage.FrmQ_Operator())
+                {
+                    f.Show();
+                    Assert.Same(Field<object>(f, "tabItem_表格"), Field<DevComponents.DotNetBar.TabControl>(f, "tabControl1").SelectedTab);
+                }
+            }
+        }
+
+        // Sets FrmQ_Operator's stored view (CommonX's Custom\View; null: none) until disposed, then
+        // puts back what was there.
+        private static IDisposable StoredOperatorView(string value)
+        {
+            const string key = @"Software\Custom\View";
+            object old;
+            using (var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(key))
+            {
+                old = k.GetValue("");
+                if (value == null) k.DeleteValue("", false); else k.SetValue("", value);
+            }
+            return new Restore(() =>
+            {
+                using (var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(key))
+                    if (old == null) k.DeleteValue("", false); else k.SetValue("", old);
+            });
+        }
+
+        private sealed class Restore : IDisposable
+        {
+            private readonly Action _undo;
+            public Restore(Action undo) { _undo = undo; }
+            public void Dispose() { _undo(); }
+        }
+
+        /// <summary>
         /// Frm_OperatorRight: one menu entry ticked for a new operator and saved (by admin, who
         /// holds 系统管理) is his.
         /// </summary>

@@ -466,63 +466,63 @@ namespace RightManage
             {
                 return "H";
             }
-            if (((string)str).CompareTo("丌") < 0)
+            if (((string)str).CompareTo("咔") < 0)
             {
                 return "J";
             }
-            if (((string)str).CompareTo("咔") < 0)
+            if (((string)str).CompareTo("垃") < 0)
             {
                 return "K";
             }
-            if (((string)str).CompareTo("垃") < 0)
+            if (((string)str).CompareTo("嘸") < 0)
             {
                 return "L";
             }
-            if (((string)str).CompareTo("嘸") < 0)
+            if (((string)str).CompareTo("拏") < 0)
             {
                 return "M";
             }
-            if (((string)str).CompareTo("拏") < 0)
+            if (((string)str).CompareTo("噢") < 0)
             {
                 return "N";
             }
-            if (((string)str).CompareTo("噢") < 0)
+            if (((string)str).CompareTo("妑") < 0)
             {
                 return "O";
             }
-            if (((string)str).CompareTo("妑") < 0)
+            if (((string)str).CompareTo("七") < 0)
             {
                 return "P";
             }
-            if (((string)str).CompareTo("七") < 0)
+            if (((string)str).CompareTo("呥") < 0)
             {
                 return "Q";
             }
-            if (((string)str).CompareTo("呥") < 0)
+            if (((string)str).CompareTo("仨") < 0)
             {
                 return "R";
             }
-            if (((string)str).CompareTo("仨") < 0)
+            if (((string)str).CompareTo("他") < 0)
             {
                 return "S";
             }
-            if (((string)str).CompareTo("他") < 0)
+            if (((string)str).CompareTo("屲") < 0)
             {
                 return "T";
             }
-            if (((string)str).CompareTo("屲") < 0)
+            if (((string)str).CompareTo("夕") < 0)
             {
                 return "W";
             }
-            if (((string)str).CompareTo("夕") < 0)
+            if (((string)str).CompareTo("丫") < 0)
             {
                 return "X";
             }
-            if (((string)str).CompareTo("丫") < 0)
+            if (((string)str).CompareTo("帀") < 0)
             {
                 return "Y";
             }
-            if (((string)str).CompareTo("帀") < 0)
+            if (((string)str).CompareTo("咗") < 0)
             {
                 return "Z";
             }
@@ -551,7 +551,7 @@ namespace RightManage
                 return;
 
             // The operator who is logged in cannot disable themself.
-            if (Frame.global_Set.sNowOperatorID == _oOperator.操作员ID.ToString())
+            if (Frame.global_Set.sNowOperatorID == Frame.DataType.strToInt(txt_操作员ID.Text).ToString())
             {
                 MessageBox.Show("不能把 当前操作员 设置为停用操作员！");
                 chk_是否停用.Checked = false;
@@ -560,7 +560,7 @@ namespace RightManage
 
             // All other operators are scanned, regardless of their disabled flag, for one holding
             // the 系统管理 right.
-            os_oDestination = Parameters.biz_Operator.Query_osByCond("操作员ID<>" + _oOperator.操作员ID.ToString());
+            os_oDestination = Parameters.biz_Operator.Query_osByCond("操作员ID<>" + Frame.DataType.strToInt(txt_操作员ID.Text));
 
             // If the operator list cannot be read, the box is cleared rather than allowing a
             // disable that cannot be checked.

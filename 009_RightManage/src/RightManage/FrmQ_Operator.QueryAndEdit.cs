@@ -42,14 +42,14 @@ namespace RightManage
                 btn_图形.Visible = true;
                 btn_表格.Visible = false;
 
-                tabControl1.SelectedTab = tabItem_图形;
+                tabControl1.SelectedTab = tabItem_表格;
             }
             else
             {
                 btn_图形.Visible = false;
                 btn_表格.Visible = true;
 
-                tabControl1.SelectedTab = tabItem_表格;
+                tabControl1.SelectedTab = tabItem_图形;
             }
 
             // Set only after the tab and buttons have been restored from the saved view.
@@ -440,11 +440,11 @@ namespace RightManage
         {
             tabControl1.SelectedTab = tabItem_表格;
 
-            btn_图形.Visible = false;
-            btn_表格.Visible = !btn_图形.Checked;
+            btn_图形.Visible = true;
+            btn_表格.Visible = false;
 
             // This value is what Load reads on the next opening to choose the starting tab.
-            CommonX.SaveReg("Custom", "View", "", btn_图形.Checked ? "TableView" : "GraphicalView");
+            CommonX.SaveReg("Custom", "View", "", "TableView");
         }
         /// <summary>
         /// 图形按钮
@@ -455,12 +455,12 @@ namespace RightManage
         {
             tabControl1.SelectedTab = tabItem_图形;
 
-            btn_图形.Visible = true;
-            btn_表格.Visible = !btn_图形.Checked;
+            btn_图形.Visible = false;
+            btn_表格.Visible = true;
 
             // Saved under the same key as the table button, so whichever button was used last
             // decides the next opening.
-            CommonX.SaveReg("Custom", "View", "", btn_图形.Checked ? "TableView" : "GraphicalView");
+            CommonX.SaveReg("Custom", "View", "", "GraphicalView");
         }
     }
 }
