@@ -216,7 +216,7 @@ namespace Enterprise.Tests
         [InlineData("GraphicalView", "tabItem_图形", "btn_表格")]
         public void OperatorList_OpensInTheStoredView(string stored, string tab, string button)
         {
-            using (StoredOperatorView(stored))
+            StoreOperatorView(stored);
             using (var f = new RightManage.FrmQ_Operator())
             {
                 f.Show();
@@ -232,51 +232,31 @@ namespace Enterprise.Tests
         [Fact]
         public void OperatorList_ViewButtons_SwitchBothWaysAndAreKept()
         {
-            using (StoredOperatorView(null))
+            StoreOperatorView(null);
+            using (var f = new RightManage.FrmQ_Operator())
             {
-                using (var f = new RightManage.FrmQ_Operator())
-                {
-                    f.Show();
-                    var tabs = Field<DevComponents.DotNetBar.TabControl>(f, "tabControl1");
-                    Button graph = Field<Button>(f, "btn_图形"), table = Field<Button>(f, "btn_表格");
-                    graph.PerformClick();
-                    Assert.Same(Field<object>(f, "tabItem_图形"), tabs.SelectedTab);
-                    Assert.True(table.Visible && !graph.Visible);
-                    table.PerformClick();
-                    Assert.Same(Field<object>(f, "tabItem_表格"), tabs.SelectedTab);
-                    Assert.True(graph.Visible && !table.Visible);
-                }
-                using (var f = new RightManage.FrmQ_Operator())
-                {
-                    f.Show();
-                    Assert.Same(Field<object>(f, "tabItem_表格"), Field<DevComponents.DotNetBar.TabControl>(f, "tabControl1").SelectedTab);
-                }
+                f.Show();
+                var tabs = Field<DevComponents.DotNetBar.TabControl>(f, "tabControl1");
+                Button graph = Field<Button>(f, "btn_图形"), table = Field<Button>(f, "btn_表格");
+                graph.PerformClick();
+                Assert.Same(Field<object>(f, "tabItem_图形"), tabs.SelectedTab);
+                Assert.True(table.Visible && !graph.Visible);
+                table.PerformClick();
+                Assert.Same(Field<object>(f, "tabItem_表格"), tabs.SelectedTab);
+                Assert.True(graph.Visible && !table.Visible);
+            }
+            using (var f = new RightManage.FrmQ_Operator())
+            {
+                f.Show();
+                Assert.Same(Field<object>(f, "tabItem_表格"), Field<DevComponents.DotNetBar.TabControl>(f, "tabControl1").SelectedTab);
             }
         }
 
-        // Sets FrmQ_Operator's stored view (CommonX's Custom\View; null: none) until disposed, then
-        // puts back what was there.
-        private static IDisposable StoredOperatorView(string value)
+        // Sets FrmQ_Operator's stored view (CommonX's Custom\View; null: none).
+        private static void StoreOperatorView(string value)
         {
-            const string key = @"Software\Custom\View";
-            object old;
-            using (var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(key))
-            {
-                old = k.GetValue("");
+            using (var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\Custom\View"))
                 if (value == null) k.DeleteValue("", false); else k.SetValue("", value);
-            }
-            return new Restore(() =>
-            {
-                using (var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(key))
-                    if (old == null) k.DeleteValue("", false); else k.SetValue("", old);
-            });
-        }
-
-        private sealed class Restore : IDisposable
-        {
-            private readonly Action _undo;
-            public Restore(Action undo) { _undo = undo; }
-            public void Dispose() { _undo(); }
         }
 
         /// <summary>
