@@ -170,7 +170,7 @@ namespace Parameters
 		public DataSet selectPiaoSoldalixByCond(string cond)
 		{
 			string strSql="select Piao_To.调库票ID,Piao_TO哪数据对应的票和帐不一致帐ID.调库票ID as 帐_调库票ID,记帐.记帐ID,Piao_To.票号,Piao_To.时间,DBO.From仓库.名称 as 从仓库,DBO.To仓库.名称 as 到仓库,Piao_To.调库金额,Piao_To.票状态,Piao_To.备注 "
-			+"from Piao_To left join Piao_TO哪数据对应的票和帐不一致帐ID on Piao_To.调库票ID=Piao_TO哪数据对应的票和帐不一致帐ID.调库票ID left join 记帐 on Piao_TO哪数据对应的票和帐不一致帐ID.调库票ID=记帐.类型ID and record_type='调库' left join 仓库 DBO.From仓库 on Piao_To.从仓库ID=DBO.From仓库.仓库ID left join 仓库 DBO.To仓库 on Piao_To.到仓库ID=DBO.To仓库.仓库ID ";
+			+"from Piao_To left join Piao_TO哪数据对应的票和帐不一致帐ID on Piao_To.调库票ID=Piao_TO哪数据对应的票和帐不一致帐ID.调库票ID left join 记帐 on Piao_TO哪数据对应的票和帐不一致帐ID.调库票ID=记帐.类型ID and record_type='调库' left join 仓库 DBO.From仓库 on Piao_To.从仓库ID=DBO.From仓库.仓库ID left join 仓库 DBO.To仓库 on Piao_To.到仓库ID=DBO.To仓库.仓库ID where 1=1";
 			
 			strSql=strSql.Replace("1=1",cond);
 
