@@ -25,6 +25,8 @@ namespace Stock
         public int _Int_工艺ID;
         public bool _bl_删除;
         private o_Gongyi _oGongyi;
+        // 工艺明细ID of saved lines removed from the grids; Save deletes them.
+        private System.Collections.Generic.List<int> _lst_删除明细ID = new System.Collections.Generic.List<int>();
 
         public FrmD_工艺模板编辑()
         {
@@ -51,6 +53,8 @@ namespace Stock
                 DataGridViewRow row = dgv.Rows[dgv.Rows.Add()];
                 Add_新行(row, oGoods, o.原料或产品, o.仓库ID > 0 ? new o_NowLib { 仓库ID = o.仓库ID } : null);
                 row.Cells[Package_Operation.Gy_dgvColumn_数量 + o.原料或产品].Value = o.数量;
+                row.Cells["单据_" + o.原料或产品].Value = "";
+                row.Tag = o.工艺明细ID;
                 row.Cells[Package_Operation.Gy_dgvColumn_状态 + o.原料或产品].Value = _str_新增或修改 == Biz_Operation.const_str_Modify ? Biz_Operation.const_str_NoChange : Biz_Operation.const_str_Add;
             }
             if (_str_新增或修改 != Biz_Operation.const_str_Modify) _str_新增或修改 = Biz_Operation.const_str_Add;

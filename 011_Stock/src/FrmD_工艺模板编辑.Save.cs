@@ -74,6 +74,11 @@ namespace Stock
                     throw new Exception("修改生产裁切工艺错误");
                 }
 
+                // Saved lines removed from the grids go in the same transaction as the rest.
+                foreach (int int_明细ID in _lst_删除明细ID)
+                    if (biz_GongYi_Detail.Delete(int_明细ID.ToString()) == false)
+                        throw new Exception("删除工艺明细错误");
+
                 // Material rows are saved before product rows, and both run inside the one
                 // transaction, so a failure in either list rolls back the template header as well.
                 result = Save_明细(dgv_原料, Biz_Operation.const_str_YuanLiao, _oGongyi.工艺ID);
@@ -205,14 +210,17 @@ namespace Stock
         #region "ToolStripMenuItem_删除_Click"
         /// <summary>
         /// An unsaved row can always be removed; a saved row only when its reference cell is empty,
-        /// otherwise removal is refused with a message.
+        /// otherwise removal is refused with a message. A removed saved row is deleted by Save.
         /// </summary>
         private void ToolStripMenuItem_删除_Click(object sender, EventArgs e)
         {
             if (dgv_原料.CurrentRow.Cells[Package_Operation.Gy_dgvColumn_原料状态].Value.ToString() == Biz_Operation.const_str_Add)
                 dgv_原料.Rows.RemoveAt(dgv_原料.CurrentRow.Index);
             else if (string.IsNullOrEmpty(dgv_原料.CurrentRow.Cells[Package_Operation.Gy_dgvColumn_引用].Value.ToString()))
+            {
+                _lst_删除明细ID.Add((int)dgv_原料.CurrentRow.Tag);
                 dgv_原料.Rows.RemoveAt(dgv_原料.CurrentRow.Index);
+            }
             else
                 MessageBox.Show(Package_Operation.const_str_gyCannotDelete);
         }

@@ -158,13 +158,15 @@ namespace Stock
             if (dataGridViewX.Columns[e.ColumnIndex].Name != "删除_" + str)
                 return;
             // Rows added in this dialog are marked 新增 and can always be removed; other rows are
-            // removed only when their 单据 cell is empty, and that removal sets _bl_删除.
+            // removed only when their 单据 cell is empty, and that removal sets _bl_删除 and leaves
+            // the stored line for Save to delete.
             if (dataGridViewX.Rows[e.RowIndex].Cells["状态_" + str].Value.ToString() == "新增")
             {
                 dataGridViewX.Rows.RemoveAt(e.RowIndex);
             }
             else if (String.IsNullOrEmpty(dataGridViewX.Rows[e.RowIndex].Cells["单据_" + str].Value.ToString()))
             {
+                _lst_删除明细ID.Add((int)dataGridViewX.Rows[e.RowIndex].Tag);
                 dataGridViewX.Rows.RemoveAt(e.RowIndex);
                 _bl_删除 = true;
             }
