@@ -127,6 +127,8 @@ namespace Stock
                 // Every detail row takes the template ID passed in, which for a new template is
                 // the ID assigned just before.
                 oGongYi_Detail.工艺ID = int_工艺ID;
+                // A loaded row carries its 工艺明细ID in Tag, which Modify's update is keyed on.
+                oGongYi_Detail.工艺明细ID = Convert.ToInt32(r.Tag);
                 oGongYi_Detail.商品ID = Convert.ToInt32(r.Cells[Package_Operation.Gy_dgvColumn_产品ID + str_原料或产品].Value);
                 oGongYi_Detail.数量 = Convert.ToDecimal(r.Cells[Package_Operation.Gy_dgvColumn_数量 + str_原料或产品].Value);
                 oGongYi_Detail.原料或产品 = str_原料或产品;

@@ -108,6 +108,10 @@ namespace Stock
                 return;
             }
 
+            // A saved row whose quantity is edited is marked Modify so the new quantity is saved.
+            if (name == "数量_原料" && getCellText(dgv_原料.Rows[e.RowIndex].Cells["状态_原料"]) == Biz_Operation.const_str_NoChange)
+                dgv_原料.Rows[e.RowIndex].Cells["状态_原料"].Value = Biz_Operation.const_str_Modify;
+
             // Editing any cell of a row whose 类别 is "2" turns it back to "1"; edits to the 类别
             // column itself are skipped so this write does not re-enter the rule.
             if (getCellText(dgv_原料.Rows[e.RowIndex].Cells["类别_原料"]) == "2")
@@ -129,6 +133,9 @@ namespace Stock
             {
                 return;
             }
+
+            if (name == "数量_产品" && getCellText(dgv_产品.Rows[e.RowIndex].Cells["状态_产品"]) == Biz_Operation.const_str_NoChange)
+                dgv_产品.Rows[e.RowIndex].Cells["状态_产品"].Value = Biz_Operation.const_str_Modify;
 
             if (getCellText(dgv_产品.Rows[e.RowIndex].Cells["类别_产品"]) == "2")
             {

@@ -141,35 +141,34 @@ namespace Enterprise.Tests
             Assert.Equal(2, Parameters.biz_GongYi_Detail.Query_osByCond(" where 工艺ID<>" + recipe).objs.Length);
         }
 
-        // A saved line removed in the editor (material by the menu, product by its 删除 button) is gone
-        // from the database once the edit is saved.
+        // Edits to a saved recipe's lines reach the database on save: a line removed by the menu or
+        // by its 删除 button is deleted, a new warehouse (设置仓库) and an edited quantity are stored.
         [Fact]
-        public void Processing_EditRecipe_RemovedSavedLines_AreDeletedOnSave()
+        public void Processing_EditRecipe_SavesTheEditsOfItsSavedLines()
         {
-            int kept = Bill<int>("GoodsWithStock", 10m), removed = Bill<int>("GoodsWithStock", 10m), product = 0, box = 0;
-            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔盒", 单位 = "个" }, ref product));
-            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "纸盒", 单位 = "个" }, ref box));
-            using (var editor = new Stock.FrmD_工艺模板编辑())
-            using (FreshDatabase.AnswerMessageBoxes())
-            {
-                editor.Show();
-                editor.Controls.Find("txt_工艺名称", true)[0].Text = "装盒";
-                foreach (var line in new[] { Tuple.Create("原料", kept), Tuple.Create("原料", removed), Tuple.Create("产品", product), Tuple.Create("产品", box) })
-                {
-                    var dgv = (DataGridView)editor.Controls.Find("dgv_" + line.Item1, true)[0];
-                    var row = dgv.Rows[dgv.Rows.Add()];
-                    editor.GetType().GetMethod("Add_新行", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(editor, new object[] { row, Parameters.biz_Goods.Query_oByID(line.Item2.ToString()), line.Item1, null });
-                    row.Cells["数量_" + line.Item1].Value = 1;
-                }
-                Click(editor, "btn_Ok_Click");
-                Assert.Equal(DialogResult.OK, editor.DialogResult);
-            }
-            int recipe = Parameters.biz_Gongyi.Query_oByCond(" and 工艺名称 = '装盒'").工艺ID;
+            int kept = Bill<int>("GoodsWithStock", 10m), recipe = 0, lib2 = 0;
+            Assert.True(Parameters.biz_Lib.Add(new Parameters.o_Lib { 仓库名称 = "二号仓" }, ref lib2));
+            Assert.True(Parameters.biz_Gongyi.Add(new Parameters.o_Gongyi { 工艺名称 = "装盒", 分类 = "", 备注 = "", 是否停用 = "否" }, ref recipe));
+            foreach (string side in new[] { "原料", "原料", "产品", "产品" })
+                Assert.True(Parameters.biz_GongYi_Detail.Add(new Parameters.o_GongYi_Detail { 工艺ID = recipe, 商品ID = kept, 数量 = 1, 原料或产品 = side, 仓库ID = side == "原料" ? 1 : 0 }));
             // opened as the list's 修改模板 opens it
             using (var editor = new Stock.FrmD_工艺模板编辑 { _str_新增或修改 = "修改", _Int_工艺ID = recipe })
             using (FreshDatabase.AnswerMessageBoxes())
+            using (var t = new Timer { Interval = 50 })
             {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is Stock.FrmD_选择仓库 && f.Visible)
+                        {
+                            t.Stop();
+                            var libs = (DataGridView)f.Controls.Find("dgv_仓库", true)[0];
+                            libs.CurrentCell = libs.Rows[1].Cells["编号"];
+                            Click(f, "btn_Ok_Click");
+                            f.Close();
+                            break;
+                        }
+                };
                 editor.Show();
                 var materials = (DataGridView)editor.Controls.Find("dgv_原料", true)[0];
                 var products = (DataGridView)editor.Controls.Find("dgv_产品", true)[0];
@@ -178,11 +177,14 @@ namespace Enterprise.Tests
                 editor.GetType().GetMethod("dgv_产品_CellMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { products,
                     new DataGridViewCellMouseEventArgs(products.Columns["删除_产品"].Index, 1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
                 Assert.Equal(new[] { 1, 1 }, new[] { materials.Rows.Count, products.Rows.Count });
+                products.Rows[0].Cells["数量_产品"].Value = 5m;
+                t.Start();
+                Click(editor, "ToolStripMenuItem_设置仓库_Click");
                 Click(editor, "btn_Ok_Click");
                 Assert.Equal(DialogResult.OK, editor.DialogResult);
             }
             var lines = Parameters.biz_GongYi_Detail.Query_osByCond(" where 工艺ID=" + recipe + " order by 原料或产品").objs;
-            Assert.Equal(new[] { product, kept }, Array.ConvertAll(lines, o => o.商品ID));
+            Assert.Equal(new[] { "产品:5:0", "原料:1:" + lib2 }, Array.ConvertAll(lines, o => o.原料或产品 + ":" + o.数量.ToString("0") + ":" + o.仓库ID));
         }
 
         [Fact]
