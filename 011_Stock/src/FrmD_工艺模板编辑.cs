@@ -108,6 +108,10 @@ namespace Stock
                 return;
             }
 
+            // A saved row whose quantity is edited is marked Modify so the new quantity is saved.
+            if (name == "数量_原料" && getCellText(dgv_原料.Rows[e.RowIndex].Cells["状态_原料"]) == Biz_Operation.const_str_NoChange)
+                dgv_原料.Rows[e.RowIndex].Cells["状态_原料"].Value = Biz_Operation.const_str_Modify;
+
             // Editing any cell of a row whose 类别 is "2" turns it back to "1"; edits to the 类别
             // column itself are skipped so this write does not re-enter the rule.
             if (getCellText(dgv_原料.Rows[e.RowIndex].Cells["类别_原料"]) == "2")
@@ -129,6 +133,9 @@ namespace Stock
             {
                 return;
             }
+
+            if (name == "数量_产品" && getCellText(dgv_产品.Rows[e.RowIndex].Cells["状态_产品"]) == Biz_Operation.const_str_NoChange)
+                dgv_产品.Rows[e.RowIndex].Cells["状态_产品"].Value = Biz_Operation.const_str_Modify;
 
             if (getCellText(dgv_产品.Rows[e.RowIndex].Cells["类别_产品"]) == "2")
             {
@@ -158,13 +165,15 @@ namespace Stock
             if (dataGridViewX.Columns[e.ColumnIndex].Name != "删除_" + str)
                 return;
             // Rows added in this dialog are marked 新增 and can always be removed; other rows are
-            // removed only when their 单据 cell is empty, and that removal sets _bl_删除.
+            // removed only when their 单据 cell is empty, and that removal sets _bl_删除 and leaves
+            // the stored line for Save to delete.
             if (dataGridViewX.Rows[e.RowIndex].Cells["状态_" + str].Value.ToString() == "新增")
             {
                 dataGridViewX.Rows.RemoveAt(e.RowIndex);
             }
             else if (String.IsNullOrEmpty(dataGridViewX.Rows[e.RowIndex].Cells["单据_" + str].Value.ToString()))
             {
+                _lst_删除明细ID.Add((int)dataGridViewX.Rows[e.RowIndex].Tag);
                 dataGridViewX.Rows.RemoveAt(e.RowIndex);
                 _bl_删除 = true;
             }
