@@ -565,10 +565,9 @@ namespace Enterprise.Tests
             bool negative = global_Set.Allow产生负库存;
             biz_Right.os_NowOperatorRights = new os_Right { objs = new o_Right[0] };
             global_Set.Allow产生负库存 = true;
-            EventHandler answer = (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal && f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.OK; break; } };
-            Application.Idle += answer;
             try
             {
+                using (FreshDatabase.AnswerMessageBoxes())
                 using (var frm = new FrmD_拆分 { _oGoods_当前商品 = biz_Goods.Query_oByID(box.ToString()) })
                 {
                     frm.Show();
@@ -585,7 +584,7 @@ namespace Enterprise.Tests
                     Assert.Equal(DialogResult.OK, frm.DialogResult);
                 }
             }
-            finally { Application.Idle -= answer; biz_Right.os_NowOperatorRights = rights; global_Set.Allow产生负库存 = negative; }
+            finally { biz_Right.os_NowOperatorRights = rights; global_Set.Allow产生负库存 = negative; }
             o_GoodsBili ratio = biz_GoodsBili.Query_osByCond(" where 上级ID=" + box).objs.Single();
             Assert.Equal(2, biz_Goods.Query_osByCond("").objs.Length);
             Assert.Equal(4m, new db_NowLib().SelectByID_库存数量(box, 1));

@@ -204,6 +204,16 @@ namespace Enterprise.Tests
             return t;
         }
 
+        // 铅笔 (5 a piece) with 10 in stock at warehouse 1, and the default retail customer.
+        static void PencilInStock(out int g, out int c)
+        {
+            g = 0; c = 0;
+            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支", 零售价 = 5 }, ref g));
+            Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "零售顾客", 是否默认顾客 = 1 }, ref c));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
+                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+        }
+
         static object Field(object o, string name)
         {
             return o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
@@ -270,11 +280,8 @@ namespace Enterprise.Tests
         [Fact]
         public void OutLibEdit_SavesTheBillAndItsAuditLowersTheStock()
         {
-            int g = 0, c = 0;
-            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支", 零售价 = 5 }, ref g));
-            Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "零售顾客", 是否默认顾客 = 1 }, ref c));
-            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
-                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            int g, c;
+            PencilInStock(out g, out c);
             var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
             int bill;
             var rights = Parameters.biz_Right.os_NowOperatorRights;
@@ -311,11 +318,8 @@ namespace Enterprise.Tests
         [Fact]
         public void OutLibEdit_NewBill_WhenSavingTheEditedBillFails_KeepsTheBillAndItsLines()
         {
-            int g = 0, c = 0;
-            Assert.True(Parameters.biz_Goods.Add(new Parameters.o_Goods { 品名 = "铅笔", 单位 = "支", 零售价 = 5 }, ref g));
-            Assert.True(Parameters.biz_Customer.Add(new Parameters.o_Customer { 顾客名称 = "零售顾客", 是否默认顾客 = 1 }, ref c));
-            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new Parameters.o_NowLib { 商品ID = g, 仓库ID = 1, 数量 = 10, 进价 = 2 },
-                Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存, false));
+            int g, c;
+            PencilInStock(out g, out c);
             var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
             var messages = new System.Collections.Generic.List<string>();
             var rights = Parameters.biz_Right.os_NowOperatorRights;
